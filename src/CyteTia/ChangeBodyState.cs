@@ -1,0 +1,14 @@
+using CyteTia;
+
+namespace CyteTia
+{
+	/// <summary>
+	/// Adds no behaviour to the base state.
+	/// </summary>
+	public class ChangeBodyState : BaseState
+	{
+		public ChangeBodyState()
+		{
+		}
+	}
+}

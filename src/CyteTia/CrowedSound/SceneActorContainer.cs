@@ -1,0 +1,20 @@
+using net;
+using pelnelix;
+using CyteTia.CrowedSound;
+using UITemplate;
+using UnityEngine;
+using CyteTia;
+
+namespace CyteTia.CrowedSound
+{
+    /// <summary>
+    /// Has no members besides an empty constructor.
+    /// </summary>
+    class SceneActorContainer
+    {
+
+
+        public SceneActorContainer() 
+        { }
+    }
+}

@@ -1,0 +1,38 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Images;
+using YL_Game.Data;
+using DG.Tweening;
+
+
+namespace CyteTia
+{
+    /// <summary>
+    /// Error viewer; closing it asks the UI system to destroy this screen, and does nothing if that
+    /// service is absent.
+    /// </summary>
+    public class ExceptionShowUI : UnityEngine.MonoBehaviour
+    {
+        public Text contentText;
+
+        void OnDestroy()
+        {
+            contentText = null;
+        }
+
+        public void SetContent(string ExcepLog, string ExcepContent)
+        {
+            contentText.text = ExcepLog + "\r\n" + ExcepContent;
+        }
+
+        public void OnClickCloseBtn()
+        {
+            IUISys uiSys = GameKernel.Get<IUISys>(EServiceType.UISys);
+            if (uiSys != null)
+            {
+                uiSys.DestroyUI(UIID.UIID_ExceptionShowUI, false);
+            }
+        }
+    }
+
+}

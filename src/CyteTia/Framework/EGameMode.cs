@@ -1,0 +1,12 @@
+namespace CyteTia.Framework
+{
+    /// <summary>
+    /// OnlinePlay is 0, the default.
+    /// </summary>
+    public enum EGameMode
+    {
+        OnlinePlay,
+        OfflinePlay,
+        SkillEditor
+    }
+}

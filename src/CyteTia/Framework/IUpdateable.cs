@@ -1,0 +1,10 @@
+namespace CyteTia.Framework
+{
+    /// <summary>
+    /// Called once per frame.
+    /// </summary>
+    public interface IUpdateable
+    {
+        void Update();
+    }
+}

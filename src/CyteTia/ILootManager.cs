@@ -1,0 +1,17 @@
+using CyteTia.Framework;
+using Framework;
+using pelnelix;
+using DataCenter;
+using bralevan;
+using net;
+
+namespace CyteTia
+{
+    /// <summary>
+    /// Spawns drop boxes for an actor that has died.
+    /// </summary>
+    public interface ILootManager
+    {
+        void DropBoxOnActorDie(SceneActor actor);
+    }
+}

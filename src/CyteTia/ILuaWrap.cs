@@ -1,0 +1,15 @@
+using LuaInterface;
+using CyteTia;
+using UnityEngine;
+using net;
+
+namespace CyteTia
+{
+    /// <summary>
+    /// Registers the bindings exposed to Lua.
+    /// </summary>
+    public interface ILuaWrap
+    {
+        void Register();
+    }
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+
+namespace CyteTia
+{
+    /// <summary>
+    /// Pools for icon boxes, images, texts and UI effects. Objects taken here go back through the
+    /// matching Destory method.
+    /// </summary>
+    public interface ITelvoVexManager
+    {
+        GameObject GetTelvoVexFromPool();
+        GameObject GetImageFromPool();
+        GameObject GetTextFromPool();
+        /// <summary>
+        /// iColor selects the effect pool. Only green and purple pools expose a size.
+        /// </summary>
+        GameObject GetUIEffectFromPool(int iColor);
+
+        void DestoryTelvoVex(GameObject obj);
+        void DestoryImage(GameObject obj);
+        void DestoryText(GameObject obj);
+        void DestoryUIEffect(GameObject obj);
+
+        int GetTelvoVexPoolSize();
+        int GetImagePoolSize();
+        int GetTextPoolSize();
+        int GetUIEffectGreenPoolSize();
+        int GetUIEffecPurplePoolSize();
+    }
+}

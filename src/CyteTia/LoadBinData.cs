@@ -1,0 +1,20 @@
+using UnityEngine;
+using Io;
+using LuaInterface;
+using DashFire;
+
+
+
+
+
+namespace CyteTia
+{
+    /// <summary>
+    /// Pairs a scene binary type with the path it is loaded from.
+    /// </summary>
+    public class LoadBinData
+    {
+        public eSceneBinType m_type;
+        public string m_path;
+    }
+}

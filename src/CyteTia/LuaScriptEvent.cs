@@ -1,0 +1,11 @@
+using CyteTia;
+namespace CyteTia
+{
+    /// <summary>
+    /// Has no members; declared only as a type.
+    /// </summary>
+    public class LuaScriptEvent
+    {
+    }
+
+}

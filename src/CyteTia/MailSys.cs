@@ -1,0 +1,852 @@
+#define CALRINOR_LOG_ERROR_ON
+
+namespace CyteTia
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Runtime.CompilerServices;
+    using net;
+    using tsf4g_tdr_csharp;
+    using UnityEngine;
+    using bralevan;
+    using CyteTia.Framework;
+
+    public class MailSys : IInitializeable, IMailSys
+    {
+        protected eServiceState m_eServiceState;
+        private bool bHaveAppendixNotify = true;
+        private Dictionary<ulong, CSMailDetail> m_dicMailList;
+        private List<ulong> m_lstMailIDlst;
+        private bool bRedPointNotify;
+        private int m_nNumBinNeedToLoad = -1;
+        private int iIniMailCount;
+        private BinStringTable m_MailConfigBinStringTable;
+        private BinStringTable m_YunyingMailConfigBinStringTable;
+        private Dictionary<uint, ClientMailTemplateConfig> m_DicMailConfig;
+        private Dictionary<uint, ClientYunyingMailTemplateConfig> m_DicYunyingMailConfig;
+        public static readonly string strMoneyIconImgPath = "100504";
+        public static readonly string strExpIconImgPath = "100315";
+        private Action<ulong> m_OnNewMailNotify;
+        public static readonly byte bMailMaxCount = 60;
+
+        public  event Action<ulong> OnNewMailNotify
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                this.m_OnNewMailNotify = (Action<ulong>)Delegate.Combine(this.m_OnNewMailNotify, value);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.m_OnNewMailNotify = (Action<ulong>) Delegate.Remove(this.m_OnNewMailNotify, value);
+            }
+        }
+
+        public void Initialize()
+        {
+            this.m_lstMailIDlst = new List<ulong>();
+            this.m_lstMailIDlst.Clear();
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1655, new MsgProcessCallback(this.OnResGetMailList), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1653, new MsgProcessCallback(this.OnNotifyNewMail), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1657, new MsgProcessCallback(this.OnResGetNewMail), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1659, new MsgProcessCallback(this.OnResDelMail), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x165b, new MsgProcessCallback(this.OnResDelMailList), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1660, new MsgProcessCallback(this.OnNotifyDelOldMail), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x165d, new MsgProcessCallback(this.OnResGetAppendix), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x165f, new MsgProcessCallback(this.OnResGetAppendixList), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1666, new MsgProcessCallback(this.OnNotifyMailNum), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1665, new MsgProcessCallback(this.OnResReadMail), eCalrinorConnectorType.GameSvr);
+            this.m_nNumBinNeedToLoad = 2;
+            BinFileLoader.LoadBinFileData<ClientMailTemplateConfig>("BinFile/mail/c_mailclientconfig.bin", new BinFileLoader.BinFileLoadedCallback(this._OnMailTemplateConfigBinLoaded));
+            BinFileLoader.LoadBinFileData<ClientYunyingMailTemplateConfig>("BinFile/mail/c_yunyingmailclientconfig.bin", new BinFileLoader.BinFileLoadedCallback(this._OnYunyingMailTemplateConfigBinLoaded));
+        }
+
+        public void UnInitialize()
+        {
+            this.m_eServiceState = eServiceState.Shutdown;
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1655, new MsgProcessCallback(this.OnResGetMailList), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1653, new MsgProcessCallback(this.OnNotifyNewMail), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1657, new MsgProcessCallback(this.OnResGetNewMail), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1659, new MsgProcessCallback(this.OnResDelMail), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x165b, new MsgProcessCallback(this.OnResDelMailList), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1660, new MsgProcessCallback(this.OnNotifyDelOldMail), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x165d, new MsgProcessCallback(this.OnResGetAppendix), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x165f, new MsgProcessCallback(this.OnResGetAppendixList), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1666, new MsgProcessCallback(this.OnNotifyMailNum), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1665, new MsgProcessCallback(this.OnResReadMail), eCalrinorConnectorType.GameSvr);
+        }
+
+        public eServiceState GetServiceState()
+        {
+            return this.m_eServiceState;
+        }
+
+        public void _OnMailTemplateConfigBinLoaded(List<tsf4g_csharp_interface> listLoadedBinData, BinStringTable binStringTable, string error)
+        {
+            if (error != null)
+            {
+                Debug.Error(error);
+            }
+            else if (listLoadedBinData != null)
+            {
+                this.m_DicMailConfig = new Dictionary<uint, ClientMailTemplateConfig>();
+                for (int i = 0; i < listLoadedBinData.Count; i++)
+                {
+                    ClientMailTemplateConfig item = listLoadedBinData[i] as ClientMailTemplateConfig;
+                    this.m_DicMailConfig.Add(item.TemplateID, item);
+                }
+                this.m_MailConfigBinStringTable = binStringTable;
+                this.m_nNumBinNeedToLoad--;
+                if (this.m_nNumBinNeedToLoad == 0)
+                {
+                    this.m_eServiceState = eServiceState.Initialized;
+                }
+            }
+        }
+
+        public void _OnYunyingMailTemplateConfigBinLoaded(List<tsf4g_csharp_interface> listLoadedBinData, BinStringTable binStringTable, string error)
+        {
+            if (error != null)
+            {
+                Debug.Error(error);
+            }
+            else if (listLoadedBinData != null)
+            {
+                this.m_DicYunyingMailConfig = new Dictionary<uint, ClientYunyingMailTemplateConfig>();
+                for (int i = 0; i < listLoadedBinData.Count; i++)
+                {
+                    ClientYunyingMailTemplateConfig item = listLoadedBinData[i] as ClientYunyingMailTemplateConfig;
+                    this.m_DicYunyingMailConfig.Add(item.TemplateID, item);
+                }
+                this.m_YunyingMailConfigBinStringTable = binStringTable;
+                this.m_nNumBinNeedToLoad--;
+                if (this.m_nNumBinNeedToLoad == 0)
+                {
+                    this.m_eServiceState = eServiceState.Initialized;
+                }
+            }
+        }
+
+        public void OnReqMailList()
+        {
+            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x1654, 0);
+            bodyMsg.stBody.stCSReqGetMailList.dwReserved = 0;
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+        }
+
+        public void OnReqDelMail(ulong ullMailID)
+        {
+            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x1658, 0);
+            bodyMsg.stBody.stCSReqDelMail.ullMailID = ullMailID;
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+        }
+
+        public void OnReqDelAllMail(EnmClientDisplayType eType)
+        {
+            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x165a, 0);
+            bodyMsg.stBody.stCSReqDelMailList.bDisplayType = (byte) eType;
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+        }
+
+        public void OnReqGetMailAppendix(ulong ullMailID)
+        {
+            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x165c, 0);
+            bodyMsg.stBody.stCSReqGetAppendix.ullMailID = ullMailID;
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+        }
+
+        public void OnReqGetMailAppendixList(EnmClientDisplayType eType)
+        {
+            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x165e, 0);
+            bodyMsg.stBody.stCSReqGetAppendixList.bDisplayType = (byte) eType;
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+        }
+
+        public void OnReqReadMail(ulong ullMailID)
+        {
+            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x1664, 0);
+            bodyMsg.stBody.stCSReqReadMail.ullMailID = ullMailID;
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+        }
+
+        public Dictionary<ulong, CSMailDetail> GetMailList()
+        {
+            return this.m_dicMailList;
+        }
+
+        public List<ulong> GetMailIDlst()
+        {
+            return this.m_lstMailIDlst;
+        }
+
+        public bool IsHaveAppendix()
+        {
+            bool flag = false;
+            if ((this.m_lstMailIDlst != null) && ((this.m_dicMailList != null) && (this.m_dicMailList.Count == this.m_lstMailIDlst.Count)))
+            {
+                for (int i = 0; i < this.m_lstMailIDlst.Count; i++)
+                {
+                    if (this.m_dicMailList[this.m_lstMailIDlst[i]].iAppendixNum > 0)
+                    {
+                        flag = true;
+                        break;
+                    }
+                }
+            }
+            return flag;
+        }
+
+        public bool IsHaveAppendixAndNeedNotRead()
+        {
+            bool flag = false;
+            if ((this.m_lstMailIDlst != null) && ((this.m_dicMailList != null) && (this.m_dicMailList.Count == this.m_lstMailIDlst.Count)))
+            {
+                for (int i = 0; i < this.m_lstMailIDlst.Count; i++)
+                {
+                    if (this.m_dicMailList[this.m_lstMailIDlst[i]].iAppendixNum > 0)
+                    {
+                        if ((this.m_dicMailList[this.m_lstMailIDlst[i]].bRead == 1) || !this.bMailNeedRead((uint) this.m_dicMailList[this.m_lstMailIDlst[i]].stMailTempInfo.iMailTemplateID,this.m_dicMailList[this.m_lstMailIDlst[i]].ullMailGID))
+                        {
+                            flag = true;
+                            break;
+                        }
+                    }
+                }
+            }
+            return flag;
+        }
+
+        public CSMailDetail GetMailDetail(ulong ullMailID)
+        {
+            CSMailDetail detail = null;
+            if (this.m_dicMailList != null)
+            {
+                this.m_dicMailList.TryGetValue(ullMailID, out detail);
+            }
+            return detail;
+        }
+
+        public void NotifyRecruitInvite(MailFunctionFamily kInfo)
+        {
+            if (kInfo != null)
+            {
+                string inviteName = StringUtility.UTF8BytesToString(ref kInfo.szInvitorName);
+                string familyName = StringUtility.UTF8BytesToString(ref kInfo.szFamilyName);
+                IUISys uisys = (IUISys) GameKernel.Get(EServiceType.UISys);
+                IFamilySys familySys = (IFamilySys)GameKernel.Get(EServiceType.FamilySys);
+                if ((uisys != null) && (familySys != null))
+                {
+                    familySys.NotifyRecruitInvite(familyName,inviteName,kInfo.ullFamilyGID);
+                }
+            }
+        }
+
+        public bool GetNewMailNotify()
+        {
+            return this.bRedPointNotify;
+        }
+
+        public void SetNewMailNotify(bool bNew)
+        {
+            this.bRedPointNotify = bNew;
+            if (!bNew && IsMailBoxFull())
+            {
+                this.bRedPointNotify = true;
+            }
+        }
+
+        public bool IsMailBoxFull()
+        {
+            if ((this.m_dicMailList != null) && (this.m_dicMailList.Count >= bMailMaxCount))
+            {
+                return true;
+            }
+            return false;
+        }
+
+        public void ShowOrHideMailRedPoint(bool bShow)
+        {
+            bool flag = bShow;
+            if (!bShow && this.IsMailBoxFull())
+            {
+                flag = true;
+            }
+            this.bRedPointNotify = flag;
+            IUISys uisys = (IUISys) GameKernel.Get(EServiceType.UISys);
+            if (uisys != null)
+            {
+                GameObject obj2 = uisys.GetUI(UIID.UIID_FriendUI);
+                if (obj2 != null)
+                {
+                    FriendUI component = obj2.GetComponent<FriendUI>();
+                    if ((component != null) && (component.m_TogEmail != null))
+                    {
+                        if (component.m_TogEmail.isOn)
+                        {
+                            if (this.IsMailBoxFull())
+                            {
+                                flag = true;
+                                this.bRedPointNotify = true;
+                            }
+                            else
+                            {
+                                flag = false;
+                                this.bRedPointNotify = false;
+                            }
+                        }
+                        UI_Utl.ShowRedPoint(component.m_TogEmail.gameObject, flag, 10f, 13f);
+                    }
+                }
+            }
+        }
+
+        public EnmMailType GetMailViewTypeByMailID(uint uiMailID)
+        {
+            EnmMailType none = EnmMailType.None;
+            ClientMailTemplateConfig config;
+            if (this.m_DicMailConfig.TryGetValue(uiMailID, out config))
+            {
+                return (EnmMailType) config.ViewType;
+            }
+            ClientYunyingMailTemplateConfig config2;
+            if (this.m_DicYunyingMailConfig.TryGetValue(uiMailID, out config2))
+            {
+                none = (EnmMailType) config2.ViewType;
+            }
+            return none;
+        }
+
+        public string GetWebURLByMailID(uint uiMailID)
+        {
+            string empty = string.Empty;
+            ClientMailTemplateConfig config;
+            if (this.m_DicMailConfig.TryGetValue(uiMailID, out config))
+            {
+                return this.m_MailConfigBinStringTable.GetStringByID(config.strURL);
+            }
+            ClientYunyingMailTemplateConfig config2;
+            if (this.m_DicYunyingMailConfig.TryGetValue(uiMailID, out config2))
+            {
+                empty = this.m_YunyingMailConfigBinStringTable.GetStringByID(config2.strURL);
+            }
+            return empty;
+        }
+
+        public uint GetUIIDByMailID(uint uiMailID)
+        {
+            uint num = 0;
+            ClientMailTemplateConfig config;
+            if (this.m_DicMailConfig.TryGetValue(uiMailID, out config))
+            {
+                return config.UIID;
+            }
+            ClientYunyingMailTemplateConfig config2;
+            if (this.m_DicYunyingMailConfig.TryGetValue(uiMailID, out config2))
+            {
+                num = config2.UIID;
+            }
+            return num;
+        }
+
+        public bool bMailNeedRead(uint uiMailConfigID,ulong ullMailID)
+        {
+            bool flag = false;
+            ClientMailTemplateConfig config = null;
+            if (this.m_DicMailConfig.TryGetValue(uiMailConfigID, out config))
+            {
+                flag = config.bNeedRead == 1;
+            }
+            else
+            {
+                ClientYunyingMailTemplateConfig config2 = null;
+                if (this.m_DicYunyingMailConfig.TryGetValue(uiMailConfigID, out config2))
+                {
+                    flag = config2.bNeedRead == 1;
+                }
+            }
+            if (flag)
+            {
+                CSMailDetail detail = null;
+                this.m_dicMailList.TryGetValue(ullMailID, out detail);
+                if (detail == null)
+                {
+                    return flag;
+                }
+                flag = detail.bRead != 1;
+            }
+            return flag;
+        }
+
+        public bool bAllMailNeedRead()
+        {
+            bool flag = true;
+            if ((this.m_dicMailList != null) && (this.m_dicMailList.Count > 0))
+            {
+                Dictionary<ulong, CSMailDetail>.Enumerator enumerator = this.m_dicMailList.GetEnumerator();
+                while (enumerator.MoveNext())
+                {
+                    KeyValuePair<ulong, CSMailDetail> current = enumerator.Current;
+                    CSMailDetail detail = current.Value;
+                    flag = this.bMailNeedRead((uint) detail.stMailTempInfo.iMailTemplateID,detail.ullMailGID);
+                    if (!flag)
+                    {
+                        break;
+                    }
+                }
+            }
+            return flag;
+        }
+
+        private void OnResGetMailList(CSMsgResult result, CSPKG msg)
+        {
+            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            {
+                CSResGetMailList stCSResGetMailList = msg.stBody.stCSResGetMailList;
+                if (stCSResGetMailList != null)
+                {
+                    if (stCSResGetMailList.bResult == 0)
+                    {
+                        this.m_dicMailList = new Dictionary<ulong, CSMailDetail>();
+                        this.m_dicMailList.Clear();
+                        if (this.m_lstMailIDlst == null)
+                        {
+                            this.m_lstMailIDlst = new List<ulong>();
+                        }
+                        this.m_lstMailIDlst.Clear();
+                        for (int i = 0; i < stCSResGetMailList.iMailCount; i++)
+                        {
+                            CSMailDetail detail = SysUtl.Clone<CSMailDetail>(ref stCSResGetMailList.astMailList[i],CSMailDetail.CURRVERSION);
+                            if ((detail != null) && (stCSResGetMailList.astMailList[i].stMailTempInfo.displayType == 1))
+                            {
+                                this.m_dicMailList.Add(stCSResGetMailList.astMailList[i].ullMailGID, detail);
+                                this.m_lstMailIDlst.Add(stCSResGetMailList.astMailList[i].ullMailGID);
+                            }
+                        }
+                        IUISys uisys = (IUISys)GameKernel.Get(EServiceType.UISys);
+                        if (uisys != null)
+                        {
+                            GameObject obj2 = uisys.GetUI(UIID.UIID_FriendUI);
+                            if (obj2 != null)
+                            {
+                                MailPanel componentInChildren = obj2.GetComponentInChildren<MailPanel>();
+                                if (componentInChildren != null)
+                                {
+                                    componentInChildren.UpdateMailPanel();
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        private void OnNotifyNewMail(CSMsgResult result, CSPKG msg)
+        {
+            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            {
+                CSNotifyNewMail stCSNotifyNewMail = msg.stBody.stCSNotifyNewMail;
+                if (stCSNotifyNewMail != null)
+                {
+                    this.ShowOrHideMailRedPoint(true);
+                    if (this.m_OnNewMailNotify != null)
+                    {
+                        this.m_OnNewMailNotify(stCSNotifyNewMail.ullMailID);
+                    }
+                    if (this.m_dicMailList != null)
+                    {
+                        this.OnReqGetNeWMail();
+                        if (stCSNotifyNewMail.ullMailID != 0)
+                        {
+                            this.DelMail(stCSNotifyNewMail.ullMailID);
+                            IUISys uisys = (IUISys)GameKernel.Get(EServiceType.UISys);
+                            if (uisys != null)
+                            {
+                                GameObject obj2 = uisys.GetUI(UIID.UIID_FriendUI);
+                                if (obj2 != null)
+                                {
+                                    MailPanel componentInChildren = obj2.GetComponentInChildren<MailPanel>();
+                                    if (componentInChildren != null)
+                                    {
+                                        componentInChildren.MailPanelDelMail(stCSNotifyNewMail.ullMailID);
+                                        componentInChildren.UpdateMailBtn();
+                                        componentInChildren.UpdateMailDesc();
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        private void OnNotifyMailNum(CSMsgResult result, CSPKG msg)
+        {
+            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            {
+                CSNotifyMailNum stCSNotifyMailNum = msg.stBody.stCSNotifyMailNum;
+                if (stCSNotifyMailNum != null)
+                {
+                    if (stCSNotifyMailNum.iMailNum >= bMailMaxCount)
+                    {
+                        this.bRedPointNotify = true;
+                    }
+                    this.iIniMailCount = stCSNotifyMailNum.iMailNum;
+                }
+            }
+        }
+
+        private void OnResGetNewMail(CSMsgResult result, CSPKG msg)
+        {
+            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            {
+                CSResGetNewMail stCSResGetNewMail = msg.stBody.stCSResGetNewMail;
+                if (stCSResGetNewMail != null)
+                {
+                    if (stCSResGetNewMail.bResult == 0)
+                    {
+                        List<ulong> list = new List<ulong>();
+                        MailPanel componentInChildren = null;
+                        IUISys uisys = (IUISys)GameKernel.Get(EServiceType.UISys);
+                        if (uisys != null)
+                        {
+                            GameObject obj2 = uisys.GetUI(UIID.UIID_FriendUI);
+                            if (obj2 != null)
+                            {
+                                componentInChildren = obj2.GetComponentInChildren<MailPanel>();
+                            }
+                        }
+                        for (int k = 0; k < stCSResGetNewMail.iNewMailCount; k++)
+                        {
+                            CSMailDetail detail = SysUtl.Clone<CSMailDetail>(ref stCSResGetNewMail.astNewMailList[k],CSMailDetail.CURRVERSION);
+                            if ((detail != null) && (stCSResGetNewMail.astNewMailList[k].stMailTempInfo.displayType == 1))
+                            {
+                                ulong ullMailGID = stCSResGetNewMail.astNewMailList[k].ullMailGID;
+                                if ((this.m_dicMailList != null) && this.m_dicMailList.ContainsKey(ullMailGID))
+                                {
+                                    this.m_dicMailList.Remove(ullMailGID);
+                                    if (componentInChildren != null)
+                                    {
+                                        componentInChildren.MailPanelDelMail(ullMailGID);
+                                    }
+                                }
+                                if ((this.m_lstMailIDlst != null) && (this.m_lstMailIDlst.IndexOf(ullMailGID) != -1))
+                                {
+                                    this.m_lstMailIDlst.Remove(ullMailGID);
+                                }
+                            }
+                        }
+                        for (int j = 0; j < stCSResGetNewMail.iNewMailCount; j++)
+                        {
+                            CSMailDetail detail2 = SysUtl.Clone<CSMailDetail>(ref stCSResGetNewMail.astNewMailList[j],CSMailDetail.CURRVERSION);
+                            if (detail2 != null)
+                            {
+                                if (stCSResGetNewMail.astNewMailList[j].stMailTempInfo.displayType == 1)
+                                {
+                                    ulong ullMailGID = stCSResGetNewMail.astNewMailList[j].ullMailGID;
+                                    if (this.m_dicMailList != null)
+                                    {
+                                        this.m_dicMailList.Add(ullMailGID, detail2);
+                                    }
+                                    if (this.m_lstMailIDlst != null)
+                                    {
+                                        this.m_lstMailIDlst.Insert(j, ullMailGID);
+                                    }
+                                }
+                                list.Add(stCSResGetNewMail.astNewMailList[j].ullMailGID);
+                            }
+                        }
+                        if (componentInChildren != null)
+                        {
+                            componentInChildren.MailPanelAddNew(list);
+                        }
+                    }
+                }
+            }
+        }
+
+        private void OnResDelMail(CSMsgResult result, CSPKG msg)
+        {
+            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            {
+                CSResDelMail stCSResDelMail = msg.stBody.stCSResDelMail;
+                if (stCSResDelMail != null)
+                {
+                    if (stCSResDelMail.bResult == 0)
+                    {
+                        this.DelMail(stCSResDelMail.ullMailID);
+                        IUISys uisys = (IUISys)GameKernel.Get(EServiceType.UISys);
+                        if (uisys != null)
+                        {
+                            GameObject obj2 = uisys.GetUI(UIID.UIID_MailDetail_UI);
+                            if (obj2 != null)
+                            {
+                                MailDetail component = obj2.GetComponent<MailDetail>();
+                                if (component != null)
+                                {
+                                    component.OnCloseBtnClick();
+                                }
+                            }
+                            obj2 = uisys.GetUI(UIID.UIID_FriendUI);
+                            if (obj2 != null)
+                            {
+                                MailPanel componentInChildren = obj2.GetComponentInChildren<MailPanel>();
+                                if (componentInChildren != null)
+                                {
+                                    componentInChildren.MailPanelDelMail(stCSResDelMail.ullMailID);
+                                    componentInChildren.UpdateMailBtn();
+                                    componentInChildren.UpdateMailDesc();
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        private void OnResDelMailList(CSMsgResult result, CSPKG msg)
+        {
+            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            {
+                CSResDelMailList stCSResDelMailList = msg.stBody.stCSResDelMailList;
+                if (stCSResDelMailList != null)
+                {
+                    for (int j = 0; j < stCSResDelMailList.iDelMailCount; j++)
+                    {
+                        this.DelMail(stCSResDelMailList.aDelMailID[j]);
+                    }
+                    IUISys uisys = (IUISys)GameKernel.Get(EServiceType.UISys);
+                    if (uisys != null)
+                    {
+                        GameObject obj2 = uisys.GetUI(UIID.UIID_FriendUI);
+                        if (obj2 != null)
+                        {
+                            MailPanel componentInChildren = obj2.GetComponentInChildren<MailPanel>();
+                            if (componentInChildren != null)
+                            {
+                                for (int i = 0; i < stCSResDelMailList.iDelMailCount; i++)
+                                {
+                                    componentInChildren.MailPanelDelMail(stCSResDelMailList.aDelMailID[i]);
+                                }
+                                componentInChildren.UpdateMailBtn();
+                                componentInChildren.UpdateMailDesc();
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        private void OnNotifyDelOldMail(CSMsgResult result, CSPKG msg)
+        {
+            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            {
+                CSNotifyDelOldMail stCSNotifyDelOldMail = msg.stBody.stCSNotifyDelOldMail;
+                if (stCSNotifyDelOldMail != null)
+                {
+                    this.DelMail(stCSNotifyDelOldMail.ullMailID);
+                    IUISys uisys = (IUISys)GameKernel.Get(EServiceType.UISys);
+                    if (uisys != null)
+                    {
+                        GameObject obj2 = uisys.GetUI(UIID.UIID_FriendUI);
+                        if (obj2 != null)
+                        {
+                            MailPanel componentInChildren = obj2.GetComponentInChildren<MailPanel>();
+                            if (componentInChildren != null)
+                            {
+                                componentInChildren.MailPanelDelMail(stCSNotifyDelOldMail.ullMailID);
+                                componentInChildren.UpdateMailBtn();
+                                componentInChildren.UpdateMailDesc();
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        private void OnResGetAppendix(CSMsgResult result, CSPKG msg)
+        {
+            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            {
+                CSResGetAppendix stCSResGetAppendix = msg.stBody.stCSResGetAppendix;
+                if (stCSResGetAppendix != null)
+                {
+                    this.DelMail(stCSResGetAppendix.ullMailID);
+                    IUISys uisys = (IUISys)GameKernel.Get(EServiceType.UISys);
+                    if (uisys != null)
+                    {
+                        GameObject obj2 = uisys.GetUI(UIID.UIID_MailDetail_UI);
+                        if (obj2 != null)
+                        {
+                            MailDetail component = obj2.GetComponent<MailDetail>();
+                            if (component != null)
+                            {
+                                component.OnCloseBtnClick();
+                            }
+                        }
+                        obj2 = uisys.GetUI(UIID.UIID_FriendUI);
+                        if (obj2 != null)
+                        {
+                            MailPanel componentInChildren = obj2.GetComponentInChildren<MailPanel>();
+                            if (componentInChildren != null)
+                            {
+                                componentInChildren.MailPanelDelMail(stCSResGetAppendix.ullMailID);
+                                componentInChildren.UpdateMailBtn();
+                                componentInChildren.UpdateMailDesc();
+                            }
+                        }
+                    }
+                    if (stCSResGetAppendix.bResult == 2)
+                    {
+                        IUISys sys4 = GameKernel.Get(EServiceType.UISys) as IUISys;
+                        if (sys4 != null)
+                        {
+                            sys4.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_MAILBOX_CLEANBAG, true, new MessageboxCallBack(this.OKCallBack), null, null, null, false, true, 30, null, null, false, null, true);
+                        }
+                    }
+                }
+            }
+        }
+
+        private void OnResGetAppendixList(CSMsgResult result, CSPKG msg)
+        {
+            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            {
+                CSResGetAppendixList stCSResGetAppendixList = msg.stBody.stCSResGetAppendixList;
+                if (stCSResGetAppendixList != null)
+                {
+                    for (int j = 0; j < stCSResGetAppendixList.iDelMailCount; j++)
+                    {
+                        this.DelMail(stCSResGetAppendixList.aDelMailID[j]);
+                    }
+                    IUISys uisys = (IUISys)GameKernel.Get(EServiceType.UISys);
+                    if (uisys != null)
+                    {
+                        GameObject obj2 = uisys.GetUI(UIID.UIID_FriendUI);
+                        if (obj2 != null)
+                        {
+                            MailPanel componentInChildren = obj2.GetComponentInChildren<MailPanel>();
+                            if (componentInChildren != null)
+                            {
+                                for (int i = 0; i < stCSResGetAppendixList.iDelMailCount; i++)
+                                {
+                                    componentInChildren.MailPanelDelMail(stCSResGetAppendixList.aDelMailID[i]);
+                                }
+                                componentInChildren.UpdateMailBtn();
+                                componentInChildren.UpdateMailDesc();
+                            }
+                        }
+                    }
+                    if (stCSResGetAppendixList.bResult == 2)
+                    {
+                        IUISys sys4 = GameKernel.Get(EServiceType.UISys) as IUISys;
+                        if (sys4 != null)
+                        {
+                            sys4.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_MAILBOX_CLEANBAG, true, new MessageboxCallBack(this.OKCallBack), null, null, null, false, true, 30, null, null, false, null, true);
+                        }
+                    }
+                }
+            }
+        }
+
+        private void OKCallBack(object para)
+        {
+            FunclistUI_Stable.ReqOpenBag();
+        }
+
+        private void OnResReadMail(CSMsgResult result, CSPKG msg)
+        {
+            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            {
+                CSResReadMail stCSResReadMail = msg.stBody.stCSResReadMail;
+                if (stCSResReadMail != null)
+                {
+                    CSMailDetail detail;
+                    if (this.m_dicMailList != null)
+                    {
+                        detail = null;
+                        this.m_dicMailList.TryGetValue(stCSResReadMail.ullMailID, out detail);
+                        if (detail != null)
+                        {
+                            detail.bRead = 1;
+                        }
+                    }
+                    IUISys uisys = (IUISys)GameKernel.Get(EServiceType.UISys);
+                    if (uisys != null)
+                    {
+                        GameObject obj2 = uisys.GetUI(UIID.UIID_FriendUI);
+                        if (obj2 != null)
+                        {
+                            MailPanel componentInChildren = obj2.GetComponentInChildren<MailPanel>();
+                            if (componentInChildren != null)
+                            {
+                                MailSnapShot[] componentsInChildren = componentInChildren.GetComponentsInChildren<MailSnapShot>();
+                                if ((componentsInChildren != null) && (componentsInChildren.Length > 0))
+                                {
+                                    for (int i = 0; i < componentsInChildren.Length; i++)
+                                    {
+                                        MailSnapShot shot2 = componentsInChildren[i];
+                                        if ((shot2 != null) && (shot2.m_ullMailID == stCSResReadMail.ullMailID))
+                                        {
+                                            shot2.UpdateSnapShot();
+                                        }
+                                    }
+                                    componentInChildren.UpdateMailBtn();
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        private void OnReqGetNeWMail()
+        {
+            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x1656, 0);
+            bodyMsg.stBody.stCSReqGetNewMail.dwReserved = 0;
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+        }
+
+        private void DelMail(ulong ullMailID)
+        {
+            CSMailDetail detail = null;
+            if (this.m_dicMailList != null)
+            {
+                if (this.m_dicMailList.TryGetValue(ullMailID, out detail))
+                {
+                    this.m_dicMailList.Remove(ullMailID);
+                }
+                if (this.m_lstMailIDlst.Contains(ullMailID))
+                {
+                    this.m_lstMailIDlst.Remove(ullMailID);
+                }
+            }
+        }
+
+        public bool HaveAppendixNotify
+        {
+            get
+            {
+                return this.bHaveAppendixNotify;
+            }
+            set
+            {
+                this.bHaveAppendixNotify = value;
+            }
+        }
+
+        public byte MailCount
+        {
+            get
+            {
+                if (this.m_dicMailList != null)
+                {
+                    return (byte) this.m_dicMailList.Count;
+                }
+                return (byte) this.iIniMailCount;
+            }
+        }
+
+        public uint uiServiceLevel { get; set; }
+    }
+}

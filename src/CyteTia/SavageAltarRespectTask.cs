@@ -1,0 +1,13 @@
+namespace CyteTia
+{
+    public class SavageAltarRespectTask : SavageCommonFindPathTask
+    {
+        /// <summary>
+        /// Button ID used to look up the path target.
+        /// </summary>
+        protected override uint GetFindPathID()
+        {
+            return 101;
+        }
+    }
+}

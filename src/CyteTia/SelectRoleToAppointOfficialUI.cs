@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.UI;
+using CyteTia.Messenger;
+using CyteTia;
+
+namespace CyteTia
+{
+    /// <summary>
+    /// Holds the official post that the role picked on this screen will be appointed to.
+    /// </summary>
+    public class SelectRoleToAppointOfficialUI : MonoBehaviour
+    {
+        public net.ENMCountryOfficialID SetOfficialID;
+    }
+}

@@ -1,0 +1,77 @@
+namespace bralevan
+{
+    /// <summary>
+    /// One value-reward entry, a byte then a 32-bit integer (5 bytes, no padding); ActivityConf
+    /// reads three of these inline.
+    /// </summary>
+    public class AwardValueType : tsf4g_tdr_csharp.tsf4g_csharp_interface
+    {
+        public AwardValueType()
+        {
+        }
+
+
+        public byte bAwardType;
+        public int iAwardValue;
+        
+        public static readonly uint BASEVERSION = 1;
+        public static readonly uint CURRVERSION = 1;
+        
+
+
+        public tsf4g_tdr_csharp.TdrError.ErrorType construct()
+        {
+            tsf4g_tdr_csharp.TdrError.ErrorType ret = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
+            
+            return ret;
+        }
+
+        /// <summary>
+        /// Validates the buffer and size, then reports the bytes consumed.
+        /// </summary>
+        public tsf4g_tdr_csharp.TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+        {
+            if (null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+            {
+                return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+            }
+            
+            tsf4g_tdr_csharp.TdrReadBuf srcBuf = new tsf4g_tdr_csharp.TdrReadBuf(ref buffer , size);
+            tsf4g_tdr_csharp.TdrError.ErrorType ret = load(ref srcBuf , cutVer );
+            usedSize = srcBuf.getUsedSize();
+            return ret;
+        }
+
+        public tsf4g_tdr_csharp.TdrError.ErrorType load(ref tsf4g_tdr_csharp.TdrReadBuf srcBuf, uint cutVer)
+        {
+            // Called once per nested entry; sets the same buffer mode the parent already set.
+            srcBuf.disableEndian();
+            tsf4g_tdr_csharp.TdrError.ErrorType ret = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
+            
+            // 0 or too-new cutVer falls back to CURRVERSION.
+            if (0 == cutVer || CURRVERSION < cutVer)
+            {
+                cutVer = CURRVERSION;
+            }
+            
+            if (BASEVERSION > cutVer)
+            {
+                return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+            }
+
+			
+            
+            // Single byte, so award types range 0 to 255.
+            ret = srcBuf.readUInt8(ref bAwardType);
+            if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
+                return ret;
+			
+            
+            ret = srcBuf.readInt32(ref iAwardValue);
+            if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
+                return ret;
+			
+            return ret;
+        }
+    }
+}

@@ -1,0 +1,89 @@
+namespace bralevan
+{
+using tsf4g_tdr_csharp;
+
+/// <summary>
+/// One fixed-layout record of two 32-bit fields, 8 bytes in all, read in declaration order.
+/// </summary>
+public class CTeamRecuritConfInfo : tsf4g_tdr_csharp.tsf4g_csharp_interface
+{
+	public CTeamRecuritConfInfo()
+	{
+	}
+	
+	public readonly static uint BASEVERSION = 1;
+	public readonly static uint CURRVERSION = 1;
+	public tsf4g_tdr_csharp.TdrError.ErrorType construct()
+	{
+		tsf4g_tdr_csharp.TdrError.ErrorType ret = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
+		
+		return ret;
+	}
+	
+	/**
+	*@interface	load
+	*@param[in,out]	buffer	外部传入指向数据缓冲区的指针，tdr将数据解释到对应结构变量中。
+	*@param[in]		buffer	外部传入数据缓冲区的有效数据大小，以字节为单位
+	*@param[in,out]	usedSize tdr内部使用的数据的大小
+	*@return		成功则返回0，否则参见错误码。
+
+	*@brief			根据TDR数据描述,引导读取网络数字节序的定长buffer到类语言结构。
+	*/		  
+	public tsf4g_tdr_csharp.TdrError.ErrorType load(
+			ref byte[]			buffer, 
+			int				size, 
+			ref int			usedSize, 
+			uint			cutVer ) 
+	{
+                // Rejects a null or empty buffer, or a size larger than the array, before any
+                // read, so usedSize is left untouched on that path.
+                if(buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
+                    return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+                        
+		tsf4g_tdr_csharp.TdrReadBuf srcBuf = new tsf4g_tdr_csharp.TdrReadBuf(ref buffer, size);
+		
+                tsf4g_tdr_csharp.TdrError.ErrorType ret=load( ref srcBuf, cutVer );
+
+		// usedSize is set even when the inner load fails, so it then counts only the bytes
+		// consumed before the failing field.
+		usedSize=(int)srcBuf.getUsedSize();
+		return ret;
+	}
+	
+	public tsf4g_tdr_csharp.TdrError.ErrorType load( ref tsf4g_tdr_csharp.TdrReadBuf   srcBuf, uint cutVer ) 
+        {
+                       
+		// Fields are taken in the buffer's byte order as stored, without swapping.
+		srcBuf.disableEndian();
+	
+		tsf4g_tdr_csharp.TdrError.ErrorType ret = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
+		// A cutVer of zero or one newer than this record's version means read the current layout;
+		// since both versions are 1, any accepted call reads the full layout.
+		if(cutVer==0 || CURRVERSION < cutVer)
+		    cutVer = CURRVERSION;
+		if(BASEVERSION > cutVer)
+		    return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+
+		
+		//0
+		ret=srcBuf.readInt32(ref this.ActID);
+
+		if (ret != 0)
+			return ret;
+		
+		//1
+		ret=srcBuf.readInt32(ref this.ActName);
+
+		if (ret != 0)
+			return ret;
+		
+  		return ret;
+	}
+ 
+	/*step1: 成员定义*/
+	public int ActID ;
+	public int ActName ;
+	
+};
+
+}

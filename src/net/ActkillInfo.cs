@@ -1,0 +1,385 @@
+namespace net
+{
+	/// <summary>
+	/// Quick-finish details for one activity. It is 7 bytes on the wire: three 1-byte fields and
+	/// one 4-byte count, in the order bActID, bCankillNum, dwNeedActkillItemNum, bNoActKillReason.
+	/// </summary>
+	public class ActkillInfo : IPackable, IUnpackable, tsf4g_csharp_interface
+	{
+		public static readonly uint BASEVERSION = 1u;
+
+		public static readonly uint CURRVERSION = 1u;
+
+		/// <summary>
+		/// Single byte, so ids range from 0 to 255.
+		/// </summary>
+		public byte bActID;
+
+		/// <summary>
+		/// Single byte, so the count runs from 0 to 255.
+		/// </summary>
+		public byte bCankillNum;
+
+		public uint dwNeedActkillItemNum;
+
+		/// <summary>
+		/// Single byte. The codes it holds are not defined in this code.
+		/// </summary>
+		public byte bNoActKillReason;
+
+		public ActkillInfo()
+		{
+		}
+
+		public TdrError.ErrorType construct()
+		{
+			TdrError.ErrorType result = TdrError.ErrorType.TDR_NO_ERROR;
+			return result;
+		}
+
+		/// <summary>
+		/// Packs into a caller array after checking it is non-null, non-empty and at least size
+		/// long. buffer and usedSize change only on success.
+		/// </summary>
+		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			bool flag = buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
+			TdrError.ErrorType result;
+			if (flag)
+			{
+				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			}
+			else
+			{
+				TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
+				TdrError.ErrorType errorType = this.pack(ref destBuf, cutVer);
+				bool flag2 = errorType == TdrError.ErrorType.TDR_NO_ERROR;
+				if (flag2)
+				{
+					buffer = destBuf.getBeginPtr();
+					usedSize = destBuf.getUsedSize();
+				}
+				result = errorType;
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Field order must match unpack and load. The 4-byte field sits between the second and
+		/// fourth bytes, so there is no padding: the layout is 1+1+4+1.
+		/// </summary>
+		public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
+		{
+			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
+			// Zero or too-new versions are clamped to CURRVERSION. The result is passed on
+			// unchanged when this record is packed inside a list.
+			bool flag = cutVer == 0u || net.ActkillInfo.CURRVERSION < cutVer;
+			if (flag)
+			{
+				cutVer = net.ActkillInfo.CURRVERSION;
+			}
+			bool flag2 = net.ActkillInfo.BASEVERSION > cutVer;
+			TdrError.ErrorType result;
+			if (flag2)
+			{
+				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			}
+			else
+			{
+				errorType = destBuf.writeUInt8(this.bActID);
+				bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
+				if (flag3)
+				{
+					result = errorType;
+				}
+				else
+				{
+					errorType = destBuf.writeUInt8(this.bCankillNum);
+					bool flag4 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
+					if (flag4)
+					{
+						result = errorType;
+					}
+					else
+					{
+						errorType = destBuf.writeUInt32(this.dwNeedActkillItemNum);
+						bool flag5 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
+						if (flag5)
+						{
+							result = errorType;
+						}
+						else
+						{
+							errorType = destBuf.writeUInt8(this.bNoActKillReason);
+							bool flag6 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
+							if (flag6)
+							{
+								result = errorType;
+							}
+							else
+							{
+								result = errorType;
+							}
+						}
+					}
+				}
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// usedSize reflects the bytes consumed even when reading stops early on an error.
+		/// </summary>
+		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			bool flag = buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
+			TdrError.ErrorType result;
+			if (flag)
+			{
+				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			}
+			else
+			{
+				TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+				TdrError.ErrorType errorType = this.unpack(ref srcBuf, cutVer);
+				usedSize = srcBuf.getUsedSize();
+				result = errorType;
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Reads in the packed order. A failure partway leaves earlier fields updated and later
+		/// ones stale.
+		/// </summary>
+		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
+			bool flag = cutVer == 0u || net.ActkillInfo.CURRVERSION < cutVer;
+			if (flag)
+			{
+				cutVer = net.ActkillInfo.CURRVERSION;
+			}
+			bool flag2 = net.ActkillInfo.BASEVERSION > cutVer;
+			TdrError.ErrorType result;
+			if (flag2)
+			{
+				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			}
+			else
+			{
+				errorType = srcBuf.readUInt8(ref this.bActID);
+				bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
+				if (flag3)
+				{
+					result = errorType;
+				}
+				else
+				{
+					errorType = srcBuf.readUInt8(ref this.bCankillNum);
+					bool flag4 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
+					if (flag4)
+					{
+						result = errorType;
+					}
+					else
+					{
+						errorType = srcBuf.readUInt32(ref this.dwNeedActkillItemNum);
+						bool flag5 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
+						if (flag5)
+						{
+							result = errorType;
+						}
+						else
+						{
+							errorType = srcBuf.readUInt8(ref this.bNoActKillReason);
+							bool flag6 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
+							if (flag6)
+							{
+								result = errorType;
+							}
+							else
+							{
+								result = errorType;
+							}
+						}
+					}
+				}
+			}
+			return result;
+		}
+
+		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			bool flag = buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
+			TdrError.ErrorType result;
+			if (flag)
+			{
+				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			}
+			else
+			{
+				TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+				TdrError.ErrorType errorType = this.load(ref srcBuf, cutVer);
+				usedSize = srcBuf.getUsedSize();
+				result = errorType;
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Called once per slot by the list reply's load. Each call disables endian conversion
+		/// again on the shared reader, which has no effect beyond the first call.
+		/// </summary>
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			srcBuf.disableEndian();
+			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
+			bool flag = cutVer == 0u || net.ActkillInfo.CURRVERSION < cutVer;
+			if (flag)
+			{
+				cutVer = net.ActkillInfo.CURRVERSION;
+			}
+			bool flag2 = net.ActkillInfo.BASEVERSION > cutVer;
+			TdrError.ErrorType result;
+			if (flag2)
+			{
+				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			}
+			else
+			{
+				errorType = srcBuf.readUInt8(ref this.bActID);
+				bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
+				if (flag3)
+				{
+					result = errorType;
+				}
+				else
+				{
+					errorType = srcBuf.readUInt8(ref this.bCankillNum);
+					bool flag4 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
+					if (flag4)
+					{
+						result = errorType;
+					}
+					else
+					{
+						errorType = srcBuf.readUInt32(ref this.dwNeedActkillItemNum);
+						bool flag5 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
+						if (flag5)
+						{
+							result = errorType;
+						}
+						else
+						{
+							errorType = srcBuf.readUInt8(ref this.bNoActKillReason);
+							bool flag6 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
+							if (flag6)
+							{
+								result = errorType;
+							}
+							else
+							{
+								result = errorType;
+							}
+						}
+					}
+				}
+			}
+			return result;
+		}
+
+		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
+		{
+			TdrVisualBuf destBuf = new TdrVisualBuf();
+			TdrError.ErrorType errorType = this.visualize(ref destBuf, indent, separator);
+			buffer = destBuf.getVisualBuf();
+			return errorType;
+		}
+
+		/// <summary>
+		/// The three byte fields print as two-digit hex, for example 0x05, and the item count
+		/// prints as decimal.
+		/// </summary>
+		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
+		{
+			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
+			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bActID]", "0x{0:x2}", new object[]
+			{
+				this.bActID
+			});
+			bool flag = errorType > TdrError.ErrorType.TDR_NO_ERROR;
+			TdrError.ErrorType result;
+			if (flag)
+			{
+				result = errorType;
+			}
+			else
+			{
+				errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bCankillNum]", "0x{0:x2}", new object[]
+				{
+					this.bCankillNum
+				});
+				bool flag2 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
+				if (flag2)
+				{
+					result = errorType;
+				}
+				else
+				{
+					errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwNeedActkillItemNum]", "{0:d}", new object[]
+					{
+						this.dwNeedActkillItemNum
+					});
+					bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
+					if (flag3)
+					{
+						result = errorType;
+					}
+					else
+					{
+						errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bNoActKillReason]", "0x{0:x2}", new object[]
+						{
+							this.bNoActKillReason
+						});
+						bool flag4 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
+						if (flag4)
+						{
+							result = errorType;
+						}
+						else
+						{
+							result = errorType;
+						}
+					}
+				}
+			}
+			return result;
+		}
+
+		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
+		{
+			bool flag = (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
+			TdrError.ErrorType result;
+			if (flag)
+			{
+				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			}
+			else
+			{
+				TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+				TdrError.ErrorType errorType = this.getSizeInfo(srcBuf, ref sizeInfo);
+				result = errorType;
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Always reports TDR_ERR_HAVE_NOT_SET_SIZEINFO, because no size field exists.
+		/// </summary>
+		public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)
+		{
+			return TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
+		}
+	}
+}

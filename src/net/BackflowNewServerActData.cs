@@ -1,0 +1,240 @@
+using System;
+namespace net
+{
+/// <summary>
+/// New-server event state: two single-byte flags, written and read in this order, 2 bytes in all.
+/// </summary>
+public class BackflowNewServerActData:IPackable,IUnpackable,tsf4g_csharp_interface
+{
+public byte bIsFinished;
+public byte bIsAwarded;
+
+public static readonly uint BASEVERSION    = 1;
+public static readonly uint CURRVERSION    = 1;
+// construct the net information
+public TdrError.ErrorType construct()
+{
+  TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
+  return iRet;
+}
+
+// pack the information to the net stream
+public TdrError.ErrorType pack( ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+{
+  // A null or empty buffer, or a size larger than the array, fails here before any write; usedSize
+  // is left as it was.
+  if(buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
+  {
+    return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+  }
+  TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
+  TdrError.ErrorType iRet        = pack(ref destBuf, cutVer);
+  if(TdrError.ErrorType.TDR_NO_ERROR == iRet)
+  {
+    // The caller's buffer and usedSize change only when the whole pack succeeded.
+    buffer    = destBuf.getBeginPtr();
+    usedSize  = destBuf.getUsedSize();
+  }
+  return iRet;
+}
+
+// pack the information to the net stream
+public TdrError.ErrorType pack( ref TdrWriteBuf destBuf, uint cutVer)
+{
+  TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
+
+  // check the cutver's validity
+  if(cutVer == 0 ||  cutVer > CURRVERSION)
+  {
+    cutVer = CURRVERSION;
+  }
+  if (BASEVERSION > cutVer)
+  {
+    return  TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+  }
+
+
+  // pack each element
+  iRet = destBuf.writeUInt8((byte)(bIsFinished));
+  if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
+  {
+    return iRet;
+  }
+
+  iRet = destBuf.writeUInt8((byte)(bIsAwarded));
+  if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
+  {
+    return iRet;
+  }
+
+
+  return (iRet);
+}
+
+// unpack the information from the net stream
+public TdrError.ErrorType unpack( ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+{
+  if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+  {
+    return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+  }
+  TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+  TdrError.ErrorType iRet= unpack(ref srcBuf, cutVer);
+  // usedSize is reported even on a failed read, counting bytes consumed up to the error.
+  usedSize = srcBuf.getUsedSize();
+  return iRet;
+}
+
+
+// unpack the information fromthe dr buf
+public TdrError.ErrorType unpack( ref TdrReadBuf srcBuf, uint cutVer)
+{
+  TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
+
+  // check the cutver's validity
+  if(cutVer == 0 ||  cutVer > CURRVERSION)
+  {
+    cutVer = CURRVERSION;
+  }
+  if (BASEVERSION > cutVer)
+  {
+    return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+  }
+
+  // unpack each element
+
+  iRet = srcBuf.readUInt8(ref bIsFinished);
+  if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
+  {
+    return iRet;
+  }
+
+
+
+  iRet = srcBuf.readUInt8(ref bIsAwarded);
+  if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
+  {
+    return iRet;
+  }
+
+
+  return iRet;
+}
+
+
+public TdrError.ErrorType load( ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+{
+  if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+  {
+    return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+  }
+  TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+  TdrError.ErrorType iRet= load(ref srcBuf, cutVer);
+  usedSize = srcBuf.getUsedSize();
+  return iRet;
+}
+
+
+// unpack the information fromthe dr buf
+public TdrError.ErrorType load( ref TdrReadBuf srcBuf, uint cutVer)
+{
+  // disable the struct endian
+  srcBuf.disableEndian();
+
+
+  TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
+
+  // check the cutver's validity
+  if(cutVer == 0 ||  cutVer > CURRVERSION)
+  {
+    cutVer = CURRVERSION;
+  }
+  if (BASEVERSION > cutVer)
+  {
+    return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+  }
+
+  // unpack each element
+
+  iRet = srcBuf.readUInt8(ref bIsFinished);
+  if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
+  {
+    return iRet;
+  }
+
+
+
+  iRet = srcBuf.readUInt8(ref bIsAwarded);
+  if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
+  {
+    return iRet;
+  }
+
+
+  return iRet;
+}
+
+
+// visualizethe host information to the visual string buffer
+public TdrError.ErrorType visualize(ref System.String buffer, int indent, char separator)
+{
+  TdrVisualBuf destVBuf = new TdrVisualBuf();
+  TdrError.ErrorType iRet=visualize(ref destVBuf, indent, separator);
+  buffer    = destVBuf.getVisualBuf();
+  return iRet;
+}
+
+// visualization the host information to the visual buffer
+public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
+{
+  TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
+  // Both flags print as two-digit hex, so a value of 1 appears as 0x01.
+  iRet = TdrBufUtil.printVariable(ref destBuf,indent,separator, "[bIsFinished]", "0x{0:x2}",bIsFinished);
+  if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
+  {
+    return iRet;
+  }
+
+  iRet = TdrBufUtil.printVariable(ref destBuf,indent,separator, "[bIsAwarded]", "0x{0:x2}",bIsAwarded);
+  if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
+  {
+    return iRet;
+  }
+
+  return iRet;
+}
+
+/// <summary>
+/// Get the information of the network packet
+/// </summary>
+/// <param name="buffer">[in] the network information context</param>
+/// <param name="size">[in] the size of the network information</param>
+/// <param name="sizeInfo">[out] the result of the size information</param>
+/// <returns>ErrorType:TDR_NO_ERROR if success, else if failed</returns>
+/// <seealso cref= ErrorType</seealsoref >
+public TdrError.ErrorType getSizeInfo(byte[] buffer,int size,ref uint sizeInfo)
+{
+  if (0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+  {
+    return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+  }
+  TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+  TdrError.ErrorType iRet = getSizeInfo(srcBuf, ref sizeInfo);
+  return iRet;
+}
+
+/// <summary>
+/// Get the information of the network packet
+/// </summary>
+/// <param name="srcBuf">[in]the network information context</param>
+/// <param name="sizeInfo">[out] the result of the size information</param>
+/// <returns>ErrorType:TDR_NO_ERROR if success, else if failed</returns>
+/// <seealso cref= ErrorType</seealsoref >
+public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf,ref uint sizeInfo)
+{
+  // Size information is not defined for this record, so this overload always reports that error.
+  return TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
+}
+
+};
+}

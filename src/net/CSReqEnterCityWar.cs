@@ -1,0 +1,192 @@
+using System;
+using manager;
+using Module.Log;
+namespace net
+{
+   /// <summary>
+   /// Client request to join the battle on a map; the whole body is one 32-bit map ID.
+   /// </summary>
+   public class CSReqEnterCityWar : IPackable, IUnpackable, tsf4g_csharp_interface
+   {
+         public CSReqEnterCityWar()
+         {
+         }
+    
+         public static readonly UInt32 BASEVERSION = 1;
+         public static readonly UInt32 CURRVERSION = 1;
+      
+         public int iMapID;
+         
+         public TdrError.ErrorType construct()
+         {
+            TdrError.ErrorType _error = TdrError.ErrorType.TDR_NO_ERROR;
+            
+            return _error;
+         }
+      
+       public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
+       {
+            if (null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+            {
+			    return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			}
+            
+            TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
+            // The caller's buffer and usedSize change only on success.
+            TdrError.ErrorType _error = pack(ref destBuf, cutVer);
+            if (_error == TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                buffer = destBuf.getBeginPtr();
+                usedSize = destBuf.getUsedSize();
+            }
+            
+		    return _error;
+       }
+       
+       public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, UInt32 cutVer)
+	   {
+            TdrError.ErrorType _error = TdrError.ErrorType.TDR_NO_ERROR;
+            
+            // cutVer 0 or one above CURRVERSION is treated as CURRVERSION; only version 1 exists.
+            if (0 == cutVer || CURRVERSION < cutVer)
+            {
+                cutVer = CURRVERSION;
+            }
+            
+            if (BASEVERSION > cutVer)
+            {
+                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+            }
+            
+            _error = destBuf.writeInt32(iMapID);
+            if(TdrError.ErrorType.TDR_NO_ERROR != _error)
+            {
+                return _error;
+            }
+            
+		    return _error;
+	   }
+
+      public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
+      {
+            if (null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+            {
+			    return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			}
+            
+            TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+            TdrError.ErrorType _error = unpack(ref srcBuf, cutVer);
+            // usedSize is set even when the read fails.
+            usedSize = srcBuf.getUsedSize();
+
+		    return _error;
+      }
+
+       public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, UInt32 cutVer)
+	   {
+            TdrError.ErrorType _error = TdrError.ErrorType.TDR_NO_ERROR;
+            
+            if (0 == cutVer || CURRVERSION < cutVer)
+            {
+                cutVer = CURRVERSION;
+            }
+            
+            if (BASEVERSION > cutVer)
+            {
+                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+            }
+
+            _error = srcBuf.readInt32(ref iMapID);
+            if(TdrError.ErrorType.TDR_NO_ERROR != _error)
+            {
+                return _error;
+            }
+            
+		    return _error;
+	   }
+
+      public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
+      {
+            if (null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+            {
+			    return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			}
+            
+            TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+            TdrError.ErrorType _error = load(ref srcBuf, cutVer);
+            usedSize = srcBuf.getUsedSize();
+
+		    return _error;
+      }
+
+       public TdrError.ErrorType load(ref TdrReadBuf srcBuf, UInt32 cutVer)
+	   {
+            // Byte-order conversion is turned off here, unlike unpack, so load and unpack can give
+            // different values for the same bytes.
+            srcBuf.disableEndian();
+
+            TdrError.ErrorType _error = TdrError.ErrorType.TDR_NO_ERROR;
+            
+            if (0 == cutVer || CURRVERSION < cutVer)
+            {
+                cutVer = CURRVERSION;
+            }
+            
+            if (BASEVERSION > cutVer)
+            {
+                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+            }          
+            _error = srcBuf.readInt32(ref iMapID);
+            if(TdrError.ErrorType.TDR_NO_ERROR != _error)
+            {
+                return _error;
+            }
+            
+		    return _error;
+	   }
+
+       public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
+       {
+            TdrVisualBuf destBuf = new TdrVisualBuf();
+            TdrError.ErrorType _error = visualize(ref destBuf,indent,separator);
+            buffer = destBuf.getVisualBuf();
+		    return _error;
+       }
+
+       public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf,int indent,char separator)
+       {
+            TdrError.ErrorType _error = TdrError.ErrorType.TDR_NO_ERROR;
+
+            _error = TdrBufUtil.printVariable(ref destBuf, indent, separator,
+                 "[iMapID]", "{0:d}", iMapID);
+            if (TdrError.ErrorType.TDR_NO_ERROR != _error)
+            {
+                return _error;
+            }
+
+		    return _error;
+       }
+
+       public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref UInt32 sizeInfo)
+       {
+            // There is no null check here, so a null buffer throws.
+            if (0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+            {
+			    return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			}
+            
+            TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+            TdrError.ErrorType _error = getSizeInfo(srcBuf, ref sizeInfo);
+            
+		    return _error;
+       }
+
+       /// <summary>
+       /// This message defines no size field.
+       /// </summary>
+       public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref UInt32 sizeInfo)
+       {
+            return TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
+       }
+   }
+}

@@ -1,0 +1,130 @@
+using System;
+namespace net
+{
+/// <summary>
+/// Detail-list request holding only a reserved int, packed as 4 bytes.
+/// </summary>
+public class CSReqGetCountrySilverDetails:IPackable, IUnpackable,tsf4g_csharp_interface
+{
+	public int iReserve;
+	public static readonly uint BASEVERSION=1;
+    public static readonly uint CURRVERSION=1;
+    public TdrError.ErrorType construct()
+    {
+        TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
+        return iRet;
+    }
+
+    public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
+    {
+        if((buffer == null) || (buffer.GetLength(0) == 0) || (size > buffer.GetLength(0))) return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+        TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer,size);
+        TdrError.ErrorType iRet=pack(ref destBuf,cutVer);
+		if(iRet==TdrError.ErrorType.TDR_NO_ERROR)
+		{
+			// usedSize and the buffer are updated only when packing succeeds.
+			buffer=destBuf.getBeginPtr();
+			usedSize=destBuf.getUsedSize();
+		}
+		return iRet;	
+    }
+    public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, UInt32 cutVer)
+    {
+		TdrError.ErrorType iRet=TdrError.ErrorType.TDR_NO_ERROR;
+        // A cutVer of 0 or above CURRVERSION is clamped to the current version.
+        if((cutVer==0) || (CURRVERSION < cutVer))
+		{
+			cutVer=CURRVERSION;
+		}
+		if(BASEVERSION > cutVer) return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+        iRet=destBuf.writeInt32(iReserve);
+        if(iRet!=TdrError.ErrorType.TDR_NO_ERROR)
+            return iRet;
+
+
+
+		return iRet;
+    }
+    public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
+    {
+        if((buffer == null) || (buffer.GetLength(0) == 0) || (size > buffer.GetLength(0))) return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+        TdrReadBuf srcBuf = new TdrReadBuf(ref buffer,size);
+        TdrError.ErrorType iRet=unpack(ref srcBuf,cutVer);
+		// usedSize is reported even when the read fails.
+		usedSize=srcBuf.getUsedSize();
+		return iRet;        
+
+    }
+    public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, UInt32 cutVer)
+    {
+		TdrError.ErrorType iRet=TdrError.ErrorType.TDR_NO_ERROR;
+        if((cutVer==0) || (CURRVERSION < cutVer))
+		{
+			cutVer=CURRVERSION;
+		}
+		if(BASEVERSION > cutVer) return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+        iRet=srcBuf.readInt32(ref iReserve);
+        if(iRet!=TdrError.ErrorType.TDR_NO_ERROR)
+            return iRet;
+
+
+
+		return iRet;
+    }
+    public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
+    {
+        if((buffer == null) || (buffer.GetLength(0) == 0) || (size > buffer.GetLength(0))) return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+        TdrReadBuf srcBuf = new TdrReadBuf(ref buffer,size);
+        TdrError.ErrorType iRet=load(ref srcBuf,cutVer);
+		usedSize=srcBuf.getUsedSize();
+		return iRet;
+    }
+    public TdrError.ErrorType load(ref TdrReadBuf srcBuf, UInt32 cutVer)
+    {
+        // Reads raw byte order, unlike unpack.
+        srcBuf.disableEndian();
+		TdrError.ErrorType iRet=TdrError.ErrorType.TDR_NO_ERROR;
+        if((cutVer==0) || (CURRVERSION < cutVer))
+		{
+			cutVer=CURRVERSION;
+		}
+		if(BASEVERSION > cutVer) return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+        iRet=srcBuf.readInt32(ref iReserve);
+        if(iRet!=TdrError.ErrorType.TDR_NO_ERROR)
+            return iRet;
+
+
+
+		return iRet;
+    }
+    public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
+    {
+		TdrVisualBuf destBuf=new TdrVisualBuf();
+		TdrError.ErrorType iRet=visualize(ref destBuf,indent,separator);
+                        buffer=destBuf.getVisualBuf();
+		return iRet;
+    }
+    public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
+    {
+		TdrError.ErrorType iRet=TdrError.ErrorType.TDR_NO_ERROR;
+		iRet=TdrBufUtil.printVariable(ref destBuf,indent,separator,"[iReserve]","{0:d}",iReserve);
+		if(iRet!=TdrError.ErrorType.TDR_NO_ERROR) return iRet;
+
+
+
+		return iRet;
+    }
+    public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref UInt32 sizeInfo)
+    {
+        // A null buffer throws here instead of returning an error code.
+        if((buffer.GetLength(0) == 0) || (size > buffer.GetLength(0))) return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+        TdrReadBuf srcBuf = new TdrReadBuf(ref buffer,size);
+        TdrError.ErrorType iRet=getSizeInfo(srcBuf, ref sizeInfo);
+ 		return iRet;
+    }
+    public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref UInt32 sizeInfo)
+    {
+        return TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
+    }
+}
+}

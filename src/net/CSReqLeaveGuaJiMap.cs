@@ -1,0 +1,235 @@
+namespace net
+{
+	/// <summary>
+	/// Request to leave the idle-play map; like the enter request, it carries only a reserved int.
+	/// </summary>
+	public class CSReqLeaveGuaJiMap : IPackable, IUnpackable, tsf4g_csharp_interface
+	{
+		public static readonly uint BASEVERSION = 1u;
+
+		public static readonly uint CURRVERSION = 1u;
+
+		public int iReserve;
+
+		public CSReqLeaveGuaJiMap()
+		{
+		}
+
+		public TdrError.ErrorType construct()
+		{
+			TdrError.ErrorType result = TdrError.ErrorType.TDR_NO_ERROR;
+			return result;
+		}
+
+		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			// A null or empty buffer, or a size larger than the array, is rejected before packing.
+			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
+			TdrError.ErrorType result;
+			if (flag)
+			{
+				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			}
+			else
+			{
+				TdrWriteBuf tdrWriteBuf = new TdrWriteBuf(ref buffer, size);
+				// On error the caller's buffer and usedSize stay untouched.
+				TdrError.ErrorType errorType = this.pack(ref tdrWriteBuf, cutVer);
+				bool flag2 = errorType == TdrError.ErrorType.TDR_NO_ERROR;
+				if (flag2)
+				{
+					buffer = tdrWriteBuf.getBeginPtr();
+					usedSize = tdrWriteBuf.getUsedSize();
+				}
+				result = errorType;
+			}
+			return result;
+		}
+
+		public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
+		{
+			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
+			// Versions 0 and above CURRVERSION both become CURRVERSION before the base check.
+			bool flag = cutVer == 0u || CSReqLeaveGuaJiMap.CURRVERSION < cutVer;
+			if (flag)
+			{
+				cutVer = CSReqLeaveGuaJiMap.CURRVERSION;
+			}
+			bool flag2 = CSReqLeaveGuaJiMap.BASEVERSION > cutVer;
+			TdrError.ErrorType result;
+			if (flag2)
+			{
+				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			}
+			else
+			{
+				// The reserved field is written even though nothing reads its value here.
+				errorType = destBuf.writeInt32(this.iReserve);
+				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
+				if (flag3)
+				{
+					result = errorType;
+				}
+				else
+				{
+					result = errorType;
+				}
+			}
+			return result;
+		}
+
+		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
+			TdrError.ErrorType result;
+			if (flag)
+			{
+				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			}
+			else
+			{
+				TdrReadBuf tdrReadBuf = new TdrReadBuf(ref buffer, size);
+				// usedSize reflects bytes read even when the read returned an error.
+				TdrError.ErrorType result2 = this.unpack(ref tdrReadBuf, cutVer);
+				usedSize = tdrReadBuf.getUsedSize();
+				result = result2;
+			}
+			return result;
+		}
+
+		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
+			bool flag = cutVer == 0u || CSReqLeaveGuaJiMap.CURRVERSION < cutVer;
+			if (flag)
+			{
+				cutVer = CSReqLeaveGuaJiMap.CURRVERSION;
+			}
+			bool flag2 = CSReqLeaveGuaJiMap.BASEVERSION > cutVer;
+			TdrError.ErrorType result;
+			if (flag2)
+			{
+				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			}
+			else
+			{
+				errorType = srcBuf.readInt32(ref this.iReserve);
+				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
+				if (flag3)
+				{
+					result = errorType;
+				}
+				else
+				{
+					result = errorType;
+				}
+			}
+			return result;
+		}
+
+		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
+			TdrError.ErrorType result;
+			if (flag)
+			{
+				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			}
+			else
+			{
+				TdrReadBuf tdrReadBuf = new TdrReadBuf(ref buffer, size);
+				TdrError.ErrorType result2 = this.load(ref tdrReadBuf, cutVer);
+				usedSize = tdrReadBuf.getUsedSize();
+				result = result2;
+			}
+			return result;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			// load reads without byte-order conversion; unpack converts, so use unpack for wire
+			// data.
+			srcBuf.disableEndian();
+			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
+			bool flag = cutVer == 0u || CSReqLeaveGuaJiMap.CURRVERSION < cutVer;
+			if (flag)
+			{
+				cutVer = CSReqLeaveGuaJiMap.CURRVERSION;
+			}
+			bool flag2 = CSReqLeaveGuaJiMap.BASEVERSION > cutVer;
+			TdrError.ErrorType result;
+			if (flag2)
+			{
+				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			}
+			else
+			{
+				errorType = srcBuf.readInt32(ref this.iReserve);
+				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
+				if (flag3)
+				{
+					result = errorType;
+				}
+				else
+				{
+					result = errorType;
+				}
+			}
+			return result;
+		}
+
+		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
+		{
+			TdrVisualBuf tdrVisualBuf = new TdrVisualBuf();
+			TdrError.ErrorType result = this.visualize(ref tdrVisualBuf, indent, separator);
+			buffer = tdrVisualBuf.getVisualBuf();
+			return result;
+		}
+
+		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
+		{
+			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
+			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iReserve]", "{0:d}", new object[]
+			{
+				this.iReserve
+			});
+			bool flag = errorType != TdrError.ErrorType.TDR_NO_ERROR;
+			TdrError.ErrorType result;
+			if (flag)
+			{
+				result = errorType;
+			}
+			else
+			{
+				result = errorType;
+			}
+			return result;
+		}
+
+		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
+		{
+			// This overload has no null check, unlike the others.
+			bool flag = buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
+			TdrError.ErrorType result;
+			if (flag)
+			{
+				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			}
+			else
+			{
+				TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+				TdrError.ErrorType result2 = this.getSizeInfo(srcBuf, ref sizeInfo);
+				result = result2;
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Always reports that no size info is set for this message.
+		/// </summary>
+		public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)
+		{
+			return TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
+		}
+	}
+}

@@ -1,0 +1,195 @@
+namespace net
+{
+	/// <summary>
+	/// Transfer request whose whole body is one 4-byte signed iNPCNO, so a successful pack always
+	/// uses 4 bytes.
+	/// </summary>
+	public class CSReqSgzTransfer : IPackable, IUnpackable, tsf4g_csharp_interface
+	{
+		public static readonly uint BASEVERSION = 1u;
+
+		public static readonly uint CURRVERSION = 1u;
+
+		/// <summary>
+		/// Written and read as a signed 32-bit value, so negative numbers survive a round trip.
+		/// </summary>
+		public int iNPCNO;
+
+		public TdrError.ErrorType construct()
+		{
+			TdrError.ErrorType result = TdrError.ErrorType.TDR_NO_ERROR;
+			return result;
+		}
+
+		/// <summary>
+		/// A null or empty buffer, or a size beyond the array length, fails before any write.
+		/// usedSize is only set on success.
+		/// </summary>
+		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
+			{
+				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+				return result;
+			}
+			TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
+			TdrError.ErrorType errorType = this.pack(ref destBuf, cutVer);
+			if (errorType == TdrError.ErrorType.TDR_NO_ERROR)
+			{
+				buffer = destBuf.getBeginPtr();
+				usedSize = destBuf.getUsedSize();
+			}
+			return errorType;
+		}
+
+		/// <summary>
+		/// cutVer 0 or above CURRVERSION is treated as CURRVERSION, and below BASEVERSION it fails.
+		/// With both constants at 1, only 0 and 1 or larger pass.
+		/// </summary>
+		public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
+		{
+			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
+			if (cutVer == 0u || CSReqSgzTransfer.CURRVERSION < cutVer)
+			{
+				cutVer = CSReqSgzTransfer.CURRVERSION;
+			}
+			if (CSReqSgzTransfer.BASEVERSION > cutVer)
+			{
+				errorType = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+				TdrError.ErrorType result = errorType;
+				return result;
+			}
+			errorType = destBuf.writeInt32(this.iNPCNO);
+			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
+			{
+				TdrError.ErrorType result = errorType;
+				return result;
+			}
+			return errorType;
+		}
+
+		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
+			{
+				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+				return result;
+			}
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			TdrError.ErrorType errorType = this.unpack(ref srcBuf, cutVer);
+			// usedSize is set even after a failed read.
+			usedSize = srcBuf.getUsedSize();
+			return errorType;
+		}
+
+		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
+			if (cutVer == 0u || CSReqSgzTransfer.CURRVERSION < cutVer)
+			{
+				cutVer = CSReqSgzTransfer.CURRVERSION;
+			}
+			if (CSReqSgzTransfer.BASEVERSION > cutVer)
+			{
+				errorType = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+				TdrError.ErrorType result = errorType;
+				return result;
+			}
+			errorType = srcBuf.readInt32(ref this.iNPCNO);
+			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
+			{
+				TdrError.ErrorType result = errorType;
+				return result;
+			}
+			return errorType;
+		}
+
+		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
+			{
+				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+				return result;
+			}
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			TdrError.ErrorType errorType = this.load(ref srcBuf, cutVer);
+			usedSize = srcBuf.getUsedSize();
+			return errorType;
+		}
+
+		/// <summary>
+		/// Same as unpack except that byte-order conversion is first turned off on the source
+		/// buffer, and that setting stays on the buffer.
+		/// </summary>
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			srcBuf.disableEndian();
+			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
+			if (cutVer == 0u || CSReqSgzTransfer.CURRVERSION < cutVer)
+			{
+				cutVer = CSReqSgzTransfer.CURRVERSION;
+			}
+			if (CSReqSgzTransfer.BASEVERSION > cutVer)
+			{
+				errorType = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+				TdrError.ErrorType result = errorType;
+				return result;
+			}
+			errorType = srcBuf.readInt32(ref this.iNPCNO);
+			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
+			{
+				TdrError.ErrorType result = errorType;
+				return result;
+			}
+			return errorType;
+		}
+
+		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
+		{
+			TdrVisualBuf destBuf = new TdrVisualBuf();
+			TdrError.ErrorType errorType = this.visualize(ref destBuf, indent, separator);
+			buffer = destBuf.getVisualBuf();
+			return errorType;
+		}
+
+		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
+		{
+			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
+			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iNPCNO]", "{0:d}", new object[]
+			{
+				this.iNPCNO
+			});
+			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
+			{
+				TdrError.ErrorType result = errorType;
+				return result;
+			}
+			return errorType;
+		}
+
+		/// <summary>
+		/// Does not check for a null buffer, unlike pack, unpack and load.
+		/// </summary>
+		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
+		{
+			if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
+			{
+				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+				return result;
+			}
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			TdrError.ErrorType errorType = this.getSizeInfo(srcBuf, ref sizeInfo);
+			return errorType;
+		}
+
+		/// <summary>
+		/// This message has no size-info field, so this always returns
+		/// TDR_ERR_HAVE_NOT_SET_SIZEINFO.
+		/// </summary>
+		public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)
+		{
+			TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
+			return result;
+		}
+	}
+}

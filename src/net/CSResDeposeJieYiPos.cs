@@ -1,0 +1,201 @@
+namespace net
+{
+/// <summary>
+/// Reply to removing a rank. It carries only a 32-bit result code, 4 bytes on the wire.
+/// </summary>
+public class CSResDeposeJieYiPos : IPackable, IUnpackable, tsf4g_csharp_interface
+{
+
+	public static readonly uint BASEVERSION = 1;
+	public static readonly uint CURRVERSION = 1;
+	public int iResult;
+	public CSResDeposeJieYiPos()
+	{
+	}
+
+	public Tsf4g.TdrError.ErrorType construct()
+	{
+		Tsf4g.TdrError.ErrorType ret = Tsf4g.TdrError.ErrorType.TDR_NO_ERROR;
+
+		return ret;
+	}
+
+	/// <summary>
+	/// Rejects a null or empty buffer, or a size larger than the buffer, before anything is
+	/// written.
+	/// </summary>
+	public Tsf4g.TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+	{
+		if(null == buffer|| 0 == buffer.GetLength(0) || size > (int)buffer.GetLength(0))
+		{
+			return Tsf4g.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+		}
+
+		Tsf4g.TdrWriteBuf destBuf = new Tsf4g.TdrWriteBuf(ref buffer, size);
+		Tsf4g.TdrError.ErrorType ret = this.pack(ref destBuf, cutVer);
+		// Outputs are assigned only when packing succeeds.
+		if(Tsf4g.TdrError.ErrorType.TDR_NO_ERROR == ret)
+		{
+			buffer = destBuf.getBeginPtr();
+			usedSize = destBuf.getUsedSize();
+		}
+
+		return ret;
+	}
+
+	public Tsf4g.TdrError.ErrorType pack(ref Tsf4g.TdrWriteBuf destBuf, uint cutVer)
+	{
+		Tsf4g.TdrError.ErrorType ret = Tsf4g.TdrError.ErrorType.TDR_NO_ERROR;
+
+		// 处理cutver默认值
+		if ((0==cutVer) || (CURRVERSION < cutVer))
+		{
+			cutVer = CSResDeposeJieYiPos.CURRVERSION;
+		}
+
+		// 检查最小版本号
+		if (CSResDeposeJieYiPos.BASEVERSION > cutVer)
+		{
+			return Tsf4g.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;			
+		}
+
+		// This single Int32 is the whole message body.
+		ret = destBuf.writeInt32(this.iResult);
+		if (Tsf4g.TdrError.ErrorType.TDR_NO_ERROR != ret)
+		{
+			return ret;
+		}
+
+		return ret;
+	}
+
+	public Tsf4g.TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+	{
+		if(null == buffer || 0 == buffer.GetLength(0) || size > (int)buffer.GetLength(0))
+		{
+			return Tsf4g.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+		}
+
+		Tsf4g.TdrReadBuf srcBuf = new Tsf4g.TdrReadBuf(ref buffer, size);
+		Tsf4g.TdrError.ErrorType ret = this.unpack(ref srcBuf, cutVer);
+		// usedSize is updated even on error, showing the bytes consumed before the failure.
+		usedSize = srcBuf.getUsedSize();
+		return ret;
+	}
+
+	public Tsf4g.TdrError.ErrorType unpack(ref Tsf4g.TdrReadBuf srcBuf, uint cutVer)
+	{
+		Tsf4g.TdrError.ErrorType ret = Tsf4g.TdrError.ErrorType.TDR_NO_ERROR;
+
+		// 处理cutver默认值
+		if ((0==cutVer) || (CURRVERSION < cutVer))
+		{
+			cutVer = CSResDeposeJieYiPos.CURRVERSION;
+		}
+
+		// 检查最小版本号
+		if (CSResDeposeJieYiPos.BASEVERSION > cutVer)
+		{
+			return Tsf4g.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+		}
+
+		ret = srcBuf.readInt32(ref this.iResult);
+		if (Tsf4g.TdrError.ErrorType.TDR_NO_ERROR != ret)
+		{
+			return ret;
+		}
+
+		return ret;
+	}
+    
+	public Tsf4g.TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+	{
+		if(null == buffer || 0 == buffer.GetLength(0) || size > (int)buffer.GetLength(0))
+		{
+			return Tsf4g.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+		}
+
+		Tsf4g.TdrReadBuf srcBuf = new Tsf4g.TdrReadBuf(ref buffer, size);
+		Tsf4g.TdrError.ErrorType ret = this.load(ref srcBuf, cutVer);
+		usedSize = srcBuf.getUsedSize();
+		return ret;
+	}
+ 
+	public Tsf4g.TdrError.ErrorType load(ref Tsf4g.TdrReadBuf srcBuf, uint cutVer)
+	{
+		// This call comes before any read, and it is all that separates load from unpack.
+		srcBuf.disableEndian();
+		Tsf4g.TdrError.ErrorType ret = Tsf4g.TdrError.ErrorType.TDR_NO_ERROR;
+
+		// 处理cutver默认值
+		if ((0==cutVer) || (CSResDeposeJieYiPos.CURRVERSION < cutVer))
+		{
+			cutVer = CSResDeposeJieYiPos.CURRVERSION;
+		}
+
+		// 检查最小版本号
+		if (CSResDeposeJieYiPos.BASEVERSION > cutVer)
+		{
+			return Tsf4g.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+		}
+
+		ret = srcBuf.readInt32(ref this.iResult);
+		if (Tsf4g.TdrError.ErrorType.TDR_NO_ERROR != ret)
+		{
+			return ret;
+		}
+
+		return ret;
+	}
+
+
+	public Tsf4g.TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
+	{
+		Tsf4g.TdrVisualBuf visualBuf = new Tsf4g.TdrVisualBuf();
+		Tsf4g.TdrError.ErrorType ret = this.visualize(ref visualBuf, indent, separator);
+        buffer = visualBuf.getVisualBuf();
+
+		return ret;
+	}
+
+	public Tsf4g.TdrError.ErrorType visualize(ref Tsf4g.TdrVisualBuf destBuf, int indent, char separator)
+	{
+		Tsf4g.TdrError.ErrorType ret = Tsf4g.TdrError.ErrorType.TDR_NO_ERROR;
+
+		// Output uses the label [iResult] and decimal format.
+		ret = Tsf4g.TdrBufUtil.printVariable(ref destBuf, indent, separator,
+			"[iResult]", "{0:d}", 
+			this.iResult);
+		if (Tsf4g.TdrError.ErrorType.TDR_NO_ERROR != ret)
+		{
+			return ret;
+		}
+
+		return ret;
+	}
+
+	public Tsf4g.TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
+	{
+		// 参数检查
+		if(0 == buffer.GetLength(0) || size > (int)buffer.GetLength(0))
+		{
+			return Tsf4g.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+		}
+
+		Tsf4g.TdrReadBuf srcBuf = new Tsf4g.TdrReadBuf(ref buffer, size);
+		Tsf4g.TdrError.ErrorType ret = this.getSizeInfo( srcBuf, ref sizeInfo);
+		return ret;
+	}
+
+	/// <summary>
+	/// Size info is not set for this type, so this call always returns an error and never writes
+	/// sizeInfo.
+	/// </summary>
+	public Tsf4g.TdrError.ErrorType getSizeInfo( Tsf4g.TdrReadBuf srcBuf, ref uint sizeInfo)
+	{
+		return Tsf4g.TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
+	}
+
+	
+}
+}

@@ -1,0 +1,13 @@
+using tsf4g_tdr_csharp;
+
+namespace net
+{
+    /// <summary>
+    /// Reads from buffer at usedSize and advances it by the bytes consumed; size bounds the
+    /// readable length, and cutVer selects which protocol version of the fields to read.
+    /// </summary>
+    public interface IUnpackable
+    {
+        TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer);
+    }
+}

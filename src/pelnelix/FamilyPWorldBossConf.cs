@@ -1,0 +1,83 @@
+using ProtoBuf;
+
+namespace pelnelix
+{
+	/// <summary>
+	/// One boss entry inside a family dungeon record. It is read in place as one of the three
+	/// BossInfo slots.
+	/// </summary>
+	public class FamilyPworldBossConf : tsf4g_tdr_csharp.tsf4g_csharp_interface 
+	{
+		 public static readonly uint BASEVERSION = 1;
+		 public static readonly uint CURRVERSION = 1;
+		
+	     public int BossName;
+	     public int NpcID;
+	     public int ItemID;
+
+		
+		public tsf4g_tdr_csharp.TdrError.ErrorType construct()
+		{
+			tsf4g_tdr_csharp.TdrError.ErrorType iRet = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
+
+			return iRet;
+        }
+
+		 public tsf4g_tdr_csharp.TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		 {
+		 	// Rejects a null or empty buffer, or a size larger than the array, before any read.
+		 	if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+			{
+				return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			}
+			
+			tsf4g_tdr_csharp.TdrReadBuf srcBuf = new tsf4g_tdr_csharp.TdrReadBuf(ref buffer, size);
+
+			tsf4g_tdr_csharp.TdrError.ErrorType iRet = load(ref srcBuf, cutVer);
+
+			usedSize = srcBuf.getUsedSize();
+
+			return iRet;
+        }
+
+		public tsf4g_tdr_csharp.TdrError.ErrorType load(ref tsf4g_tdr_csharp.TdrReadBuf  srcBuf, uint cutVer)
+		{
+		    srcBuf.disableEndian();
+			tsf4g_tdr_csharp.TdrError.ErrorType iRet = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
+
+			// A cutVer of zero or one above CURRVERSION is clamped down. With both constants at 1,
+			// every call reads version 1.
+			if ((0 == cutVer) || (CURRVERSION < cutVer))
+			{
+			  cutVer = CURRVERSION;
+			}
+
+			if (BASEVERSION > cutVer)
+			{
+			  return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			}
+
+			// The reads run BossName, then NpcID, then ItemID. This order is the wire layout and
+			// must not be changed.
+			iRet = srcBuf.readInt32(ref BossName);
+			if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
+			{
+			 return iRet;
+			}
+
+			iRet = srcBuf.readInt32(ref NpcID);
+			if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
+			{
+			 return iRet;
+			}
+
+			iRet = srcBuf.readInt32(ref ItemID);
+			if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
+			{
+			 return iRet;
+			}
+
+			return iRet;
+		}
+	};
+}

@@ -1,0 +1,102 @@
+// auto generated, DO NOT EDIT! <ALL>
+using System.Xml.XPath;
+using tsf4g_tdr_csharp;
+
+namespace pelnelix
+{
+public class SingleQuestionAwark :tsf4g_csharp_interface
+{
+	public SingleQuestionAwark()
+	{
+		this.AwarkItem = new AwarkItem[3];
+		for (int i = 0; i < 3; ++i)
+		{
+			this.AwarkItem[i] = new AwarkItem();
+		}
+	}
+
+	public int AnswerType;
+	public int LevelSec;
+	public int Result;
+	public int ResultScore;
+	public int TimeScore;
+	public int AwardMoneyID;
+	public AwarkItem[] AwarkItem;
+
+	public static readonly uint BASEVERSION = 1;
+	public static readonly uint CURRVERSION = 1;
+
+	public TdrError.ErrorType construct()
+	{
+		TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+		return ret;
+	}
+	public TdrError.ErrorType load(ref byte[] buffer, int size , ref int usedSize, uint cutVer)
+	{
+		if (buffer == null || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+		{
+			return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+		}
+		TdrReadBuf srcBuf = new TdrReadBuf(ref buffer,size);
+		TdrError.ErrorType ret = load(ref srcBuf, cutVer);
+		usedSize = srcBuf.getUsedSize();
+		return ret;
+	}
+	public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+	{
+		srcBuf.disableEndian();
+		TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+
+		if (0 == cutVer || CURRVERSION < cutVer)
+		{
+			cutVer = CURRVERSION;
+		}
+		if (BASEVERSION > cutVer)
+		{
+			return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+		}
+
+		ret = srcBuf.readInt32(ref this.AnswerType);
+		if (TdrError.ErrorType.TDR_NO_ERROR != ret)
+		{
+			return ret;
+		}
+		ret = srcBuf.readInt32(ref this.LevelSec);
+		if (TdrError.ErrorType.TDR_NO_ERROR != ret)
+		{
+			return ret;
+		}
+		ret = srcBuf.readInt32(ref this.Result);
+		if (TdrError.ErrorType.TDR_NO_ERROR != ret)
+		{
+			return ret;
+		}
+		ret = srcBuf.readInt32(ref this.ResultScore);
+		if (TdrError.ErrorType.TDR_NO_ERROR != ret)
+		{
+			return ret;
+		}
+		ret = srcBuf.readInt32(ref this.TimeScore);
+		if (TdrError.ErrorType.TDR_NO_ERROR != ret)
+		{
+			return ret;
+		}
+		ret = srcBuf.readInt32(ref this.AwardMoneyID);
+		if (TdrError.ErrorType.TDR_NO_ERROR != ret)
+		{
+			return ret;
+		}
+		for (int i0 = 0; i0 < 3; ++i0 )
+		{
+			ret = this.AwarkItem[i0].load(ref srcBuf, cutVer );
+			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
+			{
+				return ret;
+			}
+		}
+
+		return ret;
+	}
+};
+
+}
