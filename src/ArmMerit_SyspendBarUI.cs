@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using CyteTia;
 using CyteTia.Framework;
-using CyteTia.Statics;
 using net;
 
 /// <summary>

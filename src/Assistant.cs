@@ -1,4 +1,3 @@
-using Games.GlobeDefine;
 using MilitaryGroupMats = net.MilitaryGroupMats;
 using AttrPair = net.CSAttrPairInfo;
 using UnityEngine;

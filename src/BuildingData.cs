@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System;
 using CyteTia;
-using Utility;
 
 /// <summary>
 /// Shows a building level: the normal root for ordinary levels and the max root at top level, with

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using calrinor_logic;
 using net;
 using pelnelix;
 using CyteTia;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DataTable;
 using CyteTia;
 using System.Collections.Generic;
 using net;

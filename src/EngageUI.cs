@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using CyteTia;
 using net;
 using pelnelix;
-using Excel;
 using DG.Tweening;
 
 

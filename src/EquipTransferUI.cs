@@ -6,11 +6,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using CyteTia.Framework;
-using LightWaitingScreen;
 using net;
-using NetMessage;
 using pelnelix;
-using CyteTia.Property;
 
 /// <summary>
 /// Panel that moves a source piece's star level and/or inlaid gems onto a target piece. The source

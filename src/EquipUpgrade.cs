@@ -6,7 +6,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using CyteTia;
 using CyteTia.Framework;
-using CyteTia.HUD;
 
 /// <summary>
 /// 装备系统整合

@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using CyteTia.Framework;
-using CyteTia.DataHandler;
-using YLNetwork;
 using CyteTia;
 using net;
 using bralevan;

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using UnityEngine.UI;
 using CyteTia;
 using CyteTia.Framework;
-using CyteTia.Tools;
 
 /// <summary>
 /// 战斗力增加面板：以数字图片逐步数到新的战斗力，两秒后自行关闭。

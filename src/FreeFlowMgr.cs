@@ -6,7 +6,6 @@ using System.Text;
 using System.Security.Cryptography;
 using CyteTia;
 using CyteTia.Framework;
-using CyteTia.Framework.UI;
 
 public class FreeFlowMgr
 {

@@ -7,7 +7,6 @@ using DG.Tweening;
 using ApolloCommon;
 using ApolloHelper;
 using Apollo;
-using corelib.net;
 using pelnelix;
 using net;
 using UnityEngine;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using UnityEngine.UI;
 using CyteTia;
-using CyteTia.BT;
 using CyteTia.Framework;
 
 /// <summary>

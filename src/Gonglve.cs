@@ -1,7 +1,6 @@
 using UnityEngine;
 using CyteTia;
 using CyteTia.Framework;
-using CyteTia.NetChannel;
 
 /// <summary>
 /// Help button shown during special battle events. Any watched system reporting a change recomputes

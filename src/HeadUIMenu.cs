@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using CyteTia;
-using CyteTia.ACT.Core;
 using System;
 using net;
 using System.Text;

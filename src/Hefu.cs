@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using CyteTia;
 using CyteTia.Framework;
 using net;
-using TDRCSharpTool;
 using System;
 
 public class HeFu : MonoBehaviour

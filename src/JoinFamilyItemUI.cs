@@ -1,4 +1,3 @@
-using com.PelraTo;
 using DG.Tweening;
 using UnityEngine;
 using CyteTia;

@@ -3,7 +3,6 @@ using CyteTia;
 using CyteTia.Framework;
 using UnityEngine;
 using UnityEngine.UI;
-using CyteTia.Event;
 using net;
 
 public class MailDetail : MonoBehaviour

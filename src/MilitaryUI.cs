@@ -9,7 +9,6 @@ using CyteTia;
 using net;
 using pelnelix;
 using CyteTia.Framework;
-using net.event_op;
 
 /// <summary>
 /// Screen for the player's military rank. Rank levels are keys starting at 1, and the list of ranks

@@ -10,7 +10,6 @@ using CyteTia;
 
 using CyteTia.Framework;
 
-using CyteTia.UICommon;
 
 using net;
 

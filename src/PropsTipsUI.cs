@@ -7,7 +7,6 @@ using CyteTia;
 using CyteTia.Framework;
 using net;
 using pelnelix;
-using CyteTia.sdk;
 
 public class PropsTipsUI : MonoBehaviour
 {

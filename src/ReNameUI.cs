@@ -2,7 +2,6 @@ using UnityEngine;
 using CyteTia;
 using net;
 using UnityEngine.UI;
-using Apollo_Piracy;
 
 /// <summary>
 /// Rename panel. A request needs at least one rename item, and the panel closes itself once the

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using CyteTia;
 using CyteTia.Framework;
-using PD.SDK;
 
 /// <summary>
 /// Post-battle result screen for the defending side; it reuses the attack side level strings so

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using CyteTia;
 using CyteTia.Framework;
-using PD.SDK;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using BehaviorTree;
 
-using CyteTia.BT;
 using CyteTia;
 using CyteTia.Framework;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using CyteTia;
 using UnityEngine.UI;
-using Apollo_Piracy;
 
 /// <summary>
 /// General settings: display toggles, chat region, policy links, rename and relogin.

@@ -1,7 +1,6 @@
 using System;
 using CyteTia;
 using CyteTia.Framework;
-using CyteTia.Utility;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using UnityEngine;

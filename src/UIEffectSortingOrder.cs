@@ -1,6 +1,5 @@
 using CyteTia;
 using CyteTia.Framework;
-using CyteTia.Utility;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using UnityEngine;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 
 using CyteTia;
 using CyteTia.Framework;
-using CyteTia.Utility;
-using CyteTia.Assets;
 using CyteTia.ResourceManager;
 using net;
 using pelnelix;

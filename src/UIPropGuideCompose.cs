@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CyteTia;
 using CyteTia.Framework;
 using net;
-using CyteTia.Tools;
 using Debug = CyteTia.Debug;
 
 /// <summary>

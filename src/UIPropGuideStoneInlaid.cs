@@ -3,7 +3,6 @@ using CyteTia;
 using CyteTia.Framework;
 using net;
 using System.Collections.Generic;
-using CyteTia.Tools;
 using Debug = CyteTia.Debug;
 
 /// <summary>

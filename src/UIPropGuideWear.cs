@@ -4,7 +4,6 @@ using CyteTia;
 using CyteTia.Framework;
 using UnityEngine.UI;
 using net;
-using CyteTia.Tools;
 using Debug = CyteTia.Debug;
 
 /// <summary>

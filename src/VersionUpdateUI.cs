@@ -1,9 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
-using CyteTia.Network;
 using CyteTia;
 using CyteTia.Framework;
-using CyteTia.Tasks;
 
 /// <summary>
 /// Screen that runs the app/resource update flow through UpdateManager. It turns its events into

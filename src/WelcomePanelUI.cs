@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using YLT.Animation;
 using System.Collections.Generic;
 using CyteTia;
 using CyteTia.Framework;

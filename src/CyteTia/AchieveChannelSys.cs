@@ -5,7 +5,6 @@ using UnityEngine;
 using CyteTia.Framework;
 using pelnelix;
 using DG.Tweening;
-using CyteTia.CAMERA;
 using net;
 
 namespace CyteTia

@@ -2,7 +2,6 @@ using LuaInterface;
 using net;
 using UnityEngine;
 using CyteTia.Framework;
-using CyteTia.GUIFramework.UIView;
 
 namespace CyteTia
 {

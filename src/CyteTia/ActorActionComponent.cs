@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using selvenor_map;
 using CyteTia.Framework;
 
 namespace CyteTia

@@ -5,12 +5,7 @@ using System.Collections;
 using UnityEngine.UI;
 using pelnelix;
 using CyteTia.Framework;
-using CyteTia.Tools;
-using YLNetClient;
 using YLNetData;
-using YLNetLib;
-using YLNetNotify;
-using YLNetWorking;
 using Object = UnityEngine.Object;
 using net;
 

@@ -2,7 +2,6 @@ using UnityEngine.UI;
 using UnityEngine;
 using pelnelix;
 using CyteTia.Framework;
-using CyteTia.Tools.Localization;
 
 
 namespace CyteTia

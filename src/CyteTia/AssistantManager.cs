@@ -1,7 +1,5 @@
 using UnityEngine;
-using YLMMI;
 using net;
-using CyteTia.CharacterSys;
 
 namespace CyteTia
 {

@@ -3,7 +3,6 @@ using bralevan;
 using CyteTia.Framework;
 using System;
 using System.Collections.Generic;
-using UI_CarterUI;
 using CyteTia;
 using net;
 

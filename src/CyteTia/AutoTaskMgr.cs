@@ -4,8 +4,6 @@ namespace CyteTia
     using System.Collections.Generic;
     using UnityEngine;
     using CyteTia.Framework;
-    using CyteTia.Interface;
-    using CyteTia.Tools;
     using bralevan;
 
     public class AutoTaskMgr

@@ -1,7 +1,5 @@
 using UnityEngine;
-using Games.LogicObj;
 
-using Utility;
 namespace CyteTia
 {
     /// <summary>

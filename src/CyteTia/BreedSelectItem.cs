@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using CyteTia.Framework;
-using CyteTia.Tools;
 
 namespace CyteTia
 {

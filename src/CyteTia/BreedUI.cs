@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using CyteTia.Framework;
-using game_core;
 using net;
 
 public enum BreedShowType

@@ -1,6 +1,5 @@
 using CyteTia.Framework;
 using bralevan;
-using General.XiaoMan;
 
 namespace CyteTia
 {

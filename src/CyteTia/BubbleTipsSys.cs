@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using bralevan;
-using ylm_errcode_client;
 using tsf4g_tdr_csharp;
 
 using UnityEngine;

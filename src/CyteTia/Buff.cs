@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 
 using bralevan;
-using ylm_prop;
 
 using CyteTia.Framework;
 

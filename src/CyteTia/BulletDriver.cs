@@ -1,11 +1,8 @@
 using System;
 using UnityEngine;
 using CyteTia.Framework;
-using CyteTia.Framework.LevelOfDetail;
-using CyteTia.UI;
 using tsf4g_tdr_csharp;
 using bralevan;
-using CyteTia.Framework.Resource;
 using Vector3 = UnityEngine.Vector3;
 
 namespace CyteTia 

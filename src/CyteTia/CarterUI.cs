@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Text;
 using bralevan;
 using pelnelix;
-using calrinor_logic;
 using net;
 using CyteTia.Framework;
 

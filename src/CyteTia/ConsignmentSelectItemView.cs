@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using DG.Tweening;
 using CyteTia;
 using CyteTia.Framework;
-using AutoMyData;
 using net;
 
 namespace CyteTia

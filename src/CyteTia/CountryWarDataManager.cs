@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using net;
 using pelnelix;
-using YL_ClientBase;
 
 namespace CyteTia
 {

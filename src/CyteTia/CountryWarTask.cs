@@ -1,8 +1,6 @@
 using System;
 using DataCenter;
-using CyteTia.Common;
 using CyteTia.Framework;
-using selvenor_ai;
 using pelnelix;
 
 namespace CyteTia

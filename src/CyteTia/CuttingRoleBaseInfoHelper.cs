@@ -1,8 +1,5 @@
 using System;
 using net;
-using PureMVC.Patterns;
-using PureMVC.Interfaces;
-using PureMVC.Observer;
 using UnityEngine;
 using CyteTia.Framework;
 

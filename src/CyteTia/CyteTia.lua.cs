@@ -1,6 +1,5 @@
 using UnityEngine;
 using CyteTia;
-using CyteTia.UI;
 
 namespace CyteTia
 {

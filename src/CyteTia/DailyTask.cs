@@ -1,10 +1,6 @@
 using UnityEngine;
 using DataCenter;
-using CyteTia.Bus;
 using CyteTia.Framework;
-using dataconfig;
-using CyteTia.Common;
-using selvenor_ai;
 using CyteTia;
 using pelnelix;
 using Debug = CyteTia.Debug;

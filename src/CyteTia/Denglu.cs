@@ -1,9 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Images;
-using YL_Game.Data;
-using YLTable;
 using DG.Tweening;
 using Effect;
 using CyteTia;

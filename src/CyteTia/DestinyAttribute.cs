@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Images;
-using YL_Game.Data;
 using CyteTia;
 using CyteTia.Framework;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using CyteTia.Bus;
 using CyteTia.Framework;
 using Debug = CyteTia.Debug;
 /// <summary>

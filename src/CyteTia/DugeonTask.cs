@@ -1,6 +1,5 @@
 using UnityEngine;
 using CyteTia.Framework;
-using CyteTia.Common;
 using pelnelix;
 using Debug = CyteTia.Debug;
 

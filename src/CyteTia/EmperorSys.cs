@@ -3,8 +3,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using CyteTia;
 using CyteTia.Framework;
-using CyteTia.Tools;
-using CyteTia.Template;
 
 namespace CyteTia
 {

@@ -4,7 +4,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;
 using CyteTia.Framework;
-using DigUnit;
 using bralevan;
 //===========================================  
 // 文件名称: EmperorTaskUI.cs   

@@ -2,7 +2,6 @@ using System;
 using pelnelix;
 using CyteTia;
 using net;
-using osc;
 
 using CyteTia.Framework;
 using UnityEngine;

@@ -4,7 +4,6 @@ using pelnelix;
 using System.Collections.Generic;
 using CyteTia;
 using net;
-using osc;
 
 using CyteTia.Framework;
 using UnityEngine;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
-using USpeedUI;
 using CyteTia.Framework;
 using bralevan;
 using DG.Tweening;

@@ -3,8 +3,6 @@ using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using System;
 using System.Collections.Generic;
-using YLProject;
-using Orders;
 using LuaInterface;
 using CyteTia;
 using CyteTia.Framework;

@@ -1,9 +1,7 @@
-using Framework.Data;
 using bralevan;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Framework.Base;
 using CyteTia.Framework;
 
 namespace CyteTia

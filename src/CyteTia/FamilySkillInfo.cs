@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
 using CyteTia;
-using com.PelraTo;
-using UI.Base;
 
 namespace CyteTia
 {

@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using CyteTia;
 using CyteTia.Framework;
-using CyteTia.DataSystem;
 using UnityEngine.UI;
 using UnityEngine;
-using CyteTia.BagSystem;
-using CyteTia.WingSystem;
 
 
 namespace CyteTia

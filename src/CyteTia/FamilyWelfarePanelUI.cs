@@ -1,7 +1,5 @@
 using tsf4g_tdr_csharp;
-using YlAssetLoader;
 using CyteTia.Framework;
-using CyteTia.Framework.Debugger;
 using bralevan;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using System;
-using CyteTia.Data;
 using CyteTia.Framework;
 
 namespace CyteTia

@@ -1,4 +1,3 @@
-using CyteTia.AI;
 using UnityEngine;
 using System;
 using System.Collections.Generic;

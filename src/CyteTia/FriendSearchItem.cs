@@ -1,4 +1,3 @@
-using Module.Log;
 using net;
 using System;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using BehaviorTree;
 using DG.Tweening;
 using System.Collections.Generic;
 using UnityEngine;
@@ -8,8 +7,6 @@ using pelnelix;
 using CyteTia;
 using System.Text;
 using System;
-using XmlDesignerEditor;
-using XLua;
 using net;
 
 namespace CyteTia

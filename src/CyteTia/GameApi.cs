@@ -8,14 +8,9 @@ using net;
 using proto;
 using CyteTia.Framework;
 using CyteTia.LuaInterface;
-using ylmc;
-using ylmnc;
-using ylmnt;
-using ylmGNet;
 using bralevan;
 using pelnelix;
 using CyteTia;
-using CyteTia.Audio;
 
 namespace CyteTia
 {

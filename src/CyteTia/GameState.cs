@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using CyteTia.Framework;
-using lk;
 using UnityEngine;
 using net;
 using bralevan;

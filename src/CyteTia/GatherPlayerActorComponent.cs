@@ -9,7 +9,6 @@
 
 
 using CyteTia.Framework;
-using UnityUtility;
 using bralevan;
 using pelnelix;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using CyteTia.Framework;
-using YlAiSys;
 
 namespace CyteTia
 {

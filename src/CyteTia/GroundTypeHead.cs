@@ -1,8 +1,6 @@
 using UnityEngine;
 
 
-using Io;
-using DashFire;
 using net;
 
 namespace CyteTia

@@ -1,6 +1,5 @@
 namespace CyteTia
 {
-    using GameSys;
     using net;
     using System;
     using UnityEngine;

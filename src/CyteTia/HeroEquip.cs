@@ -5,9 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using CyteTia.Framework;
 using net;
-using XEngine.Engine.Ui;
-using XEngineActor;
-using XEngineActor.Impl;
 
 namespace CyteTia
 {

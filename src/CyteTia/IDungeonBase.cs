@@ -3,7 +3,6 @@ using pelnelix;
 using UnityEngine;
 using net;
 using System.Security.Policy;
-using Mono;
 
 namespace CyteTia
 {

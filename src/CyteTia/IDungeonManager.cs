@@ -5,7 +5,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using net;
 using System.Security.Policy;
-using Mono;
 
 namespace CyteTia
 {

@@ -7,7 +7,6 @@ using DataCenter;
 using bralevan;
 using pelnelix;
 using DG.Tweening;
-using UIWidgets.tipsystem;
 
 namespace CyteTia
 {

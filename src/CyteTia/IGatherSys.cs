@@ -1,7 +1,5 @@
 using System;
 using net;
-using DataCenter;
-using Framework;
 using UnityEngine;
 using bralevan;
 

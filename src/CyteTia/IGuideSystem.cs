@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using CyteTia;
-using Framework;
 using net;
 using bralevan;
 using pelnelix;
-using ProtoCs;
 using UnityEngine;
-using DataCenter;
 
 namespace CyteTia
 {

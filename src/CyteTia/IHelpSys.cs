@@ -1,7 +1,6 @@
 using CyteTia.Framework;
 using pelnelix;
 using System.Collections.Generic;
-using DataCenter;
 using bralevan;
 
 namespace CyteTia

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using net;
 using Apollo;
-using GameFramework.ObjectPool;
 using System;
-using CyteTia.DesignPatterns;
 using CyteTia.Framework;
 using pelnelix;
 

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using net;
-using Framework;
 using UnityEngine;
-using DataCenter;
 using pelnelix;
 
 namespace CyteTia

@@ -1,4 +1,3 @@
-using WSApolloBase;
 using System;
 using net;
 using Apollo;

@@ -2,8 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using CyteTia;
 using System.Collections.Generic;
-using PureMVC.Interfaces;
-using com.PelraTo;
 
 #region JoinFamilyUI
 namespace CyteTia

@@ -1,7 +1,5 @@
 using UnityEngine;
-using Io;
 using LuaInterface;
-using DashFire;
 
 
 

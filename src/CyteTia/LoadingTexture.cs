@@ -1,11 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
-using CyteTia.Framework.Protocol;
-using CyteTia.Data;
 using CyteTia.Framework;
 using DG.Tweening;
 using UnityEngine.EventSystems;
-using CyteTia.UI;
 
 
 /*

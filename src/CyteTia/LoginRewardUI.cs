@@ -2,11 +2,8 @@
 
 using UnityEngine;
 using CyteTia.Framework;
-using CyteTia.Framework.Protocol;
-using CyteTia.Data;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using CyteTia.UI;
 
 namespace CyteTia
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System;
 using CyteTia.LuaInterface;
-using CyteTia.Client;
 using CyteTia.Framework;
 using System.Collections.Generic;
 using CyteTia;

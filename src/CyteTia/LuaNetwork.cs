@@ -1,6 +1,5 @@
 using System;
 using net;
-using CyteTia.Script;
 using CyteTia.LuaInterface;
 
 namespace CyteTia

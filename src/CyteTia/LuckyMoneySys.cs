@@ -1,9 +1,7 @@
 using System;
-using ykddl;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using CyteTia.Effect;
 using CyteTia.Framework;
 using net;
 

@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using CyteTia.LuaInterface;
-using HeadUpDisplaySystem;
 
 namespace CyteTia
 {

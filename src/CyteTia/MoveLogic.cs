@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Games.LogicObj;
 
-using Utility;
 namespace CyteTia
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using DG.Tweening;
-using UIWidgets;
 using UnityEngine;
 using Object = UnityEngine.Object;
 using cs;

@@ -1,9 +1,6 @@
 using UnityEngine;
 using net;
-using CyteTia.UI;
-using CyteTia.Tools;
 using pelnelix;
-using YL_ClientBase;
 
 namespace CyteTia
 {

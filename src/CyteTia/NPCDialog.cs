@@ -6,9 +6,7 @@ using DG.Tweening;
 using CyteTia.Framework;
 using bralevan;
 using net;
-using net.prinotor.pus.weather;
 using CyteTia.LuaInterface;
-using CyteTia.Map;
 
 namespace CyteTia
 {

@@ -5,7 +5,6 @@ using Apollo;
 using CyteTia.Framework;
 using UnityEngine;
 
-using ArkCrossEngine;
 
 namespace CyteTia
 {

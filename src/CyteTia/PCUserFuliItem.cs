@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using net;
 using pelnelix;
 using CyteTia.Framework;
-using CyteTia.FileResource;
 
 namespace CyteTia
 {

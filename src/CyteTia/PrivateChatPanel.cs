@@ -1,5 +1,3 @@
-using Framework.Managers;
-using ml;
 using net;
 using System;
 using System.Collections.Generic;

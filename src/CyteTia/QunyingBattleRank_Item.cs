@@ -1,6 +1,4 @@
-using DataTable;
 using UnityEngine;
-using com.game.data;
 using pelnelix;
 using UnityEngine.UI;
 using System;

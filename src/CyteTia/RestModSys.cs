@@ -5,7 +5,6 @@ using tsf4g_tdr_csharp;
 using UnityEngine;
 using UnityEngine.UI;
 using CyteTia;
-using TableConfig;
 using pelnelix;
 using net;
 

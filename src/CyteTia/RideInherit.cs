@@ -2,13 +2,11 @@ using UnityEngine;
 using UnityEngine.UI;
 using System;
 using System.Collections.Generic;
-using CyteTia.UI;
 using CyteTia;
 using CyteTia.Framework;
 using DG.Tweening;
 using pelnelix;
 using net;
-using texts;
 
 namespace CyteTia
 {

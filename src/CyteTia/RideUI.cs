@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using DG.Tweening;
 using CyteTia;
 using CyteTia.Framework;
-using CyteTia.FrameworkData;
 
 namespace CyteTia
 {

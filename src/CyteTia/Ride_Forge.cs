@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using CyteTia.Framework;
-using CyteTia.Framework.DataModel;
 
 namespace CyteTia
 {

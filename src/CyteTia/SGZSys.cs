@@ -1,4 +1,3 @@
-using binstream;
 using System;
 using System.Collections.Generic;
 
@@ -6,7 +5,6 @@ using System.Collections.Generic;
 using UnityResManager = CyteTia.ResManager;
 #else
 using UnityResManager = PatchLib.UnityResManager;
-using TMPro;
 using msg;
 #endif
 using UnityEngine;

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using CyteTia.Beauty.ArtRes;
 using CyteTia;
 using CyteTia.Framework;
 

@@ -3,7 +3,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using CyteTia.Framework;
-using CyteTia.Task;
 using System;
 
 namespace CyteTia

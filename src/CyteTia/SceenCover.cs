@@ -8,7 +8,6 @@ using net;
 #if (UNITY_IOS || UNITY_EDITOR) && ENABLE_IOS_EMOJI
 using NgImageText;
 #endif
-using mygame;
 using CyteTia.Framework;
 
 namespace CyteTia

@@ -6,7 +6,6 @@ using System.Text;
 using System.Collections.Generic;
 
 using CyteTia.Framework;
-using CyteTia.Export;
 
 using UnityEngine;
 

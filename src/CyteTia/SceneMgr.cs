@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using pelnelix;
-using Games;
 using CyteTia.Framework;
 using UnityEngine;
 namespace CyteTia

@@ -1,5 +1,3 @@
-using Framework.Managers;
-using ml;
 using net;
 using System.Collections.Generic;
 using UnityEngine;

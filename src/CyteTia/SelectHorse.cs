@@ -2,14 +2,11 @@
 
 using UnityEngine;
 using UnityEngine.UI;
-using YLGame;
 using CyteTia;
 using CyteTia.Framework;
 using UnityEngine.Assertions;
-using YLSDK;
 using net;
 
-using CyteTia.ConStrLib;
 
 namespace CyteTia
 {

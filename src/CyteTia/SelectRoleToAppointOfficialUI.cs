@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using CyteTia.Messenger;
 using CyteTia;
 
 namespace CyteTia

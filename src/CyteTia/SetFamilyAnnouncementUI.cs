@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using CyteTia;
-using com.PelraTo;
 
 namespace CyteTia
 {

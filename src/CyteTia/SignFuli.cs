@@ -2,7 +2,6 @@ using net;
 using UnityEngine;
 using UnityEngine.UI;
 using CyteTia.Framework;
-using CyteTia.FileResource;
 
 namespace CyteTia
 {

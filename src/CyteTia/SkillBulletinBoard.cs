@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using bralevan;
 using UnityEngine;
-using CyteTia.ClientEvent;
 
 namespace CyteTia
 {

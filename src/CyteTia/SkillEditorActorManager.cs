@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System;
 using CyteTia.Framework;
-using CyteTia.Framework.Memory;
 
 namespace CyteTia
 {

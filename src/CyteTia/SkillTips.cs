@@ -2,7 +2,6 @@
 
 using UnityEngine;
 using UnityEngine.UI;
-using YLGame;
 using CyteTia;
 using CyteTia.Framework;
 

@@ -5,11 +5,8 @@ using CyteTia;
 using System;
 using CyteTia.Framework;
 using UnityEngine.UI;
-using CyteTia.Logic;
-using CyteTia.ConfigTable;
 using net;
 using pelnelix;
-using CyteTia.Task;
 using CyteTia.TaskGuide;
 
 public class SmallMapUI_Stable : MonoBehaviour

@@ -6,7 +6,6 @@ using UnityEngine;
 using System.IO;
 
 using Apollo;
-using net.info;
 
 namespace CyteTia
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CyteTia.Framework;
-using CyteTia.MessageID;
 using pelnelix;
 
 namespace CyteTia

@@ -1,4 +1,3 @@
-using CyteTia.AI;
 using System;
 using UnityEngine;
 using CyteTia.Framework;

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System;
 using CyteTia.Framework;
-using TaskModule;
 using DG.Tweening;
 
 namespace CyteTia

@@ -6,7 +6,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using CyteTia.Framework;
-using CyteTia.Battle;
 using bralevan;
 namespace CyteTia
 {

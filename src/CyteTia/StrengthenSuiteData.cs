@@ -1,4 +1,3 @@
-using CyteTia.Protocol;
 using CyteTia.Framework;
 using ylmgame.message;
 

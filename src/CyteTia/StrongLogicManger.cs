@@ -3,8 +3,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using tsf4g_tdr_csharp;
 using pelnelix;
-using GAMECLIENT;
-using GAMEPROTOCOL;
 
 /// <summary>
 /// 变强系统

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-using FrameWork;
 using pelnelix;
-using CyteTia.Statics;
 using CyteTia.Framework;
 using net;
 using System;

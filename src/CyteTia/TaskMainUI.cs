@@ -4,8 +4,6 @@ using bralevan;
 using UnityEngine;
 using UnityEngine.UI;
 using CyteTia.Framework;
-using CyteTia.Message;
-using CyteTia.ResLoad;
 
 namespace CyteTia
 {

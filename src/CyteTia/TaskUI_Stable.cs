@@ -4,10 +4,8 @@ using CyteTia;
 using CyteTia.Framework;
 using UnityEngine.UI;
 using net;
-using AppDLL;
 using System.Collections.Generic;
 using TaskGuide;
-using UIDefine;
 
 namespace CyteTia
 {

@@ -3,7 +3,6 @@ using CyteTia;
 using CyteTia.Framework;
 using net;
 using bralevan;
-using calrinor_csv_common;
 using System;
 using System.Collections;
 using System.Collections.Generic;

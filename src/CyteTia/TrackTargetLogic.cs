@@ -1,8 +1,6 @@
 using UnityEngine;
-using Games.LogicObj;
 using CyteTia.Framework;
 
-using Utility;
 namespace CyteTia
 {
     /// <summary>

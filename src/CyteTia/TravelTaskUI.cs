@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using CyteTia.Framework;
 
 using net;
-using CyteTia.DataCenter;
 
 using pelnelix;
 using bralevan;

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using net;
 using com.tencent;
-using UIWidgets;
 
 namespace CyteTia
 {

@@ -5,7 +5,6 @@ using UnityEngine.Events;
 using UnityEngine.UI;
 using CyteTia;
 using CyteTia.Framework;
-using CyteTia.SceneSys;
 
 public delegate void NoParaDelegate();
 

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using SyriRex;
 using CyteTia.Framework;
-using CysaVo;
 
 namespace CyteTia
 {

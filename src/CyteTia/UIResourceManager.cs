@@ -4,10 +4,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Linq;
-using YLNetwork;
 using Object = UnityEngine.Object;
 using Type = System.Type;
-using YLDataPool;
 using DG.Tweening;
 namespace CyteTia
 {

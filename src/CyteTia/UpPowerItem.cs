@@ -1,11 +1,9 @@
 using System.Collections;
 using System.Collections.Generic;
 
-using FrameWork;
 using UnityEngine;
 using UnityEngine.UI;
 using pelnelix;
-using CyteTia.Statics;
 using CyteTia.Framework;
 using net;
 

@@ -3,7 +3,6 @@ using CyteTia.Framework;
 using CyteTia;
 using System.Collections.Generic;
 using net;
-using CyteTia.PVP;
 using UnityEngine.UI;
 using bralevan;
 using pelnelix;

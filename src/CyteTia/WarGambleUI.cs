@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using CyteTia.Framework;
 using net;
 using System;
-using CyteTia.AnyChatSDK;
 
 namespace CyteTia
 {

@@ -1,5 +1,4 @@
 using System;
-using AppDto;
 using System.Collections.Generic;
 using UnityEngine;
 using CyteTia.Framework;

@@ -1,7 +1,5 @@
 using pelnelix;
 using CyteTia.Framework;
-using CyteTia.Tools.Localization;
-using CyteTia.Logic;
 
 namespace CyteTia
 {

@@ -1,8 +1,6 @@
 using pelnelix;
 using UnityEngine;
 using CyteTia.Framework;
-using CyteTia.Logic;
-using CyteTia.Tools.Localization;
 
 namespace CyteTia
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using UnityEngine;
-using YLNetwork;
 using Debug = UnityEngine.Debug;
 using Object = UnityEngine.Object;
 namespace CyteTia

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 
-using DataLength;
 
 using pelnelix;
 

@@ -1,4 +1,3 @@
-using ApolloTdr;
 
 namespace apollo_http_object
 {

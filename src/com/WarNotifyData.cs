@@ -15,7 +15,6 @@ namespace com
 }
 namespace net
 {
-    using com.tencent.protocol.tdr;
     using com.tencent.protocol.tsf4g_tdr_csharp;
 
     /// <summary>

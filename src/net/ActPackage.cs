@@ -1,8 +1,5 @@
 using System;
-using Pal.XmlConfig;
-using Pal.ProtocolProcess;
 using tsf4g_csharp;
-using TdrLib;
 
 namespace net
 {

@@ -1,5 +1,4 @@
 using ProtoBuf;
-using Lang;
 namespace net
 {
 	/// <summary>

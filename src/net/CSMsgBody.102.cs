@@ -1,6 +1,5 @@
 namespace net
 {
-    using Pomelo.DotNetClient;
 
     public partial class CSMsgBody
     {

@@ -1,4 +1,3 @@
-using PER;
 
 namespace net
 {

@@ -2,7 +2,6 @@
 #pragma warning disable 219
 #pragma warning disable 429
 
-using TDR;
 
 namespace net
 {

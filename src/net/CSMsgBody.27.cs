@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using Language.Lua;
 namespace net
 {
 public partial class CSMsgBody

@@ -3,7 +3,6 @@ namespace net
 	/*
 	* tdr的预定义类
 	*/
-	using ProtocolTdr;
 	public partial class CSMsgBody
 	{
 		/// <summary>

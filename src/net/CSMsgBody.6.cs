@@ -1,6 +1,4 @@
 using UnityEngine;
-using MHSD.Config.logic;
-using com.proto;
 
 
 namespace net

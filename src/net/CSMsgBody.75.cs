@@ -1,4 +1,3 @@
-using NetWork;
 namespace net
 {
     public partial class CSMsgBody

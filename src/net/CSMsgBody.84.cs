@@ -1,7 +1,4 @@
-using PNet;
-using TellaTra;
 using UnityEngine;
-using Client;
 using Common;
 
 namespace net

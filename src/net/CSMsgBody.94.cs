@@ -1,5 +1,4 @@
 using TdrError;
-using TdrForCS;
 
 namespace net
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using tsf4g_csharp;
-using TSKCLib;
 using Tsf4g.Tdr;
 
 

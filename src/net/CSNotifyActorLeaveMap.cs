@@ -1,4 +1,3 @@
-using XUsefulTools;
 
 namespace net
 {

@@ -1,6 +1,4 @@
 using System;
-using manager;
-using Module.Log;
 namespace net
 {
    /// <summary>

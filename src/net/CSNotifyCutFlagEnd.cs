@@ -1,4 +1,3 @@
-using TApp;
 
 namespace net
 {

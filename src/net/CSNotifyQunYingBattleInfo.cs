@@ -1,5 +1,4 @@
 using ProtoBuf;
-using GameLogic;
 
 
 namespace net

@@ -1,6 +1,3 @@
-using ProtocolBufferFormat.Proto;
-using ProtocolBufferFormat.Proto.Serializer;
-using ProtocolBufferFormat.Proto.Param;
 
 namespace net
 {

@@ -1,7 +1,6 @@
 using behaviac;
 using net;
 using System;
-using SDK.Lib;
 namespace net
 {
     // 征召信息

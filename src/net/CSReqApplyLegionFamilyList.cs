@@ -1,6 +1,3 @@
-using Dormenix.Message;
-using Dormenix.Message.Fake;
-using Dormenix.Message.Event;
 
     /// <summary>
     ///请求行会列表

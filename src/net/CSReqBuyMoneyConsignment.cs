@@ -2,7 +2,6 @@ using System;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using ProtoBuf;
-using ManagedTss;
 
 namespace net
 {

@@ -5,8 +5,6 @@ namespace net
 
 	using tsf4g_csharp;
 	using tsf4g_tdr_csharp;
-	using tsf4g_tdr_csharp_read_impl;
-	using tsf4g_tdr_macro;
 
 	//用于请求物品详情的命令字,ID为CS_REQ_ITEM_DETAIL
 	[System.Serializable]

@@ -1,4 +1,3 @@
-using UIProtocol;
 using tsf4g_tdr_csharp;
 namespace net
 {

@@ -5,8 +5,6 @@ namespace net
 
 	using tsf4g_csharp;
 	using tsf4g_tdr_csharp;
-	using tsf4g_tdr_csharp_read_impl;
-	using tsf4g_tdr_macro;
 
 	//装备升星
 	[System.Serializable]

@@ -1,4 +1,3 @@
-using pvp2_goldsvr_conf;
 
 namespace net
 {

@@ -1,6 +1,5 @@
 namespace net
 {
-using engine;
 
     /// <summary>
     /// Request with a single 4-byte int, iReserve, as its whole payload.

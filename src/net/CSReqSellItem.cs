@@ -5,8 +5,6 @@ namespace net
 
 	using tsf4g_csharp;
 	using tsf4g_tdr_csharp;
-	using tsf4g_tdr_csharp_read_impl;
-	using tsf4g_tdr_macro;
 
 	//CS_REQ_SELL_ITEM, 出售物品
 	[System.Serializable]

@@ -1,6 +1,5 @@
 namespace net
 {
-using engine;
 
     /// <summary>
     /// Request carrying a country state and a time of day as three single bytes. The wire order is

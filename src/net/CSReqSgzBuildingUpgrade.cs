@@ -1,7 +1,6 @@
 using System;
 
 
-using tsf4g;
 namespace net
 {
     /// <summary>

@@ -1,6 +1,5 @@
 namespace net
 {
-using engine;
 
     /// <summary>
     /// Request to switch player-versus-player mode. The payload is a single byte, bPKModel.

@@ -4,8 +4,6 @@ namespace net
 
 	using tsf4g_csharp;
 	using tsf4g_tdr_csharp;
-	using tsf4g_tdr_csharp_read_impl;
-	using tsf4g_tdr_macro;
 
 	//请求物品详情的响应命令字,ID为CS_RES_ITEM_DETAIL
 	[System.Serializable]

@@ -1,6 +1,5 @@
 namespace net
 {
-using engine;
 
     /// <summary>
     /// Response carrying the current and maximum kill counts, one unsigned byte each. The wire

@@ -1,6 +1,5 @@
 namespace net
 {
-using engine;
 
     /// <summary>
     /// Response listing military rank entries for one country. The wire order is bType, bCountry,

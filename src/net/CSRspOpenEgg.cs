@@ -1,5 +1,4 @@
 using Tsf4g.Tdr;
-using PDefine;
 
 namespace net
 {

@@ -1,7 +1,6 @@
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using ProtoBuf;
-using ManagedTss;
 
 namespace net
 {

@@ -1,4 +1,3 @@
-using com.tencent.pandora;
 
 namespace net
 {

@@ -1,4 +1,3 @@
-using Proto;
 
 namespace net {
 /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using RENRILIA;
 
 namespace net
 {

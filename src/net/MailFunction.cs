@@ -1,5 +1,4 @@
 using System;
-using rdf_net;
 using tsf4g_csharp;
 
 namespace net

@@ -1,4 +1,3 @@
-using ManagedTdr;
 
 namespace net
 {

@@ -1,4 +1,3 @@
-using ProtocolBufferExtension;
 
 namespace net
 {

@@ -1,6 +1,3 @@
-using engine;
-using engine.helper;
-using GameCmd;
 using UnityEngine;
 
 namespace net

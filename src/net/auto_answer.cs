@@ -1,4 +1,3 @@
-using Pvp;
 
 namespace net
 {

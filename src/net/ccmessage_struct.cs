@@ -1,6 +1,5 @@
 namespace net
 {
-	using Std;
 
 	/// <summary>
 	/// Search request: keywords as a length-prefixed, zero-terminated string, followed by page and

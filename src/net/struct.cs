@@ -1,7 +1,6 @@
 using System;
 using System.Net.Sockets;
 using tsf4g_csharp;
-using Lang;
 using Guid = System.UInt32;
 using ACTORID = System.UInt32;
 using UInt32 = System.UInt32;

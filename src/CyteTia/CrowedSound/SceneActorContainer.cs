@@ -1,7 +1,6 @@
 using net;
 using pelnelix;
 using CyteTia.CrowedSound;
-using UITemplate;
 using UnityEngine;
 using CyteTia;
 

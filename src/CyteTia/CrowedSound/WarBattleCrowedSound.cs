@@ -1,5 +1,4 @@
 using net;
-using UITemplate;
 using UnityEngine;
 using CyteTia.Framework;
 using CyteTia;

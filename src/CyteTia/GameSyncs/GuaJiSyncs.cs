@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using CSProtocol;
-using SNative;
 using net;
 using System;
 using DG.Tweening;

@@ -1,4 +1,3 @@
-using Tencent.iMSDK.IMSDKModel;
 
 namespace Tencent.iMSDK
 {
