@@ -1,4 +1,5 @@
 using System; using System.Collections; using System.Collections.Generic; using System.Text; using System.IO; using System.Xml; using tsf4g_tdr_csharp; namespace pelnelix { 
+using tsf4g_tdr_csharp = net;
 	
 /// <summary>
 /// One attribute entry: an int32 id followed by an int64 value, 12 bytes in all.

@@ -8,7 +8,6 @@ using net;
 using DG.Tweening;
 using CyteTia;
 using CyteTia.Framework;
-using Framework = CyteTia.Framework;
 
 public class BloodWen : MonoBehaviour
 {

@@ -49,7 +49,7 @@ public class BossChallengeEnterUI : MonoBehaviour
 	void Start()
     {
         int iRestPWorldCnt = 0;
-        CyteTia.IDungeonManager DungeonManager = CyteTia.Framework.GameKernel.Get<CyteTia.DungeonManager>(CyteTia.EServiceType.DungeonManager);
+        CyteTia.IDungeonManager DungeonManager = CyteTia.Framework.GameKernel.Get<CyteTia.DungeonManager>(EServiceType.DungeonManager);
         if (null != DungeonManager)
         {
             m_kBossChallengeDungeon = DungeonManager.GetDungeon<CyteTia.BossChallengeDungeon>(CyteTia.enmDungeonType.eDungeon_BossChallenge);
@@ -64,7 +64,7 @@ public class BossChallengeEnterUI : MonoBehaviour
             // down, which also disables Go.
             iRestPWorldCnt = iMaxPWorldCnt - iNormalPWorldCnt;
             uint uiNextPWorldID = DungeonManager.GetNextPWorldID((byte)CyteTia.enmPWorldType.eDungeonBossChallenge, 0);
-            CyteTia.IDataCenter DataCenterSys = CyteTia.Framework.GameKernel.Get<CyteTia.IDataCenter>(CyteTia.EServiceType.DataCenter);
+            CyteTia.IDataCenter DataCenterSys = CyteTia.Framework.GameKernel.Get<CyteTia.IDataCenter>(EServiceType.DataCenter);
             if (null != DataCenterSys)
             {
                 // The cost, power and Go check all use the next boss-challenge world. The actual
@@ -102,7 +102,7 @@ public class BossChallengeEnterUI : MonoBehaviour
 		
 		if (null != m_pDescAll)
 		{
-			CyteTia.IGameTextManager gameTextManager = CyteTia.Framework.GameKernel.Get<CyteTia.IGameTextManager>(CyteTia.EServiceType.GameTextManager);
+			CyteTia.IGameTextManager gameTextManager = CyteTia.Framework.GameKernel.Get<CyteTia.IGameTextManager>(EServiceType.GameTextManager);
 			m_pDescAll.text = (gameTextManager == null)? string.Empty : gameTextManager.GetGameText((CyteTia.ENMGameTextID)240059);
 		}
 		
@@ -113,7 +113,7 @@ public class BossChallengeEnterUI : MonoBehaviour
 		
 		if (null != m_pWorldDesc)
 		{
-			CyteTia.IGameTextManager gameTextManager = CyteTia.Framework.GameKernel.Get<CyteTia.IGameTextManager>(CyteTia.EServiceType.GameTextManager);
+			CyteTia.IGameTextManager gameTextManager = CyteTia.Framework.GameKernel.Get<CyteTia.IGameTextManager>(EServiceType.GameTextManager);
 			m_pWorldDesc.text = (gameTextManager == null)? string.Empty : gameTextManager.GetGameText((CyteTia.ENMGameTextID)240104);
 		}
 
@@ -122,7 +122,7 @@ public class BossChallengeEnterUI : MonoBehaviour
 			string strCostItemTextContent = string.Empty;
 			if ((null != m_stFirstPWorldInfo) && (m_stFirstPWorldInfo.CostItem.Length > 0))
 			{
-				CyteTia.IGamePropsSys GamePropsSys = CyteTia.Framework.GameKernel.Get<CyteTia.IGamePropsSys>(CyteTia.EServiceType.GamePropsSys);
+				CyteTia.IGamePropsSys GamePropsSys = CyteTia.Framework.GameKernel.Get<CyteTia.IGamePropsSys>(EServiceType.GamePropsSys);
 				if (null != GamePropsSys)
 				{
 					string szName = GamePropsSys.GetPropsItemNameByItemID(m_stFirstPWorldInfo.CostItem[0].CostItemNo);
@@ -161,7 +161,7 @@ public class BossChallengeEnterUI : MonoBehaviour
                     if (null != info)
                     {
                         ItemListCompUI.InitByPWorldID(m_awardGroup, info.PWorldID);
-                        CyteTia.IGameTextManager gameTextManager = CyteTia.Framework.GameKernel.Get<CyteTia.IGameTextManager>(CyteTia.EServiceType.GameTextManager);
+                        CyteTia.IGameTextManager gameTextManager = CyteTia.Framework.GameKernel.Get<CyteTia.IGameTextManager>(EServiceType.GameTextManager);
                         m_pWorldDesc.text = (gameTextManager == null) ? string.Empty : gameTextManager.GetGameText((CyteTia.ENMGameTextID)info.DungeonDescription);
                         string pWorldName = DungeonManager.GetPWorldInfoStringByID(info.szPWorldName);
                         // NpcQuality sets the name colour. Qualities 2 to 5 each have their own
@@ -199,7 +199,7 @@ public class BossChallengeEnterUI : MonoBehaviour
 			m_kBossChallengeDungeon.OnChallengeBossGetEvent -= OnChallengeBossGetEventHandler;
 		}
 		
-		CyteTia.IDungeonManager DungeonManager = CyteTia.Framework.GameKernel.Get<CyteTia.DungeonManager>(CyteTia.EServiceType.DungeonManager);
+		CyteTia.IDungeonManager DungeonManager = CyteTia.Framework.GameKernel.Get<CyteTia.DungeonManager>(EServiceType.DungeonManager);
 		if (null != DungeonManager)
 		{
 			DungeonManager.OnDungeonEnterCallBack -= CloseUI;
@@ -321,7 +321,7 @@ public class BossChallengeEnterUI : MonoBehaviour
 							}
 						}
                         
-                        CyteTia.IDungeonManager DungeonManager = CyteTia.Framework.GameKernel.Get<CyteTia.IDungeonManager>(CyteTia.EServiceType.DungeonManager);
+                        CyteTia.IDungeonManager DungeonManager = CyteTia.Framework.GameKernel.Get<CyteTia.IDungeonManager>(EServiceType.DungeonManager);
                         if (null != m_stPworldInfo && null != DungeonManager)
                         {
                             if (null != m_pWorldName)
@@ -349,7 +349,7 @@ public class BossChallengeEnterUI : MonoBehaviour
                             
                             if (null != m_pWorldDesc)
                             {
-                                CyteTia.IGameTextManager gameTextManager = CyteTia.Framework.GameKernel.Get<CyteTia.IGameTextManager>(CyteTia.EServiceType.GameTextManager);
+                                CyteTia.IGameTextManager gameTextManager = CyteTia.Framework.GameKernel.Get<CyteTia.IGameTextManager>(EServiceType.GameTextManager);
                                 m_pWorldDesc.text = (gameTextManager == null)? string.Empty : gameTextManager.GetGameText((CyteTia.ENMGameTextID)m_stPworldInfo.DungeonDescription);
                             }
                         }
@@ -385,7 +385,7 @@ public class BossChallengeEnterUI : MonoBehaviour
 
 	public static void OpenUI()
 	{
-		CyteTia.IUISys UISys = CyteTia.Framework.GameKernel.Get<CyteTia.IUISys>(CyteTia.EServiceType.UISys);
+		CyteTia.IUISys UISys = CyteTia.Framework.GameKernel.Get<CyteTia.IUISys>(EServiceType.UISys);
 		if (null != UISys)
 		{
 			UISys.ReqLoadUI(CyteTia.UIID.UIID_BossChallengeEnterUI);
@@ -437,7 +437,7 @@ public class BossChallengeEnterUI : MonoBehaviour
 		m_bReqResFlag = true;
 		m_uiPWorldID = uiPWorldID;
 
-		CyteTia.IDataCenter DataCenterSys = CyteTia.Framework.GameKernel.Get<CyteTia.IDataCenter>(CyteTia.EServiceType.DataCenter);
+		CyteTia.IDataCenter DataCenterSys = CyteTia.Framework.GameKernel.Get<CyteTia.IDataCenter>(EServiceType.DataCenter);
 		if (null != DataCenterSys)
 		{
 			m_stPworldInfo = DataCenterSys.GetTableDataEx<PWorldInfo>(m_uiPWorldID, 0);
@@ -461,7 +461,7 @@ public class BossChallengeEnterUI : MonoBehaviour
 
 	private void ReqRealEnterDungeon()
 	{
-		CyteTia.IDungeonManager DungeonManager = CyteTia.Framework.GameKernel.Get<CyteTia.DungeonManager>(CyteTia.EServiceType.DungeonManager);
+		CyteTia.IDungeonManager DungeonManager = CyteTia.Framework.GameKernel.Get<CyteTia.DungeonManager>(EServiceType.DungeonManager);
 		if (null != DungeonManager)
 		{
 			m_bDoRandomSelect = false;
@@ -477,7 +477,7 @@ public class BossChallengeEnterUI : MonoBehaviour
 
 	private void CloseUI()
 	{
-		CyteTia.IUISys UISys = CyteTia.Framework.GameKernel.Get<CyteTia.IUISys>(CyteTia.EServiceType.UISys);
+		CyteTia.IUISys UISys = CyteTia.Framework.GameKernel.Get<CyteTia.IUISys>(EServiceType.UISys);
 		if (null != UISys)
 		{
 			UISys.DestroyUI(CyteTia.UIID.UIID_BossChallengeEnterUI);

@@ -1,4 +1,5 @@
 using System; using System.Collections; using System.Collections.Generic; using System.Text; using System.IO; using System.Xml; using tsf4g_tdr_csharp; namespace pelnelix { 
+using tsf4g_tdr_csharp = net;
 	
 /// <summary>
 /// Client-side rank row. Here MilitaryName is an int32 rather than an inline string, and IconId and

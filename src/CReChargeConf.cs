@@ -1,4 +1,5 @@
 using System; using System.Collections; using System.Collections.Generic; using System.Text; using System.IO; using System.Xml; using tsf4g_tdr_csharp; namespace pelnelix { 
+using tsf4g_tdr_csharp = net;
 	
 /// <summary>
 /// Recharge offer row. Thirteen int32 fields are read in declared order, 52 bytes in all.

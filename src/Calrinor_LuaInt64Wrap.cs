@@ -12,7 +12,7 @@ public class Calrinor_LuaInt64Wrap
 	{
  	}
 	
-	private static Type classType = typeof(Calrinor_LuaInt64);
+	private static Type classType = typeof(Ylm_LuaInt64);
 
 	public static void Register(System.IntPtr L)
 	{
@@ -39,7 +39,7 @@ public class Calrinor_LuaInt64Wrap
 
 		// The table is registered with object as its base type, so lookups not found here go to
 		// the members inherited from object.
-		LuaScriptMgr.RegisterLib(L, "Calrinor_LuaInt64", typeof(Calrinor_LuaInt64), regs, fields, typeof(object));
+		LuaScriptMgr.RegisterLib(L, "Calrinor_LuaInt64", typeof(Ylm_LuaInt64), regs, fields, typeof(object));
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -51,7 +51,7 @@ public class Calrinor_LuaInt64Wrap
 		// scripts must set a value afterwards with one of the Assign methods.
 		if (count == 0)
 		{
-			Calrinor_LuaInt64 obj = new Calrinor_LuaInt64();
+			Ylm_LuaInt64 obj = new Ylm_LuaInt64();
 			LuaScriptMgr.PushObject(L, obj);
 			return 1;
 		}
@@ -77,8 +77,8 @@ public class Calrinor_LuaInt64Wrap
 		// Exactly two stack slots are required: the instance as self in slot 1 and the source
 		// value in slot 2.
 		LuaScriptMgr.CheckArgsCount(L, 2);
-		Calrinor_LuaInt64 obj = (Calrinor_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
-		Calrinor_LuaInt64 arg0 = (Calrinor_LuaInt64)LuaScriptMgr.GetVarObject(L, 2);
+		Ylm_LuaInt64 obj = (Ylm_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
+		Ylm_LuaInt64 arg0 = (Ylm_LuaInt64)LuaScriptMgr.GetVarObject(L, 2);
 		// The value is copied out through getValue, so the two objects stay separate and a later
 		// change to one does not affect the other.
 		obj.Assign(arg0.getValue());
@@ -89,7 +89,7 @@ public class Calrinor_LuaInt64Wrap
 	static int AssignLuaNumber(IntPtr L)
 	{	
 		LuaScriptMgr.CheckArgsCount(L, 2);
-		Calrinor_LuaInt64 obj = (Calrinor_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
+		Ylm_LuaInt64 obj = (Ylm_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
 		// A Lua number is a double, so this cast drops any fraction and keeps only a 32-bit value.
 		// Values beyond the int range are not carried over as whole 64-bit numbers; use
 		// AssignByString for those.
@@ -102,7 +102,7 @@ public class Calrinor_LuaInt64Wrap
 	static int AssignByString(IntPtr L)
 	{	
 		LuaScriptMgr.CheckArgsCount(L, 2);
-		Calrinor_LuaInt64 obj = (Calrinor_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
+		Ylm_LuaInt64 obj = (Ylm_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
 		// Text is the only way in this wrapper to set a full 64-bit value from a script.
 		string arg0 = LuaScriptMgr.GetLuaString(L, 2);
 		obj.AssignByString(arg0);
@@ -113,7 +113,7 @@ public class Calrinor_LuaInt64Wrap
 	static int tostring(IntPtr L)
 	{	
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		Calrinor_LuaInt64 obj = (Calrinor_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
+		Ylm_LuaInt64 obj = (Ylm_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
 		// The value comes back as text because a Lua number cannot hold every 64-bit integer
 		// exactly.
 		string o = obj.tostring();
@@ -125,7 +125,7 @@ public class Calrinor_LuaInt64Wrap
 	static int getValue32(IntPtr L)
 	{	
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		Calrinor_LuaInt64 obj = (Calrinor_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
+		Ylm_LuaInt64 obj = (Ylm_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
 		// Only a 32-bit int is handed back, so scripts should call this only when the value is
 		// known to fit.
 		int o = obj.getValue32();
@@ -140,25 +140,25 @@ public class Calrinor_LuaInt64Wrap
 
 		// Overloads are tried in order: Int64 first, then UInt64, then a plain Lua number.
 		// Changing the order can change which overload a given argument matches.
-		if(count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(Calrinor_LuaInt64), typeof(Calrinor_LuaInt64)))
+		if(count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(Ylm_LuaInt64), typeof(Ylm_LuaInt64)))
 		{
-			Calrinor_LuaInt64 obj = (Calrinor_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
-			Calrinor_LuaInt64 arg0 = (Calrinor_LuaInt64)LuaScriptMgr.GetVarObject(L, 2);
+			Ylm_LuaInt64 obj = (Ylm_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
+			Ylm_LuaInt64 arg0 = (Ylm_LuaInt64)LuaScriptMgr.GetVarObject(L, 2);
 			System.Boolean o = obj.ET(arg0);
 			LuaScriptMgr.Push(L, o);
 			return 1;
 		}
-		else if(count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(Calrinor_LuaInt64), typeof(Calrinor_LuaUInt64)))
+		else if(count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(Ylm_LuaInt64), typeof(Ylm_LuaUInt64)))
 		{
-			Calrinor_LuaInt64 obj = (Calrinor_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
-			Calrinor_LuaUInt64 arg0 = (Calrinor_LuaUInt64)LuaScriptMgr.GetVarObject(L, 2);
+			Ylm_LuaInt64 obj = (Ylm_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
+			Ylm_LuaUInt64 arg0 = (Ylm_LuaUInt64)LuaScriptMgr.GetVarObject(L, 2);
 			System.Boolean o = obj.ET(arg0);
 			LuaScriptMgr.Push(L, o);
 			return 1;
 		}
-		else if(count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(Calrinor_LuaInt64), typeof(System.Int32)))
+		else if(count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(Ylm_LuaInt64), typeof(System.Int32)))
 		{
-			Calrinor_LuaInt64 obj = (Calrinor_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
+			Ylm_LuaInt64 obj = (Ylm_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
 			// A Lua number is truncated toward zero here, so 2.9 is compared as 2.
 			System.Int32 arg0 = (int)LuaDLL.lua_tonumber(L, 2);
 			System.Boolean o = obj.ET(arg0);
@@ -176,25 +176,25 @@ public class Calrinor_LuaInt64Wrap
 	{		
 		int count = LuaDLL.lua_gettop(L);
 
-		if(count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(Calrinor_LuaInt64), typeof(Calrinor_LuaInt64)))
+		if(count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(Ylm_LuaInt64), typeof(Ylm_LuaInt64)))
 		{
-			Calrinor_LuaInt64 obj = (Calrinor_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
-			Calrinor_LuaInt64 arg0 = (Calrinor_LuaInt64)LuaScriptMgr.GetVarObject(L, 2);
+			Ylm_LuaInt64 obj = (Ylm_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
+			Ylm_LuaInt64 arg0 = (Ylm_LuaInt64)LuaScriptMgr.GetVarObject(L, 2);
 			System.Boolean o = obj.GT(arg0);
 			LuaScriptMgr.Push(L, o);
 			return 1;
 		}
-		else if(count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(Calrinor_LuaInt64), typeof(Calrinor_LuaUInt64)))
+		else if(count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(Ylm_LuaInt64), typeof(Ylm_LuaUInt64)))
 		{
-			Calrinor_LuaInt64 obj = (Calrinor_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
-			Calrinor_LuaUInt64 arg0 = (Calrinor_LuaUInt64)LuaScriptMgr.GetVarObject(L, 2);
+			Ylm_LuaInt64 obj = (Ylm_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
+			Ylm_LuaUInt64 arg0 = (Ylm_LuaUInt64)LuaScriptMgr.GetVarObject(L, 2);
 			System.Boolean o = obj.GT(arg0);
 			LuaScriptMgr.Push(L, o);
 			return 1;
 		}
-		else if(count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(Calrinor_LuaInt64), typeof(System.Int32)))
+		else if(count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(Ylm_LuaInt64), typeof(System.Int32)))
 		{
-			Calrinor_LuaInt64 obj = (Calrinor_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
+			Ylm_LuaInt64 obj = (Ylm_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
 			System.Int32 arg0 = (int)LuaDLL.lua_tonumber(L, 2);
 			System.Boolean o = obj.GT(arg0);
 			LuaScriptMgr.Push(L, o);
@@ -210,25 +210,25 @@ public class Calrinor_LuaInt64Wrap
 	{		
 		int count = LuaDLL.lua_gettop(L);
 
-		if(count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(Calrinor_LuaInt64), typeof(Calrinor_LuaInt64)))
+		if(count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(Ylm_LuaInt64), typeof(Ylm_LuaInt64)))
 		{
-			Calrinor_LuaInt64 obj = (Calrinor_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
-			Calrinor_LuaInt64 arg0 = (Calrinor_LuaInt64)LuaScriptMgr.GetVarObject(L, 2);
+			Ylm_LuaInt64 obj = (Ylm_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
+			Ylm_LuaInt64 arg0 = (Ylm_LuaInt64)LuaScriptMgr.GetVarObject(L, 2);
 			System.Boolean o = obj.LT(arg0);
 			LuaScriptMgr.Push(L, o);
 			return 1;
 		}
-		else if(count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(Calrinor_LuaInt64), typeof(Calrinor_LuaUInt64)))
+		else if(count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(Ylm_LuaInt64), typeof(Ylm_LuaUInt64)))
 		{
-			Calrinor_LuaInt64 obj = (Calrinor_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
-			Calrinor_LuaUInt64 arg0 = (Calrinor_LuaUInt64)LuaScriptMgr.GetVarObject(L, 2);
+			Ylm_LuaInt64 obj = (Ylm_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
+			Ylm_LuaUInt64 arg0 = (Ylm_LuaUInt64)LuaScriptMgr.GetVarObject(L, 2);
 			System.Boolean o = obj.LT(arg0);
 			LuaScriptMgr.Push(L, o);
 			return 1;
 		}
-		else if(count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(Calrinor_LuaInt64), typeof(System.Int32)))
+		else if(count == 2 && LuaScriptMgr.CheckTypes(L, 1, typeof(Ylm_LuaInt64), typeof(System.Int32)))
 		{
-			Calrinor_LuaInt64 obj = (Calrinor_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
+			Ylm_LuaInt64 obj = (Ylm_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
 			System.Int32 arg0 = (int)LuaDLL.lua_tonumber(L, 2);
 			System.Boolean o = obj.LT(arg0);
 			LuaScriptMgr.Push(L, o);
@@ -245,23 +245,23 @@ public class Calrinor_LuaInt64Wrap
 		int count = LuaDLL.lua_gettop(L);
 
 		// OP takes the instance, a right-hand operand and a byte, and it pushes back the
-		// Calrinor_LuaInt64 that obj.OP returns.
-		if(count == 3 && LuaScriptMgr.CheckTypes(L, 1, typeof(Calrinor_LuaInt64), typeof(System.Int32), typeof(System.Byte)))
+		// Ylm_LuaInt64 that obj.OP returns.
+		if(count == 3 && LuaScriptMgr.CheckTypes(L, 1, typeof(Ylm_LuaInt64), typeof(System.Int32), typeof(System.Byte)))
 		{
-			Calrinor_LuaInt64 obj = (Calrinor_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
+			Ylm_LuaInt64 obj = (Ylm_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
 			System.Int32 arg0 = (int)LuaDLL.lua_tonumber(L, 2);
 			// The third argument is cast to byte, which drops the fraction of the Lua number.
 			System.Byte arg1 = (byte)LuaDLL.lua_tonumber(L, 3);
-			Calrinor_LuaInt64 o = obj.OP(arg0, arg1);
+			Ylm_LuaInt64 o = obj.OP(arg0, arg1);
 			LuaScriptMgr.PushObject(L, o);
 			return 1;
 		}
-		else if(count == 3 && LuaScriptMgr.CheckTypes(L, 1, typeof(Calrinor_LuaInt64), typeof(Calrinor_LuaInt64), typeof(System.Byte)))
+		else if(count == 3 && LuaScriptMgr.CheckTypes(L, 1, typeof(Ylm_LuaInt64), typeof(Ylm_LuaInt64), typeof(System.Byte)))
 		{
-			Calrinor_LuaInt64 obj = (Calrinor_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
-			Calrinor_LuaInt64 arg0 = (Calrinor_LuaInt64)LuaScriptMgr.GetVarObject(L, 2);
+			Ylm_LuaInt64 obj = (Ylm_LuaInt64)LuaScriptMgr.GetNetObjectSelf(L, 1, "Calrinor_LuaInt64");
+			Ylm_LuaInt64 arg0 = (Ylm_LuaInt64)LuaScriptMgr.GetVarObject(L, 2);
 			System.Byte arg1 = (byte)LuaDLL.lua_tonumber(L, 3);
-			Calrinor_LuaInt64 o = obj.OP(arg0, arg1);
+			Ylm_LuaInt64 o = obj.OP(arg0, arg1);
 			LuaScriptMgr.PushObject(L, o);
 			return 1;
 		}

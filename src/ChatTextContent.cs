@@ -967,7 +967,7 @@ public class ChatTextContent : MonoBehaviour
         string strChatPreText = string.Empty;
         if (kInfo != null)
         {
-            int nCurSec = (int)Singleton<NetworkSys>.Instance.GetServerSecond(eCalrinorConnectorType.GameSvr);
+            int nCurSec = (int)Singleton<NetworkSys>.Instance.GetServerSecond(eYlmConnectorType.GameSvr);
             DateTime CurDate = TimeUtility.GetDateTime(nCurSec);
             DateTime ChatTimeStampDate = TimeUtility.GetDateTime(kInfo.TimeStamp);
 

@@ -1,4 +1,5 @@
 using System; using System.Collections; using System.Collections.Generic; using System.Text; using System.IO; using System.Xml; using tsf4g_tdr_csharp; namespace pelnelix { 
+using tsf4g_tdr_csharp = net;
 	
 /// <summary>
 /// Resource path row: an int32, one byte, a float and two int32 values, 17 bytes in all.

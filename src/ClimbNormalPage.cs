@@ -80,8 +80,8 @@ public class ClimbNormalPage
     {
 		PWorldInfo curPWorldInfo = null;
         PWorldInfo setPWorldInfo = null;
-        CyteTia.IDataCenter DataCenterSys = CyteTia.Framework.GameKernel.Get<CyteTia.IDataCenter>(CyteTia.EServiceType.DataCenter);
-        CyteTia.IDungeonManager DungeonManager = CyteTia.Framework.GameKernel.Get<CyteTia.DungeonManager>(CyteTia.EServiceType.DungeonManager);
+        CyteTia.IDataCenter DataCenterSys = CyteTia.Framework.GameKernel.Get<CyteTia.IDataCenter>(EServiceType.DataCenter);
+        CyteTia.IDungeonManager DungeonManager = CyteTia.Framework.GameKernel.Get<CyteTia.DungeonManager>(EServiceType.DungeonManager);
         if (null != DataCenterSys && null != DungeonManager)
         {
 			uint uiNextPWorldID = DungeonManager.GetNextPWorldID((byte)CyteTia.enmPWorldType.eDungeonClimbTower, uiCurFinishedPWorldID);
@@ -133,7 +133,7 @@ public class ClimbNormalPage
 		//curpower
         if (null != m_curPower)
         {
-            CyteTia.IActorManager ActorManagerSys = CyteTia.Framework.GameKernel.Get<CyteTia.IActorManager>(CyteTia.EServiceType.ActorManager);
+            CyteTia.IActorManager ActorManagerSys = CyteTia.Framework.GameKernel.Get<CyteTia.IActorManager>(EServiceType.ActorManager);
             CyteTia.SceneActor MainPlayer = (null != ActorManagerSys) ? ActorManagerSys.GetHero() : null;
             // The player's power is the hero's score attribute, or 0 when no hero exists.
             int iHeroScore = (null != MainPlayer) ? MainPlayer.Attribute.GetIntAttribute((int)net.ATTRIBUTE_TYPE.ACTOR_ATTRIBUTE_SCORE) : 0;
@@ -146,7 +146,7 @@ public class ClimbNormalPage
     public void SetMaxPWorld(uint uiHighPWorldID)
     {
         PWorldInfo pWorldInfo = null;
-        CyteTia.IDataCenter DataCenterSys = CyteTia.Framework.GameKernel.Get<CyteTia.IDataCenter>(CyteTia.EServiceType.DataCenter);
+        CyteTia.IDataCenter DataCenterSys = CyteTia.Framework.GameKernel.Get<CyteTia.IDataCenter>(EServiceType.DataCenter);
         if (null != DataCenterSys)
         {
             pWorldInfo = DataCenterSys.GetTableDataEx<PWorldInfo>(uiHighPWorldID, 0);
@@ -154,7 +154,7 @@ public class ClimbNormalPage
 
         if (null != m_maxLevel)
         {
-            CyteTia.IDungeonManager DungeonManager = CyteTia.Framework.GameKernel.Get<CyteTia.DungeonManager>(CyteTia.EServiceType.DungeonManager);
+            CyteTia.IDungeonManager DungeonManager = CyteTia.Framework.GameKernel.Get<CyteTia.DungeonManager>(EServiceType.DungeonManager);
             if (null != pWorldInfo && null != DungeonManager)
             {
                 m_maxLevel.text = DungeonManager.GetPWorldInfoStringByID(pWorldInfo.szPWorldName);

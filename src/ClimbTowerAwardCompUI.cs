@@ -80,7 +80,7 @@ public class ClimbTowerAwardCompUI : MonoBehaviour
 		if (null == iconBox)
 			return;
 
-		CyteTia.IGamePropsSys GamePropsSys = CyteTia.Framework.GameKernel.Get<CyteTia.IGamePropsSys>(CyteTia.EServiceType.GamePropsSys);
+		CyteTia.IGamePropsSys GamePropsSys = CyteTia.Framework.GameKernel.Get<CyteTia.IGamePropsSys>(EServiceType.GamePropsSys);
 		if (null != GamePropsSys)
 		{
 			CyteTia.GameProps ItemProps = GamePropsSys.BuildGameProps(uiItemID);
@@ -112,7 +112,7 @@ public class ClimbTowerAwardCompUI : MonoBehaviour
 
 		UIComp.SetLevel(iLevel);
 
-		CyteTia.IDungeonManager DungeonManager = CyteTia.Framework.GameKernel.Get<CyteTia.DungeonManager>(CyteTia.EServiceType.DungeonManager);
+		CyteTia.IDungeonManager DungeonManager = CyteTia.Framework.GameKernel.Get<CyteTia.DungeonManager>(EServiceType.DungeonManager);
 		pelnelix.PWorldAwardConfData kPWorldAwardConf = (null == DungeonManager) ? null : DungeonManager.GetPWorldAwardConf(uiPWorldID);
 		if (null != kPWorldAwardConf)
 		{

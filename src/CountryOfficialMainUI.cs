@@ -65,7 +65,7 @@ public class CountryOfficialMainUI : MonoBehaviour
         countrySys.GetCountryInfoCallBack -= _OnGetCountryInfo;
         countrySys.GetCountryInfoCallBack += _OnGetCountryInfo;
         countrySys.OnReqHeroCountryInfo();
-        Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)CSMsgType.MSG_RES_OFFICIAL_ONLINE_INFO, _OnResOfficialOnlineInfo, eCalrinorConnectorType.GameSvr);
+        Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_OFFICIAL_ONLINE_INFO, _OnResOfficialOnlineInfo, eYlmConnectorType.GameSvr);
 
 
         m_OfficailDescriptionArr[0] = CountryOfficial.GetOfficalDutyShow(ENMCountryOfficialID.ENM_COUNTRY_OFFICIAL_ID_JINWUWEI);     //金吾卫
@@ -125,7 +125,7 @@ public class CountryOfficialMainUI : MonoBehaviour
         var network = Singleton<NetworkSys>.Instance;
         if (network != null)
         {
-            network.UnRegisterMsgHandler((uint)CSMsgType.MSG_RES_OFFICIAL_ONLINE_INFO, _OnResOfficialOnlineInfo, eCalrinorConnectorType.GameSvr);
+            network.UnRegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_OFFICIAL_ONLINE_INFO, _OnResOfficialOnlineInfo, eYlmConnectorType.GameSvr);
         }
         
         m_TaiChangFengGuanPanelGo = null;
@@ -624,7 +624,7 @@ public class CountryOfficialMainUI : MonoBehaviour
             return;
         }
 
-        CSPKG packageMsg = ProtocolUtility.BuildCSMsg((uint)CSMsgType.MSG_REQ_OFFICIAL_ONLINE_INFO, 0);
+        CSPKG packageMsg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_OFFICIAL_ONLINE_INFO, 0);
         CSReqOfficialOnlineInfo body = packageMsg.stBody.stCSReqOfficialOnlineInfo;
 
         // The count is clamped to the fixed array in the message. Names beyond its length are not
@@ -635,13 +635,13 @@ public class CountryOfficialMainUI : MonoBehaviour
             body.astOfficialRoleName[i].szRoleName = StringUtility.StringToUTF8Bytes(roleNameList[i]);
         }
 
-        Singleton<NetworkSys>.Instance.SendCSMsg(ref packageMsg, eCalrinorConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
+        Singleton<NetworkSys>.Instance.SendCSMsg(ref packageMsg, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
     }
 
     //在线状态改变推送
     protected void _OnResOfficialOnlineInfo(CSMsgResult result, CSPKG msg)
     {
-        if (result != CSMsgResult.Succeed || msg == null)
+        if (result != CSMsgResult.NoError || msg == null)
         {
             return;
         }

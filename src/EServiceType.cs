@@ -119,5 +119,6 @@ public enum EServiceType
 	/// Count stays one past the highest service. A new service takes 112, and Count then moves to
 	/// 113.
 	/// </summary>
-	Count = 112
+	Count = 112,
+	EServiceType_End = Count
 }

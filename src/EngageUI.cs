@@ -200,7 +200,7 @@ public class EngageUI:MonoBehaviour
 	/// </summary>
 	private void _OnNotifyCompleteEngage(CSMsgResult result, CSPKG msg)
 	{
-		if (result != CSMsgResult.Success) {
+		if (result != CSMsgResult.NoError) {
 			return;
 		}
 
@@ -238,7 +238,7 @@ public class EngageUI:MonoBehaviour
 
 	private void _OnNotifyCancelEngage(CSMsgResult result, CSPKG msg)
 	{
-		if (result != CSMsgResult.Success) {
+		if (result != CSMsgResult.NoError) {
 			return;
 		}
 		Close ();
@@ -250,7 +250,7 @@ public class EngageUI:MonoBehaviour
 	/// </summary>
 	private void _OnNotifyConfirmEngageReady(CSMsgResult result, CSPKG msg)
 	{
-		if (result != CSMsgResult.Success) {
+		if (result != CSMsgResult.NoError) {
 			return;
 		}
 
@@ -283,7 +283,7 @@ public class EngageUI:MonoBehaviour
 	/// </summary>
 	private void _OnNotifyOperateEngageRing(CSMsgResult result, CSPKG msg)
 	{
-		if (result != CSMsgResult.Success) {
+		if (result != CSMsgResult.NoError) {
 			return;
 		}
 

@@ -273,7 +273,7 @@ public class HoleItem
     public void InitStoneAttr(net.CSEquipStoneDetail attr)
     {
         CyteTia.IGamePropsSys kGamePropsSys =
-            CyteTia.Framework.GameKernel.Get(CyteTia.Framework.EServiceType.GamePropsSys) as CyteTia.IGamePropsSys;
+            CyteTia.Framework.GameKernel.Get(EServiceType.GamePropsSys) as CyteTia.IGamePropsSys;
         if (kGamePropsSys != null && attr != null)
         {
             CyteTia.GameProps kStoneProp = kGamePropsSys.BuildGameProps(attr.dwItemNo);

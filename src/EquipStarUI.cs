@@ -116,7 +116,7 @@ public class EquipStarUI : MonoBehaviour
 
         // Message 2431 carries the server's preview of the equipment at the next star. It must be
         // unregistered with the same handler in OnDestroy.
-        NetworkSys.Instance.RegisterMsgHandler(2431, OnResponseStarPreviewEquip, eCalrinorConnectorType.GameSvr);
+        NetworkSys.Instance.RegisterMsgHandler(2431, OnResponseStarPreviewEquip, eYlmConnectorType.GameSvr);
         // ResetData goes through OnClickStarClose, which uses the scene references, so it has to
         // run after they are assigned.
         ResetData();
@@ -134,7 +134,7 @@ public class EquipStarUI : MonoBehaviour
     {
         // Drop the message handler before the references below are cleared, so a late reply cannot
         // reach a torn-down panel.
-        NetworkSys.Instance.UnRegisterMsgHandler(2431, OnResponseStarPreviewEquip, eCalrinorConnectorType.GameSvr);
+        NetworkSys.Instance.UnRegisterMsgHandler(2431, OnResponseStarPreviewEquip, eYlmConnectorType.GameSvr);
 
         m_BtnUpStar = null;
         m_MaterialIcons = null;
@@ -216,7 +216,7 @@ public class EquipStarUI : MonoBehaviour
     //收到预览属性
     void OnResponseStarPreviewEquip(CSMsgResult result, CSPKG msg)
     {
-        if (result != CSMsgResult.Okay)
+        if (result != CSMsgResult.NoError)
         {
             return;
         }

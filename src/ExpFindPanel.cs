@@ -564,7 +564,7 @@ public class ExpFindPanel :MonoBehaviour {
             (object para) =>
             {
                 net.CSPKG pkg = ProtocolUtility.BuildCSMsg(
-                    (uint)net.CMD_GAME.ENMCMD_GAME_REQ_GET_LI_XIAN_EXP_PRO,
+                    (uint)net.EnmCmdID.CS_REQ_GET_LIXIAN_EXP,
                     0u);
 
                 // The invalid money type marks the free reclaim. The All type asks the server to
@@ -573,7 +573,7 @@ public class ExpFindPanel :MonoBehaviour {
                 pkg.stBody.stCSReqGetLiXianExp.iType = (int)net.ENMLiXianExpType.ENM_LiXianExpType_All;
                 Framework.Singleton<NetworkSys>.Instance.SendCSMsg(
                     ref pkg,
-                    eCalrinorConnectorType.GameSvr);
+                    eYlmConnectorType.GameSvr);
 
             },
             null,
@@ -616,14 +616,14 @@ public class ExpFindPanel :MonoBehaviour {
                     () =>
                     {
                         net.CSPKG pkg = ProtocolUtility.BuildCSMsg(
-                         (uint)net.CMD_GAME.ENMCMD_GAME_REQ_GET_LI_XIAN_EXP_PRO,
+                         (uint)net.EnmCmdID.CS_REQ_GET_LIXIAN_EXP,
                          0u);
 
                         pkg.stBody.stCSReqGetLiXianExp.bMoneyType = (byte)GOLD;
                         pkg.stBody.stCSReqGetLiXianExp.iType = (int)net.ENMLiXianExpType.ENM_LiXianExpType_All;
                         Framework.Singleton<NetworkSys>.Instance.SendCSMsg(
                             ref pkg,
-                            eCalrinorConnectorType.GameSvr);
+                            eYlmConnectorType.GameSvr);
                     });
             },
             null,
@@ -728,7 +728,7 @@ public class ExpFindPanel :MonoBehaviour {
         if (Framework.Singleton<NetworkSys>.Instance != null)
         {
             Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CMD_GAME.ENMCMD_GAME_RES_GET_LI_XIAN_EXP_PRO,
-            OnResGetLiXianExp, eCalrinorConnectorType.GameSvr);
+            OnResGetLiXianExp, eYlmConnectorType.GameSvr);
         }
     }
     private void _UnRegisterMsgHandler()
@@ -737,7 +737,7 @@ public class ExpFindPanel :MonoBehaviour {
         {
             Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(
                 (uint)net.CMD_GAME.ENMCMD_GAME_RES_GET_LI_XIAN_EXP_PRO,
-            OnResGetLiXianExp, eCalrinorConnectorType.GameSvr);
+            OnResGetLiXianExp, eYlmConnectorType.GameSvr);
         }
     }
 
@@ -779,7 +779,7 @@ public class ExpFindPanel :MonoBehaviour {
     private void OnResGetLiXianExp(CSMsgResult result, net.CSPKG msg)
     {
         // Transport failures are dropped silently. Only a delivered reply updates the panel.
-        if (result != CSMsgResult.Succeeded)
+        if (result != CSMsgResult.NoError)
         {
             return;
         }

@@ -22,7 +22,7 @@ public class FamilyTaiChangeAppointPanel : MonoBehaviour
 
     private void Start()
     {
-        m_kFamilySys = CyteTia.Framework.GameKernel.Get(net.EServiceType.FamilySys) as CyteTia.IFamilySys;
+        m_kFamilySys = CyteTia.Framework.GameKernel.Get(EServiceType.FamilySys) as CyteTia.IFamilySys;
         if (m_kFamilySys != null)
         {
             m_kFamilySys.onFamilyMemberUpdate += _OnFamilyMemberUpdate;
@@ -86,7 +86,7 @@ public class FamilyTaiChangeAppointPanel : MonoBehaviour
         {
             return;
         }
-        CyteTia.PlayerActor kPlayerActor = CyteTia.Framework.GameKernel.Get<CyteTia.IActorManager>(net.EServiceType.ActorManager).GetHeroPlayer();
+        CyteTia.PlayerActor kPlayerActor = CyteTia.Framework.GameKernel.Get<CyteTia.IActorManager>(EServiceType.ActorManager).GetHeroPlayer();
         if (kPlayerActor == null)
         {
             return;
@@ -114,7 +114,7 @@ public class FamilyTaiChangeAppointPanel : MonoBehaviour
     }
     public void OnBtnCloseClick()
     {
-        CyteTia.IUISys uiSys = CyteTia.Framework.GameKernel.Get<CyteTia.IUISys>(net.EServiceType.UISys);
+        CyteTia.IUISys uiSys = CyteTia.Framework.GameKernel.Get<CyteTia.IUISys>(EServiceType.UISys);
         if (uiSys != null)
         {
             uiSys.DestroyUI(CyteTia.UIID.UIID_FamilyTaiChangeOfficalAppointPanel);
@@ -126,7 +126,7 @@ public class FamilyTaiChangeAppointPanel : MonoBehaviour
         // Whitespace-only input does nothing. No message is shown and the panel stays open.
         if (strName != null && !(strName.Trim().Equals(string.Empty)))
         {
-            CyteTia.IFamilySys kFamilySys = CyteTia.Framework.GameKernel.Get<CyteTia.IFamilySys>(net.EServiceType.FamilySys);
+            CyteTia.IFamilySys kFamilySys = CyteTia.Framework.GameKernel.Get<CyteTia.IFamilySys>(EServiceType.FamilySys);
             if (kFamilySys == null)
             {
                 return;
@@ -151,7 +151,7 @@ public class FamilyTaiChangeAppointPanel : MonoBehaviour
             // The panel closes right after sending the request, without waiting for a reply. The
             // list on the office panel refreshes from the family-system events.
             CyteTia.FamilyMsgSender.ReqAppointTaiChgFamilyOfficial(m_iTaiChangeOfficalPos, m_ullAppointRoleID);
-            CyteTia.IUISys uiSys = CyteTia.Framework.GameKernel.Get<CyteTia.IUISys>(net.EServiceType.UISys);
+            CyteTia.IUISys uiSys = CyteTia.Framework.GameKernel.Get<CyteTia.IUISys>(EServiceType.UISys);
             if (uiSys != null)
             {
                 uiSys.DestroyUI(CyteTia.UIID.UIID_FamilyTaiChangeOfficalAppointPanel);

@@ -81,7 +81,7 @@ public class FamilyTaiChangeMemberItemOnInfoPanel : DynamicScrollItem
             else
             {
                 DateTime kLogoutTime = TimeUtility.GetDateTime(info.iLastLogoutTime);
-                DateTime kNowTime = TimeUtility.GetDateTime((int)CyteTia.Framework.GameKernel.Get<INetworkSys>(EServiceType.NetworkSys).GetServerSecond(CyteTia.eCalrinorConnectorType.GameSvr));
+                DateTime kNowTime = TimeUtility.GetDateTime((int)CyteTia.Framework.GameKernel.Get<INetworkSys>(EServiceType.NetworkSys).GetServerSecond(CyteTia.eYlmConnectorType.GameSvr));
                 TimeSpan kSpan = kNowTime - kLogoutTime;
                 // TimeSpan.Days truncates. For example, 3 days 23 hours offline still counts as 3
                 // and shows "最近". Up to 7 whole days shows "3天", and beyond that "7天".

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using DG.Tweening;
-using ApolloCommon;
 using ApolloHelper;
 using Apollo;
 using pelnelix;
@@ -1518,7 +1517,7 @@ public class FunclistUI_Stable : MonoBehaviour
         if (eOpenType.eNull == eOpType)
             return;
 
-        CyteTia.IUISys pUISys = CyteTia.Framework.GameKernel.Get(CyteTia.EServiceType.UISys) as CyteTia.IUISys;
+        CyteTia.IUISys pUISys = CyteTia.Framework.GameKernel.Get(EServiceType.UISys) as CyteTia.IUISys;
         if (null == pUISys)
             return;
 
@@ -1868,7 +1867,7 @@ public class FunclistUI_Stable : MonoBehaviour
     {
         // In single mode the ride system toggles the stored ride state. Online, the hero's
         // skeleton is switched directly instead.
-        if (Framework.GameKernel.m_GameMode == EGameMode.Single)
+        if (Framework.GameKernel.m_GameMode == Framework.EGameMode.OfflinePlay)
         {
             IRideSystem pRideSystem = (IRideSystem)Framework.GameKernel.Get(EServiceType.RideSystem);
             if (null != pRideSystem)

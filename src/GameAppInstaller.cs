@@ -271,6 +271,8 @@ public class GameAppInstaller : UnityGameInstaller
         _AddService(binder, EServiceType.JieYiSys, new JieYiSystem());
 
         _AddService(binder, EServiceType.SavageAssault, new SavageAssaultSys());
+
+        _AddService(binder, EServiceType.QGameKitSys, new QGameKitSys());
         #endregion
     }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using ProtoBuf;
 using UnityEngine;
 using UnityEngine.UI;
 using CyteTia;

@@ -26,8 +26,8 @@ public class HeroGameData
     {
         if (Singleton<NetworkSys>.Instance != null)
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8473, OnResGetHeFuAward, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8471, OnResOpenHefuPanel, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8473, OnResGetHeFuAward, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8471, OnResOpenHefuPanel, eYlmConnectorType.GameSvr);
         }
     }
     
@@ -35,8 +35,8 @@ public class HeroGameData
     {
         if (Singleton<NetworkSys>.Instance != null)
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8473, OnResGetHeFuAward, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8471, OnResOpenHefuPanel, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8473, OnResGetHeFuAward, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8471, OnResOpenHefuPanel, eYlmConnectorType.GameSvr);
         }
     }
 
@@ -73,7 +73,7 @@ public class HeroGameData
 
     private void OnResOpenHefuPanel(CSMsgResult result, CSPKG msg)
     {
-        if (result != CSMsgResult.Success || msg == null)
+        if (result != CSMsgResult.NoError || msg == null)
             return;
         CSResOpenHefuPanel data = msg.stBody.stCSResOpenHefuPanel;
         if (data == null)
@@ -87,7 +87,7 @@ public class HeroGameData
 
     private void OnResGetHeFuAward(CSMsgResult result, CSPKG msg)
     {
-        if (result != CSMsgResult.Success || msg == null)
+        if (result != CSMsgResult.NoError || msg == null)
             return;
         CSResGetHefuAward data = msg.stBody.stCSResGetHefuAward;
         if (data == null)

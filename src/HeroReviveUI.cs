@@ -282,10 +282,10 @@ public class HeroReviveUI : MonoBehaviour, IPointerDownHandler
     void ComfirmBuy(object o)
     {
         // 接收协议回应
-        Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)PROTO_TYPES.CSRspInstantBuyItem_TYPE, _OnResponseBuyItem);
+        Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RSP_INSTANT_BUY_ITEM, _OnResponseBuyItem);
 
         //发送指令
-        net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)PROTO_TYPES.CSReqInstantBuyItem_TYPE, 0);
+        net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_INSTANT_BUY_ITEM, 0);
         net.CSReqInstantBuyItem pReq = msg.stBody.stCSReqInstantBuyItem;
         pReq.iItemID = (int)m_hideItemID;
         pReq.iCount = 1;
@@ -294,8 +294,8 @@ public class HeroReviveUI : MonoBehaviour, IPointerDownHandler
 
     private void _OnResponseBuyItem(CSMsgResult result, net.CSPKG msg)
     {
-        Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)PROTO_TYPES.CSRspInstantBuyItem_TYPE, _OnResponseBuyItem);
-        if (result != CSMsgResult.eSucceed)
+        Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RSP_INSTANT_BUY_ITEM, _OnResponseBuyItem);
+        if (result != CSMsgResult.NoError)
         {
             return;
         }
@@ -808,14 +808,14 @@ public class HeroReviveUI : MonoBehaviour, IPointerDownHandler
                 ((net.EnmMoneyType)m_UIReviveData[iBtnIndex].m_moneyType,
                 m_UIReviveData[iBtnIndex].m_silver, () =>
                 {
-                    net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)PROTO_TYPES.CSReqHeroRevive_TYPE, 0);
+                    net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_HERO_REVIVE, 0);
                     msg.stBody.stCSReqHeroRevive.bReviveType = bReviveType;
                     Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
                 });
         }
         else
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)PROTO_TYPES.CSReqHeroRevive_TYPE, 0);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_HERO_REVIVE, 0);
             msg.stBody.stCSReqHeroRevive.bReviveType = bReviveType;
             Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
         }

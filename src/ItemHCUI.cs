@@ -1119,17 +1119,17 @@ public class ItemHCUI : LightWaiting
         return aniinfo[0].clip.length;
     }
 
-    public void OnSrvDisConnected(eCalrinorConnectorType type)
+    public void OnSrvDisConnected(eYlmConnectorType type)
     {
         // Donothing!
 
     }
 
-    public void OnSrvReConnected(eCalrinorConnectorType type)
+    public void OnSrvReConnected(eYlmConnectorType type)
     {
         // Only a reconnect of the gate connection refreshes counts, since the stack may have
         // changed while offline.
-        if (type == eCalrinorConnectorType.Gate)
+        if (type == eYlmConnectorType.Gate)
         {
             Refresh();
         }

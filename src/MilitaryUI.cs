@@ -739,7 +739,7 @@ public class MilitaryUI : MonoBehaviour
     /// 升级处理
     /// </summary>
     /// <param name="bSuccess"></param>
-    private void LevelUpHandle(byte bSuccess)
+    private void LevelUpHandle(int bSuccess)
     {
         // A byte of 0 means success for all three server replies.
         if (bSuccess == 0)
@@ -756,7 +756,7 @@ public class MilitaryUI : MonoBehaviour
     /// 领取俸禄
     /// </summary>
     /// <param name="bSuccess"></param>
-    private void AwardHandle(byte bSuccess)
+    private void AwardHandle(int bSuccess)
     {
         if (bSuccess == 0)
         {
@@ -764,7 +764,7 @@ public class MilitaryUI : MonoBehaviour
         }
     }
 
-    private void AwardStatus(byte bSuccess)
+    private void AwardStatus(int bSuccess)
     {
         if (bSuccess == 0)
         {

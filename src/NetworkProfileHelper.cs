@@ -18,7 +18,7 @@ public class NetworkProfileHelper
     /// </summary>
     public class MsgQueueInfo
     {
-        public CyteTia.eCalrinorConnectorType m_ConnectorType;
+        public CyteTia.eYlmConnectorType m_ConnectorType;
         public eMsgType m_MsgType;
         public int m_CurQueueCnt;
         public int m_CurProcessCnt;
@@ -30,7 +30,7 @@ public class NetworkProfileHelper
         /// <summary>
         /// The first sample also seeds every maximum.
         /// </summary>
-        public MsgQueueInfo(CyteTia.eCalrinorConnectorType connectorType, eMsgType msgType, int curQueueCnt, int curProcessCnt, int curProcessTime)
+        public MsgQueueInfo(CyteTia.eYlmConnectorType connectorType, eMsgType msgType, int curQueueCnt, int curProcessCnt, int curProcessTime)
         {
             m_ConnectorType = connectorType;
             m_MsgType = msgType;
@@ -77,13 +77,13 @@ public class NetworkProfileHelper
     /// </summary>
     public class BufferInfo
     {
-        public CyteTia.eCalrinorConnectorType m_ConnectorType;
+        public CyteTia.eYlmConnectorType m_ConnectorType;
         public eMsgType m_MsgType;
         public int m_CurBufferSize;
         public int m_MaxHistoryBufferSize;
         private int m_MaxBufferSize;
 
-        public BufferInfo(CyteTia.eCalrinorConnectorType connectorType, eMsgType msgType, int curSize, int maxSize)
+        public BufferInfo(CyteTia.eYlmConnectorType connectorType, eMsgType msgType, int curSize, int maxSize)
         {
             m_ConnectorType = connectorType;
             m_MsgType = msgType;
@@ -155,7 +155,7 @@ public class NetworkProfileHelper
     /// <summary>
     /// One record per connector and direction pair, created on its first sample.
     /// </summary>
-    public void UpdateMsgQueueInfo(CyteTia.eCalrinorConnectorType connectorType, eMsgType msgType, int curQueueCnt, int curProcessCnt, int curProcessTime)
+    public void UpdateMsgQueueInfo(CyteTia.eYlmConnectorType connectorType, eMsgType msgType, int curQueueCnt, int curProcessCnt, int curProcessTime)
     {
         MsgQueueInfo msgQueueInfo = GetMsgQueueInfo(connectorType, msgType);
         if (msgQueueInfo == null)
@@ -169,7 +169,7 @@ public class NetworkProfileHelper
         }
     }
 
-    public void UpdateBufferInfo(CyteTia.eCalrinorConnectorType connectorType, eMsgType msgType, int curBufferSize)
+    public void UpdateBufferInfo(CyteTia.eYlmConnectorType connectorType, eMsgType msgType, int curBufferSize)
     {
         BufferInfo bufferInfo = GetBufferInfo(connectorType, msgType);
         if (bufferInfo == null)
@@ -230,7 +230,7 @@ public class NetworkProfileHelper
         }
     }
 
-    public MsgQueueInfo GetMsgQueueInfo(CyteTia.eCalrinorConnectorType connectorType, eMsgType msgType)
+    public MsgQueueInfo GetMsgQueueInfo(CyteTia.eYlmConnectorType connectorType, eMsgType msgType)
     {
         for (int i = 0; i < m_MsgQueueInfoList.Count; i++)
         {
@@ -243,7 +243,7 @@ public class NetworkProfileHelper
         return null;
     }
 
-    public BufferInfo GetBufferInfo(CyteTia.eCalrinorConnectorType connectorType, eMsgType msgType)
+    public BufferInfo GetBufferInfo(CyteTia.eYlmConnectorType connectorType, eMsgType msgType)
     {
         for (int i = 0; i < m_SocketBufferInfoList.Count; i++)
         {

@@ -36,7 +36,7 @@ public class NewGuideConfig
     /// On error or null data the previous list and string table are kept unchanged and listeners
     /// are not notified.
     /// </summary>
-    void OnNewGuideMetaBinLoaded(List<tsf4g_tdr_csharp.tsf4g_csharp_interface> listLoadedBinData, BinStringTable binStringTable, string error)
+    void OnNewGuideMetaBinLoaded(List<tsf4g_csharp_interface> listLoadedBinData, BinStringTable binStringTable, string error)
     {
         if (error != null)
         {
@@ -99,7 +99,7 @@ public class NewGuideConfig
     List<pelnelix.GuideUIPaths> m_lstGuideUIPaths = new List<pelnelix.GuideUIPaths>();
     CyteTia.BinStringTable m_newGuideUIPathsBinStringTable;
 
-    void OnGuideUIPathsBinLoaded(List<tsf4g_tdr_csharp.tsf4g_csharp_interface> listLoadedBinData, BinStringTable binStringTable, string error)
+    void OnGuideUIPathsBinLoaded(List<tsf4g_csharp_interface> listLoadedBinData, BinStringTable binStringTable, string error)
     {
         if (error != null)
         {

@@ -1,4 +1,5 @@
 using System; using System.Collections; using System.Collections.Generic; using System.Text; using System.IO; using System.Xml; using tsf4g_tdr_csharp; namespace pelnelix { 
+using tsf4g_tdr_csharp = net;
 	
 /// <summary>
 /// Record for one bonus event row. Int32 and single-byte fields are mixed: 12 ints and 4 bytes give

@@ -127,7 +127,7 @@ public class RunneElemetUI : MonoBehaviour
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)EnmCSCmd.ENM_CS_CMD_REQUEST_LEARN_SKILL, 0);
             msg.stBody.stRequestLearnSkill.dwSpellID = uiLearnSpellID;
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false, false);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false);
         });
     }
        

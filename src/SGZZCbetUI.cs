@@ -81,7 +81,7 @@ public class SGZZCbetUI : MonoBehaviour
             IGameTextManager gameTextMgr = (IGameTextManager)GameKernel.Get(EServiceType.GameTextManager);
             if (Singleton<NetworkSys>.Instance != null)
             {
-                long nowTime = (long)Singleton<NetworkSys>.Instance.GetServerSecond(eCalrinorConnectorType.GameSvr);
+                long nowTime = (long)Singleton<NetworkSys>.Instance.GetServerSecond(eYlmConnectorType.GameSvr);
                 // Seconds until the start time on the server clock; a past start gives a negative
                 // value.
                 int honorCardLastSecond = (int)(sgzSys.m_currentStartTime - nowTime);

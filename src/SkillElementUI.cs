@@ -119,7 +119,7 @@ public class SkillElementUI : MonoBehaviour
             // level and for the maximum level.
             net.CSPKG msg = ProtocolUtility.BuildCSMsg(1307u, 0u);
             msg.stBody.stRequestLearnSkill.dwSpellID = uiLearnSpellID;
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         });
     }
 
@@ -132,7 +132,7 @@ public class SkillElementUI : MonoBehaviour
        {
            net.CSPKG msg = ProtocolUtility.BuildCSMsg(1307u, 0u);
            msg.stBody.stRequestLearnSkill.dwSpellID = uiLearnSpellID;
-           NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+           NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
        });
     }
 

@@ -170,7 +170,7 @@ public class SnatchBookUI : MonoBehaviour {
 
     protected void _OnRecvDuoShuData(CyteTia.CSMsgResult result, net.CSPKG msg)
     {
-        if (result != CSMsgResult.Succeed)
+        if (result != CSMsgResult.NoError)
         {
             return;
         }

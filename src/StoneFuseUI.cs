@@ -884,15 +884,15 @@ public class StoneFuseUI : LightWaiting
 		return aci[0].clip.length;
 	}
 
-	public void OnSrvDisConnected(eCalrinorConnectorType type)
+	public void OnSrvDisConnected(eYlmConnectorType type)
     {
 
     }
 
-    public void OnSrvReConnected(eCalrinorConnectorType type)
+    public void OnSrvReConnected(eYlmConnectorType type)
     {
         // Only a reconnect of the main connector type recounts the slots.
-        if (type == eCalrinorConnectorType.EYCT_CONNECTOR){
+        if (type == eYlmConnectorType.EYCT_CONNECTOR){
             Refresh();
         }
     }

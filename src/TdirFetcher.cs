@@ -36,7 +36,7 @@ public class TdirFetcher : MonoBehaviour
 	}
 	
 	private bool 						m_bInit = false;
-	private CalrinorConnectorAcc 			m_kConnector;//用于tdir的连接器
+	private YlmConnectorAcc 			m_kConnector;//用于tdir的连接器
 	private List<string> 				m_AccSvrIpList = new List<string>(10);
 	private int							m_SvrIdx = 0;
     private IEnumerator 			    m_TdirQueryCoroutine;
@@ -56,7 +56,7 @@ public class TdirFetcher : MonoBehaviour
 		if (m_kConnector != null)
 		{
 			m_kConnector.OnConnectEvent -= OnConnectToAccSvr;
-			m_kConnector.UnRegisterMsgHandler((uint) net.CSMsgID.CS_MSG_ACCOUNT_INFO_RSP, OnResGetTdirInfo);
+			m_kConnector.UnRegisterMsgHandler((uint) net.EnmCmdID.CS_RSP_ACCOUNT_INFO, OnResGetTdirInfo);
 			m_kConnector.Disconnect();
 			m_kConnector = null;
 		}
@@ -109,9 +109,9 @@ public class TdirFetcher : MonoBehaviour
 
 		if (m_kConnector == null)
 		{
-			m_kConnector = new CalrinorConnectorAcc();
+			m_kConnector = new YlmConnectorAcc();
 			m_kConnector.OnConnectEvent += OnConnectToAccSvr;
-			m_kConnector.RegisterMsgHandler((uint) net.CSMsgID.CS_MSG_ACCOUNT_INFO_RSP, OnResGetTdirInfo);	
+			m_kConnector.RegisterMsgHandler((uint) net.EnmCmdID.CS_RSP_ACCOUNT_INFO, OnResGetTdirInfo);	
 		}
 
 		//get ip from accsrv.bytes file
@@ -158,7 +158,7 @@ public class TdirFetcher : MonoBehaviour
 	{
 		if (result == Apollo.ApolloResult.kAPOLLO_SUCCESS)
 		{
-			net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.CSMsgID.CS_MSG_ACCOUNT_INFO_REQ);
+			net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_ACCOUNT_INFO);
 			string sMainVersion = VersionHelper.GetMainVersion();
 			
 			msg.stBody.stCSReqAccountInfo.szCodeVersion = StringUtility.StringToUTF8Bytes(sMainVersion);
@@ -195,7 +195,7 @@ public class TdirFetcher : MonoBehaviour
 	
 	protected void OnResGetTdirInfo(CSMsgResult result, net.CSPKG msg)
 	{
-		if((CSMsgResult.eHandlerSucc != result)
+		if((CSMsgResult.NoError != result)
 		   || null == msg)
 		{
 			return ;

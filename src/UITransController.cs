@@ -131,9 +131,9 @@ public class UITransController : MonoBehaviour
         int iTransId = mHero.Attribute.GetIntAttribute((int)EPropID.TransformID);
         if (iTransId != 0)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)CS_CMDID.CS_CMDID_CANCEL_HERO_TRANSFORM, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_HERO_CANCEL_TRANSFORM, 0);
             msg.stBody.stCSReqHeroCancelTransform.iTransID = iTransId;
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
 
             if (m_CancelTransBtnGo != null)
             {

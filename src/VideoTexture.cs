@@ -33,7 +33,7 @@ public class VideoTexture : MonoBehaviour
 		nativeTex = videoTexture.GetNativeTextureID ();
 
 		// Set up the Render Window size and texture properties
-		QGameKit.SetVideoTexture (nativeTex, videoWidth, videoHeight);
+		QGameKit.QGameKit.SetVideoTexture (nativeTex, videoWidth, videoHeight);
 
 		Debug.Log ("UNITY_5");
 		// Issued after SetVideoTexture, so the plugin already has the texture ID and size.
@@ -52,11 +52,11 @@ public class VideoTexture : MonoBehaviour
 	void InitVideoPlayer ()
 	{
 		Debug.Log ("less than UNITY_5");
-		QGameKit.InitVideoPlayer ();
+		QGameKit.QGameKit.InitVideoPlayer ();
 	}
 
 	void UpdateTexture ()
 	{
-		QGameKit.UpdateTexture ();
+		QGameKit.QGameKit.UpdateTexture ();
 	}
 }

@@ -90,9 +90,9 @@ public class net_CSOneFriendInfoWrap
 			}
 		}
 
-		// The 64-bit id is pushed inside a Calrinor_LuaUInt64 wrapper instead of as a Lua number.
+		// The 64-bit id is pushed inside a Ylm_LuaUInt64 wrapper instead of as a Lua number.
 		// A Lua number is a double and cannot hold every 64-bit id exactly.
-		LuaScriptMgr.PushObject(L, new Calrinor_LuaUInt64(obj.ullRoleID));
+		LuaScriptMgr.PushObject(L, new Ylm_LuaUInt64(obj.ullRoleID));
 		return 1;
 	}
 
@@ -311,10 +311,10 @@ public class net_CSOneFriendInfoWrap
 			}
 		}
 
-		// The role id crosses into Lua wrapped as Calrinor_LuaUInt64, not as a plain number, and
+		// The role id crosses into Lua wrapped as Ylm_LuaUInt64, not as a plain number, and
 		// the setter expects that wrapper back. A plain Lua number for value 3 will not be read by
 		// this path.
-		obj.ullRoleID = ((Calrinor_LuaUInt64)LuaScriptMgr.GetNetObject(L, 3, typeof(Calrinor_LuaUInt64))).getValue();
+		obj.ullRoleID = ((Ylm_LuaUInt64)LuaScriptMgr.GetNetObject(L, 3, typeof(Ylm_LuaUInt64))).getValue();
 		return 0;
 	}
 

@@ -35,7 +35,7 @@ namespace CyteTia
         private List<ActivityItemData> m_ItemDataKillLst = new List<ActivityItemData>();
 
         //服务状态
-        protected eServiceState m_eServiceState = eServiceState.Non;
+        protected eServiceState m_eServiceState = eServiceState.None;
         static GameObject m_LogicRoot = null;
         private TableData m_tableData = null;
 
@@ -94,13 +94,13 @@ namespace CyteTia
         {
             _InitActivityModules();
             m_eServiceState = eServiceState.Initialized;
-            NetworkSys.Instance.RegisterMsgHandler(6716u, _OnRecvActivePointInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(6718u, _OnRecvActivePointGift, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(6724u, _OnRecvActKillInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(6726u, _OnRecvFinishOneAct, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(6740u, _OnRecvMultiRewardAct, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(6738u, _OnNotifyMultiRewardAct, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(10148u, NotifyActivitystatusInfoChange, eCalrinorConnectorType.GameSvr);            
+            NetworkSys.Instance.RegisterMsgHandler(6716u, _OnRecvActivePointInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler(6718u, _OnRecvActivePointGift, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler(6724u, _OnRecvActKillInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler(6726u, _OnRecvFinishOneAct, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler(6740u, _OnRecvMultiRewardAct, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler(6738u, _OnNotifyMultiRewardAct, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler(10148u, NotifyActivitystatusInfoChange, eYlmConnectorType.GameSvr);            
 
             ((IBaseProtocalSys)GameKernel.Get(EServiceType.BaseProtocalSys)).m_RoleLoginEventHandler -= new System.Action(OnRoleLoginDelegateHandler);
             ((IBaseProtocalSys)GameKernel.Get(EServiceType.BaseProtocalSys)).m_RoleLoginEventHandler += new System.Action(OnRoleLoginDelegateHandler);
@@ -123,13 +123,13 @@ namespace CyteTia
 
             _UnInitActivityModules();
 
-            NetworkSys.Instance.UnRegisterMsgHandler(6716u, _OnRecvActivePointInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(6718u, _OnRecvActivePointGift, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(6724u, _OnRecvActKillInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(6726u, _OnRecvFinishOneAct, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(6740u, _OnRecvMultiRewardAct, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(6738u, _OnNotifyMultiRewardAct, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(10148u, NotifyActivitystatusInfoChange, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler(6716u, _OnRecvActivePointInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler(6718u, _OnRecvActivePointGift, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler(6724u, _OnRecvActKillInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler(6726u, _OnRecvFinishOneAct, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler(6740u, _OnRecvMultiRewardAct, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler(6738u, _OnNotifyMultiRewardAct, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler(10148u, NotifyActivitystatusInfoChange, eYlmConnectorType.GameSvr);
 
         }
 
@@ -144,9 +144,9 @@ namespace CyteTia
         /// 断线之后的处理
         /// </summary>
         /// <param name="type"></param>
-        public void OnSrvDisConnected(eCalrinorConnectorType type)
+        public void OnSrvDisConnected(eYlmConnectorType type)
         {
-            if (type == eCalrinorConnectorType.GameSvr)
+            if (type == eYlmConnectorType.GameSvr)
             {
                 m_CountryConvey.OnSrvDisConnected();
             }
@@ -156,9 +156,9 @@ namespace CyteTia
         /// 重新连接
         /// </summary>
         /// <param name="type"></param>
-        public void OnSrvReConnected(eCalrinorConnectorType type)
+        public void OnSrvReConnected(eYlmConnectorType type)
         {
-            if (type == eCalrinorConnectorType.GameSvr)
+            if (type == eYlmConnectorType.GameSvr)
             {
                 m_CountryConvey.OnSrvReConnected();
             }
@@ -168,7 +168,7 @@ namespace CyteTia
         /// 重新登录
         /// </summary>
         /// <param name="type"></param>
-        public void OnSrvReconnectLogin(eCalrinorConnectorType type)
+        public void OnSrvReconnectLogin(eYlmConnectorType type)
         {
 
         }
@@ -292,7 +292,7 @@ namespace CyteTia
         {
             net.CSPKG msg = ProtocolUtility.BuildCSMsg(6715u);
 
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false);
         }
 
         /// <summary>
@@ -306,7 +306,7 @@ namespace CyteTia
             net.CSReqGetActivityPointGift gift = msg.stBody.stCSReqGetActivityPointGift;
             gift.dwActPt = iVitality;
 
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false);
         }
         #endregion
 
@@ -319,7 +319,7 @@ namespace CyteTia
             // The reserve field is sent as int.MaxValue.
             s.iReserve = int.MaxValue;
 
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false);
         }
 
         public void ReqFinishOneAct(uint uActID)
@@ -331,7 +331,7 @@ namespace CyteTia
             // byte range.
             s.bActID = (byte)uActID;
 
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false);
         }
         #endregion
 
@@ -345,7 +345,7 @@ namespace CyteTia
             net.CSPKG msg = ProtocolUtility.BuildCSMsg(6739u);
             net.ReqGetMultiAwardActItem s = msg.stBody.stReqGetMultiAwardActItem;
             s.iActID = (int)uActID;
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false);
         }
 
         /// <summary>
@@ -362,7 +362,7 @@ namespace CyteTia
             info.ActID[0] = 38u;
             info.ActID[1] = 37u;
           
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false);
         }
 
         /// <summary>
@@ -372,7 +372,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         public void NotifyActivitystatusInfoChange(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.stResultOK)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -504,7 +504,7 @@ namespace CyteTia
         #region 消息部分
         protected void _OnRecvActivePointInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.stResultOK)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -571,7 +571,7 @@ namespace CyteTia
 
         protected void _OnRecvActivePointGift(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.stResultOK)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -627,7 +627,7 @@ namespace CyteTia
         #region 活动一键领取消息
         protected void _OnRecvActKillInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.stResultOK)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -667,7 +667,7 @@ namespace CyteTia
 
         protected void _OnRecvFinishOneAct(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.stResultOK)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -731,7 +731,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         protected void _OnRecvMultiRewardAct(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.stResultOK)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -840,7 +840,7 @@ namespace CyteTia
 
         protected void _OnNotifyMultiRewardAct(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.stResultOK)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

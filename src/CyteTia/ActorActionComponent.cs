@@ -348,7 +348,7 @@ namespace CyteTia
 			bool isOkCanDoAction = false;
 			// In single-player mode the event component must accept the command first; otherwise
 			// only the mutex table decides.
-			if (GameKernel.m_GameMode == eGameMode.eSinglePlayer)  // 单机模式下判断目前的动作是否在最新动作中出现
+			if (GameKernel.m_GameMode == EGameMode.OfflinePlay)  // 单机模式下判断目前的动作是否在最新动作中出现
 			{
 				ActorEventComponent pkActorEventComponent = (null == m_OwnerActor ? null : m_OwnerActor.GetActorComponent<ActorEventComponent>());
 				isOkCanDoAction = (null == pkActorEventComponent ? false : pkActorEventComponent.TrySetCmd(vEventType));

@@ -9,6 +9,7 @@ using Debug = CyteTia.Framework.Debug;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     public class ActorManager : BaseActorManager, IInitializeable, IServerEventHandler
     {
         [Inject]
@@ -44,31 +45,31 @@ namespace CyteTia
             mDebugInfo.GenerateDebugString -= GenerateActorDebugInfo;
 
             #region 第一批
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_PLAYER_APPEAR, OnPlayerAppearResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_PLAYER_DISAPPEAR, OnPlayerDisappearResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_MOVE, OnMoveResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_RES_HERO_MOVE, OnHeroMoveResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_PROPERTY_ACTOR, OnPropertyActorResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_CHANGE_MAP, OnChangeMapResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_MONSTER_DIE, OnNotifyMonsterDie, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_ACTOR_NOT_EXIST_IN_SERVER, OnNotifyActorNotExistInServer, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_QUERY_ACTOR_HP_RES, OnQueryActorHpResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_RES_LOOK_OTHER_PLAYER, OnSeePlayerResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_RES_LOOK_OTHER_PLAYER_PART_INFO, OnSeePlayerPartInfoResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_RES_HERO_REVIVE, OnHeroReviveResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_HERO_REVIVE, OnNotifyHeroRevive, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_RSP_AUTO_ADD_ATTR, OnResHeroAttrAutoAddInfo, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_RES_STORE_DOUBLE_EXP, OnResSoreDoubleExp, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_HERO_ENTER_MAP, OnPlayerAppearResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_ACTOR_LEAVE_MAP, OnPlayerDisappearResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_MOVE_HERO, OnMoveResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RES_MOVE_HERO, OnHeroMoveResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR, OnPropertyActorResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_CHANGE_MAP, OnChangeMapResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_MONSTER_DIE, OnNotifyMonsterDie, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_ACTOR_NOT_EXIST_IN_SERVER, OnNotifyActorNotExistInServer, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_CMD_QUERY_ACTOR_HP_RES, OnQueryActorHpResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RES_LOOK_OTHER_PLAYER, OnSeePlayerResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RES_LOOK_OTHER_PLAYER_PART_INFO, OnSeePlayerPartInfoResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RES_HERO_REVIVE, OnHeroReviveResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_HERO_REVIVE, OnNotifyHeroRevive, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RSP_AUTO_ADD_ATTR_INFO, OnResHeroAttrAutoAddInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RES_STORE_DOUBLE_EXP, OnResSoreDoubleExp, eYlmConnectorType.GameSvr);
             
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_RES_ASSIST_MOVE, OnResMoveAssist, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_RES_NPC_MOVE, OnResMoveNpc, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_ASSIST_MOVE, OnNotifyMoveAssist, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_NPC_MOVE, OnNotifyDumpManMove, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_ACTOR_ENTER_MAP, OnAssistEnterMap, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_ACTOR_LEAVE_MAP, OnAssistLeaveMap, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_ACTOR_ENTER_MAP_INFO, OnDumpmanEnterMap, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_ACTOR_LEAVE_MAP_INFO, OnDumpmanLeaveMap, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_NPC_REVIVE, OnDumpmanRevive, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RES_MOVE_ASSIST, OnResMoveAssist, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RES_MOVE_NPC, OnResMoveNpc, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_MOVE_ASSIST, OnNotifyMoveAssist, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_NPC_MOVE, OnNotifyDumpManMove, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_ASSIST_ENTER_MAP, OnAssistEnterMap, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_ACTOR_LEAVE_MAP, OnAssistLeaveMap, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_DUMP_MAN_ENTER_MAP, OnDumpmanEnterMap, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_DUMP_MAN_LEAVE_MAP, OnDumpmanLeaveMap, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_DUMPMAN_REVIVE, OnDumpmanRevive, eYlmConnectorType.GameSvr);
             #endregion
 
             DestroyActorRoot();
@@ -84,31 +85,31 @@ namespace CyteTia
             // 注册调试信息
             mDebugInfo.GenerateDebugString += GenerateActorDebugInfo;
             #region 第一批
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_PLAYER_APPEAR, OnPlayerAppearResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_PLAYER_DISAPPEAR, OnPlayerDisappearResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_MOVE, OnMoveResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_RES_HERO_MOVE, OnHeroMoveResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_PROPERTY_ACTOR, OnPropertyActorResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_CHANGE_MAP, OnChangeMapResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_MONSTER_DIE, OnNotifyMonsterDie, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_ACTOR_NOT_EXIST_IN_SERVER, OnNotifyActorNotExistInServer, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_QUERY_ACTOR_HP_RES, OnQueryActorHpResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_RES_LOOK_OTHER_PLAYER, OnSeePlayerResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_RES_LOOK_OTHER_PLAYER_PART_INFO, OnSeePlayerPartInfoResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_RES_HERO_REVIVE, OnHeroReviveResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_HERO_REVIVE, OnNotifyHeroRevive, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_RSP_AUTO_ADD_ATTR, OnResHeroAttrAutoAddInfo, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_RES_STORE_DOUBLE_EXP, OnResSoreDoubleExp, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_HERO_ENTER_MAP, OnPlayerAppearResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_ACTOR_LEAVE_MAP, OnPlayerDisappearResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_MOVE_HERO, OnMoveResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RES_MOVE_HERO, OnHeroMoveResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR, OnPropertyActorResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_CHANGE_MAP, OnChangeMapResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_MONSTER_DIE, OnNotifyMonsterDie, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_ACTOR_NOT_EXIST_IN_SERVER, OnNotifyActorNotExistInServer, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_CMD_QUERY_ACTOR_HP_RES, OnQueryActorHpResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RES_LOOK_OTHER_PLAYER, OnSeePlayerResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RES_LOOK_OTHER_PLAYER_PART_INFO, OnSeePlayerPartInfoResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RES_HERO_REVIVE, OnHeroReviveResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_HERO_REVIVE, OnNotifyHeroRevive, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RSP_AUTO_ADD_ATTR_INFO, OnResHeroAttrAutoAddInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RES_STORE_DOUBLE_EXP, OnResSoreDoubleExp, eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_RES_ASSIST_MOVE, OnResMoveAssist, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_RES_NPC_MOVE, OnResMoveNpc, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_ASSIST_MOVE, OnNotifyMoveAssist, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_NPC_MOVE, OnNotifyDumpManMove, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_ACTOR_ENTER_MAP, OnAssistEnterMap, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_ACTOR_LEAVE_MAP, OnAssistLeaveMap, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_ACTOR_ENTER_MAP_INFO, OnDumpmanEnterMap, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_ACTOR_LEAVE_MAP_INFO, OnDumpmanLeaveMap, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmPkgID.PKGID_NOTIFY_NPC_REVIVE, OnDumpmanRevive, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RES_MOVE_ASSIST, OnResMoveAssist, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RES_MOVE_NPC, OnResMoveNpc, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_MOVE_ASSIST, OnNotifyMoveAssist, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_NPC_MOVE, OnNotifyDumpManMove, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_ASSIST_ENTER_MAP, OnAssistEnterMap, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_ACTOR_LEAVE_MAP, OnAssistLeaveMap, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_DUMP_MAN_ENTER_MAP, OnDumpmanEnterMap, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_DUMP_MAN_LEAVE_MAP, OnDumpmanLeaveMap, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_DUMPMAN_REVIVE, OnDumpmanRevive, eYlmConnectorType.GameSvr);
             #endregion
 
             BinFileLoader.LoadBinFileData<pelnelix.C_BuyExpConf>("BinFile/buyExp/DoubleExp.bin", _BinLoadBuyExpCallback);
@@ -373,7 +374,7 @@ namespace CyteTia
 
         private void OnPropertyActorResponse(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ECSRES_SUCCEED)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyActorProp rspInfo = msg.stBody.stCSNotifyActorProp;
@@ -398,7 +399,7 @@ namespace CyteTia
 
         private void OnPlayerAppearResponse(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ECSRES_SUCCEED)
+            if (result != CSMsgResult.NoError)
                 return;
 
             IStateManager stateMan = GameKernel.Get(EServiceType.StateManager) as IStateManager;
@@ -482,7 +483,7 @@ namespace CyteTia
 
         private void OnPlayerDisappearResponse(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ECSRES_SUCCEED)
+            if (result != CSMsgResult.NoError)
                 return;
             net.CSNotifyActorLeaveMap rspInfo = msg.stBody.stCSNotifyActorLeaveMap;
             if (rspInfo.bActorNum > 0)
@@ -502,7 +503,7 @@ namespace CyteTia
 
         void OnAssistEnterMap(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ECSRES_SUCCEED)
+            if (result != CSMsgResult.NoError)
                 return;
             net.CSNotifyAssistEnterMap rspInfo = msg.stBody.stCSNotifyAssistEnterMap;
             if (rspInfo.bNum > 0)
@@ -576,7 +577,7 @@ namespace CyteTia
 
         void OnAssistLeaveMap(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ECSRES_SUCCEED)
+            if (result != CSMsgResult.NoError)
                 return;
             net.CSNotifyAssistLeaveMap rspInfo = msg.stBody.stCSNotifyAssistLeaveMap;
             if (rspInfo.bNum > 0)
@@ -601,7 +602,7 @@ namespace CyteTia
 
         void OnDumpmanEnterMap(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ECSRES_SUCCEED)
+            if (result != CSMsgResult.NoError)
                 return;
             IBuffSys buffSys = GameKernel.Get(EServiceType.BuffSys) as IBuffSys;
             net.CSNotifyDumpManEnterMap rspInfo = msg.stBody.stCSNotifyDumpManEnterMap;
@@ -652,7 +653,7 @@ namespace CyteTia
 
         void OnDumpmanLeaveMap(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ECSRES_SUCCEED)
+            if (result != CSMsgResult.NoError)
                 return;
             net.CSNotifyDumpManLeaveMap rspInfo = msg.stBody.stCSNotifyDumpManLeaveMap;
             if (rspInfo.bNum > 0)
@@ -671,7 +672,7 @@ namespace CyteTia
 
         void OnDumpmanRevive(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ECSRES_SUCCEED)
+            if (result != CSMsgResult.NoError)
                 return;
             net.CSNotifyDumpmanRevive rspInfo = msg.stBody.stCSNotifyDumpmanRevive;
             PlayerActor actor = (GetActorByID(rspInfo.iGameID) as PlayerActor);
@@ -699,7 +700,7 @@ namespace CyteTia
 
         private void OnMoveResponse(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ECSRES_SUCCEED)
+            if (result != CSMsgResult.NoError)
                 return;
             CreateFamilyGrilNpc(GetHero() );
             net.CSNotifyHeroMove moveInfo = msg.stBody.stCSNotifyHeroMove;
@@ -714,7 +715,7 @@ namespace CyteTia
 
         private void OnHeroMoveResponse(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ECSRES_SUCCEED)
+            if (result != CSMsgResult.NoError)
                 return;
             net.CSResHeroMove rspMsg = msg.stBody.stCSResHeroMove;
             if (rspMsg.iErrCode == 1)
@@ -734,8 +735,8 @@ namespace CyteTia
             }
             else if (rspMsg.iErrCode == 4)
             {
-                net.CSPKG sendMsg = ProtocolUtility.BuildCSMsg(ushort.MaxValue & (int)net.EnmPkgID.PKGID_REQ_CHANGE_MAP, ushort.MaxValue & (int)net.EnmPkgID.PKGID_RES_CHANGE_MAP);
-                Singleton<NetworkSys>.Instance.SendCSMsg(ref sendMsg, eCalrinorConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
+                net.CSPKG sendMsg = ProtocolUtility.BuildCSMsg(ushort.MaxValue & (int)net.EnmCmdID.CS_REQ_CHANGE_MAP, ushort.MaxValue & (int)net.EnmCmdID.CS_RES_CHANGE_MAP);
+                Singleton<NetworkSys>.Instance.SendCSMsg(ref sendMsg, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
             }
             PlayerActor pHeroActor = GetHeroPlayer();
             if (pHeroActor != null)
@@ -746,7 +747,7 @@ namespace CyteTia
 
         public void OnChangeMapResponse(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ECSRES_SUCCEED)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyChangeMap rspInfo = msg.stBody.stCSNotifyChangeMap;
@@ -807,8 +808,8 @@ namespace CyteTia
                                 actionComponent.mCurAction.Abort(null);
                             }
                         }
-                        net.CSPKG sendMsg = ProtocolUtility.BuildCSMsg(ushort.MaxValue & (int)net.EnmPkgID.PKGID_REQ_CHANGE_MAP, ushort.MaxValue & (int)net.EnmPkgID.PKGID_RES_CHANGE_MAP);
-                        Singleton<NetworkSys>.Instance.SendCSMsg(ref sendMsg, eCalrinorConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
+                        net.CSPKG sendMsg = ProtocolUtility.BuildCSMsg(ushort.MaxValue & (int)net.EnmCmdID.CS_REQ_CHANGE_MAP, ushort.MaxValue & (int)net.EnmCmdID.CS_RES_CHANGE_MAP);
+                        Singleton<NetworkSys>.Instance.SendCSMsg(ref sendMsg, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
                         sceneMgr.OnSameMapTransition(ENMGameState.GS_ADVENTURE, ENMGameState.GS_ADVENTURE, _nLastSceneID, newSceneID);
                         return;
                     }
@@ -851,7 +852,7 @@ namespace CyteTia
 
         private void OnNotifyMonsterDie(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ECSRES_SUCCEED ||
+            if (result != CSMsgResult.NoError ||
                 msg == null || msg.stBody.stCSNotifyMonsterDie == null)
             {
                 return;
@@ -873,7 +874,7 @@ namespace CyteTia
 
         private void OnNotifyActorNotExistInServer(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ECSRES_SUCCEED ||
+            if (result != CSMsgResult.NoError ||
                 msg == null || msg.stBody.stCSNotifyActorNotExistInServer == null)
             {
                 return;
@@ -889,7 +890,7 @@ namespace CyteTia
 
         private void OnQueryActorHpResponse(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ECSRES_SUCCEED ||
+            if (result != CSMsgResult.NoError ||
                 msg == null)
             {
                 return;
@@ -910,7 +911,7 @@ namespace CyteTia
         //被查看玩家的回包
         private void OnSeePlayerResponse(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ECSRES_SUCCEED)
+            if (result != CSMsgResult.NoError)
                 return;
             net.CSResLookOtherPlayer csInfo = msg.stBody.stCSResLookOtherPlayer;
 
@@ -927,7 +928,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         private void OnSeePlayerPartInfoResponse(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ECSRES_SUCCEED)
+            if (result != CSMsgResult.NoError)
                 return;
             HeadUIMenu pMenu = HeadUIMenu.GetHeadUI();
             if (pMenu != null)
@@ -1062,7 +1063,7 @@ namespace CyteTia
         {
             net.CSNotifyHeroRevive csReviveInfo = msg.stBody.stCSNotifyHeroRevive;
 
-            if (csReviveInfo == null || (rslt != CSMsgResult.ECSRES_SUCCEED))
+            if (csReviveInfo == null || (rslt != CSMsgResult.NoError))
             {
                 Debug.Error("CSNotifyHeroRevive error.");
                 return;
@@ -1097,7 +1098,7 @@ namespace CyteTia
         /// </summary>
         public void ReqOtherPlayerRoleData(ulong ullRoleID, net.ENMLookOtherPlayerType eType = net.ENMLookOtherPlayerType.ENM_LOOK_OTHER_PALYER_TYPE_ALL, EnumHeadUIInteractionType uiType = EnumHeadUIInteractionType.None)
         {
-            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((ushort)net.EnmPkgID.PKGID_REQ_LOOK_OTHER_PLAYER, 0);
+            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_LOOK_OTHER_PLAYER, 0);
             net.CSReqLookOtherPlayer csInfo = stMsg.stBody.stCSReqLookOtherPlayer;
 
             csInfo.ullRoleID = ullRoleID;
@@ -1114,21 +1115,21 @@ namespace CyteTia
             }            
             csInfo.bTextType = (byte)_eTextType;
 
-            Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref stMsg, eCalrinorConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
+            Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref stMsg, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
             
         }
         
-        public void OnSrvDisConnected(eCalrinorConnectorType type)
+        public void OnSrvDisConnected(eYlmConnectorType type)
         {
-            if (mHero != null && type == eCalrinorConnectorType.GameSvr)
+            if (mHero != null && type == eYlmConnectorType.GameSvr)
             {
                 mHero.Attribute.SetByteAttribute(LocalProperty.InWorld, 0);
             }
         }
 
-        public void OnSrvReConnected(eCalrinorConnectorType type)
+        public void OnSrvReConnected(eYlmConnectorType type)
         {
-            if (type == eCalrinorConnectorType.GameSvr)
+            if (type == eYlmConnectorType.GameSvr)
             {
                 ClearAll();
                 HeroPick.GetInstance().UnSelect();
@@ -1143,13 +1144,13 @@ namespace CyteTia
             }
         }
 
-        public void OnSrvReconnectLogin(eCalrinorConnectorType type)
+        public void OnSrvReconnectLogin(eYlmConnectorType type)
         {
         }
 
         private void OnResSoreDoubleExp(CSMsgResult rslt, net.CSPKG msg)
         {
-            if (rslt != CSMsgResult.ECSRES_SUCCEED)
+            if (rslt != CSMsgResult.NoError)
                 return;
             
             GameObject pHeroUI = Singleton<UISys>.Instance.GetUI(UIID.UIID_Hero);
@@ -1207,7 +1208,7 @@ namespace CyteTia
 
         private void OnResHeroAttrAutoAddInfo(CSMsgResult rslt, net.CSPKG msg)
         {
-            if (rslt != CSMsgResult.ECSRES_SUCCEED)
+            if (rslt != CSMsgResult.NoError)
                 return;
 
             GameObject pHeroUI = Singleton<UISys>.Instance.GetUI(UIID.UIID_Hero);
@@ -1257,14 +1258,14 @@ namespace CyteTia
         }
         private void AutoAddAttrOKCallBack(object para)
         {
-            net.CSPKG reqMsg = ProtocolUtility.BuildCSMsg((ushort)net.EnmPkgID.PKGID_REQ_AUTO_ADD_ATTR, 0);
+            net.CSPKG reqMsg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_AUTO_ADD_ATTR, 0);
             reqMsg.stBody.stCSReqAutoAddAttr.bReserve = 0;
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref reqMsg, eCalrinorConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref reqMsg, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
         }
 #region 摄神相关
         private void OnResMoveAssist(CSMsgResult rslt, net.CSPKG msg)
         {
-            if (rslt != CSMsgResult.ECSRES_SUCCEED)
+            if (rslt != CSMsgResult.NoError)
                 return;
 
             net.CSResAssistMove stRsp = msg.stBody.stCSResAssistMove;
@@ -1287,7 +1288,7 @@ namespace CyteTia
 
         private void OnResMoveNpc(CSMsgResult rslt, net.CSPKG msg)
         {
-            if (rslt != CSMsgResult.ECSRES_SUCCEED)
+            if (rslt != CSMsgResult.NoError)
                 return;
 
             net.CSResNpcMove stRsp = msg.stBody.stCSResNpcMove;
@@ -1310,7 +1311,7 @@ namespace CyteTia
 
         private void OnNotifyMoveAssist(CSMsgResult rslt, net.CSPKG msg)
         {
-            if (rslt != CSMsgResult.ECSRES_SUCCEED)
+            if (rslt != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyAssistMove stRsp = msg.stBody.stCSNotifyAssistMove;
@@ -1333,7 +1334,7 @@ namespace CyteTia
 
         private void OnNotifyDumpManMove(CSMsgResult rslt, net.CSPKG msg)
         {
-            if (rslt != CSMsgResult.ECSRES_SUCCEED)
+            if (rslt != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyDumpManMove stRsp = msg.stBody.stCSNotifyDumpManMove;

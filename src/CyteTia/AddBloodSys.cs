@@ -166,7 +166,7 @@ namespace CyteTia
             }
 
             NetworkSys.Instance.RegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_ADD_HP), _OnResponseAddHp);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_INSTANT_BUY_ITEM), _OnResponseBuyItem);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)(EnmCmdID.CS_RSP_INSTANT_BUY_ITEM), _OnResponseBuyItem);
             NetworkSys.Instance.RegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_GET_LEVEL_LAG_AWARD), _OnResponseGetLevelPush);
             // Loads asynchronously through a callback; GetLevelPushConf returns null until it
             // finishes.
@@ -176,11 +176,11 @@ namespace CyteTia
             gamePropsSys.OnPropsChange.RegisterHandler(PropsChangeHandle);
 
             NetworkSys.Instance.RegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_BUY_EXP_DATA), _OnResponseBuyExpData);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_BUY_EXP_ICON), _OnResponseBuyExpIcon);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)(EnmCmdID.CS_RES_BUY_EXP_ICON), _OnResponseBuyExpIcon);
             // Registered on the hero found at Initialize time, so UnInitialize must still see that
             // same hero.
             hero.Attribute.OnModifyIntAttributeEvent.RegisterHandler(_OnHeroLevelChange);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_OPERATION_ACT_CTRL), _OnResponseActCtrl);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)(EnmCmdID.CS_NOTIFY_OPERATION_ACT_CTRL_INFO), _OnResponseActCtrl);
             NetworkSys.Instance.RegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_XINYUE), _OnResponseXinYue);
         }
 
@@ -192,14 +192,14 @@ namespace CyteTia
                 t_shop.eventOnResGetItemPrice -= _ReqPriceSucceed;
             }
             NetworkSys.Instance.UnRegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_ADD_HP), _OnResponseAddHp);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_INSTANT_BUY_ITEM), _OnResponseBuyItem);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)(EnmCmdID.CS_RSP_INSTANT_BUY_ITEM), _OnResponseBuyItem);
             NetworkSys.Instance.UnRegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_GET_LEVEL_LAG_AWARD), _OnResponseGetLevelPush);
             gamePropsSys.OnPropsChange.UnregisterHandler(PropsChangeHandle);
 
             NetworkSys.Instance.UnRegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_BUY_EXP_DATA), _OnResponseBuyExpData);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_BUY_EXP_ICON), _OnResponseBuyExpIcon);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)(EnmCmdID.CS_RES_BUY_EXP_ICON), _OnResponseBuyExpIcon);
             hero.Attribute.OnModifyIntAttributeEvent.UnregisterHandler(_OnHeroLevelChange);
-             NetworkSys.Instance.UnRegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_OPERATION_ACT_CTRL), _OnResponseActCtrl);
+             NetworkSys.Instance.UnRegisterMsgHandler((ushort)(EnmCmdID.CS_NOTIFY_OPERATION_ACT_CTRL_INFO), _OnResponseActCtrl);
             NetworkSys.Instance.UnRegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_XINYUE), _OnResponseXinYue);
         }
 
@@ -216,7 +216,7 @@ namespace CyteTia
 
         public void ReqReleaseBuyExp(EnmBuyExpType type)
         {
-            var t_req = ProtocolUtility.BuildCSMsg((uint)enCSCmd.CS_CMD_REQ_BUY_EXP_RELEASE);
+            var t_req = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_BUY_EXP_RELEASE);
             t_req.stBody.stCSReqBuyExpRelease.iType = (int)type;
             NetworkSys.Instance.SendCSMsg(ref t_req, eYlmConnectorType.GameSvr);
 
@@ -224,7 +224,7 @@ namespace CyteTia
 
         public void ReqCompleteBuyExp(EnmBuyExpType type, int needPay)
         {
-            var t_req = ProtocolUtility.BuildCSMsg((uint)enCSCmd.CS_CMD_REQ_BUY_EXP_COMPLETE);
+            var t_req = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_BUY_EXP_COMPLETE);
             t_req.stBody.stCSReqBuyExpComplete.iType = (int)type;
             t_req.stBody.stCSReqBuyExpComplete.iNeedPay = needPay;
             NetworkSys.Instance.SendCSMsg(ref t_req, eYlmConnectorType.GameSvr);
@@ -233,14 +233,14 @@ namespace CyteTia
 
         public void ReqExpIcon()
         {
-            var t_req = ProtocolUtility.BuildCSMsg((uint)enCSCmd.CS_CMD_REQ_BUY_EXP_ICON);
+            var t_req = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_BUY_EXP_ICON);
             NetworkSys.Instance.SendCSMsg(ref t_req, eYlmConnectorType.GameSvr);
 
         }
 
         public void ReqLevelPushReward(int actID)
         {
-            var t_req = ProtocolUtility.BuildCSMsg((uint)enCSCmd.CS_CMD_REQ_GET_LEVEL_LAG_AWARD);
+            var t_req = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_RECEIVE_LEVEL_LAG_AWARD);
             t_req.stBody.stCSReqGetLevelLagAward.iActID = actID;
             NetworkSys.Instance.SendCSMsg(ref t_req, eYlmConnectorType.GameSvr);
         }
@@ -326,7 +326,7 @@ namespace CyteTia
 
         private void _CheckMonrySuccAddBlood()
         {
-            var t_req = ProtocolUtility.BuildCSMsg((uint)enCSCmd.CS_CMD_INSTANT_BUY_ITEM);
+            var t_req = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_INSTANT_BUY_ITEM);
             CSReqInstantBuyItem t_ritem = t_req.stBody.stCSReqInstantBuyItem;
             t_ritem.iItemID = (int)PILL_ID;
             t_ritem.iCount = 1;
@@ -335,7 +335,7 @@ namespace CyteTia
 
         void _OnResponseBuyItem(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.kSucceed) return;
+            if (result != CSMsgResult.NoError) return;
             CSRspInstantBuyItem t_rBuyItem = msg.stBody.stCSRspInstantBuyItem;
             // Only a pill bought successfully (iResult 0) is used straight away; any other bought
             // item is ignored here.
@@ -347,7 +347,7 @@ namespace CyteTia
 
         void _OnResponseGetLevelPush(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.kSucceed) return;
+            if (result != CSMsgResult.NoError) return;
             // Cloned because the message buffer may be reused after the handler returns;
             // m_levelPushData is what GetLevelPushData returns.
             m_levelPushData = SysUtl.Clone(ref msg.stBody.stCSNotifyLevelLagAwardData, CSNotifyLevelLagAwardData.CURRVERSION);
@@ -424,7 +424,7 @@ namespace CyteTia
 
         void _OnResponseAddHp(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.kSucceed) return;
+            if (result != CSMsgResult.NoError) return;
             CSNotifyItemAddHP cp = msg.stBody.stCSNotifyItemAddHP;
 
             // The heal number appears 3 units above the hero's position.
@@ -447,7 +447,7 @@ namespace CyteTia
 
         private void _OnResponseBuyExpData(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.kSucceed) return;
+            if (result != CSMsgResult.NoError) return;
             var t_res = msg.stBody.stCSNotifyBuyExpData;
             if (abo != null)
             {
@@ -457,7 +457,7 @@ namespace CyteTia
 
         private void _OnResponseBuyExpIcon(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.kSucceed) return;
+            if (result != CSMsgResult.NoError) return;
             var t_res = msg.stBody.stCSResBuyExpIcon;
             if(abp!=null)
             {
@@ -477,7 +477,7 @@ namespace CyteTia
 
         private void _OnResponseXinYue(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.kSucceed) return;
+            if (result != CSMsgResult.NoError) return;
             // The flag is only ever set to true here; clearing it is up to the panel side.
             XinYueRedPoint = true;
             FunclistUI_Stable t_instance = FunclistUI_Stable.Instance;
@@ -489,7 +489,7 @@ namespace CyteTia
 
         private void _OnResponseActCtrl(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.kSucceed) return;
+            if (result != CSMsgResult.NoError) return;
             var t_data = msg.stBody.stCSNotifyOperationActCtrlInfo;
             // Kept so that InitControlAct can be called again later without a new notify.
             m_controlData = t_data;

@@ -82,12 +82,12 @@ namespace CyteTia
             m_ListExtraAward.Clear();
             m_DicQuestionConf.Clear();
             m_listSingleAward.Clear();
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgDef.MsgID.MSG_ID_ANSWER_INFO_NOTIFY, OnNotifyAnswerInfo, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgDef.MsgID.MSG_ID_ACTIVITY_BEGIN_NOTIFY, OnNotifyAnswerActivityBegin, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgDef.MsgID.MSG_ID_ANSWER_QUESTION_INFO_NOTIFY, OnNotifyQuestionInfo, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgDef.MsgID.MSG_ID_ANSWER_QUESTION_RES, OnResAnswerQuestion, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgDef.MsgID.MSG_ID_ANSWER_AWARDINFO_NOTIFY, OnNotifyAnswerAwardInfo, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgDef.MsgID.MSG_ID_ANSWER_END_NOTIFY, OnNotifyAnswerEnd, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ANSWER_INFO, OnNotifyAnswerInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ANSWER_BEGIN, OnNotifyAnswerActivityBegin, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_QUESTION_INFO, OnNotifyQuestionInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_ANSWER_QUESTION, OnResAnswerQuestion, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ANSWER_AWARD_INFO, OnNotifyAnswerAwardInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgDef.MsgID.MSG_ID_ANSWER_END_NOTIFY, OnNotifyAnswerEnd, eYlmConnectorType.GameSvr);
             Singleton<GameState>.Instance.EndGameStateChangeEvent.UnregisterHandler(AnswerOpenTips);
         }
 
@@ -111,12 +111,12 @@ namespace CyteTia
             if (m_DicQuestionConf.Count > 0 && m_listSingleAward.Count > 0 && m_ListExtraAward.Count > 0)
             {
 
-                Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgDef.MsgID.MSG_ID_ANSWER_INFO_NOTIFY, OnNotifyAnswerInfo, eCalrinorConnectorType.GameSvr);
-                Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgDef.MsgID.MSG_ID_ACTIVITY_BEGIN_NOTIFY, OnNotifyAnswerActivityBegin, eCalrinorConnectorType.GameSvr);
-                Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgDef.MsgID.MSG_ID_ANSWER_QUESTION_INFO_NOTIFY, OnNotifyQuestionInfo, eCalrinorConnectorType.GameSvr);
-                Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgDef.MsgID.MSG_ID_ANSWER_QUESTION_RES, OnResAnswerQuestion, eCalrinorConnectorType.GameSvr);
-                Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgDef.MsgID.MSG_ID_ANSWER_AWARDINFO_NOTIFY, OnNotifyAnswerAwardInfo, eCalrinorConnectorType.GameSvr);
-                Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgDef.MsgID.MSG_ID_ANSWER_END_NOTIFY, OnNotifyAnswerEnd, eCalrinorConnectorType.GameSvr);
+                Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ANSWER_INFO, OnNotifyAnswerInfo, eYlmConnectorType.GameSvr);
+                Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ANSWER_BEGIN, OnNotifyAnswerActivityBegin, eYlmConnectorType.GameSvr);
+                Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_QUESTION_INFO, OnNotifyQuestionInfo, eYlmConnectorType.GameSvr);
+                Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_ANSWER_QUESTION, OnResAnswerQuestion, eYlmConnectorType.GameSvr);
+                Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ANSWER_AWARD_INFO, OnNotifyAnswerAwardInfo, eYlmConnectorType.GameSvr);
+                Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgDef.MsgID.MSG_ID_ANSWER_END_NOTIFY, OnNotifyAnswerEnd, eYlmConnectorType.GameSvr);
                 Singleton<GameState>.Instance.EndGameStateChangeEvent.RegisterHandler(AnswerOpenTips);
 
                 m_eServiceState = eServiceState.Initialized;
@@ -235,7 +235,7 @@ namespace CyteTia
         /// </summary>
         public void OnReqAnswerQuestion(int _QuestionNo, int _answerNo, byte bSuiBoZhuLiu = 0)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.MsgDef.MsgID.MSG_ID_ANSWER_QUESTION_REQ);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_ANSWER_QUESTION);
             {
                 msg.stBody.stCSReqAnswerQuestion.iQuestionNo = _QuestionNo;
                 msg.stBody.stCSReqAnswerQuestion.bAanswer = (byte)_answerNo;
@@ -252,7 +252,7 @@ namespace CyteTia
 
         void OnNotifyAnswerInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -268,7 +268,7 @@ namespace CyteTia
 
         void OnNotifyAnswerActivityBegin(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -292,13 +292,13 @@ namespace CyteTia
 
         public void OnNotifyQuestionInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
             }
 
-            if (result == CSMsgResult.Success)
+            if (result == CSMsgResult.NoError)
             {
                 if (msg.stBody.stCSNotifyQuestionInfo != null)
                 {
@@ -334,13 +334,13 @@ namespace CyteTia
 
         public void OnResAnswerQuestion(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
             }
 
-            if (result == CSMsgResult.Success)
+            if (result == CSMsgResult.NoError)
             {
                 if (msg.stBody.stCSResAnswerQuestion != null)
                 {
@@ -361,13 +361,13 @@ namespace CyteTia
 
         public void OnNotifyAnswerAwardInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
             }
 
-            if (result == CSMsgResult.Success)
+            if (result == CSMsgResult.NoError)
             {
                 if (msg.stBody.stCSNotifyAwardInfo != null)
                 {

@@ -16,7 +16,7 @@ namespace CyteTia
         /// Stays Uninitialized until the first bin table finishes loading. Shutdown is set only by
         /// UnInitialize.
         /// </summary>
-        protected CyteTia.Framework.eServiceState m_eServiceState = CyteTia.Framework.eServiceState.Uninitialized;
+        protected CyteTia.Framework.eServiceState m_eServiceState = CyteTia.Framework.eServiceState.None;
         /// <summary>
         /// One count per bin table requested in Initialize. Each successful load callback
         /// decrements it, so adding or removing a table there means changing this number too.
@@ -64,12 +64,12 @@ namespace CyteTia
 
             // Handlers are registered right away, so messages may arrive before the tables have
             // loaded.
-            NetworkSys.Instance.RegisterMsgHandler((uint)CS_CMD_ENUM.CS_CMD_ASSISTANT_UPGRADE_RES, OnResponseUpgradeAssistantLevel, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((uint)CS_CMD_ENUM.CS_CMD_ASSISTANT_SET_FIGHT_RES, OnResponseSetFightAssistant, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((uint)CS_CMD_ENUM.CS_CMD_NOTIFY_OWN_ASSITANT_INFO, OnNotifyOwnAssistantInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((uint)CS_CMD_ENUM.CS_CMD_NOTIFY_UPDATE_ASSITANT_INFO, OnNotifyUpdateAssistantInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((uint)CS_CMD_ENUM.CS_CMD_CHOOSE_ASSISTANT_CARD_RES, OnResChooseAssistantCard, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((uint)CS_CMD_ENUM.CS_CMD_NOTIFY_CHOOSE_ASSISTANT_CARD_INFO, OnNotifyChooseAssistantCardInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_UPGRADE_ASSISTANT_LEVEL, OnResponseUpgradeAssistantLevel, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_SET_FIGHT_ASSISTANT, OnResponseSetFightAssistant, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_OWN_ASSISTANT_INFO, OnNotifyOwnAssistantInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_UPDATE_ASSISTANT_INFO, OnNotifyUpdateAssistantInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_CHOOSE_ASSISTANT_CARD_RES, OnResChooseAssistantCard, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_CHOOSE_ASSISTANT_CARD_INFO, OnNotifyChooseAssistantCardInfo, eYlmConnectorType.GameSvr);
         }
 
         public void UnInitialize()
@@ -77,13 +77,13 @@ namespace CyteTia
             // The bin loads are not cancelled here; a late callback can still move the state off
             // Shutdown.
             m_eServiceState = CyteTia.Framework.eServiceState.Shutdown;
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)CS_CMD_ENUM.CS_CMD_ASSISTANT_UPGRADE_RES, OnResponseUpgradeAssistantLevel, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)CS_CMD_ENUM.CS_CMD_ASSISTANT_SET_FIGHT_RES, OnResponseSetFightAssistant, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)CS_CMD_ENUM.CS_CMD_NOTIFY_OWN_ASSITANT_INFO, OnNotifyOwnAssistantInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)CS_CMD_ENUM.CS_CMD_NOTIFY_UPDATE_ASSITANT_INFO, OnNotifyUpdateAssistantInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_UPGRADE_ASSISTANT_LEVEL, OnResponseUpgradeAssistantLevel, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_SET_FIGHT_ASSISTANT, OnResponseSetFightAssistant, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_OWN_ASSISTANT_INFO, OnNotifyOwnAssistantInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_UPDATE_ASSISTANT_INFO, OnNotifyUpdateAssistantInfo, eYlmConnectorType.GameSvr);
 
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)CS_CMD_ENUM.CS_CMD_CHOOSE_ASSISTANT_CARD_RES, OnResChooseAssistantCard, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)CS_CMD_ENUM.CS_CMD_NOTIFY_CHOOSE_ASSISTANT_CARD_INFO, OnNotifyChooseAssistantCardInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_CHOOSE_ASSISTANT_CARD_RES, OnResChooseAssistantCard, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_CHOOSE_ASSISTANT_CARD_INFO, OnNotifyChooseAssistantCardInfo, eYlmConnectorType.GameSvr);
         }
 
         public CyteTia.Framework.eServiceState GetServiceState()
@@ -468,7 +468,7 @@ namespace CyteTia
         #region 助手升级
         public void ReqUpgradeAssistantLevel(int iAssistantNO)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)CS_CMD_ENUM.CS_CMD_ASSISTANT_UPGRADE_REQ);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_UPGRADE_ASSISTANT_LEVEL);
             msg.stBody.stCSReqUpgradeAssistantLevel.iAssistantNo = iAssistantNO;
             OneAssistantInfo info = GetOneAssistantInfo(iAssistantNO);
             if (info != null)
@@ -482,7 +482,7 @@ namespace CyteTia
 
         private void OnResponseUpgradeAssistantLevel(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -531,14 +531,14 @@ namespace CyteTia
         #region 设置助手
         public void ReqSetFightAssistant(int iAssistantNO)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)CS_CMD_ENUM.CS_CMD_ASSISTANT_SET_FIGHT_REQ);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_SET_FIGHT_ASSISTANT);
             msg.stBody.stCSReqSetFightAssistant.iAssistantNo = iAssistantNO;
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         private void OnResponseSetFightAssistant(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -563,14 +563,14 @@ namespace CyteTia
         #region 请求助手信息，返回助手所有数据
         public void ReqAssistantInfo(int iAssistantNO = 0)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)CS_CMD_ENUM.CS_CMD_REQ_GET_OWN_ASSITANT_INFO);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_GET_OWN_ASSISTANT_INFO);
             msg.stBody.stCSReqGetOwnAssistantInfo.iAssistantNo = iAssistantNO;
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         private void OnNotifyOwnAssistantInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -580,7 +580,7 @@ namespace CyteTia
 
         private void OnNotifyUpdateAssistantInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -645,7 +645,7 @@ namespace CyteTia
 
         public void ReqModifyHaveSeeFlag(int iAssistantNO)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)CS_CMD_ENUM.CS_CMD_ASSISTANT_HAVE_SEE_FLAG_MODIFY_REQ);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_MODIFY_ASSISTANT_HAVE_SEE_FLAG);
             msg.stBody.stCSReqModifyAssistantHaveSeeFlag.iAssistantNo = iAssistantNO;
             msg.stBody.stCSReqModifyAssistantHaveSeeFlag.bSeeFlag = 1;
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
@@ -653,7 +653,7 @@ namespace CyteTia
 
         public void ReqModifyHaveShowActiveFlag(int iAssistantNO)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)CS_CMD_ENUM.CS_CMD_ASSISTANT_HAVE_SHOW_ACTIVE_FLAG_MODIFY_REQ);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_MODIFY_ASSISTANT_HAVE_SHOW_ACTIVE_FLAG);
             msg.stBody.stCSReqModifyAssistantHaveShowActiveFlag.iAssistantNo = iAssistantNO;
             msg.stBody.stCSReqModifyAssistantHaveShowActiveFlag.bShowFlag = 1;
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
@@ -809,7 +809,7 @@ namespace CyteTia
         {
             // The response command id is passed along with the request, unlike the other requests
             // here.
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)CS_CMD_ENUM.CS_CMD_CHOOSE_ASSISTANT_CARD_REQ, (uint)CS_CMD_ENUM.CS_CMD_CHOOSE_ASSISTANT_CARD_RES);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_CHOOSE_ASSISTANT_CARD_REQ, (uint)EnmCmdID.CS_CHOOSE_ASSISTANT_CARD_RES);
             msg.stBody.stCSChooseAssistantCardReq.iChooseCardType = (short)type;
             msg.stBody.stCSChooseAssistantCardReq.iCostMoneyType = (short)MoneyType;
             msg.stBody.stCSChooseAssistantCardReq.iCostMoneyNum = MoneyCnt;
@@ -818,7 +818,7 @@ namespace CyteTia
 
         private void OnResChooseAssistantCard(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -850,7 +850,7 @@ namespace CyteTia
 
         private void OnNotifyChooseAssistantCardInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

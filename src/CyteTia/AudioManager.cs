@@ -14,6 +14,7 @@ using CyteTia;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// 音效管理器
     /// </summary>

@@ -36,7 +36,7 @@ namespace CyteTia
 		public const uint BianJinLuoYangRuKouNpcNo = 50321; // 边境到洛阳国家间的入口
 
 
-		eServiceState m_eServiceState = eServiceState.Constructed;
+		eServiceState m_eServiceState = eServiceState.None;
 
 		AutoFindPathInfo m_TmpAutoFindPathInfo = null;
 
@@ -679,7 +679,7 @@ namespace CyteTia
 												// The target map is taken from the next point on the
 												// stack, not from the final destination.
 												body.iMapID = peekPoint.m_MapId;
-												Singleton<NetworkSys>.Instance.SendCSMsg(ref package, eCalrinorConnectorType.GameSvr);
+												Singleton<NetworkSys>.Instance.SendCSMsg(ref package, eYlmConnectorType.GameSvr);
 											}
 										}
 									}

@@ -243,7 +243,7 @@ namespace CyteTia
         /// </summary>
         public void OnNotifyBackFlowInfo(CSMsgResult result, CSPKG msg)
         {           
-			if (result != CSMsgResult.Success)
+			if (result != CSMsgResult.NoError)
 			{
 			    Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
 				return;
@@ -420,7 +420,7 @@ namespace CyteTia
 	    /// </summary>
 	    public void OnNotifyBackflowInfoUpdate(CSMsgResult result, CSPKG msg)
 	    {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -484,7 +484,7 @@ namespace CyteTia
 		/// </summary>
 		public void OnResUpdateBackFlowRedPoint(CSMsgResult result, CSPKG msg)
 		{
-		    if (result != CSMsgResult.Success)
+		    if (result != CSMsgResult.NoError)
 		    {
 		        Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
 		        return;
@@ -532,7 +532,7 @@ namespace CyteTia
         /// </summary>
         public void OnResGetBackFlowActAward(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -611,12 +611,6 @@ namespace CyteTia
 	}
 
 	#region 领取倒计时奖励的后台返回数据
-	/// <summary>
-	/// 活动总是以枚举类型进行调用
-	/// </summary>
-	public delegate void BackFlowActRewardedEvent(EnmBackflowActNo actType,int actParam, bool isSuccess);
-    public delegate void UpdateBackFlowActInfo(EnmBackflowActNo actType);
-    public delegate void BackFlowAwardablActsChanged();
 	#endregion
 
     #region 回流活动数据结构详细信息

@@ -2628,7 +2628,7 @@ namespace CyteTia
                 return;
             }
 
-            if ((int)(GameKernel.m_GameMode) == (int)GameKernel.eGameMode.Standard)
+            if ((int)(GameKernel.m_GameMode) == (int)EGameMode.OnlinePlay)
             {
                 SkillAction skillAction = actor.GetAction<SkillAction>(eActorActionType.eActionSkill);
                 if (skillAction != null)
@@ -2694,7 +2694,7 @@ namespace CyteTia
             // In standard mode the move is refused when the event, state or action components
             // reject it. During a skill cast it is allowed only when the current skill has its
             // can-move flag set, and refused when no cast event can be found.
-            if ((int)GameKernel.m_GameMode == (int)GameKernel.eGameMode.Standard)
+            if ((int)GameKernel.m_GameMode == (int)EGameMode.OnlinePlay)
             {
                 ActorEventComponent eventComp = actor.GetActorComponent<ActorEventComponent>();
                 if (eventComp != null && !eventComp.CheckValid(typeof(MoveToEvent)))
@@ -2865,7 +2865,7 @@ namespace CyteTia
             // actor uses the assist move message. The path length is cast to short.
             if (actor is NPCActor)
             {
-                CSPKG msg = ProtocolUtility.BuildCSMsg((uint)CSDEFINE.CS_REQ_NPC_MOVE);
+                CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_MOVE_NPC);
                 msg.stBody.stCSReqNpcMove.ullNpcGid = actor.Attribute.GetUlongAttribute((int)ActorAttributeExtend.EntityId);
                 msg.stBody.stCSReqNpcMove.nPathLen = (short)(lstPath.Count);
                 msg.stBody.stCSReqNpcMove.cWalkStatus = (byte)2;
@@ -2875,7 +2875,7 @@ namespace CyteTia
             }
             else
             {
-                CSPKG msg = ProtocolUtility.BuildCSMsg((uint)CSDEFINE.CS_REQ_ASSIST_MOVE);
+                CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_MOVE_ASSIST);
                 int nPathLen = lstPath.Count;
                 msg.stBody.stCSReqAssistMove.nPathLen = (short)nPathLen;
                 msg.stBody.stCSReqAssistMove.cWalkStatus = (byte)3;

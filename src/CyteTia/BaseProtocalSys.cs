@@ -253,7 +253,7 @@ namespace CyteTia
 
         protected void _OnRoleListResponse(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -282,7 +282,7 @@ namespace CyteTia
 
         protected void _OnCreateRoleResponse(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -296,7 +296,7 @@ namespace CyteTia
 
         protected void _OnRoleLoginResponse(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -395,7 +395,7 @@ namespace CyteTia
 
         protected void _OnRoleLogOutResponse(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -405,7 +405,7 @@ namespace CyteTia
         void _OnPrePareChangeZoneResponse(CSMsgResult result, CSPKG msg)
         {
             //*异常处理
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -427,7 +427,7 @@ namespace CyteTia
         void _OnChangeZoneResultResponse(CSMsgResult result, CSPKG msg)
         {
             //*异常处理
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -644,7 +644,7 @@ namespace CyteTia
 
         private void _OnDirectLoginResponse(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
             {
                 return;
             }
@@ -672,7 +672,7 @@ namespace CyteTia
 
         private void _OnNotifyMidasTssInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
             {
                 return;
             }
@@ -1234,7 +1234,7 @@ namespace CyteTia
                     m_OnResGetFreeFlowFailedHandler();
                 return;
             }
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1460,7 +1460,7 @@ namespace CyteTia
         //tdr中使用Token失效.
         private void _OnNotifyTokenExpire(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
             {
                 return;
             }

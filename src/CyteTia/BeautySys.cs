@@ -182,7 +182,7 @@ namespace CyteTia
         protected void _OnResTalkToBeauty(CSMsgResult result, CSPKG msg)
         {
             // error.
-            if (result != CSMsgResult.eCSMsgResult_Succeed)
+            if (result != CSMsgResult.NoError)
                 return;
             CSResTalkToBeauty Msg = msg.stBody.stCSResTalkToBeauty;
 
@@ -216,7 +216,7 @@ namespace CyteTia
         protected void _OnNotifyBeautySvrAccess(CSMsgResult result, CSPKG msg)
         {
             // error.
-            if (result != CSMsgResult.eCSMsgResult_Succeed)
+            if (result != CSMsgResult.NoError)
                 return;
             IVoiceSystem voiceSys = GameKernel.Get<IVoiceSystem>(EServiceType.VoiceSystem);
             if (voiceSys != null)
@@ -245,7 +245,7 @@ namespace CyteTia
         protected void _OnNotifyBeautyTalk(CSMsgResult result, CSPKG msg)
         {
             // error.
-            if (result != CSMsgResult.eCSMsgResult_Succeed)
+            if (result != CSMsgResult.NoError)
                 return;
 
             CSNotifyBeautyTalk beautyMsg = msg.stBody.stCSNotifyBeautyTalk;
@@ -274,7 +274,7 @@ namespace CyteTia
         protected void _OnNotifyMMQuestionInfo(CSMsgResult result, CSPKG msg)
         {
             // error.
-            if (result != CSMsgResult.eCSMsgResult_Succeed)
+            if (result != CSMsgResult.NoError)
                 return;
 
             CSNotifyMMQuestionInfo answerMsg = msg.stBody.stCSNotifyMMQuestionInfo;

@@ -50,7 +50,7 @@ namespace CyteTia
 
             // The handler is registered for the game server connection only and is removed again
             // in UnInitialize.
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(1108u, OnResponseGetPosInfo, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(1108u, OnResponseGetPosInfo, eYlmConnectorType.GameSvr);
 
             m_eServiceState = eServiceState.Initialized;
         }
@@ -58,7 +58,7 @@ namespace CyteTia
         public void UnInitialize()
         {
             m_eServiceState = eServiceState.Shutdown;
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1108u, OnResponseGetPosInfo, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1108u, OnResponseGetPosInfo, eYlmConnectorType.GameSvr);
 
         }
 
@@ -326,7 +326,7 @@ namespace CyteTia
         {
             var req = ProtocolUtility.BuildCSMsg(1107u, 0u);
             req.stBody.stCSReqMapIcon.iReserved = 0;
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref req, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref req, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>
@@ -335,7 +335,7 @@ namespace CyteTia
         /// </summary>
         private void OnResponseGetPosInfo(CSMsgResult result, CSPKG msg)//GameSvr单服回包
          {
-             if (result != CSMsgResult.Success)
+             if (result != CSMsgResult.NoError)
              {
                  return;
              }
@@ -379,7 +379,7 @@ namespace CyteTia
 
         private void OnResponseTranPos(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

@@ -383,7 +383,7 @@ namespace CyteTia
 
         private void _OnResponseNPCStatusChange(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CSMSG_RESULT_SUCCESS) return;
+            if (result != CSMsgResult.NoError) return;
 
             byte tempStatus = msg.stBody.stCSNotifyToujingStatus.bToujingStatus;
             byte countryID = msg.stBody.stCSNotifyToujingStatus.bCountryID;
@@ -400,14 +400,14 @@ namespace CyteTia
 
         protected void _OnRecvDuoShuOver(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CSMSG_RESULT_SUCCESS) return;
+            if (result != CSMsgResult.NoError) return;
             if (  null != SnatchBookUI.Instance)
                 SnatchBookUI.Instance.CloseSnatchBookUI();
         }
 
         protected void _OnRecvDuoShuData(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CSMSG_RESULT_SUCCESS) return;
+            if (result != CSMsgResult.NoError) return;
             IUISys sys = GameKernel.Get(EServiceType.UISys) as IUISys;
             // The event UI opens only when the guide UI is not open; sys is used without a null
             // check.
@@ -422,7 +422,7 @@ namespace CyteTia
         /// </summary>
         private void _OnResponseGetDuoShuContryInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CSMSG_RESULT_SUCCESS) return;
+            if (result != CSMsgResult.NoError) return;
 
             IActorManager actorMgr = GameKernel.Get<IActorManager>(EServiceType.ActorManager);      
             net.ENMCountryID selfCountry = net.ENMCountryID.ENM_CID_INVALID;
@@ -510,18 +510,18 @@ namespace CyteTia
         #endregion
         private void _RegisterMsgHandlers()
         {          
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.PROTO_CONST.PID_SYNC_TOUJING_STATUS, _OnResponseNPCStatusChange, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.PROTO_CONST.PID_GET_DUOSHU_COUNTRYINFO_RSP, _OnResponseGetDuoShuContryInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_COUNTRY_NOTIFY_TOUJING_STATUS, _OnResponseNPCStatusChange, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_GET_DUOSHU_COUNTRY_INFO, _OnResponseGetDuoShuContryInfo, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.PROTO_CONST.PID_SYNC_DUOSHU_NUM, _OnRecvDuoShuData, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.PROTO_CONST.PID_NOTIFY_DUOSHU_OVER, _OnRecvDuoShuOver, eYlmConnectorType.GameSvr);   
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_DUOSHU_OVER, _OnRecvDuoShuOver, eYlmConnectorType.GameSvr);   
         }
 
         private void _UnRegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.PROTO_CONST.PID_GET_DUOSHU_COUNTRYINFO_RSP, _OnResponseGetDuoShuContryInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.PROTO_CONST.PID_SYNC_TOUJING_STATUS, _OnResponseNPCStatusChange, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_GET_DUOSHU_COUNTRY_INFO, _OnResponseGetDuoShuContryInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_COUNTRY_NOTIFY_TOUJING_STATUS, _OnResponseNPCStatusChange, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.PROTO_CONST.PID_SYNC_DUOSHU_NUM, _OnRecvDuoShuData, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.PROTO_CONST.PID_NOTIFY_DUOSHU_OVER, _OnRecvDuoShuOver, eYlmConnectorType.GameSvr);   
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_DUOSHU_OVER, _OnRecvDuoShuOver, eYlmConnectorType.GameSvr);   
         }
     }
 }

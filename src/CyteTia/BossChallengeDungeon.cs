@@ -25,18 +25,18 @@ namespace CyteTia
             {
                 // Handlers must be removed in UnInitialize with the same IDs and methods, or they
                 // keep firing after this dungeon is torn down.
-                NetworkSys.Instance.RegisterMsgHandler(3520u, new MsgProcessCallback(OnResChooseFamousPWorld), eCalrinorConnectorType.GameSvr);
-                NetworkSys.Instance.RegisterMsgHandler(3541u, new MsgProcessCallback(OnNotifyFamousPWorldInfo), eCalrinorConnectorType.GameSvr);
+                NetworkSys.Instance.RegisterMsgHandler(3520u, new MsgProcessCallback(OnResChooseFamousPWorld), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.RegisterMsgHandler(3541u, new MsgProcessCallback(OnNotifyFamousPWorldInfo), eYlmConnectorType.GameSvr);
             }
 
             InitBossList();
         }
 
-        public void OnSrvDisConnected(eCalrinorConnectorType type) { return; }
+        public void OnSrvDisConnected(eYlmConnectorType type) { return; }
 
-        public void OnSrvReConnected(eCalrinorConnectorType type) { return; }
+        public void OnSrvReConnected(eYlmConnectorType type) { return; }
 
-        public void OnSrvReconnectLogin(eCalrinorConnectorType type) { return; }
+        public void OnSrvReconnectLogin(eYlmConnectorType type) { return; }
 
         public void OnEndGameStateChange(ENMGameState oldState, ENMGameState newState, int preSceneId, int param) { return; }
 
@@ -44,8 +44,8 @@ namespace CyteTia
         {
             if (NetworkSys.Instance != null)
             {
-                NetworkSys.Instance.UnRegisterMsgHandler(3520u, new MsgProcessCallback(OnResChooseFamousPWorld), eCalrinorConnectorType.GameSvr);
-                NetworkSys.Instance.UnRegisterMsgHandler(3541u, new MsgProcessCallback(OnNotifyFamousPWorldInfo), eCalrinorConnectorType.GameSvr);
+                NetworkSys.Instance.UnRegisterMsgHandler(3520u, new MsgProcessCallback(OnResChooseFamousPWorld), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.UnRegisterMsgHandler(3541u, new MsgProcessCallback(OnNotifyFamousPWorldInfo), eYlmConnectorType.GameSvr);
             }
         }
 
@@ -140,7 +140,7 @@ namespace CyteTia
         #region NetworkMsg
         void OnResChooseFamousPWorld(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Succeeded || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
             {
                 return;
             }
@@ -155,7 +155,7 @@ namespace CyteTia
 
         void OnNotifyFamousPWorldInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Succeeded || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
             {
                 return;
             }

@@ -461,7 +461,7 @@ namespace CyteTia
         void _OnResponseBuyItem(CSMsgResult result, net.CSPKG msg)
         {
             NetworkSys.Instance.UnRegisterMsgHandler(8872, _OnResponseBuyItem, eYlmConnectorType.GameSvr);
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

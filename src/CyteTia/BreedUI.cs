@@ -282,7 +282,7 @@ namespace CyteTia
             }
 
             // Single breed do not need to go though network
-            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32)MsgID.MsgIDCsReqUseCrystal);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32)EnmCmdID.CS_REQ_USE_CRYSTAL);
             CSReqUseCrystal reqMsg = msg.stBody.stCSReqUseCrystal;
             reqMsg.uItemNO = 0;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
@@ -351,7 +351,7 @@ namespace CyteTia
             {
                 // Side B sends its next ready state; the server sync then updates the label and
                 // readystate.
-                CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32)MsgID.MsgIDCsReqBreedReady);
+                CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32)EnmCmdID.CS_REQ_BREED_READY);
                 CSReqBreedReady reqMsg = msg.stBody.stCSReqBreedReady;
                 reqMsg.bState = readystate;
                 Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
@@ -429,7 +429,7 @@ namespace CyteTia
                 return;
             }
             // Single breed do not need to go though network
-            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32)MsgID.MsgIDCsReqUseCrystal);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32)EnmCmdID.CS_REQ_USE_CRYSTAL);
             CSReqUseCrystal reqMsg = msg.stBody.stCSReqUseCrystal;
             reqMsg.uItemNO = (UInt32)iItemId;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
@@ -453,13 +453,13 @@ namespace CyteTia
             }
             _FriendSys.m_evtNewFriendEvent += OnUpdateFriend;
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)MsgID.MsgIDCsSyncPutRide, _OnSyncPutRide, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)MsgID.MsgIDCsResPutRide, _OnResPutRide, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)EnmCmdID.CS_SYNC_PUT_RIDE, _OnSyncPutRide, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)EnmCmdID.CS_RES_PUT_RIDE, _OnResPutRide, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)MsgID.MsgIDCsSyncBreedReady, _OnSyncReady, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)MsgID.MsgIDCsResUseCrystal, _OnResUseCry, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)MsgID.MsgIDCsSyncUseCrystal, _OnSyncUseCry, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)EnmCmdID.CS_RES_USE_CRYSTAL, _OnResUseCry, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)EnmCmdID.CS_SYNC_USE_CRYSTAL, _OnSyncUseCry, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)MsgID.MsgIDCsNotifyEndBreed, _OnNotifyEndBreed, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)MsgID.MsgIDCsResStartBreed, _OnResStartBreed, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)EnmCmdID.CS_RES_START_BREED, _OnResStartBreed, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>
@@ -474,13 +474,13 @@ namespace CyteTia
             }
             _FriendSys.m_evtNewFriendEvent -= OnUpdateFriend;
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)MsgID.MsgIDCsSyncPutRide, _OnSyncPutRide, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)MsgID.MsgIDCsResPutRide, _OnResPutRide, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)EnmCmdID.CS_SYNC_PUT_RIDE, _OnSyncPutRide, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)EnmCmdID.CS_RES_PUT_RIDE, _OnResPutRide, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)MsgID.MsgIDCsSyncBreedReady, _OnSyncReady, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)MsgID.MsgIDCsResUseCrystal, _OnResUseCry, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)MsgID.MsgIDCsSyncUseCrystal, _OnSyncUseCry, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)EnmCmdID.CS_RES_USE_CRYSTAL, _OnResUseCry, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)EnmCmdID.CS_SYNC_USE_CRYSTAL, _OnSyncUseCry, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)MsgID.MsgIDCsNotifyEndBreed, _OnNotifyEndBreed, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)MsgID.MsgIDCsResStartBreed, _OnResStartBreed, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)EnmCmdID.CS_RES_START_BREED, _OnResStartBreed, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>
@@ -872,7 +872,7 @@ namespace CyteTia
         }
         public void OnClickRemoveRide()
         {
-            CSPKG stPkgReq = ProtocolUtility.BuildCSMsg((uint)MsgID.MsgIDCsReqPutRide);
+            CSPKG stPkgReq = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_PUT_RIDE);
             CSReqPutRide pMsgReq = stPkgReq.stBody.stCSReqPutRide;
             // Ride GID 0 asks the server to take the mount back off.
             pMsgReq.ullRideGID = 0; //set it zero to remove
@@ -898,7 +898,7 @@ namespace CyteTia
                     {
                         IRideSystem pRideSys = CyteTia.Framework.GameKernel.Get(EServiceType.RideSystem) as IRideSystem;
                         //send a msg to let other player to choice the ride
-                        CSPKG stPkgReq = ProtocolUtility.BuildCSMsg((uint)MsgID.MsgIDCsReqPutRide);
+                        CSPKG stPkgReq = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_PUT_RIDE);
                         CSReqPutRide pMsgReq = stPkgReq.stBody.stCSReqPutRide;
                         m_nputRideIndex = iIndex;
                         pMsgReq.ullRideGID = pRideSys.GetRideInfo(m_lstForBreed[iIndex]).ullRideGID;
@@ -921,7 +921,7 @@ namespace CyteTia
         }
         void _OnSyncPutRide(CSMsgResult result, CSPKG msg)
         {
-            if (result!= CSMsgResult.Enm_Success)
+            if (result!= CSMsgResult.NoError)
                 return;
             
             IRideSystem pRideSys = (CyteTia.Framework.GameKernel.Get(EServiceType.RideSystem) as IRideSystem);
@@ -981,7 +981,7 @@ namespace CyteTia
         void _OnResPutRide(CSMsgResult result, CSPKG msg)
         {
 
-            if (result != CSMsgResult.Enm_Success)
+            if (result != CSMsgResult.NoError)
                 return;
 
 
@@ -1023,7 +1023,7 @@ namespace CyteTia
 
         void _OnResUseCry(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Enm_Success)
+            if (result != CSMsgResult.NoError)
                 return;
 
             CSResUseCrystal pMsg = msg.stBody.stCSResUseCrystal;
@@ -1045,14 +1045,14 @@ namespace CyteTia
 
         void _OnNotifyEndBreed(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Enm_Success)
+            if (result != CSMsgResult.NoError)
                 return;
             Close(false);
         }
 
         void _OnResStartBreed(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Enm_Success)
+            if (result != CSMsgResult.NoError)
                 return;
 
             CSResStartBreed pMsg = msg.stBody.stCSResStartBreed;
@@ -1088,7 +1088,7 @@ namespace CyteTia
         }
         void _OnSyncUseCry(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Enm_Success)
+            if (result != CSMsgResult.NoError)
                 return;
 
             CSSyncUseCrystal pMsg = msg.stBody.stCSSyncUseCrystal;
@@ -1113,7 +1113,7 @@ namespace CyteTia
 
         void _OnSyncReady(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Enm_Success)
+            if (result != CSMsgResult.NoError)
                 return;
 
             // The sync carries the partner's state for A, and this player's own confirmed state

@@ -156,7 +156,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         protected void _OnRecvNotifyBuffSkill(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.kSucceed) return;
+            if (result != CSMsgResult.NoError) return;
 
             net.NotifyBuffSKill pCMKBS = msg.stBody.stNotifyBuffSKill;
 
@@ -174,7 +174,7 @@ namespace CyteTia
         /// </summary>
         protected void _OnRecvNotifySkillEffect(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.kSucceed)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.NotifySkillEffect info = msg.stBody.stNotifySkillEffect;

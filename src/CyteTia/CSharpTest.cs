@@ -184,6 +184,10 @@ namespace CyteTia
         BroadcastSvr = 1,
         ACCSvr = 2,
         BeautySvr = 3,
+        GAMESERVER = GameSvr,
+        LogicService = GameSvr,
+        Gate = GameSvr,
+        EYCT_CONNECTOR = GameSvr,
     }
     /// <summary>
     /// Values from 100 on are kept apart from the per-player currencies 1 to 6.

@@ -59,7 +59,7 @@ namespace CyteTia
             NetworkSys networkSys = Singleton<NetworkSys>.Instance;
             // The reply handler is registered only in the load callback, so on a failed load this
             // unregisters a handler that was never added.
-            networkSys.UnRegisterMsgHandler((int)net.SC_PKG_ID.ID_RES_DRIVER_TRANS, _OnRecvResDriverTrans, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((int)net.EnmCmdID.CS_RES_DRIVER_TRANS, _OnRecvResDriverTrans, eYlmConnectorType.GameSvr);
 
             // 注销响应对话事件
             NPCDialog.UnregisterTalkActionCallback(eTalkEventType.Carter);
@@ -118,7 +118,7 @@ namespace CyteTia
 
         public void RequestTransfer(CarterData carterData)
         {
-            net.CSPKG cspkgBodyReq = ProtocolUtility.BuildCSMsg((int)net.CS_PKG_ID.ID_REQ_DRIVER_TRANS);
+            net.CSPKG cspkgBodyReq = ProtocolUtility.BuildCSMsg((int)net.EnmCmdID.CS_REQ_DRIVER_TRANS);
 
             // 包体初始化
             net.CSReqDriverTrans stCSReqDriverTrans = cspkgBodyReq.stBody.stCSReqDriverTrans;
@@ -174,7 +174,7 @@ namespace CyteTia
             NetworkSys networkSys = Singleton<NetworkSys>.Instance;
 
             // 响应协议
-            networkSys.RegisterMsgHandler((int)net.SC_PKG_ID.ID_RES_DRIVER_TRANS, _OnRecvResDriverTrans, eYlmConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((int)net.EnmCmdID.CS_RES_DRIVER_TRANS, _OnRecvResDriverTrans, eYlmConnectorType.GameSvr);
 
             // Set last, after the reply handler is registered; an error return above leaves the
             // state at Initializing.
@@ -184,7 +184,7 @@ namespace CyteTia
         protected void _OnRecvResDriverTrans(CSMsgResult result, net.CSPKG msg)
         {
             // Failed or timed-out replies are dropped without a message to the player.
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

@@ -433,14 +433,4 @@ namespace CyteTia
 		/// </summary>
 		UIID_LUA_UI_END = 400000,		// lua界面 END
 	}
-
-	public class CarterUI : YLUI
-	{
-		#region CarterUI(召唤界面)
-		public void SumUp ()
-		{
-
-		}
-		#endregion
-	}
 }

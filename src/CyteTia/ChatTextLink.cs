@@ -92,7 +92,7 @@ namespace CyteTia
                 {
                     // Server time in whole seconds; a position link older than 90 seconds is
                     // rejected with a notice instead of starting pathfinding.
-                    int nTime = (int)Singleton<NetworkSys>.Instance.GetServerSecond(eCalrinorConnectorType.GameSvr);
+                    int nTime = (int)Singleton<NetworkSys>.Instance.GetServerSecond(eYlmConnectorType.GameSvr);
                     if (nTime - text.TimeStamp > 90)
                     {
                         //提示 此链接已失效

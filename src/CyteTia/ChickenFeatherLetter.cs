@@ -251,7 +251,7 @@ namespace CyteTia
         {
             // A transport-level failure leaves all state untouched; only the iResult field below
             // carries the game's own rejection code.
-            if (result != CSMsgResult.EN_CS_MSGRESULT_OK)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSResChangeJiMao res = msg.stBody.stCSResChangeJiMao;
@@ -295,7 +295,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         private void _OnNotifyJimaoBegin(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.EN_CS_MSGRESULT_OK)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyJiMaoBegin notify = msg.stBody.stCSNotifyJiMaoBegin;
@@ -335,7 +335,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         private void _OnNotifyJimaoBeginTime(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.EN_CS_MSGRESULT_OK)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyJiMaoBeginTime notify = msg.stBody.stCSNotifyJiMaoBeginTime;
@@ -362,7 +362,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         private void _OnNotifyChangeJimaoTimes(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.EN_CS_MSGRESULT_OK)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyChangeJiMaoTimes notify = msg.stBody.stCSNotifyChangeJiMaoTimes;

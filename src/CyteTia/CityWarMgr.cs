@@ -108,20 +108,20 @@ namespace CyteTia
             return m_eServiceState;
         }
 
-        public void OnSrvDisConnected(eCalrinorConnectorType type)
+        public void OnSrvDisConnected(eYlmConnectorType type)
         {
-            if (type == eCalrinorConnectorType.GameSvr)
+            if (type == eYlmConnectorType.GameSvr)
             {
             }
         }
 
-        public void OnSrvReConnected(eCalrinorConnectorType type)
+        public void OnSrvReConnected(eYlmConnectorType type)
         {
         }
 
-        public void OnSrvReconnectLogin(eCalrinorConnectorType type)
+        public void OnSrvReconnectLogin(eYlmConnectorType type)
         {
-            if (type == eCalrinorConnectorType.GameSvr)
+            if (type == eYlmConnectorType.GameSvr)
             {
                 // State is cleared before the fresh request so the reply rebuilds it from scratch
                 // instead of merging with stale forecasts.
@@ -165,32 +165,32 @@ namespace CyteTia
         {
             // register msg handle
             NetworkSys networkSys = Singleton<NetworkSys>.Instance;
-            networkSys.RegisterMsgHandler((ushort)net.MsgDefine.SCMSG_NOTIFY_CITY_WAR_START, _OnNotifyCityWarStart, eCalrinorConnectorType.GameSvr);
-            networkSys.RegisterMsgHandler((ushort)net.MsgDefine.SCMSG_NOTIFY_CITY_WAR_END, _OnNotifyCityWarEnd, eCalrinorConnectorType.GameSvr);
-            networkSys.RegisterMsgHandler((ushort)net.MsgDefine.SC_RES_GETCITYWARSTATE, _OnResGetCityWarState, eCalrinorConnectorType.GameSvr);
-            networkSys.RegisterMsgHandler((ushort)net.MsgDefine.SC_RES_CHECKBIDCITYWAR, _OnResCheckBidCityWar, eCalrinorConnectorType.GameSvr);
-            networkSys.RegisterMsgHandler((ushort)net.MsgDefine.SCMSG_NOTIFY_DOOR_LEFTTIME, _OnNotifyDoorLeftTime, eCalrinorConnectorType.GameSvr);
-            networkSys.RegisterMsgHandler((ushort)net.MsgDefine.SCMSG_NOTIFY_EXPECT_CITY_WAR, _OnNotifyForecastCityWar, eCalrinorConnectorType.GameSvr);
-            networkSys.RegisterMsgHandler((ushort)net.MsgDefine.SCMSG_NOTIFY_EXPECT_CITY_WAR_END, _OnNotifyEndForecastCityWar, eCalrinorConnectorType.GameSvr);
-            networkSys.RegisterMsgHandler((ushort)net.MsgDefine.SC_RES_FAMILY_LIST_CITY_WAR, _OnResCityWarTouKaoList, eCalrinorConnectorType.GameSvr);
-            networkSys.RegisterMsgHandler((ushort)net.MsgDefine.SC_RES_BET_FAMILY_CITY_WAR, _OnResCityWarTouKao, eCalrinorConnectorType.GameSvr);
-            networkSys.RegisterMsgHandler((ushort)net.MsgDefine.SCMSG_NOTIFY_EXPECT_APPLY, _OnNotifyApplyForecastCityWar, eCalrinorConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_CITY_WAR_START, _OnNotifyCityWarStart, eYlmConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_CITY_WAR_END, _OnNotifyCityWarEnd, eYlmConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_GET_CITY_WAR_STATE, _OnResGetCityWarState, eYlmConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_CHECK_BID_CITY_WAR, _OnResCheckBidCityWar, eYlmConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_DOOR_LEFT_TIME, _OnNotifyDoorLeftTime, eYlmConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((ushort)net.EnmCmdID.CS_FORECAST_CITY_WAR, _OnNotifyForecastCityWar, eYlmConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((ushort)net.EnmCmdID.CS_END_FORECAST_CITY_WAR, _OnNotifyEndForecastCityWar, eYlmConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_CITY_WAR_TOUKAO_LIST, _OnResCityWarTouKaoList, eYlmConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_CITY_WAR_TOUKAO, _OnResCityWarTouKao, eYlmConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((ushort)net.EnmCmdID.CS_APPLY_FORECAST_CITY_WAR, _OnNotifyApplyForecastCityWar, eYlmConnectorType.GameSvr);
         }
 
         private void UnRegisterMsgHandlers()
         {
             // unregister msg handle
             NetworkSys networkSys = Singleton<NetworkSys>.Instance;
-            networkSys.UnRegisterMsgHandler((ushort)net.MsgDefine.SCMSG_NOTIFY_CITY_WAR_START, _OnNotifyCityWarStart, eCalrinorConnectorType.GameSvr);
-            networkSys.UnRegisterMsgHandler((ushort)net.MsgDefine.SCMSG_NOTIFY_CITY_WAR_END, _OnNotifyCityWarEnd, eCalrinorConnectorType.GameSvr);
-            networkSys.UnRegisterMsgHandler((ushort)net.MsgDefine.SC_RES_GETCITYWARSTATE, _OnResGetCityWarState, eCalrinorConnectorType.GameSvr);
-            networkSys.UnRegisterMsgHandler((ushort)net.MsgDefine.SC_RES_CHECKBIDCITYWAR, _OnResCheckBidCityWar, eCalrinorConnectorType.GameSvr);
-            networkSys.UnRegisterMsgHandler((ushort)net.MsgDefine.SCMSG_NOTIFY_DOOR_LEFTTIME, _OnNotifyDoorLeftTime, eCalrinorConnectorType.GameSvr);
-            networkSys.UnRegisterMsgHandler((ushort)net.MsgDefine.SCMSG_NOTIFY_EXPECT_CITY_WAR, _OnNotifyForecastCityWar, eCalrinorConnectorType.GameSvr);
-            networkSys.UnRegisterMsgHandler((ushort)net.MsgDefine.SCMSG_NOTIFY_EXPECT_CITY_WAR_END, _OnNotifyEndForecastCityWar, eCalrinorConnectorType.GameSvr);
-            networkSys.UnRegisterMsgHandler((ushort)net.MsgDefine.SC_RES_FAMILY_LIST_CITY_WAR, _OnResCityWarTouKaoList, eCalrinorConnectorType.GameSvr);
-            networkSys.UnRegisterMsgHandler((ushort)net.MsgDefine.SC_RES_BET_FAMILY_CITY_WAR, _OnResCityWarTouKao, eCalrinorConnectorType.GameSvr);
-            networkSys.UnRegisterMsgHandler((ushort)net.MsgDefine.SCMSG_NOTIFY_EXPECT_APPLY, _OnNotifyApplyForecastCityWar, eCalrinorConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_CITY_WAR_START, _OnNotifyCityWarStart, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_CITY_WAR_END, _OnNotifyCityWarEnd, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_GET_CITY_WAR_STATE, _OnResGetCityWarState, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_CHECK_BID_CITY_WAR, _OnResCheckBidCityWar, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_DOOR_LEFT_TIME, _OnNotifyDoorLeftTime, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_FORECAST_CITY_WAR, _OnNotifyForecastCityWar, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_END_FORECAST_CITY_WAR, _OnNotifyEndForecastCityWar, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_CITY_WAR_TOUKAO_LIST, _OnResCityWarTouKaoList, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_CITY_WAR_TOUKAO, _OnResCityWarTouKao, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_APPLY_FORECAST_CITY_WAR, _OnNotifyApplyForecastCityWar, eYlmConnectorType.GameSvr);
         }
 
         public CityWarForecastInfo GetCityWarForecastInfoByWarGambleID(UInt64 ullWarGambleID)
@@ -256,7 +256,7 @@ namespace CyteTia
         #region notify
         private void _OnNotifyCityWarStart(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -274,7 +274,7 @@ namespace CyteTia
 
         private void _OnNotifyCityWarEnd(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -297,7 +297,7 @@ namespace CyteTia
 
         private void _OnResGetCityWarState(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -326,7 +326,7 @@ namespace CyteTia
 
         private void _OnResCheckBidCityWar(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -341,7 +341,7 @@ namespace CyteTia
 
         private void _OnNotifyDoorLeftTime(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -352,7 +352,7 @@ namespace CyteTia
 
         private void _OnNotifyForecastCityWar(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -447,7 +447,7 @@ namespace CyteTia
 
         private void _OnNotifyEndForecastCityWar(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -516,7 +516,7 @@ namespace CyteTia
 
         private void _OnNotifyApplyForecastCityWar(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -555,7 +555,7 @@ namespace CyteTia
 
         private void _OnResCityWarTouKaoList(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -612,7 +612,7 @@ namespace CyteTia
 
         private void _OnResCityWarTouKao(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

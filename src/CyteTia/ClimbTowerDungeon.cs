@@ -90,11 +90,11 @@ namespace CyteTia
             //监听NetWork消息
             if (NetworkSys.Instance != null)
             {
-                NetworkSys.Instance.RegisterMsgHandler(3527u, new MsgProcessCallback(OnResResetClimbTowerPWorldProgress), eCalrinorConnectorType.GameSvr);
-                NetworkSys.Instance.RegisterMsgHandler(3532u, new MsgProcessCallback(OnResStopChallenge), eCalrinorConnectorType.GameSvr);
-                NetworkSys.Instance.RegisterMsgHandler(3537u, new MsgProcessCallback(OnNotifyClimbTowerPWorldInfo), eCalrinorConnectorType.GameSvr);
-                NetworkSys.Instance.RegisterMsgHandler(3530u, new MsgProcessCallback(OnNotifyAutoChallengeInfo), eCalrinorConnectorType.GameSvr);
-                NetworkSys.Instance.RegisterMsgHandler(3535u, new MsgProcessCallback(OnResGetAward), eCalrinorConnectorType.GameSvr);
+                NetworkSys.Instance.RegisterMsgHandler(3527u, new MsgProcessCallback(OnResResetClimbTowerPWorldProgress), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.RegisterMsgHandler(3532u, new MsgProcessCallback(OnResStopChallenge), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.RegisterMsgHandler(3537u, new MsgProcessCallback(OnNotifyClimbTowerPWorldInfo), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.RegisterMsgHandler(3530u, new MsgProcessCallback(OnNotifyAutoChallengeInfo), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.RegisterMsgHandler(3535u, new MsgProcessCallback(OnResGetAward), eYlmConnectorType.GameSvr);
             }
         }
 
@@ -102,19 +102,19 @@ namespace CyteTia
         {
             if (NetworkSys.Instance != null)
             {
-                NetworkSys.Instance.UnRegisterMsgHandler(3527u, new MsgProcessCallback(OnResResetClimbTowerPWorldProgress), eCalrinorConnectorType.GameSvr);
-                NetworkSys.Instance.UnRegisterMsgHandler(3532u, new MsgProcessCallback(OnResStopChallenge), eCalrinorConnectorType.GameSvr);
-                NetworkSys.Instance.UnRegisterMsgHandler(3537u, new MsgProcessCallback(OnNotifyClimbTowerPWorldInfo), eCalrinorConnectorType.GameSvr);
-                NetworkSys.Instance.UnRegisterMsgHandler(3530u, new MsgProcessCallback(OnNotifyAutoChallengeInfo), eCalrinorConnectorType.GameSvr);
-                NetworkSys.Instance.UnRegisterMsgHandler(3535u, new MsgProcessCallback(OnResGetAward), eCalrinorConnectorType.GameSvr);
+                NetworkSys.Instance.UnRegisterMsgHandler(3527u, new MsgProcessCallback(OnResResetClimbTowerPWorldProgress), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.UnRegisterMsgHandler(3532u, new MsgProcessCallback(OnResStopChallenge), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.UnRegisterMsgHandler(3537u, new MsgProcessCallback(OnNotifyClimbTowerPWorldInfo), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.UnRegisterMsgHandler(3530u, new MsgProcessCallback(OnNotifyAutoChallengeInfo), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.UnRegisterMsgHandler(3535u, new MsgProcessCallback(OnResGetAward), eYlmConnectorType.GameSvr);
             }
         }
 
-        public void OnSrvDisConnected(eCalrinorConnectorType type) { return; }
+        public void OnSrvDisConnected(eYlmConnectorType type) { return; }
 
-        public void OnSrvReConnected(eCalrinorConnectorType type) { return; }
+        public void OnSrvReConnected(eYlmConnectorType type) { return; }
 
-        public void OnSrvReconnectLogin(eCalrinorConnectorType type) { return; }
+        public void OnSrvReconnectLogin(eYlmConnectorType type) { return; }
 
         public void OnEndGameStateChange(ENMGameState oldState, ENMGameState newState, int preSceneId, int param) { return; }
 
@@ -123,7 +123,7 @@ namespace CyteTia
 
         private void OnNotifyClimbTowerPWorldInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Succeeded || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
             {
                 return;
             }
@@ -143,7 +143,7 @@ namespace CyteTia
 
         private void OnResResetClimbTowerPWorldProgress(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Succeeded || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
             {
                 return;
             }
@@ -169,7 +169,7 @@ namespace CyteTia
         /// </summary>
         private void OnResStopChallenge(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Succeeded || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
             {
                 return;
             }
@@ -196,7 +196,7 @@ namespace CyteTia
         /// </summary>
         private void OnNotifyAutoChallengeInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Succeeded || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
             {
                 return;
             }
@@ -226,7 +226,7 @@ namespace CyteTia
 
         private void OnResGetAward(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Succeeded || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
             {
                 return;
             }

@@ -51,7 +51,7 @@ namespace CyteTia
         /// </summary>
         public void _OnNotifyCWPointInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.E_OK)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -104,7 +104,7 @@ namespace CyteTia
         /// </summary>
         private void _OnNotifyCityWarCmd(CSMsgResult result, CSPKG msg)
         {
-            if (result == CSMsgResult.E_OK)
+            if (result == CSMsgResult.NoError)
             {
                 CSNotifyCityWarCmd stCSNotifyCityWarCmd = msg.stBody.stCSNotifyCityWarCmd;
                 this.kMyFamilyCmdInfo.CmdPosX = stCSNotifyCityWarCmd.iPosX;
@@ -125,7 +125,7 @@ namespace CyteTia
         /// </summary>
         private void _OnResCityWarInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result == CSMsgResult.E_OK)
+            if (result == CSMsgResult.NoError)
             {
                 CSResCityWarInfo stCSResCityWarInfo = msg.stBody.stCSResCityWarInfo;
                 ITimerManager manager = GameKernel.Get(EServiceType.TimerManager) as ITimerManager;
@@ -143,7 +143,7 @@ namespace CyteTia
 
         private void _OnResCWMemberList(CSMsgResult result, CSPKG msg)
         {
-            if (result == CSMsgResult.E_OK)
+            if (result == CSMsgResult.NoError)
             {
                 CSResCWMemberList cWMemberList = msg.stBody.CSResCWMemberList;
                 MapCmd cmdUI = MapCmd.GetCmdUI();
@@ -398,7 +398,7 @@ namespace CyteTia
         /// </summary>
         private void OnNotifyCmdState(CSMsgResult result, CSPKG msg)
         {
-            if ((result == CSMsgResult.E_OK) && (msg != null))
+            if ((result == CSMsgResult.NoError) && (msg != null))
             {
                 if (msg.stBody.stCSNotifyCommandState != null)
                 {
@@ -424,7 +424,7 @@ namespace CyteTia
         /// </summary>
         private void OnNotifyWarCmd(CSMsgResult result, CSPKG msg)
         {
-            if ((result == CSMsgResult.E_OK) && (msg != null))
+            if ((result == CSMsgResult.NoError) && (msg != null))
             {
                 CSNotifyWarCmd stCSNotifyWarCmd = msg.stBody.stCSNotifyWarCmd;
                 if (stCSNotifyWarCmd != null)
@@ -551,7 +551,7 @@ namespace CyteTia
 
         private void OnResFamilyListInfo(CSMsgResult result, CSPKG msg)
         {
-            if ((result == CSMsgResult.E_OK) && (msg != null))
+            if ((result == CSMsgResult.NoError) && (msg != null))
             {
                 CSResFamilyListInfo stCSResFamilyListInfo = msg.stBody.stCSResFamilyListInfo;
                 if (stCSResFamilyListInfo != null)
@@ -567,7 +567,7 @@ namespace CyteTia
 
         private void OnResWarCmd(CSMsgResult result, CSPKG msg)
         {
-            if ((result == CSMsgResult.E_OK) && (msg != null))
+            if ((result == CSMsgResult.NoError) && (msg != null))
             {
                 CSResWarCmd stCSResWarCmd = msg.stBody.stCSResWarCmd;
                 if (stCSResWarCmd != null)

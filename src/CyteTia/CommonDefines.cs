@@ -132,7 +132,6 @@ namespace CyteTia
         ALL = 63,
     }
 
-    public delegate void MilitaryEvent(byte bSuccess);
 
     public delegate void MoveToEventHandler(SceneActor sender, MoveToEvent me);
 

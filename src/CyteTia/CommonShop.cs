@@ -124,7 +124,7 @@ namespace CyteTia
 
         private void OnNotifyMoneyThresholdInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
 
             CSNotifyMoneyThresholdInfo info = msg.stBody.stCSNotifyMoneyThresholdInfo;
@@ -552,7 +552,7 @@ namespace CyteTia
 
         private void _OnRecvOpenShop(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS)
+            if (result != CSMsgResult.NoError)
                 return;
 
             CSResOpenMall resOpenMall = msg.stBody.stCSResOpenMall;
@@ -582,7 +582,7 @@ namespace CyteTia
         }
         private void _OnRecvGetShopTabPage(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS)
+            if (result != CSMsgResult.NoError)
                 return;
             MallPageInfo mallPage = msg.stBody.stCSResGetMallTabPage.stTabPageItemInfo;
             this._SynchronizeClientShopPage(mallPage);
@@ -638,7 +638,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         private void _OnRecvTabInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS) return;
+            if (result != CSMsgResult.NoError) return;
             CSRspMallItemTabInfo   info = msg.stBody.stCSRspMallItemTabInfo;
             // A tab ID of 0 in the reply means the item cannot be located. The player is shown the
             // illegal-item text and the locate event is not raised.
@@ -668,7 +668,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         private void _OnRecvShopBuy(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS)
+            if (result != CSMsgResult.NoError)
                 return;
             CSResMallBuy resMallBuy = msg.stBody.stCSResMallBuy;
 
@@ -744,7 +744,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         private void _OnRecvGetItemPrice(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS)
+            if (result != CSMsgResult.NoError)
                 return;
 
             CSRspGetMallItemPrice rsp = msg.stBody.stCSRspGetMallItemPrice;

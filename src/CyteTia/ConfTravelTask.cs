@@ -54,18 +54,6 @@ namespace CyteTia
         Commit = 3,
         Done = 4,
     }
-    /// <summary>
-    /// Finished is 0, so a default value reads as finished, not as no task.
-    /// </summary>
-    public enum eTaoFaItemStat
-    {
-        Finished = 0,
-        Accepted = 1,
-        CanAccept = 2,
-        NoTaoFa = 3,
-        Commited = 4,
-        AllFinished = 5,
-    }
     // 任务按钮
     public enum eTaskAction
     {

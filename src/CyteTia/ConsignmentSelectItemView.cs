@@ -246,7 +246,7 @@ namespace CyteTia
             tipType = ConsignSellTab.CurSellTabID;
             InitItemInfo();
 
-            IConsignmentSys pSys = Framework.GameKernel.Get(CyteTia.EServiceType.ConsignmentSys) as IConsignmentSys;
+            IConsignmentSys pSys = Framework.GameKernel.Get(EServiceType.ConsignmentSys) as IConsignmentSys;
             if (pSys != null)
             {
                 // The configured durations replace the default 12/24/36. `time` itself stays at 12
@@ -286,7 +286,7 @@ namespace CyteTia
             goGoldLeft.SetActive(false);
             goSilverLeft.SetActive(false);
 
-            IConsignmentSys pSys = Framework.GameKernel.Get(CyteTia.EServiceType.ConsignmentSys) as IConsignmentSys;
+            IConsignmentSys pSys = Framework.GameKernel.Get(EServiceType.ConsignmentSys) as IConsignmentSys;
             if (pSys != null)
             {
                 float _tax = 0;
@@ -311,7 +311,7 @@ namespace CyteTia
             m_count = 1;
             m_maxCount = 1;
 
-            IConsignmentSys pSys = Framework.GameKernel.Get(CyteTia.EServiceType.ConsignmentSys) as IConsignmentSys;
+            IConsignmentSys pSys = Framework.GameKernel.Get(EServiceType.ConsignmentSys) as IConsignmentSys;
             if (pSys != null)
             {
                 float _tax = 0;
@@ -493,7 +493,7 @@ namespace CyteTia
 
         void OnConfirmBuy(object o)
         {
-            IConsignmentSys pSys = Framework.GameKernel.Get(CyteTia.EServiceType.ConsignmentSys) as IConsignmentSys;
+            IConsignmentSys pSys = Framework.GameKernel.Get(EServiceType.ConsignmentSys) as IConsignmentSys;
             if (pSys != null)
             {
                 // item
@@ -544,7 +544,7 @@ namespace CyteTia
 
         void OnCancelBuy(object o)
         {
-            IUISys pSys = Framework.GameKernel.Get(CyteTia.EServiceType.UISys) as IUISys;
+            IUISys pSys = Framework.GameKernel.Get(EServiceType.UISys) as IUISys;
             if (pSys != null)
             {
                 pSys.DestroyUI(UIID.UIID_MessageBox, false);
@@ -553,7 +553,7 @@ namespace CyteTia
 
         public void OnToggleTime(GameObject go)
         {
-            IConsignmentSys pSys = Framework.GameKernel.Get(CyteTia.EServiceType.ConsignmentSys) as IConsignmentSys;
+            IConsignmentSys pSys = Framework.GameKernel.Get(EServiceType.ConsignmentSys) as IConsignmentSys;
             if (pSys == null)
                 return;
             Toggle selected = go.GetComponent<Toggle>();
@@ -711,7 +711,7 @@ namespace CyteTia
             // example during ResetInfo(true).
             if (tipType == EN_ConsignSell.SILVER && countSilverInputField.interactable)
             {
-                IConsignmentSys pSys = Framework.GameKernel.Get(CyteTia.EServiceType.ConsignmentSys) as IConsignmentSys;
+                IConsignmentSys pSys = Framework.GameKernel.Get(EServiceType.ConsignmentSys) as IConsignmentSys;
                 if (pSys != null)
                 {
                     pSys.ReqGetConsignmentAddMoneyInfo(net.EnmMoneyType.ENM_MONEY_TYPE_SILVER, m_count * 10000);
@@ -898,14 +898,14 @@ namespace CyteTia
             ResetInfo(false);
             curMoneyIndex = GetClickIndex(go);
 
-            IGamePropsSys pSys = CyteTia.Framework.GameKernel.Get(CyteTia.EServiceType.GamePropsSys) as IGamePropsSys;
+            IGamePropsSys pSys = CyteTia.Framework.GameKernel.Get(EServiceType.GamePropsSys) as IGamePropsSys;
             GameProps gameProps = pSys.BuildGameProps(ConsignmentCommDef.ICON_GOLD);
             if (propsCommAttr != null && gameProps != null)
             {
                 propsCommAttr.Show(gameProps, false);
             }
 
-            IConsignmentSys pPrice = CyteTia.Framework.GameKernel.Get(CyteTia.EServiceType.ConsignmentSys) as IConsignmentSys;
+            IConsignmentSys pPrice = CyteTia.Framework.GameKernel.Get(EServiceType.ConsignmentSys) as IConsignmentSys;
             if (pPrice != null)
             {
                 var _gold = pPrice.GetGoldList();
@@ -930,14 +930,14 @@ namespace CyteTia
             ResetInfo(false);
             curMoneyIndex = GetClickIndex(go);
 
-            IGamePropsSys pSys = CyteTia.Framework.GameKernel.Get(CyteTia.EServiceType.GamePropsSys) as IGamePropsSys;
+            IGamePropsSys pSys = CyteTia.Framework.GameKernel.Get(EServiceType.GamePropsSys) as IGamePropsSys;
             GameProps gameProps = pSys.BuildGameProps(ConsignmentCommDef.ICON_SILVER);
             if (propsCommAttr != null && gameProps != null)
             {
                 propsCommAttr.Show(gameProps, false);
             }
 
-            IConsignmentSys pPrice = CyteTia.Framework.GameKernel.Get(CyteTia.EServiceType.ConsignmentSys) as IConsignmentSys;
+            IConsignmentSys pPrice = CyteTia.Framework.GameKernel.Get(EServiceType.ConsignmentSys) as IConsignmentSys;
             if (pPrice != null)
             {
                 var _silver = pPrice.GetSilverList();
@@ -1008,7 +1008,7 @@ namespace CyteTia
 
         void InitGoldnSilverIcon()
         {
-            IGamePropsSys pSys = CyteTia.Framework.GameKernel.Get(CyteTia.EServiceType.GamePropsSys) as IGamePropsSys;
+            IGamePropsSys pSys = CyteTia.Framework.GameKernel.Get(EServiceType.GamePropsSys) as IGamePropsSys;
 
             GameProps _siliver = pSys.BuildGameProps(ConsignmentCommDef.ICON_SILVER);
             GameProps _gloden = pSys.BuildGameProps(ConsignmentCommDef.ICON_GOLD);
@@ -1188,7 +1188,7 @@ namespace CyteTia
 
         void ShowConsignableItemList()
         {
-            IGamePropsSys pPropsSys = Framework.GameKernel.Get(CyteTia.EServiceType.GamePropsSys) as IGamePropsSys;
+            IGamePropsSys pPropsSys = Framework.GameKernel.Get(EServiceType.GamePropsSys) as IGamePropsSys;
             IConsignmentSys pConsignmentSys = Framework.GameKernel.Get(EServiceType.ConsignmentSys) as IConsignmentSys;
             if (pPropsSys == null || pConsignmentSys == null)
                 return;

@@ -683,7 +683,7 @@ namespace CyteTia
             m_currentCategoryId = categoryId;
             m_currentSubcateId = subcateId;
             m_filterInfo = filterInfo;
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(CSMsgCodePair.CS_MSG_REQ_FILTER_CONSIGNMENT_LIST_CODE);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_FILTER_CONSIGNMENT_LIST);
             pkg.stBody.stCSReqFilterConsignmentList.bColor = (byte)filterInfo.quality;
             pkg.stBody.stCSReqFilterConsignmentList.bQuality = (byte)filterInfo.subQuality;
             // The page number is cast to a byte, so pages above 255 wrap.
@@ -703,7 +703,7 @@ namespace CyteTia
             m_currentCategoryId = categoryId;
             m_currentSubcateId = subcateId;
             m_filterInfo = filterInfo;
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(CSMsgCodePair.CS_MSG_REQ_FILTER_MORNEY_CONSIGNMENT_CODE);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_FILTER_MONEY_CONSIGNMENT);
             pkg.stBody.stCSReqFilterMoneyConsignment.bPageNO = (byte)filterInfo.pageNo;
             // Category 10 asks for money type 3. Every other category asks for money type 1.
             if (categoryId == 10)
@@ -760,7 +760,7 @@ namespace CyteTia
         /// </summary>
         public void ReqBuyConsignmentItem(ulong uid, int count)
         {
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(CSMsgCodePair.CS_MSG_REQ_BUY_CONSIGNMENT_ITEM_CODE);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_BUY_CONSIGNMENT_ITEM);
             pkg.stBody.stCSReqBuyConsignmentItem.iBuyCnt = count;
             pkg.stBody.stCSReqBuyConsignmentItem.ullConsignmentGID = uid;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg);
@@ -769,7 +769,7 @@ namespace CyteTia
         // 购买寄售物品(金幣寄售行)
         public void ReqBuyConsignmentMoneyItem(ulong uid, int count)
         {
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(CSMsgCodePair.CS_MSG_REQ_BUY_MONEY_CONSIGNMENT_CODE);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_BUY_MONEY_CONSIGNMENT);
             pkg.stBody.stCSReqBuyMoneyConsignment.iBuyCnt = count;
             pkg.stBody.stCSReqBuyMoneyConsignment.ullConsignmentGID = uid;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg);
@@ -793,7 +793,7 @@ namespace CyteTia
         //---------------------------------------------------------------
         public void ReqGetConsignmentAddInfo(EnmBagType bagType, int bagSlot, GameProps gameProps)
         {
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(CSMsgCodePair.CS_MSG_REQ_GET_CONSIGNMENT_ADD_INFO_CODE);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_GET_CONSIGNMENT_ADD_INFO);
             pkg.stBody.stCSReqGetConsignmentAddInfo.stItemPos.iBag = (int)bagType;
             pkg.stBody.stCSReqGetConsignmentAddInfo.stItemPos.iSlot = bagSlot;
             // The props are cached because the reply carries no item. OnGetConsignmentAddInfoRsp
@@ -805,14 +805,14 @@ namespace CyteTia
 
         public void ReqGetConsignmentAddMoneyInfo(EnmMoneyType type, int count)
         {
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(CSMsgCodePair.CS_MSG_REQ_GET_MONEY_CONSIGNMENT_ADD_INFO_CODE);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_GET_MONEY_CONSIGNMENT_ADD_INFO);
             pkg.stBody.stCSReqGetMoneyConsignmentAddInfo.bMoneyType = (byte)type;
             pkg.stBody.stCSReqGetMoneyConsignmentAddInfo.llMoneyCnt = count;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg);
         }
         public void ReqBuyBackItemInfo()
         {
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(CSMsgCodePair.CS_MSG_REQ_BUY_BACK_ITEM_INFO_CODE);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_BUY_BACK_ITEM);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg);
         }
 
@@ -822,14 +822,14 @@ namespace CyteTia
         /// </summary> 
         public void ReqBuyBackItem(ulong itemGid)
         {
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(CSMsgCodePair.CS_MSG_REQ_BUY_BACK_ITEM_CODE);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_BUY_BACK_ITEM);
             pkg.stBody.stCSReqBuyBackItem.ullItemGID = itemGid;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg);
         }
 
         public void ReqSellItemToBindSilver(EnmBagType bagType, int slot, int count)
         {
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(CSMsgCodePair.CS_MSG_REQ_SELL_ITEM_TO_BIND_SILVER_CODE);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_SELL_ITEM_TO_BIND_SILVER);
             pkg.stBody.stCSReqSellItemToBindSilver.astItemPos[0].iBag = (int)bagType;
             pkg.stBody.stCSReqSellItemToBindSilver.astItemPos[0].iSlot = slot;
             // Only the one given slot is sent. The count argument is not used, and bCount is
@@ -845,7 +845,7 @@ namespace CyteTia
                 return;
             }
 
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(CSMsgCodePair.CS_MSG_REQ_SELL_ITEM_TO_BIND_SILVER_CODE);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_SELL_ITEM_TO_BIND_SILVER);
             
             // This writes one position per queued slot, all from the prop bag. The queue is capped
             // at maxSellNum only through the list overload of AddToSellList, while the single-slot
@@ -865,7 +865,7 @@ namespace CyteTia
         /// </summary>
         public void ReqAllItems(int pageNO)
         {
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(CSMsgCodePair.CS_MSG_REQ_GET_ALL_COUNSIGNMENT_CODE);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_GET_ALL_CONSIGNMENT);
             pkg.stBody.stCSReqGetAllConsignment.bPageNO = (byte)pageNO;
             // Category 0 marks the all-items view, which ReqFilterConsignmentList also treats as
             // all.
@@ -880,7 +880,7 @@ namespace CyteTia
             // An empty or null keyword sends nothing and leaves the page unchanged.
             if(!string.IsNullOrEmpty(keyWords))
             {
-                CSPKG pkg = ProtocolUtility.BuildCSMsg(CSMsgCodePair.CS_MSG_REQ_SEARCH_CONSIGNMENT_NAME_CODE);
+                CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_SEARCH_CONSIGNMENT_NAME);
                 CSReqSearchConsignmentName body = pkg.stBody.stCSReqSearchConsignmentName;
                 body.szSearchName = StringUtility.StringToUTF8Bytes(keyWords);
                 body.bColor = (byte)EnmColorQuality.COLOR_INVALID;
@@ -905,7 +905,7 @@ namespace CyteTia
         /// </summary>
         public void ReqAddConsignmentItem(EnmBagType bagType, int bagSlot, int count, int price, int time)
         {
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(CSMsgCodePair.CS_MSG_REQ_ADD_CONSIGNMENT_ITEM_CODE);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_ADD_CONSIGNMENT_ITEM);
             pkg.stBody.stCSReqAddConsignmentItem.iCount = count;
             pkg.stBody.stCSReqAddConsignmentItem.iUnitPrice = price;
             pkg.stBody.stCSReqAddConsignmentItem.stItemPos.iBag = (int)bagType;
@@ -917,7 +917,7 @@ namespace CyteTia
         // 增加寄售物品(金幣寄售行)
         public void ReqAddConsignmentMoneyItem(EnmMoneyType type, int llMoneyCnt, int llPrice, int iTime)
         {
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(CSMsgCodePair.CS_MSG_REQ_ADD_MONEY_CONSIGNMENT_CODE);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_ADD_CONSIGNMENT_MONEY);
             pkg.stBody.stCSReqAddConsignmentMoney.bMoneyType = (byte)type;
             pkg.stBody.stCSReqAddConsignmentMoney.iTime = iTime;
             pkg.stBody.stCSReqAddConsignmentMoney.llMoneyCnt = llMoneyCnt;
@@ -930,7 +930,7 @@ namespace CyteTia
 		/// </summary>
 		public void ReqCancelConsignmentItem(ulong consignmentGID)
         {
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(CSMsgCodePair.CS_MSG_REQ_CANCEL_CONSIGNMENT_ITEM_CODE);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_CANCEL_CONSIGNMENT_ITEM);
             pkg.stBody.stCSReqCancelConsignmentItem.ullConsignmentGID = consignmentGID;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg);
         }
@@ -938,7 +938,7 @@ namespace CyteTia
         // 取消寄售物品(金幣寄售行)
         public void ReqCancelConsignmentMoneyItem(ulong consignmentGID)
         {
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(CSMsgCodePair.CS_MSG_REQ_CANCEL_MONEY_CONSIGNMENT_CODE);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_CANCEL_CONSIGNMENT_MONEY);
             pkg.stBody.stCSReqCancelConsignmentMoney.ullConsignmentGID = consignmentGID;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg);
         }
@@ -965,7 +965,7 @@ namespace CyteTia
         /// </summary>
         private void OnGetConsignmentAddInfoRsp(CSMsgResult result, CSPKG msg)
         {
-            if(result != CSMsgResult.Success)
+            if(result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -980,7 +980,7 @@ namespace CyteTia
 
         private void OnAddConsignmentItemRsp(CSMsgResult result, CSPKG msg)
         {
-            if(result != CSMsgResult.Success)
+            if(result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1006,7 +1006,7 @@ namespace CyteTia
 
         private void OnSearchConsignmentListRsp(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1021,7 +1021,7 @@ namespace CyteTia
 
         private void OnALLConsignmentListRsp(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1039,7 +1039,7 @@ namespace CyteTia
         /// </summary>  
         private void OnFilterConsignmentListRsp(CSMsgResult result, CSPKG msg)
         {
-            if(result != CSMsgResult.Success)
+            if(result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1054,7 +1054,7 @@ namespace CyteTia
 
         private void OnBuyConsignmentItemRsp(CSMsgResult result, CSPKG msg)
         {
-            if(result != CSMsgResult.Success)
+            if(result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1068,7 +1068,7 @@ namespace CyteTia
 
         private void OnRoleConsignmentItemRsp(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1085,7 +1085,7 @@ namespace CyteTia
 
         private void OnCancelConsignmentItemRsp(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1095,7 +1095,7 @@ namespace CyteTia
 
         private void OnNotifyBuyBackItemInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1115,7 +1115,7 @@ namespace CyteTia
 
         private void OnBuyBackItemRsp(CSMsgResult result, CSPKG msg)
         {
-            if(result != CSMsgResult.Success)
+            if(result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1127,7 +1127,7 @@ namespace CyteTia
 
         private void OnSellItemToBindSilverRsp(CSMsgResult result, CSPKG msg)
         {
-            if(result != CSMsgResult.Success)
+            if(result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1144,7 +1144,7 @@ namespace CyteTia
         // 增加寄售物品信息
         private void OnGetConsignmentAddMoneyInfoRsp(CSMsgResult result, CSPKG msg)
         {
-            if(result != CSMsgResult.Success)
+            if(result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1170,7 +1170,7 @@ namespace CyteTia
         // 增加寄售物品(金幣寄售行)
         private void OnAddConsignmentMoneyItemRsp(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1190,7 +1190,7 @@ namespace CyteTia
         // 筛选查看寄售物品列表回复(金幣寄售行)
         private void OnFilterConsignmentMoneyListRsp(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1206,7 +1206,7 @@ namespace CyteTia
 
         private void OnBuyConsignmentMoneyItemRsp(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1221,7 +1221,7 @@ namespace CyteTia
         // 获取已寄售物品列表(金幣寄售行)
         private void OnRoleConsignmentMoneyItemRsp(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1239,7 +1239,7 @@ namespace CyteTia
         // 取消寄售物品后的回复(金幣寄售行)
         private void OnCancelConsignmentMoneyItemRsp(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1444,23 +1444,23 @@ namespace CyteTia
         //---------------------------------------------------------------- 
         private void _RegisterMsgHandler()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_GET_CONSIGNMENT_ADD_INFO_CODE, OnGetConsignmentAddInfoRsp);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_ADD_CONSIGNMENT_ITEM_CODE, OnAddConsignmentItemRsp);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_FILTER_CONSIGNMENT_LIST_CODE, OnFilterConsignmentListRsp);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_BUY_CONSIGNMENT_ITEM_CODE, OnBuyConsignmentItemRsp);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_ROLE_CONSIGNMENT_ITEM_LIST_CODE, OnRoleConsignmentItemRsp);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RES_GET_CONSIGNMENT_ADD_INFO, OnGetConsignmentAddInfoRsp);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RES_ADD_CONSIGNMENT_ITEM, OnAddConsignmentItemRsp);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RES_FILTER_CONSIGNMENT_LIST, OnFilterConsignmentListRsp);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RES_BUY_CONSIGNMENT_ITEM, OnBuyConsignmentItemRsp);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RES_ROLE_CONSIGNMENT_ITEM, OnRoleConsignmentItemRsp);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_CANCEL_CONSIGNMENT_ITEM_CODE, OnCancelConsignmentItemRsp);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_NOTIFY_BUY_BACK_ITEM_INFO_CODE, OnNotifyBuyBackItemInfo);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_NOTIFY_BUY_BACK_ITEM_INFO, OnNotifyBuyBackItemInfo);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_SELL_ITEM_TO_BIND_SILVER_CODE, OnSellItemToBindSilverRsp);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_BUY_BACK_ITEM_CODE, OnBuyBackItemRsp);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_GET_MONEY_CONSIGNMENT_ADD_INFO_CODE, OnGetConsignmentAddMoneyInfoRsp);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_ADD_MONEY_CONSIGNMENT_CODE, OnAddConsignmentMoneyItemRsp);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_FILTER_MORNEY_CONSIGNMENT_CODE, OnFilterConsignmentMoneyListRsp);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_BUY_MONEY_CONSIGNMENT_CODE, OnBuyConsignmentMoneyItemRsp);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_ROLE_MORNEY_CONSIGNMENT_CODE, OnRoleConsignmentMoneyItemRsp);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RES_BUY_BACK_ITEM, OnBuyBackItemRsp);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RSP_GET_MONEY_CONSIGNMENT_ADD_INFO, OnGetConsignmentAddMoneyInfoRsp);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RSP_ADD_CONSIGNMENT_MONEY, OnAddConsignmentMoneyItemRsp);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RSP_FILTER_MONEY_CONSIGNMENT, OnFilterConsignmentMoneyListRsp);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RSP_BUY_MONEY_CONSIGNMENT, OnBuyConsignmentMoneyItemRsp);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RSP_ROLE_CONSIGNMENT_MONEY, OnRoleConsignmentMoneyItemRsp);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_CANCEL_MONEY_CONSIGNMENT_CODE, OnCancelConsignmentMoneyItemRsp);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_SEARCH_CONSIGNMENT_NAME_CODE, OnSearchConsignmentListRsp);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_GET_ALL_COUNSIGNMENT_CODE, OnALLConsignmentListRsp);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RES_SEARCH_CONSIGNMENT_NAME, OnSearchConsignmentListRsp);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RES_GET_ALL_CONSIGNMENT, OnALLConsignmentListRsp);
         }
         /// <summary>
         /// Every handler registered in _RegisterMsgHandler is removed here. Keep the two lists in
@@ -1468,24 +1468,24 @@ namespace CyteTia
         /// </summary>
         private void _UnRegisterMsgHandler()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_BUY_BACK_ITEM_CODE, OnBuyBackItemRsp);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RES_BUY_BACK_ITEM, OnBuyBackItemRsp);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_SELL_ITEM_TO_BIND_SILVER_CODE, OnSellItemToBindSilverRsp);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_NOTIFY_BUY_BACK_ITEM_INFO_CODE, OnNotifyBuyBackItemInfo);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_NOTIFY_BUY_BACK_ITEM_INFO, OnNotifyBuyBackItemInfo);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_CANCEL_CONSIGNMENT_ITEM_CODE, OnCancelConsignmentItemRsp);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_ROLE_CONSIGNMENT_ITEM_LIST_CODE, OnRoleConsignmentItemRsp);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_BUY_CONSIGNMENT_ITEM_CODE, OnBuyConsignmentItemRsp);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_FILTER_CONSIGNMENT_LIST_CODE, OnFilterConsignmentListRsp);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_ADD_CONSIGNMENT_ITEM_CODE, OnAddConsignmentItemRsp);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_GET_CONSIGNMENT_ADD_INFO_CODE, OnGetConsignmentAddInfoRsp);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RES_ROLE_CONSIGNMENT_ITEM, OnRoleConsignmentItemRsp);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RES_BUY_CONSIGNMENT_ITEM, OnBuyConsignmentItemRsp);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RES_FILTER_CONSIGNMENT_LIST, OnFilterConsignmentListRsp);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RES_ADD_CONSIGNMENT_ITEM, OnAddConsignmentItemRsp);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RES_GET_CONSIGNMENT_ADD_INFO, OnGetConsignmentAddInfoRsp);
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_GET_MONEY_CONSIGNMENT_ADD_INFO_CODE, OnGetConsignmentAddMoneyInfoRsp);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_ADD_MONEY_CONSIGNMENT_CODE, OnAddConsignmentMoneyItemRsp);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_FILTER_MORNEY_CONSIGNMENT_CODE, OnFilterConsignmentMoneyListRsp);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_BUY_MONEY_CONSIGNMENT_CODE, OnBuyConsignmentMoneyItemRsp);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_ROLE_MORNEY_CONSIGNMENT_CODE, OnRoleConsignmentMoneyItemRsp);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RSP_GET_MONEY_CONSIGNMENT_ADD_INFO, OnGetConsignmentAddMoneyInfoRsp);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RSP_ADD_CONSIGNMENT_MONEY, OnAddConsignmentMoneyItemRsp);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RSP_FILTER_MONEY_CONSIGNMENT, OnFilterConsignmentMoneyListRsp);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RSP_BUY_MONEY_CONSIGNMENT, OnBuyConsignmentMoneyItemRsp);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RSP_ROLE_CONSIGNMENT_MONEY, OnRoleConsignmentMoneyItemRsp);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_CANCEL_MONEY_CONSIGNMENT_CODE, OnCancelConsignmentMoneyItemRsp);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_SEARCH_CONSIGNMENT_NAME_CODE, OnSearchConsignmentListRsp);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_GET_ALL_COUNSIGNMENT_CODE, OnALLConsignmentListRsp);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RES_SEARCH_CONSIGNMENT_NAME, OnSearchConsignmentListRsp);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RES_GET_ALL_CONSIGNMENT, OnALLConsignmentListRsp);
         }
 
         /// <summary>

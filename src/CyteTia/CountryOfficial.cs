@@ -31,9 +31,9 @@ namespace CyteTia {
 
         public void Initialize() {
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint) CSMSGID.CSMSG_ID_NOTIFY_OFFICIAL_CHANGE,
-                _OnNotifyOfficialChange, eCalrinorConnectorType.GameSvr);
+                _OnNotifyOfficialChange, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint) CSMSGID.CSMSG_ID_RES_MILITARY_RANK,
-                _OnResMilitaryRank, eCalrinorConnectorType.GameSvr);
+                _OnResMilitaryRank, eYlmConnectorType.GameSvr);
 
             // Seeding with minus the interval lets the first request of each type pass the
             // throttle right away, even at startup. For example, at realtimeSinceStartup 5, 5 -
@@ -51,9 +51,9 @@ namespace CyteTia {
 
         public void UnInitialize() {
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint) CSMSGID.CSMSG_ID_NOTIFY_OFFICIAL_CHANGE,
-                _OnNotifyOfficialChange, eCalrinorConnectorType.GameSvr);
+                _OnNotifyOfficialChange, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint) CSMSGID.CSMSG_ID_RES_MILITARY_RANK,
-                _OnResMilitaryRank, eCalrinorConnectorType.GameSvr);
+                _OnResMilitaryRank, eYlmConnectorType.GameSvr);
 
             // UnInitialize resets the throttle, so Initialize must run again before
             // ReqMilitaryRank is called.
@@ -429,18 +429,18 @@ namespace CyteTia {
 
         // 任命官位
         public void AppointOfficial(ENMCountryOfficialID appointID, string roleName) {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32) CSMSGID.CSMSG_ID_REQ_APPOINT_OFFICIAL);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32) EnmCmdID.CS_COUNTRY_REQ_APPOINT_OFFICIAL);
             msg.stBody.stReqAppointOfficial.bOfficialID = (byte) appointID;
             msg.stBody.stReqAppointOfficial.szRoleName = StringUtility.StringToUTF8Bytes(roleName);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         // 罢免官位
         public void DeposeOfficial(ENMCountryOfficialID appointID, string roleName) {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32) CSMSGID.CSMSG_ID_REQ_DEPOSE_OFFICIAL);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32) EnmCmdID.CS_COUNTRY_REQ_DEPOSE_OFFICIAL);
             msg.stBody.stReqDeposeOfficial.bOfficialID = (byte) appointID;
             msg.stBody.stReqDeposeOfficial.szRoleName = StringUtility.StringToUTF8Bytes(roleName);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         // 请求军衔排行
@@ -458,9 +458,9 @@ namespace CyteTia {
             // that type. Callers should fall back to the cached rank lists when this returns
             // false.
             if (Time.realtimeSinceStartup - lastReqTime > REQ_MILITARYRANK_INTERVAL) {
-                CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32) CSMSGID.CSMSG_ID_REQ_MILITARY_RANK);
+                CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32) EnmCmdID.CS_COUNTRY_REQ_SEE_MILITARY_RANK);
                 msg.stBody.stReqSeeMilitaryRank.bType = (byte) rankType;
-                Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+                Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
                 // The timestamp is stored only after a send, so a refused call does not push back
                 // the next allowed request.
                 m_LastReqMilitaryRankTimeDict[rankType] = Time.realtimeSinceStartup;
@@ -471,11 +471,11 @@ namespace CyteTia {
 
         // 请求禁言
         public void ReqBanSpeak(string roleName) {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32) CSMSGID.CSMSG_ID_REQ_BAN_SPEAK);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32) EnmCmdID.CS_COUNTRY_REQ_BAN_SPEAK);
             // The body field is written through a local alias before the send.
             CSReqBanSpeak reqBanSpeak = msg.stBody.stReqBanSpeak;
             reqBanSpeak.szRoleName = StringUtility.StringToUTF8Bytes(roleName);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         public enum eRoyalPowerType {
@@ -584,7 +584,7 @@ namespace CyteTia {
 
         /// 处理官员变动信公告
         protected void _OnNotifyOfficialChange(CSMsgResult result, CSPKG msg) {
-            if (result != CSMsgResult.ECSMR_SUCCESS || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
             var notifyOfficialChange = msg.stBody.stNotifyOfficialChange;
             // A bType of 0 means appointment, and every other value is treated as a removal. The
@@ -616,7 +616,7 @@ namespace CyteTia {
         /// 返回军衔排行数据
         /// </summary>
         protected void _OnResMilitaryRank(CSMsgResult result, CSPKG msg) {
-            if (result != CSMsgResult.ECSMR_SUCCESS || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
             CSResSeeMilitaryRank stResSeeMilitaryRank = msg.stBody.stResSeeMilitaryRank;
             ENMMilitaryRankType rankType = (ENMMilitaryRankType) stResSeeMilitaryRank.bType;
@@ -659,7 +659,7 @@ namespace CyteTia {
         /// <param name="result"></param>
         /// <param name="msg"></param>
         protected void _OnResOfficialOnlineInfo(CSMsgResult result, CSPKG msg) {
-            if (result != CSMsgResult.ECSMR_SUCCESS || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
             var csResOfficialOnlineInfo = msg.stBody.stCSResOfficialOnlineInfo;
             // The online flag is set on every office entry matching the role name, and only a

@@ -25,9 +25,9 @@ namespace CyteTia
 		public void Initialize()
 		{
 			NetworkSys networkSys = Singleton<NetworkSys>.Instance;
-			networkSys.RegisterMsgHandler((uint)CS_CMD_ID.CS_CMDID_NOTIFY_REQ_FORM_ALLY_RESPONE, OnFromAllianceResponse, eCalrinorConnectorType.GameSvr);
-			networkSys.RegisterMsgHandler((uint)CS_CMD_ID.CS_CMDID_NOTIFY_FORM_ALLY_INVITAION, OnFormAllianceInvitationResponse, eCalrinorConnectorType.GameSvr);
-			networkSys.RegisterMsgHandler((uint)CS_CMD_ID.CS_CMDID_NOTIFY_ALLY_CHANGE, OnNotifyCountryAllyChange, eCalrinorConnectorType.GameSvr);
+			networkSys.RegisterMsgHandler((uint)CS_CMD_ID.CS_CMDID_NOTIFY_REQ_FORM_ALLY_RESPONE, OnFromAllianceResponse, eYlmConnectorType.GameSvr);
+			networkSys.RegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_NOTIFY_FORM_ALLY_INVITATION, OnFormAllianceInvitationResponse, eYlmConnectorType.GameSvr);
+			networkSys.RegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_NOTIFY_ALLY_CHANGE, OnNotifyCountryAllyChange, eYlmConnectorType.GameSvr);
 		}
 
 		/// <summary>
@@ -38,9 +38,9 @@ namespace CyteTia
 			NetworkSys NetworkMsgHandlerMgr = Singleton<NetworkSys>.Instance;
 			// Unregistering must use the same command, handler and connector as Initialize so that
 			// the matching registrations are removed.
-			NetworkMsgHandlerMgr.UnRegisterMsgHandler((uint)CS_CMD_ID.CS_CMDID_NOTIFY_REQ_FORM_ALLY_RESPONE, OnFromAllianceResponse, eCalrinorConnectorType.GameSvr);
-			NetworkMsgHandlerMgr.UnRegisterMsgHandler((uint)CS_CMD_ID.CS_CMDID_NOTIFY_FORM_ALLY_INVITAION, OnFormAllianceInvitationResponse, eCalrinorConnectorType.GameSvr);
-			NetworkMsgHandlerMgr.UnRegisterMsgHandler((uint)CS_CMD_ID.CS_CMDID_NOTIFY_ALLY_CHANGE, OnNotifyCountryAllyChange, eCalrinorConnectorType.GameSvr);
+			NetworkMsgHandlerMgr.UnRegisterMsgHandler((uint)CS_CMD_ID.CS_CMDID_NOTIFY_REQ_FORM_ALLY_RESPONE, OnFromAllianceResponse, eYlmConnectorType.GameSvr);
+			NetworkMsgHandlerMgr.UnRegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_NOTIFY_FORM_ALLY_INVITATION, OnFormAllianceInvitationResponse, eYlmConnectorType.GameSvr);
+			NetworkMsgHandlerMgr.UnRegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_NOTIFY_ALLY_CHANGE, OnNotifyCountryAllyChange, eYlmConnectorType.GameSvr);
 		}
 
 
@@ -230,12 +230,12 @@ namespace CyteTia
 		/// </summary>
 		public void RequestAlliance(string message, ENMCountryID tarCountryID)
 		{
-			CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)CS_CMD_ID.CS_CMDID_REQ_FORM_ALLY, 0);
+			CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_FORM_ALLY, 0);
 			// Country IDs are sent as one byte, so IDs above 255 would be cut off.
 			cspkg.stBody.stReqFormAlly.bCountryID = (byte)tarCountryID; 
 			cspkg.stBody.stReqFormAlly.szAllyLetter = StringUtility.StringToUTF8Bytes(message);
 			NetworkSys NetworkMsgHandlerMgr = Singleton<NetworkSys>.Instance;
-			NetworkMsgHandlerMgr.SendCSMsg(ref cspkg, eCalrinorConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
+			NetworkMsgHandlerMgr.SendCSMsg(ref cspkg, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
 		}
 
 		/// <summary>
@@ -243,13 +243,13 @@ namespace CyteTia
 		/// </summary>
 		public void AnswerAlliance(bool acception, ENMCountryID reqCountryID)
 		{
-			CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)CS_CMD_ID.CS_CMDID_CFM_FORM_ALLY, 0);
+			CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_FORM_ALLY, 0);
 			cspkg.stBody.stReqFormAllyAnswer.bCountryID = (byte)reqCountryID;
 			// Acceptance is sent as 0 and refusal as 1, the reverse of the bool, so the server's
 			// encoding is kept here.
 			cspkg.stBody.stReqFormAllyAnswer.iAnswer = acception ? 0 : 1;
 			NetworkSys NetworkMsgHandlerMgr = Singleton<NetworkSys>.Instance;
-			NetworkMsgHandlerMgr.SendCSMsg(ref cspkg, eCalrinorConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
+			NetworkMsgHandlerMgr.SendCSMsg(ref cspkg, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
 		}
 
 		/// <summary>
@@ -258,10 +258,10 @@ namespace CyteTia
 		/// <param name="countryID"></param>
 		public void DismissAlliance(ENMCountryID countryID)
 		{
-			CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)CS_CMD_ID.CS_CMDID_REQ_DISMISS_ALLY, 0);
+			CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_DISMISS_ALLY, 0);
 			cspkg.stBody.stReqDismissAlly.bCountryID = (byte)countryID;
 			NetworkSys NetworkMsgHandlerMgr = Singleton<NetworkSys>.Instance;
-			NetworkMsgHandlerMgr.SendCSMsg(ref cspkg, eCalrinorConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
+			NetworkMsgHandlerMgr.SendCSMsg(ref cspkg, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
 		}
 		#endregion
 
@@ -271,7 +271,7 @@ namespace CyteTia
 		/// </summary>
 		private void OnFromAllianceResponse(CSMsgResult result, CSPKG msg)
 		{
-			if(result != CSMsgResult.SUCCESS)
+			if(result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -319,7 +319,7 @@ namespace CyteTia
 		/// </summary>
 		private void OnFormAllianceInvitationResponse(CSMsgResult result, CSPKG msg)
 		{
-			if(result != CSMsgResult.SUCCESS)
+			if(result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -378,7 +378,7 @@ namespace CyteTia
 		/// <param name="msg"></param>
 		private void OnNotifyCountryAllyChange(CSMsgResult result, CSPKG msg)
 		{
-			if (result != CSMsgResult.SUCCESS || msg == null)
+			if (result != CSMsgResult.NoError || msg == null)
 			{
 				return;
 			}

@@ -158,7 +158,7 @@ namespace CyteTia
                 return;
             }
 
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.ProtoID.MSGID_CS_REQ_CHANGE_COUNTRY_OFFICIAL_SALARYRATE, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_COUNTRY_REQ_CHANGE_OFFICIAL_SALARY_RATE, 0);
             // The count and the entries come from the same list, in row order, so official IDs and
             // rates stay paired.
             pkg.stBody.stCSReqChangeCountryOfficialSalaryRate.bSalaryRateNum = (byte)uis.Count;

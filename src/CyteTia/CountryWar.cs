@@ -127,21 +127,21 @@ namespace CyteTia
 
         public void Initialize()
         {
-            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_INFO, OnResWarBattleInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_FAMILY_INFO, OnResWarBattleFamilyInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_LAUCH_WAR, OnResLauchWar, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_COUNTRY_STATE_INFO, OnResWarBattleCountryStateInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_ACHIEVE_INFO, OnResWarBattleAchieveInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_LEAVE_WAR_BATTLE_INFO, OnResWarBattleLeaveWarInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_WAR_RESULT, OnNotifyWarResult, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_WAR_STATE, OnNotifyWarStatus, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_WAR_COUNTDOWN, OnNotifyWarCountDown, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_MONSTER_STATE, OnNotifyMonsterState, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_PROGRESS_INFO, OnResWarProgressInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_CUR_BATTLE_INFO, OnResCurBattleInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_WAR_BET_INFO, OnNotifyWarBetInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_ALL_WAR_STATE, OnResAllWarState, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_GET_WAR_HISTORY, OnResGetWarHistroy, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_INFO, OnResWarBattleInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_FAMILY_INFO, OnResWarBattleFamilyInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_LAUCH_WAR, OnResLauchWar, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_COUNTRY_STATE_INFO, OnResWarBattleCountryStateInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_ACHIEVE_INFO, OnResWarBattleAchieveInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_LEAVE_WAR_BATTLE_INFO, OnResWarBattleLeaveWarInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_WAR_RESULT, OnNotifyWarResult, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_WAR_STATE, OnNotifyWarStatus, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_WAR_COUNTDOWN, OnNotifyWarCountDown, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_MONSTER_STATE, OnNotifyMonsterState, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_PROGRESS_INFO, OnResWarProgressInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_CUR_BATTLE_INFO, OnResCurBattleInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_WAR_BET_INFO, OnNotifyWarBetInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_ALL_WAR_STATE, OnResAllWarState, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_GET_WAR_HISTORY, OnResGetWarHistroy, eYlmConnectorType.GameSvr);
 
             //注册进入场景的时间，显示国战按钮进入国战流程
             GameState.Instance.EndGameStateChangeEvent.RegisterHandler(OnEndGameStateChange);
@@ -194,21 +194,21 @@ namespace CyteTia
 
         public void UnInitialize()
         {
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_INFO, OnResWarBattleInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_FAMILY_INFO, OnResWarBattleFamilyInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_LAUCH_WAR, OnResLauchWar, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_COUNTRY_STATE_INFO, OnResWarBattleCountryStateInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_ACHIEVE_INFO, OnResWarBattleAchieveInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_LEAVE_WAR_BATTLE_INFO, OnResWarBattleLeaveWarInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_WAR_RESULT, OnNotifyWarResult, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_WAR_STATE, OnNotifyWarStatus, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_WAR_COUNTDOWN, OnNotifyWarCountDown, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_MONSTER_STATE, OnNotifyMonsterState, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_PROGRESS_INFO, OnResWarProgressInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_CUR_BATTLE_INFO, OnResCurBattleInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_WAR_BET_INFO, OnNotifyWarBetInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_ALL_WAR_STATE, OnResAllWarState, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_GET_WAR_HISTORY, OnResGetWarHistroy, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_INFO, OnResWarBattleInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_FAMILY_INFO, OnResWarBattleFamilyInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_LAUCH_WAR, OnResLauchWar, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_COUNTRY_STATE_INFO, OnResWarBattleCountryStateInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_ACHIEVE_INFO, OnResWarBattleAchieveInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_BATTLE_LEAVE_WAR_BATTLE_INFO, OnResWarBattleLeaveWarInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_WAR_RESULT, OnNotifyWarResult, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_WAR_STATE, OnNotifyWarStatus, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_WAR_COUNTDOWN, OnNotifyWarCountDown, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_MONSTER_STATE, OnNotifyMonsterState, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_WAR_PROGRESS_INFO, OnResWarProgressInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_CUR_BATTLE_INFO, OnResCurBattleInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_NOTIFY_WAR_BET_INFO, OnNotifyWarBetInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_ALL_WAR_STATE, OnResAllWarState, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)ENUM_CODE.CODE_CLI_RES_GET_WAR_HISTORY, OnResGetWarHistroy, eYlmConnectorType.GameSvr);
 
             GameState.Instance.EndGameStateChangeEvent.UnregisterHandler(OnEndGameStateChange);
 
@@ -522,7 +522,7 @@ namespace CyteTia
                     // Server seconds are used, not local time, so the begin or declare decision
                     // agrees with the server clock. A start time equal to now still counts as
                     // declared.
-                    int localSec = (int)NetworkSys.Instance.GetServerSecond(eCalrinorConnectorType.GameSvr);
+                    int localSec = (int)NetworkSys.Instance.GetServerSecond(eYlmConnectorType.GameSvr);
 
                     if (bAttack == iCountryID || bDefence == iCountryID)
                     {
@@ -687,7 +687,7 @@ namespace CyteTia
             if (dStartTime != 0 && timerMgr != null)
             {
                 //计时
-                double currTime = NetworkSys.Instance.GetServerSecond(eCalrinorConnectorType.GameSvr);
+                double currTime = NetworkSys.Instance.GetServerSecond(eYlmConnectorType.GameSvr);
                 
                 // This is the time elapsed since the start. The time left is the configured
                 // duration minus elapsed: with a duration of 3600 and 600 elapsed, 3000 seconds
@@ -746,7 +746,7 @@ namespace CyteTia
             if (dStartTime != 0 && timerMgr != null)
             {
                 //计时
-                double currTime = NetworkSys.Instance.GetServerSecond(eCalrinorConnectorType.GameSvr);
+                double currTime = NetworkSys.Instance.GetServerSecond(eYlmConnectorType.GameSvr);
 
                 // The declare countdown runs until the start time. When it expires it calls
                 // SetCountryWarBegin with the war type as its parameter.
@@ -2641,7 +2641,7 @@ namespace CyteTia
 
             msg.stBody.stCSReqAllWarState.iReserve = 0;
 
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         public void ReqGetWarHistroy()
@@ -2650,14 +2650,14 @@ namespace CyteTia
 
             msg.stBody.stCSReqGetWarHistory.iReserve = 0;
 
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         public void ReqWarCountryStateInfo()
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)ENUM_CODE.CODE_CLI_REQ_WAR_BATTLE_COUNTRY_STATE_INFO, 0);
 
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         public void ReqWarBattleInfo()
@@ -2666,7 +2666,7 @@ namespace CyteTia
 
             msg.stBody.stCSReqWarBattleInfo.Reverse = 0;
 
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         public void ReqLauchWar(byte bBattleType, byte bTargetCountry)
@@ -2676,7 +2676,7 @@ namespace CyteTia
             msg.stBody.stCSReqLaunchWar.bBattleType = bBattleType;
             msg.stBody.stCSReqLaunchWar.bTargetCountry = bTargetCountry;
 
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         public void ReqApplyTripod()
@@ -2685,7 +2685,7 @@ namespace CyteTia
 
             msg.stBody.stCSReqApplyTripod.bReserve = 0;
 
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
         public void OnReqEnterWarBattleField(uint iID, sbyte bCountryID)
         {
@@ -2694,7 +2694,7 @@ namespace CyteTia
             msg.stBody.stCSReqEnterWarBattle.iID = iID;
             msg.stBody.stCSReqEnterWarBattle.bCountryID = bCountryID;
 
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         public void OnReqSetMainBattleFiled(int iFiled)
@@ -2703,7 +2703,7 @@ namespace CyteTia
 
             msg.stBody.stCSReqSetMainBattleField.uBattleFieldID = (uint)iFiled;
 
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         public void OnReqWarBattleAchieveInfo()
@@ -2712,7 +2712,7 @@ namespace CyteTia
 
             msg.stBody.stCSReqWarAchieveInfo.bReserve = 0;
 
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         public void OnReqGetWarBattleReward()
@@ -2731,7 +2731,7 @@ namespace CyteTia
                 msg.stBody.stCSReqWarAward.bReserve = (sbyte)m_kCSNotifyWarResult.bDefCountry;
             }
 
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         public void OnReqCurBattleInfo()
@@ -2740,7 +2740,7 @@ namespace CyteTia
 
             msg.stBody.stCSReqCurBattleInfo.iReserve = 0;
 
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         public void OnReqWarBattleProgressInfo()
@@ -2749,7 +2749,7 @@ namespace CyteTia
 
             msg.stBody.stCSReqWarProgressInfo.iReserve = 0;
 
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
 
         }
 
@@ -2759,14 +2759,14 @@ namespace CyteTia
 
             msg.stBody.stCSReqWarChariot.iState = iState;
 
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
 
         }
 
 
         void OnResAllWarState(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CS_MSG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
             { return; }
 
             if (msg != null)
@@ -2781,7 +2781,7 @@ namespace CyteTia
 
         void OnResGetWarHistroy(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CS_MSG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
             { return; }
 
             if (msg != null)
@@ -2796,7 +2796,7 @@ namespace CyteTia
 
         void OnResWarBattleInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CS_MSG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
             { return; }
             if (msg == null)
             {
@@ -2815,7 +2815,7 @@ namespace CyteTia
 
         void OnResWarBattleCountryStateInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CS_MSG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
             { return; }
             if (msg == null)
             {
@@ -2842,7 +2842,7 @@ namespace CyteTia
 
         void OnResWarBattleFamilyInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CS_MSG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
             { return; }
             if (msg == null)
             {
@@ -2856,7 +2856,7 @@ namespace CyteTia
 
         void OnResLauchWar(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CS_MSG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -2887,7 +2887,7 @@ namespace CyteTia
 
         void OnResWarBattleAchieveInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CS_MSG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -2913,7 +2913,7 @@ namespace CyteTia
 
         void OnResWarBattleLeaveWarInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CS_MSG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -2938,7 +2938,7 @@ namespace CyteTia
 
         void OnNotifyWarResult(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CS_MSG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -3001,7 +3001,7 @@ namespace CyteTia
 
         void OnNotifyWarStatus(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CS_MSG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
                 return;
 
             if (msg == null)
@@ -3168,7 +3168,7 @@ namespace CyteTia
                                 int iTime = DataConfCenter.Instance.GetIntValue(EServiceType.CountrySys, 2);
                                 SetWarTime(EnmCountryWarType.AllyCountryWar, m_kResAllWarState.stSimpleWarInfo[i].iStartTime, m_kResAllWarState.stSimpleWarInfo[i].iStartTime + iTime);
 
-                                int localSec = (int)NetworkSys.Instance.GetServerSecond(eCalrinorConnectorType.GameSvr);
+                                int localSec = (int)NetworkSys.Instance.GetServerSecond(eYlmConnectorType.GameSvr);
                                 if (localSec > AllyCountryWarStartTime)
                                 {
                                     SetCountryWarBegin(EnmCountryWarType.AllyCountryWar);
@@ -3196,7 +3196,7 @@ namespace CyteTia
 
         void OnResWarProgressInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CS_MSG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -3353,7 +3353,7 @@ namespace CyteTia
 
         void OnNotifyMonsterState(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CS_MSG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -3387,7 +3387,7 @@ namespace CyteTia
 
         void OnResCurBattleInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CS_MSG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -3508,7 +3508,7 @@ namespace CyteTia
 
         void OnNotifyWarBetInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CS_MSG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -3564,7 +3564,7 @@ namespace CyteTia
 
         void OnNotifyWarCountDown(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CS_MSG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
             { return; }
             if (msg == null)
             {
@@ -3613,9 +3613,9 @@ namespace CyteTia
             }
         }
 
-        public void OnSrvReConnected(eCalrinorConnectorType type)
+        public void OnSrvReConnected(eYlmConnectorType type)
         {
-            if (type != eCalrinorConnectorType.GameSvr)
+            if (type != eYlmConnectorType.GameSvr)
             {
                 return;
             }

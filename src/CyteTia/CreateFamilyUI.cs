@@ -11,6 +11,7 @@ using net;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Guild creation dialog with three tiers. Each serialized Text array is indexed by tier minus
     /// one, so the arrays hold one entry per tier 1 to 3.

@@ -88,7 +88,7 @@ namespace CyteTia
                 // destroyed object.
                 Singleton<NetworkSys>.Instance.RegisterMsgHandler(1022, OnDeleteRoleResponse, eYlmConnectorType.GameSvr);
 
-                Singleton<NetworkSys>.Instance.RegisterMsgHandler((int)net.MsgID.MSG_RESP_ROLELOGIN, _OnRoleLoginResponse, eYlmConnectorType.GameSvr);
+                Singleton<NetworkSys>.Instance.RegisterMsgHandler((int)net.EnmCmdID.CS_RES_ROLE_LOGIN, _OnRoleLoginResponse, eYlmConnectorType.GameSvr);
             }
 
             //是否灰底处理返回按钮
@@ -127,7 +127,7 @@ namespace CyteTia
             {
                 Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1022, OnDeleteRoleResponse, eYlmConnectorType.GameSvr);
 
-                Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((int)net.MsgID.MSG_RESP_ROLELOGIN, _OnRoleLoginResponse, eYlmConnectorType.GameSvr);
+                Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((int)net.EnmCmdID.CS_RES_ROLE_LOGIN, _OnRoleLoginResponse, eYlmConnectorType.GameSvr);
             }
 
             //引用清空
@@ -413,8 +413,8 @@ namespace CyteTia
         {
             if (Singleton<NetworkSys>.Instance != null)
             {
-                net.CSPKG stPKG = ProtocolUtility.BuildCSMsg((int)MsgID.MSG_REQ_CREATEROLE,
-                                                  (int)MsgID.MSG_RESP_CREATEROLE);
+                net.CSPKG stPKG = ProtocolUtility.BuildCSMsg((int)EnmCmdID.CS_REQ_CREATE_ROLE,
+                                                  (int)EnmCmdID.CS_RES_CREATE_ROLE);
                 string roleName = GetInputName();
                 // An empty name stops the request only if the UI service exists to show the
                 // notice. Without it, execution goes on and sends an empty name.
@@ -570,8 +570,8 @@ namespace CyteTia
                     && Singleton<NetworkSys>.Instance != null 
                     && m_lstRoleData.Count > 0)
                 {
-                    net.CSPKG stPKG = ProtocolUtility.BuildCSMsg((int)MsgID.MSG_REQ_ROLELOGIN,
-                                                      (int)MsgID.MSG_RESP_ROLELOGIN);
+                    net.CSPKG stPKG = ProtocolUtility.BuildCSMsg((int)EnmCmdID.CS_REQ_ROLE_LOGIN,
+                                                      (int)EnmCmdID.CS_RES_ROLE_LOGIN);
                     stPKG.stBody.stCSReqRoleLogin.ullRoleID = m_lstRoleData[Index].ullUID;
                     roleData.UID = m_lstRoleData[Index].ullUID;
                     roleData.CountryID = (ENMCountryID)m_lstRoleData[Index].bCountryID;
@@ -628,7 +628,7 @@ namespace CyteTia
             {
                 // The response id is 0 because the delete reply is handled by the handler
                 // registered for 1022 in Awake.
-                net.CSPKG stPKG = ProtocolUtility.BuildCSMsg((int)MsgID.MSG_REQ_DELETEROLE, 0);
+                net.CSPKG stPKG = ProtocolUtility.BuildCSMsg((int)EnmCmdID.CS_REQ_DELETE_ROLE, 0);
                 stPKG.stBody.stCSReqDeleteRole.ullRoleID = roleid;
                 Singleton<NetworkSys>.Instance.SendCSMsg(ref stPKG, eYlmConnectorType.GameSvr, false, false);
             }
@@ -656,8 +656,8 @@ namespace CyteTia
                     && Singleton<NetworkSys>.Instance != null
                     && m_lstRoleData.Count > 0)
                 {
-                    net.CSPKG stPKG = ProtocolUtility.BuildCSMsg((int)MsgID.MSG_REQ_ROLELOGIN,
-                                                      (int)MsgID.MSG_RESP_ROLELOGIN);
+                    net.CSPKG stPKG = ProtocolUtility.BuildCSMsg((int)EnmCmdID.CS_REQ_ROLE_LOGIN,
+                                                      (int)EnmCmdID.CS_RES_ROLE_LOGIN);
                     stPKG.stBody.stCSReqRoleLogin.ullRoleID = m_lstRoleData[Index].ullUID;
                     roleData.UID = m_lstRoleData[Index].ullUID;
                     roleData.CountryID = (ENMCountryID)m_lstRoleData[Index].bCountryID;
@@ -678,7 +678,7 @@ namespace CyteTia
         {
             // Any transport-level failure goes to the shared error handler. The list is left
             // untouched.
-            if (result != CSMsgResult.Msg_Succeed)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;

@@ -455,7 +455,7 @@ namespace CyteTia
 		/// </summary>
 		void OnGetRandomName(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.Success)
+			if (result != CSMsgResult.NoError)
 			{
 				return;
 			}

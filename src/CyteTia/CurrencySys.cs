@@ -4,6 +4,7 @@ using net;
 
 namespace CyteTia
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// One entry of a reward list: the client currency type and the amount given.
 	/// </summary>
@@ -81,7 +82,7 @@ namespace CyteTia
 		{
 			_LoadBin();
 			NetworkSys networkSys = Framework.Singleton<NetworkSys>.Instance;
-			networkSys.RegisterMsgHandler((uint)net.CS_CMD_ID.CS_CMD_CLIENT_MONEY_NOT_ENOUGH, _OnNotifyMoneyNotEnough, eYlmConnectorType.GameSvr);
+			networkSys.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_MONEY_NOT_ENOUGH, _OnNotifyMoneyNotEnough, eYlmConnectorType.GameSvr);
 
 			m_eServiceState = Framework.eServiceState.Initialized;
 		}
@@ -210,7 +211,7 @@ namespace CyteTia
 		/// </summary>
 		private void _OnNotifyMoneyNotEnough(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.SUCCESS)
+			if (result != CSMsgResult.NoError)
 				return;
 
 			IUISys uiSystem = Framework.GameKernel.Get<IUISys>(EServiceType.UISys);

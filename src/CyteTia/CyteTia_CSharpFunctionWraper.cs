@@ -252,14 +252,14 @@ namespace CyteTia
                             // 64-bit values arrive as wrapper objects, since a Lua number cannot
                             // hold every long exactly; a value of another type throws on this
                             // cast.
-                            var tempInt64 = (Calrinor_LuaInt64)LuaScriptMgr.GetVarObject(L, iLogicArgIndex);
+                            var tempInt64 = (Ylm_LuaInt64)LuaScriptMgr.GetVarObject(L, iLogicArgIndex);
                             var temp = tempInt64.getValue();
                             m_args.Add(temp);
                         }
                         break;
                     case 'L':            //导出 long 需要特殊处理，包装为 LuaInt64 , 通过 value 属性赋值
                         {
-                            var tempUInt64 = (Calrinor_LuaUInt64)LuaScriptMgr.GetVarObject(L, iLogicArgIndex);
+                            var tempUInt64 = (Ylm_LuaUInt64)LuaScriptMgr.GetVarObject(L, iLogicArgIndex);
                             var temp = tempUInt64.getValue();
                             m_args.Add(temp);
                         }

@@ -4,6 +4,7 @@ using bralevan;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Serves base configuration values by integer key from c_sys_basedataconf.bin. The out-style
     /// getters report misses with false. The plain getters log an error and return 0, an empty

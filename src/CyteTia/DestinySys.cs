@@ -447,7 +447,7 @@ namespace CyteTia
         #region 消息处理
         private void OnGetDestinyInfoRsp(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Succeed)
+            if (result != CSMsgResult.NoError)
                 return;
 
             // 刷新本地
@@ -503,7 +503,7 @@ namespace CyteTia
 
         private void OnUpgradeDestinyRsp(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Succeed)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -566,7 +566,7 @@ namespace CyteTia
 
         private void OnNotifyCurrentSealInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Succeed)
+            if (result != CSMsgResult.NoError)
                 return;
 
             // The Sealed flag is read from the raw message before cloning. The clone is kept so
@@ -637,7 +637,7 @@ namespace CyteTia
 
         private void OnNotifyBreakButton(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Succeed)
+            if (result != CSMsgResult.NoError)
                 return;
 
             m_showDestinyRedPoint = true;
@@ -650,7 +650,7 @@ namespace CyteTia
 
         private void OnNotifyFirstSealButton(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Succeed)
+            if (result != CSMsgResult.NoError)
                 return;
 
             m_firstShowLevelSealBtn = true;
@@ -669,7 +669,7 @@ namespace CyteTia
 
         private void OnNotifySealNoAddExp(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Succeed)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

@@ -163,18 +163,18 @@ namespace CyteTia
 
         public void Initialize()
         {
-            NetworkSys.Instance.RegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_RES_STORY_PWORLD_INFO, new MsgProcessCallback(this.OnStoryPWorldInfoRes));
-            NetworkSys.Instance.RegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_OPEN_PWORLD, new MsgProcessCallback(this.OnNotifyPWorldOpenResponse));
-            NetworkSys.Instance.RegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_PWORLD_STATISTICS_INFO, new MsgProcessCallback(this.OnNotifyPWorldStatisticsInfoResponse));
-            NetworkSys.Instance.RegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_PWORLD_CONVERSATION_TRIGGER, new MsgProcessCallback(this.OnNotifyPWorldConversationTriggerIDResponse));
-            NetworkSys.Instance.RegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_PWORLD_EVENT_INFO, new MsgProcessCallback(this.OnNotifyPWorldEventInfoResponse));
-            NetworkSys.Instance.RegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_PWORLD_INDICATE_POS, new MsgProcessCallback(this.OnNotifyPWorldIndicatePosResponse));
+            NetworkSys.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_RES_STORY_PWORLD_INFO, new MsgProcessCallback(this.OnStoryPWorldInfoRes));
+            NetworkSys.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_OPEN, new MsgProcessCallback(this.OnNotifyPWorldOpenResponse));
+            NetworkSys.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_STATISTICS_INFO, new MsgProcessCallback(this.OnNotifyPWorldStatisticsInfoResponse));
+            NetworkSys.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_CONVERSATION_TRRIGER_ID, new MsgProcessCallback(this.OnNotifyPWorldConversationTriggerIDResponse));
+            NetworkSys.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_EVENT_INFO, new MsgProcessCallback(this.OnNotifyPWorldEventInfoResponse));
+            NetworkSys.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_INDICATE_POS, new MsgProcessCallback(this.OnNotifyPWorldIndicatePosResponse));
             NetworkSys.Instance.RegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_RES_SAODANG_PWORLD_LEVEL, new MsgProcessCallback(this.OnResSaoDangPworldLevelResponse));
-            NetworkSys.Instance.RegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_PWORLD_LEFT_SEC, new MsgProcessCallback(this.OnResPWorldLeftSecondResponse));
-            NetworkSys.Instance.RegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_PWORLD_CNT_INFO, new MsgProcessCallback(this.OnNotifyPWorldCntInfo));
-            NetworkSys.Instance.RegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_PWORLD_POWER, new MsgProcessCallback(this.OnNotifyPWorldPowerInfo));
-            NetworkSys.Instance.RegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_PWORLD_KILLMONSTER_PROGRESS, new MsgProcessCallback(this.OnNotifyPWorldKillMonsterProgress));
-			NetworkSys.Instance.RegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_XINGXIU_PWORLD_REFRESH_MONSTER, new MsgProcessCallback(this.OnNotifyXingXiuRefreshMonseter));
+            NetworkSys.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_LEFT_SEC, new MsgProcessCallback(this.OnResPWorldLeftSecondResponse));
+            NetworkSys.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_CNT_INFO, new MsgProcessCallback(this.OnNotifyPWorldCntInfo));
+            NetworkSys.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_POWER_INFO, new MsgProcessCallback(this.OnNotifyPWorldPowerInfo));
+            NetworkSys.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_KILL_MONSTER_PROGRESS, new MsgProcessCallback(this.OnNotifyPWorldKillMonsterProgress));
+			NetworkSys.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_STAR_DREAM_LAND_REFRESH_MONSTER, new MsgProcessCallback(this.OnNotifyXingXiuRefreshMonseter));
 
 			NPCDialog.RegisterTalkActionCallback(eTalkEventType.EnterDungeonSinglePlayer, OnTalkActionClickedEnterDungeon);
             NPCDialog.RegisterTalkActionCallback(eTalkEventType.EnterDungeonMultiPlayer, OnTalkActionClickedEnterDungeon);
@@ -258,18 +258,18 @@ namespace CyteTia
 
             if (NetworkSys.Instance != null)
             {
-                NetworkSys.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_RES_STORY_PWORLD_INFO, new MsgProcessCallback(this.OnStoryPWorldInfoRes));
-                NetworkSys.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_OPEN_PWORLD, new MsgProcessCallback(this.OnNotifyPWorldOpenResponse));
-                NetworkSys.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_PWORLD_STATISTICS_INFO, new MsgProcessCallback(this.OnNotifyPWorldStatisticsInfoResponse));
-                NetworkSys.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_PWORLD_CONVERSATION_TRIGGER, new MsgProcessCallback(this.OnNotifyPWorldConversationTriggerIDResponse));
-                NetworkSys.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_PWORLD_EVENT_INFO, new MsgProcessCallback(this.OnNotifyPWorldEventInfoResponse));
-                NetworkSys.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_PWORLD_INDICATE_POS, new MsgProcessCallback(this.OnNotifyPWorldIndicatePosResponse));
+                NetworkSys.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_RES_STORY_PWORLD_INFO, new MsgProcessCallback(this.OnStoryPWorldInfoRes));
+                NetworkSys.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_OPEN, new MsgProcessCallback(this.OnNotifyPWorldOpenResponse));
+                NetworkSys.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_STATISTICS_INFO, new MsgProcessCallback(this.OnNotifyPWorldStatisticsInfoResponse));
+                NetworkSys.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_CONVERSATION_TRRIGER_ID, new MsgProcessCallback(this.OnNotifyPWorldConversationTriggerIDResponse));
+                NetworkSys.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_EVENT_INFO, new MsgProcessCallback(this.OnNotifyPWorldEventInfoResponse));
+                NetworkSys.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_INDICATE_POS, new MsgProcessCallback(this.OnNotifyPWorldIndicatePosResponse));
                 NetworkSys.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_RES_SAODANG_PWORLD_LEVEL, new MsgProcessCallback(this.OnResSaoDangPworldLevelResponse));
-                NetworkSys.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_PWORLD_LEFT_SEC, new MsgProcessCallback(this.OnResPWorldLeftSecondResponse));
-                NetworkSys.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_PWORLD_CNT_INFO, new MsgProcessCallback(this.OnNotifyPWorldCntInfo));
-                NetworkSys.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_PWORLD_POWER, new MsgProcessCallback(this.OnNotifyPWorldPowerInfo));
-                NetworkSys.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_PWORLD_KILLMONSTER_PROGRESS, new MsgProcessCallback(this.OnNotifyPWorldKillMonsterProgress));
-				NetworkSys.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_NTF_XINGXIU_PWORLD_REFRESH_MONSTER, new MsgProcessCallback(this.OnNotifyXingXiuRefreshMonseter));
+                NetworkSys.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_LEFT_SEC, new MsgProcessCallback(this.OnResPWorldLeftSecondResponse));
+                NetworkSys.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_CNT_INFO, new MsgProcessCallback(this.OnNotifyPWorldCntInfo));
+                NetworkSys.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_POWER_INFO, new MsgProcessCallback(this.OnNotifyPWorldPowerInfo));
+                NetworkSys.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_KILL_MONSTER_PROGRESS, new MsgProcessCallback(this.OnNotifyPWorldKillMonsterProgress));
+				NetworkSys.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_STAR_DREAM_LAND_REFRESH_MONSTER, new MsgProcessCallback(this.OnNotifyXingXiuRefreshMonseter));
             }
 
 			NPCDialog.UnregisterTalkActionCallback(eTalkEventType.EnterDungeonSinglePlayer);
@@ -1077,7 +1077,7 @@ namespace CyteTia
 
         public void ReqStoryPWorldInfo()
         {
-            CSPKG stMsg = ProtocolUtility.BuildCSMsg((ushort)net.CS_CMD_ID.CS_CMD_REQ_STORY_PWORLD_INFO, 0);
+            CSPKG stMsg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_STORY_PWORLD_INFO, 0);
             NetworkSys.Instance.SendCSMsg(ref stMsg);
         }
 
@@ -1086,7 +1086,7 @@ namespace CyteTia
         /// </summary>
         public void ReqPWorldCntInfo(uint uiPWorldID = 0)
         {
-            CSPKG stMsg = ProtocolUtility.BuildCSMsg((ushort)net.CS_CMD_ID.CS_CMD_REQ_PWORLD_CNT_INFO, 0);
+            CSPKG stMsg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_PWORLD_CNT_INFO, 0);
             stMsg.stBody.stCSReqPWorldCntInfo.dwPWorldID = uiPWorldID;
             NetworkSys.Instance.SendCSMsg(ref stMsg);
         }
@@ -1121,7 +1121,7 @@ namespace CyteTia
             
             if (bCanEnter)
             {
-                net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((ushort)net.CS_CMD_ID.CS_CMD_REQ_OPEN_PWORLD, 0);
+                net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_OPEN_PWORLD, 0);
                 stMsg.stBody.stCSReqOpenPWorld.dwPWorldID = dungeonID;
                 NetworkSys.Instance.SendCSMsg(ref stMsg);
             }
@@ -1130,7 +1130,7 @@ namespace CyteTia
 
         public void SweepDungeon(uint dungeonID)
         {
-            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((ushort)net.CS_CMD_ID.CS_CMD_REQ_SAODANG_PWORLD_LEVEL, 0);
+            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_SAO_DANG_PWORLD_LEVEL_REQ, 0);
             stMsg.stBody.stCSReqSaodangPWorldLevel.dwPWorldID = dungeonID;
             NetworkSys.Instance.SendCSMsg(ref stMsg);
         }
@@ -1140,7 +1140,7 @@ namespace CyteTia
         /// </summary>
         public void LeaveDungeon()
         {
-            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((ushort)net.CS_CMD_ID.CS_CMD_REQ_LEAVE_PWORLD, 0);
+            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_LEAVE_PWORLD, 0);
             // Sends the current id. When outside any dungeon, that id is 0.
             stMsg.stBody.stCSReqLeavePWorld.dwPWorldID = m_iCurDungeonID;
             NetworkSys.Instance.SendCSMsg(ref stMsg);
@@ -1151,7 +1151,7 @@ namespace CyteTia
         /// </summary>
         public void ReqResetClimbTowerPWorldProgress()
         {
-            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((ushort)net.CS_CMD_ID.CS_CMD_REQ_RESET_CLIMB_TOWER_PWORLD_PROGRESS, 0);
+            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_RESET_CLIMB_TOWER_PWORLD_PROGRESS, 0);
             NetworkSys.Instance.SendCSMsg(ref stMsg);
         }
 
@@ -1169,7 +1169,7 @@ namespace CyteTia
         /// </summary>
         private void OnStoryPWorldInfoRes(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESS || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
 
             CSResStoryPWorldINfo pInfo = msg.stBody.stCSResStoryPWorldINfo;
@@ -1182,7 +1182,7 @@ namespace CyteTia
 
         private void OnNotifyPWorldOpenResponse(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESS || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
 
             CSNotifyPWorldOpen pOpenInfo = msg.stBody.stCSNotifyPWorldOpen;
@@ -1210,7 +1210,7 @@ namespace CyteTia
                     net.CSNotifyPWorldOpen pOpenInfo1 = (net.CSNotifyPWorldOpen)obj;
                     if (pOpenInfo1 != null)
                     {
-                        net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((ushort)net.CS_CMD_ID.CS_CMD_REQ_ENTER_PWORLD, 0);
+                        net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_ENTER_PWORLD, 0);
                         stMsg.stBody.stCSReqEnterPWorld.ullPWorldInstID = pOpenInfo1.ullPWorldInstID;
                         stMsg.stBody.stCSReqEnterPWorld.dwZoneID = pOpenInfo1.dwZoneID;
                         stMsg.stBody.stCSReqEnterPWorld.dwPWorldID = pOpenInfo1.dwPWorldID;
@@ -1223,7 +1223,7 @@ namespace CyteTia
 
         private void OnNotifyPWorldStatisticsInfoResponse(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESS || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
 
             CSNotifyPWorldStatisticsInfo pNotifyInfo = msg.stBody.stCSNotifyPWorldStatisticsInfo;
@@ -1288,7 +1288,7 @@ namespace CyteTia
 
         private void OnNotifyPWorldConversationTriggerIDResponse(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESS || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
 
             CSNotifyPWorldConversationTrrigerID pLanguageInfo = msg.stBody.stCSNotifyPWorldConversationTrrigerID;
@@ -1305,7 +1305,7 @@ namespace CyteTia
 
         private void OnNotifyPWorldEventInfoResponse(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESS || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
 
             CSNotifyPWorldEventInfo pEventInfo = msg.stBody.stCSNotifyPWorldEventInfo;
@@ -1340,7 +1340,7 @@ namespace CyteTia
 
         private void OnNotifyPWorldIndicatePosResponse(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESS || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
 
             CSNotifyPWorldIndicatePos pIndicatePos = msg.stBody.stCSNotifyPWorldIndicatePos;
@@ -1371,13 +1371,13 @@ namespace CyteTia
 
         private void OnResSaoDangPworldLevelResponse(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESS || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
         }
 
         private void OnResPWorldLeftSecondResponse(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESS || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
 
             CSNotifyPWorldLeftSec infoInfo = msg.stBody.stCSNotifyPWorldLeftSec;
@@ -1415,7 +1415,7 @@ namespace CyteTia
 
         private void OnNotifyPWorldCntInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESS || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
 
             CSNotifyPWorldCntInfo pInfo = msg.stBody.stCSNotifyPWorldCntInfo;
@@ -1469,7 +1469,7 @@ namespace CyteTia
 
         private void OnNotifyPWorldPowerInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESS || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
 
             SysUtl.Clone<CSNotifyPWorldPowerInfo>(ref msg.stBody.stCSNotifyPWorldPowerInfo, CSNotifyPWorldPowerInfo.CURRVERSION, ref m_stCSNotifyPWorldPowerInfo);
@@ -1482,7 +1482,7 @@ namespace CyteTia
 
         private void OnNotifyPWorldKillMonsterProgress(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESS || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
 
             CSNotifyPWorldKillMonsterProgress info = msg.stBody.stCSNotifyPWorldKillMonsterProgress;
@@ -1499,7 +1499,7 @@ namespace CyteTia
 
 		private void OnNotifyXingXiuRefreshMonseter(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESS || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
 
             CSNotifyStarDreamLandRefreshMonster info = msg.stBody.stCSNotifyStarDreamLandRefreshMonster;

@@ -34,15 +34,15 @@ namespace CyteTia
         {
             NetworkSys networkSys = Singleton<NetworkSys>.Instance;
             //皇城战状态
-            networkSys.RegisterMsgHandler((ushort)net.MsgID._ID_NTY_EMPEROR_STATUS, _OnNotifyEmperorStatus, eCalrinorConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_EMPEROR_STATUS, _OnNotifyEmperorStatus, eYlmConnectorType.GameSvr);
             //查询报名皇城战
-            networkSys.RegisterMsgHandler((ushort)net.MsgID._ID_RES_CHECKBID_EMPEROR, _OnResCheckBidEmperor, eCalrinorConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_CHECK_BID_EMPEROR, _OnResCheckBidEmperor, eYlmConnectorType.GameSvr);
             //通知不能报名皇城战
-            networkSys.RegisterMsgHandler((ushort)net.MsgID._ID_NTY_SETYUXI, _OnNotifySetYuXi, eCalrinorConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_SET_YUXI, _OnNotifySetYuXi, eYlmConnectorType.GameSvr);
             //皇城战动态信息
-            networkSys.RegisterMsgHandler((ushort)net.MsgID._ID_NTY_EMPERBATTLE_STATUS, _OnNotifyEmpBattleStatus, eCalrinorConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_EMP_BATTLE_STATUS, _OnNotifyEmpBattleStatus, eYlmConnectorType.GameSvr);
             //返回皇城战税率
-            networkSys.RegisterMsgHandler((ushort)net.MsgID._ID_RES_EMPEROR_GET_TAXRATE, _OnResEmperorTaxRate, eCalrinorConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((ushort)net.EnmCmdID.CS_EMPEROR_RES_TAX_RATE, _OnResEmperorTaxRate, eYlmConnectorType.GameSvr);
 
             NPCDialog.RegisterTalkActionCallback(eTalkEventType.EmperorWarEnroll, _OnTalkActionEnrollClick);
             NPCDialog.RegisterTalkActionCallback(eTalkEventType.EmperoRule, _OnTalkActionEnrollClick);
@@ -67,11 +67,11 @@ namespace CyteTia
         public void UnInitialize()
         {
             NetworkSys networkSys = Singleton<NetworkSys>.Instance;
-            networkSys.UnRegisterMsgHandler((ushort)net.MsgID._ID_NTY_EMPEROR_STATUS, _OnNotifyEmperorStatus, eCalrinorConnectorType.GameSvr);
-            networkSys.UnRegisterMsgHandler((ushort)net.MsgID._ID_RES_CHECKBID_EMPEROR, _OnResCheckBidEmperor, eCalrinorConnectorType.GameSvr);
-            networkSys.UnRegisterMsgHandler((ushort)net.MsgID._ID_NTY_SETYUXI, _OnNotifySetYuXi, eCalrinorConnectorType.GameSvr);
-            networkSys.UnRegisterMsgHandler((ushort)net.MsgID._ID_NTY_EMPERBATTLE_STATUS, _OnNotifyEmpBattleStatus, eCalrinorConnectorType.GameSvr);
-            networkSys.UnRegisterMsgHandler((ushort)net.MsgID._ID_RES_EMPEROR_GET_TAXRATE, _OnResEmperorTaxRate, eCalrinorConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_EMPEROR_STATUS, _OnNotifyEmperorStatus, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_CHECK_BID_EMPEROR, _OnResCheckBidEmperor, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_SET_YUXI, _OnNotifySetYuXi, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_EMP_BATTLE_STATUS, _OnNotifyEmpBattleStatus, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_EMPEROR_RES_TAX_RATE, _OnResEmperorTaxRate, eYlmConnectorType.GameSvr);
 
             if (Singleton<GameState>.Instance != null)
                 Singleton<GameState>.Instance.EndGameStateChangeEvent.UnregisterHandler(_OnSceneChanged);
@@ -224,7 +224,7 @@ namespace CyteTia
         {
             get
             {
-                int nowSeconds = Mathf.RoundToInt((float)Singleton<NetworkSys>.Instance.GetServerSecond(eCalrinorConnectorType.GameSvr));
+                int nowSeconds = Mathf.RoundToInt((float)Singleton<NetworkSys>.Instance.GetServerSecond(eYlmConnectorType.GameSvr));
                 int remainingTime = m_BattleEndTime - nowSeconds;
                 return remainingTime <= 0 ? 0 : remainingTime;
             }
@@ -310,50 +310,50 @@ namespace CyteTia
         /// </summary>
         public void ReqCheckBidEmperor()
         {
-            net.CSPKG sndMsg = ProtocolUtility.BuildCSMsg((ushort)net.MsgID._ID_REQ_CHECKBID_EMPEROR, 0);
+            net.CSPKG sndMsg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_CHECK_BID_EMPEROR, 0);
             net.CSReqCheckBidEmperor retObj = sndMsg.stBody.stCSReqCheckBidEmperor;
 
             SceneActor hero = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
             retObj.iCountryID = hero.Attribute.GetByteAttribute((int)ENMActorAttribute.ACTOR_ATTRIBUTE_COUNTRYID);
 
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref sndMsg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref sndMsg, eYlmConnectorType.GameSvr);
         }
         public void ReqWarBet()
         {
-            net.CSPKG sndMsg = ProtocolUtility.BuildCSMsg((ushort)net.MsgID._ID_REQ_UPGRADE_YUXI, 0);
+            net.CSPKG sndMsg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_UPGRADE_YUXI, 0);
             net.CSReqUpgradeYuXi retObj = sndMsg.stBody.stCSReqUpgradeYuXi;
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref sndMsg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref sndMsg, eYlmConnectorType.GameSvr);
         }
         /// <summary>
         /// The bid is sent as given, together with the hero's country.
         /// </summary>
         public void ReqBidEmperor(int bidPrice)
         {
-            net.CSPKG sndMsg = ProtocolUtility.BuildCSMsg((ushort)net.MsgID._ID_REQ_BID_EMPEROR, 0);
+            net.CSPKG sndMsg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_BID_EMPEROR, 0);
             net.CSReqBidEmperor retObj = sndMsg.stBody.stCSReqBidEmperor;
             retObj.iMoney = bidPrice;
 
             SceneActor hero = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
             retObj.iCountryID = hero.Attribute.GetByteAttribute((int)ENMActorAttribute.ACTOR_ATTRIBUTE_COUNTRYID);
 
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref sndMsg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref sndMsg, eYlmConnectorType.GameSvr);
         }
         public void ReqEnterBattle()
         {
             net.CSPKG sndMsg = ProtocolUtility.BuildCSMsg((ushort)net.MsgID._ID_REQ_ENTER_EMPBATTLE, 0);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref sndMsg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref sndMsg, eYlmConnectorType.GameSvr);
         }
         public void ReqSetYuXi(int carNO)
         {
-            net.CSPKG sndMsg = ProtocolUtility.BuildCSMsg((ushort)net.MsgID._ID_REQ_SETYUXI, 0);
+            net.CSPKG sndMsg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_SET_YUXI, 0);
             net.CSReqSetYuXi retObj = sndMsg.stBody.stCSReqSetYuXi;
             retObj.iCarNO = carNO;
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref sndMsg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref sndMsg, eYlmConnectorType.GameSvr);
         }
         public void ReqEmperorTaxRate()
         {
             net.CSPKG sndMsg = ProtocolUtility.BuildCSMsg((ushort)net.MsgID._ID_REQ_EMPEROR_GET_TAXRATE, 0);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref sndMsg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref sndMsg, eYlmConnectorType.GameSvr);
         }
         /// <summary>
         /// A null or empty array sends nothing. The count is taken from the array length, so the
@@ -365,11 +365,11 @@ namespace CyteTia
             {
                 return;
             }
-            net.CSPKG sndMsg = ProtocolUtility.BuildCSMsg((ushort)net.MsgID._ID_REQ_EMPEROR_MODIFY_TAXRATE, 0);
+            net.CSPKG sndMsg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_EMPEROR_REQ_MODIFY_TAX_RATE, 0);
             net.CSEmperorReqModifyTaxRate retObj = sndMsg.stBody.stCSEmperorReqModifyTaxRate;
             retObj.iCountryNum = countryTax.Length;
             retObj.astCountryTax = countryTax;
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref sndMsg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref sndMsg, eYlmConnectorType.GameSvr);
         }
 
         //------------------------------------message processer Begin------------------------------------
@@ -378,7 +378,7 @@ namespace CyteTia
         /// </summary>
         protected void _OnNotifyEmperorStatus(CyteTia.CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyEmperorStatus retObj = msg.stBody.stCSNotifyEmperorStatus;
@@ -535,7 +535,7 @@ namespace CyteTia
                         break;
                     case net.EnmEmpStatus.ENM_EMP_STATUS_SEAL_FORCAST:
                         DateTime applyTime = TimeUtility.GetDateTime(applyEndTime);
-                        DateTime nowTime = TimeUtility.GetDateTime((int)Singleton<NetworkSys>.Instance.GetServerSecond(eCalrinorConnectorType.GameSvr));
+                        DateTime nowTime = TimeUtility.GetDateTime((int)Singleton<NetworkSys>.Instance.GetServerSecond(eYlmConnectorType.GameSvr));
                         // Sign-up only shows when the apply end falls on today's day of the month.
                         // Otherwise the button stays in the initial state with no time.
                         if (applyTime.Day == nowTime.Day)
@@ -594,7 +594,7 @@ namespace CyteTia
         /// </summary>
         protected void _OnResCheckBidEmperor(CyteTia.CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSResCheckBidEmperor retObj = msg.stBody.stCSResCheckBidEmperor;
@@ -617,7 +617,7 @@ namespace CyteTia
         /// </summary>
         protected void _OnNotifySetYuXi(CyteTia.CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS)
+            if (result != CSMsgResult.NoError)
                 return;
 
             IUISys uiSys = GameKernel.Get<IUISys>(EServiceType.UISys);
@@ -632,7 +632,7 @@ namespace CyteTia
         /// </summary>
         protected void _OnResEmperorTaxRate(CyteTia.CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS)
+            if (result != CSMsgResult.NoError)
                 return;
 
             // Stored before the UI load is requested, so emperorTaxRate already holds the new
@@ -647,7 +647,7 @@ namespace CyteTia
         //皇城战动态信息
         protected void _OnNotifyEmpBattleStatus(CyteTia.CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.SUCCESS)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyEmpBattleStatus retObj = msg.stBody.stCSNotifyEmpBattleStatus;

@@ -6,6 +6,7 @@ using UnityEngine;
 using CyteTia.Framework;
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
 
     /// <summary>
     /// Client-side state for the repeating imperial quest chain. It holds the current step, colour
@@ -436,7 +437,7 @@ namespace CyteTia
         {
             // Notices that are not a success are ignored and leave all state unchanged, including
             // the init flag.
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -503,7 +504,7 @@ namespace CyteTia
         //处理获取帝皇任务信息的消息
         private void _OnResGetHuangBangTask(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -534,7 +535,7 @@ namespace CyteTia
         //处理答复帝皇改变为紫色任务接受
         private void _OnResHuangBangToPurple(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

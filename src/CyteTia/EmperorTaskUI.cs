@@ -1,5 +1,4 @@
 using net;
-using ProtoBuf;
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;

@@ -29,50 +29,50 @@ namespace CyteTia
         
         public void ReqDissolveEngage(ulong roleid, net.EnmDissolveEngageType type)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.ProtocolID.PROTO_CS_REQ_DISSOLVE_ENGAGE);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_DISSOLVE_ENGAGE);
             msg.stBody.stCSReqDissolveEngage.ullOtherRoleID = roleid;
             msg.stBody.stCSReqDissolveEngage.bDissolveType = (byte)type;
             // Every request goes to the game server connector with the same two false flags.
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false, false);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false);
         }
 
         public void ReqEngage(ulong roleid)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.ProtocolID.PROTO_CS_REQ_INVITE_ENGAGE);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_INVITE_ENGAGE);
             msg.stBody.stCSReqInviteEngage.ullOtherRoleID = roleid;
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false, false);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false);
 
         }
 
         public void ReqOperateRing(net.EnmEngageRingOpType type, EngageRingOperation Pos, ulong itemGID)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.ProtocolID.PROTO_CS_REQ_OPERATE_ENGAGE_RING);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_OPERATE_ENGAGE_RING);
             msg.stBody.stCSReqOperateEngageRing.bOpType = (byte)type;
             msg.stBody.stCSReqOperateEngageRing.bIsMyPos = (byte)Pos;
             // The item GID is cast to int, so only its low 32 bits reach the server.
             msg.stBody.stCSReqOperateEngageRing.iRingItemNo = (int)itemGID;
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false, false);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false);
 
         }
 
         public void ReqConfirmReady(net.EnmEngageConfirmReadyOpType type)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.ProtocolID.PROTO_CS_REQ_CONFIRM_ENGAGE_READY);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CONFIRM_ENGAGE_READY);
             msg.stBody.stCSReqConfirmEngageReady.bOpType = (byte)type;
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false, false);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false);
         }
 
         public void ReqOverEngage()
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.ProtocolID.PROTO_CS_REQ_COMPLETE_ENGAGE);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false, false);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_COMPLETE_ENGAGE);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false);
         }
 
         public void ReqCancelEngage(ulong roleid)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.ProtocolID.PROTO_CS_REQ_CANCEL_ENGAGE);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CANCEL_ENGAGE);
             msg.stBody.stCSReqCancelEngage.ullOtherRoleID = roleid;
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false, false);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false);
         }
 
         /// <summary>
@@ -114,11 +114,11 @@ namespace CyteTia
         /// </summary>
         void _RegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.ProtocolID.PROTO_CS_NOTIFY_ASK_INVITE_ENGAGE, _OnNotifyInveteEngage, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.ProtocolID.PROTO_CS_NOTIFY_OPERATE_ENGAGE_RING, _OnNotifyOperateEngageRing, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.ProtocolID.PROTO_CS_NOTIFY_CANCEL_ENGAGE, _OnNotifyCancelEngage, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.ProtocolID.PROTO_CS_NOTIFY_CONFIRM_ENGAGE_READY, _OnNotifyConfirmEngageReady, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.ProtocolID.PROTO_CS_NOTIFY_COMPLETE_ENGAGE, _OnNotifyCompleteEngage, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ANSWER_ENGAGE, _OnNotifyInveteEngage, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_OPERATE_ENGAGE_RING, _OnNotifyOperateEngageRing, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CANCEL_ENGAGE, _OnNotifyCancelEngage, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CONFIRM_ENGAGE_READY, _OnNotifyConfirmEngageReady, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_COMPLETE_ENGAGE, _OnNotifyCompleteEngage, eYlmConnectorType.GameSvr);
         }
 
         void _OnNotifyOperateEngageRing(CSMsgResult result, net.CSPKG msg)
@@ -155,11 +155,11 @@ namespace CyteTia
 
         void _UnRegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.ProtocolID.PROTO_CS_NOTIFY_ASK_INVITE_ENGAGE, _OnNotifyInveteEngage, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.ProtocolID.PROTO_CS_NOTIFY_OPERATE_ENGAGE_RING, _OnNotifyOperateEngageRing, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.ProtocolID.PROTO_CS_NOTIFY_CANCEL_ENGAGE, _OnNotifyCancelEngage, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.ProtocolID.PROTO_CS_NOTIFY_CONFIRM_ENGAGE_READY, _OnNotifyConfirmEngageReady, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.ProtocolID.PROTO_CS_NOTIFY_COMPLETE_ENGAGE, _OnNotifyCompleteEngage, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ANSWER_ENGAGE, _OnNotifyInveteEngage, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_OPERATE_ENGAGE_RING, _OnNotifyOperateEngageRing, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CANCEL_ENGAGE, _OnNotifyCancelEngage, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CONFIRM_ENGAGE_READY, _OnNotifyConfirmEngageReady, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_COMPLETE_ENGAGE, _OnNotifyCompleteEngage, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace CyteTia
         /// </summary>
         void _OnNotifyInveteEngage(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ResultSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -195,7 +195,7 @@ namespace CyteTia
         /// </summary>
         void _OnNotifyAnswerInveteEngage(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ResultSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

@@ -41,13 +41,13 @@ namespace CyteTia
         {
             // The reply handler must be registered before ReqRefreshBossInfo is sent, or the list
             // is never filled.
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)ProtoId.SCPKG_CLIENT_REQ_BOSS_ID, _OnRefreshBossInfo, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)ProtoId.SCPKG_CLIENT_REQ_BOSS_ID, _OnRefreshBossInfo, eYlmConnectorType.GameSvr);
             m_eServiceState = eServiceState.Initialized;
         }
 
         public void UnInitialize()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)ProtoId.SCPKG_CLIENT_REQ_BOSS_ID, _OnRefreshBossInfo, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)ProtoId.SCPKG_CLIENT_REQ_BOSS_ID, _OnRefreshBossInfo, eYlmConnectorType.GameSvr);
             m_eServiceState = eServiceState.Shutdown;
         }
 
@@ -62,7 +62,7 @@ namespace CyteTia
         public void ReqRefreshBossInfo()
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg((uint)ProtoId.CSPKG_CLIENT_REQ_BOSS_ID, 0);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace CyteTia
         protected void _OnRefreshBossInfo(CSMsgResult result, CSPKG msg)
         {
             // Failed replies leave the previous list untouched.
-            if (result != CSMsgResult.RESULT_SUCCESS)
+            if (result != CSMsgResult.NoError)
                 return;
 
             CSResBossRefreshInfo bossRefreshInfo = msg.stBody.stCSResBossRefreshInfo;

@@ -344,8 +344,8 @@ namespace CyteTia
         {
             if (CyteTia.Framework.Singleton<NetworkSys>.Instance != null)
             {
-                CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)ylmsg_cmd.YLMSG_CMD_EQUIP_INLAID_STONE, new MsgProcessCallback(OnResEquipInlaid), eYlmConnectorType.GameSvr);
-                CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)ylmsg_cmd.YLMSG_CMD_RES_EQUIP_REMOVE_STONE, new MsgProcessCallback(OnResEquipRemoveStone), eYlmConnectorType.GameSvr);
+                CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_INLAID_STONE, new MsgProcessCallback(OnResEquipInlaid), eYlmConnectorType.GameSvr);
+                CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_REMOVE_STONE, new MsgProcessCallback(OnResEquipRemoveStone), eYlmConnectorType.GameSvr);
             }
         }
 
@@ -353,8 +353,8 @@ namespace CyteTia
         {
             if (CyteTia.Framework.Singleton<NetworkSys>.Instance != null)
             {
-                CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)ylmsg_cmd.YLMSG_CMD_EQUIP_INLAID_STONE, new MsgProcessCallback(OnResEquipInlaid), eYlmConnectorType.GameSvr);
-                CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)ylmsg_cmd.YLMSG_CMD_RES_EQUIP_REMOVE_STONE, new MsgProcessCallback(OnResEquipRemoveStone), eYlmConnectorType.GameSvr);
+                CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_INLAID_STONE, new MsgProcessCallback(OnResEquipInlaid), eYlmConnectorType.GameSvr);
+                CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_REMOVE_STONE, new MsgProcessCallback(OnResEquipRemoveStone), eYlmConnectorType.GameSvr);
             }
         }
 
@@ -811,7 +811,7 @@ namespace CyteTia
                         return;
                     }
 
-                    net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)ylmsg_cmd.YLMSG_CMD_REQ_EQUIP_REMOVE_STONE, (UInt32)0);
+                    net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_REMOVE_STONE, (UInt32)0);
                     msg.stBody.stCSReqRemoveStone.bHoleNo = curHole;
                     msg.stBody.stCSReqRemoveStone.stEquipPos = equipPos;
                     if (m_mainEquip != null && m_mainEquip.Props != null)
@@ -1789,7 +1789,7 @@ namespace CyteTia
         /// </summary>
         void OnResEquipInlaid(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_SUC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             int iResult = msg.stBody.stCSResInlaidStone.iResult;
@@ -1835,7 +1835,7 @@ namespace CyteTia
         /// </summary>
         void OnResEquipRemoveStone(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_SUC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             int suc = msg.stBody.stCSResRemoveStone.bSucc;

@@ -47,22 +47,22 @@ namespace CyteTia
 			m_DataCenter = GameKernel.Get<IDataCenter>(EServiceType.DataCenter);
 
             // 注册网络回调
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)enMsgDef.CS_MSG_NOTIFY_EQUIP_SUITE_INFO, _OnNotifyEquipSuiteInfo, eYlmConnectorType.GameSvr);            
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_EQUIP_SUITE_INFO, _OnNotifyEquipSuiteInfo, eYlmConnectorType.GameSvr);            
 			// Every handler registered here must be removed in UnInitialize with the same message
 			// ID and connector.
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)enMsgDef.CS_MSG_RES_ACTIVE_STRENGTHEN_SUITE, OnResActiveStrengthenSuite, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)enMsgDef.CS_MSG_NOTIFY_ACTIVE_STRENGTHEN_SUITE, OnNotifyActiveStrengthenSuite, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)enMsgDef.CS_MSG_RES_ACTIVE_STRENGTHEN_PRICE, OnResStrengthenSuitePrice, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_ACTIVE_STRENGTHENSUITE, OnResActiveStrengthenSuite, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_ACTIVE_STRENGTHENSUITE, OnNotifyActiveStrengthenSuite, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_ACTIVE_STRENGTHEN_PRICE, OnResStrengthenSuitePrice, eYlmConnectorType.GameSvr);
 
 			m_eServiceState = CyteTia.Framework.eServiceState.Initialized;
 		}
 
         public void UnInitialize()
         {
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)enMsgDef.CS_MSG_NOTIFY_EQUIP_SUITE_INFO, _OnNotifyEquipSuiteInfo, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)enMsgDef.CS_MSG_RES_ACTIVE_STRENGTHEN_SUITE, OnResActiveStrengthenSuite, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)enMsgDef.CS_MSG_NOTIFY_ACTIVE_STRENGTHEN_SUITE, OnNotifyActiveStrengthenSuite, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)enMsgDef.CS_MSG_RES_ACTIVE_STRENGTHEN_PRICE, OnResStrengthenSuitePrice, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_EQUIP_SUITE_INFO, _OnNotifyEquipSuiteInfo, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_ACTIVE_STRENGTHENSUITE, OnResActiveStrengthenSuite, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_ACTIVE_STRENGTHENSUITE, OnNotifyActiveStrengthenSuite, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_ACTIVE_STRENGTHEN_PRICE, OnResStrengthenSuitePrice, eYlmConnectorType.GameSvr);
 			
             m_eServiceState = CyteTia.Framework.eServiceState.Shutdown;
         }
@@ -1088,7 +1088,7 @@ namespace CyteTia
 		/// <param name="iSuiteID">Suite identifier.</param>
         public void ReqActiveStrengthenSuite(byte byType, int iSuiteID)
         {
-			net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.enMsgDef.CS_MSG_REQ_ACTIVE_STRENGTHEN_SUITE);
+			net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_ACTIVE_STRENGTHENSUITE);
 			msg.stBody.stCSReqActiveStrengthenSuite.bSuiteType = byType;
             msg.stBody.stCSReqActiveStrengthenSuite.iStrengthenSuiteID = iSuiteID;
 			Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false);
@@ -1100,7 +1100,7 @@ namespace CyteTia
 		/// <param name="iStrengthenSuitID">Suite identifier.</param>
         public void ReqStrengthenPrice(int iStrengthenSuitID)
         {
-			net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.enMsgDef.CS_MSG_REQ_ACTIVE_STRENGTHEN_PRICE);
+			net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_ACTIVE_STRENGTHEN_PRICE);
             msg.stBody.stCSReqActiveStrengthenPrice.iStrengthenSuiteID = iStrengthenSuitID;
 			Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false);
 		}
@@ -1111,7 +1111,7 @@ namespace CyteTia
 
 		protected void _OnNotifyEquipSuiteInfo(CSMsgResult result, net.CSPKG msg)
         {
-			if (result != net.CSMsgResult.SUCCESSED)
+			if (result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -1240,7 +1240,7 @@ namespace CyteTia
 
 		private void OnResActiveStrengthenSuite(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.SUCCESSED || null == msg)
+			if (result != CSMsgResult.NoError || null == msg)
 			{
 				return;
 			}
@@ -1356,7 +1356,7 @@ namespace CyteTia
 
 		private void OnResStrengthenSuitePrice(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.SUCCESSED || null == msg)
+			if (result != CSMsgResult.NoError || null == msg)
 			{
 				return;
 			}
@@ -1383,7 +1383,7 @@ namespace CyteTia
 
 		private void OnNotifyActiveStrengthenSuite(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.SUCCESSED || null == msg)
+			if (result != CSMsgResult.NoError || null == msg)
 			{
 				return;
 			}

@@ -1085,7 +1085,7 @@ namespace CyteTia
 
         private void OnPropRefine(CSMsgResult result, net.CSPKG msg)
         {
-            if (result == CSMsgResult.RET_SUCC)
+            if (result == CSMsgResult.NoError)
             {
                 net.CSResEquipRefineRefresh msgbody = msg.stBody.stCSResEquipRefineRefresh;
                 if (this.OnEquipRefined != null)
@@ -1101,7 +1101,7 @@ namespace CyteTia
         /// </summary>
         private void OnResExchangeBloodWen(CSMsgResult result, net.CSPKG msg)
         {
-            if ((result == CSMsgResult.RET_SUCC) && (msg != null))
+            if ((result == CSMsgResult.NoError) && (msg != null))
             {
                 net.CSResExchangeXueWen stCSResExchangeXueWen = msg.stBody.stCSResExchangeXueWen;
                 if (stCSResExchangeXueWen.iRetCode != 0)
@@ -1122,7 +1122,7 @@ namespace CyteTia
         /// </summary>
         private void OnResFosterBloodWen(CSMsgResult result, net.CSPKG msg)
         {
-            if ((result == CSMsgResult.RET_SUCC) && (msg != null))
+            if ((result == CSMsgResult.NoError) && (msg != null))
             {
                 net.CSResBreedXueWen stCSResBreedXueWen = msg.stBody.stCSResBreedXueWen;
                 if (stCSResBreedXueWen.iRetCode != 0)
@@ -1152,7 +1152,7 @@ namespace CyteTia
 
         private void OnResponseDismantle(CSMsgResult result, net.CSPKG msg)
         {
-            if (result == CSMsgResult.RET_SUCC)
+            if (result == CSMsgResult.NoError)
             {
                 net.CSResDismantleEquip stCSResDismantleEquip = msg.stBody.stCSResDismantleEquip;
                 if (this.OnDismantled != null)
@@ -1164,7 +1164,7 @@ namespace CyteTia
 
         private void OnResponseFuseStone(CSMsgResult result, net.CSPKG msg)
         {
-            if (result == CSMsgResult.RET_SUCC)
+            if (result == CSMsgResult.NoError)
             {
                 // The payload is cloned before use, which keeps the stored result separate from
                 // msg's body.
@@ -1276,7 +1276,7 @@ namespace CyteTia
         /// </summary>
         private void OnResponseLowCompose(CSMsgResult result, net.CSPKG msg)
         {
-            if (result == CSMsgResult.RET_SUCC)
+            if (result == CSMsgResult.NoError)
             {
                 net.CSResComposeEquip stCSResComposeEquip = msg.stBody.stCSResComposeEquip;
                 GameObject ui = GameKernel.Get<IUISys>(EServiceType.UISys).GetUI(UIID.UIID_EquipUpgrade);
@@ -1295,7 +1295,7 @@ namespace CyteTia
 
         private void OnResponseRefMingJiang(CSMsgResult result, net.CSPKG msg)
         {
-            if (result == CSMsgResult.RET_SUCC)
+            if (result == CSMsgResult.NoError)
             {
                 net.CSResRefreshMingJiang msgbody = SysUtl.Clone<net.CSResRefreshMingJiang>(ref msg.stBody.stCSResRefreshMingJiang, net.CSResRefreshMingJiang.CURRVERSION);
                 GameObject ui = Singleton<UISys>.Instance.GetUI(UIID.UIID_EquipUpgrade);
@@ -1312,7 +1312,7 @@ namespace CyteTia
 
         private void OnResponseSaveMingJiang(CSMsgResult result, net.CSPKG msg)
         {
-            if (result == CSMsgResult.RET_SUCC)
+            if (result == CSMsgResult.NoError)
             {
                 net.CSResSaveMingJiang msgbody = msg.stBody.stCSResSaveMingJiang;
                 GameObject ui = Singleton<UISys>.Instance.GetUI(UIID.UIID_EquipUpgrade);
@@ -1329,7 +1329,7 @@ namespace CyteTia
 
         private void OnResponseUpgradeEquipment(CSMsgResult result, net.CSPKG msg)
         {
-            if (result == CSMsgResult.RET_SUCC)
+            if (result == CSMsgResult.NoError)
             {
                 net.CSResEquipUpgrade msgbody = msg.stBody.stCSResEquipUpgrade;
                 GameObject ui = Singleton<UISys>.Instance.GetUI(UIID.UIID_EquipUpgrade);
@@ -1346,7 +1346,7 @@ namespace CyteTia
 
         private void OnResponseUpgradeStar(CSMsgResult result, net.CSPKG msg)
         {
-            if (result == CSMsgResult.RET_SUCC)
+            if (result == CSMsgResult.NoError)
             {
                 net.CSResEquipAddStar stCSResEquipAddStar = msg.stBody.stCSResEquipAddStar;
                 GameObject ui = GameKernel.Get<IUISys>(EServiceType.UISys).GetUI(UIID.UIID_EquipUpgrade);
@@ -1369,7 +1369,7 @@ namespace CyteTia
 
         private void OnComposeItem(CSMsgResult result, net.CSPKG msg)
         {
-            if (result == CSMsgResult.RET_SUCC)
+            if (result == CSMsgResult.NoError)
             {
                 net.CSResComposeOneGoods stCSResComposeOneGoods = msg.stBody.stCSResComposeOneGoods;
                 if (this.OnItemComposed != null)
@@ -1385,7 +1385,7 @@ namespace CyteTia
         /// </summary>
         private void OnComposeItemAll(CSMsgResult result, net.CSPKG msg)
         {
-            if (result == CSMsgResult.RET_SUCC)
+            if (result == CSMsgResult.NoError)
             {
                 net.CSResComposeAllGoods stCSResComposeAllGoods = msg.stBody.stCSResComposeAllGoods;
                 if (this.OnItemComposed != null)
@@ -1397,7 +1397,7 @@ namespace CyteTia
 
         private void OnEquipTransfer(CSMsgResult result, net.CSPKG msg)
         {
-            if (result == CSMsgResult.RET_SUCC)
+            if (result == CSMsgResult.NoError)
             {
                 net.CSResMoveStar stCSResMoveStar = msg.stBody.stCSResMoveStar;
                 if (this.OnEquipTransfered != null)

@@ -47,7 +47,7 @@ namespace CyteTia
             set;
         }
 
-        protected eServiceState m_eServiceState = eServiceState.DisInitialized;
+        protected eServiceState m_eServiceState = eServiceState.None;
 
         /// <summary>
         /// Server result code that means not enough family funds; it is also cast to a game text id
@@ -296,7 +296,7 @@ namespace CyteTia
         /// </summary>
         private void _OnResponseInsure(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -318,7 +318,7 @@ namespace CyteTia
         /// </summary>
         private void _OnResponseGetKingEscortAgencyTime(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -353,7 +353,7 @@ namespace CyteTia
         /// </summary>
         private void _OnResponseSetKingEscortAgencyTime(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -378,7 +378,7 @@ namespace CyteTia
         /// </summary>
         private void _OnResponseGetEscortAgencyDetail(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -421,7 +421,7 @@ namespace CyteTia
         /// </summary>
         private void _OnResponseFamilyOpenEscortAgency(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -483,7 +483,7 @@ namespace CyteTia
         /// </summary>
         private void _OnResponseFamilyEscortAgencyFundsDistributive(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -495,7 +495,7 @@ namespace CyteTia
         /// </summary>
         private void _OnNotifyArmedEscortInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -509,7 +509,7 @@ namespace CyteTia
         /// </summary>
         private void _OnResponseUseArmedEscortSkill(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

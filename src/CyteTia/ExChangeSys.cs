@@ -105,16 +105,16 @@ namespace CyteTia
 
         private void _RegisterMsgHandler()
         {
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.gamedefine.enCSCmd.MSG_CSRESOPENEXCHANGETAG, _OnResOpenExchangeTab, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_OPEN_EXCHANGE_TAG, _OnResOpenExchangeTab, eYlmConnectorType.GameSvr);
 
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.gamedefine.enCSCmd.MSG_CSRESEXCHANGEITEM, _OnResExchangeItem, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_EXCHANGE_ITEM, _OnResExchangeItem, eYlmConnectorType.GameSvr);
         }
 
         private void _UnRegisterMsgHandler()
         {
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.gamedefine.enCSCmd.MSG_CSRESOPENEXCHANGETAG, _OnResOpenExchangeTab, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_OPEN_EXCHANGE_TAG, _OnResOpenExchangeTab, eYlmConnectorType.GameSvr);
 
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.gamedefine.enCSCmd.MSG_CSRESEXCHANGEITEM, _OnResExchangeItem, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_EXCHANGE_ITEM, _OnResExchangeItem, eYlmConnectorType.GameSvr);
         }
 
         private void _OnBinFileLoaded(List<tsf4g_csharp_interface> listLoadedBinData, BinStringTable binStringTable, string error)
@@ -342,7 +342,7 @@ namespace CyteTia
 
         public void ReqOpenExchangeTab(int iMainTag, int iClassifyTag, int iSubTag)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)net.gamedefine.enCSCmd.MSG_CSREQOPENEXCHANGETAG);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_OPEN_EXCHANGE_TAG);
 
             msg.stBody.stCSReqOpenExchangeTag.iMainTag = iMainTag;
             msg.stBody.stCSReqOpenExchangeTag.iClassifyTag = iClassifyTag;
@@ -353,7 +353,7 @@ namespace CyteTia
 
         public void ReqExchangeItem(int iSubTag, int sortId, int iNum)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)net.gamedefine.enCSCmd.MSG_CSREQEXCHANGEITEM);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_EXCHANGE_ITEM);
 
             msg.stBody.stCSReqExchangeItem.iSubTag = iSubTag;
             msg.stBody.stCSReqExchangeItem.iSeq = sortId;

@@ -146,7 +146,7 @@ namespace CyteTia
             // is checked against GOLD before anything goes to the server.
             Singleton<MoneyManager>.Instance.CheckMoneyIsEnough(GOLD, cost, () =>
             {
-                net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.MsgID.ID_CS_REQ_GET_LIXIAN_EXP);
+                net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_LIXIAN_EXP);
 
                 msg.stBody.stCSReqGetLiXianExp.bMoneyType = (byte)GOLD;
                 msg.stBody.stCSReqGetLiXianExp.iType = this.taskType;
@@ -159,7 +159,7 @@ namespace CyteTia
 
         void OKToFindFree(object para)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.MsgID.ID_CS_REQ_GET_LIXIAN_EXP);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_LIXIAN_EXP);
 
             // A money type of 0 marks the free claim; the gold claim sends (byte)GOLD instead, and
             // taskType tells the server which row is being claimed.

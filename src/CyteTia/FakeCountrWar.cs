@@ -103,7 +103,7 @@ namespace CyteTia
             }
 
             // Message 3544 is the reply to the settle request built with 3543 in SendResult.
-            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(3544, _OnRecvResult, eCalrinorConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(3544, _OnRecvResult, eYlmConnectorType.GameSvr);
         }
 
         public void UnInitialize()
@@ -114,7 +114,7 @@ namespace CyteTia
                 dungeonManager.OnDungeonEnterCallBack -= OnEnterMap;
             }
 
-            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(3544, _OnRecvResult, eCalrinorConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(3544, _OnRecvResult, eYlmConnectorType.GameSvr);
         }
 
         private List<DieAction> tempDieAction = new List<DieAction>();
@@ -127,7 +127,7 @@ namespace CyteTia
         /// </summary>
         private void _OnRecvResult(CSMsgResult result,net.CSPKG msg)
         {
-            if (result != CSMsgResult.kSucceed)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -162,10 +162,10 @@ namespace CyteTia
             msg_body.bResult = 1;
 
             msg_body.dwPWorldID = 23;
-            Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eCalrinorConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr);
         }
 
-        public void OnSrvDisConnected(eCalrinorConnectorType type)
+        public void OnSrvDisConnected(eYlmConnectorType type)
         {
 
         }
@@ -174,7 +174,7 @@ namespace CyteTia
         /// Resends the win on reconnect while still inside dungeon 23, in case the earlier send was
         /// lost.
         /// </summary>
-        public void OnSrvReConnected(eCalrinorConnectorType type)
+        public void OnSrvReConnected(eYlmConnectorType type)
         {
             uint id = ((IDungeonManager)Framework.GameKernel.Get(EServiceType.DungeonManager)).GetDungeonID();
             if(id==23)
@@ -183,7 +183,7 @@ namespace CyteTia
             }
         }
 
-        public void OnSrvReconnectLogin(eCalrinorConnectorType type)
+        public void OnSrvReconnectLogin(eYlmConnectorType type)
         {
 
         }

@@ -71,7 +71,7 @@ namespace CyteTia
 
         private void _OnRecvResult(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSResSettleClientPWorldRes body = msg.stBody.stCSResSettleClientPWorldRes;

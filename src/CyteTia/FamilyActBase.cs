@@ -149,7 +149,7 @@ namespace CyteTia
         static public void RequestOpenAutoStartFamilyAct(enmFamilyActID id, byte hour, byte min)
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg(
-                MsgDefine.MSGTYPE_COMMON_CSREQOPENAUTOSTARTFAMILYACT);
+                MACROS_CMD_ID.CS_REQ_OPEN_AUTO_START_FAMILY_ACT);
             msg.stBody.stCSReqOpenAutoStartFamilyAct.iActID = (int)id;
             msg.stBody.stCSReqOpenAutoStartFamilyAct.bStartHour = (byte)hour;
             msg.stBody.stCSReqOpenAutoStartFamilyAct.bStartMin = (byte)min;
@@ -163,7 +163,7 @@ namespace CyteTia
         static public void RequestModifyFamilyActQuality(enmFamilyActID id, EnmColorQuality quality)
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg(
-                MsgDefine.MSGTYPE_COMMON_CSREQMODIFYFAMILYACTQUALITY);
+                MACROS_CMD_ID.CS_REQ_MODIFY_FAMILY_ACT_QUALITY);
             msg.stBody.stCSReqModifyFamilyActQuality.iActID = (int)id;
             // The quality enum is sent as a single byte, so its values must fit in 0 to 255.
             msg.stBody.stCSReqModifyFamilyActQuality.bQuality = (byte)quality;
@@ -177,7 +177,7 @@ namespace CyteTia
         static public void RequestCloseAutoStartFamilyAct(enmFamilyActID id)
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg(
-            MsgDefine.MSGTYPE_COMMON_CSREQCLOSEAUTOSTARTFAMILYACT);
+            MACROS_CMD_ID.CS_REQ_CLOSE_AUTO_START_FAMILY_ACT);
             msg.stBody.stCSReqCloseAutoStartFamilyAct.iActID = (int)id;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg,
             eYlmConnectorType.GameSvr,
@@ -188,7 +188,7 @@ namespace CyteTia
         static public void RequestStartFamilyActNow(enmFamilyActID id)
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg(
-            MsgDefine.MSGTYPE_COMMON_CSREQSTARTFAMILYACTNOW);
+            MACROS_CMD_ID.CS_REQ_START_FAMILY_ACT_NOW);
             msg.stBody.stCSReqStartFamilyActNow.iActID = (int)id;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg,
             eYlmConnectorType.GameSvr,
@@ -209,7 +209,7 @@ namespace CyteTia
         static public void RequestFamilyActAward(enmFamilyActID id)
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg(
-            MsgDefine.MSGTYPE_COMMON_CSREQFAMILYACTAWARD);
+            MACROS_CMD_ID.CS_REQ_FAMILY_ACT_AWARD);
             msg.stBody.stCSReqFamilyActAward.iActID = (int)id;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg,
             eYlmConnectorType.GameSvr,

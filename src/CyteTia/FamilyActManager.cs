@@ -328,25 +328,25 @@ namespace CyteTia
 
         void _RegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)CS_CMD_ENUM.CS_CMD_FAMILY_ACT_OPEN_AUTO_START_RES, _OnResOpenAutoStartFamilyAct);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)CS_CMD_ENUM.CS_CMD_FAMILY_MODIFY_ACT_QUALITY_RES, _OnResModifyFamilyActQuality);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)CS_CMD_ENUM.CS_CMD_FAMILY_ACT_CLOSE_AUTO_START_RES, _OnResCloseAutoStartFamilyAct);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)CS_CMD_ENUM.CS_CMD_FAMILY_RES_FAMILY_ACT_INFO, _OnResFamilyActInfo);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)CS_CMD_ENUM.CS_CMD_FAMILY_NTF_ACT_STATE, _OnNotifyFamilyActState);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)CS_CMD_ENUM.CS_CMD_FAMILY_NTF_ACT_AWARD_STATE, _OnNotifyFamilyActAwardState);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)CS_CMD_ENUM.CS_CMD_FAMILY_NTF_PLAYER_ACT_FINISH_STATE, _OnNotifyPlayerFamilyActFinishState);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_RES_OPEN_AUTO_START_FAMILY_ACT, _OnResOpenAutoStartFamilyAct);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_RES_MODIFY_FAMILY_ACT_QUALITY, _OnResModifyFamilyActQuality);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_RES_CLOSE_AUTO_START_FAMILY_ACT, _OnResCloseAutoStartFamilyAct);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_RES_FAMILY_ACT_INFO, _OnResFamilyActInfo);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_FAMILY_ACT_STATE, _OnNotifyFamilyActState);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_FAMILY_ACT_AWARD_STATE, _OnNotifyFamilyActAwardState);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PLAYER_FAMILY_ACT_FINISH_STATE, _OnNotifyPlayerFamilyActFinishState);
         }
 
 
         void _UnRegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ENUM.CS_CMD_FAMILY_ACT_OPEN_AUTO_START_RES, _OnResOpenAutoStartFamilyAct);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ENUM.CS_CMD_FAMILY_MODIFY_ACT_QUALITY_RES, _OnResModifyFamilyActQuality);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ENUM.CS_CMD_FAMILY_ACT_CLOSE_AUTO_START_RES, _OnResCloseAutoStartFamilyAct);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ENUM.CS_CMD_FAMILY_RES_FAMILY_ACT_INFO, _OnResFamilyActInfo);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ENUM.CS_CMD_FAMILY_NTF_ACT_STATE, _OnNotifyFamilyActState);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ENUM.CS_CMD_FAMILY_NTF_ACT_AWARD_STATE, _OnNotifyFamilyActAwardState);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ENUM.CS_CMD_FAMILY_NTF_PLAYER_ACT_FINISH_STATE, _OnNotifyPlayerFamilyActFinishState);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_RES_OPEN_AUTO_START_FAMILY_ACT, _OnResOpenAutoStartFamilyAct);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_RES_MODIFY_FAMILY_ACT_QUALITY, _OnResModifyFamilyActQuality);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_RES_CLOSE_AUTO_START_FAMILY_ACT, _OnResCloseAutoStartFamilyAct);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_RES_FAMILY_ACT_INFO, _OnResFamilyActInfo);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_FAMILY_ACT_STATE, _OnNotifyFamilyActState);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_FAMILY_ACT_AWARD_STATE, _OnNotifyFamilyActAwardState);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PLAYER_FAMILY_ACT_FINISH_STATE, _OnNotifyPlayerFamilyActFinishState);
         }
 
         /// <summary>
@@ -355,7 +355,7 @@ namespace CyteTia
         /// </summary>
         void _OnResOpenAutoStartFamilyAct(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CSMSG_RESULT_SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -385,7 +385,7 @@ namespace CyteTia
         /// </summary>
         void _OnResModifyFamilyActQuality(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CSMSG_RESULT_SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -408,7 +408,7 @@ namespace CyteTia
         /// </summary>
         void _OnResCloseAutoStartFamilyAct(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CSMSG_RESULT_SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -437,7 +437,7 @@ namespace CyteTia
         /// </summary>
         void _OnResFamilyActInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CSMSG_RESULT_SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -489,7 +489,7 @@ namespace CyteTia
 
         void _OnNotifyFamilyActAwardState(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CSMSG_RESULT_SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -512,7 +512,7 @@ namespace CyteTia
         /// </summary>
         void _OnNotifyPlayerFamilyActFinishState(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CSMSG_RESULT_SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -543,7 +543,7 @@ namespace CyteTia
         /// </summary>
         void _OnNotifyFamilyActState(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_CSMSG_RESULT_SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

@@ -15,6 +15,7 @@ using CyteTia.Framework;
 
 namespace CyteTia
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// This keeps building config by type and level, the manor state and building levels, and sends
 	/// the manor requests behind the NPC dialogs.
@@ -243,7 +244,7 @@ namespace CyteTia
         //升级家族建筑
         public void OnReqUpgradeFamilyBuilding(int iBuildingType)
         {
-            CSPKG stPKG = ProtocolUtility.BuildCSMsg((ushort)ENMIDC2SPkg.ENM_ID_C2SREQ_UPGRADE_FAMILY_BUILD, 0);
+            CSPKG stPKG = ProtocolUtility.BuildCSMsg((ushort)EnmCmdID.CS_REQ_FAMILY_BUILD_UPGRADE, 0);
             // The upgrade request narrows the type to sbyte, while the downgrade request sends it
             // as int.
             stPKG.stBody.stCSReqUpgradeFamilyBuild.iBuildType = (sbyte)iBuildingType;
@@ -254,7 +255,7 @@ namespace CyteTia
         //降级家族建筑
         public void OnReqDegradeFamilyBuilding(int iBuildingType)
         {
-            CSPKG stPKG = ProtocolUtility.BuildCSMsg((ushort)ENMIDC2SPkg.ENM_ID_C2SREQ_DOWNGRADE_FAMILY_BUILD, 0);
+            CSPKG stPKG = ProtocolUtility.BuildCSMsg((ushort)EnmCmdID.CS_REQ_DEGRADE_FAMILY_BUILD, 0);
             stPKG.stBody.stCSReqDegradeFamilyBuild.iBuildType = iBuildingType;
 
             NetworkSys.Instance.SendCSMsg(ref stPKG);
@@ -262,7 +263,7 @@ namespace CyteTia
 
         public void OnReqGetManor(EnmMoneyType eUseMoneyType)
         {
-            CSPKG stPKG = ProtocolUtility.BuildCSMsg((ushort)ENMIDC2SPkg.ENM_ID_C2SREG_OPEN_MANOR, 0);
+            CSPKG stPKG = ProtocolUtility.BuildCSMsg((ushort)EnmCmdID.CS_REQ_OPEN_FAMILY_MANOR, 0);
             stPKG.stBody.stCSReqOpenManor.iType = (sbyte)eUseMoneyType;
 
             NetworkSys.Instance.SendCSMsg(ref stPKG);
@@ -439,7 +440,7 @@ namespace CyteTia
             {
                 case 114:
                     {
-                        CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)ENMIDC2SPkg.ENM_ID_C2SREQ_ENTER_PUBLIC_MAP, 0);
+                        CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)EnmCmdID.CS_REQ_ENTER_PUBLIC_MAP, 0);
                         // Public-map activity type 2 is the drink entry, and the spa handler below
                         // sends 1.
                         msg.stBody.stCSReqEnterPublicMap.bActType = 2;
@@ -461,7 +462,7 @@ namespace CyteTia
             {
                 case 113:
                     {
-                        CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)ENMIDC2SPkg.ENM_ID_C2SREQ_ENTER_PUBLIC_MAP, 0);
+                        CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)EnmCmdID.CS_REQ_ENTER_PUBLIC_MAP, 0);
                         msg.stBody.stCSReqEnterPublicMap.bActType = 1;
                         NetworkSys.Instance.SendCSMsg(ref msg);
 
@@ -590,7 +591,7 @@ namespace CyteTia
         #region Msg Handler
         private void OnResOpenFamilyManor(CSMsgResult result, CSPKG msg)
         { 
-           if(result != CSMsgResult.SUCC)
+           if(result != CSMsgResult.NoError)
                 return;
 
            // The success box uses a fixed text with no OK callback.
@@ -612,7 +613,7 @@ namespace CyteTia
         //请求进入莊園
         private void OnReqEnterManor(sbyte type)
         {
-            CSPKG stPKG = ProtocolUtility.BuildCSMsg((ushort)ENMIDC2SPkg.ENM_ID_C2SREQ_ENTER_MANOR, 0);
+            CSPKG stPKG = ProtocolUtility.BuildCSMsg((ushort)EnmCmdID.CS_REQ_ENTER_MANOR, 0);
             stPKG.stBody.stCSReqEnterManor.iType = type;
 
             NetworkSys.Instance.SendCSMsg(ref stPKG);

@@ -120,7 +120,7 @@ namespace CyteTia
         /// </summary>
         private void OnPushEquipResponse(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CSMsgSucceed)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -334,7 +334,7 @@ public class TabControl : MonoBehaviour
     /// </summary>
     void Start()
     {
-        CyteTia.IRideSystem system = (CyteTia.IRideSystem)CyteTia.Framework.GameKernel.Get(CyteTia.EServiceType.RideSystem);
+        CyteTia.IRideSystem system = (CyteTia.IRideSystem)CyteTia.Framework.GameKernel.Get(EServiceType.RideSystem);
         if (system != null)
         {
             if(m_toggleRide != null)
@@ -454,7 +454,7 @@ public class ApplyListItem : DynamicScrollItem
 
     public void OnClickAgreeButton()
     {
-        CyteTia.IUISys system = CyteTia.Framework.GameKernel.Get<CyteTia.IUISys>(CyteTia.EServiceType.UISys);
+        CyteTia.IUISys system = CyteTia.Framework.GameKernel.Get<CyteTia.IUISys>(EServiceType.UISys);
         CyteTia.RecruitPlayerInfo recruitPlayer = (CyteTia.RecruitPlayerInfo)m_Data;
         if (system != null)
         {
@@ -485,7 +485,7 @@ public class ApplyListItem : DynamicScrollItem
 
     public void OnCLickDisagreeButton()
     {
-        CyteTia.IUISys system = CyteTia.Framework.GameKernel.Get<CyteTia.IUISys>(CyteTia.EServiceType.UISys);
+        CyteTia.IUISys system = CyteTia.Framework.GameKernel.Get<CyteTia.IUISys>(EServiceType.UISys);
         CyteTia.RecruitPlayerInfo recruitPlayer = (CyteTia.RecruitPlayerInfo)m_Data;
         if (system != null)
         {

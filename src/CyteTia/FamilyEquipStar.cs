@@ -92,7 +92,7 @@ namespace CyteTia
         //升星
         void OnFamiyStarUpgrad(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -115,7 +115,7 @@ namespace CyteTia
         }
 
         void OnRemoveEquipMsg(CSMsgResult result, net.CSPKG msg) {
-            if(result != CSMsgResult.Success) {
+            if(result != CSMsgResult.NoError) {
                 return;
             }
             if(msg.stBody.stCSResGetBackFamilyStarEquip.iResult == 0) {

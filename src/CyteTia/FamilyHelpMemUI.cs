@@ -39,9 +39,9 @@ namespace CyteTia
             {
                 // Handlers are registered once for the object's lifetime and removed in OnDestroy,
                 // so they keep firing while the object is disabled.
-                kNetworkSys.RegisterMsgHandler((int)EYLMSGDEFINE.MSG_GET_MEM_EQUIP_LIST, OnMemEquipListResponse, eYlmConnectorType.GameSvr);
-                kNetworkSys.RegisterMsgHandler((int)EYLMSGDEFINE.MSG_SERACH_FMY_MEM_EQUIP, OnSearchEquipListResponse, eYlmConnectorType.GameSvr);
-                kNetworkSys.RegisterMsgHandler((int)EYLMSGDEFINE.MSG_HELP_FAMILY_EQUIP_STAR, OnMemHelpResponse, eYlmConnectorType.GameSvr);
+                kNetworkSys.RegisterMsgHandler((int)net.EnmCmdID.CS_RES_FAMILY_STAR_EQUIP_LIST, OnMemEquipListResponse, eYlmConnectorType.GameSvr);
+                kNetworkSys.RegisterMsgHandler((int)net.EnmCmdID.CS_RES_SEARCH_FAMILY_STAR_EQUIP, OnSearchEquipListResponse, eYlmConnectorType.GameSvr);
+                kNetworkSys.RegisterMsgHandler((int)net.EnmCmdID.CS_RES_HELP_FAMILY_MEMBER_STAR, OnMemHelpResponse, eYlmConnectorType.GameSvr);
             }
         }
 
@@ -95,9 +95,9 @@ namespace CyteTia
             NetworkSys kNetworkSys = GameKernel.Get<INetworkSys>(EServiceType.NetworkSys) as NetworkSys;
             if (kNetworkSys != null )
             {
-                kNetworkSys.UnRegisterMsgHandler((int)EYLMSGDEFINE.MSG_GET_MEM_EQUIP_LIST,OnMemEquipListResponse, eYlmConnectorType.GameSvr);
-                kNetworkSys.UnRegisterMsgHandler((int)EYLMSGDEFINE.MSG_SERACH_FMY_MEM_EQUIP, OnSearchEquipListResponse, eYlmConnectorType.GameSvr);
-                kNetworkSys.UnRegisterMsgHandler((int)EYLMSGDEFINE.MSG_HELP_FAMILY_EQUIP_STAR, OnMemHelpResponse, eYlmConnectorType.GameSvr);
+                kNetworkSys.UnRegisterMsgHandler((int)net.EnmCmdID.CS_RES_FAMILY_STAR_EQUIP_LIST,OnMemEquipListResponse, eYlmConnectorType.GameSvr);
+                kNetworkSys.UnRegisterMsgHandler((int)net.EnmCmdID.CS_RES_SEARCH_FAMILY_STAR_EQUIP, OnSearchEquipListResponse, eYlmConnectorType.GameSvr);
+                kNetworkSys.UnRegisterMsgHandler((int)net.EnmCmdID.CS_RES_HELP_FAMILY_MEMBER_STAR, OnMemHelpResponse, eYlmConnectorType.GameSvr);
             }
 
             m_SearchList = null;
@@ -162,7 +162,7 @@ namespace CyteTia
         /// </summary>
         void OnMemHelpResponse(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
                 return;
 
             if (msg.stBody.stCSResHelpFamilyMemberStar.iResult == 0)
@@ -265,7 +265,7 @@ namespace CyteTia
 
         void OnSearchEquipListResponse(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
                 return;
             // Search results replace the member view and reset to page 0 before counting pages.
             m_IsShowSearchList = true;
@@ -283,7 +283,7 @@ namespace CyteTia
 
         void OnMemEquipListResponse(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
                 return;
             m_IsShowSearchList = false;
             m_MemList = SysUtl.Clone<net.CSResFamilyStarEquipList>(ref msg.stBody.stCSResFamilyStarEquipList, net.CSResFamilyStarEquipList.CURRVERSION);

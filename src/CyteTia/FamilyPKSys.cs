@@ -5,7 +5,6 @@ using pelnelix;
 using tsf4g_tdr_csharp;
 using ProtoTable;
 using DataCenter;
-using ProtoBuf;
 using CyteTia;
 using CyteTia.Framework;
 using net;
@@ -245,22 +244,22 @@ namespace CyteTia
 		/// </summary>
 		public void UnInitialize()
 		{
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_NOTIFY_FAMILYCUP_BEGIN, _OnNotifyFamilyCupBegin, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_NOTIFY_FAMILYCUP_SCORE, _OnNotifyFamilyCupScore, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_NOTIFY_FAMILYCUP_END, _OnNotifyFamilyCupEnd, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_RET_ENTER_FAMILYCUP, _OnResEnterFamilyCup, eCalrinorConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)EnmCmdID.CS_NOTIFY_FAMILY_CUP_BEGIN, _OnNotifyFamilyCupBegin, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)EnmCmdID.CS_NOTIFY_FAMILY_CUP_SCORE, _OnNotifyFamilyCupScore, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)EnmCmdID.CS_NOTIFY_FAMILY_CUP_END, _OnNotifyFamilyCupEnd, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)EnmCmdID.CS_RES_ENTER_FAMILY_CUP, _OnResEnterFamilyCup, eYlmConnectorType.GameSvr );
 
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_NOTIFY_FAMILYCUP_STATUS, OnNotifyFamilyPKStatus, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_NOTIFY_FAMILYPK_REWARD_STATUS, OnNotifyFamilyPKrewardStatus, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_NOTIFY_FAMILYCUP_TIME, OnNotifyFamilyPkTime, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_RET_FAMILYCUP_HISTORY_INFO, OnResFamilyPkHistoryInfo, eCalrinorConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)EnmCmdID.CS_NOTIFY_FAMILY_CUP_STATUS, OnNotifyFamilyPKStatus, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)EnmCmdID.CS_NOTIFY_FAMILY_CUP_KNOCKOUT_RANK_AWARD_STATUS, OnNotifyFamilyPKrewardStatus, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)EnmCmdID.CS_NOTIFY_FAMILY_CUP_TIME, OnNotifyFamilyPkTime, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)EnmCmdID.CS_RES_HISTORY_FAMILY_CUP_INFO, OnResFamilyPkHistoryInfo, eYlmConnectorType.GameSvr );
 
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_RET_FAMILYCUP_APPLY_INFO, OnNotifyEnrolledMember, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_RET_FAMILYCUP_APPLY, OnNotifyEnrolled, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_RET_FAMILYCUP_ONE_INFO, OnNotifyMyMatch, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_RET_FAMILYCUP_KNOCKOUT_INFO, OnNotifyKnockoutMatch, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_RET_FAMILYCUP_GROUPRANK_INFO, OnNotifyGroupMatchRank, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_RET_FAMILYCUP_KNOCKOUTRANK_INFO, OnNotifyFinalResult, eCalrinorConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)EnmCmdID.CS_RES_FAMILY_CUP_APPLY_FAMILY_INFO, OnNotifyEnrolledMember, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)EnmCmdID.CS_RES_FAMILY_CUP_APPLY, OnNotifyEnrolled, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)EnmCmdID.CS_RES_SELF_FAMILY_CUP_INFO, OnNotifyMyMatch, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)EnmCmdID.CS_RES_FAMILY_CUP_KNOCKOUT_INFO, OnNotifyKnockoutMatch, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)EnmCmdID.CS_RES_FAMILY_CUP_GROUP_RANK_INFO, OnNotifyGroupMatchRank, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler( (uint)EnmCmdID.CS_RES_FAMILY_CUP_KNOCKOUT_RANK_INFO, OnNotifyFinalResult, eYlmConnectorType.GameSvr );
 
 			NPCDialog.UnregisterTalkActionCallback( eTalkEventType.TalkWithStrongestFamily );
 
@@ -342,22 +341,22 @@ namespace CyteTia
 				return;
 			}
 
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_NOTIFY_FAMILYCUP_BEGIN, _OnNotifyFamilyCupBegin, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_NOTIFY_FAMILYCUP_SCORE, _OnNotifyFamilyCupScore, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_NOTIFY_FAMILYCUP_END, _OnNotifyFamilyCupEnd, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_RET_ENTER_FAMILYCUP, _OnResEnterFamilyCup, eCalrinorConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)EnmCmdID.CS_NOTIFY_FAMILY_CUP_BEGIN, _OnNotifyFamilyCupBegin, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)EnmCmdID.CS_NOTIFY_FAMILY_CUP_SCORE, _OnNotifyFamilyCupScore, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)EnmCmdID.CS_NOTIFY_FAMILY_CUP_END, _OnNotifyFamilyCupEnd, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)EnmCmdID.CS_RES_ENTER_FAMILY_CUP, _OnResEnterFamilyCup, eYlmConnectorType.GameSvr );
 
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_NOTIFY_FAMILYCUP_STATUS, OnNotifyFamilyPKStatus, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_NOTIFY_FAMILYCUP_TIME, OnNotifyFamilyPkTime, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_NOTIFY_FAMILYPK_REWARD_STATUS, OnNotifyFamilyPKrewardStatus, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_RET_FAMILYCUP_HISTORY_INFO, OnResFamilyPkHistoryInfo, eCalrinorConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)EnmCmdID.CS_NOTIFY_FAMILY_CUP_STATUS, OnNotifyFamilyPKStatus, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)EnmCmdID.CS_NOTIFY_FAMILY_CUP_TIME, OnNotifyFamilyPkTime, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)EnmCmdID.CS_NOTIFY_FAMILY_CUP_KNOCKOUT_RANK_AWARD_STATUS, OnNotifyFamilyPKrewardStatus, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)EnmCmdID.CS_RES_HISTORY_FAMILY_CUP_INFO, OnResFamilyPkHistoryInfo, eYlmConnectorType.GameSvr );
 
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_RET_FAMILYCUP_APPLY_INFO, OnNotifyEnrolledMember, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_RET_FAMILYCUP_APPLY, OnNotifyEnrolled, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_RET_FAMILYCUP_ONE_INFO, OnNotifyMyMatch, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_RET_FAMILYCUP_KNOCKOUT_INFO, OnNotifyKnockoutMatch, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_RET_FAMILYCUP_GROUPRANK_INFO, OnNotifyGroupMatchRank, eCalrinorConnectorType.GameSvr );
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)CS_PROTOCAL.CS_CMD_RET_FAMILYCUP_KNOCKOUTRANK_INFO, OnNotifyFinalResult, eCalrinorConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)EnmCmdID.CS_RES_FAMILY_CUP_APPLY_FAMILY_INFO, OnNotifyEnrolledMember, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)EnmCmdID.CS_RES_FAMILY_CUP_APPLY, OnNotifyEnrolled, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)EnmCmdID.CS_RES_SELF_FAMILY_CUP_INFO, OnNotifyMyMatch, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)EnmCmdID.CS_RES_FAMILY_CUP_KNOCKOUT_INFO, OnNotifyKnockoutMatch, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)EnmCmdID.CS_RES_FAMILY_CUP_GROUP_RANK_INFO, OnNotifyGroupMatchRank, eYlmConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler( (uint)EnmCmdID.CS_RES_FAMILY_CUP_KNOCKOUT_RANK_INFO, OnNotifyFinalResult, eYlmConnectorType.GameSvr );
 
 			NPCDialog.RegisterTalkActionCallback( eTalkEventType.TalkWithStrongestFamily, OnReqTalkWithSrongestUI );
 
@@ -584,59 +583,59 @@ namespace CyteTia
 				return;
 			}
 
-			CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )CS_PROTOCAL.CS_CMD_REQ_ENTER_FAMILYCUP );
-			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eCalrinorConnectorType.GameSvr );
+			CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )EnmCmdID.CS_REQ_ENTER_FAMILY_CUP );
+			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eYlmConnectorType.GameSvr );
 		}
 		public void ReqGetEnrolledMember(int page)
 		{
-			CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )CS_PROTOCAL.CS_CMD_REQ_FAMILYCUP_APPLY_INFO );
+			CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )EnmCmdID.CS_REQ_FAMILY_CUP_APPLY_FAMILY_INFO );
 			req.stBody.stCSReqFamilyCupApplyFamilyInfo.nPageIndex = (short)page;
-			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eCalrinorConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eYlmConnectorType.GameSvr );
 
 		}
 		public void ReqEnroll()
 		{
-			CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )CS_PROTOCAL.CS_CMD_REQ_FAMILYCUP_APPLY );
+			CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )EnmCmdID.CS_REQ_FAMILY_CUP_APPLY );
 			
-			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eCalrinorConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eYlmConnectorType.GameSvr );
 		}
 		public void ReqGetMyMatch()
 		{
 			CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )CS_PROTOCAL.CS_CMD_REQ_FAMILYCUP_ONE_INFO );
-			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eCalrinorConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eYlmConnectorType.GameSvr );
 		}
 		public void ReqKnockoutMatch( int stage )
 		{
-			CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )CS_PROTOCAL.CS_CMD_REQ_FAMILYCUP_KNOCKOUT_INFO );
+			CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )EnmCmdID.CS_REQ_FAMILY_CUP_KNOCKOUT_INFO );
 			req.stBody.stCSReqFamilyCupKnockOutInfo.nKnockoutRound = (short)stage;
-			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eCalrinorConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eYlmConnectorType.GameSvr );
 		}
 		/// <summary>
 		/// The page index is cast to byte, so pages above 255 wrap around.
 		/// </summary>
 		public void ReqGroupMatchRank(int groupnum, int page)
 		{
-			CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )CS_PROTOCAL.CS_CMD_REQ_FAMILYCUP_GROUPRANK_INFO );
+			CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )EnmCmdID.CS_REQ_FAMILY_CUP_GROUP_RANK_INFO );
 			
 			req.stBody.stCSReqFamilyCupGroupRankInfo.bGroupIndex = (byte)groupnum;
 			req.stBody.stCSReqFamilyCupGroupRankInfo.nPageIndex = (byte)page;
-			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eCalrinorConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eYlmConnectorType.GameSvr );
 
 		}
 		public void ReqGetFinalResult()
 		{
-			CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )CS_PROTOCAL.CS_CMD_REQ_FAMILYCUP_KNOCKOUTRANK_INFO );
-			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eCalrinorConnectorType.GameSvr );
+			CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )EnmCmdID.CS_REQ_FAMILY_CUP_KNOCKOUT_RANK_INFO );
+			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eYlmConnectorType.GameSvr );
 		}
 		public void ReqGetReward()
 		{
 			CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )CS_PROTOCAL.CS_CMD_REQ_FAMILYCUP_KNOCKOUT_REWARD );
-			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eCalrinorConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eYlmConnectorType.GameSvr );
 		}
 		public void ReqGetFamilyPkHistoryInfo()
 		{
 			CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )CS_PROTOCAL.CS_CMD_REQ_FAMILYCUP_HISTORY_INFO );
-			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eCalrinorConnectorType.GameSvr );
+			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eYlmConnectorType.GameSvr );
 		}
 
 		public FastEvent<System.Action> onFamilyPKInfoChanged
@@ -989,7 +988,7 @@ namespace CyteTia
 		/// </summary>
 		protected void _OnNotifyFamilyCupBegin( CSMsgResult result, CSPKG msg )
 		{
-			if ( result != CSMsgResult.Succeed )
+			if ( result != CSMsgResult.NoError )
 			{
 				return;
 			}
@@ -1043,7 +1042,7 @@ namespace CyteTia
 
 		protected void _OnResEnterFamilyCup( CSMsgResult result, CSPKG msg )
 		{
-			if ( result != CSMsgResult.Succeed )
+			if ( result != CSMsgResult.NoError )
 			{
 				return;
 			}
@@ -1062,7 +1061,7 @@ namespace CyteTia
 		/// </summary>
 		protected void _OnNotifyFamilyCupScore( CSMsgResult result, CSPKG msg )
 		{
-			if ( result != CSMsgResult.Succeed )
+			if ( result != CSMsgResult.NoError )
 			{
 				return;
 			}
@@ -1126,7 +1125,7 @@ namespace CyteTia
 		/// </summary>
 		protected void _OnNotifyFamilyCupEnd( CSMsgResult result, CSPKG msg )
 		{
-			if ( result != CSMsgResult.Succeed )
+			if ( result != CSMsgResult.NoError )
 			{
 				return;
 			}
@@ -1260,7 +1259,7 @@ namespace CyteTia
 		/// </summary>
 		public void OnNotifyFamilyPKrewardStatus( CSMsgResult result, CSPKG msg )
 		{
-			if ( result != CSMsgResult.Succeed )
+			if ( result != CSMsgResult.NoError )
 			{
 				Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg( result );
 				return;
@@ -1293,7 +1292,7 @@ namespace CyteTia
 		/// </summary>
 		public void OnNotifyFamilyPKStatus( CSMsgResult result, CSPKG msg )
 		{
-			if ( result != CSMsgResult.Succeed )
+			if ( result != CSMsgResult.NoError )
 			{
 				Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg( result );
 				return;
@@ -1594,7 +1593,7 @@ namespace CyteTia
 		}
 		public void OnNotifyFamilyPkTime( CSMsgResult result, CSPKG msg )
 		{
-			if ( result != CSMsgResult.Succeed )
+			if ( result != CSMsgResult.NoError )
 			{
 				Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg( result );
 				return;
@@ -1622,7 +1621,7 @@ namespace CyteTia
 		/// </summary>
 		public void OnResFamilyPkHistoryInfo( CSMsgResult result, CSPKG msg )
 		{
-			if ( result != CSMsgResult.Succeed )
+			if ( result != CSMsgResult.NoError )
 			{
 				Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg( result );
 				return;
@@ -1649,7 +1648,7 @@ namespace CyteTia
 		}
 		public void OnNotifyEnrolledMember( CSMsgResult result, CSPKG msg )
 		{
-			if ( result != CSMsgResult.Succeed )
+			if ( result != CSMsgResult.NoError )
 			{
 				return;
 			}
@@ -1666,7 +1665,7 @@ namespace CyteTia
 		public void OnNotifyEnrolled( CSMsgResult result, CSPKG msg )
 		{
 			IGameTextManager gameTextMgr;
-			if ( result != CSMsgResult.Succeed )
+			if ( result != CSMsgResult.NoError )
 			{
 				return;
 			}
@@ -1690,7 +1689,7 @@ namespace CyteTia
 		}
 		public void OnNotifyMyMatch( CSMsgResult result, CSPKG msg )
 		{
-			if ( result != CSMsgResult.Succeed )
+			if ( result != CSMsgResult.NoError )
 			{
 				return;
 			}
@@ -1702,7 +1701,7 @@ namespace CyteTia
 		}
 		public void OnNotifyKnockoutMatch( CSMsgResult result, CSPKG msg )
 		{
-			if ( result != CSMsgResult.Succeed )
+			if ( result != CSMsgResult.NoError )
 			{
 				return;
 			}
@@ -1714,7 +1713,7 @@ namespace CyteTia
 		}
 		public void OnNotifyGroupMatchRank( CSMsgResult result, CSPKG msg )
 		{
-			if ( result != CSMsgResult.Succeed )
+			if ( result != CSMsgResult.NoError )
 			{
 				return;
 			}
@@ -1726,7 +1725,7 @@ namespace CyteTia
 		}
 		public void OnNotifyFinalResult( CSMsgResult result, CSPKG msg )
 		{
-			if ( result != CSMsgResult.Succeed )
+			if ( result != CSMsgResult.NoError )
 			{
 				return;
 			}
@@ -1969,10 +1968,10 @@ namespace CyteTia
 		{
 			if ( nEventID1 == (uint)eRequireEvent.ReqOpenRenownRankUIFamilyBattleLast )
 			{
-				CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )CS_PROTOCAL.CS_CMD_REQ_FAMILYCUP_CANBAI );
+				CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )EnmCmdID.CS_REQ_FAMILY_CUP_CANBAI );
 				req.stBody.stCSReqFamilyCupCanBai.dwNpcID = ( uint )npcActor.serialID;
 
-				Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eCalrinorConnectorType.GameSvr );
+				Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eYlmConnectorType.GameSvr );
 
 				NPCDialog dialog = NPCDialog.GetNpcDialog();
 				if ( dialog != null )

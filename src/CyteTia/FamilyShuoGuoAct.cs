@@ -128,14 +128,14 @@ namespace CyteTia
         #region Msg Handlers
         private void _RegisterMsgHandler()
         {
-            NetworkSys.Instance.RegisterMsgHandler((uint)ENMIDC2SPkg.ENM_ID_S2CNTF_TREE_INFO, _OnNotifyTreeInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((uint)ENMIDC2SPkg.ENM_ID_S2CNTF_PLANT_RANDTASK_PROGRESS, _OnNotifyPlantRoundTaskProgress, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_TREE_INFO, _OnNotifyTreeInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_PLANT_ROUND_TASK_PROGRESS, _OnNotifyPlantRoundTaskProgress, eYlmConnectorType.GameSvr);
         }
 
         private void _UnRegisterMsgHandler()
         {
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)ENMIDC2SPkg.ENM_ID_S2CNTF_TREE_INFO, _OnNotifyTreeInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)ENMIDC2SPkg.ENM_ID_S2CNTF_PLANT_RANDTASK_PROGRESS, _OnNotifyPlantRoundTaskProgress, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_TREE_INFO, _OnNotifyTreeInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_PLANT_ROUND_TASK_PROGRESS, _OnNotifyPlantRoundTaskProgress, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace CyteTia
         /// </summary>
         private void _OnNotifyPlantRoundTaskProgress(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             CSNotifyPlantRoundTaskProgress stProgress = msg.stBody.stCSNotifyPlantRoundTaskProgress;
@@ -156,7 +156,7 @@ namespace CyteTia
 
         private void _OnNotifyTreeInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             CSNotifyTreeInfo treeInfo = msg.stBody.stCSNotifyTreeInfo;

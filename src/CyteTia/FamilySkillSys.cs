@@ -99,7 +99,7 @@ namespace CyteTia
         /// <param name="skillLevel">學習的家族技能等級</param>
         public void ReqLearnFamilySkill(short skillNo, short skillLevel)
         {
-            CSPKG package = ProtocolUtility.BuildCSMsg(MsgDefine.MSGTYPE_COMMON_CSREQLEARNFAMILYSKILL, 0);
+            CSPKG package = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_LEARN_FAMILY_SKILL, 0);
             CSReqLearnFamilySkill reqLearnSkillInfo = new CSReqLearnFamilySkill();
             reqLearnSkillInfo.iSkillLevel = skillLevel; 
             reqLearnSkillInfo.iSkillNo = skillNo;
@@ -117,7 +117,7 @@ namespace CyteTia
         /// <param name="skillLevel">家族技能等級</param>
         public void ReqResearchFamilySkill(short skillNo, short skillLevel)
         {
-            CSPKG package = ProtocolUtility.BuildCSMsg(MsgDefine.MSGTYPE_COMMON_CSREQRESEARCHFAMILYSKILL, 0);
+            CSPKG package = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_RESEARCH_FAMILY_SKILL, 0);
             CSReqResearchFamilySkill reqResearchSkillInfo = new CSReqResearchFamilySkill();
 
             reqResearchSkillInfo.iSkillNo = skillNo;
@@ -135,7 +135,7 @@ namespace CyteTia
         /// </summary>
         public void ReqGetResearchedFamilySkillList()
         {
-            CSPKG package = ProtocolUtility.BuildCSMsg(MsgDefine.MSGTYPE_COMMON_CSREQFAMILYRESEARCHEDSKILLLIST, 0);
+            CSPKG package = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_RESEARCH_FAMILY_SKILL, 0);
 
             Singleton<NetworkSys>.Instance.SendCSMsg(ref package,
                 eYlmConnectorType.GameSvr,
@@ -254,7 +254,7 @@ namespace CyteTia
         //通知學習家族技能協議
         private void OnLearnFamilySkillRsp(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Successful)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -277,7 +277,7 @@ namespace CyteTia
         //通知研究技能返回
         private void OnResearchFamilySkillRsp(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Successful)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -300,7 +300,7 @@ namespace CyteTia
         //當前家族所有技能學習到的級別，一個技能可能同時存在多個學習級別
         private void OnNotifyLearnFamilySkillList(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Successful)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -317,7 +317,7 @@ namespace CyteTia
         //技能升級，刷新技能圖標
         private void OnNotifyUpdateFamilySkillInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Successful)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -346,7 +346,7 @@ namespace CyteTia
         //家族已研究的技能列表
         private void OnNotifyFamilyResearchedSkillList(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Successful)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -369,20 +369,20 @@ namespace CyteTia
 
         private void _RegisterMsgHandler()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MsgDefine.MSGTYPE_COMMON_SCRESLEARNFAMILYSKILL, OnLearnFamilySkillRsp, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MsgDefine.MSGTYPE_COMMON_SCNOTIFYFAMILYRESEARCHEDSKILLLIST, OnNotifyFamilyResearchedSkillList, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MsgDefine.MSGTYPE_COMMON_SCNOTIFYLEARNFAMILYSKILLLIST, OnNotifyLearnFamilySkillList, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MsgDefine.MSGTYPE_COMMON_SCRESRESEARCHFAMILYSKILL, OnResearchFamilySkillRsp, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MsgDefine.MSGTYPE_COMMON_SCNOTIFYUPDATEFAMILYSKILLINFO, OnNotifyUpdateFamilySkillInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RES_LEARN_FAMILY_SKILL, OnLearnFamilySkillRsp, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_NOTIFY_FAMILY_RESEARCHED_SKILL_LIST, OnNotifyFamilyResearchedSkillList, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_NOTIFY_LEARN_FAMILY_LIST, OnNotifyLearnFamilySkillList, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RES_RESEARCH_FAMILY_SKILL, OnResearchFamilySkillRsp, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_NOTIFY_UPDATE_FAMILY_SKILL_INFO, OnNotifyUpdateFamilySkillInfo, eYlmConnectorType.GameSvr);
         }
 
         private void _UnRegisterMsgHandler()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MsgDefine.MSGTYPE_COMMON_SCRESLEARNFAMILYSKILL, OnLearnFamilySkillRsp, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MsgDefine.MSGTYPE_COMMON_SCNOTIFYFAMILYRESEARCHEDSKILLLIST, OnNotifyFamilyResearchedSkillList, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MsgDefine.MSGTYPE_COMMON_SCNOTIFYLEARNFAMILYSKILLLIST, OnNotifyLearnFamilySkillList, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MsgDefine.MSGTYPE_COMMON_SCRESRESEARCHFAMILYSKILL, OnResearchFamilySkillRsp, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MsgDefine.MSGTYPE_COMMON_SCNOTIFYUPDATEFAMILYSKILLINFO, OnNotifyUpdateFamilySkillInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RES_LEARN_FAMILY_SKILL, OnLearnFamilySkillRsp, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_NOTIFY_FAMILY_RESEARCHED_SKILL_LIST, OnNotifyFamilyResearchedSkillList, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_NOTIFY_LEARN_FAMILY_LIST, OnNotifyLearnFamilySkillList, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RES_RESEARCH_FAMILY_SKILL, OnResearchFamilySkillRsp, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_NOTIFY_UPDATE_FAMILY_SKILL_INFO, OnNotifyUpdateFamilySkillInfo, eYlmConnectorType.GameSvr);
         }
 
         //家族的技能效果配置

@@ -8,6 +8,7 @@ using UnityEngine;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     public class FamilySys : Singleton<FamilySys>, IInitializeable, IFamilySys
     {
         /// <summary>
@@ -988,25 +989,25 @@ namespace CyteTia
         /// </summary>
         private void RegisterFamilyMsgHandlers()
         {
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_QUERYFAMILY, OnResGetFamilyInfo);           // 查询自己家族信息的回包
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_NOTIFYFAMUPDATE, OnNotifyFamilyInfoUpdate);         // 家族属性同步包
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_ND_SYNC_FAMILY_MEMBER, OnNotifyFamilyMemberUpdate);       // 家族内成员属性同步
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_LEAVEFAMNTF, OnNotifyLeaveFamily);         // 主动离开家族记过通知
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_GETFAMILYLIST, OnResGetFamilyList);         // 获取家族列表回包 
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_FAMILY_INFO, OnResGetFamilyInfo);           // 查询自己家族信息的回包
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FAMILY_INFO_UPDATE, OnNotifyFamilyInfoUpdate);         // 家族属性同步包
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FAMILY_MEMBER_UPDATE, OnNotifyFamilyMemberUpdate);       // 家族内成员属性同步
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_LEAVE_FAMILY, OnNotifyLeaveFamily);         // 主动离开家族记过通知
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_FAMILY_LIST, OnResGetFamilyList);         // 获取家族列表回包 
             NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_CREATEFAMILYRES, OnResCreateFamily);           // 创建家族回包 
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_GETRECRUITLISTRES, OnResGetRecruitList);        // 获取招募列表回包 
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_ND_NOTIFY_RECRUIT_INVITE, OnNotifyRecruitInvite);      // 招募邀请通知
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_ND_NOTIFY_JOINFAMILY, OnNotifyJoinFamily);          // 加入家族成功通知
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_GETFAMTREASURYDETAILS, _OnResGetFamilyTreasuryDetails);
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_SEARCHFAMILYNAME, _OnResSearchFamilyByName);          // 按名字搜索家族回包
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_GETBUYFUNDDETAILS, _OnResGetFamilyBuyFundRecord);          // 获取购买经费记录
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_ND_NOTIFY_NEWAPPLIER, _OnNotifyNewApplier);          // 有新的申请者通知
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_GET_TAICHGFAMOFFICIAL_RES, _OnResGetTaiChangFamilyOfficalInfo);          // 获取太常府官职信息
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_QUTY_PERSON_SALARY_RES, _OnResPersonSalaryInfo);          // 获取个人当前工资信息
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_FAMILY_GOODS_RES, _OnResFamilyGoodsInfo);              // 获取家族物资信息
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_USE_FAMILY_GOODS_RES, _OnResDonateFamilyGoods);        // 捐赠物资
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_GET_FAM_TREASURY_ASSIGNINFO, _OnResGetFamilyTreasuryAssginInfo);  // 获取分配家族财富记录信息
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_FAMILY_STAR_INFO, _OnResGetFamilyStarInfo);  // 家族升星信息
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_RECRUIT_LIST, OnResGetRecruitList);        // 获取招募列表回包 
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_RECRUIT_INVITE, OnNotifyRecruitInvite);      // 招募邀请通知
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_JOIN_FAMILY, OnNotifyJoinFamily);          // 加入家族成功通知
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RSP_GET_FAMILY_TREASURY_DETAILS, _OnResGetFamilyTreasuryDetails);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RSP_SEARCH_FAMILY_BY_NAME, _OnResSearchFamilyByName);          // 按名字搜索家族回包
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RSP_GET_BUY_FUND_RECORD, _OnResGetFamilyBuyFundRecord);          // 获取购买经费记录
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_NEW_APPLIER, _OnNotifyNewApplier);          // 有新的申请者通知
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_TAICHG_FAMILY_OFFICIAL_INFO, _OnResGetTaiChangFamilyOfficalInfo);          // 获取太常府官职信息
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_PERSON_SALARY_INFO, _OnResPersonSalaryInfo);          // 获取个人当前工资信息
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_FAMILY_GOODS_INFO, _OnResFamilyGoodsInfo);              // 获取家族物资信息
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_USE_FAMILY_GOODS, _OnResDonateFamilyGoods);        // 捐赠物资
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RSP_GET_FAMILY_TREASURY_ASSIGN_INFO, _OnResGetFamilyTreasuryAssginInfo);  // 获取分配家族财富记录信息
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FAMILY_STAR_EQUIP_INFO, _OnResGetFamilyStarInfo);  // 家族升星信息
             NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_NOTIFY_FULLSTAR, _OnResFamilyStarFull);  // 升星已满通知
            
         }
@@ -1016,23 +1017,23 @@ namespace CyteTia
         /// </summary>
         private void UnRegisterFamilyMsgHandlers()
         {
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_QUERYFAMILY, OnResGetFamilyInfo);               // 查询自己家族信息的回包
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_NOTIFYFAMUPDATE, OnNotifyFamilyInfoUpdate);             // 家族属性同步包
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_ND_SYNC_FAMILY_MEMBER, OnNotifyFamilyMemberUpdate);           // 家族内成员属性同步
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_LEAVEFAMNTF, OnNotifyLeaveFamily);             // 主动离开家族记过通知
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_GETFAMILYLIST, OnResGetFamilyList);             // 获取家族列表回包 
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_FAMILY_INFO, OnResGetFamilyInfo);               // 查询自己家族信息的回包
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FAMILY_INFO_UPDATE, OnNotifyFamilyInfoUpdate);             // 家族属性同步包
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FAMILY_MEMBER_UPDATE, OnNotifyFamilyMemberUpdate);           // 家族内成员属性同步
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_LEAVE_FAMILY, OnNotifyLeaveFamily);             // 主动离开家族记过通知
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_FAMILY_LIST, OnResGetFamilyList);             // 获取家族列表回包 
             NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_CREATEFAMILYRES, OnResCreateFamily);              // 创建家族回包 
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_GETRECRUITLISTRES, OnResGetRecruitList);            // 获取招募列表回包 
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_ND_NOTIFY_RECRUIT_INVITE, OnNotifyRecruitInvite);          // 招募邀请通知
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_ND_NOTIFY_JOINFAMILY, OnNotifyJoinFamily);              // 加入家族成功通知
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_GETFAMTREASURYDETAILS, _OnResGetFamilyTreasuryDetails);
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_SEARCHFAMILYNAME, _OnResSearchFamilyByName);// 按名字搜索家族回包
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_ND_NOTIFY_NEWAPPLIER, _OnNotifyNewApplier);          // 有新的申请者通知
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_QUTY_PERSON_SALARY_RES, _OnResPersonSalaryInfo);          // 获取个人当前工资信息
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_FAMILY_GOODS_RES, _OnResFamilyGoodsInfo);              // 获取家族物资信息
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_USE_FAMILY_GOODS_RES, _OnResDonateFamilyGoods);        // 捐赠物资
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_GET_FAM_TREASURY_ASSIGNINFO, _OnResGetFamilyTreasuryAssginInfo);  // 获取分配家族财富记录信息
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_FAMILY_STAR_INFO, _OnResGetFamilyStarInfo);  // 家族升星信息
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_RECRUIT_LIST, OnResGetRecruitList);            // 获取招募列表回包 
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_RECRUIT_INVITE, OnNotifyRecruitInvite);          // 招募邀请通知
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_JOIN_FAMILY, OnNotifyJoinFamily);              // 加入家族成功通知
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RSP_GET_FAMILY_TREASURY_DETAILS, _OnResGetFamilyTreasuryDetails);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RSP_SEARCH_FAMILY_BY_NAME, _OnResSearchFamilyByName);// 按名字搜索家族回包
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_NEW_APPLIER, _OnNotifyNewApplier);          // 有新的申请者通知
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_PERSON_SALARY_INFO, _OnResPersonSalaryInfo);          // 获取个人当前工资信息
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_FAMILY_GOODS_INFO, _OnResFamilyGoodsInfo);              // 获取家族物资信息
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_USE_FAMILY_GOODS, _OnResDonateFamilyGoods);        // 捐赠物资
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RSP_GET_FAMILY_TREASURY_ASSIGN_INFO, _OnResGetFamilyTreasuryAssginInfo);  // 获取分配家族财富记录信息
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FAMILY_STAR_EQUIP_INFO, _OnResGetFamilyStarInfo);  // 家族升星信息
             NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_NOTIFY_FULLSTAR, _OnResFamilyStarFull);  // 升星已满通知
 
         }
@@ -1484,7 +1485,7 @@ namespace CyteTia
         private void _OnResGetFamilyStarInfo(CSMsgResult result, net.CSPKG msg)
         {
             
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
             //是否有变化
             bool bIsUpdate=FamilyStarDataHasNewUpdate(msg.stBody.stCSNotifyFamilyStarEquipInfo);
@@ -1553,7 +1554,7 @@ namespace CyteTia
         }
         private void _OnResFamilyStarFull(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
             
             IUISys w_uiSys = GameKernel.Get<IUISys>(EServiceType.UISys);
@@ -1587,7 +1588,7 @@ namespace CyteTia
         }
         private void OnResGetFamilyInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSResGetFamilyInfo stCSResGetFamilyInfo = msg.stBody.stCSResGetFamilyInfo;
@@ -1600,7 +1601,7 @@ namespace CyteTia
         /// </summary>
         private void OnNotifyFamilyInfoUpdate(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyFamilyInfoUpdate stCSNotifyFamilyInfoUpdate = msg.stBody.stCSNotifyFamilyInfoUpdate;
@@ -1740,7 +1741,7 @@ namespace CyteTia
         /// </summary>
         private void OnNotifyFamilyMemberUpdate(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyFamilyMemberUpdate stCSNotifyFamilyMemberUpdate = msg.stBody.stCSNotifyFamilyMemberUpdate;
@@ -1759,7 +1760,7 @@ namespace CyteTia
         /// </summary>
         private void OnNotifyLeaveFamily(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyLeaveFamily stCSNotifyLeaveFamily = msg.stBody.stCSNotifyLeaveFamily;
@@ -1792,7 +1793,7 @@ namespace CyteTia
         /// </summary>
         private void OnResCreateFamily(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
         }
 
@@ -1801,7 +1802,7 @@ namespace CyteTia
         /// </summary>
         private void OnResGetFamilyList(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSResGetFamilyList stResGetFamilyList = msg.stBody.stCSResGetFamilyList;
@@ -1843,7 +1844,7 @@ namespace CyteTia
         /// </summary>
         private void OnResGetRecruitList(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSResGetRecruitList stGetRecruitList = msg.stBody.stCSResGetRecruitList;
@@ -1880,7 +1881,7 @@ namespace CyteTia
         /// </summary>
         private void OnNotifyRecruitInvite(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyRecruitInvite stNotifyRecruit = msg.stBody.stCSNotifyRecruitInvite;
@@ -1896,7 +1897,7 @@ namespace CyteTia
         /// </summary>
         private void OnNotifyJoinFamily(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyJoinFamily stNotifyJoinFamily = msg.stBody.stCSNotifyJoinFamily;
@@ -1918,7 +1919,7 @@ namespace CyteTia
 
         private void _OnResGetFamilyTreasuryDetails(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             m_familyTreasuryDetails = SysUtl.Clone<net.CSRspGetFamilyTreasuryDetails>(ref msg.stBody.stCSRspGetFamilyTreasuryDetails, net.CSRspGetFamilyTreasuryDetails.CURRVERSION);
@@ -1937,7 +1938,7 @@ namespace CyteTia
 
         private void _OnResGetFamilyBuyFundRecord(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             m_familyBuyFundRecord = SysUtl.Clone<net.CSRspGetBuyFundRecord>(ref msg.stBody.stCSRspGetBuyFundRecord, net.CSRspGetBuyFundRecord.CURRVERSION);
@@ -1955,7 +1956,7 @@ namespace CyteTia
 
         private void _OnResGetFamilyTreasuryAssginInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             m_familyTreasuryAssignInfo = SysUtl.Clone<net.CSRspGetFamilyTreasuryAssignInfo>(ref msg.stBody.stCSRspGetFamilyTreasuryAssignInfo, net.CSRspGetFamilyTreasuryAssignInfo.CURRVERSION);
@@ -1970,7 +1971,7 @@ namespace CyteTia
 
         private void _OnResSearchFamilyByName(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSRspSearchFamilyByName stCSRspSearchFamilyByName = msg.stBody.stCSRspSearchFamilyByName;
@@ -2004,7 +2005,7 @@ namespace CyteTia
         /// </summary>
         private void _OnNotifyNewApplier(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             // This sets the flag directly and not through the property. The dots are recomputed
@@ -2020,7 +2021,7 @@ namespace CyteTia
 
         private void _OnResGetTaiChangFamilyOfficalInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
             m_stTaiChgFamilyOfficialInfo = msg.stBody.stCSResGetTaiChgFamilyOfficialInfo;
         }
@@ -2030,7 +2031,7 @@ namespace CyteTia
         /// </summary>
         private void _OnResPersonSalaryInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSResPersonSalaryInfo resInfo= msg.stBody.stCSResPersonSalaryInfo;
@@ -2047,7 +2048,7 @@ namespace CyteTia
         /// </summary>
         private void _OnResFamilyGoodsInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSResFamilyGoodsInfo resInfo = msg.stBody.stCSResFamilyGoodsInfo;
@@ -2065,7 +2066,7 @@ namespace CyteTia
         /// </summary>
         private void _OnResDonateFamilyGoods(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCC)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSResUseFamilyGoods resInfo = msg.stBody.stCSResUseFamilyGoods;

@@ -93,7 +93,7 @@ namespace CyteTia {
         /// </summary>
         public void _refreshPanel() {
             FamilyData stData = m_kFamilySys.familyData;
-            CyteTia.PlayerActor kPlayerActor = CyteTia.Framework.GameKernel.Get<CyteTia.IActorManager>(net.EServiceType.ActorManager).GetHeroPlayer();
+            CyteTia.PlayerActor kPlayerActor = CyteTia.Framework.GameKernel.Get<CyteTia.IActorManager>(EServiceType.ActorManager).GetHeroPlayer();
             // The op button shows only when the hero's role ID matches the family master's.
             if (kPlayerActor != null && stData.ullMasterRoleID == kPlayerActor.Attribute.GetUlongAttribute(CyteTia.ENetPlayer.ean64PlayerID)) {
                 m_btnOp.gameObject.SetActive(true);
@@ -250,7 +250,7 @@ namespace CyteTia {
                         TextItem4.text = "線上";
                     } else {
                         DateTime kLogoutTime = TimeUtility.GetDateTime(info.iLastLogoutTime);
-                        DateTime kNowTime = TimeUtility.GetDateTime((int)CyteTia.Framework.GameKernel.Get<INetworkSys>(EServiceType.NetworkSys).GetServerSecond(eCalrinorConnectorType.GameSvr));
+                        DateTime kNowTime = TimeUtility.GetDateTime((int)CyteTia.Framework.GameKernel.Get<INetworkSys>(EServiceType.NetworkSys).GetServerSecond(eYlmConnectorType.GameSvr));
                         TimeSpan kSpan = kNowTime - kLogoutTime;
                         int iOfflineDay = kSpan.Days;
                         if (iOfflineDay <= 3) {
@@ -319,7 +319,7 @@ namespace CyteTia {
                 strParams), true, delegate (object para) {
                     // The list is read again when OK is pressed, so the index must still point to
                     // the same office then.
-                    LuaScriptMgr.Instance.InvokeFuncEx<LuaTable, Calrinor_LuaUInt64>("CalrinorFamilySystem.reqDeposeTaiChgFamilyOfficial", false, null, new Calrinor_LuaUInt64(m_TaiChangeOfficalMemberList[_index].m_ullOwnerRoleID));
+                    LuaScriptMgr.Instance.InvokeFuncEx<LuaTable, Ylm_LuaUInt64>("CalrinorFamilySystem.reqDeposeTaiChgFamilyOfficial", false, null, new Ylm_LuaUInt64(m_TaiChangeOfficalMemberList[_index].m_ullOwnerRoleID));
                 }, null);
             }
         }

@@ -7,6 +7,7 @@ using CyteTia.Framework;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// 家族活动 - 淘泥
     /// </summary>

@@ -38,18 +38,18 @@ namespace CyteTia
 
 		public void Initialize()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_TEAM_MEMBER_FOLLOW_ARMY_CHANGE, _OnNotifyFollowStateChanged, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_TEAM_MEMBER_FOLLOW_ARMY_STAR, _OnNotifyFollowArmyStar, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_TEAM_MEMBER_FOLLOW_ARMY_STATE_CHANGE, _OnNotifyFollowStateChanged, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_TEAM_MEMBER_FOLLOW_ARMY_STAR, _OnNotifyFollowArmyStar, eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_ACCPEPT_TASK, _OnNotifyLeaderAcceptTask, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_COMMIT_TASK, _OnNotifyLeaderCommitTask, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_GATHER_JINGSHU, _OnNotifyLeaderGatherJingshu, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_COMMIT_JINGSHU, _OnNotifyLeaderCommitJingshu, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_STEAL_PIG, _OnNotifyLeaderStealPig, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_ACCEPT_TASK, _OnNotifyLeaderAcceptTask, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_COMMIT_TASK, _OnNotifyLeaderCommitTask, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_GATHER_JINGSHU, _OnNotifyLeaderGatherJingshu, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_COMMIT_JINGSHU, _OnNotifyLeaderCommitJingshu, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_STEAL_PIG, _OnNotifyLeaderStealPig, eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_SLVERCAR_CMD, _OnNotifyLeaderOperateSilverCar, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_TEAM_MEMBER_INFO, _OnNotifyMemberInfo, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_CHANGE_JIMAO, _OnNotifyLeaderChangeJimao, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_OPER_SILVER_CAR, _OnNotifyLeaderOperateSilverCar, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_TEAM_MEMBER_INFO, _OnNotifyMemberInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_CHANGE_JIMAO, _OnNotifyLeaderChangeJimao, eYlmConnectorType.GameSvr);
 
             m_CaptainActor = null;
             if (Singleton<TeamSys>.Instance != null)
@@ -79,18 +79,18 @@ namespace CyteTia
             
 			m_eServiceState = eServiceState.Shutdown;
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_TEAM_MEMBER_FOLLOW_ARMY_CHANGE,  _OnNotifyFollowStateChanged, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_TEAM_MEMBER_FOLLOW_ARMY_STAR, _OnNotifyFollowArmyStar, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_TEAM_MEMBER_FOLLOW_ARMY_STATE_CHANGE,  _OnNotifyFollowStateChanged, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_TEAM_MEMBER_FOLLOW_ARMY_STAR, _OnNotifyFollowArmyStar, eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_ACCPEPT_TASK, _OnNotifyLeaderAcceptTask, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_COMMIT_TASK, _OnNotifyLeaderCommitTask, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_GATHER_JINGSHU, _OnNotifyLeaderGatherJingshu, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_COMMIT_JINGSHU, _OnNotifyLeaderCommitJingshu, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_STEAL_PIG, _OnNotifyLeaderStealPig, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_ACCEPT_TASK, _OnNotifyLeaderAcceptTask, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_COMMIT_TASK, _OnNotifyLeaderCommitTask, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_GATHER_JINGSHU, _OnNotifyLeaderGatherJingshu, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_COMMIT_JINGSHU, _OnNotifyLeaderCommitJingshu, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_STEAL_PIG, _OnNotifyLeaderStealPig, eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_SLVERCAR_CMD, _OnNotifyLeaderOperateSilverCar, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_TEAM_MEMBER_INFO, _OnNotifyMemberInfo, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_CHANGE_JIMAO, _OnNotifyLeaderChangeJimao, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_OPER_SILVER_CAR, _OnNotifyLeaderOperateSilverCar, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_TEAM_MEMBER_INFO, _OnNotifyMemberInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_CHANGE_JIMAO, _OnNotifyLeaderChangeJimao, eYlmConnectorType.GameSvr);
             
             if (Singleton<TeamSys>.Instance != null)
                 Singleton<TeamSys>.Instance.onTeamMemberChangeEvent.UnregisterHandler(_OnTeamMemberChanged);
@@ -232,7 +232,7 @@ namespace CyteTia
                 return;
             
             CSPKG stCSPkg = ProtocolUtility.BuildCSMsg((uint)CSDEFINE.SPKG_ID_CS_REQ_FOLLOW_ARMY, 0);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref stCSPkg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref stCSPkg, eYlmConnectorType.GameSvr);
             TryGetCaptainInSight(out m_CaptainActor);
             (GameKernel.Get(EServiceType.AutoFindPathSys) as IAutoFindPathSys).Cancel();
             m_HasReqCancel = false;
@@ -251,7 +251,7 @@ namespace CyteTia
                 return;
             
             CSPKG stCSPkg = ProtocolUtility.BuildCSMsg((uint)CSDEFINE.SPKG_ID_CS_CANCEL_FOLLOW_ARMY, 0);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref stCSPkg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref stCSPkg, eYlmConnectorType.GameSvr);
             m_CaptainActor = null;
             
             SceneActor pHero = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
@@ -283,7 +283,7 @@ namespace CyteTia
                 return;
             
             CSPKG stCSPkg = ProtocolUtility.BuildCSMsg((uint)CSDEFINE.SPKG_ID_CS_REQ_FOLLOW_ARMY_SUMMON_TEMM_MEMBER, 0);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref stCSPkg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref stCSPkg, eYlmConnectorType.GameSvr);
         }
 
         public void ReqTeamMemberInfo()
@@ -292,7 +292,7 @@ namespace CyteTia
                 return;
             
             CSPKG stCSPkg = ProtocolUtility.BuildCSMsg((uint)CSDEFINE.SPKG_ID_CS_REQ_FOLLOW_ARMY_TEAM_MMBER_INFO, 0);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref stCSPkg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref stCSPkg, eYlmConnectorType.GameSvr);
             m_LastReqTime = Time.time;
         }
 
@@ -315,7 +315,7 @@ namespace CyteTia
         //跟随状态改变
         protected void _OnNotifyFollowStateChanged(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.SPKG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
                 return;
 
             CSNotifyTeamMemberFollowArmyStateChange pktBody = msg.stBody.stCSNotifyTeamMemberFollowArmyStateChange;
@@ -342,7 +342,7 @@ namespace CyteTia
         //跟随队星级
         protected void _OnNotifyFollowArmyStar(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.SPKG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
                 return;
 
             CSNotifyTeamMemberFollowArmyStar pktBody = msg.stBody.stCSNotifyTeamMemberFollowArmyStar;
@@ -376,7 +376,7 @@ namespace CyteTia
         //队长接受任务
         protected void _OnNotifyLeaderAcceptTask(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.SPKG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
                 return;
             
             CSNotifyFollowArmyLeaderAccpetTask pktBody = msg.stBody.stCSNotifyFollowArmyLeaderAccpetTask;
@@ -399,7 +399,7 @@ namespace CyteTia
         //队长提交任务
         protected void _OnNotifyLeaderCommitTask(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.SPKG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
                 return;
             
             CSNotifyFollowArmyLeaderCommitTask pktBody = msg.stBody.stCSNotifyFollowArmyLeaderCommitTask;
@@ -420,7 +420,7 @@ namespace CyteTia
         //队长采集金书
         protected void _OnNotifyLeaderGatherJingshu(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.SPKG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
                 return;
             
             // This handler and the next two all just issue a gather request from the hero's
@@ -433,7 +433,7 @@ namespace CyteTia
         //队长上交金书
         protected void _OnNotifyLeaderCommitJingshu(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.SPKG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
                 return;
             
             IGatherSys pIGatherSys = GameKernel.Get(EServiceType.GatherSys) as IGatherSys;
@@ -444,7 +444,7 @@ namespace CyteTia
         //队长偷吃粮草
         protected void _OnNotifyLeaderStealPig(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.SPKG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
                 return;
             
             IGatherSys pIGatherSys = GameKernel.Get(EServiceType.GatherSys) as IGatherSys;
@@ -454,7 +454,7 @@ namespace CyteTia
 
         protected void _OnNotifyLeaderOperateSilverCar(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.SPKG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
                 return;
             
             CSNotifyFollowArmyLeaderOperSilverCar pktBody = msg.stBody.stCSNotifyFollowArmyLeaderOperSilverCar;
@@ -486,7 +486,7 @@ namespace CyteTia
         //通知队员信息：队长位置信息
         protected void _OnNotifyMemberInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.SPKG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
                 return;
             
             if (!IsInTeam())
@@ -509,7 +509,7 @@ namespace CyteTia
         //队长改变锦囊
         protected void _OnNotifyLeaderChangeJimao(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.SPKG_RESULT_OK)
+            if (result != CSMsgResult.NoError)
                 return;
             
             if (!IsInTeam())
@@ -602,7 +602,7 @@ namespace CyteTia
             }
         }
 
-        public void OnSrvDisConnected(eCalrinorConnectorType type)
+        public void OnSrvDisConnected(eYlmConnectorType type)
         {
         }
 
@@ -610,9 +610,9 @@ namespace CyteTia
         /// After a game server reconnect the hero actor may be new, so the follow component is
         /// fetched again and captain state cleared until the next team change.
         /// </summary>
-        public void OnSrvReConnected(eCalrinorConnectorType type)
+        public void OnSrvReConnected(eYlmConnectorType type)
         {
-            if (type == eCalrinorConnectorType.GameSvr)
+            if (type == eYlmConnectorType.GameSvr)
             {
                 m_CaptainActor = null;
                 m_IsCaptain = false;
@@ -620,7 +620,7 @@ namespace CyteTia
             }
         }
 
-        public void OnSrvReconnectLogin(eCalrinorConnectorType type)
+        public void OnSrvReconnectLogin(eYlmConnectorType type)
         {
         }
     }

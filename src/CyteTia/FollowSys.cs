@@ -431,7 +431,7 @@ namespace CyteTia
         /// 收到追踪目标位置的回包.
         protected void _OnResGetFollowActorPos(CSMsgResult result, net.CSPKG msg)
         {
-            if(result != CSMsgResult.CSMsgResult_Succeed)
+            if(result != CSMsgResult.NoError)
             {
                 return;
             }

@@ -82,26 +82,26 @@ namespace CyteTia
 		{
 			// Each handler registered here has to be removed in UnInitialize with the same message
 			// ID and delegate.
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7613, OnNotifyFriendListInfo, eCalrinorConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7614, OnNotifyBlackListInfo, eCalrinorConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7611, OnNotifyInvitedInfo, eCalrinorConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7615, OnNotifyOnLineInfo, eCalrinorConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7602, OnNotifyAddFriend, eCalrinorConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7604, OnNotifyDelFriend, eCalrinorConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7607, OnNotifyAddBlackList, eCalrinorConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7609, OnNotifyDelBlackList, eCalrinorConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7618, OnNotifyFriendLevelUpdate, eCalrinorConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7619, OnNotifyBlackLevelUpdate, eCalrinorConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7617, OnResQueryPlayerByName, eCalrinorConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7620, OnNotifyFriendClosenessUpdate, eCalrinorConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7622, OnResRecommendFriend, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(7819, OnResPlayerOnlineInfo, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8522, OnResRelaRankInfo, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8524, OnNotifyAllGetGiftInfo, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8526, OnNotifyOneGetGiftInfo, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8527, OnNotifyAllSendGiftInfo, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8528, OnNotifyOneSendGiftInfo, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8634, OnNotifyGetGiftCntChanged, eCalrinorConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7613, OnNotifyFriendListInfo, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7614, OnNotifyBlackListInfo, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7611, OnNotifyInvitedInfo, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7615, OnNotifyOnLineInfo, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7602, OnNotifyAddFriend, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7604, OnNotifyDelFriend, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7607, OnNotifyAddBlackList, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7609, OnNotifyDelBlackList, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7618, OnNotifyFriendLevelUpdate, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7619, OnNotifyBlackLevelUpdate, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7617, OnResQueryPlayerByName, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7620, OnNotifyFriendClosenessUpdate, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7622, OnResRecommendFriend, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(7819, OnResPlayerOnlineInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8522, OnResRelaRankInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8524, OnNotifyAllGetGiftInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8526, OnNotifyOneGetGiftInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8527, OnNotifyAllSendGiftInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8528, OnNotifyOneSendGiftInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8634, OnNotifyGetGiftCntChanged, eYlmConnectorType.GameSvr);
 
 			Singleton<GameState>.Instance.EndGameStateChangeEvent.RegisterHandler (SetFriendRedOnLogin);
 
@@ -120,26 +120,26 @@ namespace CyteTia
 			// map is.
 			m_eServiceState = CyteTia.Framework.eServiceState.Shutdown;
 
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7613, OnNotifyFriendListInfo, eCalrinorConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7614, OnNotifyBlackListInfo, eCalrinorConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7611, OnNotifyInvitedInfo, eCalrinorConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7615, OnNotifyOnLineInfo, eCalrinorConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7602, OnNotifyAddFriend, eCalrinorConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7604, OnNotifyDelFriend, eCalrinorConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7607, OnNotifyAddBlackList, eCalrinorConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7609, OnNotifyDelBlackList, eCalrinorConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7618, OnNotifyFriendLevelUpdate, eCalrinorConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7619, OnNotifyBlackLevelUpdate, eCalrinorConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7617, OnResQueryPlayerByName, eCalrinorConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7620, OnNotifyFriendClosenessUpdate, eCalrinorConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7622, OnResRecommendFriend, eCalrinorConnectorType.GameSvr);
-        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7819, OnResPlayerOnlineInfo, eCalrinorConnectorType.GameSvr);
-        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8522, OnResRelaRankInfo, eCalrinorConnectorType.GameSvr);
-        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8524, OnNotifyAllGetGiftInfo, eCalrinorConnectorType.GameSvr);
-        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8526, OnNotifyOneGetGiftInfo, eCalrinorConnectorType.GameSvr);
-        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8527, OnNotifyAllSendGiftInfo, eCalrinorConnectorType.GameSvr);
-        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8528, OnNotifyOneSendGiftInfo, eCalrinorConnectorType.GameSvr);
-        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8634, OnNotifyGetGiftCntChanged, eCalrinorConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7613, OnNotifyFriendListInfo, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7614, OnNotifyBlackListInfo, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7611, OnNotifyInvitedInfo, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7615, OnNotifyOnLineInfo, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7602, OnNotifyAddFriend, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7604, OnNotifyDelFriend, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7607, OnNotifyAddBlackList, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7609, OnNotifyDelBlackList, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7618, OnNotifyFriendLevelUpdate, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7619, OnNotifyBlackLevelUpdate, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7617, OnResQueryPlayerByName, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7620, OnNotifyFriendClosenessUpdate, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7622, OnResRecommendFriend, eYlmConnectorType.GameSvr);
+        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7819, OnResPlayerOnlineInfo, eYlmConnectorType.GameSvr);
+        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8522, OnResRelaRankInfo, eYlmConnectorType.GameSvr);
+        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8524, OnNotifyAllGetGiftInfo, eYlmConnectorType.GameSvr);
+        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8526, OnNotifyOneGetGiftInfo, eYlmConnectorType.GameSvr);
+        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8527, OnNotifyAllSendGiftInfo, eYlmConnectorType.GameSvr);
+        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8528, OnNotifyOneSendGiftInfo, eYlmConnectorType.GameSvr);
+        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8634, OnNotifyGetGiftCntChanged, eYlmConnectorType.GameSvr);
 
 		Singleton<GameState>.Instance.EndGameStateChangeEvent.UnregisterHandler (SetFriendRedOnLogin);
 
@@ -156,7 +156,7 @@ namespace CyteTia
 
 		public void OnNotifyFriendListInfo(CSMsgResult result, net.CSPKG msg)
 		{
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -191,7 +191,7 @@ namespace CyteTia
 
 		public void OnNotifyBlackListInfo(CSMsgResult result, net.CSPKG msg)
 		{
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -224,7 +224,7 @@ namespace CyteTia
 
 		public void OnNotifyInvitedInfo(CSMsgResult result, net.CSPKG msg)
 		{
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -274,7 +274,7 @@ namespace CyteTia
 
 		public void OnNotifyAddFriend(CSMsgResult result, net.CSPKG msg)
 		{
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -329,7 +329,7 @@ namespace CyteTia
 
 		public void OnNotifyOnLineInfo(CSMsgResult result, net.CSPKG msg)
 		{
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -371,7 +371,7 @@ namespace CyteTia
 
 		public void OnNotifyDelFriend(CSMsgResult result, net.CSPKG msg)
 		{
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -451,7 +451,7 @@ namespace CyteTia
 
 		public void OnNotifyAddBlackList(CSMsgResult result, net.CSPKG msg)
 		{
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -485,7 +485,7 @@ namespace CyteTia
 
 		public void OnNotifyDelBlackList(CSMsgResult result, net.CSPKG msg)
 		{
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -514,7 +514,7 @@ namespace CyteTia
 
 		public void OnNotifyFriendLevelUpdate(CSMsgResult result, net.CSPKG msg)
 		{
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -545,7 +545,7 @@ namespace CyteTia
 
 		public void OnNotifyFriendClosenessUpdate(CSMsgResult result, net.CSPKG msg)
 		{
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -573,7 +573,7 @@ namespace CyteTia
 
 		public void OnNotifyBlackLevelUpdate(CSMsgResult result, net.CSPKG msg)
 		{
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -602,7 +602,7 @@ namespace CyteTia
 
 		public void OnResQueryPlayerByName(CSMsgResult result, net.CSPKG msg)
 		{
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -634,7 +634,7 @@ namespace CyteTia
 
 		public void OnResRecommendFriend(CSMsgResult result, net.CSPKG msg)
 		{
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -666,7 +666,7 @@ namespace CyteTia
 
         public void OnResPlayerOnlineInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -694,7 +694,7 @@ namespace CyteTia
 
         private void OnResRelaRankInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -1559,7 +1559,7 @@ namespace CyteTia
 
         private void OnNotifyGetGiftCntChanged(CSMsgResult result, net.CSPKG msg)
         {
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -1580,7 +1580,7 @@ namespace CyteTia
 
         private void OnNotifyAllGetGiftInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -1621,7 +1621,7 @@ namespace CyteTia
 
         private void OnNotifyOneGetGiftInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -1651,7 +1651,7 @@ namespace CyteTia
 
         private void OnNotifyAllSendGiftInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -1684,7 +1684,7 @@ namespace CyteTia
 
         private void OnNotifyOneSendGiftInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if ((Int32)result != (Int32)CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if ((Int32)result != (Int32)CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -1770,7 +1770,7 @@ namespace CyteTia
                 if (enumerator.Current.Value.ullRoleID != ActorUtility.GetHeroRoleID())
                 {
                     bool bUse = false;
-                    int curTime = (int)CyteTia.Framework.Singleton<NetworkSys>.Instance.GetServerSecond(eCalrinorConnectorType.GameSvr);
+                    int curTime = (int)CyteTia.Framework.Singleton<NetworkSys>.Instance.GetServerSecond(eYlmConnectorType.GameSvr);
                     // Whole-day comparison in server seconds: dividing by 86400 gives a day index.
                     // For example, curTime 172900 is day 2 and iSendGiftTm 90000 is day 1, so a
                     // gift can be sent again. When both fall on the same day, that friend has

@@ -11,6 +11,7 @@ using net;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     public class FuliSys : IInitializeable, IUpdateable
     {
         #region 数据定义
@@ -127,24 +128,24 @@ namespace CyteTia
             m_eServiceState = CyteTia.Framework.eServiceState.Shutdown;
 
             //福利服务端协议
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_BUTTON_RED_HINT, OnNotifyFuliRedBtn, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_TAB_LIST, OnNotifyTabList, eCalrinorConnectorType.GameSvr); 
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_TAB_RED_STATE, OnNotifyTabRedState, eCalrinorConnectorType.GameSvr); 
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_DATA, OnNotifyFulidata, eCalrinorConnectorType.GameSvr);   
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_GET_BENEFIT_AWARD, OnResFuliAward, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_GO_SURVEY, OnResGoSurvey, eCalrinorConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_BUTTON_RED_HINT, OnNotifyFuliRedBtn, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_TAB_LIST, OnNotifyTabList, eYlmConnectorType.GameSvr); 
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_TAB_RED_STATE, OnNotifyTabRedState, eYlmConnectorType.GameSvr); 
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_DATA, OnNotifyFulidata, eYlmConnectorType.GameSvr);   
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_GET_BENEFIT_AWARD, OnResFuliAward, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_GO_SURVEY, OnResGoSurvey, eYlmConnectorType.GameSvr);
 
             //特价宝典
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_START, OnResTjbdStart, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_REWARD, OnResTjbdReward, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_EXCHANGE, OnResTjbdExchange, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_STOP, OnResTjbdStop, eCalrinorConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_START, OnResTjbdStart, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_REWARD, OnResTjbdReward, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_EXCHANGE, OnResTjbdExchange, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_STOP, OnResTjbdStop, eYlmConnectorType.GameSvr);
 
 
 
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_SYNACT_NEXT_STUFF_TIME_INFO, OnResActBrief, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_SET_WXSUBSCRIBE, OnSubscribeSuccess, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_CLEAR_WXSUBSCRIBE, OnUnsubscribeSuccess, eCalrinorConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_SYNACT_NEXT_STUFF_TIME_INFO, OnResActBrief, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_SET_WXSUBSCRIBE, OnSubscribeSuccess, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_CLEAR_WXSUBSCRIBE, OnUnsubscribeSuccess, eYlmConnectorType.GameSvr);
             NPCDialog.UnregisterTalkActionCallback(eTalkEventType.GetTjbdReward);
 
             CyteTia.Framework.Singleton<GameState>.Instance.EndGameStateChangeEvent.UnregisterHandler(new GameStateChangeCallback(this.ShowFuliRedOnLogin));
@@ -259,23 +260,23 @@ namespace CyteTia
             }
 
             //注册福利系统服务端协议
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_BUTTON_RED_HINT, OnNotifyFuliRedBtn, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_TAB_LIST, OnNotifyTabList, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_TAB_RED_STATE, OnNotifyTabRedState, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_DATA, OnNotifyFulidata, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_GET_BENEFIT_AWARD, OnResFuliAward, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_GO_SURVEY, OnResGoSurvey, eCalrinorConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_BUTTON_RED_HINT, OnNotifyFuliRedBtn, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_TAB_LIST, OnNotifyTabList, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_TAB_RED_STATE, OnNotifyTabRedState, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_DATA, OnNotifyFulidata, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_GET_BENEFIT_AWARD, OnResFuliAward, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_GO_SURVEY, OnResGoSurvey, eYlmConnectorType.GameSvr);
 
             //特价宝典
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_START, OnResTjbdStart, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_REWARD, OnResTjbdReward, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_EXCHANGE, OnResTjbdExchange, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_STOP, OnResTjbdStop, eCalrinorConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_START, OnResTjbdStart, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_REWARD, OnResTjbdReward, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_EXCHANGE, OnResTjbdExchange, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_STOP, OnResTjbdStop, eYlmConnectorType.GameSvr);
 
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_SYNACT_NEXT_STUFF_TIME_INFO, OnResActBrief, eCalrinorConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_SYNACT_NEXT_STUFF_TIME_INFO, OnResActBrief, eYlmConnectorType.GameSvr);
 
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_SET_WXSUBSCRIBE, OnSubscribeSuccess, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_CLEAR_WXSUBSCRIBE, OnUnsubscribeSuccess, eCalrinorConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_SET_WXSUBSCRIBE, OnSubscribeSuccess, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_CLEAR_WXSUBSCRIBE, OnUnsubscribeSuccess, eYlmConnectorType.GameSvr);
             CyteTia.Framework.Singleton<GameState>.Instance.EndGameStateChangeEvent.RegisterHandler(new GameStateChangeCallback(this.ShowFuliRedOnLogin));
 
             m_eServiceState = eServiceState.Initialized;
@@ -401,7 +402,7 @@ namespace CyteTia
         //请求福利按钮的小红点
         public void OnNotifyFuliRedBtn(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success) 
+            if (result != CSMsgResult.NoError) 
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -420,7 +421,7 @@ namespace CyteTia
         //请求福利标签类型
         public void OnNotifyTabList(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -451,7 +452,7 @@ namespace CyteTia
         //获取服务端所有的福利数据
         public void OnNotifyFulidata(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -492,7 +493,7 @@ namespace CyteTia
         //刷新福利各标签的小红点
         public void OnNotifyTabRedState(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -529,7 +530,7 @@ namespace CyteTia
         //福利领取
         public void OnResFuliAward(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -560,7 +561,7 @@ namespace CyteTia
         //问卷调查
         public void OnResGoSurvey(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -583,7 +584,7 @@ namespace CyteTia
         //请求特价宝典开始
         private void OnResTjbdStart(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -613,7 +614,7 @@ namespace CyteTia
         //请求特价宝典兑换信息
         private void OnResTjbdReward(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -640,7 +641,7 @@ namespace CyteTia
         //兑换结果
         private void OnResTjbdExchange(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -657,7 +658,7 @@ namespace CyteTia
         //请求特价宝典关闭
         private void OnResTjbdStop(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -676,7 +677,7 @@ namespace CyteTia
 
         private void OnResActBrief(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -719,7 +720,7 @@ namespace CyteTia
 
         private void OnSubscribeSuccess(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -732,7 +733,7 @@ namespace CyteTia
         }
         private void OnUnsubscribeSuccess(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;

@@ -73,7 +73,11 @@ namespace CyteTia
         /// 0xff is 255, the largest value a byte can hold, so the unknown marker still fits when
         /// the shop type is stored as a byte.
         /// </summary>
-        eUnknown = 0xff
+        eUnknown = 0xff,
+        SHOP_BAOSHI = 0,
+        SHOP_XIAOSHANGDIAN = 1,
+        SHOP_MAX = 2,
+        Offical = 0,
     }
 
     public enum ShopTableType
@@ -659,18 +663,6 @@ namespace CyteTia
         public pelnelix.SubFunctionTypeDef subTypeDef;
     }
 
-    public enum eYlmConnectorType
-    {
-        eCT_None = 0,
-        /// <summary>
-        /// The unnumbered members take 1, 2 and 3 in order. Inserting a member shifts every later
-        /// value, including values already stored or sent.
-        /// </summary>
-        eCT_Global,
-        eCT_Map,
-        eCT_BattleGuoZhan
-    }
-
     public enum PandoraGotoEnum
     {
         /// <summary>
@@ -742,7 +734,11 @@ namespace CyteTia
         Normal = 1,
         Blue = 4,
         Super = 16,
-        XinYue = 64
+        XinYue = 64,
+        VipFlag = 1,
+        YearVipFlag = 4,
+        SuperVipFlag = 16,
+        PoorVipFlag = 64,
     }
 
     public enum OfflineVoiceEntrance
@@ -800,8 +796,6 @@ namespace CyteTia
 
     public delegate void OnChangeMajorRideCallback(ulong rideGID);
     public delegate void OnChangeRideStateCallback(ERideState rideState);
-    public delegate void OnGetMyInfoCallback(ApolloHelper.ApolloPerson info);
-    public delegate void OnGetMyFriendsInfoCallback(List<ApolloHelper.ApolloPerson> lstInfo);
 
     /// 七日乐值
     public struct QiTianLeHeadInfo
@@ -853,7 +847,6 @@ namespace CyteTia
 
     public delegate void OnCanLearnSkillChangeEventHandler(bool bNewSkillToLearn);
 
-    public delegate void OnClientSettingChangedHandler(int funcId, int oldValue, int newValue);
 
     public delegate void OnConsignmentLoaded();
 
@@ -871,7 +864,6 @@ namespace CyteTia
 
     public delegate void OnFPSChangedEventHandler(eFPSType fpsType);
 
-    public delegate void OnFillEvent(int iTabIndex);
 
     public delegate void OnGameStartFromChangedEvent();
 

@@ -14,6 +14,7 @@ using bralevan;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     public class GamePropsSys : Singleton<GamePropsSys>, IInitializeable , IGamePropsSys
     {
         #region 成员变量
@@ -138,33 +139,33 @@ namespace CyteTia
             BinFileLoader.LoadBinFileData<bralevan.C_BankSlotOpenConf>("BinFile/" + "item/" + "c_warehouse_slot_unlock.bin", OnWarehouseBinLoaded);
 
             NetworkSys netSys = Singleton<NetworkSys>.Instance;
-            netSys.RegisterMsgHandler((uint)net.MSGDEFINE.SC_NOTIFY_ITEMS, NotifyAllItem);
-            netSys.RegisterMsgHandler((uint)net.MSGDEFINE.SC_RES_USE_ITEM, OnResponseItemUse);
-            netSys.RegisterMsgHandler((uint)net.MSGDEFINE.SC_RES_MOVE_ITEM, OnResponseMoveItem);
-            netSys.RegisterMsgHandler((uint)net.MSGDEFINE.SC_RES_DROP_ITEM, OnResDropItem);
-            netSys.RegisterMsgHandler((uint)net.MSGDEFINE.SC_NOTIFY_BAG_SLOT_LOCKSTATE, OnNotifyBagSlotLockInfo);
-            netSys.RegisterMsgHandler((uint)net.MSGDEFINE.SC_RES_UNLOCK_BAG_SLOT, OnResUnlcokBagSlot);
-            netSys.RegisterMsgHandler((uint)MSGDEFINE.SC_RES_OPEN_BANK_SLOT, OnResUnlockWarehouseSlot);
+            netSys.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CLIENT_ITEMS, NotifyAllItem);
+            netSys.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_USE_ITEM, OnResponseItemUse);
+            netSys.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_MOVE_ITEM, OnResponseMoveItem);
+            netSys.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_DROP_ITEM, OnResDropItem);
+            netSys.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_BAG_SLOT_LOCK_INFO, OnNotifyBagSlotLockInfo);
+            netSys.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_UNLOCK_BAG_SLOT, OnResUnlcokBagSlot);
+            netSys.RegisterMsgHandler((uint)EnmCmdID.CS_RES_OPEN_BANK_SLOT, OnResUnlockWarehouseSlot);
 
-            netSys.RegisterMsgHandler((uint)net.MSGDEFINE.SC_NOTIFY_ITEM_CHANGE, OnNotifyBagItemChange);
-            netSys.RegisterMsgHandler((uint)net.MSGDEFINE.SC_NOTIFY_COOLDOWN_INFO, OnNotifyCooldownInfo);
+            netSys.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_BAG_ITEM_CHANGE, OnNotifyBagItemChange);
+            netSys.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_COOLDOWN_INFO, OnNotifyCooldownInfo);
 
-            netSys.RegisterMsgHandler((uint)net.MSGDEFINE.SC_NOTIFY_REFRESH_ITEM_TIME, OnNotifyRefreshLeftTime);
+            netSys.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_REFRESH_ITEMTIME, OnNotifyRefreshLeftTime);
 
-            netSys.RegisterMsgHandler((uint)net.MSGDEFINE.SC_NOTIFY_MING_JIANG_SUITE, OnNotifyMingjiangSuit);
-            netSys.RegisterMsgHandler((uint)MSGDEFINE.SC_NOTIFY_BREED_XUE_WEN_ATTR, OnNotifyBloodWenInfo);
+            netSys.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_MINGJIANG_SUITE, OnNotifyMingjiangSuit);
+            netSys.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_BREED_XUEWEN_ATTR, OnNotifyBloodWenInfo);
             //CSNotifyOpenBankSlot 返回仓库已经解锁的格子
-            netSys.RegisterMsgHandler((uint)MSGDEFINE.SC_NOTIFY_OPEN_BANK_SLOT, OnNotifyWarehouseUnlockSlotNum);
+            netSys.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_BANK_SLOT_NUM, OnNotifyWarehouseUnlockSlotNum);
             //CSResMoveItemOfBank 移动物品返回
-            netSys.RegisterMsgHandler((uint)MSGDEFINE.SC_RES_MOVE_ITEM_OF_BANK, OnResWarehouseMove);
-            netSys.RegisterMsgHandler((uint)MSGDEFINE.SC_NOTIFY_EQUIP_MAXOPTIMES, OnNotifyMaxLeftTime);
+            netSys.RegisterMsgHandler((uint)EnmCmdID.CS_RES_MOVE_ITEM_OF_BANK, OnResWarehouseMove);
+            netSys.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_EQUIP_MAX_OPTIMES, OnNotifyMaxLeftTime);
 
             // for warehouse
             NPCDialog.RegisterTalkActionCallback(eTalkEventType.Open_Warehouse, _OnDialogOpenUI);
 
 
-            netSys.RegisterMsgHandler((uint)net.MSGDEFINE.SC_NOTIFY_OPEN_GIFTITEM, OnNotifyOpenGiftItem);//开宝箱礼包回包（一定 有，2449）
-            netSys.RegisterMsgHandler((uint)net.MSGDEFINE.SC_RES_SELECT_GIFT_INFO, OnResChooseGiftItem);//返回选择物品
+            netSys.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_GIFT_ITEM, OnNotifyOpenGiftItem);//开宝箱礼包回包（一定 有，2449）
+            netSys.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SELECT_GIFT_INFO, OnResChooseGiftItem);//返回选择物品
 
             InitPlayerKeyWords();
 
@@ -566,30 +567,30 @@ namespace CyteTia
             m_kGamePropsMgr.UnInitialize();
 
             NetworkSys netSys = Singleton<NetworkSys>.Instance;
-            netSys.UnRegisterMsgHandler((uint)net.MSGDEFINE.SC_NOTIFY_ITEMS, NotifyAllItem);
-            netSys.UnRegisterMsgHandler((uint)net.MSGDEFINE.SC_RES_USE_ITEM, OnResponseItemUse);
-            netSys.UnRegisterMsgHandler((uint)net.MSGDEFINE.SC_RES_MOVE_ITEM, OnResponseMoveItem);
-            netSys.UnRegisterMsgHandler((uint)net.MSGDEFINE.SC_RES_DROP_ITEM, OnResDropItem);
-            netSys.UnRegisterMsgHandler((uint)net.MSGDEFINE.SC_NOTIFY_BAG_SLOT_LOCKSTATE, OnNotifyBagSlotLockInfo);
-            netSys.UnRegisterMsgHandler((uint)net.MSGDEFINE.SC_RES_UNLOCK_BAG_SLOT, OnResUnlcokBagSlot);
-            netSys.UnRegisterMsgHandler((uint)MSGDEFINE.SC_RES_OPEN_BANK_SLOT, OnResUnlockWarehouseSlot);
+            netSys.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CLIENT_ITEMS, NotifyAllItem);
+            netSys.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_USE_ITEM, OnResponseItemUse);
+            netSys.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_MOVE_ITEM, OnResponseMoveItem);
+            netSys.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_DROP_ITEM, OnResDropItem);
+            netSys.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_BAG_SLOT_LOCK_INFO, OnNotifyBagSlotLockInfo);
+            netSys.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_UNLOCK_BAG_SLOT, OnResUnlcokBagSlot);
+            netSys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_OPEN_BANK_SLOT, OnResUnlockWarehouseSlot);
 
-            netSys.UnRegisterMsgHandler((uint)net.MSGDEFINE.SC_NOTIFY_ITEM_CHANGE, OnNotifyBagItemChange);
-            netSys.UnRegisterMsgHandler((uint)net.MSGDEFINE.SC_NOTIFY_COOLDOWN_INFO, OnNotifyCooldownInfo);
+            netSys.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_BAG_ITEM_CHANGE, OnNotifyBagItemChange);
+            netSys.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_COOLDOWN_INFO, OnNotifyCooldownInfo);
 
-            netSys.UnRegisterMsgHandler((uint)net.MSGDEFINE.SC_NOTIFY_REFRESH_ITEM_TIME, OnNotifyRefreshLeftTime);
+            netSys.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_REFRESH_ITEMTIME, OnNotifyRefreshLeftTime);
 
-            netSys.UnRegisterMsgHandler((uint)net.MSGDEFINE.SC_NOTIFY_MING_JIANG_SUITE, OnNotifyMingjiangSuit);
-            netSys.UnRegisterMsgHandler((uint)MSGDEFINE.SC_NOTIFY_BREED_XUE_WEN_ATTR, OnNotifyBloodWenInfo);
-            netSys.UnRegisterMsgHandler((uint)MSGDEFINE.SC_NOTIFY_OPEN_BANK_SLOT, OnNotifyWarehouseUnlockSlotNum);
+            netSys.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_MINGJIANG_SUITE, OnNotifyMingjiangSuit);
+            netSys.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_BREED_XUEWEN_ATTR, OnNotifyBloodWenInfo);
+            netSys.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_BANK_SLOT_NUM, OnNotifyWarehouseUnlockSlotNum);
 
-            netSys.UnRegisterMsgHandler((uint)MSGDEFINE.SC_RES_MOVE_ITEM_OF_BANK, OnResWarehouseMove);
-            netSys.UnRegisterMsgHandler((uint)MSGDEFINE.SC_NOTIFY_EQUIP_MAXOPTIMES, OnNotifyMaxLeftTime);
+            netSys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_MOVE_ITEM_OF_BANK, OnResWarehouseMove);
+            netSys.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_EQUIP_MAX_OPTIMES, OnNotifyMaxLeftTime);
             // for warehouse
             NPCDialog.UnregisterTalkActionCallback(eTalkEventType.Open_Warehouse);
 
-            netSys.UnRegisterMsgHandler((uint)MSGDEFINE.SC_NOTIFY_OPEN_GIFTITEM, OnNotifyOpenGiftItem);//开宝箱礼包回包
-            netSys.UnRegisterMsgHandler((uint)MSGDEFINE.SC_RES_SELECT_GIFT_INFO, OnResChooseGiftItem);//返回选择物品
+            netSys.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_GIFT_ITEM, OnNotifyOpenGiftItem);//开宝箱礼包回包
+            netSys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_SELECT_GIFT_INFO, OnResChooseGiftItem);//返回选择物品
 
         }//UnInitialize
 
@@ -2030,20 +2031,20 @@ namespace CyteTia
         /// <param name="iGrid"></param>
         public void OnReqUnlockBagSlot(EnmBagType enmBagType, Int16 iSlot)
         {
-            CSPKG kPKG = ProtocolUtility.BuildCSMsg((uint)MSGDEFINE.CS_REQ_UNLOCK_BAG_SLOT, 0);
+            CSPKG kPKG = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_UNLOCK_BAG_SLOT, 0);
 
             kPKG.stBody.stCSReqUnlockBagSlot.iBag = (Int16)enmBagType;
             kPKG.stBody.stCSReqUnlockBagSlot.iSlot = iSlot;
 
             //安全带入GameSvr栈空间拷贝数据进行发送
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref kPKG, eCalrinorConnectorType.GameSvr, false, false, 0, 0.0f);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref kPKG, eYlmConnectorType.GameSvr, false, false, 0, 0.0f);
         }
 
         public void OnReqUnlockWarehouseSlot()
         {
-            CSPKG kPKG = ProtocolUtility.BuildCSMsg((uint)MSGDEFINE.CS_REQ_OPEN_BANK_SLOT, 0);
+            CSPKG kPKG = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_OPEN_BANK_SLOT, 0);
             //安全带入GameSvr栈空间拷贝数据进行发送
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref kPKG, eCalrinorConnectorType.GameSvr, false, false, 0, 0.0f);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref kPKG, eYlmConnectorType.GameSvr, false, false, 0, 0.0f);
         }
 
         /// <summary>
@@ -2056,7 +2057,7 @@ namespace CyteTia
             GameProps kGameProps = m_kGamePropsMgr.GetProps(enmBagType, iSlot);
             if (kGameProps != null)
             {
-                CSPKG kPKG = ProtocolUtility.BuildCSMsg((uint)(MSGDEFINE.CS_REQ_USE_ITEM), 0);
+                CSPKG kPKG = ProtocolUtility.BuildCSMsg((uint)(EnmCmdID.CS_REQ_USE_ITEM), 0);
 
                 kPKG.stBody.stCSReqUseItem.iBagID = (Int16)enmBagType;
                 kPKG.stBody.stCSReqUseItem.iSlotID = iSlot;
@@ -2069,7 +2070,7 @@ namespace CyteTia
                 }
 
                 //安全带入GameSvr栈空间拷贝数据进行发送
-                Singleton<NetworkSys>.Instance.SendCSMsg(ref kPKG, eCalrinorConnectorType.GameSvr, false, false, 0, 0.0f);
+                Singleton<NetworkSys>.Instance.SendCSMsg(ref kPKG, eYlmConnectorType.GameSvr, false, false, 0, 0.0f);
             }
 
         }
@@ -2086,7 +2087,7 @@ namespace CyteTia
                 kPKG.stBody.stCSReqBatchUseItem.iUseNum = iUseItem;
 
                 //安全带入GameSvr栈空间拷贝数据进行发送
-                Singleton<NetworkSys>.Instance.SendCSMsg(ref kPKG, eCalrinorConnectorType.GameSvr, false, false, 0, 0.0f);
+                Singleton<NetworkSys>.Instance.SendCSMsg(ref kPKG, eYlmConnectorType.GameSvr, false, false, 0, 0.0f);
             }
 
         }
@@ -2101,7 +2102,7 @@ namespace CyteTia
             GameProps kGameProps = m_kGamePropsMgr.GetProps(enmBagType, iSlot);
             if (kGameProps != null)
             {
-                CSPKG kPKG = ProtocolUtility.BuildCSMsg((uint)(MSGDEFINE.CS_REQ_DROP_ITEM), 0);
+                CSPKG kPKG = ProtocolUtility.BuildCSMsg((uint)(EnmCmdID.CS_REQ_DROP_ITEM), 0);
 
                 kPKG.stBody.stCSReqDropItem.iBag = (Int16)enmBagType;
                 kPKG.stBody.stCSReqDropItem.iSlot = iSlot;
@@ -2109,7 +2110,7 @@ namespace CyteTia
                 kPKG.stBody.stCSReqDropItem.ullItemGID = kGameProps.PropsID;
 
                 //安全带入GameSvr栈空间拷贝数据进行发送
-                Singleton<NetworkSys>.Instance.SendCSMsg(ref kPKG, eCalrinorConnectorType.GameSvr, false, false, 0, 0.0f);
+                Singleton<NetworkSys>.Instance.SendCSMsg(ref kPKG, eYlmConnectorType.GameSvr, false, false, 0, 0.0f);
             }
 
         }
@@ -2133,7 +2134,7 @@ namespace CyteTia
                 return;
             }
             
-            CSPKG kPKG = ProtocolUtility.BuildCSMsg((uint)(MSGDEFINE.CS_REQ_MOVE_ITEM), 0);
+            CSPKG kPKG = ProtocolUtility.BuildCSMsg((uint)(EnmCmdID.CS_REQ_MOVE_ITEM), 0);
 
             kPKG.stBody.stCSReqMoveItem.iSrcBag = (Int16)enmSrcBagType;
             kPKG.stBody.stCSReqMoveItem.iSrcSlot = iSrcSlot;
@@ -2143,7 +2144,7 @@ namespace CyteTia
             
 
             //安全带入GameSvr栈空间拷贝数据进行发送
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref kPKG, eCalrinorConnectorType.GameSvr, false, false, 0, 0.0f);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref kPKG, eYlmConnectorType.GameSvr, false, false, 0, 0.0f);
 
         }
 
@@ -2170,7 +2171,7 @@ namespace CyteTia
                     Warehouse.Choose_clickType = EnmuIconClickEventType.IconClick_Warehouse_House;
                 }
 
-                CSPKG kPKG = ProtocolUtility.BuildCSMsg((uint)(MSGDEFINE.CS_REQ_MOVE_ITEM_OF_BANK), 0);
+                CSPKG kPKG = ProtocolUtility.BuildCSMsg((uint)(EnmCmdID.CS_REQ_MOVE_ITEM_OF_BANK), 0);
 
                 kPKG.stBody.stCSReqMoveItemOfBank.iSrcBag = (Int16)enmSrcBagType;
                 kPKG.stBody.stCSReqMoveItemOfBank.iSrcSlot = iSrcSlot;
@@ -2178,11 +2179,11 @@ namespace CyteTia
                 kPKG.stBody.stCSReqMoveItemOfBank.iDestBag = (Int16)enmDesBagType;
                 kPKG.stBody.stCSReqMoveItemOfBank.ullItemGID = gid;
                 //安全带入GameSvr栈空间拷贝数据进行发送
-                Singleton<NetworkSys>.Instance.SendCSMsg(ref kPKG, eCalrinorConnectorType.GameSvr, false, false, 0, 0.0f);
+                Singleton<NetworkSys>.Instance.SendCSMsg(ref kPKG, eYlmConnectorType.GameSvr, false, false, 0, 0.0f);
             }//错误的时候的发个没有id信息的移动给服务器解锁锁定
             else
             {
-                CSPKG kPKG = ProtocolUtility.BuildCSMsg((uint)(MSGDEFINE.CS_REQ_MOVE_ITEM_OF_BANK), 0);
+                CSPKG kPKG = ProtocolUtility.BuildCSMsg((uint)(EnmCmdID.CS_REQ_MOVE_ITEM_OF_BANK), 0);
 
                 kPKG.stBody.stCSReqMoveItemOfBank.iSrcBag = (Int16)enmSrcBagType;
                 kPKG.stBody.stCSReqMoveItemOfBank.iSrcSlot = iSrcSlot;
@@ -2190,18 +2191,18 @@ namespace CyteTia
                 kPKG.stBody.stCSReqMoveItemOfBank.iMoveNum = 1;
                 kPKG.stBody.stCSReqMoveItemOfBank.ullItemGID = 0;
                 //安全带入GameSvr栈空间拷贝数据进行发送
-                Singleton<NetworkSys>.Instance.SendCSMsg(ref kPKG, eCalrinorConnectorType.GameSvr, false, false, 0, 0.0f);
+                Singleton<NetworkSys>.Instance.SendCSMsg(ref kPKG, eYlmConnectorType.GameSvr, false, false, 0, 0.0f);
             }
         }
 
         public void OnReqSortBag(EnmBagType enmBagType)
         {
-            CSPKG kPKG = ProtocolUtility.BuildCSMsg((uint)(MSGDEFINE.CS_REQ_SORT_BAG), 0);
+            CSPKG kPKG = ProtocolUtility.BuildCSMsg((uint)(EnmCmdID.CS_REQ_SORT_BAG), 0);
 
             kPKG.stBody.stCSReqSortBag.iBag = (int)enmBagType;
 
             //安全带入GameSvr栈空间拷贝数据进行发送
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref kPKG, eCalrinorConnectorType.GameSvr, false, false, 0, 0.0f);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref kPKG, eYlmConnectorType.GameSvr, false, false, 0, 0.0f);
         }
 
         /*******************************************************网络消息回调***********************************************************/
@@ -2213,7 +2214,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         void NotifyAllItem(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.STATUS_SUCCEED || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
             CSNotifyItems kNotifyItems = msg.stBody.stCSNotifyItems;
             if (kNotifyItems == null) return;
@@ -2237,7 +2238,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         void OnResponseItemUse(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.STATUS_SUCCEED || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
             CSResUseItem kResUseItem = msg.stBody.stCSResUseItem;
             if (kResUseItem == null)
@@ -2267,7 +2268,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         void OnResponseMoveItem(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.STATUS_SUCCEED || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
             CSResMoveItem kResMoveItem = msg.stBody.stCSResMoveItem;
             if (kResMoveItem == null)
@@ -2304,7 +2305,7 @@ namespace CyteTia
 
         void OnResDropItem(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.STATUS_SUCCEED || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
             CSResDropItem kResDropItem = msg.stBody.stCSResDropItem;
             if (kResDropItem == null)
@@ -2321,7 +2322,7 @@ namespace CyteTia
 
         void OnNotifyBagSlotLockInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.STATUS_SUCCEED || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
             CSNotifyBagSlotLockInfo kNotifyLockInfo = msg.stBody.stCSNotifyBagSlotLockInfo;
             if (kNotifyLockInfo == null)
@@ -2341,7 +2342,7 @@ namespace CyteTia
 
         void OnResUnlcokBagSlot(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.STATUS_SUCCEED || msg==null)
+            if (result != CSMsgResult.NoError || msg==null)
                 return;
             CSResUnlockBagSlot kResUnlockBagSlot = msg.stBody.stCSResUnlockBagSlot;
             if (kResUnlockBagSlot == null)
@@ -2360,7 +2361,7 @@ namespace CyteTia
 
         void OnResUnlockWarehouseSlot(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.STATUS_SUCCEED || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
             CSResOpenBankSlot kResUnlockBagSlot = msg.stBody.stCSResOpenBankSlot;
             if (kResUnlockBagSlot == null)
@@ -2392,7 +2393,7 @@ namespace CyteTia
 
         void OnNotifyBagItemChange(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.STATUS_SUCCEED || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
             CSNotifyBagItemChange stNotifyBagItemChange = msg.stBody.stCSNotifyBagItemChange;
             if (stNotifyBagItemChange == null)
@@ -2486,7 +2487,7 @@ namespace CyteTia
         
         void OnNotifyCooldownInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.STATUS_SUCCEED || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
             CSNotifyCoolDownInfo kNotifyCoolDownInfo = msg.stBody.stCSNotifyCoolDownInfo;
             if (kNotifyCoolDownInfo != null && kNotifyCoolDownInfo.astCoolDownList != null)
@@ -2501,14 +2502,14 @@ namespace CyteTia
 
         void OnNotifyMingjiangSuit(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.STATUS_SUCCEED || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
             m_MingjiangInfo = SysUtl.Clone<CSNotifyMingJiangSuite>(ref msg.stBody.stCSNotifyMingJiangSuite, CSNotifyMingJiangSuite.CURRVERSION);
         }
 
         void OnNotifyWarehouseUnlockSlotNum(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.STATUS_SUCCEED || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
             WarehouseSlotNum = msg.stBody.stCSNotifyOpenBankSlot.iTotalOpenNum;
 
@@ -2522,7 +2523,7 @@ namespace CyteTia
 
         void OnResWarehouseMove(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.STATUS_SUCCEED || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
             if(OnWarehouseMove != null)
             {
@@ -2633,7 +2634,7 @@ namespace CyteTia
 
         void OnNotifyBloodWenInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.STATUS_SUCCEED || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
             m_BloodWenInfo = SysUtl.Clone<CSNotifyBreedXueWenAttr>(ref msg.stBody.stCSNotifyBreedXueWenAttr, CSNotifyBreedXueWenAttr.CURRVERSION);
         }
@@ -2719,7 +2720,7 @@ namespace CyteTia
 
         void OnNotifyMaxLeftTime(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.STATUS_SUCCEED || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
             if (msg.stBody.stCSEquipMaxOpTimes != null)
             {
@@ -2741,7 +2742,7 @@ namespace CyteTia
 
         void OnNotifyRefreshLeftTime(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.STATUS_SUCCEED || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
             CSNotifyRefreshItemTime kData = msg.stBody.stCSNotifyRefreshItemTime;
             if (kData != null
@@ -2767,7 +2768,7 @@ namespace CyteTia
         //任意通知砸开礼包
         void OnNotifyOpenGiftItem(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.STATUS_SUCCEED || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
 
             CSNotifyGiftItem kData = SysUtl.Clone<CSNotifyGiftItem>(ref msg.stBody.stCSNotifyGiftItem, CSNotifyGiftItem.CURRVERSION);
@@ -2816,7 +2817,7 @@ namespace CyteTia
         //点击礼包弹出界面回包
         void OnResChooseGiftItem(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.STATUS_SUCCEED || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
 
             CSResSelectGiftInfo kData = SysUtl.Clone<CSResSelectGiftInfo>(ref msg.stBody.stCSResSelectGiftInfo, CSResSelectGiftInfo.CURRVERSION);
@@ -3263,11 +3264,11 @@ namespace CyteTia
                     {
                         if (ActorUtility.GetHeroLevel() >= item.PropsUseLevel)
                         {
-                            stReqPKG = ProtocolUtility.BuildCSMsg((uint)MSGDEFINE.CS_REQ_SELECT_GIFT_INFO, 0);
+                            stReqPKG = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_SELECT_GIFT_INFO, 0);
                             stReqPKG.stBody.stCSReqSelectGiftInfo.stGiftPos.iBag = (int)enmBagType;
                             stReqPKG.stBody.stCSReqSelectGiftInfo.stGiftPos.iSlot = siBagSlot;
                             stReqPKG.stBody.stCSReqSelectGiftInfo.ullGiftGID = item.PropsID;
-                            Singleton<NetworkSys>.Instance.SendCSMsg(ref stReqPKG, eCalrinorConnectorType.GameSvr, false, false, 0, 0.0f);
+                            Singleton<NetworkSys>.Instance.SendCSMsg(ref stReqPKG, eYlmConnectorType.GameSvr, false, false, 0, 0.0f);
                         }
                         else
                         {
@@ -3474,9 +3475,9 @@ namespace CyteTia
 
         void ClickClearCallBack(System.Object para)
         {
-            CSPKG stPKG = ProtocolUtility.BuildCSMsg((uint)MSGDEFINE.CS_REQ_RESET_ADD_ATTR, 0);
+            CSPKG stPKG = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_RESET_ADD_ATTR, 0);
             stPKG.stBody.stCSReqResetAddAttr.bReserve = 0;
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref stPKG, eCalrinorConnectorType.GameSvr, false, false, 0, 0.0f);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref stPKG, eYlmConnectorType.GameSvr, false, false, 0, 0.0f);
         }
         #endregion
 

@@ -8,6 +8,7 @@ using CyteTia.Framework;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     public class GameTextManager : Singleton<GameTextManager>, IInitializeable,IGameTextManager
     {
         #region constants
@@ -165,9 +166,9 @@ namespace CyteTia
 
         public void RegisterMsgHandler()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgId.MSGID_NOTIFYCLIENT_TEXT, OnNotifyClientText, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgId.MSGID_NOTIFYCLIENT_DIALOG, OnNotifyClientDialog, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgId.MSGID_NOTIFY_RAW_TEXT, OnNotifyRawTextNotice, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CLIENT_TEXT, OnNotifyClientText, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CLIENT_DIALOG, OnNotifyClientDialog, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_RAW_TEXT_NOTICE, OnNotifyRawTextNotice, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>
@@ -213,8 +214,8 @@ namespace CyteTia
 			
 			m_dicGameText.Clear();
 			m_dTextColorDic.Clear();
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgId.MSGID_NOTIFYCLIENT_TEXT, OnNotifyClientText, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgId.MSGID_NOTIFYCLIENT_DIALOG, OnNotifyClientDialog, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CLIENT_TEXT, OnNotifyClientText, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CLIENT_DIALOG, OnNotifyClientDialog, eYlmConnectorType.GameSvr);
 		}
 
 		public eServiceState GetServiceState()
@@ -891,7 +892,7 @@ namespace CyteTia
         /// </summary>
         void OnNotifyClientText(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1076,7 +1077,7 @@ namespace CyteTia
         }
         void OnNotifyRawTextNotice(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1245,7 +1246,7 @@ namespace CyteTia
         {
             if (kNotifyDlgHanderParam != null)
             {
-				net.CSPKG msg = ProtocolUtility.BuildCSMsg((int)net.MsgId.MSGID_REQ_CLIENT_DIALOG_ANSWER, 0);
+				net.CSPKG msg = ProtocolUtility.BuildCSMsg((int)net.EnmCmdID.CS_REQ_CLIENT_DIALOG_ANSWER, 0);
                 msg.stBody.stCSReqClientDialogAnswer.iDialogType = kNotifyDlgHanderParam.m_iDialogType;
                 msg.stBody.stCSReqClientDialogAnswer.bAnswer = bAnswer;
                 msg.stBody.stCSReqClientDialogAnswer.bUserDataLen = kNotifyDlgHanderParam.m_uiUserDataLen;
@@ -1337,7 +1338,7 @@ namespace CyteTia
         /// </summary>
         void OnNotifyClientDialog(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CS_MSG_RESULT_SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

@@ -54,12 +54,12 @@ namespace CyteTia
 		public void Initialize()
 		{
 			NetworkSys ns = Singleton<NetworkSys>.Instance;
-			ns.RegisterMsgHandler((ushort)net.MSG.MSG_RES_GATHER_OBJ, _OnRecvResGather, eYlmConnectorType.GameSvr);
-			ns.RegisterMsgHandler((ushort)net.MSG.MSG_NOTIFY_PLAYER_GATHER_OBJ, _OnRecvNotifyPlayerGather, eYlmConnectorType.GameSvr);
-			ns.RegisterMsgHandler((ushort)net.MSG.MSG_RES_CANCEL_GATHER_OBJ, _OnRecvResCancelGather, eYlmConnectorType.GameSvr);
-			ns.RegisterMsgHandler((ushort)net.MSG.MSG_NOTIFY_CANCEL_GATHER_OBJ, _OnRecvNotifyCancelGather, eYlmConnectorType.GameSvr);
-			ns.RegisterMsgHandler((ushort)net.MSG.MSG_NOTIFY_PLAYER_FINISHED_GATHER_OBJ, _OnRecvNotifyGatherFinish, eYlmConnectorType.GameSvr);
-			ns.RegisterMsgHandler((ushort)net.MSG.MSG_NOTIFY_GATHER_OBJ_DIE, _OnRecvNotifyGatherObjDie, eYlmConnectorType.GameSvr);
+			ns.RegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_RES_GATHER_OBJ, _OnRecvResGather, eYlmConnectorType.GameSvr);
+			ns.RegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_NOTIFY_GATHER_OBJ, _OnRecvNotifyPlayerGather, eYlmConnectorType.GameSvr);
+			ns.RegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_RES_CANCEL_GATHER_OBJ, _OnRecvResCancelGather, eYlmConnectorType.GameSvr);
+			ns.RegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_NOTIFY_CANCEL_GATHER_OBJ, _OnRecvNotifyCancelGather, eYlmConnectorType.GameSvr);
+			ns.RegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_NOTIFY_FINISHED_GATHER_OBJ, _OnRecvNotifyGatherFinish, eYlmConnectorType.GameSvr);
+			ns.RegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_NOTIFY_GATHER_OBJ_DIE, _OnRecvNotifyGatherObjDie, eYlmConnectorType.GameSvr);
 			//添加采集触发回调
 			NPCDialog.RegisterTalkActionCallback(eTalkEventType.Gather, OnClickGatherObjTalkTree);
 			if(Singleton<SceneMgr>.Instance != null)
@@ -76,12 +76,12 @@ namespace CyteTia
 		public void UnInitialize()
 		{
 			NetworkSys ns = Singleton<NetworkSys>.Instance;
-			ns.UnRegisterMsgHandler((ushort)net.MSG.MSG_RES_GATHER_OBJ, _OnRecvResGather, eYlmConnectorType.GameSvr);
-			ns.UnRegisterMsgHandler((ushort)net.MSG.MSG_NOTIFY_PLAYER_GATHER_OBJ, _OnRecvNotifyPlayerGather, eYlmConnectorType.GameSvr);
-			ns.UnRegisterMsgHandler((ushort)net.MSG.MSG_RES_CANCEL_GATHER_OBJ, _OnRecvResCancelGather, eYlmConnectorType.GameSvr);
-			ns.UnRegisterMsgHandler((ushort)net.MSG.MSG_NOTIFY_CANCEL_GATHER_OBJ, _OnRecvNotifyCancelGather, eYlmConnectorType.GameSvr);
-			ns.UnRegisterMsgHandler((ushort)net.MSG.MSG_NOTIFY_PLAYER_FINISHED_GATHER_OBJ, _OnRecvNotifyGatherFinish, eYlmConnectorType.GameSvr);
-			ns.UnRegisterMsgHandler((ushort)net.MSG.MSG_NOTIFY_GATHER_OBJ_DIE, _OnRecvNotifyGatherObjDie, eYlmConnectorType.GameSvr);
+			ns.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_RES_GATHER_OBJ, _OnRecvResGather, eYlmConnectorType.GameSvr);
+			ns.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_NOTIFY_GATHER_OBJ, _OnRecvNotifyPlayerGather, eYlmConnectorType.GameSvr);
+			ns.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_RES_CANCEL_GATHER_OBJ, _OnRecvResCancelGather, eYlmConnectorType.GameSvr);
+			ns.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_NOTIFY_CANCEL_GATHER_OBJ, _OnRecvNotifyCancelGather, eYlmConnectorType.GameSvr);
+			ns.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_NOTIFY_FINISHED_GATHER_OBJ, _OnRecvNotifyGatherFinish, eYlmConnectorType.GameSvr);
+			ns.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_NOTIFY_GATHER_OBJ_DIE, _OnRecvNotifyGatherObjDie, eYlmConnectorType.GameSvr);
 			NPCDialog.UnregisterTalkActionCallback(eTalkEventType.Gather);
 			if( Singleton<SceneMgr>.Instance != null)
 			{
@@ -265,7 +265,7 @@ namespace CyteTia
 						m_heroController.StopMove(true);
 				}
 
-				net.CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)net.MSG.MSG_REQ_GATHER_OBJ,0 );
+				net.CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_CMD_REQ_GATHER_OBJ,0 );
 				msg.stBody.stCSReqGatherObj.m_unPlayerID = (UInt32)m_HeroActor.serialID;
 				msg.stBody.stCSReqGatherObj.m_unGatherObjID = (UInt32)m_CurNearestGatherNpcActor.serialID;
 				Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false);
@@ -282,7 +282,7 @@ namespace CyteTia
 		{
 			if(m_CurNearestGatherNpcActor != null)
 			{
-				net.CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)net.MSG.MSG_REQ_CANCEL_GATHER_OBJ,0 );
+				net.CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_CMD_REQ_CANCEL_GATHER_OBJ,0 );
 				msg.stBody.stCSReqCancelGatherObj.m_unPlayerID = (UInt32)m_HeroActor.serialID;
 				msg.stBody.stCSReqCancelGatherObj.m_unGatherObjID = (UInt32)m_CurNearestGatherNpcActor.serialID;
 				Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false);
@@ -425,7 +425,7 @@ namespace CyteTia
 		#region IServerEventHandler
 		protected void _OnRecvResGather(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.Code_Successed)
+			if (result != CSMsgResult.NoError)
 				return;
 			uint nResultID = msg.stBody.stCSResGatherObj.m_nResultID;
 			if(nResultID > 0)
@@ -455,7 +455,7 @@ namespace CyteTia
 
 		protected void _OnRecvNotifyPlayerGather(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.Code_Successed)
+			if (result != CSMsgResult.NoError)
 				return;
 			uint nResultID = msg.stBody.stCSNotifyPlayerGatherObj.m_nResultID;
 			
@@ -493,13 +493,13 @@ namespace CyteTia
 		
 		protected void _OnRecvResCancelGather(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.Code_Successed)
+			if (result != CSMsgResult.NoError)
 				return;
 		}
 		
 		protected void _OnRecvNotifyCancelGather(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.Code_Successed)
+			if (result != CSMsgResult.NoError)
 				return;
 			uint playerID = msg.stBody.stCSNotifyCancelGatherObj.m_unPlayerID;
 			
@@ -534,7 +534,7 @@ namespace CyteTia
 		
 		protected void _OnRecvNotifyGatherFinish(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.Code_Successed)
+			if (result != CSMsgResult.NoError)
 				return;
 
 			int shResult = msg.stBody.stCSNotifyFinishedGatherObj.m_shResult;
@@ -599,7 +599,7 @@ namespace CyteTia
 
 		protected void _OnRecvNotifyGatherObjDie(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.Code_Successed)
+			if (result != CSMsgResult.NoError)
 				return;
 			int nGatherObjID = (int)msg.stBody.stCSNotifyGatherObjDie.m_unGatherObjID;
 			

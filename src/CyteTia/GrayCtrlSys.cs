@@ -78,7 +78,7 @@ namespace CyteTia
         private void _OnNotifyGrayCtrlInfo(CSMsgResult result, net.CSPKG msg)
         {
             // A failed message leaves the previous gray state and fires no events.
-            if (result != CSMsgResult.eCSMsgResult_OK)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

@@ -130,27 +130,27 @@ namespace CyteTia
             // Only the request is sent here. The in-map flag is set later by the 0x1a2f notify,
             // not by a direct reply to this message.
             CSPKG msg = ProtocolUtility.BuildCSMsg(0x1a30, 0);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
         public void RequestGetGuaJiMultiExpTime()
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg(0x1a2d, 0);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
         public void RequestLeaveGuajiMap()
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg(0x1a31, 0);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
         private void RegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1a2e, new MsgProcessCallback(this.OnResGetGuajiMultiExpTime), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1a2f, new MsgProcessCallback(this.OnNotifyMultiExpRemainTime), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1a32, new MsgProcessCallback(this.OnResLeaveGuajiMap), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1a2e, new MsgProcessCallback(this.OnResGetGuajiMultiExpTime), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1a2f, new MsgProcessCallback(this.OnNotifyMultiExpRemainTime), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1a32, new MsgProcessCallback(this.OnResLeaveGuajiMap), eYlmConnectorType.GameSvr);
         }
         private void OnResGetGuajiMultiExpTime(CSMsgResult result, CSPKG msg)
         {
-            if (result == CSMsgResult.Success)
+            if (result == CSMsgResult.NoError)
             {
                 CSResGetGuaJiMultiExpTime stCSResGetGuaJiMultiExpTime = msg.stBody.stCSResGetGuaJiMultiExpTime;
                 this.m_iLeftSeconds = stCSResGetGuaJiMultiExpTime.iMultiExpTime;
@@ -183,7 +183,7 @@ namespace CyteTia
         }
         private void OnNotifyMultiExpRemainTime(CSMsgResult result, CSPKG msg)
         {
-            if (result == CSMsgResult.Success)
+            if (result == CSMsgResult.NoError)
             {
                 CSNotifyMultiExpRemainTime stNotifyMultiExpRemainTime = msg.stBody.stNotifyMultiExpRemainTime;
                 // Entry is driven by this server notify. It sets the flag, shows the leave button,
@@ -219,7 +219,7 @@ namespace CyteTia
         }
         private void OnResLeaveGuajiMap(CSMsgResult result, CSPKG msg)
         {
-            if (result == CSMsgResult.Success)
+            if (result == CSMsgResult.NoError)
             {
                 this.m_bIsInGuajiMap = false;
                 GameObject gameObject = ((IUISys) GameKernel.Get(EServiceType.UISys)).GetUI(UIID.UIID_SmallMapUI);

@@ -236,7 +236,7 @@ namespace CyteTia
         #region eventregister
         void EventRegister()
         {
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)(net.PKGID.SC_RES_GET_GUIDE_RECORD), OnGetGuideRecord, eCalrinorConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)(net.EnmCmdID.CS_RES_GET_GUIDE_RECORD), OnGetGuideRecord, eYlmConnectorType.GameSvr);
 
             m_baseProtocalSys = Framework.GameKernel.Get(EServiceType.BaseProtocalSys) as IBaseProtocalSys;
             if (m_baseProtocalSys != null)
@@ -473,7 +473,7 @@ namespace CyteTia
                 m_carterMgr.OnCarterTransEnd -= OnCountryTran;
             }
 
-            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)(net.PKGID.SC_RES_GET_GUIDE_RECORD), OnGetGuideRecord, eCalrinorConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)(net.EnmCmdID.CS_RES_GET_GUIDE_RECORD), OnGetGuideRecord, eYlmConnectorType.GameSvr);
 
             if (m_countryWar != null)
             {
@@ -2323,17 +2323,17 @@ namespace CyteTia
         //Send && Recv
         public void ReqAddGuideRecord(int guideGroupID)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)PKGID.CS_REQ_ADD_GUIDE_RECORD);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)EnmCmdID.CS_REQ_ADD_GUIDE_RECORD);
             // The value is narrowed to Int16. A group id of 40000 would be sent as -25536.
             msg.stBody.stCSReqAddGuideRecord.iGuideID = (Int16)guideGroupID;
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false);
         }
 
         public void ReqGetGuideRecord()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)PKGID.CS_REQ_GET_GUIDE_RECORD);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)EnmCmdID.CS_REQ_GET_GUIDE_RECORD);
             msg.stBody.stCSReqGetGuideRecord.bReserved = 0;
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false);
         }
 
         /// <summary>
@@ -2342,7 +2342,7 @@ namespace CyteTia
         /// </summary>
         void OnGetGuideRecord(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.None)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

@@ -92,16 +92,16 @@ namespace CyteTia
             }
 
             // Regist network event callback.
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8025, _OnRecvAddDestinyValue, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(5501, _OnRecvAddExp, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(1043, OnRecvHeroReviveInfo, eCalrinorConnectorType.GameSvr);      /**< 英雄复活信息通知 */
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(1037, OnRecvHeroReviveResponse, eCalrinorConnectorType.GameSvr);         /**< 英雄复活结果 */
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(5554, OnRecvNotifyAddArmyMeritResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(2351, OnRecvNotifyComboKillResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(2352, OnRecvNotifyHelpKillResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(9648, OnNotifyQunYingLianZhan, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(12209, OnCSResGetWorldIDName, eCalrinorConnectorType.GameSvr);  /**< 内网域名到平台名和区服名转换 */
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(5558, OnRecvNotifyAddNanManFeatsResponse, eCalrinorConnectorType.GameSvr);    //南蛮任务战功消息
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8025, _OnRecvAddDestinyValue, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(5501, _OnRecvAddExp, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(1043, OnRecvHeroReviveInfo, eYlmConnectorType.GameSvr);      /**< 英雄复活信息通知 */
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(1037, OnRecvHeroReviveResponse, eYlmConnectorType.GameSvr);         /**< 英雄复活结果 */
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(5554, OnRecvNotifyAddArmyMeritResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(2351, OnRecvNotifyComboKillResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(2352, OnRecvNotifyHelpKillResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(9648, OnNotifyQunYingLianZhan, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(12209, OnCSResGetWorldIDName, eYlmConnectorType.GameSvr);  /**< 内网域名到平台名和区服名转换 */
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(5558, OnRecvNotifyAddNanManFeatsResponse, eYlmConnectorType.GameSvr);    //南蛮任务战功消息
             NPCDialog.RegisterTalkActionCallback(eTalkEventType.GetSpaInfo, NpcReqGetSpaInfo);
             NPCDialog.RegisterTalkActionCallback(eTalkEventType.LeaveSpa, NpcReqLeaveSpa);
 
@@ -140,15 +140,15 @@ namespace CyteTia
         {
             //状态设置为关闭状态
             m_eServiceState = eServiceState.Shutdown;
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(5501, _OnRecvAddExp, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1043, OnRecvHeroReviveInfo, eCalrinorConnectorType.GameSvr);      /**< 英雄复活信息通知 */
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1037, OnRecvHeroReviveResponse, eCalrinorConnectorType.GameSvr);         /**< 英雄复活结果 */
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(5554, OnRecvNotifyAddArmyMeritResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(2351, OnRecvNotifyComboKillResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(2352, OnRecvNotifyHelpKillResponse, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(9648, OnNotifyQunYingLianZhan, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(12209, OnCSResGetWorldIDName, eCalrinorConnectorType.GameSvr);  /**< 内网域名到平台名和区服名转换 */
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(5558, OnRecvNotifyAddNanManFeatsResponse, eCalrinorConnectorType.GameSvr);    //南蛮任务战功消息
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(5501, _OnRecvAddExp, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1043, OnRecvHeroReviveInfo, eYlmConnectorType.GameSvr);      /**< 英雄复活信息通知 */
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1037, OnRecvHeroReviveResponse, eYlmConnectorType.GameSvr);         /**< 英雄复活结果 */
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(5554, OnRecvNotifyAddArmyMeritResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(2351, OnRecvNotifyComboKillResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(2352, OnRecvNotifyHelpKillResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(9648, OnNotifyQunYingLianZhan, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(12209, OnCSResGetWorldIDName, eYlmConnectorType.GameSvr);  /**< 内网域名到平台名和区服名转换 */
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(5558, OnRecvNotifyAddNanManFeatsResponse, eYlmConnectorType.GameSvr);    //南蛮任务战功消息
 
             NPCDialog.UnregisterTalkActionCallback(eTalkEventType.GetSpaInfo);
             NPCDialog.UnregisterTalkActionCallback(eTalkEventType.LeaveSpa);
@@ -235,7 +235,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         protected void _OnRecvAddDestinyValue(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success || msg == null || msg.stBody == null || msg.stBody.stCSNotifyAddTianmingExp == null)
+            if (result != CSMsgResult.NoError || msg == null || msg.stBody == null || msg.stBody.stCSNotifyAddTianmingExp == null)
             {
                 return;
             }
@@ -251,7 +251,7 @@ namespace CyteTia
         protected void _OnRecvAddExp(CSMsgResult result, CSPKG msg)
         {
             // Unlike the destiny handler, stBody is not checked for null before use.
-            if (result != CSMsgResult.Success || msg == null || msg.stBody.stCSNotifyAddExp == null)
+            if (result != CSMsgResult.NoError || msg == null || msg.stBody.stCSNotifyAddExp == null)
             {
                 return;
             }
@@ -404,7 +404,7 @@ namespace CyteTia
          */
         private void OnRecvHeroReviveInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success || msg == null || msg.stBody.CSShowReviveInfo == null)
+            if (result != CSMsgResult.NoError || msg == null || msg.stBody.CSShowReviveInfo == null)
             {
                 return;
             }
@@ -427,7 +427,7 @@ namespace CyteTia
         /// </summary>
         private void OnRecvHeroReviveResponse(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -446,7 +446,7 @@ namespace CyteTia
          */
         private void OnRecvNotifyAddArmyMeritResponse(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -462,7 +462,7 @@ namespace CyteTia
          */
         private void OnRecvNotifyAddNanManFeatsResponse(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -476,7 +476,7 @@ namespace CyteTia
         #region LEFT TOP COMBO KILL
         private void OnRecvNotifyComboKillResponse(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -489,7 +489,7 @@ namespace CyteTia
         #region CENTRE TOP HELP KILL
         private void OnRecvNotifyHelpKillResponse(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -507,7 +507,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         private void OnNotifyQunYingLianZhan(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
             CSNotifyQunYingLianZhan stMsg = msg.stBody.stCSNotifyQunYingLianZhan;
             if (stMsg == null) return;
@@ -534,7 +534,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         private void OnCSResGetWorldIDName(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
 
             // The reply body is passed on as is, without a null check.

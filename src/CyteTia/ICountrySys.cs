@@ -5,7 +5,6 @@ using net;
 namespace CyteTia
 {
     // 获取英雄国信息回调
-    public delegate void HeroCountryDataChangedAction(net.ENMCountryID countryId, int picTableId);
 
     /// <summary>
     /// Contract for country affairs: base info, officials, relations, wars, treasury, taxes and

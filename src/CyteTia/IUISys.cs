@@ -55,40 +55,6 @@ namespace CyteTia
         UILayer_Max,
     };
 
-    public enum EUIRenderType
-    {
-        NormalRenderType = 0,  //普通型
-        NiceRenderType,        //精细型
-    };
-
-    /// <summary>
-    /// Controls how long a registered UI keeps its resources.
-    /// </summary>
-    public enum EUIReleaseResourcesType
-    {
-        NONE,//不释放
-        RELEASE,//当路由切换到GS的时候释放资源（包括对象池的对象）
-        KEEP, //常驻内存
-    };
-
-    /// <summary>
-    /// Decides what happens to other UI when this one opens.
-    /// </summary>
-    public enum EUICloseType
-    {
-        DoNothing = 0, //保留原有
-        ClearAll,      //清空所有，走swith的流程
-        ClearWindow,	//只清空window层，其余层UI影藏
-    };
-
-    /// <summary>
-    /// Tells the loader whether a cached instance exists to reuse.
-    /// </summary>
-    public enum EUICacheType
-    {
-        NoCache = 0,    //没有缓存
-        UseCache,       //已经缓存过了,需要使用缓存
-    }
     #endregion UIEnum
 
     public delegate void MessageboxCallBack(object para);

@@ -6,22 +6,6 @@ using net;
 namespace CyteTia
 {
     /// <summary>
-    /// The third argument is a GM flag, passed through with the sign-up info.
-    /// </summary>
-    public delegate void OnWarSignUpEventDelegate(enmWarFildType eWarType, CSRspWarGetSignUpInfo info, bool iGm);
-
-    /// <summary>
-    /// Add, delete and update all identify a battle by war field type plus display ID.
-    /// </summary>
-    public delegate void OnAddWarBattleEventDelegate(enmWarFildType eWarType, ulong displayId);
-
-    public delegate void OnDeleteWarBattleEventDelegate(enmWarFildType eWarType, ulong displayId);
-
-    public delegate void OnUpdateWarBattleEventDelegate(enmWarFildType eWarType, ulong displayId);
-
-    public delegate void OnMultiWarBattleRefreshEventDelegate(enmWarFildType eWarType);
-
-    /// <summary>
     /// Cache of war button states keyed by an int war type.
     /// </summary>
     public interface IWarBtnSys

@@ -127,21 +127,4 @@ namespace CyteTia
         void OnRouteChanged(IYlmConnector connector, UInt64 uiServerID);
         void OnTryReconnectSrv(IYlmConnector connector); //尝试重新连接服务器
     }
-
-    /// <summary>
-    /// Numbering starts at 1, so default(eYlmConnectorType), which is 0, is not a named member.
-    /// </summary>
-    public enum eYlmConnectorType
-    {
-        YCT_HEARTBEAT = 1, //心跳连接
-        YCT_RELAY = 2,     //中转(中继)连接
-    };
-
-    public enum eYlmConnectorStatus
-    {
-        YCS_NONE,
-        YCS_NEW_NONE,
-        YCS_NEW_CREATED,
-        YCS_NEW_UNCERTAIN,
-    };
 }

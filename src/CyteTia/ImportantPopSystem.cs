@@ -5,6 +5,7 @@ using CyteTia.Framework;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Singleton service that raises the full-screen equipment-set notice and the valuable-item
     /// popup, and keeps the last shown level per notice type for this session.

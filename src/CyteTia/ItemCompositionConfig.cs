@@ -4,6 +4,7 @@ using UnityEngine;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Holds the item composition table loaded from a bin file; lookups are linear scans over the
     /// loaded rows.

@@ -385,7 +385,7 @@ namespace CyteTia
             {
                 iMemCount = m_memObj.Length;
             }
-            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32)SocialCmd_S.REQ_ADD_JIEYI_MEMBER, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32)EnmCmdID.CS_REQ_ADD_JIEYI_MEMBER, 0);
             CSReqAddJieYiMember addData = msg.stBody.stCSReqAddJieYiMember;
             // Member count and entries use the same capped count, so the server never gets more
             // entries than shown slots.

@@ -11,6 +11,7 @@ using CyteTia.Framework;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     public class JieYiSystem : Framework.Singleton<JieYiSystem>, Framework.IInitializeable
     {
         //结义任务ID
@@ -285,7 +286,7 @@ namespace CyteTia
         //结义任务成功回复
         private void OnJieYiTaskAcceptSucc(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESED) return;
+            if (result != CSMsgResult.NoError) return;
             // Any JieYi success reply ends the first-login window, so a later info reply can raise
             // the red point.
             m_isFirstLoginMsg = false;
@@ -294,7 +295,7 @@ namespace CyteTia
         //结义成功
         private void OnJieYiSucc(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESED) return;
+            if (result != CSMsgResult.NoError) return;
             m_isFirstLoginMsg = false;
             SetJieyiTeamInfoToBuff();
             IUISys uisys = GameKernel.Get(EServiceType.UISys) as IUISys;
@@ -348,7 +349,7 @@ namespace CyteTia
         // 查询结义消息回复
         private void OnGetJieYiInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESED) return;
+            if (result != CSMsgResult.NoError) return;
 
             // The player had a group before this message. An ID of 0 now means they left or were
             // removed, so a tip is shown and the friend UI is closed.
@@ -397,7 +398,7 @@ namespace CyteTia
         // 结义检查回复
         private void OnGetJieYiCheck(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESED || msg == null) return;
+            if (result != CSMsgResult.NoError || msg == null) return;
 
             m_CreateMoneyInfo = SysUtl.Clone<CSResCheckCommitJieYi>(ref msg.stBody.stCSResCheckCommitJieYi, CSResCheckCommitJieYi.CURRVERSION);
             m_isFirstLoginMsg = false;
@@ -411,7 +412,7 @@ namespace CyteTia
         // 结义兄弟检查回复
         private void OnGetJieYiAddBrotherCheck(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESED || msg == null) return;
+            if (result != CSMsgResult.NoError || msg == null) return;
 
             IUISys uiSys = GameKernel.Get(EServiceType.UISys) as IUISys;
             if (uiSys != null)
@@ -425,7 +426,7 @@ namespace CyteTia
         private void OnAddJieYiBrother(CSMsgResult result, CSPKG msg)
         {
 
-            if (result != CSMsgResult.CS_RESULT_SUCCESED || msg == null) return;
+            if (result != CSMsgResult.NoError || msg == null) return;
             // A nonzero iResult is a text ID for an error and is shown as a tip. No state changes
             // in that case.
             int iRestul = msg.stBody.stCSResAddJieYiMember.iResult;
@@ -460,7 +461,7 @@ namespace CyteTia
         //修改结义称谓
         private void OnChangeJieYiMemeNick(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESED || msg == null) return;
+            if (result != CSMsgResult.NoError || msg == null) return;
             int iRestul = msg.stBody.stCSResChgJieYiNickName.iResult;
             if (iRestul != 0)
             {
@@ -480,7 +481,7 @@ namespace CyteTia
         //修改结义宣言
         void OnChangeJieYiNotice(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESED || msg == null) return;
+            if (result != CSMsgResult.NoError || msg == null) return;
             int iRestul = msg.stBody.stCSResSetJieYiAnnouncement.iResult;
             if (iRestul != 0)
             {
@@ -500,7 +501,7 @@ namespace CyteTia
         //删除结拜队伍成功。
         private void OnDeleteJieYiMember(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESED || msg == null) return;
+            if (result != CSMsgResult.NoError || msg == null) return;
             int iRestul = msg.stBody.stCSResDelJieYiMember.iResult;
             if (iRestul != 0)
             {
@@ -529,7 +530,7 @@ namespace CyteTia
         //任命官职成功
         void OnAppointJieYiPos(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESED || msg == null) return;
+            if (result != CSMsgResult.NoError || msg == null) return;
             int iRestul = msg.stBody.stCSResAppointJieYiPos.iResult;
             if (iRestul != 0)
             {
@@ -543,7 +544,7 @@ namespace CyteTia
         //罢免官职成功
         void OnDeposeJieYiPos(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESED || msg == null) return;
+            if (result != CSMsgResult.NoError || msg == null) return;
             int iRestul = msg.stBody.stCSResDeposeJieYiPos.iResult;
             if (iRestul != 0)
             {
@@ -557,7 +558,7 @@ namespace CyteTia
         //移交大哥
         void OnJieYiTransMaster(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESED || msg == null) return;
+            if (result != CSMsgResult.NoError || msg == null) return;
             int iRestul = msg.stBody.stCSResTransJieYiMaster.iResult;
             if (iRestul != 0)
             {

@@ -82,7 +82,7 @@ namespace CyteTia
 
 		void OnNotifyBeginnerSigninInfo(CSMsgResult result, CSPKG msg)
 		{
-			if (result != CSMsgResult.Succ || msg == null)
+			if (result != CSMsgResult.NoError || msg == null)
 			{
 				return;
 			}
@@ -103,7 +103,7 @@ namespace CyteTia
 
 		void OnResBeginnerSignInAward(CSMsgResult result, CSPKG msg)
 		{
-			if (result != CSMsgResult.Succ || msg == null)
+			if (result != CSMsgResult.NoError || msg == null)
 			{
 				return;
 			}

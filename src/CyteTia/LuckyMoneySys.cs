@@ -254,7 +254,7 @@ namespace CyteTia
         {
             // The transport result is checked before any body field is read. A failed result means
             // the reply body is not inspected, and no listener or button state changes.
-            if (result != CSMsgResult.eResult_Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -264,7 +264,7 @@ namespace CyteTia
         // 发送红包返回
         private void _OnResponseSendBonus(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.eResult_Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -286,7 +286,7 @@ namespace CyteTia
         private void _OnResponseNotifyEffect(CSMsgResult result, CSPKG msg)
         {
 
-            if (result != CSMsgResult.eResult_Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -295,7 +295,7 @@ namespace CyteTia
 
         private void _OnResponseMyBonusNum(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.eResult_Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -314,7 +314,7 @@ namespace CyteTia
 
         private void _OnResponseBonusConf(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.eResult_Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -327,7 +327,7 @@ namespace CyteTia
 
         private void _OnResponseOpenBonus(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.eResult_Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -342,7 +342,7 @@ namespace CyteTia
 
         private void _OnResponseViewBonus(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.eResult_Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -355,7 +355,7 @@ namespace CyteTia
 
         private void _OnResponseMyselfBonus(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.eResult_Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -369,7 +369,7 @@ namespace CyteTia
 
         private void _OnResponseGetBonusList(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.eResult_Success) {
+            if (result != CSMsgResult.NoError) {
                 return;
             }
 
@@ -381,7 +381,7 @@ namespace CyteTia
 
         private void _OnResponseNotifyNewBonus(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.eResult_Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

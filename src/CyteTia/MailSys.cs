@@ -47,16 +47,16 @@ namespace CyteTia
         {
             this.m_lstMailIDlst = new List<ulong>();
             this.m_lstMailIDlst.Clear();
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1655, new MsgProcessCallback(this.OnResGetMailList), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1653, new MsgProcessCallback(this.OnNotifyNewMail), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1657, new MsgProcessCallback(this.OnResGetNewMail), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1659, new MsgProcessCallback(this.OnResDelMail), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x165b, new MsgProcessCallback(this.OnResDelMailList), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1660, new MsgProcessCallback(this.OnNotifyDelOldMail), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x165d, new MsgProcessCallback(this.OnResGetAppendix), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x165f, new MsgProcessCallback(this.OnResGetAppendixList), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1666, new MsgProcessCallback(this.OnNotifyMailNum), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1665, new MsgProcessCallback(this.OnResReadMail), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1655, new MsgProcessCallback(this.OnResGetMailList), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1653, new MsgProcessCallback(this.OnNotifyNewMail), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1657, new MsgProcessCallback(this.OnResGetNewMail), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1659, new MsgProcessCallback(this.OnResDelMail), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x165b, new MsgProcessCallback(this.OnResDelMailList), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1660, new MsgProcessCallback(this.OnNotifyDelOldMail), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x165d, new MsgProcessCallback(this.OnResGetAppendix), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x165f, new MsgProcessCallback(this.OnResGetAppendixList), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1666, new MsgProcessCallback(this.OnNotifyMailNum), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1665, new MsgProcessCallback(this.OnResReadMail), eYlmConnectorType.GameSvr);
             this.m_nNumBinNeedToLoad = 2;
             BinFileLoader.LoadBinFileData<ClientMailTemplateConfig>("BinFile/mail/c_mailclientconfig.bin", new BinFileLoader.BinFileLoadedCallback(this._OnMailTemplateConfigBinLoaded));
             BinFileLoader.LoadBinFileData<ClientYunyingMailTemplateConfig>("BinFile/mail/c_yunyingmailclientconfig.bin", new BinFileLoader.BinFileLoadedCallback(this._OnYunyingMailTemplateConfigBinLoaded));
@@ -65,16 +65,16 @@ namespace CyteTia
         public void UnInitialize()
         {
             this.m_eServiceState = eServiceState.Shutdown;
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1655, new MsgProcessCallback(this.OnResGetMailList), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1653, new MsgProcessCallback(this.OnNotifyNewMail), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1657, new MsgProcessCallback(this.OnResGetNewMail), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1659, new MsgProcessCallback(this.OnResDelMail), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x165b, new MsgProcessCallback(this.OnResDelMailList), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1660, new MsgProcessCallback(this.OnNotifyDelOldMail), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x165d, new MsgProcessCallback(this.OnResGetAppendix), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x165f, new MsgProcessCallback(this.OnResGetAppendixList), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1666, new MsgProcessCallback(this.OnNotifyMailNum), eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1665, new MsgProcessCallback(this.OnResReadMail), eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1655, new MsgProcessCallback(this.OnResGetMailList), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1653, new MsgProcessCallback(this.OnNotifyNewMail), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1657, new MsgProcessCallback(this.OnResGetNewMail), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1659, new MsgProcessCallback(this.OnResDelMail), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x165b, new MsgProcessCallback(this.OnResDelMailList), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1660, new MsgProcessCallback(this.OnNotifyDelOldMail), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x165d, new MsgProcessCallback(this.OnResGetAppendix), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x165f, new MsgProcessCallback(this.OnResGetAppendixList), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1666, new MsgProcessCallback(this.OnNotifyMailNum), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1665, new MsgProcessCallback(this.OnResReadMail), eYlmConnectorType.GameSvr);
         }
 
         public eServiceState GetServiceState()
@@ -132,42 +132,42 @@ namespace CyteTia
         {
             CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x1654, 0);
             bodyMsg.stBody.stCSReqGetMailList.dwReserved = 0;
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
         public void OnReqDelMail(ulong ullMailID)
         {
             CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x1658, 0);
             bodyMsg.stBody.stCSReqDelMail.ullMailID = ullMailID;
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
         public void OnReqDelAllMail(EnmClientDisplayType eType)
         {
             CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x165a, 0);
             bodyMsg.stBody.stCSReqDelMailList.bDisplayType = (byte) eType;
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
         public void OnReqGetMailAppendix(ulong ullMailID)
         {
             CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x165c, 0);
             bodyMsg.stBody.stCSReqGetAppendix.ullMailID = ullMailID;
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
         public void OnReqGetMailAppendixList(EnmClientDisplayType eType)
         {
             CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x165e, 0);
             bodyMsg.stBody.stCSReqGetAppendixList.bDisplayType = (byte) eType;
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
         public void OnReqReadMail(ulong ullMailID)
         {
             CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x1664, 0);
             bodyMsg.stBody.stCSReqReadMail.ullMailID = ullMailID;
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
         public Dictionary<ulong, CSMailDetail> GetMailList()
@@ -400,7 +400,7 @@ namespace CyteTia
 
         private void OnResGetMailList(CSMsgResult result, CSPKG msg)
         {
-            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            if ((result == CSMsgResult.NoError) && (msg != null))
             {
                 CSResGetMailList stCSResGetMailList = msg.stBody.stCSResGetMailList;
                 if (stCSResGetMailList != null)
@@ -443,7 +443,7 @@ namespace CyteTia
 
         private void OnNotifyNewMail(CSMsgResult result, CSPKG msg)
         {
-            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            if ((result == CSMsgResult.NoError) && (msg != null))
             {
                 CSNotifyNewMail stCSNotifyNewMail = msg.stBody.stCSNotifyNewMail;
                 if (stCSNotifyNewMail != null)
@@ -482,7 +482,7 @@ namespace CyteTia
 
         private void OnNotifyMailNum(CSMsgResult result, CSPKG msg)
         {
-            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            if ((result == CSMsgResult.NoError) && (msg != null))
             {
                 CSNotifyMailNum stCSNotifyMailNum = msg.stBody.stCSNotifyMailNum;
                 if (stCSNotifyMailNum != null)
@@ -498,7 +498,7 @@ namespace CyteTia
 
         private void OnResGetNewMail(CSMsgResult result, CSPKG msg)
         {
-            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            if ((result == CSMsgResult.NoError) && (msg != null))
             {
                 CSResGetNewMail stCSResGetNewMail = msg.stBody.stCSResGetNewMail;
                 if (stCSResGetNewMail != null)
@@ -567,7 +567,7 @@ namespace CyteTia
 
         private void OnResDelMail(CSMsgResult result, CSPKG msg)
         {
-            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            if ((result == CSMsgResult.NoError) && (msg != null))
             {
                 CSResDelMail stCSResDelMail = msg.stBody.stCSResDelMail;
                 if (stCSResDelMail != null)
@@ -606,7 +606,7 @@ namespace CyteTia
 
         private void OnResDelMailList(CSMsgResult result, CSPKG msg)
         {
-            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            if ((result == CSMsgResult.NoError) && (msg != null))
             {
                 CSResDelMailList stCSResDelMailList = msg.stBody.stCSResDelMailList;
                 if (stCSResDelMailList != null)
@@ -639,7 +639,7 @@ namespace CyteTia
 
         private void OnNotifyDelOldMail(CSMsgResult result, CSPKG msg)
         {
-            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            if ((result == CSMsgResult.NoError) && (msg != null))
             {
                 CSNotifyDelOldMail stCSNotifyDelOldMail = msg.stBody.stCSNotifyDelOldMail;
                 if (stCSNotifyDelOldMail != null)
@@ -666,7 +666,7 @@ namespace CyteTia
 
         private void OnResGetAppendix(CSMsgResult result, CSPKG msg)
         {
-            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            if ((result == CSMsgResult.NoError) && (msg != null))
             {
                 CSResGetAppendix stCSResGetAppendix = msg.stBody.stCSResGetAppendix;
                 if (stCSResGetAppendix != null)
@@ -710,7 +710,7 @@ namespace CyteTia
 
         private void OnResGetAppendixList(CSMsgResult result, CSPKG msg)
         {
-            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            if ((result == CSMsgResult.NoError) && (msg != null))
             {
                 CSResGetAppendixList stCSResGetAppendixList = msg.stBody.stCSResGetAppendixList;
                 if (stCSResGetAppendixList != null)
@@ -756,7 +756,7 @@ namespace CyteTia
 
         private void OnResReadMail(CSMsgResult result, CSPKG msg)
         {
-            if ((result == CSMsgResult.CSMsgResult_SUCCEED) && (msg != null))
+            if ((result == CSMsgResult.NoError) && (msg != null))
             {
                 CSResReadMail stCSResReadMail = msg.stBody.stCSResReadMail;
                 if (stCSResReadMail != null)
@@ -804,7 +804,7 @@ namespace CyteTia
         {
             CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x1656, 0);
             bodyMsg.stBody.stCSReqGetNewMail.dwReserved = 0;
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
         private void DelMail(ulong ullMailID)

@@ -39,7 +39,7 @@ namespace CyteTia
         public uint uiServiceLevel { get; set; }
 
         private Dictionary<uint, CMilitaryLevelConf> m_dicMilitaryConf;
-        protected eServiceState m_eServiceState = eServiceState.NULL;
+        protected eServiceState m_eServiceState = eServiceState.None;
         BinStringTable binStringTable;
         IDataCenter m_DataCenter;
         SceneActor m_hero;
@@ -116,11 +116,11 @@ namespace CyteTia
         /// </summary>
         public void ReqLevelUpMilitary()
         {
-            var req = ProtocolUtility.BuildCSMsg((uint)ylmgame.CMD.CMD_REQ_MILITARY_LEVEL_UP, 0);
+            var req = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_MILITARY_LEVEL_UP, 0);
             // The current level is read fresh from the hero attribute so the server can reject a
             // stale request.
             req.stBody.stCSReqMilitaryLevelUp.dwCurrLevel = (uint)m_hero.Attribute.GetIntAttribute(AttributeKey.eMilitaryLevel);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref req, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref req, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>
@@ -128,9 +128,9 @@ namespace CyteTia
         /// </summary>
         public void ReqAwardMilitary()
         {
-            var req = ProtocolUtility.BuildCSMsg((uint)ylmgame.CMD.CMD_REQ_GET_MILITARY_AWARD, 0);
+            var req = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_MILITARY_AWARD, 0);
             req.stBody.stCSReqGetMilitaryAward.dwCurrLevel = (uint)m_hero.Attribute.GetIntAttribute(AttributeKey.eMilitaryLevel);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref req, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref req, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>
@@ -138,9 +138,9 @@ namespace CyteTia
         /// </summary>
         public void ReqAwardStatusMilitary()
         {
-            var req = ProtocolUtility.BuildCSMsg((uint)ylmgame.CMD.CMD_REQ_GET_MILITARY_AWARD_STATUS, 0);
+            var req = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_MILITARY_AWARD_STATUS, 0);
             req.stBody.stCSReqGetMilitaryAwardStatus.dwCurrLevel = (uint)m_hero.Attribute.GetIntAttribute(AttributeKey.eMilitaryLevel);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref req, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref req, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>
@@ -190,21 +190,21 @@ namespace CyteTia
 
         void _RegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(ylmgame.CMD.CMD_NOTIFY_MILITARY_LEVEL_UP), _OnResponseReqMilitaryLevelUp, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(ylmgame.CMD.CMD_NOTIFY_GET_MILITARY_AWARD), _OnResponseReqMilitaryAward, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(ylmgame.CMD.CMD_NOTIFY_GET_MILITARY_AWARD_STATUS), _OnResponseReqMilitaryAwardStatus, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(ylmgame.CMD.CMD_NOTIFY_MILITARY_LEVEL_UP), _OnResponseReqMilitaryLevelUp, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(ylmgame.CMD.CMD_NOTIFY_GET_MILITARY_AWARD), _OnResponseReqMilitaryAward, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(ylmgame.CMD.CMD_NOTIFY_GET_MILITARY_AWARD_STATUS), _OnResponseReqMilitaryAwardStatus, eYlmConnectorType.GameSvr);
         }
 
         void _UnRegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)(ylmgame.CMD.CMD_NOTIFY_MILITARY_LEVEL_UP), _OnResponseReqMilitaryLevelUp, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)(ylmgame.CMD.CMD_NOTIFY_GET_MILITARY_AWARD), _OnResponseReqMilitaryAward, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)(ylmgame.CMD.CMD_NOTIFY_GET_MILITARY_AWARD_STATUS), _OnResponseReqMilitaryAwardStatus, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)(ylmgame.CMD.CMD_NOTIFY_MILITARY_LEVEL_UP), _OnResponseReqMilitaryLevelUp, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)(ylmgame.CMD.CMD_NOTIFY_GET_MILITARY_AWARD), _OnResponseReqMilitaryAward, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)(ylmgame.CMD.CMD_NOTIFY_GET_MILITARY_AWARD_STATUS), _OnResponseReqMilitaryAwardStatus, eYlmConnectorType.GameSvr);
         }
 
         private void _OnResponseReqMilitaryLevelUp(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.eSuccess)
+            if (result != CSMsgResult.NoError)
                 return;
             var rsp = msg.stBody.stCSResMilitaryLevelUp;
             // Failed transport results are dropped, so subscribers are never told of them.
@@ -215,7 +215,7 @@ namespace CyteTia
         }
         private void _OnResponseReqMilitaryAward(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.eSuccess)
+            if (result != CSMsgResult.NoError)
                 return;
             var rsp = msg.stBody.stCSResGetMilitaryAward;
             if (ResAward != null)
@@ -226,7 +226,7 @@ namespace CyteTia
 
         private void _OnResponseReqMilitaryAwardStatus(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.eSuccess)
+            if (result != CSMsgResult.NoError)
                 return;
             var rsp = msg.stBody.stCSResGetMilitaryAwardStatus;
             // Status 0 means the reward is still claimable; any other value clears the flag.

@@ -7,7 +7,6 @@ namespace CyteTia
 {
 	public delegate void OnClientSettingChangedHandler ( int funcId, int oldValue, int newValue);
 
-	public delegate void FeedBackHandler(int result);
 
 	public interface IMiscSettingSys
 	{
@@ -52,7 +51,7 @@ namespace CyteTia
 		public static readonly float[] ATK_RANGE_ARR = new float[] {ATK_RANGE_FIX, ATK_RANGE_SMALL, ATK_RANGE_BIG, ATK_RANGE_FREE};
 		public uint uiServiceLevel { get; set; }
 
-		private eServiceState m_eServiceState = eServiceState.NULL;
+		private eServiceState m_eServiceState = eServiceState.None;
 
 		/// <summary>
 		/// 功能设置值变化事件
@@ -73,10 +72,10 @@ namespace CyteTia
 		public void Initialize()
 		{
 			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(CMD.CMD_NOTIFY_CLIENT_SETTING_EX), _OnNotifyClientSetting,
-				eCalrinorConnectorType.GameSvr);
+				eYlmConnectorType.GameSvr);
 
 			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(CMD.CMD_NOTIFY_FEEDBACK), _OnNotifyFeedBack,
-				eCalrinorConnectorType.GameSvr);
+				eYlmConnectorType.GameSvr);
 			
 			OnClientSettingChanged.RegisterHandler(miscSetting_onClientSettingChanged);
 
@@ -88,7 +87,7 @@ namespace CyteTia
 			// Only the setting handler is removed here; the feedback handler registered in
 			// Initialize stays registered.
 			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)(CMD.CMD_NOTIFY_CLIENT_SETTING_EX), _OnNotifyClientSetting,
-				eCalrinorConnectorType.GameSvr);
+				eYlmConnectorType.GameSvr);
 
 			OnClientSettingChanged.UnregisterHandler(miscSetting_onClientSettingChanged);
 			m_eServiceState = eServiceState.Shutdown;
@@ -289,7 +288,7 @@ namespace CyteTia
 					}
 				}
 
-				var msg = ProtocolUtility.BuildCSMsg((uint)ylmgame.CMD.CMD_REQ_UPDATE_CLIENT_SETTING_EX, 0);
+				var msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_UPDATE_CLIENT_SETTING_EX, 0);
 				// The whole list is sent, unchanged values included; the outgoing node array must
 				// already hold at least Count entries.
 				msg.stBody.stCSUpdateClientSettingEx.iSettingCnt = settingNodeList.Count;
@@ -299,7 +298,7 @@ namespace CyteTia
 					msg.stBody.stCSUpdateClientSettingEx.astSettingNode[i].iFuncValue = settingNodeList[i].iFuncValue;
 				}
 
-				Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+				Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
 			}
 		}
 
@@ -331,7 +330,7 @@ namespace CyteTia
 			}
 
 
-			var msg = ProtocolUtility.BuildCSMsg((uint)ylmgame.CMD.CMD_REQ_UPDATE_CLIENT_SETTING_EX, 0);
+			var msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_UPDATE_CLIENT_SETTING_EX, 0);
 			msg.stBody.stCSUpdateClientSettingEx.iSettingCnt = 1;
 			net.ClientSettingNode node = new net.ClientSettingNode();
 			// The id is narrowed to ushort on the wire, so ids above 65535 wrap.
@@ -339,7 +338,7 @@ namespace CyteTia
 			node.iFuncValue = funcValue;
 			msg.stBody.stCSUpdateClientSettingEx.astSettingNode = new net.ClientSettingNode[]{node};
 			
-			Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
 			
 			// The event fires after the request is sent, with the locally stored value already
 			// updated.
@@ -354,7 +353,7 @@ namespace CyteTia
 		/// </summary>
 		protected void _OnNotifyClientSetting (CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.eSuccess)
+			if (result != CSMsgResult.NoError)
 				return;
 			
 			var CSNotifyClientSetting = msg.stBody.stCSNotifyClientSettingEx;
@@ -386,7 +385,7 @@ namespace CyteTia
 		
 		protected void _OnNotifyFeedBack(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.eSuccess)
+			if (result != CSMsgResult.NoError)
 				return;
 
 			var feedBackMsg = msg.stBody.stCSResFeedback;
@@ -406,9 +405,9 @@ namespace CyteTia
 			StringUtility.StringToUTF8Bytes (feedBack.FeedBack, ref htReq.szFeedback);
 			htReq.bFeedbackType = (byte)feedBack.FeedbackType;
 			
-			var msg = ProtocolUtility.BuildCSMsg((uint)ylmgame.CMD.CMD_REQ_FEEDBACK, 0);
+			var msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_FEEDBACK, 0);
 			msg.stBody.stCSReqFeedback = htReq;
-			Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
 		}
 
 	}

@@ -226,7 +226,7 @@ namespace CyteTia
 
             // Without a navigation agent the client faces the first target waypoint on the ground
             // plane; movePaths must be non-empty and pathIndex in range here.
-            if (CyteTia.Framework.GameKernel.m_GameMode == CyteTia.Framework.GameMode.Client && this.navAgent == null)
+            if (CyteTia.Framework.GameKernel.m_GameMode == CyteTia.Framework.EGameMode.OnlinePlay && this.navAgent == null)
             {
                 m_MoveEvent.Direction = m_MoveEvent.movePaths[m_MoveEvent.pathIndex] - this.OwnerActor.position;
                 m_MoveEvent.Direction.y = 0;
@@ -353,7 +353,7 @@ namespace CyteTia
                 }
             }
 
-            if (CyteTia.Framework.GameKernel.m_GameMode == CyteTia.Framework.GameMode.Client && this.navAgent == null)
+            if (CyteTia.Framework.GameKernel.m_GameMode == CyteTia.Framework.EGameMode.OnlinePlay && this.navAgent == null)
             {
                 float moveSpeed = m_MoveEvent.speed;
                 // The first leg uses adjustSpeed, so the initial approach can differ from the path

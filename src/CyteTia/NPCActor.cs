@@ -124,7 +124,7 @@ namespace CyteTia
 			}
 			// In PelbenoSolo the PK relation manager decides; otherwise plain NPCs are never
 			// targets, monsters always are, and any other type stays false.
-			if (GameKernel.m_GameMode == EGameMode.PelbenoSolo)
+			if (GameKernel.m_GameMode == EGameMode.OfflinePlay)
 			{
 				result = ((IPKRelationMgr)GameKernel.Get(EServiceType.PKRelationMgr)).IsAttackable(actor, this);
 			}
@@ -436,7 +436,7 @@ namespace CyteTia
 		{
 			// Labels are built only in PelbenoSolo; in other modes this method does nothing, and
 			// monster subtype 3 is also skipped.
-			if (GameKernel.m_GameMode == EGameMode.PelbenoSolo)
+			if (GameKernel.m_GameMode == EGameMode.OfflinePlay)
 			{
 				if (this.m_PropertyInfo != null && this.m_PropertyInfo.SubType == 3u)
 				{

@@ -14,7 +14,7 @@ namespace CyteTia
 		{
 			NPCActor npcActor = actor as NPCActor;
 			GameObject gameObject = actor.gameObject;
-			if (GameKernel.m_GameMode == EGameMode.PelbenoSolo)
+			if (GameKernel.m_GameMode == EGameMode.OfflinePlay)
 			{
 				// In PelbenoSolo the NavMeshAgent component is removed at once, before the
 				// NavAgent check below.

@@ -90,19 +90,19 @@ namespace CyteTia
             m_eServiceState = Framework.eServiceState.Shutdown;
             
 			Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(
-                (uint)net.ENUM_CS_MSG_ID.CSMSGID_NOTIFY_NPC_ENTER_MAP, _OnRecvNPCEnterMap, eYlmConnectorType.GameSvr);
+                (uint)net.EnmCmdID.CS_NOTIFY_NPC_ENTER_MAP, _OnRecvNPCEnterMap, eYlmConnectorType.GameSvr);
 
 			Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(
-                (uint)net.ENUM_CS_MSG_ID.CSMSGID_NOTIFY_NPC_LEAVE_MAP, _OnRecvNPCLeaveMap, eYlmConnectorType.GameSvr);
+                (uint)net.EnmCmdID.CS_NOTIFY_NPC_LEAVE_MAP, _OnRecvNPCLeaveMap, eYlmConnectorType.GameSvr);
 
 			Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(
-                (uint)net.ENUM_CS_MSG_ID.CSMSGID_NOTIFY_NPC_MOVE, _OnRecvNPCMove, eYlmConnectorType.GameSvr);
+                (uint)net.EnmCmdID.CS_NOTIFY_NPC_MOVE, _OnRecvNPCMove, eYlmConnectorType.GameSvr);
 
 			Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(
-                (uint)net.ENUM_CS_MSG_ID.CSMSGID_NOTIFY_MONSTER_DO_READY, _OnRecvMonsterDoReady, eYlmConnectorType.GameSvr);
+                (uint)net.EnmCmdID.CS_NOTIFY_MONSTER_DO_READY, _OnRecvMonsterDoReady, eYlmConnectorType.GameSvr);
 
 			Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(
-                (uint)net.ENUM_CS_MSG_ID.CSMSGID_NOTIFY_FAR_VIEW_NPC_LEAVE_MAP, _OnRecvFarDistanceNPCLeaveMap, eYlmConnectorType.GameSvr);
+                (uint)net.EnmCmdID.CS_NOTIFY_FAR_VIEW_NPC_LEAVE_MAP, _OnRecvFarDistanceNPCLeaveMap, eYlmConnectorType.GameSvr);
 
 			Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(
                 (uint)net.ENUM_CS_MSG_ID.CSMSGID_NOTIFY_SKILL_CONJURE_MONSTER, _OnRecvSkillConjureMonster, eYlmConnectorType.GameSvr);
@@ -630,19 +630,19 @@ namespace CyteTia
             }
 
 			Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(
-                (uint)net.ENUM_CS_MSG_ID.CSMSGID_NOTIFY_NPC_ENTER_MAP, _OnRecvNPCEnterMap, eYlmConnectorType.GameSvr);
+                (uint)net.EnmCmdID.CS_NOTIFY_NPC_ENTER_MAP, _OnRecvNPCEnterMap, eYlmConnectorType.GameSvr);
 
 			Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(
-                (uint)net.ENUM_CS_MSG_ID.CSMSGID_NOTIFY_NPC_LEAVE_MAP, _OnRecvNPCLeaveMap, eYlmConnectorType.GameSvr);
+                (uint)net.EnmCmdID.CS_NOTIFY_NPC_LEAVE_MAP, _OnRecvNPCLeaveMap, eYlmConnectorType.GameSvr);
 
 			Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(
-                (uint)net.ENUM_CS_MSG_ID.CSMSGID_NOTIFY_NPC_MOVE, _OnRecvNPCMove, eYlmConnectorType.GameSvr);
+                (uint)net.EnmCmdID.CS_NOTIFY_NPC_MOVE, _OnRecvNPCMove, eYlmConnectorType.GameSvr);
 
 			Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(
-                (uint)net.ENUM_CS_MSG_ID.CSMSGID_NOTIFY_MONSTER_DO_READY, _OnRecvMonsterDoReady, eYlmConnectorType.GameSvr);
+                (uint)net.EnmCmdID.CS_NOTIFY_MONSTER_DO_READY, _OnRecvMonsterDoReady, eYlmConnectorType.GameSvr);
 
 			Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(
-                (uint)net.ENUM_CS_MSG_ID.CSMSGID_NOTIFY_FAR_VIEW_NPC_LEAVE_MAP, _OnRecvFarDistanceNPCLeaveMap, eYlmConnectorType.GameSvr);
+                (uint)net.EnmCmdID.CS_NOTIFY_FAR_VIEW_NPC_LEAVE_MAP, _OnRecvFarDistanceNPCLeaveMap, eYlmConnectorType.GameSvr);
 
 
             Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(
@@ -831,7 +831,7 @@ namespace CyteTia
 
         private void _OnRecvNPCEnterMap(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Succeed)
+            if (result != CSMsgResult.NoError)
                 return;
 
             IActorManager actorMgrSvr = (IActorManager)GameKernel.Get(EServiceType.ActorManager);
@@ -944,7 +944,7 @@ namespace CyteTia
 
         private void _OnRecvNPCLeaveMap(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Succeed)
+            if (result != CSMsgResult.NoError)
                 return;
 
             IActorManager actorMgrSvr = GameKernel.Get<IActorManager>(EServiceType.ActorManager);
@@ -965,7 +965,7 @@ namespace CyteTia
 
         private void _OnRecvFarDistanceNPCLeaveMap(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Succeed)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyFarViewNpcLeaveMap leaveMap = msg.stBody.stCSNotifyFarViewNpcLeaveMap;
@@ -977,7 +977,7 @@ namespace CyteTia
 
         private void _OnRecvNPCMove(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Succeed)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyNpcMovePara movePara = msg.stBody.stCSNotifyNpcMovePara;
@@ -993,7 +993,7 @@ namespace CyteTia
 
         private void _OnRecvMonsterDoReady(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Succeed)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyMonsterDoReady doReady = msg.stBody.stCSNotifyMonsterDoReady;
@@ -1005,7 +1005,7 @@ namespace CyteTia
         // 召唤怪物
         private void _OnRecvSkillConjureMonster(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Succeed || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
                 return;
 
             net.CSNotifySkillConjureMonsterInfo conjureInfo = msg.stBody.stCSNotifySkillConjureMonsterInfo;

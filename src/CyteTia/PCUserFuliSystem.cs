@@ -157,7 +157,7 @@ namespace CyteTia
         #region network message process
         private void OnNotifyStat(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -182,7 +182,7 @@ namespace CyteTia
 
         private void OnGetAllState(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -207,7 +207,7 @@ namespace CyteTia
 
         private void OnGetBindState(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

@@ -12,7 +12,7 @@ namespace CyteTia
     public class PKRelationMgr : Singleton<PKRelationMgr>,
         IInitializeable, IPKRelationMgr
     {
-        eServiceState m_eServiceState = eServiceState.UnInitialized;
+        eServiceState m_eServiceState = eServiceState.None;
         #region 功能开启等级
         /// <summary>
         /// 新手保护等级

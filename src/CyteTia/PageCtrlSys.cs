@@ -1,5 +1,6 @@
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     using UnityEngine;
     using System.Collections.Generic;
     using CyteTia.Framework;
@@ -73,7 +74,7 @@ namespace CyteTia
             return m_State;
         }
         int m_BinNum = 0;
-        eServiceState m_State = eServiceState.UnInitialized;
+        eServiceState m_State = eServiceState.None;
 
         void _OnBinPageLocConfLoaded(List<tsf4g_tdr_csharp.tsf4g_csharp_interface> listLoadedBinData,
             BinStringTable binStringTable, string error)

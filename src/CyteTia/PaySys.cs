@@ -97,7 +97,7 @@ namespace CyteTia
 
         void _RegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(7064u, _OnResponseReqFirstRewardInfo, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(7064u, _OnResponseReqFirstRewardInfo, eYlmConnectorType.GameSvr);
 
             Singleton<GameState>.Instance.EndGameStateChangeEvent.RegisterHandler(ReqRechargeFirstRewardInfo);
             var protocolSys = GameKernel.Get<IBaseProtocalSys>(EServiceType.BaseProtocalSys);
@@ -109,7 +109,7 @@ namespace CyteTia
 
         void _UnRegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7064u, _OnResponseReqFirstRewardInfo, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7064u, _OnResponseReqFirstRewardInfo, eYlmConnectorType.GameSvr);
 
             Singleton<GameState>.Instance.EndGameStateChangeEvent.UnregisterHandler(ReqRechargeFirstRewardInfo);
             var protocolSys = GameKernel.Get<IBaseProtocalSys>(EServiceType.BaseProtocalSys);
@@ -135,7 +135,7 @@ namespace CyteTia
         /// The SDK is disposed on disconnect and m_bInitPay is cleared, so a reconnect or the next
         /// purchase initialises it again.
         /// </summary>
-        public void OnSrvDisConnected(eCalrinorConnectorType type)
+        public void OnSrvDisConnected(eYlmConnectorType type)
         {
             // disconnected from game server 
             if (m_bInitPay)
@@ -145,7 +145,7 @@ namespace CyteTia
             }
         }
         
-        public void OnSrvReConnected(eCalrinorConnectorType type)
+        public void OnSrvReConnected(eYlmConnectorType type)
         {
             // m_bInitPay is set even when PaySvrInit fails; a failed init is not retried until a
             // disconnect clears the flag, and mbWalkable stays false meanwhile.
@@ -154,7 +154,7 @@ namespace CyteTia
             m_bInitPay = true;
         }
         
-        public void OnSrvReconnectLogin(eCalrinorConnectorType type)
+        public void OnSrvReconnectLogin(eYlmConnectorType type)
         {
             // do not implement reconnect login
         }
@@ -636,7 +636,7 @@ namespace CyteTia
             // Clearing the busy flag first means a throw or an early exit later in this callback
             // cannot leave further pay and info requests locked out.
             mbInPaying = false;
-            string strJosn = Json.Serialize(result);
+            string strJosn = MiniJSON.Json.Serialize(result);
                        
             // Unboxing to long requires "ret" to arrive as a boxed long; an int or a missing key
             // throws here, after mbInPaying was already cleared above.
@@ -750,7 +750,7 @@ namespace CyteTia
         void _OnResponseReqFirstRewardInfo(CSMsgResult result, CSPKG msg)
         {
             // On a failed response the earlier reward list is kept unchanged.
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
                 return;
             var csInfo = msg.stBody.stCSRspFirstSaveGiftInfo;
             _InitRechargeFirstInfo(csInfo);
@@ -856,13 +856,13 @@ namespace CyteTia
         public void ReqRechageFirstInfo()
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg(7063u, 0u);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
         public void ReqAcquireReward()
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg(7065u, 0u);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
     }
 }

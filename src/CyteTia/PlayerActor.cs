@@ -714,7 +714,7 @@ namespace CyteTia
         {
             bool bResult = true;
 
-            if (GameKernel.m_GameMode == EGameMode.YLClient)
+            if (GameKernel.m_GameMode == EGameMode.OnlinePlay)
             {
                 var pkRelationMgr = (IPKRelationMgr)GameKernel.Get(EServiceType.PKRelationMgr);
                 
@@ -769,7 +769,7 @@ namespace CyteTia
         /// </summary>
         public override void SetLabelName(bool bCreate = false)
         {
-            if (GameKernel.m_GameMode == EGameMode.YLClient)
+            if (GameKernel.m_GameMode == EGameMode.OnlinePlay)
             {
                 // 天下归心 剧情中假人
                 if (m_bIsAssist)

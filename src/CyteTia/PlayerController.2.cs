@@ -317,7 +317,7 @@ namespace CyteTia
             NavMesh.SetLayerCost(20, 3.0f);
             // Movement legality is checked locally only in single-player mode. Online, the request
             // is always sent and the server decides.
-            if (GameKernel.m_GameMode == EGameMode.SinglePlayerGame)
+            if (GameKernel.m_GameMode == EGameMode.OfflinePlay)
             {
                 // 检查自己是否可以移动
                 ActorEventComponent actorEventPort = playerActor.GetActorComponent<ActorEventComponent>();
@@ -384,7 +384,7 @@ namespace CyteTia
             SceneActor playerActor = ((IActorManager)GameKernel.Get(EServiceType.ActorManager)).GetHero();
             if (playerActor == null)
                 return bRet;
-            if (GameKernel.m_GameMode == EGameMode.SinglePlayerGame)
+            if (GameKernel.m_GameMode == EGameMode.OfflinePlay)
             {
                 // 检查自己是否可以移动
                 ActorEventComponent actorEventPort = playerActor.GetActorComponent<ActorEventComponent>();
@@ -440,7 +440,7 @@ namespace CyteTia
             SceneActor playerActor = ((IActorManager)GameKernel.Get(EServiceType.ActorManager)).GetHero();
             if (playerActor == null)
                 return;
-            if (GameKernel.m_GameMode == EGameMode.SinglePlayerGame)
+            if (GameKernel.m_GameMode == EGameMode.OfflinePlay)
             {
                 // 检查自己是否可以移动
                 ActorEventComponent actorEventPort = playerActor.GetActorComponent<ActorEventComponent>();

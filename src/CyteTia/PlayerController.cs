@@ -63,7 +63,7 @@ namespace CyteTia
 
 
             // 玩家NavMeshAgent出战点处理
-            if (GameKernel.m_GameMode == eGameMode.Game)
+            if (GameKernel.m_GameMode == EGameMode.OnlinePlay)
             {
                 // Non-hero players lose their agent at once with DestroyImmediate, so the NavAgent
                 // checks further down in this method no longer see it.

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Holds the prop material table and its string table from one bin file.
     /// </summary>

@@ -31,7 +31,7 @@ namespace CyteTia
         public FastEvent<OnLiveStatusChangedDelegate> m_LiveStatusChangedEvent = new FastEvent<OnLiveStatusChangedDelegate>();
         public FastEvent<OnLiveWebViewStatusDelegate> m_LiveWebViewStatusEvent = new FastEvent<OnLiveWebViewStatusDelegate>();
 
-        protected eServiceState m_eServiceState = eServiceState.Idle;
+        protected eServiceState m_eServiceState = eServiceState.None;
         /// <summary>
         /// Kept as an int so Interlocked can swap it. Unknown means no status is pending.
         /// </summary>

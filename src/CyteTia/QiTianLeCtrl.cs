@@ -206,7 +206,7 @@ namespace CyteTia
             net.CSPKG package = ProtocolUtility.BuildCSMsg((uint)enMsgID.MSGID_QITIANLE_SHOUQUJIANGLI, 0u);
             Framework.Singleton<NetworkSys>.Instance.SendCSMsg(
             ref package,
-            eCalrinorConnectorType.GameSvr,
+            eYlmConnectorType.GameSvr,
             false,
             false,
             0,

@@ -59,7 +59,7 @@ namespace CyteTia
                 DateTime getServAwardTime = TimeUtility.GetDateTime(
                     pHero.Attribute.GetIntAttribute((int)GameActor.PropertyID.PID_SERVER_AWARDTIME));
 
-                var curDT = TimeUtility.GetDateTime((int)Framework.Singleton<NetworkSys>.Instance.GetServerSecond(eCalrinorConnectorType.GameSvr));
+                var curDT = TimeUtility.GetDateTime((int)Framework.Singleton<NetworkSys>.Instance.GetServerSecond(eYlmConnectorType.GameSvr));
                 // Compares both day of year and year, so the same day number in a different year
                 // is not counted as today.
                 if (getServAwardTime.DayOfYear == curDT.DayOfYear && getServAwardTime.Year == curDT.Year)

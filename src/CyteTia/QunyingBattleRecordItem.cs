@@ -182,7 +182,7 @@ namespace CyteTia
          private void SetTime(Int32 nTime)
          {
              DateTime tTime = TimeUtility.GetDateTime(nTime);
-             DateTime now = TimeUtility.GetDateTime((int)Singleton<NetworkSys>.Instance.GetServerSecond(eCalrinorConnectorType.GameSvr));
+             DateTime now = TimeUtility.GetDateTime((int)Singleton<NetworkSys>.Instance.GetServerSecond(eYlmConnectorType.GameSvr));
 
              int day_Time = 0;
              TimeSpan t_time = tTime - DateTime.MinValue.Date;

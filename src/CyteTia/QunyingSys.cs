@@ -11,7 +11,7 @@ namespace CyteTia
     /// </summary>
     public class QunyingSys : IInitializeable,IQunyingSys
     {
-        protected eServiceState m_eServiceState = eServiceState.Idle;
+        protected eServiceState m_eServiceState = eServiceState.None;
 
         public FastEvent<QunyingHistoryBattleRecordHandler> ResQunyingHistoryBattleRecordEvent = new FastEvent<QunyingHistoryBattleRecordHandler>();
         public FastEvent<QunyingSelfScoreInfoHandler> ResQunyingSelfScoreInfoEvent = new FastEvent<QunyingSelfScoreInfoHandler>();
@@ -38,22 +38,22 @@ namespace CyteTia
         public void Initialize()
         {
             m_eServiceState = eServiceState.Initializing;
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)ENMSvrCmd.ENMSvrCmd_ResQunyingHistoryBattleRecord, OnResQunyingHistoryBattleRecord, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)ENMSvrCmd.ENMSvrCmd_ResQunyingSelfScoreInfo, OnResQunyingSelfScoreInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)ENMSvrCmd.ENMSvrCmd_NtyQunyingAwardStatus, OnNtyQunyingAwardStatus, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)ENMSvrCmd.ENMSvrCmd_NtyQunyingCanBaiInfo, OnNtyQunyingCanBaiInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)ENMSvrCmd.ENMSvrCmd_NtyQunyingActStatus, OnNtyQunyingActStatus, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_QUNYING_HISTORY_BATTLE_RECORD, OnResQunyingHistoryBattleRecord, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_QUNYING_SELF_SCORE_INFO, OnResQunyingSelfScoreInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_QUNYING_AWARD_STATUS, OnNtyQunyingAwardStatus, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_QUNYING_CAN_BAI_INFO, OnNtyQunyingCanBaiInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_QUNYING_ACT_STATUS, OnNtyQunyingActStatus, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)ENMSvrCmd.ENMSvrCmd_NtyQunyingLeaveTip, OnNtyQunyingLeaveTip, eYlmConnectorType.GameSvr);
             m_eServiceState = eServiceState.Initialized;
         }
 
         public void UnInitialize()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)ENMSvrCmd.ENMSvrCmd_ResQunyingHistoryBattleRecord, OnResQunyingHistoryBattleRecord, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)ENMSvrCmd.ENMSvrCmd_ResQunyingSelfScoreInfo, OnResQunyingSelfScoreInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)ENMSvrCmd.ENMSvrCmd_NtyQunyingAwardStatus, OnNtyQunyingAwardStatus, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)ENMSvrCmd.ENMSvrCmd_NtyQunyingCanBaiInfo, OnNtyQunyingCanBaiInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)ENMSvrCmd.ENMSvrCmd_NtyQunyingActStatus, OnNtyQunyingActStatus, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_QUNYING_HISTORY_BATTLE_RECORD, OnResQunyingHistoryBattleRecord, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_QUNYING_SELF_SCORE_INFO, OnResQunyingSelfScoreInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_QUNYING_AWARD_STATUS, OnNtyQunyingAwardStatus, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_QUNYING_CAN_BAI_INFO, OnNtyQunyingCanBaiInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_QUNYING_ACT_STATUS, OnNtyQunyingActStatus, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)ENMSvrCmd.ENMSvrCmd_NtyQunyingLeaveTip, OnNtyQunyingLeaveTip, eYlmConnectorType.GameSvr);
             m_eServiceState = eServiceState.Shutdown;
         }
@@ -67,13 +67,13 @@ namespace CyteTia
         // sended by client
         public void ReqQunyingHistoryBattleRecord()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)ENMSvrCmd.ENMSvrCmd_ReqQunyingHistoryBattleRecord);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_QUNYING_HISTORY_BATTLE_RECORD);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
         // received
         private void OnResQunyingHistoryBattleRecord(CSMsgResult result, CSPKG msg)
         {
-            if(CSMsgResult.Success == result)
+            if(CSMsgResult.NoError == result)
             {
                 // The cache is replaced only on Success. Listeners receive the same object the
                 // getter returns afterwards.
@@ -92,13 +92,13 @@ namespace CyteTia
         // send by client
         public void ReqQunyingSelfScoreInfo()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)ENMSvrCmd.ENMSvrCmd_ReqQunyingSelfScoreInfo);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_QUNYING_SELF_SCORE_INFO);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
         // received
         void OnResQunyingSelfScoreInfo(CSMsgResult result,CSPKG msg)
         {
-            if(CSMsgResult.Success == result)
+            if(CSMsgResult.NoError == result)
             {
                 CSResQunyingSelfScoreInfo resInfo = SysUtl.Clone<CSResQunyingSelfScoreInfo>(ref msg.stBody.stCSResQunyingSelfScoreInfo, CSResQunyingSelfScoreInfo.CURRVERSION);
                 m_QunyingSelfScoreInfo = resInfo;
@@ -115,13 +115,13 @@ namespace CyteTia
         // send
         public void ReqQunyingAwardStatus()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)ENMSvrCmd.ENMSvrCmd_ReqQunyingAwardStatus);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_QUNYING_AWARD_STATUS);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
         // received
         void OnNtyQunyingAwardStatus(CSMsgResult result, CSPKG msg)
         {
-            if(CSMsgResult.Success == result)
+            if(CSMsgResult.NoError == result)
             {
                 // Same caching rule as the other replies: the previous award status stays on
                 // failure.
@@ -135,7 +135,7 @@ namespace CyteTia
         /// </summary>
         public void ReqGetQunyingWeekRankAward()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)ENMSvrCmd.ENMSvrCmd_ReqGetQunyingWeekRankAward);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_GET_QUNYING_WEEK_RANK_AWARD);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
@@ -149,13 +149,13 @@ namespace CyteTia
         // send
         public void ReqQunyingCanBaiInfo()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)ENMSvrCmd.ENMSvrCmd_ReqQunyingCanBaiInfo);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_QUNYING_CAN_BAI_INFO);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg,eYlmConnectorType.GameSvr);
         }
         // received
         void OnNtyQunyingCanBaiInfo(CSMsgResult result,CSPKG msg)
         {
-            if(CSMsgResult.Success == result)
+            if(CSMsgResult.NoError == result)
             {
                 m_QunyingCanBaiInfo = SysUtl.Clone<CSNotifyQunyingCanBaiInfo>(ref msg.stBody.stCSNotifyQunyingCanBaiInfo, CSNotifyQunyingCanBaiInfo.CURRVERSION);
                 QunyingCanBaiInfoEvent.Invoke(m_QunyingCanBaiInfo);
@@ -186,7 +186,7 @@ namespace CyteTia
         /// </summary>
         void OnNtyQunyingActStatus(CSMsgResult result, CSPKG msg)
         {
-            if(CSMsgResult.Success == result)
+            if(CSMsgResult.NoError == result)
             {
                 m_QunyingActStatus = SysUtl.Clone<CSNotifyQunYingActStatus>(ref msg.stBody.stCSNotifyQunYingActStatus, CSNotifyQunYingActStatus.CURRVERSION);
             }
@@ -200,7 +200,7 @@ namespace CyteTia
         #region 赛季结束动画
         void OnNtyQunyingLeaveTip(CSMsgResult result, CSPKG msg)
         {
-            if(CSMsgResult.Success == result)
+            if(CSMsgResult.NoError == result)
             {
                 // Nothing is cached. A successful notify only opens the leave tip panel, whose
                 // answer goes back through ReqAnswerLeaveTip.
@@ -209,7 +209,7 @@ namespace CyteTia
         }
         public void ReqAnswerLeaveTip()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)ENMSvrCmd.ENMSvrCmd_ReqQunYingLeave);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_QUNYING_LEAVE);
             // The reserved field is set explicitly to 0 rather than left to whatever BuildCSMsg
             // put there.
             msg.stBody.stCSReqQunYingLeave.iReserved = 0;

@@ -18,7 +18,7 @@ namespace CyteTia
     public class RestModSys : Singleton<RestModSys>, IInitializeable
     {
 
-        protected CyteTia.Framework.eServiceState m_eServiceState = CyteTia.Framework.eServiceState.Unknown;
+        protected CyteTia.Framework.eServiceState m_eServiceState = CyteTia.Framework.eServiceState.None;
         public ulong ulExpTotal; //休息值总经验
         public ulong ulExpCur; //当前已生产的经验
         public float ileftTime;   //每次的发放经验的间隔时间
@@ -458,11 +458,11 @@ namespace CyteTia
 
         #region --休息系统的网络消息接口定义--
         //外部调用
-        public void OnNotifyRestModExpChanged(net.CSMsgResult result, net.CSPKG msg)
+        public void OnNotifyRestModExpChanged(CSMsgResult result, net.CSPKG msg)
         {
             // On a failed result the error goes to the network layer and the cached experience
             // values are left unchanged.
-            if (result != net.CSMsgResult.ENM_RESULTCODE_SUCCEED)
+            if (result != CSMsgResult.NoError)
             {
                 // Notify network error
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
@@ -490,7 +490,7 @@ namespace CyteTia
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg((UInt16)cs.CMD_ENUM.CMD_CS_ENTER_RESTMODE, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg
-                , net.eCalrinorConnectorType.GameSvr
+                , net.eYlmConnectorType.GameSvr
                 , false
                 , false
                 , 0
@@ -502,7 +502,7 @@ namespace CyteTia
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg((UInt16)cs.CMD_ENUM.CMD_CS_LEAVE_RESTMODE, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg
-                , net.eCalrinorConnectorType.GameSvr
+                , net.eYlmConnectorType.GameSvr
                 , false
                 , false
                 , 0

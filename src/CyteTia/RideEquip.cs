@@ -11,12 +11,6 @@ using CyteTia.Framework;
 
 namespace CyteTia
 {
-    public enum RideEquipUsage
-    {
-        Bag,
-        Other,
-    }
-
     /// <summary>
     /// Mount equipment panel. Static state is shared by all instances, so SetRideEquipInfo before
     /// enabling switches the next panel to show another player's mount until OnDestroy or Fallback

@@ -6,6 +6,7 @@ using CyteTia.Framework;
 
 namespace CyteTia
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// Client-side owner of the player's mounts. It holds the loaded mount tables, the list of
 	/// owned mounts, the major mount and the mount state. It sends every mount request and applies
@@ -17,7 +18,7 @@ namespace CyteTia
 		, IServerEventHandler
 		, IRideSystem
 	{
-		public void OnSrvDisConnected(eCalrinorConnectorType type)
+		public void OnSrvDisConnected(eYlmConnectorType type)
 		{
 		}
 
@@ -25,12 +26,12 @@ namespace CyteTia
 		/// Any open breeding window is closed on reconnect, because its pairing state is not
 		/// restored by the shown code.
 		/// </summary>
-		public void OnSrvReConnected(eCalrinorConnectorType type)
+		public void OnSrvReConnected(eYlmConnectorType type)
 		{
 			BreedUI.ForceClose();
 		}
 
-		public void OnSrvReconnectLogin(eCalrinorConnectorType type)
+		public void OnSrvReconnectLogin(eYlmConnectorType type)
 		{
 		}
 
@@ -116,25 +117,25 @@ namespace CyteTia
 		{
 			m_eServiceState = CyteTia.Framework.eServiceState.Shutdown;
 			NetworkSys net = NetworkSys.Instance;
-            net.UnRegisterMsgHandler(6001u, _OnRecvSyncRideInfo, eCalrinorConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6031u, _OnRecvSyncRideLevelUPInfo, eCalrinorConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6011u, _OnRecvSyncRideAttr, eCalrinorConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6013u, _OnRecvSyncRideRefineAttr, eCalrinorConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6016u, _OnRecvRefineSave, eCalrinorConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6010u, _OnRecvFreeRide, eCalrinorConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6008u, _OnRecvRename, eCalrinorConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6028u, _OnRecvSellRide, eCalrinorConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6018u, _OnRecvLearnSkill, eCalrinorConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6003u, _OnRecvSetMajorRide, eCalrinorConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6005u, _OnRecvChangeRideState, eCalrinorConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6020u, _OnRecvBreedHorse, eCalrinorConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6037u, _OnRecvBreedWithFriend, eCalrinorConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6022u, _OnRecvGetBornHorse, eCalrinorConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6024u, _OnRecvRefineInherit, eCalrinorConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6026u, _OnRecvSkillInherit, eCalrinorConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6030u, _OnRecvRideGlobalInfo, eCalrinorConnectorType.GameSvr);
-			net.UnRegisterMsgHandler(6032u, _OnRecvTotalBreedTime, eCalrinorConnectorType.GameSvr);
-			net.UnRegisterMsgHandler(6051u, _OnResXiLian, eCalrinorConnectorType.GameSvr);
+            net.UnRegisterMsgHandler(6001u, _OnRecvSyncRideInfo, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler(6031u, _OnRecvSyncRideLevelUPInfo, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler(6011u, _OnRecvSyncRideAttr, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler(6013u, _OnRecvSyncRideRefineAttr, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler(6016u, _OnRecvRefineSave, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler(6010u, _OnRecvFreeRide, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler(6008u, _OnRecvRename, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler(6028u, _OnRecvSellRide, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler(6018u, _OnRecvLearnSkill, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler(6003u, _OnRecvSetMajorRide, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler(6005u, _OnRecvChangeRideState, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler(6020u, _OnRecvBreedHorse, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler(6037u, _OnRecvBreedWithFriend, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler(6022u, _OnRecvGetBornHorse, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler(6024u, _OnRecvRefineInherit, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler(6026u, _OnRecvSkillInherit, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler(6030u, _OnRecvRideGlobalInfo, eYlmConnectorType.GameSvr);
+			net.UnRegisterMsgHandler(6032u, _OnRecvTotalBreedTime, eYlmConnectorType.GameSvr);
+			net.UnRegisterMsgHandler(6051u, _OnResXiLian, eYlmConnectorType.GameSvr);
 			NPCDialog.UnregisterTalkActionCallback(eTalkEventType.HorseBreed);
             IActorManager actorMgr = (IActorManager)GameKernel.Get(EServiceType.ActorManager);
 			if (actorMgr != null)
@@ -950,25 +951,25 @@ namespace CyteTia
 			}
 
 			NetworkSys net = NetworkSys.Instance;
-            net.RegisterMsgHandler(6001u, _OnRecvSyncRideInfo, eCalrinorConnectorType.GameSvr);
-            net.RegisterMsgHandler(6031u, _OnRecvSyncRideLevelUPInfo, eCalrinorConnectorType.GameSvr);
-            net.RegisterMsgHandler(6011u, _OnRecvSyncRideAttr, eCalrinorConnectorType.GameSvr);
-            net.RegisterMsgHandler(6013u, _OnRecvSyncRideRefineAttr, eCalrinorConnectorType.GameSvr);
-            net.RegisterMsgHandler(6016u, _OnRecvRefineSave, eCalrinorConnectorType.GameSvr);
-            net.RegisterMsgHandler(6010u, _OnRecvFreeRide, eCalrinorConnectorType.GameSvr);
-            net.RegisterMsgHandler(6008u, _OnRecvRename, eCalrinorConnectorType.GameSvr);
-            net.RegisterMsgHandler(6028u, _OnRecvSellRide, eCalrinorConnectorType.GameSvr);
-            net.RegisterMsgHandler(6018u, _OnRecvLearnSkill, eCalrinorConnectorType.GameSvr);
-            net.RegisterMsgHandler(6003u, _OnRecvSetMajorRide, eCalrinorConnectorType.GameSvr);
-            net.RegisterMsgHandler(6005u, _OnRecvChangeRideState, eCalrinorConnectorType.GameSvr);
-            net.RegisterMsgHandler(6020u, _OnRecvBreedHorse, eCalrinorConnectorType.GameSvr);
-            net.RegisterMsgHandler(6037u, _OnRecvBreedWithFriend, eCalrinorConnectorType.GameSvr);
-            net.RegisterMsgHandler(6022u, _OnRecvGetBornHorse, eCalrinorConnectorType.GameSvr);
-            net.RegisterMsgHandler(6024u, _OnRecvRefineInherit, eCalrinorConnectorType.GameSvr);
-            net.RegisterMsgHandler(6026u, _OnRecvSkillInherit, eCalrinorConnectorType.GameSvr);
-            net.RegisterMsgHandler(6030u, _OnRecvRideGlobalInfo, eCalrinorConnectorType.GameSvr);
-			net.RegisterMsgHandler(6032u, _OnRecvTotalBreedTime, eCalrinorConnectorType.GameSvr);
-			net.RegisterMsgHandler(6051u, _OnResXiLian, eCalrinorConnectorType.GameSvr);
+            net.RegisterMsgHandler(6001u, _OnRecvSyncRideInfo, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler(6031u, _OnRecvSyncRideLevelUPInfo, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler(6011u, _OnRecvSyncRideAttr, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler(6013u, _OnRecvSyncRideRefineAttr, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler(6016u, _OnRecvRefineSave, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler(6010u, _OnRecvFreeRide, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler(6008u, _OnRecvRename, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler(6028u, _OnRecvSellRide, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler(6018u, _OnRecvLearnSkill, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler(6003u, _OnRecvSetMajorRide, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler(6005u, _OnRecvChangeRideState, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler(6020u, _OnRecvBreedHorse, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler(6037u, _OnRecvBreedWithFriend, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler(6022u, _OnRecvGetBornHorse, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler(6024u, _OnRecvRefineInherit, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler(6026u, _OnRecvSkillInherit, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler(6030u, _OnRecvRideGlobalInfo, eYlmConnectorType.GameSvr);
+			net.RegisterMsgHandler(6032u, _OnRecvTotalBreedTime, eYlmConnectorType.GameSvr);
+			net.RegisterMsgHandler(6051u, _OnResXiLian, eYlmConnectorType.GameSvr);
 
 			m_eServiceState = CyteTia.Framework.eServiceState.Initialized;
 		}
@@ -1088,7 +1089,7 @@ namespace CyteTia
 		{
 			if (m_RideInfos == null || m_RideInfos.Count == 0) return false;
 			float total = (float)GetBreedDuration();
-			double svr = NetworkSys.Instance.GetServerSecond(eCalrinorConnectorType.GameSvr);
+			double svr = NetworkSys.Instance.GetServerSecond(eYlmConnectorType.GameSvr);
 			int RideCound = m_RideInfos.Count - 1;
 			for (int iRideIdx = RideCound; iRideIdx >= 0; iRideIdx--)
 			{
@@ -1173,7 +1174,7 @@ namespace CyteTia
 		/// </summary>
 		protected void _OnRecvFreeRide(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.ENM_MSG_RESULT_OK)
+			if (result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -1190,7 +1191,7 @@ namespace CyteTia
 
 		protected void _OnRecvSellRide(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.ENM_MSG_RESULT_OK)
+			if (result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -1213,7 +1214,7 @@ namespace CyteTia
 
 		protected void _OnRecvRename(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.ENM_MSG_RESULT_OK)
+			if (result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -1242,7 +1243,7 @@ namespace CyteTia
 
 		protected void _OnRecvLearnSkill(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.ENM_MSG_RESULT_OK)
+			if (result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -1310,7 +1311,7 @@ namespace CyteTia
 
 		protected void _OnRecvRefineSave(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.ENM_MSG_RESULT_OK)
+			if (result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -1352,7 +1353,7 @@ namespace CyteTia
 
 		protected void _OnRecvSyncRideAttr(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.ENM_MSG_RESULT_OK)
+			if (result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -1375,7 +1376,7 @@ namespace CyteTia
 
 	    protected void _OnRecvRideGlobalInfo(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.ENM_MSG_RESULT_OK)
+			if (result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -1407,7 +1408,7 @@ namespace CyteTia
 
 		protected void _OnResXiLian(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.ENM_MSG_RESULT_OK)
+			if (result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -1445,7 +1446,7 @@ namespace CyteTia
 
 		protected void _OnRecvTotalBreedTime(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.ENM_MSG_RESULT_OK)
+			if (result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -1486,7 +1487,7 @@ namespace CyteTia
 
 		protected void _OnRecvSyncRideRefineAttr(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.ENM_MSG_RESULT_OK)
+			if (result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -1641,7 +1642,7 @@ namespace CyteTia
 
 		protected void _OnRecvSyncRideLevelUPInfo(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.ENM_MSG_RESULT_OK)
+			if (result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -1665,7 +1666,7 @@ namespace CyteTia
 			{
 				return false;
 			}
-			double svr = NetworkSys.Instance.GetServerSecond(eCalrinorConnectorType.GameSvr);
+			double svr = NetworkSys.Instance.GetServerSecond(eYlmConnectorType.GameSvr);
 			float total = (float)GetBreedDuration();
 			float dif = (int)(total - (svr - kRideInfo.iBreedStartTime));
 			if(dif < 0)
@@ -1682,7 +1683,7 @@ namespace CyteTia
 		protected void _OnRecvSyncRideInfo(CSMsgResult result, net.CSPKG msg)
 		{
 
-			if (result != CSMsgResult.ENM_MSG_RESULT_OK)
+			if (result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -1746,7 +1747,7 @@ namespace CyteTia
 
 		protected void _OnRecvSetMajorRide(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.ENM_MSG_RESULT_OK)
+			if (result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -1783,7 +1784,7 @@ namespace CyteTia
 
 		protected void _OnRecvChangeRideState(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.ENM_MSG_RESULT_OK)
+			if (result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -1811,7 +1812,7 @@ namespace CyteTia
 
 		protected void _OnRecvBreedWithFriend(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.ENM_MSG_RESULT_OK)
+			if (result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -1832,7 +1833,7 @@ namespace CyteTia
 
 		protected void _OnRecvBreedHorse(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.ENM_MSG_RESULT_OK)
+			if (result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -1857,7 +1858,7 @@ namespace CyteTia
 
 		protected void _OnRecvGetBornHorse(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.ENM_MSG_RESULT_OK)
+			if (result != CSMsgResult.NoError)
 			{
 				return;
 			}
@@ -1887,7 +1888,7 @@ namespace CyteTia
 		{
 			// Every failure path still calls OnSkillInheritCallback with false, so the UI can
 			// leave its waiting state.
-			if (result != CSMsgResult.ENM_MSG_RESULT_OK)
+			if (result != CSMsgResult.NoError)
 			{
 				if (OnSkillInheritCallback != null)
 				{
@@ -1932,7 +1933,7 @@ namespace CyteTia
 
 		protected void _OnRecvRefineInherit(CSMsgResult result, net.CSPKG msg)
 		{
-			if (result != CSMsgResult.ENM_MSG_RESULT_OK)
+			if (result != CSMsgResult.NoError)
 			{
 				if (OnRefineCallback != null)
 				{

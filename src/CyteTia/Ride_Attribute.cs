@@ -93,7 +93,7 @@ namespace CyteTia
 
         public override void Init()
         {
-            m_rideSystem = (IRideSystem)GameKernel.Get(net.EServiceType.RideSystem);
+            m_rideSystem = (IRideSystem)GameKernel.Get(EServiceType.RideSystem);
             if (null == m_rideSystem)
             {
                 Debug.Error("获取坐骑系统接口失败。");
@@ -108,7 +108,7 @@ namespace CyteTia
         {
             if (null == m_rideSystem)
             {
-                m_rideSystem = (IRideSystem)GameKernel.Get(net.EServiceType.RideSystem);
+                m_rideSystem = (IRideSystem)GameKernel.Get(EServiceType.RideSystem);
             }
 
             // Subscription and unsubscription both hinge on displayother, so the flag must hold
@@ -292,7 +292,7 @@ namespace CyteTia
             // The text for id 320040 is expected to read custom string slot 1. This must be set
             // before GetGameText formats the message. If no cost entry or currency name is found,
             // MoneyNum stays empty.
-            GameKernel.Get<net.IGameTextManager>(net.EServiceType.GameTextManager).SetCustomStringData(1, MoneyNum);
+            GameKernel.Get<net.IGameTextManager>(EServiceType.GameTextManager).SetCustomStringData(1, MoneyNum);
 
             string strContext = GameKernel.Get<net.IGameTextManager>(EServiceType.GameTextManager).GetGameText((ENMGameTextID)320040);
 
@@ -307,8 +307,8 @@ namespace CyteTia
             // instead.
             if (m_CurSelectRide == m_rideSystem.GetMajorRideGID())
             {
-                string strContext = GameKernel.Get<net.IGameTextManager>(net.EServiceType.GameTextManager).GetGameText((ENMGameTextID)320020);
-                GameKernel.Get<net.IUISys>(net.EServiceType.UISys).NotifyMessage(ENMMessageBoxType.OK, strContext);
+                string strContext = GameKernel.Get<net.IGameTextManager>(EServiceType.GameTextManager).GetGameText((ENMGameTextID)320020);
+                GameKernel.Get<net.IUISys>(EServiceType.UISys).NotifyMessage(ENMMessageBoxType.OK, strContext);
                 return;
             }
 
@@ -316,8 +316,8 @@ namespace CyteTia
             // Mounts that are in the breeding state cannot be sold either.
             if (info.bRideState == (byte)ERideState.CBT_STATE_BREED_IN)
             {
-                string strContext = GameKernel.Get<net.IGameTextManager>(net.EServiceType.GameTextManager).GetGameText((ENMGameTextID)320019);
-                GameKernel.Get<net.IUISys>(net.EServiceType.UISys).NotifyMessage(ENMMessageBoxType.OK, strContext);
+                string strContext = GameKernel.Get<net.IGameTextManager>(EServiceType.GameTextManager).GetGameText((ENMGameTextID)320019);
+                GameKernel.Get<net.IUISys>(EServiceType.UISys).NotifyMessage(ENMMessageBoxType.OK, strContext);
                 return;
             }
             ShowTMConsume(info.ullRideGID);
@@ -350,7 +350,7 @@ namespace CyteTia
         /// </summary>
         bool HasBreededRide()
         {
-            IRideSystem RideSys = (IRideSystem)GameKernel.Get(net.EServiceType.RideSystem);
+            IRideSystem RideSys = (IRideSystem)GameKernel.Get(EServiceType.RideSystem);
             int RideCount = RideSys.GetRideCount();
             for (int i = 0; i < RideCount; i++)
             {
@@ -382,7 +382,7 @@ namespace CyteTia
             // its argument.
             if (info.m_iBreedLevel > heroLevel)
             {
-                IGameTextManager gameText = (IGameTextManager)GameKernel.Get(net.EServiceType.GameTextManager);
+                IGameTextManager gameText = (IGameTextManager)GameKernel.Get(EServiceType.GameTextManager);
                 if (null == gameText)
                     return;
                 string strText = gameText.GetGameText((ENMGameTextID)320014, info.m_iBreedLevel.ToString());
@@ -390,10 +390,10 @@ namespace CyteTia
                 return;
             }
 
-            IRideSystem rs = (IRideSystem)GameKernel.Get(net.EServiceType.RideSystem);
+            IRideSystem rs = (IRideSystem)GameKernel.Get(EServiceType.RideSystem);
             if (rs != null && rs.HasRideForBreed() == false)
             {
-                IGameTextManager gameText = (IGameTextManager)GameKernel.Get(net.EServiceType.GameTextManager);
+                IGameTextManager gameText = (IGameTextManager)GameKernel.Get(EServiceType.GameTextManager);
                 if (gameText != null)
                 {
                     gameText.ShowGameText((ENMGameTextID)320050);
@@ -403,7 +403,7 @@ namespace CyteTia
 
             // Both panels are destroyed before BreedUI.Show, so the breed screen opens fresh and
             // the ride UI is not left open underneath it.
-            IUISys sys = GameKernel.Get<net.IUISys>(net.EServiceType.UISys);
+            IUISys sys = GameKernel.Get<net.IUISys>(EServiceType.UISys);
             if (sys != null)
             {
                 sys.DestroyUI(UIID.UIID_BreedUI);
@@ -415,7 +415,7 @@ namespace CyteTia
 
         void MoveToBreed(object para)
         {
-            IAutoFindPathSys autoFindImp = GameKernel.Get<net.IAutoFindPathSys>(net.EServiceType.AutoFindPathSys);
+            IAutoFindPathSys autoFindImp = GameKernel.Get<net.IAutoFindPathSys>(EServiceType.AutoFindPathSys);
             if (autoFindImp != null)
             {
                 ClientNpcDistributionInfo npcInfo = null;
@@ -431,7 +431,7 @@ namespace CyteTia
                 if (npcInfo != null)
                 {
                     autoFindImp.AutoFindPathAndOpenNPCDialog((int)npcInfo.iBirthPosX, (int)npcInfo.iBirthPosZ, 50210, npcInfo.iMapID, eCountryType.SelfCountry, null, 3.0F);
-                    IUISys sys = GameKernel.Get<net.IUISys>(net.EServiceType.UISys);
+                    IUISys sys = GameKernel.Get<net.IUISys>(EServiceType.UISys);
                     if (sys != null)
                     {
                         sys.DestroyUI(UIID.UIID_BreedUI);
@@ -532,7 +532,7 @@ namespace CyteTia
 
         public override void UpdateSubPanel(RideInfo selectedRideInfo)
         {
-            IRideSystem RideSys = (IRideSystem)GameKernel.Get(net.EServiceType.RideSystem);
+            IRideSystem RideSys = (IRideSystem)GameKernel.Get(EServiceType.RideSystem);
             if (RideSys == null)
                 return;
 

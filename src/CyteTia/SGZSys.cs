@@ -10,6 +10,7 @@ using msg;
 using UnityEngine;
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     public class NPCInfo
     {
         public int m_bSQCNum;
@@ -233,7 +234,7 @@ namespace CyteTia
          }
          public void _ResCitylevel(CSMsgResult result, net.CSPKG msg) // 连续投入结果
          {
-             if (result != CSMsgResult.ENMCSMSGRESULT_SUCCEED)
+             if (result != CSMsgResult.NoError)
              {
                  return;
              }
@@ -252,7 +253,7 @@ namespace CyteTia
          }
          public void _ResCityInfo(CSMsgResult result, net.CSPKG msg)
          {
-             if (result != CSMsgResult.ENMCSMSGRESULT_SUCCEED)
+             if (result != CSMsgResult.NoError)
              {
                  return;
              }
@@ -268,7 +269,7 @@ namespace CyteTia
          }
          public void _NotifySGZInfo(CSMsgResult result, net.CSPKG msg) //npc数据
          {
-             if (result != CSMsgResult.ENMCSMSGRESULT_SUCCEED)
+             if (result != CSMsgResult.NoError)
              {
                  return;
              }
@@ -288,7 +289,7 @@ namespace CyteTia
          }
          public void _ResGetSQC(CSMsgResult result, net.CSPKG msg)//领取水晶矿结果
          {
-             if (result != CSMsgResult.ENMCSMSGRESULT_SUCCEED)
+             if (result != CSMsgResult.NoError)
              {
                  return;
              }
@@ -296,28 +297,28 @@ namespace CyteTia
          }
          public void _ResGetGCC(CSMsgResult result, net.CSPKG msg)//领取攻城车结果
          {
-             if (result != CSMsgResult.ENMCSMSGRESULT_SUCCEED)
+             if (result != CSMsgResult.NoError)
              {
                  return;
              }
          }
          public void _ResGetJIANTA(CSMsgResult result, net.CSPKG msg)//领取箭塔结果
          {
-             if (result != CSMsgResult.ENMCSMSGRESULT_SUCCEED)
+             if (result != CSMsgResult.NoError)
              {
                  return;
              }
          }
          public void _ResGetFEINIAO(CSMsgResult result, net.CSPKG msg)//领取飞鸟结果
          {
-             if (result != CSMsgResult.ENMCSMSGRESULT_SUCCEED)
+             if (result != CSMsgResult.NoError)
              {
                  return;
              }
          }
          public void _OnNotifySGZManorStatus(CSMsgResult result, net.CSPKG msg)//战令目标领主捷报
          {
-             if (result != CSMsgResult.ENMCSMSGRESULT_SUCCEED)
+             if (result != CSMsgResult.NoError)
              {
                  return;
              }
@@ -363,7 +364,7 @@ namespace CyteTia
          }
          public void _OnResEnterSGZCityBattle(CSMsgResult result, net.CSPKG msg)//进入城池返回结果
          {
-             if (result != CSMsgResult.ENMCSMSGRESULT_SUCCEED)
+             if (result != CSMsgResult.NoError)
              {
                  return;
              }
@@ -371,7 +372,7 @@ namespace CyteTia
          }
          public void _OnNotifySGZCityStatus(CSMsgResult result, net.CSPKG msg)//城池状态
          {
-             if (result != CSMsgResult.ENMCSMSGRESULT_SUCCEED)
+             if (result != CSMsgResult.NoError)
              {
                  return;
              }

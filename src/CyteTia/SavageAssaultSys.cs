@@ -7,6 +7,7 @@ using System;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     // 南蛮入侵系统
 	public class SavageAssaultSys : CyteTia.Framework.IInitializeable, CyteTia.Framework.IServerEventHandler, ISavageAssaultSys
 	{
@@ -271,29 +272,29 @@ namespace CyteTia
         }
         private void RegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_ACTIVITY_SAVAGE_ASSAULT_BATTLE_ST, _OnNotifyNanManStateWar, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_ACTIVITY_SAVAGE_ASSAULT_RES_BUY_CLOTHES, OnResBuyNanmanClothes, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_DEBUG_INFO, _OnNotifyNanManBattleInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_INVADE_COMMAND, _OnNotifyInvadeCommand, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_NANMAN_STAT, _OnNotifyNanManStateWar, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_BUY_CLOTHES, OnResBuyNanmanClothes, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_BATTLE_INFO, _OnNotifyNanManBattleInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_INVADE_COMMAND, _OnNotifyInvadeCommand, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_ACTIVITY_SAVAGE_ASSAULT_RES_COMMIT_SET, OnResCommitTreasure, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_ACTIVITY_SAVAGE_ASSAULT_RES_COMMIT_MUSICIAN, OnResCommitMusician, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_NANMAN_SCROE_PLAT, OnNotifyNanmanScroePlat, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_DEFENCER_COUNTRY_NANMAN_INFO_CHANGE, OnNotifyDefencerCountryNanmanInfoChange, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_NANMAN_SCORE_PLAT, OnNotifyNanmanScroePlat, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DEFENCER_COUNTRY_NANMAN_INFO_CHANGE, OnNotifyDefencerCountryNanmanInfoChange, eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_ACTIVITY_SAVAGE_ASSAULT_RES_PLAYER_DO_MUSICIAN, OnResMusicianAward, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_ACTIVITY_SAVAGE_ASSAULT_RES_PLAYER_DO_TREASURE_ALTAR, OnResTreasureAward, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_MUSICIAN_AWARD, OnResMusicianAward, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_TREASURE_AWARD, OnResTreasureAward, eYlmConnectorType.GameSvr);
         }
 
         private void UnRegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_ACTIVITY_SAVAGE_ASSAULT_BATTLE_ST, _OnNotifyNanManStateWar, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_ACTIVITY_SAVAGE_ASSAULT_RES_BUY_CLOTHES, OnResBuyNanmanClothes, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_DEBUG_INFO, _OnNotifyNanManBattleInfo, eYlmConnectorType.GameSvr);  
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_INVADE_COMMAND, _OnNotifyInvadeCommand, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_NANMAN_STAT, _OnNotifyNanManStateWar, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_BUY_CLOTHES, OnResBuyNanmanClothes, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_BATTLE_INFO, _OnNotifyNanManBattleInfo, eYlmConnectorType.GameSvr);  
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_INVADE_COMMAND, _OnNotifyInvadeCommand, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_ACTIVITY_SAVAGE_ASSAULT_RES_COMMIT_SET, OnResCommitTreasure, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_ACTIVITY_SAVAGE_ASSAULT_RES_COMMIT_MUSICIAN, OnResCommitMusician, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_NANMAN_SCROE_PLAT, OnNotifyNanmanScroePlat, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_DEFENCER_COUNTRY_NANMAN_INFO_CHANGE, OnNotifyDefencerCountryNanmanInfoChange, eYlmConnectorType.GameSvr);            
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_NANMAN_SCORE_PLAT, OnNotifyNanmanScroePlat, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DEFENCER_COUNTRY_NANMAN_INFO_CHANGE, OnNotifyDefencerCountryNanmanInfoChange, eYlmConnectorType.GameSvr);            
         }
 
         #region 南蛮入侵
@@ -682,7 +683,7 @@ namespace CyteTia
                 }
 
                 // do request
-                net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.MsgProtocol.MSGPROTO_CS_REQ_BUY_NANMAN_CLOTHES, 0);
+                net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_NANMAN_BUY_CLOTHES, 0);
                 pkg.stBody.stCSReqBuyNanManClothes.iQualityID = (int)uiClothesQuality;
 
                 Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr);
@@ -697,7 +698,7 @@ namespace CyteTia
         /* 圣衣请求的服务端消息回复 */
         void OnResBuyNanmanClothes(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ERROR_NO_ERR)
+            if (result != CSMsgResult.NoError)
             {
                 Debug.Error("OnResBuyNanmanClothes error");
                 return;
@@ -814,44 +815,44 @@ namespace CyteTia
         private void RegisterNanManProtol()
         {
             // 预言+选王
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_REQ_NANMAN_SIGN_UP, _RecvSignUpNanManWar, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_REQ_NANMAN_KING_CONVENE, _RecvNanManWarKingConvene, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SS_NANMAN_WORLD_LIST, _RecvOpenNanManWarKingChooseTarget, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_REQ_NANMAN_KING_CHOOSE_TARGET, _RecvNanManWarKingChooseTarget, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_REQ_NANMAN_KING_BID, _RecvNanManWarKingBid, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_INVADE_COMMAND, _RecvNotifyKingCommand, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_INFO, _RecvNanManInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_REQ_NANMAN_SIGN_UP, _RecvSignUpNanManWar, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_REQ_NANMAN_KING_CONVENE, _RecvNanManWarKingConvene, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_WORLD_LIST, _RecvOpenNanManWarKingChooseTarget, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_REQ_NANMAN_KING_CHOOSE_TARGET, _RecvNanManWarKingChooseTarget, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_REQ_NANMAN_KING_BID, _RecvNanManWarKingBid, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_INVADE_COMMAND, _RecvNotifyKingCommand, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_INFO, _RecvNanManInfo, eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_INVASE_FIGHT_INFO, _RecvSAFinishInfo_AttackSide, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_DEFEND_FIGHT_INFO, _RecvSAFinishInfo_DefendSide, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NANMAN_NOTIFY_INVADER_STATEMENTS, _RecvSAFinishInfo_AttackSide, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NANMAN_NOTIFY_DEFENDER_STATEMENTS, _RecvSAFinishInfo_DefendSide, eYlmConnectorType.GameSvr);
 
             // 战况保存
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_HISTORY_DATA, _OnNotifyHistoryData, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_HISTORY, _OnNotifyHistoryData, eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_GROUP_SERVERINFO, _RecvNanmanGroupWorldNameInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_GROUP_WORLD_NAME_INFO, _RecvNanmanGroupWorldNameInfo, eYlmConnectorType.GameSvr);
         }
         
         private void UnRegisterNanManProtol()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_REQ_NANMAN_SIGN_UP, _RecvSignUpNanManWar, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_REQ_NANMAN_KING_CONVENE, _RecvNanManWarKingConvene, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_REQ_NANMAN_KING_CHOOSE_TARGET, _RecvNanManWarKingChooseTarget, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_REQ_NANMAN_KING_BID, _RecvNanManWarKingBid, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_INVADE_COMMAND, _RecvNotifyKingCommand, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_INFO, _RecvNanManInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SS_NANMAN_WORLD_LIST, _RecvOpenNanManWarKingChooseTarget, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_REQ_NANMAN_SIGN_UP, _RecvSignUpNanManWar, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_REQ_NANMAN_KING_CONVENE, _RecvNanManWarKingConvene, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_REQ_NANMAN_KING_CHOOSE_TARGET, _RecvNanManWarKingChooseTarget, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_REQ_NANMAN_KING_BID, _RecvNanManWarKingBid, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_INVADE_COMMAND, _RecvNotifyKingCommand, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_INFO, _RecvNanManInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_WORLD_LIST, _RecvOpenNanManWarKingChooseTarget, eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_INVASE_FIGHT_INFO, _RecvSAFinishInfo_AttackSide, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_DEFEND_FIGHT_INFO, _RecvSAFinishInfo_DefendSide, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NANMAN_NOTIFY_INVADER_STATEMENTS, _RecvSAFinishInfo_AttackSide, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NANMAN_NOTIFY_DEFENDER_STATEMENTS, _RecvSAFinishInfo_DefendSide, eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_HISTORY_DATA, _OnNotifyHistoryData, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_NANMAN_GROUP_SERVERINFO, _RecvNanmanGroupWorldNameInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_HISTORY, _OnNotifyHistoryData, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_GROUP_WORLD_NAME_INFO, _RecvNanmanGroupWorldNameInfo, eYlmConnectorType.GameSvr);
         }
 
         // 王者宣言消息
         void _NotifyNanManWarKingConvene(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ERROR_NO_ERR) return;
+            if (result != CSMsgResult.NoError) return;
             if (msg == null) return;
 
             net.CSNotifyNanmanKingConvene body = msg.stBody.stCSNotifyNanmanKingConvene;
@@ -877,7 +878,7 @@ namespace CyteTia
         // 服务器回复 南蛮组队服务器名称响应
         void _RecvNanmanGroupWorldNameInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ERROR_NO_ERR) return;
+            if (result != CSMsgResult.NoError) return;
             if (msg == null) return;
 
             net.CSResNanmanGroupWorldNameInfo body = msg.stBody.stCSResNanmanGroupWorldNameInfo;
@@ -902,7 +903,7 @@ namespace CyteTia
             if (-1 == this.iHeroCountryID)
                 this.iHeroCountryID = ActorUtility.GetHeroCountryID();
 
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.MsgProtocol.MSGPROTO_CS_REQ_NANMAN_INFO, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_NANMAN_INFO, 0);
 
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, CyteTia.eYlmConnectorType.GameSvr);
         }
@@ -915,7 +916,7 @@ namespace CyteTia
         // 服务器回复 预言信息
         void _RecvNanManInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ERROR_NO_ERR) return;
+            if (result != CSMsgResult.NoError) return;
             if (msg == null) return;
 
             // The reply is stored before its null check, so a null body also clears the previous
@@ -995,7 +996,7 @@ namespace CyteTia
 
         void _OnNotifyHistoryData(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ERROR_NO_ERR) return;
+            if (result != CSMsgResult.NoError) return;
             if (msg == null) return;
 
             // The history object is created once and then refilled in place, so references handed
@@ -1016,14 +1017,14 @@ namespace CyteTia
 
         public void ReqSignUpNanManWar()
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.MsgProtocol.MSGPROTO_CS_REQ_NANMAN_SIGN_UP, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_NANMAN_SIGN_UP, 0);
 
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, CyteTia.eYlmConnectorType.GameSvr);
         }
 
         void _RecvSignUpNanManWar(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ERROR_NO_ERR) return;
+            if (result != CSMsgResult.NoError) return;
             if (msg == null) return;
 
             net.CSResNanmanSignup body = msg.stBody.stCSResNanmanSignup;
@@ -1059,7 +1060,7 @@ namespace CyteTia
 
         public void ReqNanManWarKingConvene(int iDestWorldID)
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.MsgProtocol.MSGPROTO_CS_REQ_NANMAN_KING_CONVENE, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_NANMAN_KING_CONVENE, 0);
 
             pkg.stBody.stCSReqNanmanKingConvene.DestWorldID = iDestWorldID;
 
@@ -1069,7 +1070,7 @@ namespace CyteTia
 
         void _RecvNanManWarKingConvene(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ERROR_NO_ERR) return;
+            if (result != CSMsgResult.NoError) return;
             if (msg == null) return;
 
             net.CSResNanmanKingConvene body = msg.stBody.stCSResNanmanKingConvene;
@@ -1086,7 +1087,7 @@ namespace CyteTia
             // A target id of 0 or less is never sent; the player gets a popup instead.
             if (iDestWorldID > 0)
             {
-                net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.MsgProtocol.MSGPROTO_CS_REQ_NANMAN_KING_CHOOSE_TARGET, 0);
+                net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_NANMAN_KING_CHOOSE_TARGET, 0);
                 pkg.stBody.stCSReqNanmanKingChooseTarget.DestWorldID = iDestWorldID;
 
                 Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, CyteTia.eYlmConnectorType.GameSvr);
@@ -1101,7 +1102,7 @@ namespace CyteTia
 
         void _RecvNanManWarKingChooseTarget(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ERROR_NO_ERR) return;
+            if (result != CSMsgResult.NoError) return;
             if (msg == null) return;
 
             this._CSResNanmanKingChooseTarget = msg.stBody.stCSResNanmanKingChooseTarget;
@@ -1132,7 +1133,7 @@ namespace CyteTia
             // before the first reply arrives overwrites it, and the first reply then records the
             // later price.
             this.iCurBIDPrice = iPrice;
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.MsgProtocol.MSGPROTO_CS_REQ_NANMAN_KING_BID, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_NANMAN_KING_BID, 0);
             // The bid is sent scaled by irate (10000), so an entered price of 5 goes out as 50000;
             // the bid success handler writes back the same scaled value from iCurBIDPrice.
             pkg.stBody.stCSReqNanmanKingBid.Bid = iPrice * irate;
@@ -1142,7 +1143,7 @@ namespace CyteTia
 
         void _RecvNanManWarKingBid(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ERROR_NO_ERR) return;
+            if (result != CSMsgResult.NoError) return;
             if (msg == null) return;
 
             net.CSResNanmanKingBid body = msg.stBody.stCSResNanmanKingBid;
@@ -1177,7 +1178,7 @@ namespace CyteTia
         {
             // This request goes out with a SC-prefixed protocol id; the reply is handled under
             // MSGPROTO_SS_NANMAN_WORLD_LIST.
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.MsgProtocol.MSGPROTO_SC_REQ_NANMAN_WORLD_LIST, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_NANMAN_WORLD_LIST, 0);
 
 
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, CyteTia.eYlmConnectorType.GameSvr);
@@ -1190,7 +1191,7 @@ namespace CyteTia
 
         void _RecvOpenNanManWarKingChooseTarget(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ERROR_NO_ERR) return;
+            if (result != CSMsgResult.NoError) return;
             if (msg == null) return;
 
             this._CSResNanmanWorldList = msg.stBody.stCSResNanmanWorldList;
@@ -1268,7 +1269,7 @@ namespace CyteTia
 
         void _OnNotifyNanManStateWar(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ERROR_NO_ERR) return;
+            if (result != CSMsgResult.NoError) return;
 
             // This handler does not check msg or the body for null before reading them.
             this._CSNotifyNanmanStat = msg.stBody.stCSNotifyNanmanStat;
@@ -1457,7 +1458,7 @@ namespace CyteTia
         }
         void OnResCommitTreasure(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ERROR_NO_ERR)
+            if (result != CSMsgResult.NoError)
             {
                 Debug.Error("OnResBuyNanmanClothes error");
                 return;
@@ -1466,7 +1467,7 @@ namespace CyteTia
 
         void OnResCommitMusician(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ERROR_NO_ERR)
+            if (result != CSMsgResult.NoError)
             {
                 Debug.Error("OnResBuyNanmanClothes error");
                 return;
@@ -1506,7 +1507,7 @@ namespace CyteTia
         {
             if (nEventID1 == 127)
             {
-                net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.MsgProtocol.MSGPROTO_CS_PLAYER_DO_MUSICIAN_REQ, 0);
+                net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_NANMAN_MUSICIAN_AWARD, 0);
                 // The npc's serial id is narrowed to uint for the request.
                 pkg.stBody.stCSPlayerDoMusicianReq.NpcID = (uint)npcActor.serialID;
                 Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, CyteTia.eYlmConnectorType.GameSvr);
@@ -1521,7 +1522,7 @@ namespace CyteTia
         {
             if (nEventID1 == 128)
             {
-                net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.MsgProtocol.MSGPROTO_CS_PLAYER_DO_TREASURE_ALTAR_REQ, 0);
+                net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_NANMAN_TREASURE_AWARD, 0);
                 pkg.stBody.stCSPlayerDoTreasureAltarReq.NpcID = (uint)npcActor.serialID;
                 Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, CyteTia.eYlmConnectorType.GameSvr);
                 NPCDialog dialog = NPCDialog.GetNpcDialog();
@@ -1534,7 +1535,7 @@ namespace CyteTia
 
         void OnResMusicianAward(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ERROR_NO_ERR)
+            if (result != CSMsgResult.NoError)
             {
                 Debug.Error("OnResMusicianAward error");
                 return;
@@ -1550,7 +1551,7 @@ namespace CyteTia
 
         void OnResTreasureAward(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ERROR_NO_ERR)
+            if (result != CSMsgResult.NoError)
             {
                 Debug.Error("OnResTreasureAward error");
                 return;
@@ -1574,7 +1575,7 @@ namespace CyteTia
         }
         void _OnNotifyInvadeCommand(CSMsgResult result, net.CSPKG msg)
         { 
-             if (result != CSMsgResult.ERROR_NO_ERR)
+             if (result != CSMsgResult.NoError)
              {
                  return;
              }
@@ -1596,7 +1597,7 @@ namespace CyteTia
         // 收到南蛮战斗信息
         void _OnNotifyNanManBattleInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ERROR_NO_ERR)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1623,7 +1624,7 @@ namespace CyteTia
 
         void _OnResWarInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ERROR_NO_ERR)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1787,7 +1788,7 @@ namespace CyteTia
         }
         void OnNotifyNanmanScroePlat(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ERROR_NO_ERR)
+            if (result != CSMsgResult.NoError)
             {
                 Debug.Error("OnNotifyNanmanScroePlat error");
                 return;
@@ -1832,7 +1833,7 @@ namespace CyteTia
         }
         void OnNotifyDefencerCountryNanmanInfoChange(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ERROR_NO_ERR)
+            if (result != CSMsgResult.NoError)
             {
                 Debug.Error("OnNotifyDefencerCountryNanmanInfoChange error");
                 return;
@@ -1904,13 +1905,13 @@ namespace CyteTia
 
         void _RecvSAFinishInfo_AttackSide(CSMsgResult result, net.CSPKG msg)
         {
-            if ( result == CSMsgResult.ERROR_NO_ERR && null != msg && null != msg.stBody)
+            if ( result == CSMsgResult.NoError && null != msg && null != msg.stBody)
                 SA_FinishUI_AttackSide.OpenSAFinishUI_AttackSide( msg.stBody.stCSNotifyNanManInvaderStatement );
         }
 
         void _RecvSAFinishInfo_DefendSide(CSMsgResult result, net.CSPKG msg)
         {
-            if (result == CSMsgResult.ERROR_NO_ERR && null != msg && null != msg.stBody)
+            if (result == CSMsgResult.NoError && null != msg && null != msg.stBody)
                 SA_FinishUI_DefendSide.OpenSAFinishUI_DefendSide(msg.stBody.stCSNotifyNanManDefenderStatement);
 
         }

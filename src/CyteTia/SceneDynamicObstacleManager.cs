@@ -73,21 +73,21 @@ namespace CyteTia
 
         void _RegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CSDEF.CS_CMD.CS_CMD_DYNBLOCK_INFO, _OnResponseDynamicObstacleInfo, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CSDEF.CS_CMD.CS_CMD_ADD_DYNBLOCK_RET, _OnResponseAddDynamicObstacle, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CSDEF.CS_CMD.CS_CMD_DEL_DYNBLOCK_RET, _OnResponseDeleteDynamicObstacle, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DYN_BLOCK_INFO, _OnResponseDynamicObstacleInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CSDEF.CS_CMD.CS_CMD_ADD_DYNBLOCK_RET, _OnResponseAddDynamicObstacle, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CSDEF.CS_CMD.CS_CMD_DEL_DYNBLOCK_RET, _OnResponseDeleteDynamicObstacle, eYlmConnectorType.GameSvr);
         }
 
         void _UnRegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CSDEF.CS_CMD.CS_CMD_DYNBLOCK_INFO, _OnResponseDynamicObstacleInfo, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CSDEF.CS_CMD.CS_CMD_ADD_DYNBLOCK_RET, _OnResponseAddDynamicObstacle, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CSDEF.CS_CMD.CS_CMD_DEL_DYNBLOCK_RET, _OnResponseDeleteDynamicObstacle, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DYN_BLOCK_INFO, _OnResponseDynamicObstacleInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CSDEF.CS_CMD.CS_CMD_ADD_DYNBLOCK_RET, _OnResponseAddDynamicObstacle, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CSDEF.CS_CMD.CS_CMD_DEL_DYNBLOCK_RET, _OnResponseDeleteDynamicObstacle, eYlmConnectorType.GameSvr);
         }
 
         void _OnResponseDynamicObstacleInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.kSucceed)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -103,7 +103,7 @@ namespace CyteTia
 
         void _OnResponseAddDynamicObstacle(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.kSucceed)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -112,7 +112,7 @@ namespace CyteTia
 
         void _OnResponseDeleteDynamicObstacle(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.kSucceed)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

@@ -275,9 +275,9 @@ namespace CyteTia
             }
 
             INetworkSys netSys = Singleton<NetworkSys>.Instance;
-            netSys.RegisterMsgHandler((uint)CSDEFINE.NOTIFY_SAFE_AREA_INFO, OnResponseNotifySafeAreaInfo, eCalrinorConnectorType.GameSvr);
-            netSys.RegisterMsgHandler((uint)CSDEFINE.NOTIFY_ADD_SAFE_AREA, OnResponseNotifAddSafeArea, eCalrinorConnectorType.GameSvr);
-            netSys.RegisterMsgHandler((uint)CSDEFINE.NOTIFY_DEL_SAFE_AREA, OnResponseNotifDelSafeArea, eCalrinorConnectorType.GameSvr);
+            netSys.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_SAFE_AREA_INFO, OnResponseNotifySafeAreaInfo, eYlmConnectorType.GameSvr);
+            netSys.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_ADD_SAFE_AREA, OnResponseNotifAddSafeArea, eYlmConnectorType.GameSvr);
+            netSys.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_DEL_SAFE_AREA, OnResponseNotifDelSafeArea, eYlmConnectorType.GameSvr);
 
             Singleton<GameState>.Instance.BeginGameStateChangeEvent.RegisterHandler(OnBeginGameStateChange);
             Singleton<GameState>.Instance.EndGameStateChangeEvent.RegisterHandler(OnEndGameStateChange);
@@ -1874,9 +1874,9 @@ namespace CyteTia
         #endregion 阿拉德
 
         #region server disconnect related
-        public void OnSrvDisConnected(eCalrinorConnectorType type)
+        public void OnSrvDisConnected(eYlmConnectorType type)
         {
-            if (type == eCalrinorConnectorType.GameSvr)
+            if (type == eYlmConnectorType.GameSvr)
             {
                 // Server safe areas are cleared on disconnect, and the server is expected to send
                 // them again.
@@ -1884,18 +1884,18 @@ namespace CyteTia
             }            
         }
 
-        public void OnSrvReconnectLogin(eCalrinorConnectorType type)
+        public void OnSrvReconnectLogin(eYlmConnectorType type)
         {
         }
 
-        public void OnSrvReConnected(eCalrinorConnectorType type)
+        public void OnSrvReConnected(eYlmConnectorType type)
         {
-            if (type == eCalrinorConnectorType.GameSvr && m_sceneTeleporterManager != null)
+            if (type == eYlmConnectorType.GameSvr && m_sceneTeleporterManager != null)
             {
                 m_sceneTeleporterManager._ClearSceneDynamicTeleporters();
             }
 
-            if (type == eCalrinorConnectorType.GameSvr && m_sceneDynamicObstacleManager != null)
+            if (type == eYlmConnectorType.GameSvr && m_sceneDynamicObstacleManager != null)
             {
                 m_sceneDynamicObstacleManager.ClearDynamicObstacles();
             }

@@ -258,7 +258,7 @@ namespace CyteTia
 
         private void _OnResponseAddDynamicTeleporter(CSMsgResult result, net.CSPKG msg)
         {
-            if (result == CSMsgResult.Msg_Succeed)
+            if (result == CSMsgResult.NoError)
             {
                 this._CreateDynamicTeleporter(msg.stBody.stCSNotifyAddDynTrans.stDynTransInfo);
                 if (this.SceneTeleporterChangeEvent != null)
@@ -270,7 +270,7 @@ namespace CyteTia
 
         private void _OnResponseDeleteDynamicTeleporter(CSMsgResult result, net.CSPKG msg)
         {
-            if (result == CSMsgResult.Msg_Succeed)
+            if (result == CSMsgResult.NoError)
             {
                 int iDynTransID = msg.stBody.stCSNotifyDelDynTrans.iDynTransID;
                 // The ID arrives as an int and is cast to uint, matching how it was stored in
@@ -294,7 +294,7 @@ namespace CyteTia
 
         private void _OnResponseDynamicTeleporterInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result == CSMsgResult.Msg_Succeed)
+            if (result == CSMsgResult.NoError)
             {
                 // This is a full snapshot from the server, so every existing dynamic portal is
                 // replaced, not merged.

@@ -9,7 +9,7 @@ namespace CyteTia {
     {
         public class UrlUnit
         {
-            public eCalrinorConnectorType m_Type;
+            public eYlmConnectorType m_Type;
             public string m_Url;
         }
 

@@ -6,17 +6,6 @@ using pelnelix;
 namespace CyteTia 
 {
     /// <summary>
-    /// Values double as indexes into the shop array, so SHOP_MAX must stay last and the others
-    /// contiguous from zero.
-    /// </summary>
-    public enum ShopType
-    { 
-        SHOP_BAOSHI = 0,
-        SHOP_XIAOSHANGDIAN = 1,
-        SHOP_MAX
-    }
-
-    /// <summary>
     /// Owns one shop per ShopType and refreshes their sale data on a fixed timer.
     /// </summary>
     public class ShopSys :IInitializeable, IFixedUpdateable, IShopSys

@@ -59,7 +59,7 @@ namespace CyteTia
             m_skills = new List<SkillDescriptor>();
             CurCastEvent = null;
 
-            if (GameKernel.m_GameMode == EGameMode.PVE && bHeroAction)
+            if (GameKernel.m_GameMode == EGameMode.OnlinePlay && bHeroAction)
             {
                 if (Singleton<SkillSys>.Instance != null)
                 {
@@ -471,7 +471,7 @@ namespace CyteTia
                         // In PVE without a NavMeshAgent, movement is driven by hand through
                         // m_MoveSkillPara in OnActionProcess, starting at the event's current path
                         // index.
-                        if (GameKernel.m_GameMode == EGameMode.PVE && mNavMeshAgent == null)
+                        if (GameKernel.m_GameMode == EGameMode.OnlinePlay && mNavMeshAgent == null)
                         {
                             currentCast.m_MoveSkillPara = new MoveSkillPara();
                             currentCast.m_MoveSkillPara.bMoveSkill = true;
@@ -931,7 +931,7 @@ namespace CyteTia
             }
 
             kAttack.unImpactNum = (sbyte)iSentNum;
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);   
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);   
             
             // The same message is also given to the local manager whenever any target is a virtual
             // actor.
@@ -951,7 +951,7 @@ namespace CyteTia
             net.CSPKG msg = ProtocolUtility.BuildCSMsg(1312u);
             net.RequestStopSkill kStop = msg.stBody.stRequestStopSkill;
             kStop.unSpellID = (uint)cast.m_skillReferenced.gid;
-            NetworkSys.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);            
+            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);            
         }
 
         private void ShowTipsWhenCastSkillFailed(eSkillCastRet eCastRet)
@@ -1046,7 +1046,7 @@ namespace CyteTia
                 return eSkillCastRet.eNA;
             }
 
-            if (GameKernel.m_GameMode == EGameMode.PVE)
+            if (GameKernel.m_GameMode == EGameMode.OnlinePlay)
             {
                 ISkillSys skillSys = GameKernel.Get<ISkillSys>(EServiceType.SkillSys);
                 if (skillSys != null)
@@ -1099,7 +1099,7 @@ namespace CyteTia
 
             for (int i = 0; i < actors.Count; i++)
             {
-                if (GameKernel.m_GameMode == EGameMode.PVE)
+                if (GameKernel.m_GameMode == EGameMode.OnlinePlay)
                 {
                     if (actors[i].Attribute.GetLongAttribute(PlayerAttributeType.PAT_HP) <= 0)
                     {
@@ -1148,7 +1148,7 @@ namespace CyteTia
             ActorUtility.SortActorList(targets, hostPos, hostForward, bFriendlyTargets, bSortByBlood);
 
             //特殊处理一下
-            if (GameKernel.m_GameMode == EGameMode.PVE)
+            if (GameKernel.m_GameMode == EGameMode.OnlinePlay)
             {
                 if (targets.Count > 0)
                 {
@@ -1843,7 +1843,7 @@ namespace CyteTia
                 //选择目标.target pick
                 PickSkillTargets(sd, targetList);
 
-                if (GameKernel.m_GameMode == EGameMode.PVE)
+                if (GameKernel.m_GameMode == EGameMode.OnlinePlay)
                 {
                     if (sd.maxEffectNum > 0
                         && sd.targetType != eSkillTargetType.eNoTarget

@@ -703,7 +703,7 @@ public class SkillDirector : MonoBehaviour
     {
         this.comboAssistor.Init();
 
-        if (GameKernel.m_GameMode == EGameMode.Playing)
+        if (GameKernel.m_GameMode == EGameMode.OnlinePlay)
         {
             this.skills.Clear();
             this.SyncActionSkill();
@@ -755,7 +755,7 @@ public class SkillDirector : MonoBehaviour
     /// </summary>
     public void EditorInit()
     {
-        if (GameKernel.m_GameMode != EGameMode.Playing)
+        if (GameKernel.m_GameMode != EGameMode.OnlinePlay)
         {
             IActorManager actorMgr = GameKernel.Get(EServiceType.ActorManager) as IActorManager;
             SceneActor sceneActor = actorMgr.GetActorByGameObject(this.gameObject);
@@ -781,7 +781,7 @@ public class SkillDirector : MonoBehaviour
     /// </summary>
     public eSkillCastRet CastSkill(int iIndex, int iSegment = -1)
     {
-        if (GameKernel.m_GameMode != EGameMode.Playing)
+        if (GameKernel.m_GameMode != EGameMode.OnlinePlay)
         {
             IActorManager actorMgr = GameKernel.Get(EServiceType.ActorManager) as IActorManager;
             SceneActor sceneActor = actorMgr.GetActorByGameObject(this.gameObject);

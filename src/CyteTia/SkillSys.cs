@@ -2890,7 +2890,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         private void OnCastResponse(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success || msg == null || msg.stBody.stResponseSkillResult == null)
+            if (result != CSMsgResult.NoError || msg == null || msg.stBody.stResponseSkillResult == null)
             {
                 return;
             }
@@ -2954,7 +2954,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         private void OnNotifyDoSkill(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success || msg == null || msg.stBody.stNotifyDoSkill == null)
+            if (result != CSMsgResult.NoError || msg == null || msg.stBody.stNotifyDoSkill == null)
             {
                 return;
             }
@@ -3040,7 +3040,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         private void OnNotifySkillEffect(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success || msg == null || msg.stBody.stNotifySkillEffect == null)
+            if (result != CSMsgResult.NoError || msg == null || msg.stBody.stNotifySkillEffect == null)
             {
                 return;
             }
@@ -3210,7 +3210,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         private void OnNotifyStopSkill(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success || msg == null || msg.stBody.stNotifyStopSkill == null)
+            if (result != CSMsgResult.NoError || msg == null || msg.stBody.stNotifyStopSkill == null)
             {
                 return;
             }
@@ -3352,7 +3352,7 @@ namespace CyteTia
 
         private void OnResLearnSkill(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success || msg == null || msg.stBody.stResponseLearnSkill == null)
+            if (result != CSMsgResult.NoError || msg == null || msg.stBody.stResponseLearnSkill == null)
             {
                 return;
             }
@@ -3364,7 +3364,7 @@ namespace CyteTia
 
         private void OnResForgetSkill(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success || msg == null || msg.stBody.stResponseForgetSkill == null)
+            if (result != CSMsgResult.NoError || msg == null || msg.stBody.stResponseForgetSkill == null)
             {
                 return;
             }
@@ -3372,7 +3372,7 @@ namespace CyteTia
 
         private void OnNotifySkillList(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success || msg == null || msg.stBody.stNotifySkillList == null)
+            if (result != CSMsgResult.NoError || msg == null || msg.stBody.stNotifySkillList == null)
             {
                 return;
             }
@@ -3385,7 +3385,7 @@ namespace CyteTia
 
         private void OnResInstallSkill(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success || msg == null || msg.stBody.stCSInstallSkillRes == null)
+            if (result != CSMsgResult.NoError || msg == null || msg.stBody.stCSInstallSkillRes == null)
             {
                 return;
             }
@@ -3429,7 +3429,7 @@ namespace CyteTia
 
         private void OnNotifyInstalledSkillList(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success || msg == null || msg.stBody.stCSNotifyInstalledSkillList == null)
+            if (result != CSMsgResult.NoError || msg == null || msg.stBody.stCSNotifyInstalledSkillList == null)
             {
                 return;
             }
@@ -3461,7 +3461,7 @@ namespace CyteTia
 
         private void OnNotifyAddAdvanceSkil(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
             {
                 return;
             }

@@ -68,9 +68,9 @@ namespace CyteTia
 
         protected override void InitNework()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SMALL_SHOP_OPEN_RES, _OnRecvOpenSmallShop, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SMALL_SHOP_GET_TAB_PAGE_RES, _OnRecvGetSmallShopTabPage, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SMALL_SHOP_BUY_RES, _OnRecvSmallShopBuy, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_OPEN_SHOP, _OnRecvOpenSmallShop, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_SHOP_TAB_PAGE, _OnRecvGetSmallShopTabPage, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SHOP_BUY, _OnRecvSmallShopBuy, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>
@@ -79,9 +79,9 @@ namespace CyteTia
         /// </summary>
         protected override void UnInitNework()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SMALL_SHOP_OPEN_RES, _OnRecvOpenSmallShop, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SMALL_SHOP_GET_TAB_PAGE_RES, _OnRecvGetSmallShopTabPage, eCalrinorConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SMALL_SHOP_BUY_RES, _OnRecvSmallShopBuy, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_OPEN_SHOP, _OnRecvOpenSmallShop, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_SHOP_TAB_PAGE, _OnRecvGetSmallShopTabPage, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SHOP_BUY, _OnRecvSmallShopBuy, eYlmConnectorType.GameSvr);
         }
 
         protected override void ReqQueryPage(int iCategoryID, int iPage)
@@ -93,7 +93,7 @@ namespace CyteTia
             reqData.iTabID = (byte)iCategoryID;
             reqData.bPageNO = (byte)iPage;
 
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         protected override void ActiveTable(int iCategoryID)
@@ -113,7 +113,7 @@ namespace CyteTia
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg((uint)MSGID.MSGID_SMALL_SHOP_OPEN_REQ);
 
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         #region Network Func
@@ -126,7 +126,7 @@ namespace CyteTia
         {
             // Failed transport results are dropped silently, with no warning text and no event
             // raised.
-            if (result != CSMsgResult.eSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -196,7 +196,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         private void _OnRecvGetSmallShopTabPage(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.eSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -282,7 +282,7 @@ namespace CyteTia
                 newShopItemInfo.dataSource = (ShopType)m_shopID;
                 // Server time is stamped on each item at receipt, so time limited fields can be
                 // compared against it later.
-                newShopItemInfo.iServerSecond = (int)Singleton<NetworkSys>.Instance.GetServerSecond(eCalrinorConnectorType.GameSvr);
+                newShopItemInfo.iServerSecond = (int)Singleton<NetworkSys>.Instance.GetServerSecond(eYlmConnectorType.GameSvr);
                 newShopItemInfo.iPlayerLimitCnt = mallItem.iPlayerLeftCnt;
                 newShopItemInfo.iWorldLimitCnt = mallItem.iWorldLeftCnt;
                 // An ID of zero means no board text, leaving an empty string.
@@ -324,7 +324,7 @@ namespace CyteTia
         /// </summary>
         private void _OnRecvOpenSmallShop(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.eSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -380,7 +380,7 @@ namespace CyteTia
             reqData.iItemID = itemInfo.iItemID;
             reqData.iBuyCnt = nPurchaseCount;
 
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
 
             //购买后，若该物品对应的页面已过了失效期，更新该页物品数据
             ShopTable tbl = null;

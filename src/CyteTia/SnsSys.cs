@@ -9,16 +9,6 @@ using System.IO;
 
 namespace CyteTia
 {
-	/// <summary>
-	/// Bit values matched against the server's VIP flag.
-	/// </summary>
-	public enum QQVIPType
-	{
-		VipFlag = 1,
-		YearVipFlag = 4,
-		SuperVipFlag = 16,
-		PoorVipFlag = 64,
-	}
 
 	public class SnsSys : CyteTia.Framework.IInitializeable, CyteTia.Framework.IServerEventHandler, ISnsSys
 	{
@@ -134,7 +124,7 @@ namespace CyteTia
 		//----------------------------------------
 		void OnSnsNotifyQQVIPInfo(CSMsgResult result, CSPKG msg)
 		{
-			if (result != CSMsgResult.msgSuccess)
+			if (result != CSMsgResult.NoError)
 				return;
 
 			m_QQVIPFlag = msg.stBody.stCSSnsNotifyQQVipInfo.iVipFlag;
@@ -143,7 +133,7 @@ namespace CyteTia
 
 		void OnSnsNotifyGameCenterInfo(CSMsgResult result, CSPKG msg)
 		{
-			if (result != CSMsgResult.msgSuccess)
+			if (result != CSMsgResult.NoError)
 				return;
 
 			// Bit 0 of this byte marks a launch from the game centre and bit 1 marks that launch
@@ -177,7 +167,7 @@ namespace CyteTia
 
 		void OnSnsNotifyAwardInfo(CSMsgResult result, CSPKG msg)
 		{
-			if (result != CSMsgResult.msgSuccess)
+			if (result != CSMsgResult.NoError)
 				return;
 
 			// The award info is cloned so it stays valid after the network package is reused.
@@ -189,7 +179,7 @@ namespace CyteTia
 		/// </summary>
 		void OnSnsResGetAward(CSMsgResult result, CSPKG msg)
 		{
-			if (result != CSMsgResult.msgSuccess)
+			if (result != CSMsgResult.NoError)
 				return;
 		}
 

@@ -8,7 +8,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.IO;
 
-using ISpriteMgr = ISpriteManager;
+using ISpriteMgr = CyteTia.ISpriteManager;
 
 /// <summary>
 /// 图集大体上需要两种不同的用户，策划人员和编程人员。

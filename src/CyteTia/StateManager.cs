@@ -5,6 +5,7 @@ using pelnelix;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Service that holds the status transition table and forwards per-actor status calls to each
     /// actor's ActorStateComponent.

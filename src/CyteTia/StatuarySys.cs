@@ -336,7 +336,7 @@ namespace CyteTia
             msg.stBody.stCSReqStatuaryCanBai.dwNpcID = selectedStatuary.dwNpcID;
             msg.stBody.stCSReqStatuaryCanBai.bStatuaryType = selectedStatuary.bStatuaryType;
 
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
         }
 
         public void ReqWishStatuary()
@@ -344,7 +344,7 @@ namespace CyteTia
             CSPKG msg = ProtocolUtility.BuildCSMsg(8104u, 0u);
             msg.stBody.stCSReqStatuaryWish.dwNpcID = m_selectedNpcId;
             msg.stBody.stCSReqStatuaryWish.iConsumeNum = nextWishConsumeCount;
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
         }
 
         public SceneActor GetFollowedActor(MonsterNPCEnterMapInfo npcInfo, Vector3 pos, short angle)
@@ -427,7 +427,7 @@ namespace CyteTia
         public void ReqStatuaryStatus()
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg(8108u, 0u);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
         }
 
         public bool IsImportItem(int itemID, bool isFree)
@@ -484,7 +484,7 @@ namespace CyteTia
 
         private void OnNotifyUpdateStatuaryInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -561,7 +561,7 @@ namespace CyteTia
 
         private void OnRespectStatuaryRsp(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -595,7 +595,7 @@ namespace CyteTia
 
         private void OnWishStatuaryRsp(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -608,7 +608,7 @@ namespace CyteTia
 
         private void OnNotifyWishConsumeMoney(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -678,7 +678,7 @@ namespace CyteTia
 
         private void OnNotifyRespectNum(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -695,7 +695,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         private void OnResWCKingStatuaryData(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -729,7 +729,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         private void OnNotifyWCKingStatuaryDrop(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -743,62 +743,62 @@ namespace CyteTia
         {
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(8101u,
                                                               new MsgProcessCallback(OnNotifyUpdateStatuaryInfo),
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(8103u,
                                                               new MsgProcessCallback(OnRespectStatuaryRsp),
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(8105u,
                                                               new MsgProcessCallback(OnWishStatuaryRsp),
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(8106u,
                                                               new MsgProcessCallback(OnNotifyWishConsumeMoney),
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(8107u,
                                                               new MsgProcessCallback(OnNotifyRespectNum),
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(8109u,
                                                               new MsgProcessCallback(OnResWCKingStatuaryData),
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(8110u,
                                                               new MsgProcessCallback(OnNotifyWCKingStatuaryDrop),
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
         }
 
         private void _UnRegisterMsgHandler()
         {
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8101u,
                                                               new MsgProcessCallback(OnNotifyUpdateStatuaryInfo),
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8103u,
                                                               new MsgProcessCallback(OnRespectStatuaryRsp),
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8105u,
                                                               new MsgProcessCallback(OnWishStatuaryRsp),
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8106u,
                                                               new MsgProcessCallback(OnNotifyWishConsumeMoney),
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8107u,
                                                               new MsgProcessCallback(OnNotifyRespectNum),
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8109u,
                                                               new MsgProcessCallback(OnResWCKingStatuaryData),
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8110u,
                                                               new MsgProcessCallback(OnNotifyWCKingStatuaryDrop),
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
         }
 
         private void OnStatuaryConfLoaded(List<tsf4g_csharp_interface> listLoadedBinData, BinStringTable binStringTable, string error)

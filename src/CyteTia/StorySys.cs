@@ -9,6 +9,7 @@ using CyteTia.Framework;
 using bralevan;
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     public class StorySys : Singleton<StorySys>, IInitializeable, IStorySys
     {
         public FastEvent<StoryStateChange> eventOnStoryStart { get { return m_eventOnStoryStart; } }
@@ -26,7 +27,7 @@ namespace CyteTia
         private FastEvent<OnChooseSpaBodyType> m_eventOnChooseSpaBodyType = new FastEvent<OnChooseSpaBodyType>();
         private FastEvent<OnSelectPlayer> m_eventOnSelectPlayer = new FastEvent<OnSelectPlayer>();
 
-        private eServiceState m_eServiceState = eServiceState.Uninitialized;
+        private eServiceState m_eServiceState = eServiceState.None;
         
         private BinStringTable m_StoryConfBinStringTable = null;
         private BinStringTable m_StoryDialogBinStringTable = null;
@@ -135,20 +136,20 @@ namespace CyteTia
 
         private void _RegisterMsgHandler()
         {
-            NetworkSys.Instance.RegisterMsgHandler((ushort)net.CSPKG_CMDID.CSPKG_CMDID_NOTIFYPLAYSTORY, _OnNotifyPlayStory, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)net.CSPKG_CMDID.CSPKG_CMDID_NOTIFYCHANGEMAP, _FinishChangeMap, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)net.CSPKG_CMDID.CSPKG_CMDID_PLAYSTORYRESFINQTEAWARD, _ResQTEReward, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)net.CSPKG_CMDID.CSPKG_CMDID_NOTIFYTOGETHERSPABODYTYPE, _OnNotifyChooseTogetherSpaBodyType, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)net.CSPKG_CMDID.CSPKG_CMDID_NOTIFYPEEPTARGETDETAILINFO, _OnNotifyPeepTargetDetailInfo, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_PLAY_STORY, _OnNotifyPlayStory, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_CHANGE_MAP, _FinishChangeMap, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)net.CSPKG_CMDID.CSPKG_CMDID_PLAYSTORYRESFINQTEAWARD, _ResQTEReward, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_TOGETHER_SPA_BODY_TYPE, _OnNotifyChooseTogetherSpaBodyType, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_PEEP_TARGET_DETAIL_INFO, _OnNotifyPeepTargetDetailInfo, eYlmConnectorType.GameSvr);
         }
 
         private void _UnRegisterMsgHandler()
         {
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)net.CSPKG_CMDID.CSPKG_CMDID_NOTIFYPLAYSTORY, _OnNotifyPlayStory, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)net.CSPKG_CMDID.CSPKG_CMDID_NOTIFYCHANGEMAP, _FinishChangeMap, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)net.CSPKG_CMDID.CSPKG_CMDID_PLAYSTORYRESFINQTEAWARD, _ResQTEReward, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)net.CSPKG_CMDID.CSPKG_CMDID_NOTIFYTOGETHERSPABODYTYPE, _OnNotifyChooseTogetherSpaBodyType, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)net.CSPKG_CMDID.CSPKG_CMDID_NOTIFYPEEPTARGETDETAILINFO, _OnNotifyPeepTargetDetailInfo, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_PLAY_STORY, _OnNotifyPlayStory, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_CHANGE_MAP, _FinishChangeMap, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)net.CSPKG_CMDID.CSPKG_CMDID_PLAYSTORYRESFINQTEAWARD, _ResQTEReward, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_TOGETHER_SPA_BODY_TYPE, _OnNotifyChooseTogetherSpaBodyType, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_PEEP_TARGET_DETAIL_INFO, _OnNotifyPeepTargetDetailInfo, eYlmConnectorType.GameSvr);
         }
 
         private Dictionary<uint, int> m_DicNpcIdToFirstDialog = new Dictionary<uint, int>();
@@ -431,7 +432,7 @@ namespace CyteTia
 
         private void _FinishChangeMap(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -462,18 +463,18 @@ namespace CyteTia
             {
                 sys.DisablePlayerAI();
             }
-            net.CSPKG stPKg = ProtocolUtility.BuildCSMsg((ushort)net.CSPKG_CMDID.CSPKG_CMDID_REQPLAYSTORY);
+            net.CSPKG stPKg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_PLAY_STORY);
             stPKg.stBody.stCSReqPlayStory.bPlayState = (byte)net.enmPlayState.START;
             stPKg.stBody.stCSReqPlayStory.iStoryID = iStoryId;
-            NetworkSys.Instance.SendCSMsg(ref stPKg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref stPKg, eYlmConnectorType.GameSvr);
         }
 
         private void _ReqEndStory(int iStoryId)
         {
-            net.CSPKG stPKg = ProtocolUtility.BuildCSMsg((ushort)net.CSPKG_CMDID.CSPKG_CMDID_REQPLAYSTORY);
+            net.CSPKG stPKg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_PLAY_STORY);
             stPKg.stBody.stCSReqPlayStory.bPlayState = (byte)net.enmPlayState.OVER;
             stPKg.stBody.stCSReqPlayStory.iStoryID = iStoryId;
-            NetworkSys.Instance.SendCSMsg(ref stPKg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref stPKg, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>
@@ -483,26 +484,26 @@ namespace CyteTia
         {
             net.CSPKG stPKg = ProtocolUtility.BuildCSMsg((ushort)net.CSPKG_CMDID.CSPKG_CMDID_PLAYSTORYRESQTEAWARD);
             stPKg.stBody.stCSReqFinishQteAward.iQteSeq = curQteIndex;
-            NetworkSys.Instance.SendCSMsg(ref stPKg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref stPKg, eYlmConnectorType.GameSvr);
         }
 
         public void ReqChooseTogetherSpaBodyType(byte bType = 0)
         {
             net.CSPKG stPKg = ProtocolUtility.BuildCSMsg((ushort)net.CSPKG_CMDID.CSPKG_CMDID_CHOOSETOGETHERSPABODYTYPEREQ);
             stPKg.stBody.stCSChooseTogetherSpaBodyTypeReq.bBodyType = bType;
-            NetworkSys.Instance.SendCSMsg(ref stPKg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref stPKg, eYlmConnectorType.GameSvr);
         }
 
         public void ReqPeedTpgetherSpa(ulong ullTargetRoleID)
         {
-            net.CSPKG stPKg = ProtocolUtility.BuildCSMsg((ushort)net.CSPKG_CMDID.CSPKG_CMDID_TOGETHERSPAPEEPREQ);
+            net.CSPKG stPKg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_TOGERTHER_SPA_PEEP_REQ);
             stPKg.stBody.stCSTogetherSpaPeepReq.ullTargetRoleID = ullTargetRoleID;
-            NetworkSys.Instance.SendCSMsg(ref stPKg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref stPKg, eYlmConnectorType.GameSvr);
         }
 
         private void _ResQTEReward(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -510,7 +511,7 @@ namespace CyteTia
 
         private void _OnNotifyPlayStory(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -595,7 +596,7 @@ namespace CyteTia
 
         private void _OnNotifyChooseTogetherSpaBodyType(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -605,7 +606,7 @@ namespace CyteTia
 
         private void _OnNotifyPeepTargetDetailInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

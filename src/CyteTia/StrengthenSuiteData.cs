@@ -26,7 +26,7 @@ namespace CyteTia
                 if (iLeftSec <= 0)
                     return 0;
 
-                int now = (int)Singleton<NetworkSys>.Instance.GetServerSecond(eCalrinorConnectorType.GameSvr);
+                int now = (int)Singleton<NetworkSys>.Instance.GetServerSecond(eYlmConnectorType.GameSvr);
                 int pastSec = now - iSeriverTime;
                 if (pastSec < 0)
                     return 0;

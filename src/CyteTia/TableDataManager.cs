@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using CyteTia.Framework;
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     //这边的数据应该都是会一直占据程序内存的重要数据，
     public class TableDataManager : BaseDataManager
     {

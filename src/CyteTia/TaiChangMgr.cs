@@ -6,6 +6,7 @@ using CyteTia.Framework;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     public class TaiChangMgr
     {
         #region 成员变量
@@ -87,15 +88,15 @@ namespace CyteTia
 
         void _RegisterMsgHandlers()
         {
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_NOTIFYUPDATECITYDATA, _OnNotifyUpdateCityData, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_RSPGETCUTFLAGMAPINFO, _OnResGetCutFlagMapInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_RSPAPPLYCUTFLAG, _OnResApplyCutFlag, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_NOTIFYCUTFLAGSTART, _OnNotifyCutFlagStart, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_NOTIFYCUTFLAGEND, _OnNotifyCutFlagEnd, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_NOTIFYCUTFLAGINFO, _OnNotifyCutFlagInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_NOTIFYFLAGNPCHP, _OnNotifyFlagNpcHP, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_COUNTRY_NOTIFY_UPDATE_CITY_DATA, _OnNotifyUpdateCityData, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RSP_GET_CUT_FLAG_MAP_INFO, _OnResGetCutFlagMapInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RSP_APPLY_CUT_FLAG, _OnResApplyCutFlag, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CUT_FLAG_START, _OnNotifyCutFlagStart, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CUT_FLAG_END, _OnNotifyCutFlagEnd, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CUT_FLAG_INFO, _OnNotifyCutFlagInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FLAG_NPC_HP, _OnNotifyFlagNpcHP, eYlmConnectorType.GameSvr);
 
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_RESQIANGWANGINFO, _OnResQiangWangInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_QIANGWANG_INFO, _OnResQiangWangInfo, eYlmConnectorType.GameSvr);
         }
         void _RegisterSysEvent()
         {
@@ -110,14 +111,14 @@ namespace CyteTia
 
         void _UnRegisterMsgHandlers()
         {
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_RSPAPPLYCUTFLAG, _OnResApplyCutFlag, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_RSPGETCUTFLAGMAPINFO, _OnResGetCutFlagMapInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_NOTIFYUPDATECITYDATA, _OnNotifyUpdateCityData, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_NOTIFYCUTFLAGSTART, _OnNotifyCutFlagStart, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_NOTIFYCUTFLAGEND, _OnNotifyCutFlagEnd, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_NOTIFYCUTFLAGINFO, _OnNotifyCutFlagInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_NOTIFYFLAGNPCHP, _OnNotifyFlagNpcHP, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_RESQIANGWANGINFO, _OnResQiangWangInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RSP_APPLY_CUT_FLAG, _OnResApplyCutFlag, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RSP_GET_CUT_FLAG_MAP_INFO, _OnResGetCutFlagMapInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_COUNTRY_NOTIFY_UPDATE_CITY_DATA, _OnNotifyUpdateCityData, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CUT_FLAG_START, _OnNotifyCutFlagStart, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CUT_FLAG_END, _OnNotifyCutFlagEnd, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CUT_FLAG_INFO, _OnNotifyCutFlagInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FLAG_NPC_HP, _OnNotifyFlagNpcHP, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_QIANGWANG_INFO, _OnResQiangWangInfo, eYlmConnectorType.GameSvr);
         }
 
         void _UnRegisterSysEvent()
@@ -272,7 +273,7 @@ namespace CyteTia
         {
             // One request carries every kind of operation. The operation type byte selects which
             // one the server runs.
-            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((uint)net.MSGID.MSGID_REQOPTAICHANG, 0);
+            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_COUNTRY_REQ_OP_TAICHANG, 0);
             stMsg.stBody.stReqOpTaiChang.iMapID = iMapID;
             stMsg.stBody.stReqOpTaiChang.bOpVal = btOpType;
             stMsg.stBody.stReqOpTaiChang.ullFamilyGID = ullFamilyGID;
@@ -283,7 +284,7 @@ namespace CyteTia
         #region 放弃城池
         public void RequestGiveUpCity(int iMapID)
         {
-            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((uint)net.MSGID.MSGID_REQGIVEUPCITY, 0);
+            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GIVE_UP_CITY, 0);
             stMsg.stBody.stCSReqGiveUpCity.iMapID = iMapID;
             NetworkSys.Instance.SendCSMsg(ref stMsg, eYlmConnectorType.GameSvr);
         }
@@ -296,7 +297,7 @@ namespace CyteTia
         {
             // Each server push rebuilds only the one country it carries. Other countries' lists
             // stay as they are.
-            if (result != CSMsgResult.Success) { return; }
+            if (result != CSMsgResult.NoError) { return; }
 
             net.CSNotifyUpdateCityData notifyData = msg.stBody.stNotifyUpdateCityData;
             InitCountryTaiChangList(notifyData.stCountryCityData);
@@ -304,12 +305,12 @@ namespace CyteTia
 
         public static void RequestGetCutFlagMapInfo()
         {
-            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((uint)net.MSGID.MSGID_REQGETCUTFLAGMAPINFO, 0);
+            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_CUT_FLAG_MAP_INFO, 0);
             NetworkSys.Instance.SendCSMsg(ref stMsg, eYlmConnectorType.GameSvr);
         }
         void _OnResGetCutFlagMapInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success) { return; }
+            if (result != CSMsgResult.NoError) { return; }
             net.CSRspGetCutFlagMapInfo rsp = msg.stBody.stCSRspGetCutFlagMapInfo;
             QueryTaiChangUI ui = QueryTaiChangUI.GetUI();
             if (ui != null)
@@ -323,14 +324,14 @@ namespace CyteTia
 
         public static void RequestApplyCutFlag(byte btCountryID, int iMapID)
         {
-            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((uint)net.MSGID.MSGID_REQAPPLYCUTFLAG, 0);
+            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_APPLY_CUT_FLAG, 0);
             stMsg.stBody.stCSReqApplyCutFlag.bCountryID = btCountryID;
             stMsg.stBody.stCSReqApplyCutFlag.iMapID = iMapID;
             NetworkSys.Instance.SendCSMsg(ref stMsg, eYlmConnectorType.GameSvr);
         }
         void _OnResApplyCutFlag(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success) { return; }
+            if (result != CSMsgResult.NoError) { return; }
             net.CSRspApplyCutFlag rsp = msg.stBody.stCSRspApplyCutFlag;
             // Only a result of 0 is passed to the query UI. Other results are ignored here.
             if (rsp.bResult == 0)
@@ -349,7 +350,7 @@ namespace CyteTia
 
         void _OnNotifyCutFlagStart(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success) { return; }
+            if (result != CSMsgResult.NoError) { return; }
             net.CSNotifyCutFlagStart notifyData = msg.stBody.stCSNotifyCutFlagStart;
 
             #region 界面处理
@@ -482,7 +483,7 @@ namespace CyteTia
         #region 结束砍大旗阶段
         void _OnNotifyCutFlagEnd(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success) { return; }
+            if (result != CSMsgResult.NoError) { return; }
             net.CSNotifyCutFlagEnd notifyData = msg.stBody.stCSNotifyCutFlagEnd;
             #region Logic
             eWarBattleType warBattleType;
@@ -541,7 +542,7 @@ namespace CyteTia
         #region 砍大旗和守大旗的详情
         void _OnNotifyCutFlagInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success) { return; }
+            if (result != CSMsgResult.NoError) { return; }
             net.CSNotifyCutFlagInfo notifyData = msg.stBody.stCSNotifyCutFlagInfo;
             #region Logic
             eWarBattleType warBattleType;
@@ -738,7 +739,7 @@ namespace CyteTia
         }
         void _OnNotifyFlagNpcHP(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success) { return; }
+            if (result != CSMsgResult.NoError) { return; }
             net.CSNotifyFlagNpcHP notifyData = msg.stBody.stCSNotifyFlagNpcHP;
             // If the battle panel for this side is not open yet (its load is asynchronous, or the
             // start message has not arrived), the HP message is cloned and kept so the panel can
@@ -907,13 +908,13 @@ namespace CyteTia
         #region 争霸信息
         public static void RequestQiangWangInfo()
         {
-            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((uint)net.MSGID.MSGID_REQQIANGWANGINFO, 0);
+            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_QIANGWANG_INFO, 0);
             NetworkSys.Instance.SendCSMsg(ref stMsg, eYlmConnectorType.GameSvr);
         }
 
         void _OnResQiangWangInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success) { return; }
+            if (result != CSMsgResult.NoError) { return; }
             net.CSResQiangWangInfo rsp = msg.stBody.stCSResQiangWangInfo;
             QiangWangUI ui = QiangWangUI.GetUI();
             if (ui != null)
@@ -922,17 +923,5 @@ namespace CyteTia
             }
         }
         #endregion
-    }
-
-    /// <summary>
-    /// A snapshot of one side's flag battle, filled from the info message. Times are in server
-    /// seconds, compared against the server clock.
-    /// </summary>
-    public class CutFlagInfo//砍大旗数据，用于界面显示
-    {
-        public string szAttackFamilyName;
-        public string szDefenseFamilyName;
-        public int iStartTime;
-        public int iEndTime;
     }
 }

@@ -6,6 +6,7 @@ using CyteTia.Framework;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// 討伐令任務系統
     /// </summary>
@@ -177,30 +178,30 @@ namespace CyteTia
 
         void _RegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.actorDefine.CS_CMD_NOTIFY_TAO_FA_INFO, _OnNotifyTaoFaInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.actorDefine.CS_CMD_RES_TAO_FA_INFO, _OnResTaoFaInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_NOTIFY_TAOFA_INFO, _OnNotifyTaoFaInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_RES_TAOFA_INFO, _OnResTaoFaInfo, eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.actorDefine.CS_CMD_RES_TAO_FA_TO_PURPLE, _OnResTaoFaToPurple, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.actorDefine.CS_CMD_RES_TAO_FA_AWARD, _OnResTaoFaAward, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_RES_TAOFA_TO_PURPLE, _OnResTaoFaToPurple, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_RES_TAOFA_AWARD, _OnResTaoFaAward, eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.actorDefine.CS_CMD_RES_ACCEPT_TAO_FA, _OnResAcceptTaoFa, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_RES_ACCEPT_TAOFA, _OnResAcceptTaoFa, eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.actorDefine.CS_CMD_NOTIFY_TAO_FA_FINISH, _OnNotifyTaoFaFinish, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.actorDefine.CS_CMD_RES_FINISH_TAO_FA, _OnResFinishTaoFa, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_NOTIFY_TAOFA_FINISH, _OnNotifyTaoFaFinish, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_RES_FINISH_TAOFA, _OnResFinishTaoFa, eYlmConnectorType.GameSvr);
         }
 
         void _UnRegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.actorDefine.CS_CMD_NOTIFY_TAO_FA_INFO, _OnNotifyTaoFaInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.actorDefine.CS_CMD_RES_TAO_FA_INFO, _OnResTaoFaInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_NOTIFY_TAOFA_INFO, _OnNotifyTaoFaInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_RES_TAOFA_INFO, _OnResTaoFaInfo, eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.actorDefine.CS_CMD_RES_TAO_FA_TO_PURPLE, _OnResTaoFaToPurple, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.actorDefine.CS_CMD_RES_TAO_FA_AWARD, _OnResTaoFaAward, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_RES_TAOFA_TO_PURPLE, _OnResTaoFaToPurple, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_RES_TAOFA_AWARD, _OnResTaoFaAward, eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.actorDefine.CS_CMD_RES_ACCEPT_TAO_FA, _OnResAcceptTaoFa, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_RES_ACCEPT_TAOFA, _OnResAcceptTaoFa, eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.actorDefine.CS_CMD_NOTIFY_TAO_FA_FINISH, _OnNotifyTaoFaFinish, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.actorDefine.CS_CMD_RES_FINISH_TAO_FA, _OnResFinishTaoFa, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_NOTIFY_TAOFA_FINISH, _OnNotifyTaoFaFinish, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_CMD_RES_FINISH_TAOFA, _OnResFinishTaoFa, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>
@@ -316,7 +317,7 @@ namespace CyteTia
         //一开始通知
         void _OnNotifyTaoFaInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_SUCCESS)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyTaoFaInfo notifyMsg = msg.stBody.stCSNotifyTaoFaInfo;
@@ -348,13 +349,13 @@ namespace CyteTia
         //请求我的討伐令信息
         public void RequestTaoFaInfo()
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((ushort)net.actorDefine.CS_CMD_REQ_TAO_FA_INFO);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_CMD_REQ_TAOFA_INFO);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr);
         }
         //返回信息
         void _OnResTaoFaInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_SUCCESS)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSResTaoFaInfo notifyMsg = msg.stBody.stCSResTaoFaInfo;
@@ -372,14 +373,14 @@ namespace CyteTia
         //请求討伐令变为紫色
         public void RequestTaoFaToPurple(uint uiSeq)
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((ushort)net.actorDefine.CS_CMD_REQ_TAO_FA_TO_PURPLE);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_CMD_REQ_TAOFA_TO_PURPLE);
             pkg.stBody.stCSReqTaoFaToPurple.dwSeq = uiSeq;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr);
         }
         //返回紫色討伐令信息
         void _OnResTaoFaToPurple(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_SUCCESS)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSResTaoFaToPurple notifyMsg = msg.stBody.stCSResTaoFaToPurple;
@@ -406,14 +407,14 @@ namespace CyteTia
         //请求領取討伐令奖励
         public void RequestTaoFaAward(uint uiSeq)
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((ushort)net.actorDefine.CS_CMD_REQ_TAO_FA_AWARD);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_CMD_REQ_TAOFA_AWARD);
             pkg.stBody.stCSReqTaoFaAward.dwSeq = uiSeq;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr);
         }
         //返回領取討伐令奖励
         void _OnResTaoFaAward(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_SUCCESS)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSResTaoFaAward notifyMsg = msg.stBody.stCSResTaoFaAward;
@@ -435,14 +436,14 @@ namespace CyteTia
         //请求接取討伐令
         public void RequestAcceptTaoFa(uint uiSeq)
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((ushort)net.actorDefine.CS_CMD_REQ_ACCEPT_TAO_FA);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_CMD_REQ_ACCEPT_TAOFA);
             pkg.stBody.stCSReqAcceptTaoFa.dwSeq = uiSeq;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr);
         }
         //返回接取討伐令之后的信息
         void _OnResAcceptTaoFa(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_SUCCESS)
+            if (result != CSMsgResult.NoError)
                 return;
             
             net.CSResAcceptTaoFa notifyMsg = msg.stBody.stCSResAcceptTaoFa;
@@ -464,7 +465,7 @@ namespace CyteTia
         //后台通知討伐令任务杀死BOSS完成
         void _OnNotifyTaoFaFinish(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_SUCCESS)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyTaoFaFinish notifyMsg = msg.stBody.stCSNotifyTaoFaFinish;
@@ -481,14 +482,14 @@ namespace CyteTia
         //请求完成討伐令任务
         public void RequestFinishTaoFa(uint uiSeq)
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((ushort)net.actorDefine.CS_CMD_REQ_FINISH_TAO_FA);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_CMD_REQ_FINISH_TAOFA);
             pkg.stBody.stCSReqFinishTaoFa.dwSeq = uiSeq;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr);
         }
         //返回完成討伐令任务
         void _OnResFinishTaoFa(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.ENM_SUCCESS)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSResFinishTaoFa notifyMsg = msg.stBody.stCSResFinishTaoFa;

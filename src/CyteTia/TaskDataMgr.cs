@@ -5,6 +5,7 @@ using System.Collections.Generic;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     //任務BIN數據管理, 不管是主線任務，還是其他類型的任務，都是用ID做標識
     public class TaskDataMgr
     {

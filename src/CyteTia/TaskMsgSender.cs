@@ -91,7 +91,7 @@ namespace CyteTia
             net.CSPKG sendPkg = ProtocolUtility.BuildCSMsg(3801u, 0u);
             sendPkg.stBody.stCSRequestAcceptTask.dwNPCID = uiNpcNo;
             sendPkg.stBody.stCSRequestAcceptTask.iTaskID = iTaskID;
-            NetworkSys.Instance.SendCSMsg(ref sendPkg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref sendPkg, eYlmConnectorType.GameSvr);
         }
 
         /**
@@ -107,7 +107,7 @@ namespace CyteTia
                 sendPkg.stBody.stCSRequestCommitTask.aiSelectedIndexs = aiSelectedIndexs;
             else
                 sendPkg.stBody.stCSRequestCommitTask.aiSelectedIndexs = new int[] { };
-            NetworkSys.Instance.SendCSMsg(ref sendPkg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref sendPkg, eYlmConnectorType.GameSvr);
         }
 
         /**
@@ -118,7 +118,7 @@ namespace CyteTia
             net.CSPKG sendPkg = ProtocolUtility.BuildCSMsg(3827u, 0u);
             sendPkg.stBody.stCSReqGiveUpTask.iTaskID = iTaskID;
 
-            NetworkSys.Instance.SendCSMsg(ref sendPkg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref sendPkg, eYlmConnectorType.GameSvr);
         }
 
         /**
@@ -129,7 +129,7 @@ namespace CyteTia
             net.CSPKG sendPkg = ProtocolUtility.BuildCSMsg(3809u, 0u);
             sendPkg.stBody.stCSReqExtraAcceptTask.iTaskID = iTaskID;
             sendPkg.stBody.stCSReqExtraAcceptTask.bExtraNum = btExtraTimes;
-            NetworkSys.Instance.SendCSMsg(ref sendPkg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref sendPkg, eYlmConnectorType.GameSvr);
         }
 
         /**
@@ -139,7 +139,7 @@ namespace CyteTia
         {
             net.CSPKG sendPkg = ProtocolUtility.BuildCSMsg(3807u, 0u);
             sendPkg.stBody.stCSReqMianZuoTask.iTaskID = iTaskID;
-            NetworkSys.Instance.SendCSMsg(ref sendPkg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref sendPkg, eYlmConnectorType.GameSvr);
         }
 
         /**
@@ -149,7 +149,7 @@ namespace CyteTia
         {
             net.CSPKG sendPkg = ProtocolUtility.BuildCSMsg(3832u, 0u);
             sendPkg.stBody.stCSReqNpcTalk.iTaskID = iTaskID;
-            NetworkSys.Instance.SendCSMsg(ref sendPkg, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.SendCSMsg(ref sendPkg, eYlmConnectorType.GameSvr);
         }
     }
     #endregion

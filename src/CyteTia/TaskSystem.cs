@@ -500,30 +500,30 @@ namespace CyteTia
         /// </summary>
         private void RegisterMsgHandlers()
         {
-            NetworkSys.Instance.RegisterMsgHandler(3805u, OnNotifyTaskInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(3802u, OnResAcceptTask, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(3804u, OnResCommitTask, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(3806u, OnNotifyUpdateTaskInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(3817u, OnNotifyEscortTaskInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(3820u, OnNotifyTaskTickerInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(3829u, OnNotifyLiXianExpInfos, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler(3805u, OnNotifyTaskInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler(3802u, OnResAcceptTask, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler(3804u, OnResCommitTask, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler(3806u, OnNotifyUpdateTaskInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler(3817u, OnNotifyEscortTaskInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler(3820u, OnNotifyTaskTickerInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler(3829u, OnNotifyLiXianExpInfos, eYlmConnectorType.GameSvr);
         }
 
         private void UnRegisterMsgHandlers()
         {
-            NetworkSys.Instance.UnRegisterMsgHandler(3805u, OnNotifyTaskInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(3802u, OnResAcceptTask, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(3804u, OnResCommitTask, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(3806u, OnNotifyUpdateTaskInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(3817u, OnNotifyEscortTaskInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(3820u, OnNotifyTaskTickerInfo, eCalrinorConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(3829u, OnNotifyLiXianExpInfos, eCalrinorConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler(3805u, OnNotifyTaskInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler(3802u, OnResAcceptTask, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler(3804u, OnResCommitTask, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler(3806u, OnNotifyUpdateTaskInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler(3817u, OnNotifyEscortTaskInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler(3820u, OnNotifyTaskTickerInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler(3829u, OnNotifyLiXianExpInfos, eYlmConnectorType.GameSvr);
         }
 
         // 【任务相关】 通知任务基本信息
         private void OnNotifyTaskInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
                 return;
             net.CSNotifyTaskInfo tbody = msg.stBody.stCSNotifyTaskInfo;
 
@@ -541,7 +541,7 @@ namespace CyteTia
         // 接取任务响应
         private void OnResAcceptTask(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
                 return;
             net.CSResponseAcceptTask resAcceptTaskMsgBody = msg.stBody.stCSResponseAcceptTask;
 
@@ -762,7 +762,7 @@ namespace CyteTia
         // 提交任务响应
         private void OnResCommitTask(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
                 return;
             net.CSResponseCommitTask resCommitTaskMsgBody = msg.stBody.stCSResponseCommitTask;
 
@@ -983,7 +983,7 @@ namespace CyteTia
         // 通知用户任务信息更新
         private void OnNotifyUpdateTaskInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
                 return;
             net.CSUpdateTaskInfo updateTaskInfoMsgBody = msg.stBody.stCSUpdateTaskInfo;
             // Each entry replaces that task's state and progress. A main-line entry also becomes
@@ -1214,7 +1214,7 @@ namespace CyteTia
 
         private void OnNotifyEscortTaskInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
                 return;
             net.CSNotifyEscortTaskInfo tbody = msg.stBody.stCSNotifyEscortTaskInfo;
 
@@ -1230,7 +1230,7 @@ namespace CyteTia
 
         private void OnNotifyTaskTickerInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
                 return;
 
             net.CSNotifyTaskTickerInfo tbody = msg.stBody.stCSNotifyTaskTickerInfo;
@@ -1832,7 +1832,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         private void OnNotifyLiXianExpInfos(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.NoError)
                 return;
 
             int num = msg.stBody.stCSNotifyLiXianExpInfo.bNum;

@@ -17,7 +17,7 @@ namespace CyteTia
         /// </summary>
         public static void RequestTeamInvitePlayerJoin(ulong ullTargetRoleID)
         {           
-            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.CS_TEAM_SUBCMD.CS_SUBCMD_TEAM_INVITE_PLAYER_JOIN_REQ, 0);
+            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_TEAM_INVITE_PLAYER_JOIN_REQ, 0);
             stPkg.stBody.stCSTeamInvitePlayerJoinReq.ullTargetRoleID = ullTargetRoleID;
             NetworkSys.Instance.SendCSMsg(ref stPkg, eYlmConnectorType.GameSvr);
             // The sent-invite text is shown as soon as the request goes out, before any server
@@ -30,7 +30,7 @@ namespace CyteTia
         /// </summary>
         public static void RequestKickTeamMember(ulong ullTargetRoleID)
         {
-            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.CS_TEAM_SUBCMD.CS_SUBCMD_TEAM_KICK_MEMBER_REQ, 0);
+            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_TEAM_KICK_MEMBER_REQ, 0);
             stPkg.stBody.stCSTeamKickMemberReq.ullTargetRoleID = ullTargetRoleID;
             NetworkSys.Instance.SendCSMsg(ref stPkg, eYlmConnectorType.GameSvr);
         }
@@ -40,7 +40,7 @@ namespace CyteTia
         /// </summary>
         public static void RequestTeamMemberJoinAnswer(ulong ullInviterRoleID, byte btResult)
         {
-            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.CS_TEAM_SUBCMD.CS_SUBCMD_TEAM_MEMBER_JOIN_ANSWER, 0);
+            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_TEAM_MEMBER_JOIN_ANSWER, 0);
             stPkg.stBody.stCSTeamMemberJoinAnswer.ullInviterRoleID = ullInviterRoleID;
             // The result byte is passed through unchanged; its meaning is set by the server
             // protocol.
@@ -53,7 +53,7 @@ namespace CyteTia
         /// </summary>
         public static void RequestTeamLeaderJoinAnswer(ulong ullTargetRoleID, byte btResult)
         {
-            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.CS_TEAM_SUBCMD.CS_SUBCMD_TEAM_LEADER_JOIN_ANSWER, 0);
+            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_TEAM_LEADER_JOIN_ANSWER, 0);
             stPkg.stBody.stCSTeamLeaderJoinAnswer.ullTargetRoleID = ullTargetRoleID;
             stPkg.stBody.stCSTeamLeaderJoinAnswer.bResult = btResult;
             NetworkSys.Instance.SendCSMsg(ref stPkg, eYlmConnectorType.GameSvr);
@@ -64,7 +64,7 @@ namespace CyteTia
         /// </summary>
         public static void RequestTeamTransLeader(ulong ullTargetRoleID)
         {
-            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.CS_TEAM_SUBCMD.CS_SUBCMD_TEAM_TRANSLEADER_REQ, 0);
+            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_TEAM_TRANS_LEADER_REQ, 0);
             stPkg.stBody.stCSTeamTransLeaderReq.ullTargetRoleID = ullTargetRoleID;
             NetworkSys.Instance.SendCSMsg(ref stPkg, eYlmConnectorType.GameSvr);
         }
@@ -83,7 +83,7 @@ namespace CyteTia
         /// </summary>
         public static void RequestTeamGetNearTeam()
         {
-            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.CS_TEAM_SUBCMD.CS_SUBCMD_TEAM_GET_NEAR_TEAM_REQ, 0);
+            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_TEAM_GET_NEAR_TEAM_REQ, 0);
             NetworkSys.Instance.SendCSMsg(ref stPkg, eYlmConnectorType.GameSvr);
         }
 
@@ -92,7 +92,7 @@ namespace CyteTia
         /// </summary>
         public static void RequestTeamGetNearPlayer()
         {
-            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.CS_TEAM_SUBCMD.CS_SUBCMD_TEAM_GET_NEAR_PLAYER_REQ, 0);
+            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_TEAM_GET_NEAR_PLAYER_REQ, 0);
             NetworkSys.Instance.SendCSMsg(ref stPkg, eYlmConnectorType.GameSvr);
         }
 
@@ -101,7 +101,7 @@ namespace CyteTia
         /// </summary>
         public static void RequestTeamJoinAutoTeamPool(int iActID)
         {
-            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.CS_TEAM_SUBCMD.CS_SUBCMD_TEAM_JOIN_AUTO_TEAM_POOL_REQ, 0);
+            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_TEAM_JOIN_AUTO_TEAM_POOL_REQ, 0);
             stPkg.stBody.stCSTeamJoinAutoTeamPoolReq.iActID = iActID;
             NetworkSys.Instance.SendCSMsg(ref stPkg, eYlmConnectorType.GameSvr);
         }
@@ -111,7 +111,7 @@ namespace CyteTia
         /// </summary>
         public static void RequestTeamLeaveAutoTeamPool(int iActID)
         {
-            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.CS_TEAM_SUBCMD.CS_SUBCMD_TEAM_LEAVE_AUTO_TEAM_POOL_REQ, 0);
+            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_TEAM_LEAVE_AUTO_TEAM_POOL_REQ, 0);
             stPkg.stBody.stCSTeamLeaveAutoTeamPoolReq.iActID = iActID;
             NetworkSys.Instance.SendCSMsg(ref stPkg, eYlmConnectorType.GameSvr);
         }
@@ -121,7 +121,7 @@ namespace CyteTia
         /// </summary>
         public static void RequestTeamReleaseRecruit(int iActID, string szRecruitInfo)
         {
-            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.CS_TEAM_SUBCMD.CS_SUBCMD_TEAM_RELEASE_RECRUIT_REQ, 0);
+            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_TEAM_RELEASE_RECRUIT_REQ, 0);
             stPkg.stBody.stCSTeamReleaseRecruitReq.iActID = iActID;
             // Sent as UTF-8 bytes; any length limit is applied by the protocol field, not here.
             stPkg.stBody.stCSTeamReleaseRecruitReq.szRecruitInfo = StringUtility.StringToUTF8Bytes(szRecruitInfo);
@@ -133,7 +133,7 @@ namespace CyteTia
         /// </summary>
         public static void RequestTeamCancelRecruit(int iActID)
         {
-            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.CS_TEAM_SUBCMD.CS_SUBCMD_TEAM_CANCEL_RECRUIT_REQ, 0);
+            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_TEAM_CANCEL_RECRUIT_REQ, 0);
             stPkg.stBody.stCSTeamCancelRecruitReq.iActID = iActID;
             NetworkSys.Instance.SendCSMsg(ref stPkg, eYlmConnectorType.GameSvr);
         }

@@ -132,104 +132,104 @@ namespace CyteTia
         {
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(4502u,
                                                               OnNotifyInviteJoinTeam,
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(4503u,
                                                               OnNotifyLeaderJoinTeamReq,
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
             //MSG_TEAM_LEAVE_TEAM_RES will deal as NOTIFY
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(4509u,
                                                               OnResTeamMemberLeaveTeam,
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(4510u,
                                                               OnNotifyTeamChangeLeader,
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(4511u,
                                                               OnNotifyTeamAddMember,
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(4512u,
                                                               OnNotifyTeamDelMember,
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(4513u,
                                                               OnNotifyTeamMemberOffline,
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(4514u,
                                                               OnNotifyTeamMemberOnline,
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(4516u,
                                                               OnResTeamGetNearTeam,
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(4518u,
                                                               OnResTeamGetNearPlayer,
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(4526u,
                                                               OnResTeamGetRecruitList,
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(4530u,
                                                               OnNotifyTeamHPChange,
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(4532u,
                                                               _OnNotifyTeamLevelChange,
-                                                              eCalrinorConnectorType.GameSvr); 
+                                                              eYlmConnectorType.GameSvr); 
 
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(4533u,
                                                               _OnNotifyTeamMemberMapChange,
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(4534u,
                                                               _OnNotifyTeamMemberNameChange,
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
         }
         void UnRegisterMsgHandlers()
         {
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4502u,
                                                                 OnNotifyInviteJoinTeam,
-                                                                eCalrinorConnectorType.GameSvr);
+                                                                eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4503u,
                                                                 OnNotifyLeaderJoinTeamReq,
-                                                                eCalrinorConnectorType.GameSvr);
+                                                                eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4509u,
                                                                 OnResTeamMemberLeaveTeam,
-                                                                eCalrinorConnectorType.GameSvr);
+                                                                eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4510u,
                                                                 OnNotifyTeamChangeLeader,
-                                                                eCalrinorConnectorType.GameSvr);
+                                                                eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4511u,
                                                                 OnNotifyTeamAddMember,
-                                                                eCalrinorConnectorType.GameSvr);
+                                                                eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4512u,
                                                                 OnNotifyTeamDelMember,
-                                                                eCalrinorConnectorType.GameSvr);
+                                                                eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4513u,
                                                                 OnNotifyTeamMemberOffline,
-                                                                eCalrinorConnectorType.GameSvr);
+                                                                eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4514u,
                                                                 OnNotifyTeamMemberOnline,
-                                                                eCalrinorConnectorType.GameSvr);
+                                                                eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4516u,
                                                                 OnResTeamGetNearTeam,
-                                                                eCalrinorConnectorType.GameSvr);
+                                                                eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4518u,
                                                                 OnResTeamGetNearPlayer,
-                                                                eCalrinorConnectorType.GameSvr);
+                                                                eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4526u,
                                                                 OnResTeamGetRecruitList,
-                                                                eCalrinorConnectorType.GameSvr);
+                                                                eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4530u,
                                                               OnNotifyTeamHPChange,
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4532u,
                                                               _OnNotifyTeamLevelChange,
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4533u,
                                                               _OnNotifyTeamMemberMapChange,
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4534u,
                                                               _OnNotifyTeamMemberNameChange,
-                                                              eCalrinorConnectorType.GameSvr);
+                                                              eYlmConnectorType.GameSvr);
         }
 
         void OnTeamConfLoaded(List<tsf4g_csharp_interface> listLoadedBinData, BinStringTable binStringTable, string error)
@@ -284,12 +284,12 @@ namespace CyteTia
         /// Only the roster is cleared here; the team ID and leader ID keep their values until the
         /// server sends new info.
         /// </summary>
-        public void OnSrvDisConnected(eCalrinorConnectorType type)
+        public void OnSrvDisConnected(eYlmConnectorType type)
         {
             this._ClearTeamInfo();
         }
 
-        public void OnSrvReConnected(eCalrinorConnectorType type)
+        public void OnSrvReConnected(eYlmConnectorType type)
         {
         }
 
@@ -297,9 +297,9 @@ namespace CyteTia
         /// After a game server reconnect login, the full team info is requested again, because a
         /// disconnect clears the roster.
         /// </summary>
-        public void OnSrvReconnectLogin(eCalrinorConnectorType type)
+        public void OnSrvReconnectLogin(eYlmConnectorType type)
         {
-            if (type == eCalrinorConnectorType.GameSvr)
+            if (type == eYlmConnectorType.GameSvr)
             {
                 TeamMsgSender.RequestGetTeamInfo();
             }
@@ -378,7 +378,7 @@ namespace CyteTia
         #region MsgHandlers
         void OnNotifyInviteJoinTeam(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.NONE) return;
+            if (result != CSMsgResult.NoError) return;
             CSTeamNotifyInviteJoinTeam stTeamNotifyInviteJoinTeam = msg.stBody.stCSTeamNotifyInviteJoinTeam;
             // With auto team on, invitations are accepted at once (answer 1). Otherwise the player
             // is asked, and OK sends 1 while cancel sends 0.
@@ -407,7 +407,7 @@ namespace CyteTia
 
         void OnNotifyLeaderJoinTeamReq(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.NONE) return;
+            if (result != CSMsgResult.NoError) return;
             CSTeamNotifyLeaderJoinTeamReq stTeamNotifyLeaderJoinTeamReq = msg.stBody.stCSTeamNotifyLeaderJoinTeamReq;
             // This is the same rule as the invite handler, but here the leader is answering a
             // request from a target role to join.
@@ -440,7 +440,7 @@ namespace CyteTia
         /// </summary>
         void OnResTeamMemberLeaveTeam(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.NONE) return;
+            if (result != CSMsgResult.NoError) return;
             _ClearTeamInfo();
             if (onTeamMemberChangeEvent != null)
             {
@@ -450,7 +450,7 @@ namespace CyteTia
 
         void OnNotifyTeamChangeLeader(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.NONE)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -484,7 +484,7 @@ namespace CyteTia
 
         void OnNotifyTeamAddMember(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.NONE)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -558,7 +558,7 @@ namespace CyteTia
 
         void OnNotifyTeamDelMember(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.NONE)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -631,7 +631,7 @@ namespace CyteTia
 
         void OnNotifyTeamMemberOffline(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.NONE)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -659,7 +659,7 @@ namespace CyteTia
 
         void OnNotifyTeamMemberOnline(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.NONE)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -685,7 +685,7 @@ namespace CyteTia
 
         void OnResTeamGetNearTeam(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.NONE)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -701,7 +701,7 @@ namespace CyteTia
 
         void OnResTeamGetNearPlayer(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.NONE)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -716,7 +716,7 @@ namespace CyteTia
 
         void OnResTeamGetRecruitList(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.NONE)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -735,7 +735,7 @@ namespace CyteTia
         /// </summary>
         void OnResGetTeamInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.NONE)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -762,7 +762,7 @@ namespace CyteTia
 
         void OnNotifyTeamHPChange(CSMsgResult result, CSPKG package)
         {
-            if (result != CSMsgResult.NONE)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -793,7 +793,7 @@ namespace CyteTia
 
         void _OnNotifyTeamLevelChange(CSMsgResult result, CSPKG package)
         {
-            if (result != CSMsgResult.NONE)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -816,7 +816,7 @@ namespace CyteTia
 
         void _OnNotifyTeamMemberMapChange(CSMsgResult result, CSPKG package)
         {
-            if (result != CSMsgResult.NONE)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -842,7 +842,7 @@ namespace CyteTia
 
         void _OnNotifyTeamMemberNameChange(CSMsgResult result, CSPKG package)
         {
-            if (result != CSMsgResult.NONE)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

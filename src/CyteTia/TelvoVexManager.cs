@@ -36,7 +36,7 @@ namespace CyteTia
         public string m_strGreenEffectName = "Green";
         public string m_strPurpleEffectName = "Purple";
 
-        protected eServiceState m_eServiceState = eServiceState.NoInit;
+        protected eServiceState m_eServiceState = eServiceState.None;
 
 		#region iLRular
 		public uint uiServiceLevel { get; set; }

@@ -33,7 +33,7 @@ namespace CyteTia
             // The handler is registered on each in-sight and removed on out-sight, so updates only
             // arrive while visible.
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(
-                (ushort)net.PROTO_CONST.PID_SYNC_TOUJING_STATUS,
+                (ushort)net.EnmCmdID.CS_COUNTRY_NOTIFY_TOUJING_STATUS,
                 _OnResponseNPCStatusChange, eYlmConnectorType.GameSvr);            
         }
 
@@ -45,7 +45,7 @@ namespace CyteTia
 
 
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(
-                (ushort)net.PROTO_CONST.PID_SYNC_TOUJING_STATUS,
+                (ushort)net.EnmCmdID.CS_COUNTRY_NOTIFY_TOUJING_STATUS,
                 _OnResponseNPCStatusChange,
                 eYlmConnectorType.GameSvr);
         }
@@ -60,7 +60,7 @@ namespace CyteTia
 
         private void _OnResponseNPCStatusChange(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.CSMSG_RESULT_SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }

@@ -69,7 +69,7 @@ namespace CyteTia
 
         void Start()
         {
-            if (GameKernel.m_GameMode == GameMode.SinglePlayer)
+            if (GameKernel.m_GameMode == EGameMode.OfflinePlay)
             {
                 distanceAway = ValueUtl.m_CameraDistance;
                 distanceUp = ValueUtl.m_CameraHeight;
@@ -83,7 +83,7 @@ namespace CyteTia
                 transform.position = follow.position + targetPosition;
             }
 
-            if (GameKernel.m_GameMode == GameMode.SinglePlayer)
+            if (GameKernel.m_GameMode == EGameMode.OfflinePlay)
             {
                 uint nSceneID = (uint)(GameKernel.Get(EServiceType.SceneMgr) as ISceneMgr).GetCurrentSceneID();
                 pelnelix.MapConf mapConf = (GameKernel.Get(EServiceType.DataCenter) as IDataCenter).GetTableData<pelnelix.MapConf>(nSceneID, 0) as pelnelix.MapConf;
@@ -133,7 +133,7 @@ namespace CyteTia
             targetPosition = follow.position + targetPosition;
             transform.position = targetPosition;
             UpAwayRatio = (maxDistanceUp - minDistanceUp) / (maxDistanceAway - minDistanceAway);
-            if (GameKernel.m_GameMode == GameMode.SinglePlayer)
+            if (GameKernel.m_GameMode == EGameMode.OfflinePlay)
             {
                 SceneActor mainPlayerActor = (GameKernel.Get(EServiceType.ActorManager) as IActorManager).GetHero();
                 if (mainPlayerActor != null)
@@ -223,7 +223,7 @@ namespace CyteTia
                 if (bChange)
                 {
                     UnityEngine.Profiling.Profiler.BeginSample("CameraUpdate --> PC处理: 更新位置");
-                    if(GameKernel.m_GameMode == GameMode.SinglePlayer)
+                    if(GameKernel.m_GameMode == EGameMode.OfflinePlay)
                     {
                         SceneActor mainPlayerActor = (GameKernel.Get(EServiceType.ActorManager) as IActorManager).GetHero();
                         if (mainPlayerActor != null)

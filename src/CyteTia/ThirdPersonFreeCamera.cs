@@ -872,7 +872,7 @@ namespace CyteTia
 
             m_blurShader = Shader.Find("CyteTia/FastBlur");
 
-            if (GameKernel.m_GameMode == eGameMode.Client)
+            if (GameKernel.m_GameMode == EGameMode.OnlinePlay)
             {
                 //确保每个shader都有自己的材质
                 m_blurMaterial = CheckShaderAndCreateMaterial(m_blurShader, m_blurMaterial);

@@ -212,7 +212,7 @@ namespace CyteTia
         public static DateTime GetServerCurrentDateTime()
         {
             // Server seconds are truncated to int before conversion.
-            int time = (int)Singleton<NetworkSys>.Instance.GetServerSecond(eCalrinorConnectorType.GameSvr);
+            int time = (int)Singleton<NetworkSys>.Instance.GetServerSecond(eYlmConnectorType.GameSvr);
             return GetDateTime(time);
         }
     }

@@ -5,19 +5,6 @@ using bralevan;
 namespace CyteTia
 {
     /// <summary>
-    /// Selects which reading GetCurrTime returns. The set has no default member, so callers always
-    /// pass one explicitly.
-    /// </summary>
-    public enum EnmTimerType
-    {
-        eTotalTime,
-        eLeftTime,
-    }
-}
-
-namespace CyteTia
-{
-    /// <summary>
     /// Timer registry keyed by EnmTimerID. An optional name lets several timers share one ID.
     /// </summary>
     public interface ITimerManager

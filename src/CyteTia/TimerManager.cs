@@ -918,7 +918,7 @@ namespace CyteTia
         }
 		protected void OnNotifyCountdownTime ( CSMsgResult result, net.CSPKG msg )
         {
-            if ( result != CSMsgResult.CS_HANDLE_SUCCESS || msg.stBody.stCSNotifyCountDownTime == null )
+            if ( result != CSMsgResult.NoError || msg.stBody.stCSNotifyCountDownTime == null )
                 return;
 
             net.CSNotifyCountDownTime notify = msg.stBody.stCSNotifyCountDownTime;
@@ -957,7 +957,7 @@ namespace CyteTia
 
         protected void OnResponseCountDownTime ( CSMsgResult result, net.CSPKG msg )
         {
-            if ( result != CSMsgResult.CS_HANDLE_SUCCESS || msg.stBody.stCSResCountDownTime == null )
+            if ( result != CSMsgResult.NoError || msg.stBody.stCSResCountDownTime == null )
                 return;
 
             net.CSResCountDownTime res = msg.stBody.stCSResCountDownTime;

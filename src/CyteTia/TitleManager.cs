@@ -138,10 +138,10 @@ namespace CyteTia
         public void Initialize()
         {
             NetworkSys networkSys = Singleton<NetworkSys>.Instance;
-            networkSys.RegisterMsgHandler((int)net.MSGID.MSG_RES_GET_TITLE_LIST, OnResTitleList, eCalrinorConnectorType.GameSvr);
-            networkSys.RegisterMsgHandler((int)net.MSGID.MSG_RES_ACTIVATE_TITLE, OnResTitleAcitate, eCalrinorConnectorType.GameSvr);
-            networkSys.RegisterMsgHandler((int)net.MSGID.MSG_RES_NOTIFY_NEW_TITLE, OnResSingleNewTitle, eCalrinorConnectorType.GameSvr);
-            networkSys.RegisterMsgHandler((int)net.MSGID.MSG_RSP_TITLE_TOTAL_POWER, OnResRefreshTotalPower, eCalrinorConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((int)net.EnmCmdID.CS_RES_GET_TITLE_LIST, OnResTitleList, eYlmConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((int)net.EnmCmdID.CS_RES_ACTIVATE_TITLE, OnResTitleAcitate, eYlmConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((int)net.EnmCmdID.CS_NOTIFY_NEW_TITLE, OnResSingleNewTitle, eYlmConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((int)net.EnmCmdID.CS_RSP_GET_TITLE_TOTAL_POWER, OnResRefreshTotalPower, eYlmConnectorType.GameSvr);
 
             if (null == m_lstAllTypeTitleInfo || null == m_lstAllTypeSubTitleInfo)
             {
@@ -277,10 +277,10 @@ namespace CyteTia
             NamelabelImage.dicMeshs.Clear();
             
             NetworkSys networkSys = Singleton<NetworkSys>.Instance;
-            networkSys.UnRegisterMsgHandler((int)net.MSGID.MSG_RES_GET_TITLE_LIST, OnResTitleList, eCalrinorConnectorType.GameSvr);
-            networkSys.UnRegisterMsgHandler((int)net.MSGID.MSG_RES_ACTIVATE_TITLE, OnResTitleAcitate, eCalrinorConnectorType.GameSvr);
-            networkSys.UnRegisterMsgHandler((int)net.MSGID.MSG_RES_NOTIFY_NEW_TITLE, OnResSingleNewTitle, eCalrinorConnectorType.GameSvr);
-            networkSys.UnRegisterMsgHandler((int)net.MSGID.MSG_RSP_TITLE_TOTAL_POWER, OnResRefreshTotalPower, eCalrinorConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((int)net.EnmCmdID.CS_RES_GET_TITLE_LIST, OnResTitleList, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((int)net.EnmCmdID.CS_RES_ACTIVATE_TITLE, OnResTitleAcitate, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((int)net.EnmCmdID.CS_NOTIFY_NEW_TITLE, OnResSingleNewTitle, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((int)net.EnmCmdID.CS_RSP_GET_TITLE_TOTAL_POWER, OnResRefreshTotalPower, eYlmConnectorType.GameSvr);
         }
         public eServiceState GetServiceState()
         {
@@ -598,22 +598,22 @@ namespace CyteTia
         #region request function
         public void ReqTitleList()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((int)net.MSGID.MSG_REQ_GET_TITLE_LIST, 0);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((int)net.EnmCmdID.CS_REQ_GET_TITLE_LIST, 0);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
         public void ReqActiveTitle(int titleID, EnmActivateTitleType type)
         {
             // The requested type and id are remembered here. When the activate response arrives,
             // SetTitleActive applies the id to the field that matches this type.
             m_curReqActiveTitleType = type;
-            CSPKG msg = ProtocolUtility.BuildCSMsg((int)net.MSGID.MSG_REQ_ACTIVATE_TITLE, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((int)net.EnmCmdID.CS_REQ_ACTIVATE_TITLE, 0);
             CSReqActivateTitle req = msg.stBody.stCSReqActivateTitle;
             // The enum is sent as a byte, so its values must fit in 0 to 255.
             req.bActivateType = (byte)type;
             req.iActivateTitleID = titleID;
             m_currentSelectedId = titleID;
 
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>
@@ -622,7 +622,7 @@ namespace CyteTia
         private void ReqRefreshTotalPower()
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg((int)MSGID.MSG_REQ_TITLE_TOTAL_POWER, 0);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>
@@ -635,7 +635,7 @@ namespace CyteTia
             {
                 return;
             }
-            CSPKG msg = ProtocolUtility.BuildCSMsg((int)net.MSGID.MSG_REQ_READ_NEW_TITLE, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((int)net.EnmCmdID.CS_REQ_READ_NEW_TITLE, 0);
 
             CSReqReadNewTitle req = msg.stBody.stCSReqReadNewTitle;
             // The count is sent as a byte. For example, 300 read titles would be sent as a count
@@ -644,7 +644,7 @@ namespace CyteTia
             req.astNewTitleIDArr = lstReadTitle.ToArray();
             if(Singleton<NetworkSys>.Instance != null)
             {
-                Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+                Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
             }
         }
         #endregion
@@ -652,7 +652,7 @@ namespace CyteTia
         #region res function
         void OnResTitleList(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -678,7 +678,7 @@ namespace CyteTia
         }
         void OnResTitleAcitate(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -691,7 +691,7 @@ namespace CyteTia
         }
         void OnResSingleNewTitle(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
@@ -708,7 +708,7 @@ namespace CyteTia
 
         void OnResRefreshTotalPower(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.CS_RESULT_SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;

@@ -1619,7 +1619,7 @@ namespace CyteTia
                             // 10000, offset 5000 ms and now 9000 give 1005. Negative results are
                             // clamped to 0.
                             int iLeftTime = titleInfo.iExpireTime
-                                            + (int)(Singleton<NetworkSys>.Instance.GetTimeOffsetmSec(eCalrinorConnectorType.GameSvr) / 1000)
+                                            + (int)(Singleton<NetworkSys>.Instance.GetTimeOffsetmSec(eYlmConnectorType.GameSvr) / 1000)
                                                 - (int)TimeUtility.GetStampTime();
                             iLeftTime = Mathf.Max(0, iLeftTime);
                             string sTime = TimeUtility.GetLeftTimeStringMinute(iLeftTime);

@@ -217,7 +217,7 @@ namespace CyteTia
 
         public void OnClickExchange()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)ProtoID.ID_CS_REQ_TJBD_EXCHANGE_ITEM, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_TJBD_EXCHANGE_ITEM, 0);
             msg.stBody.stCSReqTjbdExchangeItem.iSeq = itemIndex;
             msg.stBody.stCSReqTjbdExchangeItem.iNum = 1;
 

@@ -4,6 +4,7 @@ using UnityEngine;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Holds the equipment transfer table, keyed in lookups by star level and transfer type.
     /// </summary>

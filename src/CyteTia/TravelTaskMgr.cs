@@ -265,7 +265,7 @@ namespace CyteTia
 
         void OnNotifyZhouYouInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.E_ALLMSGRESULT_SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -298,7 +298,7 @@ namespace CyteTia
 
         void OnNotifyZhouYouTask(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.E_ALLMSGRESULT_SUCCESS)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -359,14 +359,14 @@ namespace CyteTia
 
         void _RegisterMsgHandler()
         {
-            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CS_TICK_SUBCMD.CS_SUBCMD_NOTIFY_ZHOUYOU_INFO, OnNotifyZhouYouInfo, eYlmConnectorType.GameSvr);
-            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CS_TICK_SUBCMD.CS_SUBCMD_NOTIFY_GETZHOUYOU_TASK, OnNotifyZhouYouTask, eYlmConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_NOTIFY_ZHOUYOU_INFO, OnNotifyZhouYouInfo, eYlmConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_NOTIFY_ZHOUYOU_TASK, OnNotifyZhouYouTask, eYlmConnectorType.GameSvr);
         }
 
         void _UnRegisterMsgHandler()
         {
-            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.CS_TICK_SUBCMD.CS_SUBCMD_NOTIFY_ZHOUYOU_INFO, OnNotifyZhouYouInfo, eYlmConnectorType.GameSvr);
-            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.CS_TICK_SUBCMD.CS_SUBCMD_NOTIFY_GETZHOUYOU_TASK, OnNotifyZhouYouTask, eYlmConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_NOTIFY_ZHOUYOU_INFO, OnNotifyZhouYouInfo, eYlmConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_NOTIFY_ZHOUYOU_TASK, OnNotifyZhouYouTask, eYlmConnectorType.GameSvr);
         }
 
         void _LoadBins()

@@ -214,12 +214,12 @@ namespace CyteTia
 
         void _RegisterMsgHandler()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)CS_CMDID.CS_CMDID_NOTIFY_ANTI_DATA, _OnNotifyClientAntiData, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)CS_CMDID.CS_CMDID_NOTIFY_ANTI_DATA, _OnNotifyClientAntiData, eYlmConnectorType.GameSvr);
         }
 
         void _UnRegisterMsgHandler()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)CS_CMDID.CS_CMDID_NOTIFY_ANTI_DATA, _OnNotifyClientAntiData, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)CS_CMDID.CS_CMDID_NOTIFY_ANTI_DATA, _OnNotifyClientAntiData, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>
@@ -227,7 +227,7 @@ namespace CyteTia
         /// </summary>
         void _OnNotifyClientAntiData(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.EContSucc)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -283,28 +283,28 @@ namespace CyteTia
 
             CSPKG stMessage = ProtocolUtility.BuildCSMsg((uint)CS_CMDID.CS_CMDID_NOTIFY_CLIENT_TSP_ANTI_SPEED_DATA, 0);
             stMessage.stBody.stCSNotifySpeedCheckData = SysUtl.Clone(ref m_SpeedData, CSNotifySpeedCheckData.CURRVERSION);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref stMessage, eCalrinorConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref stMessage, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
         }
 
-        public void OnSrvDisConnected(eCalrinorConnectorType type)
+        public void OnSrvDisConnected(eYlmConnectorType type)
         {
-            if (type == eCalrinorConnectorType.GameSvr)
+            if (type == eYlmConnectorType.GameSvr)
             {
                 m_IsDisconnected = true;
             }
         }
 
-        public void OnSrvReConnected(eCalrinorConnectorType type)
+        public void OnSrvReConnected(eYlmConnectorType type)
         {
-            if (type == eCalrinorConnectorType.GameSvr)
+            if (type == eYlmConnectorType.GameSvr)
             {
                 m_IsDisconnected = false;
             }
         }
 
-        public void OnSrvReconnectLogin(eCalrinorConnectorType type)
+        public void OnSrvReconnectLogin(eYlmConnectorType type)
         {
-            if (type == eCalrinorConnectorType.GameSvr)
+            if (type == eYlmConnectorType.GameSvr)
             {
                 m_IsDisconnected = false;
             }

@@ -5,18 +5,6 @@ using UnityEngine;
 namespace CyteTia
 {
 	#region Define
-	/// <summary>
-	/// 连接类型
-	/// </summary>
-	public enum eYlmConnectorType
-	{
-		eMainConnector,
-		eChatConnector,
-        /// <summary>
-        /// eYlmConnectorMax is the number of connectors, not a connector, and must stay last.
-        /// </summary>
-        eYlmConnectorMax,
-	};
 
     public delegate void ConnectEventWithType(eYlmConnectorType connectorType);
     public delegate void ConnectEventWithResult(eYlmConnectorType connectorType, Apollo.ApolloResult result);

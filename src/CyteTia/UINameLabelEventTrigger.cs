@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using CyteTia;
 using CyteTia.Framework;
 
-public delegate void NoParaDelegate();
 
 namespace CyteTia
 {

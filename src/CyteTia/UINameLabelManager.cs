@@ -1760,7 +1760,7 @@ namespace CyteTia
         {
             int index = id - 1;
             Font font = null;
-        	if(CyteTia.Framework.GameKernel.m_GameMode == GameMode.FROMGAME) 
+        	if(CyteTia.Framework.GameKernel.m_GameMode == EGameMode.OnlinePlay) 
 			{
 				if(index < 0)
 				{

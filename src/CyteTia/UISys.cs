@@ -18,7 +18,7 @@ namespace CyteTia
     {
         public bool m_bLoadUI = false;
         public List< int >WindowsUIList;
-        protected eServiceState m_eServiceState = eServiceState.NewBorn;
+        protected eServiceState m_eServiceState = eServiceState.None;
         public float fScreenWdith;
         public float fScreenHeight;
         public GameObject CacheUIRoot;

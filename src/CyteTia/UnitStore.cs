@@ -390,7 +390,7 @@ namespace CyteTia {
                 return false;
             }
 
-            double serverNow = CyteTia.Framework.Singleton<CyteTia.NetworkSys>.Instance.GetServerSecond(eCalrinorConnectorType.GameSvr);
+            double serverNow = CyteTia.Framework.Singleton<CyteTia.NetworkSys>.Instance.GetServerSecond(eYlmConnectorType.GameSvr);
             float breedDuration = rideSys.GetBreedDuration();
             float leftTime = (int)((breedDuration - (serverNow - iBreedStartTime)));
             if (leftTime < 0) {

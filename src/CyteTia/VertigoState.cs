@@ -18,7 +18,7 @@ namespace CyteTia
         {
             if (Actor != null)
             {
-                IActorManager actorMgr = (IActorManager)CyteTia.Framework.GameKernel.Get(CyteTia.Framework.EServiceType.ActorManager);
+                IActorManager actorMgr = (IActorManager)CyteTia.Framework.GameKernel.Get(EServiceType.ActorManager);
                 if (actorMgr != null)
                 {
                     PlayerActor player = actorMgr.GetHeroPlayer();

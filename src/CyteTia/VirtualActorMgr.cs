@@ -32,7 +32,7 @@ namespace CyteTia
                 return 0;
             }
 
-            net.CSPKG pkg = VirtualMsgMgr.Instance.GetMsg((uint)AppNetMsgCmd.CMD_NOTIFY_HERO_ENTER_MAP);
+            net.CSPKG pkg = VirtualMsgMgr.Instance.GetMsg((uint)net.EnmCmdID.CS_NOTIFY_HERO_ENTER_MAP);
             net.CSNotifyHeroEnterMap tmpCSNotifyHeroEnterMap = pkg.stBody.stCSNotifyHeroEnterMap;
             // Exactly one player per notification; the entry read below is index bPlayerNum - 1,
             // i.e. 0.
@@ -89,7 +89,7 @@ namespace CyteTia
             {
                 return 0;
             }
-            net.CSPKG pkg = VirtualMsgMgr.Instance.GetMsg((uint)AppNetMsgCmd.CMD_NOTIFY_NPC_ENTER_MAP);
+            net.CSPKG pkg = VirtualMsgMgr.Instance.GetMsg((uint)net.EnmCmdID.CS_NOTIFY_NPC_ENTER_MAP);
             net.CSNotifyNpcEnterMap tmpCSNotifyNpcEnterMap = pkg.stBody.stCSNotifyNpcEnterMap;
             tmpCSNotifyNpcEnterMap.m_bNpcNum = 1;
             net.MonsterNPCEnterMapInfo tmpMonsterNPCEnterMapInfo = tmpCSNotifyNpcEnterMap.m_stNpcEnterMapInfo[tmpCSNotifyNpcEnterMap.m_bNpcNum - 1];

@@ -137,7 +137,7 @@ namespace CyteTia
             INetworkSys kNetworkSys = GameKernel.Get<INetworkSys>(EServiceType.NetworkSys);
             if (kNetworkSys != null)
             {
-                ICalrinorConnector kConn = kNetworkSys.GetConnector(eCalrinorConnectorType.GameSvr);
+                IYlmConnector kConn = kNetworkSys.GetConnector(eYlmConnectorType.GameSvr);
                 if (kConn != null)
                 {
                     MsgProcessCallback callback = kConn.GetMsgHandler(msg.stHead.dwCmdID);

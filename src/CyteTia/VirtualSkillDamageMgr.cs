@@ -39,7 +39,7 @@ namespace CyteTia
 
         private void DamageHandler(SceneActor attacker, SceneActor _atackee, uint uiSpellID)
         {
-            net.CSPKG msg = VirtualMsgMgr.Instance.GetMsg((uint)AppNetMsgCmd.CMD_NOTIFY_SKILL_EFFECT);
+            net.CSPKG msg = VirtualMsgMgr.Instance.GetMsg((uint)net.EnmCmdID.CS_CMD_NOTIFY_SKILL_EFFECT);
             net.NotifySkillEffect notifySkillEffect = msg.stBody.stNotifySkillEffect;
             notifySkillEffect.unCasterID = (uint)attacker.serialID;
             notifySkillEffect.unSpellID = uiSpellID;
@@ -79,11 +79,11 @@ namespace CyteTia
             if (!_atackee.IsVirutalActor())
             {
                 IDungeonManager kDM = GameKernel.Get<IDungeonManager>(EServiceType.DungeonManager);
-                msg = ProtocolUtility.BuildCSMsg((uint)AppNetMsgCmd.CMD_REPORT_HERO_SPECIAL_SCENE_HP_REQ, 0);
+                msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_CMD_REPORT_HERO_SPECIAL_SCENE_HP_REQ, 0);
                 msg.stBody.stCSReportHeroSpecialSceneHpReq.dwPWorldID = kDM == null ? 0 : kDM.GetDungeonID();
                 msg.stBody.stCSReportHeroSpecialSceneHpReq.llCurHp = lSetHp;
                 Singleton<NetworkSys>.Instance.SendCSMsg(ref msg,
-                        eCalrinorConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
+                        eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
             }
         }
 

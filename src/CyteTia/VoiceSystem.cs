@@ -201,17 +201,17 @@ namespace CyteTia
         {
             m_strOpenID = ApolloManager.TDIR_OPEN_ID;
             _CreateApolloVoiceEngine();
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CS_MSG.CS_MSG_NOTIFY_VOIP_AUTH_KEY, _OnNotifyVoipAuthKey, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CS_MSG.CS_MSG_NOTIFY_VOICE_ROOM_INFO, _OnNotifyVoiceRoomInfo, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CS_MSG.CS_MSG_NOTIFY_VOICE_ROOM_MEMBER_LIST, _OnNotifyVoiceRoomMemberList, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CS_MSG.CS_MSG_NOTIFY_VOICE_ROOM_ADD_MEMBER, _OnNotifyVoiceRoomAddMember, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CS_MSG.CS_MSG_NOTIFY_LEAVE_VOICE_ROOM, _OnNotifyLeaveVoiceRoom, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CS_MSG.CS_MSG_RES_GET_SUMMON_VOICE_ROOM_CD, _OnResGetSummonVoiceRoomCD, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CS_MSG.CS_MSG_NOTIFY_VOICE_ROOM_MIC_STATUS, _OnNotifyVoiceRoomMicStatus, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CS_MSG.CS_MSG_RES_GET_VOICE_ROOM_MODEL, _OnResGetVoiceRoomModel, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CS_MSG.CS_MSG_RES_SEARCH_QQ_MUSIC, _OnResSearchQQMusic, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CS_MSG.CS_MSG_RES_GET_QQ_MUSIC_URL, _OnResGetQQMusicUrl, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CS_MSG.CS_MSG_NOTIFY_BEAUTY_ROOM_RADIO_LIST, _OnNotifyBeautyRoomRadioList, eCalrinorConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_VOIP_AUTH_KEY, _OnNotifyVoipAuthKey, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_VOICE_ROOM_INFO, _OnNotifyVoiceRoomInfo, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_VOICE_ROOM_MEMBER_LIST, _OnNotifyVoiceRoomMemberList, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_VOICE_ROOM_ADD_MEMBER, _OnNotifyVoiceRoomAddMember, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_LEAVE_VOICE_ROOM, _OnNotifyLeaveVoiceRoom, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_SUMMON_VOICE_ROOM_CD, _OnResGetSummonVoiceRoomCD, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_VOICE_ROOM_MIC_STATUS, _OnNotifyVoiceRoomMicStatus, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_VOICE_ROOM_MODEL, _OnResGetVoiceRoomModel, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SEARCH_QQMUSIC, _OnResSearchQQMusic, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_QQMUSIC_URL, _OnResGetQQMusicUrl, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_BEAUTY_ROOM_RADIO_LIST, _OnNotifyBeautyRoomRadioList, eYlmConnectorType.GameSvr);
             {
                 IActorManager actorMgr = CyteTia.Framework.GameKernel.Get<IActorManager>(EServiceType.ActorManager);
                 if(actorMgr != null)
@@ -250,17 +250,17 @@ namespace CyteTia
             // The state is set to Shutdown first, then every handler registered in Initialize is
             // removed in the same order.
             m_eServiceState = CyteTia.Framework.eServiceState.Shutdown;
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.CS_MSG.CS_MSG_NOTIFY_VOIP_AUTH_KEY, _OnNotifyVoipAuthKey, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.CS_MSG.CS_MSG_NOTIFY_VOICE_ROOM_INFO, _OnNotifyVoiceRoomInfo, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.CS_MSG.CS_MSG_NOTIFY_VOICE_ROOM_MEMBER_LIST, _OnNotifyVoiceRoomMemberList, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.CS_MSG.CS_MSG_NOTIFY_VOICE_ROOM_ADD_MEMBER, _OnNotifyVoiceRoomAddMember, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.CS_MSG.CS_MSG_NOTIFY_LEAVE_VOICE_ROOM, _OnNotifyLeaveVoiceRoom, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.CS_MSG.CS_MSG_RES_GET_SUMMON_VOICE_ROOM_CD, _OnResGetSummonVoiceRoomCD, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.CS_MSG.CS_MSG_NOTIFY_VOICE_ROOM_MIC_STATUS, _OnNotifyVoiceRoomMicStatus, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.CS_MSG.CS_MSG_RES_GET_VOICE_ROOM_MODEL, _OnResGetVoiceRoomModel, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.CS_MSG.CS_MSG_RES_SEARCH_QQ_MUSIC, _OnResSearchQQMusic, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.CS_MSG.CS_MSG_RES_GET_QQ_MUSIC_URL, _OnResGetQQMusicUrl, eCalrinorConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.CS_MSG.CS_MSG_NOTIFY_BEAUTY_ROOM_RADIO_LIST, _OnNotifyBeautyRoomRadioList, eCalrinorConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_VOIP_AUTH_KEY, _OnNotifyVoipAuthKey, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_VOICE_ROOM_INFO, _OnNotifyVoiceRoomInfo, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_VOICE_ROOM_MEMBER_LIST, _OnNotifyVoiceRoomMemberList, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_VOICE_ROOM_ADD_MEMBER, _OnNotifyVoiceRoomAddMember, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_LEAVE_VOICE_ROOM, _OnNotifyLeaveVoiceRoom, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_SUMMON_VOICE_ROOM_CD, _OnResGetSummonVoiceRoomCD, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_VOICE_ROOM_MIC_STATUS, _OnNotifyVoiceRoomMicStatus, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_VOICE_ROOM_MODEL, _OnResGetVoiceRoomModel, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SEARCH_QQMUSIC, _OnResSearchQQMusic, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_QQMUSIC_URL, _OnResGetQQMusicUrl, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_BEAUTY_ROOM_RADIO_LIST, _OnNotifyBeautyRoomRadioList, eYlmConnectorType.GameSvr);
             {
                 IActorManager actorMgr = CyteTia.Framework.GameKernel.Get<IActorManager>(EServiceType.ActorManager);
                 if (actorMgr != null)
@@ -326,7 +326,7 @@ namespace CyteTia
                         {
                             rs.AddReportSeg(eReportEvent.CyteTia_Anchor_Info, "OpenID", ApolloManager.TDIR_OPEN_ID.ToString());
                             rs.AddReportSeg(eReportEvent.CyteTia_Anchor_Info, "WorldID", EnterGameData.m_ZoneId.ToString());
-                            rs.AddReportSeg(eReportEvent.CyteTia_Anchor_Info, "NetworkPing", CyteTia.Framework.Singleton<NetworkSys>.Instance.GetSendTimeOffsetmSec(eCalrinorConnectorType.GameSvr).ToString());
+                            rs.AddReportSeg(eReportEvent.CyteTia_Anchor_Info, "NetworkPing", CyteTia.Framework.Singleton<NetworkSys>.Instance.GetSendTimeOffsetmSec(eYlmConnectorType.GameSvr).ToString());
                             rs.AddReportSeg(eReportEvent.CyteTia_Anchor_Info, "ClientIP", NetworkUtility.GetClientIP());
                             rs.AddReportSeg(eReportEvent.CyteTia_Anchor_Info, "LostRate", lostRateInPercent.ToString());
                             report.ReportQos(eReportEvent.CyteTia_Anchor_Info);
@@ -899,29 +899,29 @@ namespace CyteTia
 
         public void RequestChangeVoiceRoom(net.ENMVoiceRoomType realtimeVoiceRoomType)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.CS_MSG.CS_MSG_CHANGE_VOICE_ROOM, 0);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CHANGE_VOICE_ROOM, 0);
             msg.stBody.stCSReqChangeVoiceRoom.bRoomType = (byte)realtimeVoiceRoomType;
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
         public void RequestCountryVoiceRoomOpenMic()
         {
             net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.CS_MSG.CS_MSG_COUNTRY_VOICE_ROOM_OPEN_MIC, 0);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
         public void RequestCountryVoiceRoomCloseMic()
         {
             net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.CS_MSG.CS_MSG_COUNTRY_VOICE_ROOM_CLOSE_MIC, 0);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
         public void ReqSummonVoiceRoom()
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.CS_MSG.CS_MSG_REQ_SUMMON_VOICE_ROOM, 0);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_SUMMON_VOICE_ROOM, 0);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
         public void ReqGetSummonVoiceRoomCD()
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.CS_MSG.CS_MSG_REQ_GET_SUMMON_VOICE_ROOM_CD, 0);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_SUMMON_VOICE_ROOM_CD, 0);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
         /// <summary>
         /// The change text is chosen from the cached model, before the server confirms. The cache
@@ -929,9 +929,9 @@ namespace CyteTia
         /// </summary>
         public void ReqChangeVoiceRoomModel(net.ENMVoiceRoomModel roomModel)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.CS_MSG.CS_MSG_REQ_CHANGE_VOICE_ROOM_MODEL, 0);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CHANGE_VOICE_ROOM_MODEL, 0);
             msg.stBody.stCSReqChangeVoiceRoomModel.bRoomModel = (byte)roomModel;
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
 
             if (familyRoomModel != roomModel)
             {
@@ -951,17 +951,17 @@ namespace CyteTia
         }
         public void ReqGetVoiceRoomModel()
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.CS_MSG.CS_MSG_REQ_GET_VOICE_ROOM_MODEL, 0);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_VOICE_ROOM_MODEL, 0);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
         public void ReqSearchQQMusic(string keyWord, uint page, uint numPerPage)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.CS_MSG.CS_MSG_REQ_SEARCH_QQ_MUSIC, 0);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_SEARCH_QQMUSIC, 0);
             net.CSReqSearchQQMusic csReqSearchQQMusic = msg.stBody.stCSReqSearchQQMusic;
             csReqSearchQQMusic.szKeywords = StringUtility.StringToUTF8Bytes(keyWord);
             csReqSearchQQMusic.dwPage = page;
             csReqSearchQQMusic.dwNum = numPerPage;
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
         public void PlayBGMusic(string musicName)
         {
@@ -985,10 +985,10 @@ namespace CyteTia
         }
         public void ReqGetQQMusicUrl(string songId)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.CS_MSG.CS_MSG_REQ_GET_QQ_MUSIC_URL, 0);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_QQMUSIC_URL, 0);
             net.CSReqGetQQMusicUrl csReqGetQQMusicUrl = msg.stBody.stCSReqGetQQMusicUrl;
             csReqGetQQMusicUrl.szSongID = StringUtility.StringToUTF8Bytes(songId);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>
@@ -1008,7 +1008,7 @@ namespace CyteTia
         /// </summary>
         public string GetCurRadioName()
         {
-            double curTime = CyteTia.Framework.Singleton<NetworkSys>.Instance.GetServerSecond(eCalrinorConnectorType.GameSvr);
+            double curTime = CyteTia.Framework.Singleton<NetworkSys>.Instance.GetServerSecond(eYlmConnectorType.GameSvr);
             if (m_CSNotifyBeautyRoomRadioList != null)
             {
                 for (int i = 0; i < m_CSNotifyBeautyRoomRadioList.nCnt; ++i)
@@ -1028,7 +1028,7 @@ namespace CyteTia
         /// </summary>
         protected void _OnNotifyVoipAuthKey(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1053,7 +1053,7 @@ namespace CyteTia
         /// </summary>
         protected void _OnNotifyVoiceRoomInfo(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1130,7 +1130,7 @@ namespace CyteTia
 
         protected void _OnNotifyVoiceRoomMemberList(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1157,7 +1157,7 @@ namespace CyteTia
 
         protected void _OnNotifyVoiceRoomAddMember(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1179,7 +1179,7 @@ namespace CyteTia
 
         protected void _OnNotifyLeaveVoiceRoom(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1207,7 +1207,7 @@ namespace CyteTia
 
         protected void _OnResGetSummonVoiceRoomCD(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1226,7 +1226,7 @@ namespace CyteTia
         
         protected void _OnNotifyVoiceRoomMicStatus(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1250,7 +1250,7 @@ namespace CyteTia
 
         protected void _OnResGetVoiceRoomModel(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1266,7 +1266,7 @@ namespace CyteTia
 
         protected void _OnResSearchQQMusic(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1280,7 +1280,7 @@ namespace CyteTia
 
         protected void _OnResGetQQMusicUrl(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1302,13 +1302,13 @@ namespace CyteTia
         /// </summary>
         protected void _OnNetworkStateChanged(Apollo.NetworkState state)
         {
-            ICalrinorConnector connector = CyteTia.Framework.Singleton<NetworkSys>.Instance.GetConnector(eCalrinorConnectorType.GameSvr);
+            IYlmConnector connector = CyteTia.Framework.Singleton<NetworkSys>.Instance.GetConnector(eYlmConnectorType.GameSvr);
             if (null == connector)
             {
                 return;
             }
 
-            if (eCalrinorConnectorType.GameSvr != connector.connectorType)
+            if (eYlmConnectorType.GameSvr != connector.connectorType)
             {
                 return;
             }
@@ -1328,7 +1328,7 @@ namespace CyteTia
 
         protected void _OnNotifyBeautyRoomRadioList(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.kSuccess)
+            if (result != CSMsgResult.NoError)
             {
                 return;
             }
@@ -1544,7 +1544,7 @@ namespace CyteTia
 
         private void _RequestVoipSpeak(uint uType, byte[] szTargetName, ulong ullTargetRoleID, byte[] szFileID, float fOfflineVoiceFileTime)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.CS_MSG.CS_MSG_REQ_VOIP_SPEAK, 0);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_VOIP_SPEAK, 0);
             msg.stBody.stCSReqVoipSpeak.dwType = uType;
             msg.stBody.stCSReqVoipSpeak.szTargetName = szTargetName;
             msg.stBody.stCSReqVoipSpeak.ullTargetRoleID = ullTargetRoleID;
@@ -1552,7 +1552,7 @@ namespace CyteTia
             // The duration is rounded up to whole seconds and stored as ushort.
             msg.stBody.stCSReqVoipSpeak.nFileSec = (ushort)Mathf.CeilToInt(fOfflineVoiceFileTime);
             msg.stBody.stCSReqVoipSpeak.dwCampChatType = (uint)CyteTia.Framework.Singleton<WarBattleSystem>.Instance.GetCurBattleType();
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eCalrinorConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
 
@@ -1625,20 +1625,20 @@ namespace CyteTia
         /// On a game server disconnect, it tells the server the mic is closing, then quits both
         /// room kinds. Which API type was in use is not checked.
         /// </summary>
-        public void OnSrvDisConnected(eCalrinorConnectorType type)
+        public void OnSrvDisConnected(eYlmConnectorType type)
         {
-            if (type == eCalrinorConnectorType.GameSvr)
+            if (type == eYlmConnectorType.GameSvr)
             {
                 CloseRealtimeVoiceMicrophone(false, true);
                 m_ApolloVoiceSDK._QuitBigRoom();
                 m_ApolloVoiceSDK._QuitRoom(m_OldRoomId, m_OldMemberId, m_strOpenID);
             }
         }
-        public void OnSrvReConnected(eCalrinorConnectorType type)
+        public void OnSrvReConnected(eYlmConnectorType type)
         {
 
         }
-        public void OnSrvReconnectLogin(eCalrinorConnectorType type)
+        public void OnSrvReconnectLogin(eYlmConnectorType type)
         {
 
         }

@@ -707,7 +707,7 @@ namespace CyteTia
         /// </summary>
         private void ShowTransferGameText(ENMGameTextID enmTextID)
         {
-            IGameTextManager gameTextManager = (IGameTextManager)CyteTia.Framework.GameKernel.Get(CyteTia.EServiceType.GameTextManager);
+            IGameTextManager gameTextManager = (IGameTextManager)CyteTia.Framework.GameKernel.Get(EServiceType.GameTextManager);
             if (gameTextManager != null)
             {
                 string str = string.Empty;
@@ -720,7 +720,7 @@ namespace CyteTia
 
         public void OnBtnCloseDlg()
         {
-            IUISys iUISys = CyteTia.Framework.GameKernel.Get(CyteTia.EServiceType.UISys) as IUISys;
+            IUISys iUISys = CyteTia.Framework.GameKernel.Get(EServiceType.UISys) as IUISys;
             if (iUISys != null)
             {
                 // Destroys this dialog through the UI system rather than with Destroy directly.

@@ -6,6 +6,7 @@ using pelnelix;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     public class WarBattleSystem : Singleton<WarBattleSystem>, IInitializeable
     {
         private const int MAX_BUFF_NUM = 3;
@@ -121,8 +122,8 @@ namespace CyteTia
 
             if (Singleton<NetworkSys>.Instance != null)
             {
-                Singleton<NetworkSys>.Instance.RegisterMsgHandler((int)CSDEFINE.SVR_CLI_NOTIFY_QUNYING_BATTLE_INFO, OnNotifyQunyinBattleInfo, eYlmConnectorType.GameSvr);
-                Singleton<NetworkSys>.Instance.RegisterMsgHandler((int)CSDEFINE.SVR_CLI_NOTIFY_QUNYING_START_COUNTDOWN, OnNotifyQunyinStartCountDown, eYlmConnectorType.GameSvr);
+                Singleton<NetworkSys>.Instance.RegisterMsgHandler((int)EnmCmdID.CS_NOTIFY_QUNYING_BATTLE_INFO, OnNotifyQunyinBattleInfo, eYlmConnectorType.GameSvr);
+                Singleton<NetworkSys>.Instance.RegisterMsgHandler((int)EnmCmdID.CS_NOTIFY_QUNYING_START_COUNT_DOWN, OnNotifyQunyinStartCountDown, eYlmConnectorType.GameSvr);
             }
             if (Singleton<SceneMgr>.Instance != null)
             {
@@ -150,8 +151,8 @@ namespace CyteTia
 
             if (Singleton<NetworkSys>.Instance != null)
             {
-                Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((int)CSDEFINE.SVR_CLI_NOTIFY_QUNYING_BATTLE_INFO, OnNotifyQunyinBattleInfo, eYlmConnectorType.GameSvr);
-                Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((int)CSDEFINE.SVR_CLI_NOTIFY_QUNYING_START_COUNTDOWN, OnNotifyQunyinStartCountDown, eYlmConnectorType.GameSvr);
+                Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((int)EnmCmdID.CS_NOTIFY_QUNYING_BATTLE_INFO, OnNotifyQunyinBattleInfo, eYlmConnectorType.GameSvr);
+                Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((int)EnmCmdID.CS_NOTIFY_QUNYING_START_COUNT_DOWN, OnNotifyQunyinStartCountDown, eYlmConnectorType.GameSvr);
             }
             if (Singleton<SceneMgr>.Instance != null)
             {
@@ -571,7 +572,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         protected void OnNotifyQunyinBattleInfo(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Msg_Success || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
             {
                 return;
             }
@@ -723,7 +724,7 @@ namespace CyteTia
         /// <param name="msg"></param>
         protected void OnNotifyQunyinStartCountDown(CSMsgResult result, CSPKG msg)
         {
-            if (result != CSMsgResult.Msg_Success || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
             {
                 return;
             }

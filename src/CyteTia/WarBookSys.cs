@@ -4,6 +4,7 @@ using CyteTia.Framework;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     public partial class WarBookSys : CyteTia.Framework.IInitializeable, IWarBookSys
     {
         private const Int32 maxWarbookCount = 5;
@@ -223,15 +224,15 @@ namespace CyteTia
 
         private void RegisterNetworkHandler()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(net.MSG.MSG_CS_LEARN_BINGSHU_RES), ResLearnWarBook, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(net.MSG.MSG_CS_NOTIFY_LEARN_BINGSHU_LIST), ResLearnBookList, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(net.EnmCmdID.CS_LEARN_BING_SHU_RES), ResLearnWarBook, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(net.EnmCmdID.CS_NOTIFY_LEARN_BING_SHU_LIST), ResLearnBookList, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.m_OnConnectedEvent.RegisterHandler(_OnConnectSvr);
         }
 
         private void UnRegisterNetworkHandler()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)(net.MSG.MSG_CS_LEARN_BINGSHU_RES), ResLearnWarBook, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)(net.MSG.MSG_CS_NOTIFY_LEARN_BINGSHU_LIST), ResLearnBookList, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)(net.EnmCmdID.CS_LEARN_BING_SHU_RES), ResLearnWarBook, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)(net.EnmCmdID.CS_NOTIFY_LEARN_BING_SHU_LIST), ResLearnBookList, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.m_OnConnectedEvent.UnregisterHandler(_OnConnectSvr);
         }
 
@@ -242,7 +243,7 @@ namespace CyteTia
 
         public void ReqLearnWarBook(int bookNO, short bookChapterNO, short bookStepNO)
         {
-            var cmd = ProtocolUtility.BuildCSMsg((uint)(net.MSG.MSG_CS_LEARN_BINGSHU_REQ));
+            var cmd = ProtocolUtility.BuildCSMsg((uint)(net.EnmCmdID.CS_LEARN_BING_SHU_REQ));
             cmd.stBody.stCSLearnBingShuReq.iBingshuNo = bookNO;
             cmd.stBody.stCSLearnBingShuReq.iBingshuChapterNo = bookChapterNO;
             cmd.stBody.stCSLearnBingShuReq.iBingshuStepNo = bookStepNO;
@@ -250,13 +251,13 @@ namespace CyteTia
         }
         public void ReqQueryLearnWarkBookInfo(int bookNO)
         {
-            var cmd = ProtocolUtility.BuildCSMsg((uint)(net.MSG.MSG_CS_QUERY_BINGSHU_LEARN_INFO_REQ));
+            var cmd = ProtocolUtility.BuildCSMsg((uint)(net.EnmCmdID.CS_QUERY_BING_SHU_LEARN_INFO_REQ));
             cmd.stBody.stCSQueryBingShuLearnInfoReq.iBingshuNo = bookNO;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref cmd, eYlmConnectorType.GameSvr);
         }
         public void ResLearnWarBook(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
             {
                 return;
             }
@@ -275,7 +276,7 @@ namespace CyteTia
         }
         public void ResLearnBookList(CSMsgResult result, net.CSPKG msg)
         {
-            if (result != CSMsgResult.Success || msg == null)
+            if (result != CSMsgResult.NoError || msg == null)
             {
                 return;
             }

@@ -5,6 +5,7 @@ using CyteTia.Framework;
 
 namespace CyteTia
 {
+    using tsf4g_tdr_csharp = net;
     public class WarBtnSys : IInitializeable, IWarBtnSys
     {
         #region Fields

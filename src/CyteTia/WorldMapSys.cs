@@ -248,7 +248,7 @@ namespace CyteTia
         {
             // Failed network results are ignored entirely. HandleTransResult is not reached, so no
             // error box appears.
-            if(result != CSMsgResult.Success)
+            if(result != CSMsgResult.NoError)
                 return;
 
             int transRes = msg.stBody.stCSResTransfer.iResult;

@@ -10,14 +10,6 @@ using CyteTia.Framework;
 
 namespace CyteTia
 {
-    //服务器断开
-    public class SrvStopConnectionInfo
-    {
-        public int m_iResult;
-        public int m_iReason;
-        public int m_iExcode;
-    }
-
     public class YlmConnector : IYlmConnector
     {
         //TdrWriteBuf 序列化到的长度(按TdrDefines.HPP所定义的)
@@ -428,7 +420,7 @@ namespace CyteTia
         {
             // Handlers are recorded only in client game mode, and in any other mode both calls do
             // nothing.
-            if (GameKernel.m_GameMode == GameMode.Client)
+            if (GameKernel.m_GameMode == EGameMode.OnlinePlay)
             {
                 if (m_kMsgHandlerMap.ContainsKey(uiRecvMsgID))
                 {
@@ -443,7 +435,7 @@ namespace CyteTia
 
         public void UnRegisterMsgHandler(uint uiRecvMsgID, MsgProcessCallback callback)
         {
-            if (GameKernel.m_GameMode == GameMode.Client)
+            if (GameKernel.m_GameMode == EGameMode.OnlinePlay)
             {
                 if (m_kMsgHandlerMap.ContainsKey(uiRecvMsgID))
                 {
@@ -742,7 +734,7 @@ namespace CyteTia
         //同步时间
         void ReqestSyncTime()
         {
-            net.CSPKG stPackage = ProtocolUtility.BuildCSMsg((ushort)net.MSGTAG.CS_CMDID_REQ_CMPTIME, 0);
+            net.CSPKG stPackage = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_CMP_TIME, 0);
             stPackage.stBody.stCSReqCmpTime.m_dwSec = TimeUtility.GetStampTime();
             stPackage.stBody.stCSReqCmpTime.m_dwMicroSec = TimeUtility.GetStampTimeMs();
             Send(ref stPackage);

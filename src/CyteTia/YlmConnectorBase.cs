@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using Apollo;
+using ApolloCommon = Apollo.ApolloCommon;
 using CyteTia.Framework;
 
 namespace CyteTia
@@ -169,7 +170,7 @@ namespace CyteTia
         {
             // Outside NORMAL mode registration is ignored, so no handler ever fires for that
             // message ID.
-            if (CyteTia.Framework.GameKernel.m_GameMode == YLGameMode.NORMAL)
+            if (CyteTia.Framework.GameKernel.m_GameMode == EGameMode.OnlinePlay)
             {
                 if (m_kMsgHandlerMap.ContainsKey(uiRecvMsgID))
                 {
@@ -186,7 +187,7 @@ namespace CyteTia
 
         public void UnRegisterMsgHandler(uint uiRecvMsgID, OnMsgEventHandler callback)
         {
-            if (CyteTia.Framework.GameKernel.m_GameMode == YLGameMode.NORMAL && m_kMsgHandlerMap.ContainsKey(uiRecvMsgID))
+            if (CyteTia.Framework.GameKernel.m_GameMode == EGameMode.OnlinePlay && m_kMsgHandlerMap.ContainsKey(uiRecvMsgID))
             {
                 m_kMsgHandlerMap[uiRecvMsgID] -= callback;
                 // Dropping the key once the delegate list empties keeps ProcessRecvedMsg from

@@ -214,7 +214,7 @@ namespace CyteTia
         /// </summary>
         private void OnSendGifeResult(CSMsgResult result, net.CSPKG msg)
         {
-            if ((result == CSMsgResult.Success) && (msg != null))
+            if ((result == CSMsgResult.NoError) && (msg != null))
             {
                 if (msg.stBody.stCSResBeautySendGift.iResult != 0)
                 {
@@ -233,7 +233,7 @@ namespace CyteTia
 
         private void OnBeautyGifeMsg(CSMsgResult result, net.CSPKG msg)
         {
-            if (result == CSMsgResult.Success)
+            if (result == CSMsgResult.NoError)
             {
                 net.CSNotifyBeautyGift stCSNotifyBeautyGift = SysUtl.Clone<net.CSNotifyBeautyGift>(ref msg.stBody.stCSNotifyBeautyGift, net.CSNotifyBeautyGift.CURRVERSION);
                 pelnelix.BeautyGiftConf tableInfo = this.GetTableInfo((int) stCSNotifyBeautyGift.dwItemID, (int) stCSNotifyBeautyGift.dwItemCnt);

@@ -111,7 +111,7 @@ namespace CyteTia
             // A quick-buy reply may still be pending, so its handler is removed here.
             if (m_WaitQuickBuy)
             {
-                Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8872u, OnResponseBuyItem, eCalrinorConnectorType.GameSvr);
+                Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8872u, OnResponseBuyItem, eYlmConnectorType.GameSvr);
             }
         }
 
@@ -411,7 +411,7 @@ namespace CyteTia
             l_packet.stBody.stCSReqBeautySendGift.dwNSends = times;
             StringUtility.StringToUTF8Bytes(msg, ref l_packet.stBody.stCSReqBeautySendGift.szContent);
 
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref l_packet, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref l_packet, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>
@@ -421,22 +421,22 @@ namespace CyteTia
         {
             // The handler is registered before the request goes out so the reply cannot be missed.
             // m_WaitQuickBuy lets OnDestroy unregister it if no reply has come.
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8872u, OnResponseBuyItem, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8872u, OnResponseBuyItem, eYlmConnectorType.GameSvr);
             m_WaitQuickBuy = true;
             var pkg = ProtocolUtility.BuildCSMsg(8841u, 0);
             CSReqInstantBuyItem buy = pkg.stBody.stCSReqInstantBuyItem;
             buy.iItemID = itemID;
             buy.iCount = count;
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr);
         }
 
         void OnResponseBuyItem(CSMsgResult result, CSPKG msg)
         {
             // Unregistered on every reply, success or not, so each purchase request gets exactly
             // one callback.
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8872u, OnResponseBuyItem, eCalrinorConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8872u, OnResponseBuyItem, eYlmConnectorType.GameSvr);
             m_WaitQuickBuy = false;
-            if (result != CSMsgResult.E_SUCCESS) return;
+            if (result != CSMsgResult.NoError) return;
             CSRspInstantBuyItem rsp = msg.stBody.stCSRspInstantBuyItem;
             if(rsp.iResult == 0)    // 購買成功
             {

@@ -1,5 +1,6 @@
 namespace bralevan
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// One activity record; its three star rewards, three value rewards and three item IDs are
     /// stored inline in fixed-count blocks.

@@ -2,6 +2,7 @@ using UnityEngine;
 
 namespace bralevan
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// One entry of a currency award: a type byte followed by a signed 32-bit count. Each entry is
     /// 1 + 4 = 5 bytes on the wire, with no padding between the fields.

@@ -1,5 +1,6 @@
 namespace bralevan
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// One star-reward entry, two 32-bit integers (8 bytes); ActivityConf reads three of these
     /// inline.

@@ -1,5 +1,6 @@
 namespace bralevan
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// One value-reward entry, a byte then a 32-bit integer (5 bytes, no padding); ActivityConf
     /// reads three of these inline.

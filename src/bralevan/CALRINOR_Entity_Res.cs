@@ -2,6 +2,7 @@ using System;
 
 namespace bralevan
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Cost to open one storage slot: three 4-byte ints, 12 bytes.
 /// </summary>
@@ -86,6 +87,7 @@ public class C_BankSlotOpenConf : tsf4g_tdr_csharp.tsf4g_csharp_interface
 }
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// One attribute bonus: a 4-byte id, then an 8-byte value, 12 bytes in all.
 /// </summary>
@@ -155,6 +157,7 @@ public class ClientBuffAddonNode : tsf4g_tdr_csharp.tsf4g_csharp_interface
 }
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Effect bonus that applies over a level range. It has three 4-byte ints, then eight 12-byte
 /// attribute nodes: 12 + 96 = 108 bytes.
@@ -252,6 +255,7 @@ public class ClientBuffAddon : tsf4g_tdr_csharp.tsf4g_csharp_interface
 }
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// One periodic effect entry: DotType (1 byte), DotValue (4 bytes), DotValueType (1 byte), 6 bytes
 /// in all. The single-byte fields are unsigned, so they range from 0 to 255.
@@ -330,6 +334,7 @@ public class BuffDotNode : tsf4g_tdr_csharp.tsf4g_csharp_interface
 }
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Flat attribute bonus with the same 12-byte layout as ClientBuffAddonNode: a 4-byte id and an
 /// 8-byte value.
@@ -399,6 +404,7 @@ public class BuffAttrNode : tsf4g_tdr_csharp.tsf4g_csharp_interface
 }
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Attribute conversion node of three 4-byte ints, 12 bytes in all.
 /// </summary>
@@ -474,6 +480,7 @@ public class RoleAttr2BuffAttrNode : tsf4g_tdr_csharp.tsf4g_csharp_interface
 }
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Definition of one status effect. It holds fixed scalar fields, then fixed-length tables of
 /// periodic effects, flat attribute bonuses and attribute conversions.
@@ -696,6 +703,7 @@ public class BuffConfData : tsf4g_tdr_csharp.tsf4g_csharp_interface
 }
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Conflict row for one effect sequence: a 4-byte BuffSeq followed by exactly 14 single-byte
 /// entries, 18 bytes in all.
@@ -775,6 +783,7 @@ public class BuffRelationData : tsf4g_tdr_csharp.tsf4g_csharp_interface
 }
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Maps an effect sequence to an effect number: a signed 4-byte int, then an unsigned 4-byte int, 8
 /// bytes in all.
@@ -845,6 +854,7 @@ public class BuffSeqToBuffNoData : tsf4g_tdr_csharp.tsf4g_csharp_interface
 }
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Client display data for an effect: nine 4-byte ints, then three behavior parameters, 48 bytes in
 /// all.
@@ -979,6 +989,7 @@ public class ClientBuffData : tsf4g_tdr_csharp.tsf4g_csharp_interface
 }
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Links an effect number to a client state id: 8 bytes, unsigned then signed.
 /// </summary>
@@ -1047,6 +1058,7 @@ public class ClientBuffState : tsf4g_tdr_csharp.tsf4g_csharp_interface
 }
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Experience purchase cap for one level: two unsigned 4-byte ints, 8 bytes in all.
 /// </summary>

@@ -1,5 +1,6 @@
 namespace bralevan
 {
+using tsf4g_tdr_csharp = net;
 using tsf4g_tdr_csharp;
 
 /// <summary>

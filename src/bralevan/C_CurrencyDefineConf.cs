@@ -2,6 +2,7 @@ using UnityEngine;
 
 namespace bralevan
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Currency definition record: two single-byte fields among eight Int32 fields. Wire size is 1
     /// + 4 + 4 + 1 + 6 × 4 = 34 bytes.

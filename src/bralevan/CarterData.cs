@@ -2,6 +2,7 @@ using UnityEngine;
 
 namespace bralevan
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Transport NPC record. Wire size is 4 + 4 + 1 + 1 + 4 + 1 + 1 = 16 bytes, with mixed widths.
     /// Each read must keep its width, or every later field is misaligned.

@@ -2,6 +2,7 @@ using UnityEngine;
 
 namespace bralevan
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Emoji record: two Int32 values plus exactly three Int32 sequence entries. Wire size is 4 + 4
     /// + 3 × 4 = 20 bytes.

@@ -2,6 +2,7 @@ using UnityEngine;
 
 namespace bralevan
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// City-war map record: a signed map ID followed by an unsigned NPC number, 8 bytes in total.
     /// </summary>

@@ -1,5 +1,6 @@
 namespace bralevan
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Maps an icon ID to a resource path value; a record is 6 bytes, a 16-bit ID then a 32-bit
     /// integer.

@@ -1,5 +1,6 @@
 namespace bralevan
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// One big-map marker; the seven fields are read in declared order, with bType a single byte,
     /// so a record is 25 bytes.

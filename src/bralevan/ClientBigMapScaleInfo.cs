@@ -1,5 +1,6 @@
 namespace bralevan
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Two world/map point pairs for one map, each pair read as X then Y; eleven 32-bit integers,
     /// 44 bytes per record.

@@ -1,5 +1,6 @@
 namespace bralevan
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Holds one byte followed by eleven 4-byte floats, f20Width through f30Width, 45 bytes per full
 /// record.

@@ -2,6 +2,7 @@ using UnityEngine;
 
 namespace bralevan
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Effect resource record: two Int32 values, a C-string prefab path of at most 128 bytes, and
     /// three Int32 values. The string makes the wire size variable.

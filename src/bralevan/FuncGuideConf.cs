@@ -2,6 +2,7 @@ using tsf4g_tdr_csharp;
 
 namespace bralevan
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Feature-unlock guide row; the sz-prefixed fields are read as integers, not strings.
 /// </summary>

@@ -6,6 +6,7 @@ using tsf4g_tdr_csharp;
 
 namespace bralevan
 {
+    using tsf4g_tdr_csharp = net;
     public class GameBaseDataConf : tsf4g_csharp_interface
     {
         public int key;

@@ -1,5 +1,6 @@
 namespace bralevan
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Scene record read in a fixed field order; changing the order or a field's width shifts every
     /// later field.

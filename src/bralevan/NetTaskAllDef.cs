@@ -1,5 +1,6 @@
 namespace bralevan
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Money entry: a one-byte type then a four-byte amount, 5 bytes in all.
     /// </summary>

@@ -1,6 +1,7 @@
 using tsf4g_tdr_csharp;
 namespace bralevan
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// One bullet track record from the binary skill table; load reads seven int32 fields in
     /// declaration order.

@@ -1,5 +1,6 @@
 namespace bralevan
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// Transformation record of eight 32-bit integers, 32 bytes in the stream.
 	/// </summary>

@@ -1,5 +1,6 @@
 namespace bralevan
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// Key/value record: a fixed 50-byte string key followed by a 32-bit value.
 	/// </summary>

@@ -1,5 +1,6 @@
 namespace bralevan
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// Scene spawn record: scene id and x, y, z as 32-bit integers, 16 bytes in the stream.
 	/// </summary>

@@ -5,6 +5,7 @@ using tsf4g_tdr_csharp;
 
 namespace bralevan
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// One record of a packed table. Fields are read strictly in declaration order with no tags, so
 	/// reordering, adding or retyping a field changes the binary layout and breaks loading of

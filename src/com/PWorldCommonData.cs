@@ -4,7 +4,6 @@ namespace com
     {
         namespace protocol
         {
-            using tdr;
 
             namespace tsf4g_tdr_csharp
             {
@@ -15,7 +14,6 @@ namespace com
 }
 namespace net
 {
-    using com.tencent.protocol.tsf4g_tdr_csharp;
 
     /// <summary>
     /// Record of a player's dungeon and tower progress. pack and unpack use a counted layout with

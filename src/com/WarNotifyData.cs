@@ -4,7 +4,6 @@ namespace com
     {
         namespace protocol
         {
-            using tdr;
 
             namespace tsf4g_tdr_csharp
             {
@@ -15,7 +14,6 @@ namespace com
 }
 namespace net
 {
-    using com.tencent.protocol.tsf4g_tdr_csharp;
 
     /// <summary>
     /// One war-launch notice. Its packed form is always 4+1+1+1 = 7 bytes: start time, then three

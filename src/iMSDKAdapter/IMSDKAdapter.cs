@@ -25,6 +25,7 @@ namespace iMSDKAdapter
         VNG_VNM,
         VNG_THA,
         LD,
+        IMSDK,
     }
 
     /// <summary>

@@ -142,7 +142,7 @@ namespace iMSDKAdapter
             IMLogin.Instance.Logout();
             if (LogoutEvent != null)
             {
-                LogoutEvent(new ApolloResult(ApolloResult.Success, string.Empty));
+                LogoutEvent(ApolloResult.Success);
             }
         }
 
@@ -176,7 +176,7 @@ namespace iMSDKAdapter
             {
                 if (callback != null)
                 {
-                    ApolloResult result = new ApolloResult(ApolloResult.Fail, string.Empty);
+                    ApolloResult result = ApolloResult.Fail;
                     callback(result, null);
                 }
             }

@@ -1,6 +1,4 @@
 using System;
-using Tsf4g;
-using ProtoBuf;
 
 
 namespace net

@@ -1,7 +1,5 @@
 using System;
-using Tsf4g;
 using types;
-using ProtoBuf;
 
 
 namespace net

@@ -1,5 +1,4 @@
 using System;
-using tsf4g_csharp;
 
 namespace net
 {

@@ -1,4 +1,3 @@
-using tsf4g_csharp_interface;
 namespace net
 {
     /// <summary>
@@ -6,7 +5,7 @@ namespace net
     /// structure, with no header or length of its own, so the layout is whatever
     /// ClientBattle3v3TeamInfo packs for the chosen version.
     /// </summary>
-    public class CSNotifyBattle3v3TeamInfo : tsf4g_csharp_interface.IPackable, tsf4g_csharp_interface.IUnpackable
+    public class CSNotifyBattle3v3TeamInfo : IPackable, IUnpackable
     {
         public CSNotifyBattle3v3TeamInfo()
         {
@@ -208,7 +207,7 @@ namespace net
     /// Request whose whole body is one 8-byte team id. It has no nested structure, so no
     /// constructor is needed.
     /// </summary>
-    public class CSJoinBattle3v3TeamReq : tsf4g_csharp_interface.IPackable, tsf4g_csharp_interface.IUnpackable
+    public class CSJoinBattle3v3TeamReq : IPackable, IUnpackable
     {
         /// <summary>
         /// Single layout version, handled the same way as in CSNotifyBattle3v3TeamInfo.
@@ -372,7 +371,7 @@ namespace net
     /// ClientBattle3v3TeamInfo and nothing else. The two stay separate types, so their layouts can
     /// change apart.
     /// </summary>
-    public class CSNotifyJoinBattle3v3Team : tsf4g_csharp_interface.IPackable, tsf4g_csharp_interface.IUnpackable
+    public class CSNotifyJoinBattle3v3Team : IPackable, IUnpackable
     {
         public CSNotifyJoinBattle3v3Team()
         {
@@ -536,7 +535,7 @@ namespace net
     /// Member update notification: a one-byte operation type followed by the member detail. The
     /// byte always comes first on the wire, and reordering the two breaks decoding on the peer.
     /// </summary>
-    public class CSNotifyUpdateBattle3v3TeamMemberInfo : tsf4g_csharp_interface.IPackable, tsf4g_csharp_interface.IUnpackable
+    public class CSNotifyUpdateBattle3v3TeamMemberInfo : IPackable, IUnpackable
     {
         public CSNotifyUpdateBattle3v3TeamMemberInfo()
         {
@@ -724,7 +723,7 @@ namespace net
     /// Leave request whose body is a single byte, bReserve. The request carries no team id, so the
     /// wire always has exactly one byte for it.
     /// </summary>
-    public class CSLeaveBattle3v3TeamReq : tsf4g_csharp_interface.IPackable, tsf4g_csharp_interface.IUnpackable
+    public class CSLeaveBattle3v3TeamReq : IPackable, IUnpackable
     {
         public static readonly uint BASEVERSION = 1;
         public static readonly uint CURRVERSION = 1;

@@ -1,5 +1,3 @@
-using Tsf4g.Tdr.Meta;
-using Tsf4g.Tdr.CSharp;
 using System;
 using System.Security.Cryptography;
 

@@ -1,5 +1,4 @@
 using System;
-using tsf4g_csharp_interface;
 
 namespace net
 {
@@ -52,7 +51,7 @@ namespace net
     /// <summary>
     /// Nothing to initialise beyond the constructor; always reports success.
     /// </summary>
-    public tsf4g_csharp_interface.TdrError.ErrorType construct()
+    public TdrError.ErrorType construct()
     {
         TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
         return ret;
@@ -61,7 +60,7 @@ namespace net
     /// Packs into a caller buffer; buffer and usedSize are only updated on success, so on error
     /// usedSize keeps its old value.
     /// </summary>
-    public tsf4g_csharp_interface.TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+    public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
     {
         if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
         {
@@ -76,7 +75,7 @@ namespace net
         }
         return ret;
     }
-    public tsf4g_csharp_interface.TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
+    public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
     {
         TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
         // A cutVer of 0 means "current"; anything newer than this class knows is clamped down to
@@ -189,7 +188,7 @@ namespace net
     /// <summary>
     /// usedSize is set even when unpacking fails, showing how far reading got.
     /// </summary>
-    public tsf4g_csharp_interface.TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+    public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
     {
         if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
         {
@@ -200,7 +199,7 @@ namespace net
         usedSize = srcBuf.getUsedSize();
         return ret;
     }
-    public tsf4g_csharp_interface.TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
+    public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
     {
         TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
         if (cutVer == 0 || CSMailDetail.CURRVERSION < cutVer)
@@ -327,7 +326,7 @@ namespace net
     /// <summary>
     /// Reads the fixed-layout form; usedSize is set whether or not loading succeeds.
     /// </summary>
-    public tsf4g_csharp_interface.TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+    public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
     {
         if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
         {
@@ -338,7 +337,7 @@ namespace net
         usedSize = srcBuf.getUsedSize();
         return ret;
     }
-    public tsf4g_csharp_interface.TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+    public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
     {
         // The fixed layout is read without byte-order conversion, unlike unpack.
         srcBuf.disableEndian();
@@ -421,14 +420,14 @@ namespace net
         }
         return ret;
     }
-    public tsf4g_csharp_interface.TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
+    public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
     {
         TdrVisualBuf destBuf = new TdrVisualBuf();
         TdrError.ErrorType ret = this.visualize(ref destBuf, indent, separator);
         buffer = destBuf.getVisualBuf();
         return ret;
     }
-    public tsf4g_csharp_interface.TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
+    public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
     {
         TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
         ret = TdrBufUtil.printString(ref destBuf, indent, separator, "[szMailFromRoleName]", this.szMailFromRoleName);
@@ -540,7 +539,7 @@ namespace net
     /// <summary>
     /// Unlike the other entry points, a null buffer is not checked here.
     /// </summary>
-    public tsf4g_csharp_interface.TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
+    public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
     {
         if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
         {
@@ -553,7 +552,7 @@ namespace net
     /// <summary>
     /// This message carries no size-info field, so the query always reports it unset.
     /// </summary>
-    public tsf4g_csharp_interface.TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)
+    public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)
     {
         return TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
     }

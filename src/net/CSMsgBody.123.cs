@@ -1,5 +1,5 @@
 namespace net {
-public partial class CSMsgBody : Tdr
+public partial class CSMsgBody
 {
 	#region UNION SELECTE FUNCTION
 	/// <summary>

@@ -1,6 +1,5 @@
 namespace net
 {
-	using Tdr;
 	public partial class CSMsgBody
 	{
 		/// <summary>

@@ -1,4 +1,3 @@
-using Tdr;
 namespace net
 {
 	public partial class CSMsgBody

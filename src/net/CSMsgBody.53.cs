@@ -4,9 +4,6 @@ namespace net
 using System;
 
 
-using pack_funcs = System.Collections.Generic.Dictionary<TdrMetaType, PackFuncObj>;
-using unpack_funcs = System.Collections.Generic.Dictionary<TdrMetaType, UnpackFuncObj>;
-using net_funcs = System.Collections.Generic.Dictionary<TdrMetaType, PackNetFuncObj>;
 
 public partial class CSMsgBody
 {

@@ -1,6 +1,5 @@
 using System;
 using TimeStamp = System.Int32;
-using tdr;
 
 namespace net
 {

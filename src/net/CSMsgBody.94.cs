@@ -1,4 +1,3 @@
-using TdrError;
 
 namespace net
 {

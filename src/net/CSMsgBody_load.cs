@@ -1,6 +1,4 @@
 using UnityEngine;
-using tsf4g_csharp;
-using Tsf4g.Tdr;
 
 
 

@@ -1,5 +1,4 @@
-using tsf4g_csharp;
-using TdrError;
+using ErrorType = net.TdrError.ErrorType;
 namespace net{
 /// <summary>
 /// Broadcast naming the acting role and position. The wire order is iCmdID, iPosX, iPosZ, a 4-byte

@@ -2,7 +2,6 @@ namespace net
 {
     using System;
 
-    using tsf4g_csharp;
 
     /// <summary>
     /// Wire message telling the client that an allied leader ordered an invasion; the body is a

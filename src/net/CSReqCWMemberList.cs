@@ -1,5 +1,4 @@
-using tsf4g_csharp;
-using TdrError;
+using ErrorType = net.TdrError.ErrorType;
 namespace net{
 /// <summary>
 /// Member-list request whose only field is a 4-byte iReserve, so every valid message is exactly 4

@@ -1,9 +1,9 @@
 namespace net
 {
+	using tsf4g_tdr_csharp = net;
 	using System;
 	using System.Runtime.InteropServices;
 
-	using tsf4g_csharp;
 	using tsf4g_tdr_csharp;
 
 	//用于请求物品详情的命令字,ID为CS_REQ_ITEM_DETAIL

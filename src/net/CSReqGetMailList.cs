@@ -1,4 +1,3 @@
-using tsf4g_csharp_interface;
 
 namespace net
 {
@@ -17,7 +16,7 @@ namespace net
     /// </summary>
     public static readonly uint BASEVERSION = 1;
     public static readonly uint CURRVERSION = 1;
-    public tsf4g_csharp_interface.TdrError.ErrorType construct()
+    public TdrError.ErrorType construct()
     {
         TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
         return ret;
@@ -25,7 +24,7 @@ namespace net
     /// <summary>
     /// Packs into a caller buffer; buffer and usedSize are updated only when packing succeeds.
     /// </summary>
-    public tsf4g_csharp_interface.TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+    public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
     {
         if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
         {
@@ -40,7 +39,7 @@ namespace net
         }
         return ret;
     }
-    public tsf4g_csharp_interface.TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
+    public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
     {
         TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
         // A cutVer of 0 means the current version; newer values are clamped to it.
@@ -62,7 +61,7 @@ namespace net
     /// <summary>
     /// usedSize is set even when unpacking fails, reporting how far reading got.
     /// </summary>
-    public tsf4g_csharp_interface.TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+    public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
     {
         if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
         {
@@ -73,7 +72,7 @@ namespace net
         usedSize = srcBuf.getUsedSize();
         return ret;
     }
-    public tsf4g_csharp_interface.TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
+    public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
     {
         TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
         if (cutVer == 0 || CSReqGetMailList.CURRVERSION < cutVer)
@@ -94,7 +93,7 @@ namespace net
     /// <summary>
     /// Reads the fixed-layout form; usedSize is reported whatever the result.
     /// </summary>
-    public tsf4g_csharp_interface.TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+    public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
     {
         if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
         {
@@ -105,7 +104,7 @@ namespace net
         usedSize = srcBuf.getUsedSize();
         return ret;
     }
-    public tsf4g_csharp_interface.TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+    public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
     {
         // Fixed-layout reads skip byte-order conversion, unlike unpack.
         srcBuf.disableEndian();
@@ -128,14 +127,14 @@ namespace net
     /// <summary>
     /// Produces readable text; the field is printed in decimal.
     /// </summary>
-    public tsf4g_csharp_interface.TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
+    public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
     {
         TdrVisualBuf destBuf = new TdrVisualBuf();
         TdrError.ErrorType ret = this.visualize(ref destBuf, indent, separator);
         buffer = destBuf.getVisualBuf();
         return ret;
     }
-    public tsf4g_csharp_interface.TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
+    public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
     {
         TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
         ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwReserved]", "{0:d}", this.dwReserved);
@@ -148,7 +147,7 @@ namespace net
     /// <summary>
     /// A null buffer is not checked here, unlike the other entry points.
     /// </summary>
-    public tsf4g_csharp_interface.TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
+    public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
     {
         if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
         {
@@ -161,7 +160,7 @@ namespace net
     /// <summary>
     /// No size-info field exists for this message, so this always reports it unset.
     /// </summary>
-    public tsf4g_csharp_interface.TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)
+    public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)
     {
         return TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
     }

@@ -1,4 +1,3 @@
-using tdr;
 
 namespace net
 {

@@ -1,5 +1,4 @@
-using tsf4g_csharp;
-using TdrError;
+using ErrorType = net.TdrError.ErrorType;
 namespace net{
 /// <summary>
 /// Request message with a map position, a command id and up to 500 role ids. The wire order is

@@ -1,8 +1,8 @@
 namespace net
 {
+	using tsf4g_tdr_csharp = net;
 	using System;
 
-	using tsf4g_csharp;
 	using tsf4g_tdr_csharp;
 
 	//请求物品详情的响应命令字,ID为CS_RES_ITEM_DETAIL

@@ -1,9 +1,9 @@
 namespace net
 {
+	using tsf4g_tdr_csharp = net;
 	using System;
 	using System.Runtime.InteropServices;
 
-	using tsf4g_csharp;
 	using tsf4g_tdr_csharp;
 
 	//装备升星

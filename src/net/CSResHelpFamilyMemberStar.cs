@@ -1,4 +1,3 @@
-using Tsf4g.Protocol;
 
 namespace net
 {

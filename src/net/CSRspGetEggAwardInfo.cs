@@ -1,4 +1,3 @@
-using Tsf4g.Tdr;
 
 namespace net
 {

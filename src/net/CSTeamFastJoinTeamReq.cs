@@ -1,11 +1,10 @@
 using System;
-using tsf4g_csharp_interface;
 namespace net
 {
 /// <summary>
 /// Quick-join request: a one-byte join type, then a count, then that many list entries, at most 10.
 /// </summary>
-public class CSTeamFastJoinTeamReq : IPackable, IUnpackable, tsf4g_csharp_interface.tsf4g_csharp_interface
+public class CSTeamFastJoinTeamReq : IPackable, IUnpackable, tsf4g_csharp_interface
 {
 	public byte iFastJoinType;
 	public Int32 iListCnt;

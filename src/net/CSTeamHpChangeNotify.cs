@@ -1,12 +1,11 @@
 using System;
-using tsf4g_csharp_interface;
 namespace net
 {
 /// <summary>
 /// Party message reporting one member's current and maximum health; the wire layout is the four
 /// fields in declaration order, 8 bytes each, 32 bytes in all.
 /// </summary>
-public class CSTeamHpChangeNotify : IPackable, IUnpackable, tsf4g_csharp_interface.tsf4g_csharp_interface
+public class CSTeamHpChangeNotify : IPackable, IUnpackable, tsf4g_csharp_interface
 {
 	public UInt64 ullTeamID;
 	public UInt64 ullMemberRoleID;

@@ -1,12 +1,11 @@
 using System;
-using tsf4g_csharp_interface;
 namespace net
 {
 /// <summary>
 /// Party message for one member's level change: two 8-byte IDs then a 2-byte level, 18 bytes on the
 /// wire.
 /// </summary>
-public class CSTeamLevelChangeNotify : IPackable, IUnpackable, tsf4g_csharp_interface.tsf4g_csharp_interface
+public class CSTeamLevelChangeNotify : IPackable, IUnpackable, tsf4g_csharp_interface
 {
 	public UInt64 ullTeamID;
 	public UInt64 ullMemberRoleID;

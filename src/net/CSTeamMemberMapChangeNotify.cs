@@ -1,12 +1,11 @@
 using System;
-using tsf4g_csharp_interface;
 namespace net
 {
 /// <summary>
 /// Party message for a member's location change; layout is 8 + 8 + 1 + 4 + 4 = 25 bytes with no
 /// padding between fields.
 /// </summary>
-public class CSTeamMemberMapChangeNotify : IPackable, IUnpackable, tsf4g_csharp_interface.tsf4g_csharp_interface
+public class CSTeamMemberMapChangeNotify : IPackable, IUnpackable, tsf4g_csharp_interface
 {
 	public UInt64 ullTeamID;
 	public UInt64 ullMemberRoleID;

@@ -1,5 +1,4 @@
 using System;
-using Tdr;
 
 namespace net
 {

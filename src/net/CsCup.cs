@@ -1,3 +1,4 @@
+using ErrorType = net.TdrError.ErrorType;
 #pragma warning disable 1591
 
 namespace net

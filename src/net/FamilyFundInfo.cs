@@ -1,6 +1,5 @@
 using System;
 
-using Tsf4g;
 
 namespace net
 {

@@ -10,6 +10,7 @@ namespace net
     public interface IPackable
     {
         TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer);
+        TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer);
 
     }
 }

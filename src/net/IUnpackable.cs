@@ -9,5 +9,9 @@ namespace net
     public interface IUnpackable
     {
         TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer);
+        TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer);
+        TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer);
+        TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator);
+        TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo);
     }
 }

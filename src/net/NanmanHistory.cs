@@ -1,4 +1,3 @@
-using tsf4g_csharp;
 
 namespace net
 {

@@ -2,7 +2,6 @@ namespace net
 {
     using System;
 
-    using tsf4g_csharp;
 
     /// <summary>
     /// Request to buy an event costume; the only payload is iQualityID as a 32-bit integer.

@@ -1,6 +1,5 @@
 namespace net
 {
-    using ProtoBuf;
     /// <summary>
     /// SgzOneBuilding
     /// </summary>

@@ -1,3 +1,4 @@
+using ErrorType = net.TdrError.ErrorType;
 using tsf4g_tdr_csharp;
 
 namespace net

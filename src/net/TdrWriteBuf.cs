@@ -121,7 +121,7 @@ namespace net
         /// </summary>
         public TdrError.ErrorType set_uint8(Byte value)
         {
-            append_to_buff(BitConverter.GetBytes(value), 0, sizeof(Byte), true);
+            append_to_buff(new byte[] { value }, 0, sizeof(Byte), true);
             return TdrError.ErrorType.TDR_NO_ERROR;
         }
 

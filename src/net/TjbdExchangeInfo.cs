@@ -1,4 +1,3 @@
-using Tdr;
 namespace net
 {
 /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System;
-using tsf4g_csharp ;
 
 
 

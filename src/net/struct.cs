@@ -1,6 +1,5 @@
 using System;
 using System.Net.Sockets;
-using tsf4g_csharp;
 using Guid = System.UInt32;
 using ACTORID = System.UInt32;
 using UInt32 = System.UInt32;

@@ -2,6 +2,7 @@ using System;
 
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 
 
 /// <summary>

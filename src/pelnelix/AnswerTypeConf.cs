@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// Three 32-bit integers, 12 bytes in total, read in declaration order.
 	/// </summary>

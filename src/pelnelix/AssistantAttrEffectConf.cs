@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Attribute effects for one assistant step: 28 fixed attribute slots, a star count, then 3
     /// star attribute slots.

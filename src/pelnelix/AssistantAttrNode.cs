@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// One attribute ID/value pair, 8 bytes; AssistantAttrEffectConf reads these in fixed-count
     /// blocks.

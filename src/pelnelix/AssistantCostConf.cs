@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Upgrade cost for one assistant step, six 32-bit integers (24 bytes), read in declared order.
     /// </summary>

@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// An ID and Value pair of signed 32-bit integers, 8 bytes, used as the element type of
     /// C_MingJiangSuiteDefine.Attrs.

@@ -1,6 +1,7 @@
 using System;
 namespace pelnelix
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// Two 32-bit integers, Type then Value, 8 bytes in the stream; same layout as AwarkItem.
 	/// </summary>

@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// One gift row of thirteen 4-byte integers, 52 bytes, read in declaration order without endian
 /// conversion.

@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// An attribute id and value pair, 8 bytes, used as an element of a fixed array in the effect
 /// record.

@@ -2,6 +2,7 @@ using tsf4g_tdr_csharp;
 
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// One row of the military-book cost table, read field by field in declaration order from a TDR
 /// buffer.

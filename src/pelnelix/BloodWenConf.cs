@@ -2,6 +2,7 @@ using tsf4g_tdr_csharp;
 
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// One attribute cap pair nested inside a blood-rune item row.
 /// </summary>

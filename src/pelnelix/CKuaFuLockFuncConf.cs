@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// One fixed-size record of six 32-bit integers, read in declaration order with no length
     /// prefix or field tags.

@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Two 32-bit integers, 8 bytes in all when every read succeeds.
     /// </summary>

@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// One unsigned 32-bit level and two signed 64-bit values: 4 + 8 + 8 = 20 bytes.
     /// </summary>

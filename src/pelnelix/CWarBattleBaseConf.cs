@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Embeds a CWarBattleCampMarkConf between WarType and ShowSvrName: 4 + 20 + 12 = 36 bytes in
     /// all.

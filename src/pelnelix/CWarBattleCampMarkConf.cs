@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Five 32-bit integers, 20 bytes, read in the order atlasType, attack_red, defense_red,
     /// attack_green, defense_green.

@@ -2,6 +2,7 @@ using UnityEngine;
 
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Consignment category record with two C-string names of at most 30 bytes each. Because the
     /// strings are variable length, the record's wire size is not fixed.

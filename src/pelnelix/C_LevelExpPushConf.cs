@@ -2,6 +2,7 @@ using tsf4g_tdr_csharp;
 
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Level reward push row with three fixed-width C-string fields.
 /// </summary>

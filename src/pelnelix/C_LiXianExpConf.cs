@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Seventeen signed 32-bit integers, 68 bytes, one per named activity plus a leading Level and
     /// a trailing Coefficient.

@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// A one-byte MoneyType followed by two 32-bit integers: 1 + 4 + 4 = 9 bytes, with no padding
     /// after the byte.

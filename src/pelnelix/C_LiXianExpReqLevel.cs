@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Five unsigned 32-bit integers, 20 bytes.
     /// </summary>

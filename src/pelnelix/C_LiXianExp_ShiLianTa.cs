@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Three unsigned 32-bit integers, 12 bytes: Level, ItemID, ItemNum.
     /// </summary>

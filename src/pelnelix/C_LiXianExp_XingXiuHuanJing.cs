@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Unsigned Level, a one-byte MoneyType, then an unsigned MoneyNum: 4 + 1 + 4 = 9 bytes.
     /// </summary>

@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Layout is a one-byte ID, a 20-byte name field, then ten AttrNode records: 1 + 20 + 10 × 8 =
     /// 101 bytes.

@@ -1,7 +1,7 @@
-using ProtoBuf;
 
 namespace pelnelix
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// One record of the seven-day activity. It mixes bytes, int32 values and five fixed-capacity C
 	/// strings.

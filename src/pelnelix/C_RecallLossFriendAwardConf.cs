@@ -1,7 +1,7 @@
-using ProtoBuf;
 
 namespace pelnelix
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// One reward entry for recalling a lapsed friend. It holds three int32 values and a trailing
 	/// byte, 13 bytes in all.

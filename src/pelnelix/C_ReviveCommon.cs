@@ -1,4 +1,5 @@
 namespace pelnelix {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// One revive point record read field by field in a fixed order; the byte layout must match the
 /// table data exactly, so fields cannot be reordered here alone.

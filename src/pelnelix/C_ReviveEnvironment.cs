@@ -1,4 +1,5 @@
 namespace pelnelix {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// One revive area: an environment ID, three revive point entries and a special group ID, 20 bytes
 /// in all.

@@ -1,4 +1,5 @@
 namespace pelnelix {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// One share prompt and its reward. The two text fields take 1024 bytes each, so one record is
 /// about 2 KB plus 14 bytes of numbers.

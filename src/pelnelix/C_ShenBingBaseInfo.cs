@@ -1,4 +1,5 @@
 namespace pelnelix {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Base stats of one special weapon. Integer, byte and float fields are mixed with no padding, so
 /// each one's width fixes where the next begins.

@@ -1,4 +1,5 @@
 namespace pelnelix {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// One battle attribute entry: a 32-bit ID then a single byte, 5 bytes with no padding.
 /// </summary>

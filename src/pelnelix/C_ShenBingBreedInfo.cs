@@ -1,4 +1,5 @@
 namespace pelnelix {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// One upgrade step of a special weapon plus five attribute pairs, 69 bytes in all.
 /// </summary>

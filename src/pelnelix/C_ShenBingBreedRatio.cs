@@ -1,4 +1,5 @@
 namespace pelnelix {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Maps an upgrade item to its progress value, two 32-bit integers, 8 bytes.
 /// </summary>

@@ -1,4 +1,5 @@
 namespace pelnelix {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// One awakening level of a special weapon. It carries six attribute pairs, one more than the base
 /// and upgrade records, 77 bytes in all.

@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Two sides of four fixed labels each, read from the buffer as C strings of at most 50 bytes
     /// per slot.

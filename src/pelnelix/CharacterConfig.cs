@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// One row of the character table, read field by field from a binary buffer in declaration order;
 /// the wire layout is exactly this order, so fields must not be reordered or retyped.

@@ -2,6 +2,7 @@ using UnityEngine;
 
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Gift choice record: six signed Int32 values in a fixed order, 24 bytes in total.
     /// </summary>

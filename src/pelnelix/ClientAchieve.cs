@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// One achievement row: seven 4-byte integers followed by a fixed block of ten channel values.
 /// </summary>

@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// One achievement channel row of four 4-byte integers, 16 bytes, read in this fixed order.
 /// </summary>

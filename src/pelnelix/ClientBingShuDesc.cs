@@ -2,6 +2,7 @@ using tsf4g_tdr_csharp;
 
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Description row for a military book; Name and Desc hold integer ids rather than text.
 /// </summary>

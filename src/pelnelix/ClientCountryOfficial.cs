@@ -2,6 +2,7 @@ using UnityEngine;
 
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Country official record: four bytes, four Int32 values, then two fixed 20-byte arrays. Wire
     /// size is 4 + 16 + 40 = 60 bytes.

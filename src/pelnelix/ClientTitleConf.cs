@@ -1,6 +1,7 @@
 using System;
 namespace pelnelix
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// Client-side title record; TitleName here is a 32-bit integer, unlike the byte array in
 	/// SvrTitleConf.

@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// Record of two 32-bit integers read in field order from a TDR table; the byte layout is the
 	/// declaration order of the reads in load.

@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Holds ten 32-bit integers, 40 bytes per full record, read in declaration order.
 /// </summary>

@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Holds two 32-bit integers followed by one byte, 9 bytes per full record.
 /// </summary>

@@ -1,7 +1,7 @@
-using ProtoBuf;
 
 namespace pelnelix
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// One boss entry inside a family dungeon record. It is read in place as one of the three
 	/// BossInfo slots.

@@ -1,7 +1,7 @@
-using ProtoBuf;
 
 namespace pelnelix
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// One family dungeon record. Its fixed layout ends with five kill counts and then three boss
 	/// entries.

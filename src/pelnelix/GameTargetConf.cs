@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// One record of the target-goal table, read from a binary buffer in the exact field order
     /// below; reordering or retyping any read shifts every later field.

@@ -1,6 +1,7 @@
 using tsf4g_tdr_csharp;
 namespace pelnelix
 {
+ using tsf4g_tdr_csharp = net;
 
 
  // struct AssistantSkillNode

@@ -1,7 +1,7 @@
-using ProtoBuf;
 
 namespace pelnelix
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// One material entry for refining. It is read in place as one of the four
 	/// PropMaterialMeta.Materials slots.

@@ -1,7 +1,7 @@
-using ProtoBuf;
 
 namespace pelnelix
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// One instance-dungeon reward record. Fields are read in declaration order, so the field order
 	/// here must match the packed table layout.

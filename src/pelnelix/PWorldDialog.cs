@@ -1,7 +1,7 @@
-using ProtoBuf;
 
 namespace pelnelix
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// One dungeon dialogue line record. It holds five 32-bit fields read in declared order.
 	/// </summary>

@@ -1,7 +1,7 @@
-using ProtoBuf;
 
 namespace pelnelix
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// One page-size record of three int32 values, 12 bytes in all.
 	/// </summary>

@@ -1,7 +1,7 @@
-using ProtoBuf;
 
 namespace pelnelix
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// One refining record. It starts with a single byte, so the fields after it are not four-byte
 	/// aligned in the buffer.

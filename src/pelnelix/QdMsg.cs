@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Record for one level bracket's suite values. Its wire layout is 1 byte for LevelSec, then
     /// eleven 4-byte ints in field order, 45 bytes in all. Reordering or retyping any field shifts
@@ -181,6 +182,7 @@ namespace pelnelix
 
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Level bracket definition with a 9-byte layout: a 1-byte LevelSec, then MinLevel and MaxLevel
     /// as 4-byte ints. These are the same first three fields, in the same order, as
@@ -279,6 +281,7 @@ namespace pelnelix
 
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Refresh cost record with a 14-byte layout: a 1-byte grade, 4-byte ItemID and ItemNum, a
     /// 1-byte MoneyType, and a 4-byte MoneyNum. The two byte-wide fields sit between ints, so their
@@ -394,6 +397,7 @@ namespace pelnelix
 
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Reward pool entry of seven 4-byte ints, 28 bytes in all. C_OneArmRich has the identical
     /// layout, so a change to one wire format has to be mirrored in the other class if both read
@@ -524,6 +528,7 @@ namespace pelnelix
 
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// This has the same seven-int, 28-byte layout as C_OneArmPoor and must stay in step with its
     /// read order.
@@ -652,6 +657,7 @@ namespace pelnelix
 
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// One item cost entry of 8 bytes: an unsigned 4-byte item number, then a signed 4-byte count.
     /// PWorldInfo embeds two of these back to back.
@@ -743,6 +749,7 @@ namespace pelnelix
 
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Dungeon settings record. Its fixed layout is 149 bytes: seven ints (28), three ushorts (6),
     /// four ints (16), PrePWorldID plus four ints (20), two 8-byte cost items (16), seven ints
@@ -1150,6 +1157,7 @@ namespace pelnelix
 
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Award item entry of 11 bytes: an unsigned 4-byte item number, a 4-byte count, then three
     /// single-byte attributes.
@@ -1263,6 +1271,7 @@ namespace pelnelix
 
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Experience table row of 16 bytes: ExpID and Level as 4-byte ints, then Exp as an 8-byte
     /// signed value, so it can exceed the int range.
@@ -1361,6 +1370,7 @@ namespace pelnelix
 
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     /// <summary>
     /// Fixed experience per dungeon, 12 bytes: an unsigned 4-byte PWorldID, then an 8-byte signed
     /// Exp.

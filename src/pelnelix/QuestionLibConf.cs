@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// Question record with exactly four fixed 100-byte answer strings; the record holds 8 + 4 ×
 	/// 100 + 4 = 412 bytes.

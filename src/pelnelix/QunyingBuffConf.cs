@@ -1,7 +1,7 @@
-using ProtoBuf;
 
 namespace pelnelix
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// One arena buff record that holds a buff ID and a position on X and Z, 12 bytes in all.
 	/// </summary>

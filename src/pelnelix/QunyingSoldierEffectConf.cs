@@ -1,7 +1,7 @@
-using ProtoBuf;
 
 namespace pelnelix
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// One arena soldier effect record that pairs two soldier numbers, 8 bytes in all.
 	/// </summary>

@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Holds two 32-bit fields, 8 bytes per full record.
 /// </summary>

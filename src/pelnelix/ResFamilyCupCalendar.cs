@@ -1,6 +1,7 @@
 using System.IO;
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Holds seven 32-bit integers, 28 bytes per full record.
 /// </summary>

@@ -6,6 +6,7 @@ using tsf4g_tdr_csharp;
 
 namespace pelnelix
 {
+    using tsf4g_tdr_csharp = net;
     public class ResJieYiSkillDesc : tsf4g_csharp_interface
     {
         public int iSkillID;

@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Holds one byte followed by seven 32-bit integers, 29 bytes per full record. Reads are packed, so
 /// the integers start at offsets 1, 5, 9 and so on within the record.

@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Holds thirty-one 32-bit integers, 124 bytes per full record. The first three are iID, iMinLevel
 /// and iMaxLevel, followed by fourteen value and description pairs. Each sz field comes right after

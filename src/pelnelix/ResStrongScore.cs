@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Holds five 32-bit fields, 20 bytes per full record, read in declaration order.
 /// </summary>

@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Holds eight 32-bit integers, 32 bytes per full record, read in declaration order. Fields named
 /// with sz are still read and stored as integers, so each takes 4 bytes like the rest.

@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// Holds four 32-bit fields read back to back in declaration order, 16 bytes per full record. The
 /// read order must match the binary layout, because these reads carry no names or tags.

@@ -1,4 +1,5 @@
 namespace pelnelix {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// One wager level row: five 32-bit integers, 20 bytes, read in declaration order.
 /// </summary>

@@ -1,4 +1,5 @@
 namespace pelnelix {
+using tsf4g_tdr_csharp = net;
 /// <summary>
 /// An ID and value pair, 8 bytes, embedded as fixed-count arrays inside the weapon records.
 /// </summary>

@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// Server-side title record mixing 32-bit integers, one-byte flags and a fixed 32-byte string;
 	/// field order here defines the stream layout.

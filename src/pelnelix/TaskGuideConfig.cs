@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// Guide record of seven 32-bit integers; szTextDescription is read as an integer, not as a
 	/// string.

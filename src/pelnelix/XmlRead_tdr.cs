@@ -1,5 +1,6 @@
 namespace pelnelix
 {
+	using tsf4g_tdr_csharp = net;
 	/// <summary>
 	/// One rest-event row. All five fields are signed 4-byte integers read in declaration order.
 	/// </summary>

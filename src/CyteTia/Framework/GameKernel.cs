@@ -14,10 +14,6 @@ using bralevan;
 
 namespace CyteTia.Framework
 {
-    public delegate void OnAllSystemInitializedHandler(uint nLevel);
-    public delegate void OnAppPauseHandler(bool pauseStatus);
-	public delegate void OnApplicationFocusHandler(bool focus);
-    public delegate void OnSysInitProgress(uint nLevel, int currentInit, int count);
 
     /// <summary>
     /// Single bootstrap component. Create puts it on a "GameHelper" object kept across scene loads,

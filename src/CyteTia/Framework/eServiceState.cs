@@ -8,5 +8,6 @@ namespace CyteTia.Framework
         Shutdown = 0,
         Initialized = 1,
         Initializing = 2,
+        None = Shutdown,
     }
 }

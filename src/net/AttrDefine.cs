@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum AttrDefine
+	{
+		ATTR_BIND_SILVER = 0,
+	}
+}

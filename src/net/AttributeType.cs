@@ -1,0 +1,17 @@
+namespace net
+{
+	public enum AttributeType
+	{
+		MONEY_GOLD = 0,
+		MONEY_SILVER = 2,
+		attr_country = 3,
+		STAFF_PRIVILIEGE = 4,
+		RIDE_CLOTH = 5,
+		BONUS_MONEYCOIN_NUM = 6,
+		CAN_SHOW_CROSS = 7,
+		FIRST_RECHARGE_REWARD = 1,
+		LOGIN_REWARD_REDPOINT = 8,
+		FIRST_RECHARGE_REWARD_REDPOINT = 1,
+		GUID = 9,
+	}
+}

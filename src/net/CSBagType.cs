@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum CSBagType
+	{
+		CS_BAG_TYPE_AVATAR = 0,
+	}
+}

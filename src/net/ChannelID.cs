@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum ChannelID
+	{
+		CHANNEL_ID_NONE = 0,
+	}
+}

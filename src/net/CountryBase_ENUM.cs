@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum CountryBase_ENUM
+	{
+		Countrybase_enum_attrtype_shCountrySilver = 0,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EFollowType
+	{
+		EFOLLOWTYPE_NPCID = 0,
+	}
+}

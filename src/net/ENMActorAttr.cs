@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum ENMActorAttr
+	{
+		ENM_Attr_ID = 0,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum ENMActorAttributeInteger
+	{
+		ENM_ActorAttributeInteger_HeroID = 0,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum ENMActorAttributeString
+	{
+		ENM_ActorAttributeString_NickName = 0,
+	}
+}

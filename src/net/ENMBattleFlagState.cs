@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum ENMBattleFlagState
+	{
+		ENM_BATTLEFLAGSTATE_COUNT = 0,
+	}
+}

@@ -1,0 +1,11 @@
+namespace net
+{
+	public enum ENMBattleModel
+	{
+		ENM_BATTLE_MODEL_NEUTRAL = 3,
+		ENM_BATTLE_MODEL_NONE = 0,
+		ENM_BATTLE_MODEL_DEFENCE = 2,
+		ENM_BATTLE_MODEL_PEACE = 4,
+		ENM_BATTLE_MODEL_ATTACK = 1,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum ENMBigmapKingIconType
+	{
+		ENMBigmapKingIcon_TEXT = 0,
+	}
+}

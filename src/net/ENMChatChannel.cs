@@ -1,0 +1,10 @@
+namespace net
+{
+	public enum ENMChatChannel
+	{
+		ENM_CHATCHANNEL_EPARCHY = 7,
+		ENM_CHATCHANNEL_FAMILY = 5,
+		ENM_CHATCHANNEL_TEAM = 3,
+		ENM_CHATCHANNEL_ROUND = 1,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum ENMCountryWarTextID
+	{
+		ENM_CountryCommandDlg_EmperorWarBet = 0,
+	}
+}

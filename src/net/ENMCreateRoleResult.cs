@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum ENMCreateRoleResult
+	{
+		CreateRoleResult_NameUsed = 0,
+	}
+}

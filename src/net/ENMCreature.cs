@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum ENMCreature
+	{
+		ENMCreature_Gender = 0,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum ENMExistMode
+	{
+		CrossRealm = 0,
+	}
+}

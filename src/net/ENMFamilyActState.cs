@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum ENMFamilyActState
+	{
+		NotStarted = 0,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum ENMFamilyBaseAttrType
+	{
+		TreasuryMoneyNumber = 0,
+	}
+}

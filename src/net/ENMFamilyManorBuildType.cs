@@ -1,0 +1,10 @@
+namespace net
+{
+	public enum ENMFamilyManorBuildType
+	{
+		FAMILY_MANOR_BUILD_RANCH = 4,
+		FAMILY_MANOR_BUILD_FARM = 3,
+		FAMILY_MANOR_BUILD_ARMY_HALL = 2,
+		FAMILY_MANOR_BUILD_SWORN_HALL = 1,
+	}
+}

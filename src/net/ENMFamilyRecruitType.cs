@@ -1,0 +1,10 @@
+namespace net
+{
+	public enum ENMFamilyRecruitType
+	{
+		ENM_FAMILY_RECRUIT_TYPE_MANUAL = 2,
+		ENM_FAMILY_RECRUIT_TYPE_AUTO = 3,
+		ENM_FAMILY_RECRUIT_TYPE_OFF = 1,
+		ENM_FAMILY_RECRUIT_TYPE_APPLIED = 4,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum ENMFunctionOpen
+	{
+		ENM_FO_RestMode = 0,
+	}
+}

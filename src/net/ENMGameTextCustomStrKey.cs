@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum ENMGameTextCustomStrKey
+	{
+		Custom_Strkey_Int = 0,
+	}
+}

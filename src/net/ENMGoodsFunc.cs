@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum ENMGoodsFunc
+	{
+		GIFT_BOX = 0,
+	}
+}

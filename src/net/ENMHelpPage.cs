@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum ENMHelpPage
+	{
+		ENMHelpPage_FamilyBattle = 0,
+	}
+}

@@ -1,0 +1,11 @@
+namespace net
+{
+	public enum ENMJiMaoColor
+	{
+		ENM_JIMAO_COLOR_WHITE = 0,
+		ENM_JIMAO_COLOR_BLUE = 1,
+		ENM_JIMAO_COLOR_YELLOW = 2,
+		ENM_JIMAO_COLOR_GREEN = 3,
+		ENM_JIMAO_COLOR_PURPLE = 4,
+	}
+}

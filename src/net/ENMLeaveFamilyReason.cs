@@ -1,0 +1,9 @@
+namespace net
+{
+	public enum ENMLeaveFamilyReason
+	{
+		ENM_LEAVE_FAMILY_REASION_SELF = 0,
+		ENM_LEAVE_FAMILY_REASION_KICKOUT = 1,
+		ENM_LEAVE_FAMILY_REASION_DISBAND = 2,
+	}
+}

@@ -1,0 +1,9 @@
+namespace net
+{
+	public enum ENMLookOtherPlayerTextType
+	{
+		ENM_LOOK_OTHER_PLAYER_TEXT_TYPE_NONE = 0,
+		ENM_LOOK_OTHER_PLAYER_TEXT_TYPE_NAME = 2,
+		ENM_LOOK_OTHER_PLAYRE_TEXT_TYPE_ANONYMOUS = 1,
+	}
+}

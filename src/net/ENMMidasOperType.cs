@@ -1,0 +1,6 @@
+namespace net
+{
+	public enum ENMMidasOperType
+	{
+	}
+}

@@ -1,0 +1,15 @@
+namespace net
+{
+	public enum ENMPKModel
+	{
+		ENM_PK_MODEL_PEACE = 1,
+		ENM_PK_MODEL_ALLY = 3,
+		ENM_PK_MODEL_COUNTRY = 2,
+		ENM_PK_MODEL_EVIL = 7,
+		ENM_PK_MODEL_FAMILY = 4,
+		ENM_PK_MODEL_NANMAN = 8,
+		ENM_PK_MODEL_TEAM = 5,
+		ENM_PK_MODEL_ALL = 6,
+		ENM_PK_MODEL_BATTLE = 31,
+	}
+}

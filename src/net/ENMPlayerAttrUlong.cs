@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum ENMPlayerAttrUlong
+	{
+		PLAYER_ACTOR_ULONG_INSTANCE_ID = 0,
+	}
+}

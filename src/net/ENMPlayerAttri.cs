@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum ENMPlayerAttri
+	{
+		ENMPlayerAttri_Country = 0,
+	}
+}

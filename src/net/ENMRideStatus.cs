@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum ENMRideStatus
+	{
+		ENM_Ride_Ins = 0,
+	}
+}

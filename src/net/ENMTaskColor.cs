@@ -1,0 +1,11 @@
+namespace net
+{
+	public enum ENMTaskColor
+	{
+		ENM_TASK_COLOR_PURPLE = 0,
+		ENM_TASK_COLOR_WHITE = 1,
+		ENM_TASK_COLOR_BLUE = 2,
+		ENM_TASK_COLOR_YELLOW = 3,
+		ENM_TASK_COLOR_GREEN = 4,
+	}
+}

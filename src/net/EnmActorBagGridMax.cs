@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmActorBagGridMax
+	{
+		BAG_EQUIP_GRID_RING2 = 0,
+	}
+}

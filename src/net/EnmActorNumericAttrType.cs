@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmActorNumericAttrType
+	{
+		ENM_Attr_Level = 0,
+	}
+}

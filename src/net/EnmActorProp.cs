@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmActorProp
+	{
+		ACTOR_PROP_ROLE_ID = 0,
+	}
+}

@@ -1,0 +1,16 @@
+namespace net
+{
+	public enum EnmAttrAssignType
+	{
+		ATTR_ASSIGN_GJL = 0,
+		ATTR_ASSIGN_GJ = 1,
+		ATTR_ASSIGN_GJSD = 2,
+		ATTR_ASSIGN_FY = 3,
+		ATTR_ASSIGN_WFFY = 4,
+		ATTR_ASSIGN_FFFY = 5,
+		ATTR_ASSIGN_WFFY_DX = 6,
+		ATTR_ASSIGN_FFFY_DX = 7,
+		ATTR_ASSIGN_WFFY_BW = 8,
+		ATTR_ASSIGN_FFFY_BW = 9,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmAttrDef
+	{
+		ATTR_ID = 0,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmBidEmperorRes
+	{
+		ENMERP_RES_SUCCESS = 0,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmCanGetFlag
+	{
+		LEVELAWARD_CAN_GET = 0,
+	}
+}

@@ -1,0 +1,13 @@
+namespace net
+{
+	public enum EnmColorQuality
+	{
+		COLOR_INVALID = 0,
+		ENM_COLOR_QUALITY_WHITE = 1,
+		ENM_COLOR_QUALITY_BLUE = 2,
+		ENM_COLOR_QUALITY_YELLOW = 3,
+		ENM_COLOR_QUALITY_GREEN = 4,
+		ENM_COLOR_QUALITY_PURPLE = 5,
+		ENM_Color_None = 6,
+	}
+}

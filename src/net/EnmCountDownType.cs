@@ -1,0 +1,17 @@
+namespace net
+{
+	public enum EnmCountDownType
+	{
+		COUNT_DOWN_TYPE_SPA = 1,
+		SPA = 0,
+		DRINK = 2,
+		QUNYINGHUI = 3,
+		TENGSHE = 4,
+		XINGSIU = 5,
+		ARENA_LIVELY = 6,
+		CORPS_PVP_PREPARING = 7,
+		CORPS_PVP_MATCHING = 8,
+		CORPS_PVP_BATTLING = 9,
+		FAMILY_PVP_PREPARING = 10,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmCrystalResult
+	{
+		Enm_Crystal_Ok = 0,
+	}
+}

@@ -1,0 +1,11 @@
+namespace net
+{
+	public enum EnmDayType
+	{
+		ENM_DAY_TYPE_DAY_BEFORE_YESTERDAY = 0,
+		ENM_DAY_TYPE_YESTERDAY = 1,
+		ENM_DAY_TYPE_TODAY = 2,
+		ENM_DAY_TYPE_TOMORROW = 3,
+		ENM_DAY_TYPE_DAY_AFTER_TOMORROW = 4,
+	}
+}

@@ -1,0 +1,11 @@
+namespace net
+{
+	public enum EnmEmpBatStage
+	{
+		ENM_EMP_BAT_STAGE_NONE = 0,
+		ENM_EMP_BAT_STAGE_DRAGON = 1,
+		ENM_EMP_BAT_STAGE_MACHE = 2,
+		ENM_EMP_BAT_STAGE_MACHE_ATK = 3,
+		ENM_EMP_BAT_STAGE_LONGZHU = 4,
+	}
+}

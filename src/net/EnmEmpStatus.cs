@@ -1,0 +1,12 @@
+namespace net
+{
+	public enum EnmEmpStatus
+	{
+		ENM_EMP_STATUS_NONE = 0,
+		ENM_EMP_STATUS_END = 1,
+		ENM_EMP_STATUS_START = 2,
+		ENM_EMP_STATUS_KING_FORCAST = 3,
+		ENM_EMP_STATUS_SEAL_FORCAST = 4,
+		ENM_EMP_STATUS_BID_OVER = 5,
+	}
+}

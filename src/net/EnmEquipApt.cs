@@ -1,0 +1,8 @@
+namespace net
+{
+	public enum EnmEquipApt
+	{
+		eEquipAptMianShi = 0,
+		eEquipAptPifeng = 1,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmExchangeItemResultID
+	{
+		EXCHANGE_ERR_SUCCESS = 0,
+	}
+}

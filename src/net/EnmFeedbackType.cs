@@ -1,0 +1,10 @@
+namespace net
+{
+	public enum EnmFeedbackType
+	{
+		ENM_FEEDBACK_TYPE_ACCOUNT = 1,
+		ENM_FEEDBACK_TYPE_ITEM = 2,
+		ENM_FEEDBACK_TYPE_LOGIN_AND_SYS = 3,
+		ENM_FEEDBACK_TYPE_OTHERS = 9,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmItemCompose
+	{
+		COMPOSE = 0,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmItemQuality
+	{
+		ITEM_QUALITY_FOUR = 0,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmMapStat
+	{
+		EnmMapStat_Close = 0,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmNanmanSide
+	{
+		ENM_NANMAN_SIDE_ATTACKER = 0,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmOccupyGroup
+	{
+		OCCUPY_GROUP_ENEMY = 0,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmPropID
+	{
+		RoleID = 0,
+	}
+}

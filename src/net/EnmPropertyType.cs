@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmPropertyType
+	{
+		Level = 0,
+	}
+}

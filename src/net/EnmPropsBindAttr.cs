@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmPropsBindAttr
+	{
+		bit_AutoBind = 0,
+	}
+}

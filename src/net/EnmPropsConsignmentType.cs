@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmPropsConsignmentType
+	{
+		CANNOT = 0,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmRideClothType
+	{
+		FullClothes = 0,
+	}
+}

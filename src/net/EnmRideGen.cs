@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmRideGen
+	{
+		Enm_Ride_Gen_1 = 0,
+	}
+}

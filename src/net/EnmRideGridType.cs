@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmRideGridType
+	{
+		RIDE_GRID_CLOTH = 0,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmRideIsMale
+	{
+		Enm_Ride_Male = 0,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmRideResult
+	{
+		Enm_Rides_Ok = 0,
+	}
+}

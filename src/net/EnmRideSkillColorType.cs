@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmRideSkillColorType
+	{
+		White = 0,
+	}
+}

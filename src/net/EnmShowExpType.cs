@@ -1,0 +1,8 @@
+namespace net
+{
+	public enum EnmShowExpType
+	{
+		eShowOnLevelSealAddAsAddition = 0,
+		eShowOnKillEntityAsAddition = 1,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmSpellLearnResult
+	{
+		SpellLearnSuccess = 0,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmSpellResult
+	{
+		SpellSuccess = 0,
+	}
+}

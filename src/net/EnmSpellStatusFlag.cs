@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmSpellStatusFlag
+	{
+		SpellStatusDeath = 0,
+	}
+}

@@ -1,0 +1,8 @@
+namespace net
+{
+	public enum EnmState
+	{
+		Ready = 0,
+		NotReady = 1,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmWearPack
+	{
+		WEAR_PACK_ARMS = 0,
+	}
+}

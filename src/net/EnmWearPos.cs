@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnmWearPos
+	{
+		WEAR_POS_BLOODVEMA = 0,
+	}
+}

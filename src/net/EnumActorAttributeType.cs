@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum EnumActorAttributeType
+	{
+		ROLE_ATT_LEVEL = 0,
+	}
+}

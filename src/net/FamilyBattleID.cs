@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum FamilyBattleID
+	{
+		ENM_FAMILY_CUP = 0,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum MessageID
+	{
+		ID_CSReqNotifyInvadeCommand = 0,
+	}
+}

@@ -1,0 +1,9 @@
+namespace net
+{
+	public enum PWORLD_MAP_TYPE_CTRL
+	{
+		PWORLD_MAP_TYPE_BOSSCHALLENGE = 0,
+		PWORLD_MAP_TYPE_WANYAO = 1,
+		PWORLD_MAP_TYPE_TOWER = 2,
+	}
+}

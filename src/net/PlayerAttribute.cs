@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum PlayerAttribute
+	{
+		PA_COUNTRY = 0,
+	}
+}

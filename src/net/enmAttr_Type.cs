@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum enmAttr_Type
+	{
+		eArr_RideCloth = 0,
+	}
+}

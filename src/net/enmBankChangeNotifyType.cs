@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum enmBankChangeNotifyType
+	{
+		enmBankChangeNotifyMove = 0,
+	}
+}

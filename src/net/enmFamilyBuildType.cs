@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum enmFamilyBuildType
+	{
+		enmFamilyBuildType_ArmyHall = 0,
+	}
+}

@@ -1,0 +1,7 @@
+namespace net
+{
+	public enum enmSpaceClientSettingIndex
+	{
+		AttackDistance = 0,
+	}
+}

@@ -1,0 +1,8 @@
+namespace net
+{
+	public enum enmStatuaryPoolType
+	{
+		PROP_POOL = 0,
+		FREE_POOL = 1,
+	}
+}
