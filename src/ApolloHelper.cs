@@ -342,7 +342,12 @@ public enum eWarBattleStatus
 	eSignUpOff,
 	eSignUpOn,
 	eFightReady,
-	eFighting
+	eFighting,
+	eForcast = 6,
+	eApplyEnd = 7,
+	eGoBattleTime = 8,
+	eMakingUpTime = 9,
+	eBattle = eFighting,
 }
 
 /// <summary>
@@ -369,7 +374,9 @@ public enum eWarBattleType
 	/// </summary>
 	eWarLuaBeg = 0x63,
 	eQunYingWar = 100,
-	eSGZ = 130
+	eSGZ = 130,
+	eEmperoeBattleType = eEmperorWar,
+	eWarBattleType_ImperialWar = eEmperorWar,
 }
 
 public enum ESAWarBattleMapID

@@ -1,4 +1,3 @@
-using MilitaryGroupMats = net.MilitaryGroupMats;
 using AttrPair = net.CSAttrPairInfo;
 using UnityEngine;
 using UnityEngine.UI;

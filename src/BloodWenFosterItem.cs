@@ -2,7 +2,6 @@ using CyteTia;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using UnityEngine.Rendering;
 using net;
 public class BloodWenFosterItem : MonoBehaviour
 {

@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using CyteTia;
-using Framework = CyteTia.Framework;
 
 /// <summary>
 /// Reveal screen for a drawn set of helper cards. Flow: panel tween, then one prize at a time flies
@@ -194,7 +193,7 @@ public class ChooseAssistantShowUI : MonoBehaviour
 
         BuildGiftItem();
 		BkgEffect();
-        Framework.Singleton<AudioManager>.Instance.PlayEvent((uint)YellowStone.Sound.EventID.UI_EquipTipsShow);
+        Framework.Singleton<AudioManager>.Instance.PlayEvent((int)YellowStone.Sound.EventID.UI_EquipTipsShow);
     }
 
     /// <summary>
@@ -221,7 +220,7 @@ public class ChooseAssistantShowUI : MonoBehaviour
 		m_BkgLeft.rectTransform.localPosition = IniBkgVec;
 		m_BkgLeft.rectTransform.localScale = IniBkgScaleVec;
         
-		Framework.Singleton<AudioManager>.Instance.PlayEvent((uint)YellowStone.Sound.EventID.UI_EquipTipsShow);
+		Framework.Singleton<AudioManager>.Instance.PlayEvent((int)YellowStone.Sound.EventID.UI_EquipTipsShow);
 
         BuildGiftItem();
         BkgEffect();
@@ -345,7 +344,7 @@ public class ChooseAssistantShowUI : MonoBehaviour
 
     void PlayIconEffectMove()
 	{
-		Framework.Singleton<AudioManager>.Instance.PlayEvent((uint)YellowStone.Sound.EventID.UI_LifTitleShow);
+		Framework.Singleton<AudioManager>.Instance.PlayEvent((int)YellowStone.Sound.EventID.UI_LifTitleShow);
 
         // Slot positions are x = -240 + column * 120, for example column 4 gives 240. Rows use y =
         // 25 - row * 150 when there are more than five prizes, otherwise a single row at -16.
@@ -443,7 +442,7 @@ public class ChooseAssistantShowUI : MonoBehaviour
 
     void OnIconEffectsEnd()
     {
-        Framework.Singleton<AudioManager>.Instance.PlayEvent((uint)YellowStone.Sound.EventID.UI_EquipTipsHide);
+        Framework.Singleton<AudioManager>.Instance.PlayEvent((int)YellowStone.Sound.EventID.UI_EquipTipsHide);
         ((IUISys)Framework.GameKernel.Get(EServiceType.UISys)).DestroyUI(UIID.UIID_ItemGiftUI, false);
     }
 
@@ -466,16 +465,16 @@ public class ChooseAssistantShowUI : MonoBehaviour
             switch (itemBase.Color)
             {
                 case (int)PropsQuality.Yellow:
-                    Framework.Singleton<AudioManager>.Instance.PlayEvent((uint)YellowStone.Sound.EventID.UI_UpgradeHeroA3);    
+                    Framework.Singleton<AudioManager>.Instance.PlayEvent((int)YellowStone.Sound.EventID.UI_UpgradeHeroA3);    
                     break;
                 case (int)PropsQuality.Green:
-                    Framework.Singleton<AudioManager>.Instance.PlayEvent((uint)YellowStone.Sound.EventID.UI_UpgradeHeroA2);    
+                    Framework.Singleton<AudioManager>.Instance.PlayEvent((int)YellowStone.Sound.EventID.UI_UpgradeHeroA2);    
                     break;
                 case (int)PropsQuality.Purple:
-                    Framework.Singleton<AudioManager>.Instance.PlayEvent((uint)YellowStone.Sound.EventID.UI_UpgradeHeroA1);    
+                    Framework.Singleton<AudioManager>.Instance.PlayEvent((int)YellowStone.Sound.EventID.UI_UpgradeHeroA1);    
                     break;
                 case (int)PropsQuality.Orange:
-                    Framework.Singleton<AudioManager>.Instance.PlayEvent((uint)YellowStone.Sound.EventID.UI_UpgradeHeroA1);    
+                    Framework.Singleton<AudioManager>.Instance.PlayEvent((int)YellowStone.Sound.EventID.UI_UpgradeHeroA1);    
                     break;
             }
         }
@@ -672,7 +671,7 @@ public class ChooseAssistantShowUI : MonoBehaviour
 
 	public void OnClose()
 	{
-		Framework.Singleton<AudioManager>.Instance.PlayEvent((uint)YellowStone.Sound.EventID.UI_EquipTipsHide);
+		Framework.Singleton<AudioManager>.Instance.PlayEvent((int)YellowStone.Sound.EventID.UI_EquipTipsHide);
 		((IUISys)Framework.GameKernel.Get(EServiceType.UISys)).DestroyUI(UIID.UIID_ChooseAssistantShow, false);
 	}
 

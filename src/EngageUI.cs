@@ -4,6 +4,7 @@ using CyteTia;
 using net;
 using pelnelix;
 using DG.Tweening;
+using CyteTia.Framework;
 
 
 /// <summary>

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 #pragma warning disable 0219
 
 using CyteTia;
-using Framework;
+using CyteTia.Framework;
 using net;
 
 /// <summary>

@@ -751,7 +751,7 @@ public class FunclistUI_Stable : MonoBehaviour
         CyteTia.UI_Utl.ShowRedPoint(m_king, bshow);
         // The king wish dot and the vice general dot share the wish dictionary under their
         // SubBtnType keys.
-        m_dicWishRP[(int)SubBtnType.King] = bshow;
+        m_dicWishRP[(int)EnmWishRP.King] = bshow;
         UpdateWishRedPoint();
     }
 
@@ -768,7 +768,7 @@ public class FunclistUI_Stable : MonoBehaviour
     void viceGeneralRPHandle(bool bshow)
     {
         CyteTia.UI_Utl.ShowRedPoint(m_viceGeneral, bshow);
-        m_dicWishRP[(int)SubBtnType.ViceGeneral] = bshow;
+        m_dicWishRP[(int)EnmWishRP.ViceGeneral] = bshow;
         UpdateWishRedPoint();
     }
 
@@ -2182,7 +2182,7 @@ public class FunclistUI_Stable : MonoBehaviour
         if(null != pActCtrlSys)
         {
             CyteTia.UI_Utl.ShowRedPoint(m_btnXinYue.gameObject, pActCtrlSys.XinYueRedPoint);
-            m_dicCommunityRP[(int)SubBtnType.XinYue] = pActCtrlSys.XinYueRedPoint;
+            m_dicCommunityRP[(int)EnmCommunityRP.XinYue] = pActCtrlSys.XinYueRedPoint;
             UpdateCommunityRedPoint();
         }
     }

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using CyteTia;
 using Debug = CyteTia.Debug;
-using Framework = CyteTia.Framework;
 
 /// <summary>
 /// Main-screen head panel for the hero. It also shows one target at a time, in the player, NPC or

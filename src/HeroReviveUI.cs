@@ -13,6 +13,14 @@ using System.Collections;
 /// </summary>
 public class HeroReviveUI : MonoBehaviour, IPointerDownHandler
 {
+    public enum eRebornButtonId
+    {
+        FangQi = 0,
+        FuHuo = 1,
+        OnKeyBuy = 2,
+        ChunGe = 3,
+    }
+
     private const int m_DaweiwanID = 110736;
     private const float AUTO_REVIVE_TIME = 10.0f;
     public Text m_autoRevive;

@@ -7,7 +7,7 @@ using CyteTia.Framework;
 /// One row of the clan list, bound to a FamilyBriefInfo held in m_Data; it also writes the chosen
 /// clan back into JoinFamilyUI.
 /// </summary>
-public class JoinFamilyItemUI : CyteTia.DynamicScrollItem
+public class JoinFamilyItemUI : DynamicScrollItem
 {
 	public UnityEngine.UI.Text FamilyNameText;
 

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using CyteTia;
+using CyteTia.Framework;
 
 /// <summary>
 /// Menu of ruler and official powers. Each button shows only when the hero's official power list

@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using System;
 using CyteTia;
+using CyteTia.Framework;
 
 /// <summary>
 /// Notification dialog for a war launch. It shows the hero's name and the notice text from the

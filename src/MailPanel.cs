@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine.UI;
 using net;
 using CyteTia;
+using CyteTia.Framework;
 /// <summary>
 /// Mail tab. It lists mail snapshots, shows the mailbox count, and drives the single claim-all or
 /// delete-all button.

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using CyteTia;
+using CyteTia.Framework;
 
 /// <summary>
 /// Notice for an NPC kill. OK auto-paths toward the war NPC and then closes the dialog.

@@ -129,7 +129,7 @@ public class PropsCommonAttrDescInfo
                             // That never matches 1 or 2, so the gender hint shows in red.
                             CyteTia.SceneActor hero = CyteTia.Framework.GameKernel.Get(EServiceType.ActorManager) == null
                                                     ? null : (CyteTia.Framework.GameKernel.Get(EServiceType.ActorManager) as CyteTia.IActorManager).GetHero();
-                            int iGender = hero != null ? hero.Attribute.GetByteAttribute(EnmResActorAttrType.GENDER_TYPE) : 0;
+                            int iGender = hero != null ? hero.Attribute.GetByteAttribute((int)EnmResActorAttrType.GENDER_TYPE) : 0;
                             string strRed = "red";
                             if (iGender == kCmpEquip.Gender)
                                 strRed = "#00ff00ff";
@@ -157,7 +157,7 @@ public class PropsCommonAttrDescInfo
             CyteTia.SceneActor hero = CyteTia.Framework.GameKernel.Get(EServiceType.ActorManager) == null
                                     ? null : (CyteTia.Framework.GameKernel.Get(EServiceType.ActorManager) as CyteTia.IActorManager).GetHero();
             // With no hero, the level counts as 0, so any use level above 0 shows in red.
-            int iHeroLevel = hero == null ? 0 : hero.Attribute.GetIntAttribute(EnmResActorAttrType.LEVEL);
+            int iHeroLevel = hero == null ? 0 : hero.Attribute.GetIntAttribute((int)EnmResActorAttrType.LEVEL);
             if( iHeroLevel >= iUseLevel )
                 propsLevel.color = Color.white;
             else

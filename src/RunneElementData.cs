@@ -1,7 +1,6 @@
 using bralevan;
 using net;
 using CyteTia;
-using Framework = CyteTia.Framework;
 
 /// <summary>
 /// Per-slot rune data; static names come from config, and learned, locked and level state is asked

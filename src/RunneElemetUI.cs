@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using CyteTia;
 using bralevan;
 using UnityEngine;
-using Framework = CyteTia.Framework;
 
 /// <summary>
 /// One rune slot in the skill screen: shows lock, learned state, level and effect texts, and sends

@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using CyteTia;
 using net;
+using CyteTia.Framework;
 
 /// <summary>
 /// Row in the player search list, filled from a RecruitPlayerInfo.

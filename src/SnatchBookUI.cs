@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine.UI;
 using System;
 using CyteTia;
+using CyteTia.Framework;
 
 
 

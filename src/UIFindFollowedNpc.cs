@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using CyteTia;
+using CyteTia.Framework;
 /// <summary>
 /// Prompt that asks the follow system to lead the hero to the NPC the hero is targeting; it closes
 /// when following fails.

@@ -298,7 +298,7 @@ namespace CyteTia
                 PackWarehouse pack = gamePropsSys.GetPack<PackWarehouse>(net.EnmBagType.BAG_TYPE_BANK);
                 if (pack != null)
                 {
-                    List<Data_PropsItem> list = pack.GetAllPropsBySubType(EnmPropsItemSubType.eItemRide);
+                    List<GamePropsItem> list = pack.GetAllPropsBySubType(EnmPropsItemSubType.eItemRide);
                     if (list.Count != 0)
                     {
                         return true;

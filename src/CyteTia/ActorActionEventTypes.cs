@@ -227,7 +227,7 @@ namespace CyteTia
 		{
 			// Changes the selection only in game mode and only when the main target is not already
 			// selected, so the selection is not set again on every cast.
-			if (GameKernel.m_GameMode == eGAME_MODE.GAME_MODE_GAME)
+			if (GameKernel.m_GameMode == EGameMode.OnlinePlay)
 			{
 				SceneActor target = this.GetTarget(0);
 				if (target != null && target.gameObject != null && HeroPick.GetInstance() != null && HeroPick.GetInstance().GetCurrentSelectionActor() != target)
@@ -468,7 +468,7 @@ namespace CyteTia
 		{
 			// Outside game mode the damage event is raised even with no point change; in game mode
 			// an all-zero hit raises no event.
-			if (GameKernel.m_GameMode != eGAME_MODE.GAME_MODE_GAME || point.m_iHpPoint != 0 || point.m_iMpPoint != 0 || point.m_bSpellHitType != 0)
+			if (GameKernel.m_GameMode != EGameMode.OnlinePlay || point.m_iHpPoint != 0 || point.m_iMpPoint != 0 || point.m_bSpellHitType != 0)
 			{
 				DamageEvent newActionEvent = attackeeActor.GetNewActionEvent<DamageEvent>(eActorActionType.eActionDamage);
 				newActionEvent.m_iAttackerID = ((casterActor != null) ? casterActor.serialID : 0);

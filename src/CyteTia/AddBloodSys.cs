@@ -114,7 +114,7 @@ namespace CyteTia
 
         public void ReqClickXinYue()
         {
-            var t_req = ProtocolUtility.BuildCSMsg((uint)enCSCmd.CS_CMD_XINYUE);
+            var t_req = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CLICK_XINYUE_DOT);
             NetworkSys.Instance.SendCSMsg(ref t_req, eYlmConnectorType.GameSvr);
         }
 
@@ -165,9 +165,9 @@ namespace CyteTia
                 t_shop.eventOnResGetItemPrice += _ReqPriceSucceed;
             }
 
-            NetworkSys.Instance.RegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_ADD_HP), _OnResponseAddHp);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)(net.EnmCmdID.CS_NOTIFY_ITEM_ADD_HP), _OnResponseAddHp);
             NetworkSys.Instance.RegisterMsgHandler((ushort)(EnmCmdID.CS_RSP_INSTANT_BUY_ITEM), _OnResponseBuyItem);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_GET_LEVEL_LAG_AWARD), _OnResponseGetLevelPush);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)(net.EnmCmdID.CS_NOTIFY_LEVEL_LAG_AWARD_DATA), _OnResponseGetLevelPush);
             // Loads asynchronously through a callback; GetLevelPushConf returns null until it
             // finishes.
             BinFileLoader.LoadBinFileData<C_LevelExpPushConf>(@"BinFile/levelpush/c_level_push_conf.bin", OnLevelPushBinLoaded);
@@ -175,13 +175,13 @@ namespace CyteTia
             gamePropsSys.OnPropsChange.UnregisterHandler(PropsChangeHandle);
             gamePropsSys.OnPropsChange.RegisterHandler(PropsChangeHandle);
 
-            NetworkSys.Instance.RegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_BUY_EXP_DATA), _OnResponseBuyExpData);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)(net.EnmCmdID.CS_NOTIFY_BUY_EXP_DATA), _OnResponseBuyExpData);
             NetworkSys.Instance.RegisterMsgHandler((ushort)(EnmCmdID.CS_RES_BUY_EXP_ICON), _OnResponseBuyExpIcon);
             // Registered on the hero found at Initialize time, so UnInitialize must still see that
             // same hero.
             hero.Attribute.OnModifyIntAttributeEvent.RegisterHandler(_OnHeroLevelChange);
             NetworkSys.Instance.RegisterMsgHandler((ushort)(EnmCmdID.CS_NOTIFY_OPERATION_ACT_CTRL_INFO), _OnResponseActCtrl);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_XINYUE), _OnResponseXinYue);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)(net.EnmCmdID.CS_XINYUE_NOTIFY_MARK_DOT), _OnResponseXinYue);
         }
 
         private void _UnRegisterEvents()
@@ -191,16 +191,16 @@ namespace CyteTia
             {
                 t_shop.eventOnResGetItemPrice -= _ReqPriceSucceed;
             }
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_ADD_HP), _OnResponseAddHp);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)(net.EnmCmdID.CS_NOTIFY_ITEM_ADD_HP), _OnResponseAddHp);
             NetworkSys.Instance.UnRegisterMsgHandler((ushort)(EnmCmdID.CS_RSP_INSTANT_BUY_ITEM), _OnResponseBuyItem);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_GET_LEVEL_LAG_AWARD), _OnResponseGetLevelPush);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)(net.EnmCmdID.CS_NOTIFY_LEVEL_LAG_AWARD_DATA), _OnResponseGetLevelPush);
             gamePropsSys.OnPropsChange.UnregisterHandler(PropsChangeHandle);
 
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_BUY_EXP_DATA), _OnResponseBuyExpData);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)(net.EnmCmdID.CS_NOTIFY_BUY_EXP_DATA), _OnResponseBuyExpData);
             NetworkSys.Instance.UnRegisterMsgHandler((ushort)(EnmCmdID.CS_RES_BUY_EXP_ICON), _OnResponseBuyExpIcon);
             hero.Attribute.OnModifyIntAttributeEvent.UnregisterHandler(_OnHeroLevelChange);
              NetworkSys.Instance.UnRegisterMsgHandler((ushort)(EnmCmdID.CS_NOTIFY_OPERATION_ACT_CTRL_INFO), _OnResponseActCtrl);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)(enCSProtoID.CS_CMD_RES_XINYUE), _OnResponseXinYue);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)(net.EnmCmdID.CS_XINYUE_NOTIFY_MARK_DOT), _OnResponseXinYue);
         }
 
         public eServiceState GetServiceState()
@@ -210,7 +210,7 @@ namespace CyteTia
 
         public void ReqBuyExpData()
         {
-            var t_req = ProtocolUtility.BuildCSMsg((uint)enCSCmd.CS_CMD_REQ_BUY_EXP_DATA);
+            var t_req = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_BUY_EXP_GET_DATA);
             NetworkSys.Instance.SendCSMsg(ref t_req, eYlmConnectorType.GameSvr);
         }
 
@@ -247,7 +247,7 @@ namespace CyteTia
 
         public void ReqLevelPushIcon()
         {
-            var t_req = ProtocolUtility.BuildCSMsg((uint)enCSCmd.CS_CMD_REQ_GET_LEVEL_LAG_ICON);
+            var t_req = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_LEVEL_LAG_AWARD_DATA);
             NetworkSys.Instance.SendCSMsg(ref t_req, eYlmConnectorType.GameSvr);
         }
 

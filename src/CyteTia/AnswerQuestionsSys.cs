@@ -6,12 +6,7 @@ using UnityEngine;
 using CyteTia.Framework;
 using pelnelix;
 using AttrPair = net.CSAttrPairInfo;
-using EquipMasterConf = pelnelix.EquipMasterConf;
-using EquipMasterPos = net.EquipMasterPos;
-using RoleCard = net.RoleCard;
 using tsf4g_tdr_csharp;
-using EquipInfo = net.EquipInfo;
-using EquipOrder = net.EquipOrder;
 using UnityEngine.UI;
 
 namespace CyteTia

@@ -844,7 +844,7 @@ namespace CyteTia
 
         public void ReqChooseAssistantCardInfo()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)CS_CMD_ENUM.CS_CMD_GET_CHOOSE_ASSISTANT_CARD_INFO_REQ);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CHOOSE_ASSISTANT_CARD_INFO);
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 

@@ -1171,6 +1171,15 @@ namespace CyteTia
 		/// </summary>
 		public const uint INVALID_PLAYING_EVENT_ID = 0;
 
+		// Sound IDs of the sound config table, played with PlayEvent(int).
+		public enum SoundEffectEvent
+		{
+			TakeTaskSuccess = 0,
+			CommitTaskSuccess = 1,
+		}
+
+		public const int cUILiXianExpQuery_EventName = 2;
+
 		public const string m_strBasePath = "Audio";
         public const string m_strLanguage = "English(US)";
         public const uint m_nDefaultPoolSizeKB = 2048;			        // Size of the main memory manager pool.

@@ -53,7 +53,7 @@ namespace CyteTia
 
 			this.m_Actor = actor;
 			// m_Player stays null for actors that are not players.
-			if(m_Actor.type == EActorType.ACTOR_PLAYER)
+			if(m_Actor.type == eActorType.ePlayer)
 				m_Player = m_Actor as PlayerActor;
             m_Dtination = new PathPoint();
             m_Dtination.m_MapId = mapId;

@@ -1,4 +1,4 @@
-using LuaInterface;
+using CyteTia.LuaInterface;
 using net;
 using UnityEngine;
 

@@ -252,6 +252,7 @@ namespace CyteTia
         /// </summary>
         Shenbing_ShenbingTab = 173,
         Marriage_MarriageBtn = 174,
+        Guide_null = None,
     }
 
     /// <summary>
@@ -284,5 +285,6 @@ namespace CyteTia
         /// Unlike the fixed placements above, this value marks a sliding-gesture hint.
         /// </summary>
         SlideUI = 13, // UI滑动
+        Text = 14,
     }
 }

@@ -98,7 +98,7 @@ namespace CyteTia
             if (!GameKernel.Get<ITaskSystem>(EServiceType.TaskSystem).GetTaskDataByID(iTaskId, out task))
                 return eTaskAction.None;
 
-            if (taskSys.IsTaskCanAccept(iTaskId) == eTaskAcceptCondition.Accept)
+            if (taskSys.IsTaskCanAccept(iTaskId) == ENMTaskCannotAcceptReason.CanAccept)
                 return eTaskAction.Accept;
             else if (task.TaskState == 3)
                 return eTaskAction.Commit;

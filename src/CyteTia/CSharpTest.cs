@@ -35,6 +35,7 @@ namespace CyteTia
         eComboLocking = 8,
         eDead = 9,
         eAIAssist = 10,
+        eFailed = 11,
     }
 
     public enum eSkillCharacterType
@@ -46,6 +47,7 @@ namespace CyteTia
         eRebound = 5,
         eSummon = 6,
         eExempt = 7,
+        eSCT_Dash = eApproach,
     }
     public enum eSkillDamageType
     {
@@ -54,6 +56,7 @@ namespace CyteTia
         eTargetSector = 2,
         eSelfRect = 3,
         eTargetRect = 4,
+        eNoDamage = 5,
     }
     public enum eSkillSubType
     {
@@ -307,7 +310,8 @@ namespace CyteTia
         cuozao = 4,
         zhuanshen2OrIdle = 5,
         poshui = 6,
-        byebye = 7
+        byebye = 7,
+        In_Bei = 8,
     };
 
     /// <summary> 温泉故事展示类型 </summary>

@@ -503,7 +503,7 @@ namespace CyteTia
             shopPage.m_bOutOfDate = false;                        
             for (int i = 0; i < serverMallPage.bCount; ++i)
             {
-                MallItemInfo mallItem = serverMallPage.astItemArr[i];
+                net.MallItemInfo mallItem = serverMallPage.astItemArr[i];
                 ShopItemInfo item = new ShopItemInfo();
 
                 item.iProductID = mallItem.iProductID;

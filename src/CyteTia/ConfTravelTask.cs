@@ -42,6 +42,10 @@ namespace CyteTia
         FamilyElephantNotDriver = 3065,
 
         TaoFa = 6000,
+        ttTaoNi = TaoNi,
+        SpecialLife_Fire = 6001,
+        LongLifeLamp = 6002,
+        ConditionOpt = 6003,
     }
     /// <summary>
     /// Values rise in the order a task moves through its stages.

@@ -1259,7 +1259,7 @@ namespace CyteTia
             ConsignmentTipsUI consignmentTipsUI = go.GetComponentInChildren<ConsignmentTipsUI>();
             // The tab that is open decides which stored add-info reply is shown: the item reply or
             // the money reply.
-            if(ConsignSellTab.CurSellTabID == ConsignmentDefine.SellItemTabId)
+            if(ConsignSellTab.CurSellTabID == EN_ConsignSell.ITEM)
             {
                 consignmentTipsUI.UpdateConsignmentAddInfo(m_ResGetConsignmentAddInfo);
             }

@@ -341,7 +341,7 @@ namespace CyteTia
             bool flag = true;
             SceneActor actorByID = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetActorByID(selfID);
             SceneActor actor2 = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetActorByID(tarRoleID);
-            if ((((actorByID != null) && (actorByID.type == ENTITY_TYPE.TYPE_PLAYER)) && (actor2 != null)) && (actor2.type == ENTITY_TYPE.TYPE_PLAYER))
+            if ((((actorByID != null) && (actorByID.type == eActorType.ePlayer)) && (actor2 != null)) && (actor2.type == eActorType.ePlayer))
             {
                 PlayerActor actor3 = actorByID as PlayerActor;
                 PlayerActor actor4 = actor2 as PlayerActor;

@@ -23,6 +23,8 @@ namespace CyteTia
     {
         YourPos	= 0, // 这个数值和后端协议对应，不要修改
         MyPos = 1,
+        ENM_ENGAGE_RING_OP_LEFT = 2,
+        ENM_ENGAGE_RING_OP_RIGHT = 3,
     };
 
     public enum EnmCenterMonsterStatus
@@ -30,6 +32,7 @@ namespace CyteTia
         Activate = 0,       // 激活
         Wudi = 1,           // 无敌
         None = 2,           // 还没有激活
+        Attack = 3,
     };
 
     /// <summary>
@@ -65,6 +68,12 @@ namespace CyteTia
         /// Placed after Num on purpose, so per-channel arrays sized by Num have no slot for it.
         /// </summary>
         eChatChannelType_P2P,           //P2P即时通信(聊天频道显示的时候不显示该频道)
+        eChatChannelType_BattleForce = 19,
+        eChatChannelType_BattleMap = 20,
+        eChatChannelType_BattleCamp = 21,
+        eChatChannelType_GuildMember = eChatChannelType_Family,
+        eChatChannelType_Count = 22,
+        eChatChannelType_Max = 22,
     };
 
     /// <summary>
@@ -100,6 +109,7 @@ namespace CyteTia
         eChatOpenOneUI,                     //打开指定UI面板
         eChatMarryInvite,                   //花园婚礼邀请链接
         eChatContentLinkType_ParseInLua,
+        eChatNone = eChatContentLinkType_None,
     };
 
 	public enum EnmChatContentType
@@ -214,7 +224,8 @@ namespace CyteTia
         WAR_INIT,           // 初始化状态
         WAR_DECLARE,        // 宣战阶段
         WAR_BEGIN,          // 战争开始阶段
-        WAR_END             // 战斗结束，发放奖励阶段
+        WAR_END,             // 战斗结束，发放奖励阶段
+        WAR_NONE = 4,
     };
 
     public enum EnmCountryWarType
@@ -251,6 +262,7 @@ namespace CyteTia
         Dead = 0,
         Alive,
         None = -1,
+        EnmGeneralNPCType_MainForce = 2,
     };
 
     public enum EnmImportantItemType
@@ -335,6 +347,7 @@ namespace CyteTia
     {
         Normal_Type,    //普通情况,打开小地图
         CmdBtn_Type,    //连环战，打开连环战方位
+        OpenMapInfo = 2,
     }
 
     /// <summary>
@@ -349,6 +362,19 @@ namespace CyteTia
         COLOR_GREEN,  //绿色  
         COLOR_PURPLE, //紫色
         COLOR_ORANGE, //橙色
+        Blue = COLOR_BLUE,
+        Purple = COLOR_PURPLE,
+        Orange = COLOR_ORANGE,
+        Gold = 7,
+        PROPS_COLOR_STAR_GREEN = COLOR_GREEN,
+        PROPS_COLOR_TUJIAN = 8,
+        ePCT_WHITENAME = COLOR_WHITE,
+        ePCT_BLUENAME = COLOR_BLUE,
+        ePCT_PURPLE = COLOR_PURPLE,
+        ePCT_GREEN = COLOR_GREEN,
+        ePCT_YELLOW = COLOR_YELLOW,
+        ePropColor_Normal = COLOR_WHITE,
+        ePropColor_Advanced = COLOR_BLUE,
     }
 
     /// <summary>
@@ -393,6 +419,14 @@ namespace CyteTia
         eItemDance =25,               //跳舞连招
         eItemPropsXiyanWine = 26,    //戏言   
     //--------------道具----------------
+    NONE = 0,
+    eItemSubTypeNone = 0,
+    eItemPropsSubtypeStoneStart = eItemStoneStart,
+    eItemPropsSubtypeStoneEnd = eItemStoneYueYa,
+    eItemPropsSubtypeMingjiangNormalStart = 40,
+    eItemPropsSubtypeMingjiangNormalEnd = 41,
+    eItemPropsSubtypeRuneStone = eItemRunne,
+    eItemPropsShouLu = 42,
     };
 
     public enum EnmRestModPage
@@ -488,6 +522,7 @@ namespace CyteTia
 
         CutFlagStart,               // 断旌旗开始
         CutFlagEnd,                 // 断旌旗结束
+        TIMER_SVR_COUNTDOWN_BEGIN = Srv_CountDown_Beg,
     };
 
     public enum EnmTimerType
@@ -571,6 +606,7 @@ namespace CyteTia
         ToggleSelection,            //当成新样式的toggle使用,点击一次选中，再点击一次取消
         RadioSelection,             //当成ToggleGroup使用
         JustInvokeEvent,            //当成button使用，唯一的区别是不会回调savecomponent中的 所有button取消选择 接口
+        None = NonSelectable,
     }
 
     public enum EnmuTipsType
@@ -582,6 +618,9 @@ namespace CyteTia
         Other_IconTips_NoBtn = 4, //查看他人的Tips,不显示坐骑技能
         IconTips_Warehouse_In = 5, //仓库Tips
         IconTips_Warehouse_Out = 6,//仓库Tips
+        IconTips_Default = IconTips_Normal,
+        Ride_Equip_Other = 7,
+        Ride_Equip_Other_Display = 8,
     }
 
     public enum EnumAutoTransferType
@@ -633,6 +672,7 @@ namespace CyteTia
         TeamHeadUI,     //组队界面头像
         FamilyMemberHeadUI,     //家族成员列表头像
         JieYiMemberHeadUI,     //结义成员列表头像
+        Null = None,
     }
 
     /// <summary>
@@ -676,6 +716,9 @@ namespace CyteTia
         /// </summary>
         Props_EndLayer = 27,    //道具的结束，后面放一些通用的Layer
         //如果要新增类型，放在 Props_EndLayer -1 处
+        ItemType_Layer = 1,
+        ItemIconName_Layer = 2,
+        ItemNum_Layer = 4,
     }
 
     /// <summary>
@@ -1015,6 +1058,7 @@ namespace CyteTia
         CutFlagPrepare = 61, //断将旗准备阶段
 		CutFlagBtnClick = 62, //断将旗按钮点击
         FamilyElephantDrivenBtnOnEnable = 63,//家族列表引象按钮显示
+        InteractNpc = 64,
     };
 
     /// <summary>

@@ -21,7 +21,7 @@ namespace CyteTia
                 if (null != countryWar && null != mainplayer)
                 {
                     // The value read here is not used further, so Invole has no visible effect.
-                    byte country = mainplayer.Attribute.GetByteAttribute((Ipied_piper_HUMP)DATA_TYPE.ATTRIBUTE_BAGUASHILIN);
+                    byte country = mainplayer.Attribute.GetByteAttribute((int)DATA_TYPE.ATTRIBUTE_BAGUASHILIN);
                 }
             }
         }
@@ -39,7 +39,7 @@ namespace CyteTia
                     int countryWarlevel = DataConfCenter.Instance.GetIntValue(EServiceType.CountrySys, 0);
                     // Level gate comes first, so a low-level player sees the level limit even when
                     // no war is declared.
-                    if (mainplayer.Attribute.GetIntAttribute((Ipied_piper_HUMP)DATA_TYPE.ATTRIBUTE_LEVEL) < countryWarlevel)
+                    if (mainplayer.Attribute.GetIntAttribute((int)DATA_TYPE.ATTRIBUTE_LEVEL) < countryWarlevel)
                     {
                         // Slot 1 of the custom string data fills the placeholder in the
                         // level-limit text, e.g. "30" when the configured level is 30.

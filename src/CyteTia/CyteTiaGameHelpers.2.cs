@@ -1,6 +1,5 @@
 using System;
 
-using POINT = global::ConstMiscDefine.POINT;
 
 namespace CyteTia
 {

@@ -1,4 +1,3 @@
-using POINT = global::ConstMiscDefine.POINT;
 
 namespace CyteTia
 {

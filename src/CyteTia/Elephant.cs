@@ -85,6 +85,18 @@ namespace CyteTia
 		/// <summary>
 		/// NPC_Default sits well above every player band.
 		/// </summary>
-		NPC_Default = 199
+		NPC_Default = 199,
+		P1HeroP1UnarmedM = Unmounted_Player_Defalut_M,
+		P1HeroP1UnarmedW = Unmounted_Player_Defalut_W,
+		P1HeroLongswordM = Unmounted_Player_Longsword_M,
+		P1HeroLongswordW = Unmounted_Player_Longsword_W,
+		P1HeroFanM = Unmounted_Player_Fan_M,
+		P1HeroFanW = Unmounted_Player_Fan_W,
+		P1HeroBroadswordM = Unmounted_Player_Broadsword_M,
+		P1HeroBroadswordW = Unmounted_Player_Broadsword_W,
+		P1HeroBowM = Unmounted_Player_Bow_M,
+		P1HeroBowW = Unmounted_Player_Bow_W,
+		P1HeroSpearM = Unmounted_Player_YinQiang_M,
+		P1HeroSpearW = Unmounted_Player_YinQiang_W,
 }
 }

@@ -833,7 +833,7 @@ namespace CyteTia
         /// </summary>
         public void OkToInlaid(byte curHole, ref net.ItemPos equipPos, ref GemPos gemPos, int curIndex)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32)ylmsg_cmd.YLMSG_CMD_EQUIP_APPLY_INLAID_STONE, (UInt32)0);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32)net.EnmCmdID.CS_REQ_INLAID_STONE, (UInt32)0);
             msg.stBody.stCSReqInlaidStone.bHoleNo = curHole;
             msg.stBody.stCSReqInlaidStone.stEquipPos = equipPos;
             msg.stBody.stCSReqInlaidStone.stStonePos = gemPos.pos;

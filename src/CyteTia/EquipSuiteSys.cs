@@ -2,6 +2,7 @@ using net;
 using pelnelix;
 using UnityEngine;
 using System.Collections.Generic;
+using CyteTia.Framework;
 
 namespace CyteTia
 {

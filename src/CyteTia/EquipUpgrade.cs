@@ -201,7 +201,7 @@ namespace CyteTia
             m_kHelpSys = GameKernel.Get<IHelpSys>(EServiceType.HelpSys);
 
             // Shown when the selected item cannot be composed any further.
-            m_textHeChengMaxQuality.text = Singleton<GameTextManager>.Instance.GetGameText(_TextID.TEXTID_330250);       //道具合成不同于装备合成，无法合成极品以上物品
+            m_textHeChengMaxQuality.text = Singleton<GameTextManager>.Instance.GetGameText(ENMGameTextID.TEXTID_330250);       //道具合成不同于装备合成，无法合成极品以上物品
 
             CheckEquipUpgradeRedPointState();
         }
@@ -401,7 +401,7 @@ namespace CyteTia
                     && m_kEquipMingJiangUI.m_kMingJiangNewAttr != null)
                 {
                     m_toggleMingJiang.isOn = true;
-                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, _TextID.TEXTID_330083, true, MakeSureClickHeChengTab);
+                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_330083, true, MakeSureClickHeChengTab);
                 }
                 else
                 {
@@ -450,7 +450,7 @@ namespace CyteTia
                     && m_kEquipMingJiangUI.m_kMingJiangNewAttr != null)
                 {
                     m_toggleMingJiang.isOn = true;
-                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, _TextID.TEXTID_330083, true, MakeSureClickDaZhaoTab);
+                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_330083, true, MakeSureClickDaZhaoTab);
                 }
                 else
                 {
@@ -509,7 +509,7 @@ namespace CyteTia
                     && m_kEquipMingJiangUI.m_kMingJiangNewAttr != null)
                 {
                     m_toggleMingJiang.isOn = true;
-                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, _TextID.TEXTID_330083, true,
+                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_330083, true,
                         MakeSureClickTransferTab);
                 }        
                 else
@@ -540,7 +540,7 @@ namespace CyteTia
                     && m_kEquipMingJiangUI.m_kMingJiangNewAttr != null)
                 {
                     m_toggleMingJiang.isOn = true;
-                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, _TextID.TEXTID_330083, true,
+                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_330083, true,
                         MakeSureClickPropRefineTab);
                 }
                 else
@@ -613,7 +613,7 @@ namespace CyteTia
                     && m_kEquipMingJiangUI.m_kMingJiangNewAttr != null)
                 {
                     m_toggleMingJiang.isOn = true;
-                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, _TextID.TEXTID_330083, true, MakeSureClickItemHCTab);
+                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_330083, true, MakeSureClickItemHCTab);
                 }
                 else
                 {
@@ -659,7 +659,7 @@ namespace CyteTia
                     && m_kEquipMingJiangUI.m_kMingJiangNewAttr != null)
                 {
                     m_toggleMingJiang.isOn = true;
-                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, _TextID.TEXTID_330083, true, MakeSureClickStarTab);
+                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_330083, true, MakeSureClickStarTab);
                 }
                 else
                 {
@@ -726,7 +726,7 @@ namespace CyteTia
                     && m_kEquipMingJiangUI.m_kMingJiangNewAttr != null)
                 {
                     m_toggleMingJiang.isOn = true;
-                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, _TextID.TEXTID_330083, true, MakeSureClickInlaidTab);
+                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_330083, true, MakeSureClickInlaidTab);
                 }
                 else
                 {
@@ -772,7 +772,7 @@ namespace CyteTia
                     && m_kEquipMingJiangUI.m_kMingJiangNewAttr != null)
                 {
                     m_toggleMingJiang.isOn = true;
-                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, _TextID.TEXTID_330083, true, MakeSureClickEquipUpgradeTab);
+                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_330083, true, MakeSureClickEquipUpgradeTab);
                 }
                 else
                 {
@@ -858,7 +858,7 @@ namespace CyteTia
             if (m_kEquipMingJiangUI != null
                 && m_kEquipMingJiangUI.m_kMingJiangNewAttr != null)
             {
-                CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, _TextID.TEXTID_330083, true, MakeSureCloseWindows);
+                CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_330083, true, MakeSureCloseWindows);
             }
             else
             {
@@ -939,13 +939,13 @@ namespace CyteTia
             if (iconBox.BagType == net.EnmBagType.BAG_TYPE_EQUIP
                 && iconBox.SlotIndex == (int)HandType.Ride)
             {
-                CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK, _TextID.TEXTID_330076);
+                CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK, ENMGameTextID.TEXTID_330076);
                 return;
             }
             if (iconBox.BagType == net.EnmBagType.BAG_TYPE_RIDE
                 && iconBox.SlotIndex == (int)HandType.Equipment)
             {
-                CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK, _TextID.TEXTID_330076);
+                CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK, ENMGameTextID.TEXTID_330076);
                 return;
             }
             GamePropsEquip equip = iconBox.Props as GamePropsEquip;
@@ -957,7 +957,7 @@ namespace CyteTia
                     && equip.m_kEquipBaseInfo.bCanHeCheng == 0
                 )
                 {
-                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK, _TextID.TEXTID_330079);
+                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK, ENMGameTextID.TEXTID_330079);
                     return;
                 }
                 if (m_kMainIconBox.Props == null)
@@ -984,7 +984,7 @@ namespace CyteTia
                     // Items that are already worn (hero or ride bag) cannot be used as materials.
                     if (iconBox.BagType == net.EnmBagType.BAG_TYPE_EQUIP || iconBox.BagType == net.EnmBagType.BAG_TYPE_RIDE)
                     {
-                        Singleton<GameTextManager>.Instance.ShowGameText(_TextID.TEXTID_330266);        //材料中不能添加装备，请先将装备颜色升级
+                        Singleton<GameTextManager>.Instance.ShowGameText(ENMGameTextID.TEXTID_330266);        //材料中不能添加装备，请先将装备颜色升级
                     }
                     else
                     {
@@ -1019,7 +1019,7 @@ namespace CyteTia
                         }
                         if (bIsNoSpace)
                         {
-                            Singleton<GameTextManager>.Instance.ShowGameText(_TextID.TEXTID_330267);    //材料格子已满
+                            Singleton<GameTextManager>.Instance.ShowGameText(ENMGameTextID.TEXTID_330267);    //材料格子已满
                         }
                     }
                 }
@@ -1030,7 +1030,7 @@ namespace CyteTia
                         && equip.m_kEquipBaseInfo.bCanUpgradeStar == 0
                     )
                 {
-                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK, _TextID.TEXTID_330077);
+                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK, ENMGameTextID.TEXTID_330077);
                     return;
                 }
                 if (m_kEquipStarUI != null)
@@ -1047,7 +1047,7 @@ namespace CyteTia
                     if(equip != null
                         && equip.m_kEquipBaseInfo.MaxDecorateNum == 0)
                     {
-                        CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK, _TextID.TEXTID_330081);
+                        CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK, ENMGameTextID.TEXTID_330081);
                         return;
                     }
                     StartEquipInlaidUI script = m_objEquipInlaid.GetComponent<StartEquipInlaidUI>();
@@ -1084,7 +1084,7 @@ namespace CyteTia
                     && equip.m_kEquipBaseInfo.bCanMingJiang == 0
                     )
                 {
-                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK, _TextID.TEXTID_330078);
+                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK, ENMGameTextID.TEXTID_330078);
                     return;
                 }
 				if(this.m_kEquipMingJiangUI != null)
@@ -1110,7 +1110,7 @@ namespace CyteTia
             if (iconBox.BagType == net.EnmBagType.BAG_TYPE_EQUIP
                 && iconBox.SlotIndex == (int)HandType.Ride)
             {
-                CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK, _TextID.TEXTID_330076);
+                CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK, ENMGameTextID.TEXTID_330076);
                 return;
             }
             GamePropsEquip equip = iconBox.Props as GamePropsEquip;
@@ -1121,7 +1121,7 @@ namespace CyteTia
                     if(equip != null 
                         && equip.m_kEquipBaseInfo.MaxDecorateNum == 0)
                     {
-                        CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK, _TextID.TEXTID_330081);
+                        CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK, ENMGameTextID.TEXTID_330081);
                         return;
                     }
                     StartEquipInlaidUI script = m_objEquipInlaid.GetComponent<StartEquipInlaidUI>();
@@ -1222,16 +1222,16 @@ namespace CyteTia
                         GamePropsEquip equip = m_kMainIconSour.Props as GamePropsEquip;
                         if (equip != null && equip.IsRideEquip)
                         {
-                            m_textSelectDes.text = Singleton<GameTextManager>.Instance.GetGameText(_TextID.TEXTID_330138);
+                            m_textSelectDes.text = Singleton<GameTextManager>.Instance.GetGameText(ENMGameTextID.TEXTID_330138);
                         }
                         else
                         {
-                            m_textSelectDes.text = Singleton<GameTextManager>.Instance.GetGameText(_TextID.TEXTID_330135);
+                            m_textSelectDes.text = Singleton<GameTextManager>.Instance.GetGameText(ENMGameTextID.TEXTID_330135);
                         }
                     }
                     else
                     {
-                        m_textSelectDes.text = Singleton<GameTextManager>.Instance.GetGameText(_TextID.TEXTID_330134);
+                        m_textSelectDes.text = Singleton<GameTextManager>.Instance.GetGameText(ENMGameTextID.TEXTID_330134);
                     }
                     // >> 20150427 装备锻造相关end  
                     if (bPlaySound)
@@ -1433,7 +1433,7 @@ namespace CyteTia
             {
                 case eEquipHeChengShowType.HeCheng_None:
                     {
-                        this.m_textUpDes.text = Singleton<GameTextManager>.Instance.GetGameText(_TextID.TEXTID_330139);
+                        this.m_textUpDes.text = Singleton<GameTextManager>.Instance.GetGameText(ENMGameTextID.TEXTID_330139);
                         this.m_textDownDes.gameObject.SetActive(false);
                         m_textHeChengMaxQuality.gameObject.SetActive(false);
                         for (int i = 0; i < this.m_arrMaterialIconBox.Length; i++)
@@ -1486,7 +1486,7 @@ namespace CyteTia
                         if (m_kMainIconSour != null && m_kMainIconSour.Props.Color == (int)ItemColor.PURPLE
                             && m_kMainIconSour.Props.Quality == (int)net.EnmItemPrefix.ITEM_PREFIX_5)
                         {
-                            m_textUpDes.text = GameKernel.Get<IGameTextManager>(EServiceType.GameTextManager).GetGameText(_TextID.TEXTID_330008);
+                            m_textUpDes.text = GameKernel.Get<IGameTextManager>(EServiceType.GameTextManager).GetGameText(ENMGameTextID.TEXTID_330008);
                             for (int i = 0; i < this.m_arrSpendIconBox.Length; i++)
                             {
                                 this.m_arrSpendIconBox[i].gameObject.SetActive(false);
@@ -1498,7 +1498,7 @@ namespace CyteTia
                         }
                         else
                         {
-                            this.m_textUpDes.text = Singleton<GameTextManager>.Instance.GetGameText(_TextID.TEXTID_330139);
+                            this.m_textUpDes.text = Singleton<GameTextManager>.Instance.GetGameText(ENMGameTextID.TEXTID_330139);
                             for (int i = 0; i < this.m_arrSpendIconBox.Length; i++)
                             {
                                 this.m_arrSpendIconBox[i].gameObject.SetActive(true);
@@ -1507,11 +1507,11 @@ namespace CyteTia
                             this.m_textDownDes.gameObject.SetActive(true);
                             if (m_kMainIconSour != null && m_kMainIconSour.Props != null && m_kMainIconSour.Props.Color == (int)ItemColor.PURPLE)
                             {
-                                m_textDownDes.text = Singleton<GameTextManager>.Instance.GetGameText(_TextID.TEXTID_330133);
+                                m_textDownDes.text = Singleton<GameTextManager>.Instance.GetGameText(ENMGameTextID.TEXTID_330133);
                             }
                             else
                             {
-                                m_textDownDes.text = Singleton<GameTextManager>.Instance.GetGameText(_TextID.TEXTID_330132);
+                                m_textDownDes.text = Singleton<GameTextManager>.Instance.GetGameText(ENMGameTextID.TEXTID_330132);
                             }
                             bralevan.EquipComposeRateAndPrice ep = GameKernel.Get<IEquipmentSys>(EServiceType.EquipmentSys).
                                 GetLowEquipRateAndPrice(equip);
@@ -1566,7 +1566,7 @@ namespace CyteTia
             if (conf != null)
             {
                 // 条件满足时
-                m_textUpDes.text = Singleton<GameTextManager>.Instance.GetGameText(_TextID.TEXTID_330139);
+                m_textUpDes.text = Singleton<GameTextManager>.Instance.GetGameText(ENMGameTextID.TEXTID_330139);
                 m_textDownDes.gameObject.SetActive(false);
                 m_textHeChengMaxQuality.gameObject.SetActive(false);
 
@@ -1626,7 +1626,7 @@ namespace CyteTia
             else
             {
                 // 条件不满足，显示文本
-                this.m_textUpDes.text = GameKernel.Get<IGameTextManager>(EServiceType.GameTextManager).GetGameText(_TextID.TEXTID_330008);
+                this.m_textUpDes.text = GameKernel.Get<IGameTextManager>(EServiceType.GameTextManager).GetGameText(ENMGameTextID.TEXTID_330008);
                 this.m_textHeChengMaxQuality.gameObject.SetActive(true);
                 this.m_textDownDes.gameObject.SetActive(false);
                 for (int i = 0; i < this.m_arrMaterialIconBox.Length; i++)
@@ -1730,7 +1730,7 @@ namespace CyteTia
             }
             if (iCnt != m_arrSpendIconBox.Length)
             {
-                Singleton<GameTextManager>.Instance.ShowGameText(_TextID.TEXTID_330120);
+                Singleton<GameTextManager>.Instance.ShowGameText(ENMGameTextID.TEXTID_330120);
             }
             // >> 20150603 装备橙装合成相关
         }
@@ -1833,7 +1833,7 @@ namespace CyteTia
                 {
                     if (m_bHiHeChengMaterialBind)
                     {
-                        CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, _TextID.TEXTID_BIND_TIP, true, HiHeChengMakeSureBind);
+                        CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_BIND_TIP, true, HiHeChengMakeSureBind);
                     }
                     else
                     {
@@ -1886,7 +1886,7 @@ namespace CyteTia
                     {
                         if (!equip.IsRideEquip && bColor == (int)ItemColor.PURPLE && bSelectColor == (int)ItemColor.ORANGE)
                         {
-                            CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, _TextID.TEXTID_330471, true,
+                            CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_330471, true,
                                 HiHeChengBind);
                         }
                         else
@@ -1945,7 +1945,7 @@ namespace CyteTia
             }
             if (bHasEquipSpar)
             {
-                CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, _TextID.TEXTID_330082, true, LowHeChengOKCallBack);
+                CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_330082, true, LowHeChengOKCallBack);
             }
             else
             {
@@ -1973,7 +1973,7 @@ namespace CyteTia
                 }
                 if (bCheckBind)
                 {
-                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, _TextID.TEXTID_BIND_TIP, true, LowHeChengMakeSureBind);
+                    CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_BIND_TIP, true, LowHeChengMakeSureBind);
                 }
                 else
                 {
@@ -2496,7 +2496,7 @@ namespace CyteTia
                 LeftTimeText.gameObject.SetActive(false);
             }
 
-            LeftTimeText.text = Singleton<GameTextManager>.Instance.GetGameText(_TextID.TEXTID_330439, new string[] { iHeChengTime.ToString(), iHeChengMaxTime.ToString() });
+            LeftTimeText.text = Singleton<GameTextManager>.Instance.GetGameText(ENMGameTextID.TEXTID_330439, new string[] { iHeChengTime.ToString(), iHeChengMaxTime.ToString() });
 
         }
         // >>

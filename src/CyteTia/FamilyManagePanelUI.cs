@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using System;
 using System.Collections.Generic;
-using LuaInterface;
+using CyteTia.LuaInterface;
 using CyteTia;
 using CyteTia.Framework;
 using net;

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using Protocol;
-using Protocol.net;
 using CyteTia.Framework;
 
 namespace CyteTia
@@ -16,7 +15,7 @@ namespace CyteTia
         public static void RequestQuickApplyFamily()
         {
             // This request has no body fields, so the server chooses which clan to apply to.
-            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)Protocol.UDP_CMD.GCMD_BODY_CS_REQ_APPLYQUICKLY_FAMILY, 0);
+            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_QUICK_APPLY_FAMILY, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref kMsg);
         }
 
@@ -34,7 +33,7 @@ namespace CyteTia
             kFamilySys.m_bReleaseAnnouncement = true;
         }
 
-        public static void RequestAppointFamilyPos(ulong ullRoleID, Protocol.net.ENMFamilyOfficialPosition ePos)
+        public static void RequestAppointFamilyPos(ulong ullRoleID, net.ENMFamilyOfficialPosition ePos)
         {
             CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_APPOINT_FAMILY_POS, 0);
             kMsg.stBody.stCSReqAppointFamilyPos.ullRoleID = ullRoleID;
@@ -44,7 +43,7 @@ namespace CyteTia
             Singleton<NetworkSys>.Instance.SendCSMsg(ref kMsg);
         }
 
-        public static void RequestSetFamilyRecruitStat(Protocol.net.ENMFamilyRecruitType eRecruitState)
+        public static void RequestSetFamilyRecruitStat(net.ENMFamilyRecruitType eRecruitState)
         {
             CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_SET_FAMILY_RECRUIT_STAT, 0);
             // The recruit state is narrowed to a byte in the same way. Enum values must fit in
@@ -62,7 +61,7 @@ namespace CyteTia
 
         public static void RequestLeaveFamily()
         {
-            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)Protocol.UDP_CMD.GCMD_BODY_CS_LEAVE_FAMILY, 0);
+            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_LEAVE_FAMILY, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref kMsg);
         }
 
@@ -82,7 +81,7 @@ namespace CyteTia
             Singleton<NetworkSys>.Instance.SendCSMsg(ref kMsg);
         }
 
-        public static void RequestAnswerJoinFamily(Protocol.net.EnmAnswerJoinFamily eResult, ulong ullRoleID)
+        public static void RequestAnswerJoinFamily(net.EnmAnswerJoinFamily eResult, ulong ullRoleID)
         {
             CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_ANSWER_JOIN_FAMILY, 0);
             // The join answer enum is narrowed to a byte. The role id identifies the applicant
@@ -99,7 +98,7 @@ namespace CyteTia
             Singleton<NetworkSys>.Instance.SendCSMsg(ref kMsg);
         }
 
-        public static void RequestGetRecruitList(Protocol.net.ENMFamilyRecruitListType eType)
+        public static void RequestGetRecruitList(net.ENMFamilyRecruitListType eType)
         {
             CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_RECRUIT_LIST, 0);
             kMsg.stBody.stCSReqGetRecruitList.bType = (byte)eType;
@@ -114,7 +113,7 @@ namespace CyteTia
             Singleton<NetworkSys>.Instance.SendCSMsg(ref kMsg);
         }
 
-        public static void RequestAnswerRecruit(ulong ullFamilyGID, Protocol.net.EnmAnswerRecruit eResult)
+        public static void RequestAnswerRecruit(ulong ullFamilyGID, net.EnmAnswerRecruit eResult)
         {
             CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_ANSWER_RECRUIT, 0);
             kMsg.stBody.stCSReqAnswerRecruit.ullFamilyGID = ullFamilyGID;
@@ -127,7 +126,7 @@ namespace CyteTia
         // 请求领取家族排行奖励
         public static void RequestFamilyRankAward()
         {
-            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)Protocol.UDP_CMD.GCMD_BODY_REQ_FAMILYRANKREWARD, 0);
+            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_FAMILY_RANK_AWARD, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref kMsg);
         }
 
@@ -136,7 +135,7 @@ namespace CyteTia
         /// </summary>
         public static void RequestGetFamilyTreasuryAssignment()
         {
-            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)Protocol.UDP_CMD.GCMD_BODY_CS_GET_FAMILY_TREASURY_ASSIGN_INFO, 0);
+            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_FAMILY_TREASURY_ASSIGN_INFO, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref kMsg);
         }
 
@@ -162,7 +161,7 @@ namespace CyteTia
         // 清空申请列表
         public static void RequestClearApplyList()
         {
-            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)Protocol.UDP_CMD.GCMD_BODY_CS_CLEARAPPLYLIST, 0);
+            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CLEAR_APPLY_LIST, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref kMsg);
         }
 
@@ -196,7 +195,7 @@ namespace CyteTia
 
         public static void RequestGetFamilyBuyFundRecord()
         {
-            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)Protocol.UDP_CMD.GCMD_BODY_REQ_FAMILYBUYFUNDRECORD, 0);
+            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_BUY_FUND_RECORD, 0);
             // This request has no parameters. The reserve byte is filled with 0.
             kMsg.stBody.stCSReqGetBuyFundRecord.bReserve = 0;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref kMsg);
@@ -231,7 +230,7 @@ namespace CyteTia
         /// </summary>
         public static void RequestFamilyGoodsInfo()
         {
-            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)Protocol.UDP_CMD.GCMD_BODY_CS_GET_FAMILY_GOODS_NUM, 0);
+            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_FAMILY_GOODS_INFO, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref kMsg);
         }
         public static void RequestDonateFamilyGoods(int iNum,uint uiItemID)

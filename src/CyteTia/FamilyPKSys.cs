@@ -629,12 +629,12 @@ namespace CyteTia
 		}
 		public void ReqGetReward()
 		{
-			CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )CS_PROTOCAL.CS_CMD_REQ_FAMILYCUP_KNOCKOUT_REWARD );
+			CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )net.EnmCmdID.CS_REQ_FAMILY_CUP_KNOCKOUT_RANK_AWARD );
 			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eYlmConnectorType.GameSvr );
 		}
 		public void ReqGetFamilyPkHistoryInfo()
 		{
-			CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )CS_PROTOCAL.CS_CMD_REQ_FAMILYCUP_HISTORY_INFO );
+			CSPKG req = ProtocolUtility.BuildCSMsg( ( uint )net.EnmCmdID.CS_REQ_HISTORY_FAMILY_CUP_INFO );
 			Singleton<NetworkSys>.Instance.SendCSMsg( ref req, eYlmConnectorType.GameSvr );
 		}
 

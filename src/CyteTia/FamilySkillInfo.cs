@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using CyteTia;
+using CyteTia.Framework;
 
 namespace CyteTia
 {

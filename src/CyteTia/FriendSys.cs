@@ -9,6 +9,12 @@ namespace CyteTia
 {
     public class FriendSys : CyteTia.Framework.IInitializeable, IFriendSys
     {
+        public enum EnumFriendStatus
+        {
+            freindStatus_Offline = 0,
+            freindStatus_Online = 1,
+        }
+
         protected CyteTia.Framework.eServiceState m_eServiceState;
 
 		public List<net.CSOneFriendInfo> m_listFriendInfo = new List<net.CSOneFriendInfo>();

@@ -128,24 +128,24 @@ namespace CyteTia
             m_eServiceState = CyteTia.Framework.eServiceState.Shutdown;
 
             //福利服务端协议
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_BUTTON_RED_HINT, OnNotifyFuliRedBtn, eYlmConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_TAB_LIST, OnNotifyTabList, eYlmConnectorType.GameSvr); 
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_BENEFIT_BUTTON_RED, OnNotifyFuliRedBtn, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_BENEFIT_NOTIFY_TAB_LIST, OnNotifyTabList, eYlmConnectorType.GameSvr); 
             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_TAB_RED_STATE, OnNotifyTabRedState, eYlmConnectorType.GameSvr); 
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_DATA, OnNotifyFulidata, eYlmConnectorType.GameSvr);   
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_GET_BENEFIT_AWARD, OnResFuliAward, eYlmConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_GO_SURVEY, OnResGoSurvey, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_BENEFIT_NOTIFY_TAB_DATA, OnNotifyFulidata, eYlmConnectorType.GameSvr);   
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_BENEFIT_RES_GET_AWARD, OnResFuliAward, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_BENEFIT_RES_GO_SURVEY, OnResGoSurvey, eYlmConnectorType.GameSvr);
 
             //特价宝典
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_START, OnResTjbdStart, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_TJBD_START, OnResTjbdStart, eYlmConnectorType.GameSvr);
             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_REWARD, OnResTjbdReward, eYlmConnectorType.GameSvr);
             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_EXCHANGE, OnResTjbdExchange, eYlmConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_STOP, OnResTjbdStop, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_TJBD_STOP, OnResTjbdStop, eYlmConnectorType.GameSvr);
 
 
 
             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_SYNACT_NEXT_STUFF_TIME_INFO, OnResActBrief, eYlmConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_SET_WXSUBSCRIBE, OnSubscribeSuccess, eYlmConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_CLEAR_WXSUBSCRIBE, OnUnsubscribeSuccess, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SET_WX_SUBSCRIBE, OnSubscribeSuccess, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_CLEAR_WX_SUBSCRIBE, OnUnsubscribeSuccess, eYlmConnectorType.GameSvr);
             NPCDialog.UnregisterTalkActionCallback(eTalkEventType.GetTjbdReward);
 
             CyteTia.Framework.Singleton<GameState>.Instance.EndGameStateChangeEvent.UnregisterHandler(new GameStateChangeCallback(this.ShowFuliRedOnLogin));
@@ -260,23 +260,23 @@ namespace CyteTia
             }
 
             //注册福利系统服务端协议
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_BUTTON_RED_HINT, OnNotifyFuliRedBtn, eYlmConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_TAB_LIST, OnNotifyTabList, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_BENEFIT_BUTTON_RED, OnNotifyFuliRedBtn, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_BENEFIT_NOTIFY_TAB_LIST, OnNotifyTabList, eYlmConnectorType.GameSvr);
             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_TAB_RED_STATE, OnNotifyTabRedState, eYlmConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_BENEFIT_DATA, OnNotifyFulidata, eYlmConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_GET_BENEFIT_AWARD, OnResFuliAward, eYlmConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_GO_SURVEY, OnResGoSurvey, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_BENEFIT_NOTIFY_TAB_DATA, OnNotifyFulidata, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_BENEFIT_RES_GET_AWARD, OnResFuliAward, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_BENEFIT_RES_GO_SURVEY, OnResGoSurvey, eYlmConnectorType.GameSvr);
 
             //特价宝典
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_START, OnResTjbdStart, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_TJBD_START, OnResTjbdStart, eYlmConnectorType.GameSvr);
             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_REWARD, OnResTjbdReward, eYlmConnectorType.GameSvr);
             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_EXCHANGE, OnResTjbdExchange, eYlmConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_NOTIFY_TJBD_STOP, OnResTjbdStop, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_TJBD_STOP, OnResTjbdStop, eYlmConnectorType.GameSvr);
 
             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_SYNACT_NEXT_STUFF_TIME_INFO, OnResActBrief, eYlmConnectorType.GameSvr);
 
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_SET_WXSUBSCRIBE, OnSubscribeSuccess, eYlmConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)eGame2ClientCmd.CMD_RES_CLEAR_WXSUBSCRIBE, OnUnsubscribeSuccess, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SET_WX_SUBSCRIBE, OnSubscribeSuccess, eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_CLEAR_WX_SUBSCRIBE, OnUnsubscribeSuccess, eYlmConnectorType.GameSvr);
             CyteTia.Framework.Singleton<GameState>.Instance.EndGameStateChangeEvent.RegisterHandler(new GameStateChangeCallback(this.ShowFuliRedOnLogin));
 
             m_eServiceState = eServiceState.Initialized;
@@ -877,13 +877,13 @@ namespace CyteTia
         //请求所有福利数据
         public void OnReqFuliData()
         {
-            CSPKG _msg = ProtocolUtility.BuildCSMsg((uint)eClient2GameCmd.CMD_REQ_BENEFIT_DATA);
+            CSPKG _msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_BENEFIT_REQ_TAB_DATA);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref _msg);
         }
 
         public void OnReqFuliAward(int _type, AwardKeyInfo _key = null)
         {
-            CSPKG _msg = ProtocolUtility.BuildCSMsg((uint)eClient2GameCmd.CMD_REQ_GET_BENEFIT_AWARD);
+            CSPKG _msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_BENEFIT_REQ_GET_AWARD);
             _msg.stBody.stCSReqGetBenefitAward.bAwardType = (byte)_type;
             _msg.stBody.stCSReqGetBenefitAward.stKey = _key;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref _msg);
@@ -892,7 +892,7 @@ namespace CyteTia
         //请求问卷调查
         public void OnReqGoSurvey()
         {
-            CSPKG _msg = ProtocolUtility.BuildCSMsg((uint)eClient2GameCmd.CMD_REQ_GO_SURVEY);
+            CSPKG _msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_BENEFIT_REQ_GO_SURVEY);
             _msg.stBody.stCSReqGoSurvey.bAwardType = (byte)BenefitTabType.BENEFIT_TYPE_SENSOR;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref _msg);
         }
@@ -900,14 +900,14 @@ namespace CyteTia
         //客户端点击福利
         public void OnReqClickTab(byte bTabType)
         {
-            CSPKG _msg = ProtocolUtility.BuildCSMsg((uint)eClient2GameCmd.CMD_REQ_CLICK_BENEFIT_TAB);
+            CSPKG _msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_BENEFIT_REQ_CLICK_TAB);
             _msg.stBody.stCSReqClickBenefitTab.bTabType = bTabType;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref _msg);
         }
 
         public void ReqSubscribe()
         {
-            CSPKG _msg = ProtocolUtility.BuildCSMsg((uint)eClient2GameCmd.CMD_REQ_SET_WXSUBSCRIBE);
+            CSPKG _msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_SET_WX_SUBSCRIBE);
             _msg.stBody.stCSReqSetWXSubscribe.bReserve = 0;
 
             Singleton<NetworkSys>.Instance.SendCSMsg(ref _msg);
@@ -915,7 +915,7 @@ namespace CyteTia
 
         public void QuerySubscribe()
         {
-            CSPKG _msg = ProtocolUtility.BuildCSMsg((uint)eClient2GameCmd.CMD_REQ_QUERY_WXSUBSCRIBE);
+            CSPKG _msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_QUERY_WX_SUBSCRIBE);
             _msg.stBody.stCSReqQueryWXSubscribe.bReserve = 0;
 
             Singleton<NetworkSys>.Instance.SendCSMsg(ref _msg);
@@ -923,7 +923,7 @@ namespace CyteTia
 
         public void ReqUnsubscribe()
         {
-            CSPKG _msg = ProtocolUtility.BuildCSMsg((uint)eClient2GameCmd.CMD_REQ_CLEAR_WXSUBSCRIBE);
+            CSPKG _msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CLEAR_WX_SUBSCRIBE);
             _msg.stBody.stCSReqClearWXSubscribe.bReserve = 0;
 
             Singleton<NetworkSys>.Instance.SendCSMsg(ref _msg);

@@ -129,7 +129,8 @@ namespace CyteTia
         GuoZhanShare = 0,
         HuangChengZhanShare = 1,
         WangChengZhanShare = 2,
-        AnchorShare = 3
+        AnchorShare = 3,
+        CountryWarShare = GuoZhanShare,
     }
 
     public enum ShareToCirclResult
@@ -718,7 +719,8 @@ namespace CyteTia
     public enum RankItemType
     {
         Family = 0,     //家族
-        Power = 1       //角色
+        Power = 1,       //角色
+        FacmilyHeader = 2,
     }
 
     ///排行榜数据到账
@@ -760,7 +762,8 @@ namespace CyteTia
         Offline_Voice_Idle,
         Offline_Voice_Downloading,
         Offline_Voice_Playing,
-        Offline_Voice_PlayFinished
+        Offline_Voice_PlayFinished,
+        Offline_Voice_Play_Unstart = Offline_Voice_Idle,
     }
     //坐骑装备背包的开启方式
     public enum RideEquipUsage

@@ -113,7 +113,7 @@ namespace CyteTia
             m_fLastQueryHpTimeInterval = m_fLastQueryHpTimeInterval + Time.deltaTime;
             if (m_fLastQueryHpTimeInterval > m_fQueryHpSpaTime)
             {
-                var csmsg = ProtocolUtility.BuildCSMsg((uint)CS_CMD.CS_CMD_QUERY_ACTORHP);
+                var csmsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_CMD_QUERY_ACTOR_HP_REQ);
                 csmsg.stBody.stCSQueryActorHpReq.iTargetAcotrID = m_CurrentSelectActor.serialID;
                 Singleton<NetworkSys>.Instance.SendCSMsg(ref csmsg);
                 // Subtracting the interval instead of resetting to zero keeps the leftover time.

@@ -1,7 +1,7 @@
 using net;
 using bralevan;
 using System.Collections.Generic;
-using Framework;
+using CyteTia.Framework;
 
 namespace CyteTia
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Framework;
+using CyteTia.Framework;
 using Protocol;
 using pelnelix;
 using net;

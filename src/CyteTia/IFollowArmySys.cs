@@ -1,5 +1,5 @@
 using net;
-using Framework;
+using CyteTia.Framework;
 using UnityEngine;
 using DataCenter;
 using bralevan;

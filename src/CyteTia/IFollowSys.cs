@@ -1,5 +1,5 @@
 using System;
-using Framework;
+using CyteTia.Framework;
 using UnityEngine;
 using net;
 

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 using bralevan;
-using Framework;
+using CyteTia.Framework;
 using Protocol;
 using pelnelix;
 using net;

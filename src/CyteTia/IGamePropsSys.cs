@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using net;
-using Framework;
 using DataCenter;
 using bralevan;
 using pelnelix;

@@ -1,7 +1,6 @@
 using CyteTia.Framework;
 using UnityEngine;
 using DataCenter;
-using Framework;
 using net;
 using pelnelix;
 using bralevan;

@@ -1,5 +1,5 @@
 using CyteTia.Framework;
-using Framework;
+using CyteTia.Framework;
 using pelnelix;
 using DataCenter;
 using bralevan;

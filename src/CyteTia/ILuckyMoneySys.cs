@@ -1,5 +1,4 @@
 using net;
-using Framework;
 using UnityEngine;
 using DataCenter;
 using CyteTia.Framework;

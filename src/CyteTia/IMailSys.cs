@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using net;
-using Framework;
+using CyteTia.Framework;
 using UnityEngine;
 using DataCenter;
 using pelnelix;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using net;
-using Framework;
+using CyteTia.Framework;
 using DataCenter;
 
 using pelnelix;

@@ -1,6 +1,6 @@
 using System;
 using net;
-using Framework;
+using CyteTia.Framework;
 using DataCenter;
 using pelnelix;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DataCenter; using pelnelix; using net; using Framework; using UnityEngine;
+using DataCenter; using pelnelix; using net; using CyteTia.Framework; using UnityEngine;
 using bralevan;
 
 namespace CyteTia

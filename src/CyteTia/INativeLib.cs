@@ -1,6 +1,5 @@
 using UnityEngine;
 using net;
-using Protocol;
 using CyteTia.Framework;
 
 namespace CyteTia

@@ -23,6 +23,7 @@ namespace CyteTia
         Login = 0,     //进入登录界面
         RoleSelect = 1, //进入角色选择界面
         Adventure = 2,  //进入角色
+        Account = Login,
     }
 
     /// <summary>

@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using CyteTia;
 using System.Collections.Generic;
+using CyteTia.Framework;
 
 #region JoinFamilyUI
 namespace CyteTia

@@ -1,5 +1,5 @@
 using UnityEngine;
-using LuaInterface;
+using CyteTia.LuaInterface;
 
 
 

@@ -70,14 +70,14 @@ namespace CyteTia
 
 		void RegisterNetworkHandler()
 		{
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)NYEnterInfo.NY_ENTER_INFO_CS_CNBEGINNERSIGNIN_INFO, OnNotifyBeginnerSigninInfo, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)NYEnterInfo.NY_ENTER_INFO_SC_RESBEGINNERSIGNIN_AWARD, OnResBeginnerSignInAward, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_BEGINNER_SIGNIN_INFO, OnNotifyBeginnerSigninInfo, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_BEGINNER_SIGNIN_AWARD, OnResBeginnerSignInAward, eYlmConnectorType.GameSvr);
 		}
 
 		void UnRegisterNetworkHandler()
 		{
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)NYEnterInfo.NY_ENTER_INFO_CS_CNBEGINNERSIGNIN_INFO, OnNotifyBeginnerSigninInfo, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)NYEnterInfo.NY_ENTER_INFO_SC_RESBEGINNERSIGNIN_AWARD, OnResBeginnerSignInAward, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_BEGINNER_SIGNIN_INFO, OnNotifyBeginnerSigninInfo, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_BEGINNER_SIGNIN_AWARD, OnResBeginnerSignInAward, eYlmConnectorType.GameSvr);
 		}
 
 		void OnNotifyBeginnerSigninInfo(CSMsgResult result, CSPKG msg)
@@ -155,7 +155,7 @@ namespace CyteTia
 		{
 			if (_beginnerSigninInfo != null && _currentRewardIndex < _beginnerSigninInfo.iTodayAwardCnt)
 			{
-				var package = ProtocolUtility.BuildCSMsg((uint)NYEnterInfo.NY_ENTER_INFO_CS_REQBEGINNERSIGNIN_AWARD, 0u);
+				var package = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_BEGINNER_SIGNIN_AWARD, 0u);
 				package.stBody.stCSReqBeginnerSigninAward.iDay = _beginnerSigninInfo.astTodayAward[_currentRewardIndex].iDay;
 				NetworkSys.Instance.SendCSMsg(ref package, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
 				return true;

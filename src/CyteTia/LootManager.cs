@@ -125,7 +125,7 @@ namespace CyteTia
 
         public void Initialize()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)NYItemDrpInfo.NY_ITEM_DRP_SC_ITEMDROPINFO, _OnRecvItemDropInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ITEM_DROP_INFO, _OnRecvItemDropInfo, eYlmConnectorType.GameSvr);
 
             IEffectManager effectManager = (IEffectManager)GameKernel.Get(EServiceType.EffectManager);
             effectManager.PrefetchEffectResource(m_PrefabDropCoinDrop, true, true);
@@ -151,7 +151,7 @@ namespace CyteTia
         {
             m_eServiceState = eServiceState.Shutdown;
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)NYItemDrpInfo.NY_ITEM_DRP_SC_ITEMDROPINFO, _OnRecvItemDropInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ITEM_DROP_INFO, _OnRecvItemDropInfo, eYlmConnectorType.GameSvr);
             if (null != Singleton<MiscSettingSys>.Instance)
             {
                 Singleton<MiscSettingSys>.Instance.OnClientSettingChanged.UnregisterHandler(_OnClientSettingChanged);
@@ -524,7 +524,7 @@ namespace CyteTia
             {
                 int nSkipCount = pickupInfos.Count - nCountPickupItems;
 
-                CSPKG package = ProtocolUtility.BuildCSMsg((uint)NYItemDrpInfo.NY_ITEM_DRP_CS_REQPICKUPITEM, (uint)NYItemDrpInfo.NY_ITEM_DRP_SC_RESPICKUPITEM);
+                CSPKG package = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_PICKUP_ITEM, (uint)net.EnmCmdID.CS_RES_PICKUP_ITEM);
                 CSReqPickUpItem reqPickupItem = package.stBody.stCSReqPickUpItem;
                 int nMaxPickupItemsOfMessage = Mathf.Min(256, reqPickupItem.astPickItems.GetLength(0));
                 int nCountItemsNeedToSend = nCountPickupItems >= nMaxPickupItemsOfMessage ? nMaxPickupItemsOfMessage : nCountPickupItems;

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using CyteTia;
-using UnityEngine.SceneManagement;
 using CyteTia.Framework;
 
 

@@ -190,16 +190,16 @@ namespace CyteTia
 
         void _RegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(ylmgame.CMD.CMD_NOTIFY_MILITARY_LEVEL_UP), _OnResponseReqMilitaryLevelUp, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(ylmgame.CMD.CMD_NOTIFY_GET_MILITARY_AWARD), _OnResponseReqMilitaryAward, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(ylmgame.CMD.CMD_NOTIFY_GET_MILITARY_AWARD_STATUS), _OnResponseReqMilitaryAwardStatus, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(net.EnmCmdID.CS_RES_MILITARY_LEVEL_UP), _OnResponseReqMilitaryLevelUp, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(net.EnmCmdID.CS_RES_GET_MILITARY_AWARD), _OnResponseReqMilitaryAward, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(net.EnmCmdID.CS_RES_GET_MILITARY_AWARD_STATUS), _OnResponseReqMilitaryAwardStatus, eYlmConnectorType.GameSvr);
         }
 
         void _UnRegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)(ylmgame.CMD.CMD_NOTIFY_MILITARY_LEVEL_UP), _OnResponseReqMilitaryLevelUp, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)(ylmgame.CMD.CMD_NOTIFY_GET_MILITARY_AWARD), _OnResponseReqMilitaryAward, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)(ylmgame.CMD.CMD_NOTIFY_GET_MILITARY_AWARD_STATUS), _OnResponseReqMilitaryAwardStatus, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)(net.EnmCmdID.CS_RES_MILITARY_LEVEL_UP), _OnResponseReqMilitaryLevelUp, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)(net.EnmCmdID.CS_RES_GET_MILITARY_AWARD), _OnResponseReqMilitaryAward, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)(net.EnmCmdID.CS_RES_GET_MILITARY_AWARD_STATUS), _OnResponseReqMilitaryAwardStatus, eYlmConnectorType.GameSvr);
         }
 
         private void _OnResponseReqMilitaryLevelUp(CSMsgResult result, net.CSPKG msg)

@@ -71,10 +71,10 @@ namespace CyteTia
 
 		public void Initialize()
 		{
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(CMD.CMD_NOTIFY_CLIENT_SETTING_EX), _OnNotifyClientSetting,
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(net.EnmCmdID.CS_NOTIFY_CLIENT_SETTING_EX), _OnNotifyClientSetting,
 				eYlmConnectorType.GameSvr);
 
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(CMD.CMD_NOTIFY_FEEDBACK), _OnNotifyFeedBack,
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)(net.EnmCmdID.CS_RES_FEEDBACK), _OnNotifyFeedBack,
 				eYlmConnectorType.GameSvr);
 			
 			OnClientSettingChanged.RegisterHandler(miscSetting_onClientSettingChanged);
@@ -86,7 +86,7 @@ namespace CyteTia
 		{
 			// Only the setting handler is removed here; the feedback handler registered in
 			// Initialize stays registered.
-			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)(CMD.CMD_NOTIFY_CLIENT_SETTING_EX), _OnNotifyClientSetting,
+			Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)(net.EnmCmdID.CS_NOTIFY_CLIENT_SETTING_EX), _OnNotifyClientSetting,
 				eYlmConnectorType.GameSvr);
 
 			OnClientSettingChanged.UnregisterHandler(miscSetting_onClientSettingChanged);

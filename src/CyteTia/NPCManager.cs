@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using tsf4g_tdr_csharp;
 using bralevan;
+using CyteTia.Framework;
 
 
 

@@ -22,6 +22,8 @@ namespace CyteTia
             CAN_ACCEPT = 1,
             DOING = 2,
             CAN_COMMIT = 3,
+            ENM_NPCTask_NoneState = NONE,
+            STAT_INVALID = -1,
         }
 
         private Sprite m_SpriteExclamation;

@@ -18,7 +18,7 @@ namespace CyteTia
        
         public Text TaskNameText;
         public Text MainText;
-        public Mask MainTextMask;
+        public UnityEngine.UI.Mask MainTextMask;
         public RectTransform MainTextScrollPanelRectTrans;
         public Text AwardText;
         public Text AwardStaticText;
@@ -915,7 +915,7 @@ namespace CyteTia
             {
                 // The accept request is sent only when the task system reports success. The code
                 // below still runs either way.
-                if (service.IsTaskCanAccept(this.m_iTaskID) == enTaskResult.enTaskResult_Success)
+                if (service.IsTaskCanAccept(this.m_iTaskID) == ENMTaskCannotAcceptReason.CanAccept)
                 {
                     TaskMsgSender.RequestAcceptTask(this.m_uiNpcNo, this.m_iTaskID);
                 }

@@ -60,6 +60,11 @@ namespace CyteTia
         public static void Warn(string format, params object[] args)
         {
         }
+
+        [Conditional("YLM_LOG_WARN_ON")]
+        public static void LogWarning(string str)
+        {
+        }
     }
 
     //文件名，路径转换类

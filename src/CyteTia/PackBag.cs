@@ -9,6 +9,11 @@ namespace CyteTia
 	/// </summary>
 	public class PackBag : PackBase
 	{
+		public enum EnmOffAttribute
+		{
+			WareHouseLevel = 0,
+		}
+
 		/// <summary>
 		/// 16 cells per page times 10 pages gives 160 cells.
 		/// </summary>

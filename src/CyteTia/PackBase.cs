@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using CyteTia;
+using CyteTia.Framework;
 
 namespace CyteTia
 {

@@ -37,7 +37,7 @@ namespace CyteTia
         /// </summary>
         void RegisterEventHandler()
         {
-            NetworkSys.Instance.RegisterMsgHandler((uint)ENMCSMsgID.ENMGAMEPROTOCAL_SC_ROLE_LOGOUT, new MsgProcessCallback(_OnRoleLogOutResponse),
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_ROLE_LOGOUT, new MsgProcessCallback(_OnRoleLogOutResponse),
                 eYlmConnectorType.GameSvr);
 
             var baseSys = (IBaseProtocalSys)CyteTia.Framework.GameKernel.Get(EServiceType.BaseProtocalSys);
@@ -48,7 +48,7 @@ namespace CyteTia
 
         void UnRegisterEventHandler()
         {
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)ENMCSMsgID.ENMGAMEPROTOCAL_SC_ROLE_LOGOUT, new MsgProcessCallback(_OnRoleLogOutResponse),
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_ROLE_LOGOUT, new MsgProcessCallback(_OnRoleLogOutResponse),
                 eYlmConnectorType.GameSvr);
             var baseSys = (IBaseProtocalSys)CyteTia.Framework.GameKernel.Get(EServiceType.BaseProtocalSys);
             {
@@ -84,7 +84,7 @@ namespace CyteTia
         /// </summary>
         public void NotifyPayOperation(long gold)
         {
-            net.CSPKG _msg = ProtocolUtility.BuildCSMsg((uint)(ENMCSMsgID.ENMGAMEPROTOCAL_CS_PAY_GOLD_NOTIFY), (uint)(ENMSCMsgID.ENMGAMEPROTOCAL_SC_PAY_GOLD_NOTIFY));
+            net.CSPKG _msg = ProtocolUtility.BuildCSMsg((uint)(net.EnmCmdID.CS_NOTIFY_PAY_GOLD), (uint)(net.EnmCmdID.CS_NOTIFY_PAY_GOLD));
             _msg.stBody.stCSNotifyPayGold.llPayAmount = gold;
             NetworkSys.Instance.SendCSMsg(ref _msg, eYlmConnectorType.GameSvr);
         }

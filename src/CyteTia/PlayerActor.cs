@@ -28,7 +28,7 @@ namespace CyteTia
                 ///GameObject结构变换前监听
                 SceneActor.BeforeActorChangePrefabEvent.RegisterHandler(BeforeChangePrefab);
                 ///GameObject结构变换后监听
-                SceneActor.AfterActorChangePrefabEvent.RegisterHandler(AfterChangePrefabs);
+                AfterActorChangePrefabEvent.RegisterHandler(AfterChangePrefabs);
                 var teamSys = GameKernel.Get<TeamSys>(EServiceType.TeamSys);
                 if (teamSys != null)
                 {
@@ -58,7 +58,7 @@ namespace CyteTia
             }
 
             var manager = UINameLabelManager.GetInstance();
-            SceneActor.ActorDestoryEvent.RegisterHandler(manager.OnActorDestroy);
+            ActorDestoryEvent.RegisterHandler(manager.OnActorDestroy);
         }
 
         // 创建角色控制器相关器件（带Player的...BaseComponent）

@@ -430,13 +430,13 @@ namespace CyteTia
                 if (kGameProps.PropsType == EnmItemType.ITEM_TYPE_GOODS)
                 {
                     //取道具表
-                    ItemBaseAttr kItemBaseAttr = gamePropSys.GetPropsItemBaseAttrByItemID(uID);
+                    ClientGoodsBaseInfo kItemBaseAttr = gamePropSys.GetPropsItemBaseAttrByItemID(uID);
                     strText = kItemBaseAttr.ItemName;
                 }
                 else if (kGameProps.PropsType == EnmItemType.ITEM_TYPE_EQUIP)
                 {
                     //取装备表
-                    EquipBaseAttr kEquipBaseAttr = gamePropSys.GetPropsEquipBaseAttrByItemID(uID);
+                    ClientEquipBaseInfo kEquipBaseAttr = gamePropSys.GetPropsEquipBaseAttrByItemID(uID);
                     strText = kEquipBaseAttr.EquipName;
                 }
                 else

@@ -203,7 +203,7 @@ namespace CyteTia
                 return;
             }
 
-            net.CSPKG package = ProtocolUtility.BuildCSMsg((uint)enMsgID.MSGID_QITIANLE_SHOUQUJIANGLI, 0u);
+            net.CSPKG package = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_QI_TIAN_LE_FINAL_AWARD, 0u);
             Framework.Singleton<NetworkSys>.Instance.SendCSMsg(
             ref package,
             eYlmConnectorType.GameSvr,

@@ -434,6 +434,33 @@ namespace CyteTia
         }
 
         /// <summary>
+        /// Loads a resource asynchronously and hands it to onComplete with a count of 1 of 1 and the
+        /// caller's param. A failed load is not reported.
+        /// </summary>
+        public void AsyncLoadResource( string resourcePath, System.Func<Object, int, int, object, bool> onComplete, object param )
+        {
+            LoadResource( resourcePath, typeof( Object ), ( res, error, path, customParam ) =>
+            {
+                if( res != null && onComplete != null )
+                {
+                    onComplete( res, 1, 1, customParam );
+                }
+            }, param, false );
+        }
+
+        /// <summary>
+        /// Counts the instances made from an asynchronously loaded resource, by path.
+        /// </summary>
+        public void AddAsyncResRefCount( string resourcePath )
+        {
+            int count;
+            m_AsyncResRefCount.TryGetValue( resourcePath, out count );
+            m_AsyncResRefCount[resourcePath] = count + 1;
+        }
+
+        private Dictionary<string, int> m_AsyncResRefCount = new Dictionary<string, int>();
+
+        /// <summary>
         /// Frees only this one asset's memory. Its bundle reference count is not changed.
         /// </summary>
         public void UnloadAsset( Object asset )

@@ -51,7 +51,7 @@ namespace CyteTia
 
             // This mirrors OnBinLoaded. Unregistering undoes the registration there, so a
             // re-Initialize does not add duplicate handlers.
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)SCPKG_CMD.CMD_SC_NOTIFY_RESTMODEXP, OnNotifyRestModExpChanged);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)net.EnmCmdID.CS_NOTIFY_REST_MODE_EXP, OnNotifyRestModExpChanged);
 
             if (Singleton<SceneMgr>.Instance != null)
             {
@@ -100,7 +100,7 @@ namespace CyteTia
 
         void OnBinLoaded()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)SCPKG_CMD.CMD_SC_NOTIFY_RESTMODEXP, OnNotifyRestModExpChanged);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)net.EnmCmdID.CS_NOTIFY_REST_MODE_EXP, OnNotifyRestModExpChanged);
 
             if (Singleton<SceneMgr>.Instance != null)
             {
@@ -488,7 +488,7 @@ namespace CyteTia
         /// </summary>
         public void OnReqEnterRestMod() 
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt16)cs.CMD_ENUM.CMD_CS_ENTER_RESTMODE, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt16)net.EnmCmdID.CS_REQ_ENTER_REST_MODE, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg
                 , net.eYlmConnectorType.GameSvr
                 , false
@@ -500,7 +500,7 @@ namespace CyteTia
 
         public void OnReqExitRestMod()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt16)cs.CMD_ENUM.CMD_CS_LEAVE_RESTMODE, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt16)net.EnmCmdID.CS_REQ_EXIT_REST_MODE, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg
                 , net.eYlmConnectorType.GameSvr
                 , false

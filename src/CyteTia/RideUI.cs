@@ -15,6 +15,12 @@ namespace CyteTia
     /// </summary>
     public class RideUI : MonoBehaviour
     {
+        public enum ForceFocousReason
+        {
+            RideReinforce = 2,
+            RideQianNeng = 3,
+        }
+
         /// <summary>
         /// Prefab names per tab, in tab order. The tab strip must not have more children than this
         /// list has entries, or the lookup by index fails.

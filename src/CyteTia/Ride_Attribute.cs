@@ -410,7 +410,7 @@ namespace CyteTia
                 sys.DestroyUI(UIID.UIID_RideUI);
             }
 
-            BreedUI.Show(BreedUI.BreedShowType.Single);
+            BreedUI.Show(BreedShowType.Single);
         }
 
         void MoveToBreed(object para)

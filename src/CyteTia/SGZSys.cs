@@ -4,8 +4,6 @@ using System.Collections.Generic;
 #if (UNITY_WINDOWS&&!NGUI)//windows
 using UnityResManager = CyteTia.ResManager;
 #else
-using UnityResManager = PatchLib.UnityResManager;
-using msg;
 #endif
 using UnityEngine;
 namespace CyteTia

@@ -576,7 +576,7 @@ namespace CyteTia
                     {
                         // Preload progress is counted only while a preload step is active, the
                         // same as in OnPreLoadOK.
-                        if (m_SceneDynamicMgr.PreLoading != eLOAD_STEP.LOAD_NONE)
+                        if (m_SceneDynamicMgr.PreLoading != PreLoadType.NONE)
                         {
                             m_SceneDynamicMgr.m_preLoadedCount++;
                             if (m_SceneDynamicMgr.m_preLoadedCount >= m_SceneDynamicMgr.m_preLoadMaxCount)
@@ -813,7 +813,7 @@ namespace CyteTia
                 return;
             if (m_SceneDynamicMgr.m_NewSceneCounter != m_SceneIndex)
                 return;
-            if (m_SceneDynamicMgr.PreLoading == eLOAD_STEP.LOAD_NONE)
+            if (m_SceneDynamicMgr.PreLoading == PreLoadType.NONE)
                 return;
             {
                 m_SceneDynamicMgr.m_preLoadedCount++;

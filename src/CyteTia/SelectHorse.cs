@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using CyteTia;
 using CyteTia.Framework;
-using UnityEngine.Assertions;
 using net;
 
 

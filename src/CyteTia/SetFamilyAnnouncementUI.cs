@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using CyteTia;
+using CyteTia.Framework;
 
 namespace CyteTia
 {

@@ -1,4 +1,5 @@
 using System;
+using CyteTia.Framework;
 
 namespace CyteTia
 {
@@ -66,7 +67,7 @@ namespace CyteTia
                             {
                                 // Triggers only when the hero is following, so the flag is set
                                 // only when this code started auto-combat.
-                                if (followSys.followStage != FollowSys.EFollowStage.EIdle)
+                                if (followSys.followStage != eFollowStage.NONE)
                                 {
                                     followSys.CancelFollow();
 

@@ -882,7 +882,7 @@ namespace CyteTia
                 bHasVirutalActor |= targetInfo.IsVirutalActor();
                 kAttack.unImpactTarget[i].unImpactID = (uint)targetInfo.serialID;
 
-                if (cast.m_skillReferenced.repelType != eSkillMoveBackType.eNoRepel)
+                if (cast.m_skillReferenced.repelType != eSkillRepelType.eNA)
                 {
                     Vector3 destPos = targetInfo.position;
                     // CalRepel returns an offset that is added to the target position. A result

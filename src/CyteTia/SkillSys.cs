@@ -3107,7 +3107,7 @@ namespace CyteTia
                 // When a player victim is flagged dead, or the skill deals continuous damage, the
                 // damage is not deferred to the caster's animation. It is applied immediately
                 // below.
-                bool bNotHandleDie = victim.type == GameCreatureType.CREATURE_TYPE_PLAYER && (stImpactInfo.bStatusFlag & (byte)net.EnmSpellStatusFlag.SpellStatusDeath) == (byte)net.EnmSpellStatusFlag.SpellStatusDeath;
+                bool bNotHandleDie = victim.type == eActorType.ePlayer && (stImpactInfo.bStatusFlag & (byte)net.EnmSpellStatusFlag.SpellStatusDeath) == (byte)net.EnmSpellStatusFlag.SpellStatusDeath;
                 bool bSoonSkillDamage = (skillRef != null) && skillRef.damageContinuous > 0;
                 if (victim.gameObject != null && !bNotHandleDie && !bSoonSkillDamage && casterAnm != null)
                 {
@@ -3144,7 +3144,7 @@ namespace CyteTia
                     // A non-player without a game object cannot play a death animation. It is
                     // marked dead and destroyed directly, unless it is a virtual actor with
                     // auto-revive.
-                    if (victim.gameObject == null && victim.type != GameCreatureType.CREATURE_TYPE_PLAYER)
+                    if (victim.gameObject == null && victim.type != eActorType.ePlayer)
                     {
                         victim.DeadStatus = true;
                         bool bDestroyVictim = true;

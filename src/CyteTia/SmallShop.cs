@@ -268,7 +268,7 @@ namespace CyteTia
             recShopPage.m_bOutOfDate = false;
             for (int iItem = 0; iItem < serverMallPage.bCount; ++iItem)
             {
-                MallItemInfo mallItem = serverMallPage.astItemArr[iItem];
+                net.MallItemInfo mallItem = serverMallPage.astItemArr[iItem];
 
                 ShopItemInfo newShopItemInfo = new ShopItemInfo();
                 newShopItemInfo.iProductID = mallItem.iProductID;

@@ -83,7 +83,7 @@ namespace CyteTia
 
             for (int i = 0; i < nCount; ++i)
             {
-                ActorStateInfo _info = (ActorStateInfo)listLoadedBinData[i];
+                pelnelix.ActorStateInfo _info = (pelnelix.ActorStateInfo)listLoadedBinData[i];
                 StateTableData[i] = new byte[nCount];
                 // Columns are placed by status number, not by field order. For example, Skill goes
                 // to column 6 and Dance to column 21.

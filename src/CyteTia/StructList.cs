@@ -102,6 +102,8 @@ namespace CyteTia
 		AWARD_TYPE_SP = 5,							// 活力SP
 		AWARD_TYPE_SALARY = 6,						// 月俸
 		AWARD_TYPE_EXP = 7,							// 指挥
+		ENM_AWARD_SILVERMONEY = AWARD_TYPE_SILVER,
+		ENM_AWARD_SILVERBIND = AWARD_TYPE_BINDSILVER,
 	};
 
     /// <summary>
@@ -114,6 +116,7 @@ namespace CyteTia
         AWARD_CAN_GET = 0,
         AWARD_ALREADY_GET = 1,
         AWARD_EXPIRED = -2,
+        AWARD_NOT_GET = AWARD_INIT_STATE,
     }
     #endregion
 

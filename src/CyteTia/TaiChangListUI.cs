@@ -2,7 +2,6 @@ using net;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
-using UnityEngine.SceneManagement;
 using CyteTia.Framework;
 
 namespace CyteTia

@@ -11,6 +11,8 @@ namespace CyteTia
             Finished,
             Unfinished,
             Acceptable,
+            Overdue = 4,
+            FinishCommited = 5,
         }
 
         /// <summary>

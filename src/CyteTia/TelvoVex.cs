@@ -24,6 +24,12 @@ namespace CyteTia
     /// </summary>
     public class TelvoVex : MonoBehaviour, IPointerClickHandler
     {
+        public static class BoxShowType
+        {
+            // Layer masks for SetProps; the family cup result shows the default layers.
+            public const int BoxStyleFamilyCupResult = 12367;
+        }
+
         #region Private Member
 
         private net.EnmBagType m_enmBagType;	    // 包裹类型

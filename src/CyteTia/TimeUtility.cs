@@ -8,6 +8,12 @@ namespace CyteTia
     /// </summary>
     public class TimeUtility
     {
+        public static class DisplayDateLevel
+        {
+            // Lengths for ParseTickToLongDateString: 3 is year, month and day.
+            public const int Day = 3;
+        }
+
         /// <summary>
         /// The parsed date has an unspecified kind, and its ticks are compared with UtcNow ticks as
         /// raw numbers.

@@ -214,12 +214,12 @@ namespace CyteTia
 
         void _RegisterMsgHandler()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)CS_CMDID.CS_CMDID_NOTIFY_ANTI_DATA, _OnNotifyClientAntiData, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CLIENT_ANTI_DATA, _OnNotifyClientAntiData, eYlmConnectorType.GameSvr);
         }
 
         void _UnRegisterMsgHandler()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)CS_CMDID.CS_CMDID_NOTIFY_ANTI_DATA, _OnNotifyClientAntiData, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CLIENT_ANTI_DATA, _OnNotifyClientAntiData, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>
@@ -281,7 +281,7 @@ namespace CyteTia
 
             m_SpeedData.iDisTotal = m_TotalDis;
 
-            CSPKG stMessage = ProtocolUtility.BuildCSMsg((uint)CS_CMDID.CS_CMDID_NOTIFY_CLIENT_TSP_ANTI_SPEED_DATA, 0);
+            CSPKG stMessage = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_NOTIFY_SERVER_ANTI_DATA, 0);
             stMessage.stBody.stCSNotifySpeedCheckData = SysUtl.Clone(ref m_SpeedData, CSNotifySpeedCheckData.CURRVERSION);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref stMessage, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
         }

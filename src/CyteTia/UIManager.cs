@@ -23,6 +23,7 @@ namespace CyteTia
         OK_CANCEL,
         OK_CANCEL_NOREMIND,
         OK_NOREMIND,
+        OKCancle = OK_CANCEL,
     }
 
     public enum ENMPrivilegeTab
@@ -46,6 +47,9 @@ namespace CyteTia
         PreTaskNotFinish = 4,
         LevelNotMatch = 5,
         WrongTaskID = 6, //没有该任务可接
+        EN_TaskCanAccept = CanAccept,
+        NoError = CanAccept,
+        TaskCannotAcceptReason_None = CanAccept,
     };
 
     public enum ENMTaskOKBtnStat
@@ -169,6 +173,9 @@ namespace CyteTia
         EN_ConsignmentStatus_Sell,  //查看寄售物
         EN_ConsignmentStatus_SellAsSilver, //按银票查看寄售物
         EN_ConsignmentStatus_SelledList, //寄售
+        EN_ConsignmentStatus_Buy = EN_ConsignmentStatus_Browse,
+        EN_ConsignmentStatus_All = 4,
+        EN_ConsignmentStatus_None = 5,
     }
 
     //寄售细分类型
@@ -233,6 +240,10 @@ namespace CyteTia
         NpcType_NPC,
         NpcType_Monster,
         NpcType_GatherObj,
+        NpcType_Normal = NpcType_NPC,
+        NpcType_Collection = NpcType_GatherObj,
+        NpcType_InstMid = 3,
+        NpcType_Conv = 4,
     }
 
     public enum ERecvSAInfoType
@@ -270,6 +281,11 @@ namespace CyteTia
         Unknown = 0,
         Mounted = 1,
         Unmounted = 2,
+        Ridden = Mounted,
+        SingleRiding = Mounted,
+        Standby = Unmounted,
+        Breeding = 3,
+        CBT_STATE_BREED_IN = Breeding,
     }
 
     public enum EShareMsgType

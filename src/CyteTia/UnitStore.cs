@@ -1,4 +1,5 @@
 using net;
+using CyteTia.Framework;
 
 namespace CyteTia {
     /*坐骑资料信息*/

@@ -150,7 +150,7 @@ namespace CyteTia
                 attackeeActor   = na.GetActorByGameObject(collider.gameObject, eActorType.eNA);
             }
 
-            if (GameKernel.m_GameMode == EGameModeType.eGMT_MassBattle)
+            if (GameKernel.m_GameMode == EGameMode.eGMT_MassBattle)
             {
                 // Mass battle adds the CanBeSkillCastingTarget check before the target slot is
                 // resolved and marked.
@@ -186,7 +186,7 @@ namespace CyteTia
                 }
             }
             
-            if(GameKernel.m_GameMode == EGameModeType.eGMT_MassBattle)
+            if(GameKernel.m_GameMode == EGameMode.eGMT_MassBattle)
             {
                 // hitSlotIdx is at least 0 here, because CheckTarget only passes when
                 // GetTargetIndex returned a non-negative index.

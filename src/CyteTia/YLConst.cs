@@ -85,5 +85,7 @@ namespace CyteTia
         EuipJob_Broadsword = 4,//太刀
         EuipJob_Bow = 5,//鬼弓
         EuipJob_YinQiang = 6,//银枪
+        EuipJob_None = 0,
+        EuipJob_Spear = EuipJob_YinQiang,
     }
 }

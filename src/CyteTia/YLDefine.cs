@@ -19,6 +19,7 @@ namespace CyteTia
 		UILayer_Juhua = 5,
 		UILayer_Illegal = 6,
 		UILayer_Pandora = 7,
+		UILayer_Under_StableUI = UILayer_UnderStable,
 	}
 
 	/// <summary>
@@ -138,6 +139,7 @@ namespace CyteTia
 		eActionDrink,
 		eActionDance,
 		eActionMax,
+		eActionMaxType = eActionMax,
 	}
 
 	public enum eActorActivityType
@@ -151,6 +153,7 @@ namespace CyteTia
 		eActivityDance,
 		eActivityXiyanDrink,
 		eActivityMax,
+		eActivityMaxType = eActivityMax,
 	}
 
 	public enum eActorCmdUpdateResult
@@ -226,6 +229,9 @@ namespace CyteTia
 		ePlayer,
 		eNPC,
 		eActerTypeCount,
+		Player = ePlayer,
+		eHero = ePlayer,
+		eActor = eNA,
 	}
 
 	internal enum eAnimatorParamType
@@ -252,6 +258,7 @@ namespace CyteTia
 		SUCCESS = 0,
 		AROUND_HUGUOSI,
 		AROUND_PIG,
+		OK = SUCCESS,
 	}
 
 	public enum eBossInfoEntityType
@@ -305,6 +312,7 @@ namespace CyteTia
 		eOnBuyFinishEvent,
 		eOnCachedDialogEvent,
 		eOnGameStarEvent,
+		None = eInvalid,
 	}
 
 	public enum eCharactorHideMode
@@ -413,6 +421,11 @@ namespace CyteTia
 		OtherCountry,
 		EnemyCountry,
 		None,
+		eCountryType_None = None,
+		Null = None,
+		eCountry_all = AllCountry,
+		BeiJunGuo = 6,
+		CT_WEI = 7,
 	}
 
 	public enum eDateSrcType
@@ -430,6 +443,7 @@ namespace CyteTia
 		DCL_STABLE_UI_TOGGLE,
 		DCL_BOTH,
 		DCL_MAX,
+		DCL_SIZE = DCL_MAX,
 	}
 
 	// 骨骼结构 
@@ -474,6 +488,7 @@ namespace CyteTia
 		LOD1,
 		LOD2,
 		END,
+		COUNT = END,
 	}
 
 	public enum eEmperorAtkOrDef
@@ -514,6 +529,7 @@ namespace CyteTia
 		RideColor,
 		RideStar,
 		Stone,
+		eEuipSuitType_SkillStar = 6,
 	}
 
 	public enum eFPS
@@ -535,6 +551,8 @@ namespace CyteTia
 		/// Length is 3, the number of FPS types.
 		/// </summary>
 		Length,
+		normal = Normal,
+		High = 4,
 	}
 
 	public enum eFamilyPKStage
@@ -543,6 +561,7 @@ namespace CyteTia
 		Preparing,
 		Start,
 		End,
+		Wait = 4,
 	}
 
 	public enum eFindPathType
@@ -562,6 +581,8 @@ namespace CyteTia
 	{
 		PlayerActor = 0,
 		NpcActor,
+		FOLLOW_TYPE_PLAYER = PlayerActor,
+		FOLLOW_TYPE_NPC = NpcActor,
 	}
 
 	public enum eFuncID
@@ -602,6 +623,7 @@ namespace CyteTia
 		AllianceBlue,
 		LightCoral,
 		GAYPurple,
+		Effect_1 = 29,
 	}
 
 	public enum eGraphicQualityLevel
@@ -615,6 +637,7 @@ namespace CyteTia
 		Low,
 		VeryLow,
 		Count,
+		eGraphicQualityLevel_Max = Count,
 	}
 
 	public enum eGraphicQualityMode
@@ -729,6 +752,7 @@ namespace CyteTia
 		PeekPtError,
 		PeekPtUnReachable,
 		CannotMove,
+		MoveToPeekPt = 4,
 	}
 
 	public enum ePermanentAtlasType
@@ -757,6 +781,7 @@ namespace CyteTia
 	{
 		eGetNew = 0,
 		eActive,
+		eGet = eGetNew,
 	}
 
 	public enum eRealtimeSinceStartup

@@ -1128,7 +1128,7 @@ namespace CyteTia
             // network state.
             if(m_SendTimeOffsetmSec > 400)
             {
-                Framework.Plugin.AI.IPerformanceDetector detector = (Framework.Plugin.AI.IPerformanceDetector)CyteTia.Framework.GameKernel.Get(EServiceType.PerformanceDetector);
+                IPerformanceDetector detector = (IPerformanceDetector)CyteTia.Framework.GameKernel.Get(EServiceType.PerformanceDetector);
                 if (detector != null)
                 {
                     ReportService report = detector.GetReportServiceInstance();

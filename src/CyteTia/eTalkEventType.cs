@@ -71,7 +71,9 @@ namespace CyteTia
         Jiehun_guohunxibang,//国宴
         Jiehun_Suili,//随礼
         Jiehun_Zhufu,//祝福
-        LUA_END = 20000
+        LUA_END = 20000,
+        Introduce = Introduction,
+        JieYi_ChangeNick = 20001,
     }
 
 

@@ -11,6 +11,7 @@ namespace CyteTia
         eDungeon_BossChallenge,
         eDungeon_FakeCountryWar,
         eDungeon_FakeSharen,
-        eDugeon_Max
+        eDugeon_Max,
+        eDungeon_Multiple = 5,
     }
 }

@@ -13,5 +13,6 @@ namespace bralevan
         ENM_WAR_AWARD_ARMMERIT = 4,
         ENM_WAR_AWARD_SILVER = 5,
         ENM_WAR_AWARD_SALARY = 6,
+        ENM_WAR_AWARD_PROPS = ENM_WAR_AWARD_ITEM,
     }
 }

@@ -13,5 +13,6 @@ namespace bralevan
         TriggerCommitTask = 3,
         TriggerFirstEnterMap = 4,
         TriggerEnterMap = 5,
+        TriggerOffMap = 6,
     }
 }

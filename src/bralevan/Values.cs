@@ -60,6 +60,7 @@ namespace bralevan
         TASK_TYPE_FINNISH_GIVEN_FUBEN = 13,		//完成副本
         TASK_TYPE_DUNGEON = 14,			//副本
         TASK_TYPE_SPECIAL = 99,			//当任务该为特殊类型时给数据库赋值为99，2016.5.16
+        TEST = 100,
     };
 
     public enum TaskNumbericDef

@@ -106,7 +106,7 @@ public class NanmanInfoPreFight : IPackable, IUnpackable, tsf4g_csharp_interface
         int startPos_LeaderKing = destBuf.getUsedSize();
     
         /*pack LeaderKing*/
-        ret = destBuf.reserve(FieldSize.UINT32_SIZE);
+        ret = destBuf.reserve(TdrSize.TDR_SIZE_UINT32);
         if (ret != TdrError.ErrorType.TDR_NO_ERROR)
         {
             return ret;
@@ -268,7 +268,7 @@ public class NanmanInfoPreFight : IPackable, IUnpackable, tsf4g_csharp_interface
             }
         }
         // At least one byte, the terminator, is required.
-        if (FieldSize.INT8_SIZE > varCount_LeaderKing)
+        if (TdrSize.sizeof_byte > varCount_LeaderKing)
         {
             return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
         }

@@ -113,7 +113,7 @@ public class NanmanInfoSignUp : IPackable, IUnpackable, tsf4g_csharp_interface
         int startPos_LeaderKing = destBuf.getUsedSize();
     
         /*pack LeaderKing*/
-        ret = destBuf.reserve(FieldSize.UINT32_SIZE);
+        ret = destBuf.reserve(TdrSize.TDR_SIZE_UINT32);
         if (ret != TdrError.ErrorType.TDR_NO_ERROR)
         {
             return ret;
@@ -295,7 +295,7 @@ public class NanmanInfoSignUp : IPackable, IUnpackable, tsf4g_csharp_interface
             }
         }
         // A length of 0 is rejected because even an empty string carries its terminator byte.
-        if (FieldSize.INT8_SIZE > varCount_LeaderKing)
+        if (TdrSize.sizeof_byte > varCount_LeaderKing)
         {
             return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
         }

@@ -14,5 +14,10 @@ namespace net
             int len = System.Array.IndexOf(str, (byte)0);
             return len < 0 ? str.Length : len;
         }
+
+        public static int cstrlen(object str)
+        {
+            return cstrlen(str as byte[]);
+        }
     }
 }

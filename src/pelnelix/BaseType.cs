@@ -62,6 +62,11 @@ namespace pelnelix
         XSGIFT_TYPE_REAL_NAME_CHECK = 74,
         XSGIFT_TYPE_NEW_YEAR_FUND = 75,
         XSGIFT_TYPE_THANKS_BACK = 76,
+        BENEFIT_TYPE_NONE = 0,
+        ENM_BENEFIT_SIGN = BENEFIT_TYPE_DAILY_SIGNIN,
+        BENEFIT_TYPE_FUND = XSGIFT_TYPE_GROWTH_FUND,
+        BENEFIT_TYPE_SENSOR = BENEFIT_TYPE_WEB_SURVEY,
+        BENEFIT_TYPE_SPECIAL = 77,
     }
 
     public enum C_RecallAwardType
@@ -166,7 +171,9 @@ namespace pelnelix
         ENM_STATE_ID_PLAYSTORY   = 19,	//!< 剧情状态
 	    ENM_STATE_ID_INVISIBLE   = 20,	//! 不可见状态
 	    ENM_STATE_ID_DANCE			= 21,	//! 跳舞状态
-	    ENM_STATE_ID_XIYANDRINK		= 22	//! 喝洗眼水
+	    ENM_STATE_ID_XIYANDRINK		= 22,	//! 喝洗眼水
+	    ENM_STATE_ID_NONE = ENM_STATE_ID_UNKNOWN,
+	    Invalid = ENM_STATE_ID_UNKNOWN,
     };
 
     public enum RefreshMsgInfoType
@@ -313,6 +320,7 @@ namespace pelnelix
 	    ENM_CHOOSE_ASSISTANT_BY_GOLD_ONE_TIME			= 2, //元宝招募1次
 	    ENM_CHOOSE_ASSISTANT_BY_GOLD_FIVE_TIME			= 3, //元宝招募5次
 	    ENM_CHOOSE_ASSISTANT_BY_BIND_SILVER_ONE_TIME	= 4, //绑银招募1次
+	    ENM_CHOOSEASSISTANT_TYPE_FREE = 0,
     };
 
 	public enum EnmMilitaryLevelAwardType
@@ -595,6 +603,10 @@ namespace pelnelix
 		ENM_ASSISTANT_ELE_AFFINITY_WATER			= 2, //! 水
 		ENM_ASSISTANT_ELE_AFFINITY_FIRE				= 3, //! 火
 		ENM_ASSISTANT_ELE_AFFINITY_EARTH			= 4, //! 土
+		Elm_wind = ENM_ASSISTANT_ELE_AFFINITY_WIND,
+		Elm_water = ENM_ASSISTANT_ELE_AFFINITY_WATER,
+		Elm_fire = ENM_ASSISTANT_ELE_AFFINITY_FIRE,
+		Elm_earth = ENM_ASSISTANT_ELE_AFFINITY_EARTH,
     }
 
     public enum EnmAssistantQuality
@@ -630,6 +642,7 @@ namespace pelnelix
     {
         Default    = 0,
         MainUIAtlas = 1,
+        BundleAtlas = 2,
     }
 
     //! 团队副本的类型

@@ -162,6 +162,14 @@ namespace pelnelix
         /// that small.
         /// </summary>
         RES_ACTOR_ATTR_INT_ANTI_WUXING_CRIT_RATE = 127,
+        RES_ACTOR_ATTR_INTELLI = RES_ACTOR_BASE_ATTR_INTELLECT,
+        RES_ACTOR_ATTR_AP = 128,
+        RES_ACTOR_BASE_ATTR_LEVEL = 129,
+        RES_ACTOR_BASE_ATTR_GENDER = 130,
+        LEVEL = RES_ACTOR_BASE_ATTR_LEVEL,
+        GENDER_TYPE = RES_ACTOR_BASE_ATTR_GENDER,
+        ENM_ActorAttr_ArmMeritVal = 131,
+        ENM_ActorAttr_ArmMeritToday = 132,
     };
 
     /// <summary>
@@ -555,6 +563,8 @@ namespace pelnelix
         /// </summary>
         Char            = 1,                //人物
         Ride            = 2,                //坐骑
+        TRANSFER_EQUIP = Char,
+        TRANSFER_RIDE = Ride,
     };
 
 }

@@ -7,6 +7,13 @@ namespace CyteTia.Framework
     {
         OnlinePlay,
         OfflinePlay,
-        SkillEditor
+        SkillEditor,
+        YLClient = OnlinePlay,
+        Playing = OnlinePlay,
+        SinglePlayerGame = OfflinePlay,
+        Single = OfflinePlay,
+        PelbenoSolo = OfflinePlay,
+        PVE = OfflinePlay,
+        eGMT_MassBattle = 3,
     }
 }

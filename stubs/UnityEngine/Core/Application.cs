@@ -7,10 +7,8 @@ namespace UnityEngine
     public enum RuntimePlatform
     {
         OSXEditor = 0,
-        OSXPlayer = 1,
         WindowsPlayer = 2,
         WindowsEditor = 7,
-        IPhonePlayer = 8,
         Android = 11,
         LinuxPlayer = 13
     }
@@ -49,8 +47,6 @@ namespace UnityEngine
         public static int targetFrameRate { get; set; } = -1;
 
         public static string loadedLevelName { get { return s_LoadedLevelName; } }
-
-        public static int loadedLevel { get { return s_LoadedLevel; } }
 
         public static void RegisterLogCallback(LogCallback handler) { s_LogCallback = handler; }
 

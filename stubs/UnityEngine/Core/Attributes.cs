@@ -1,5 +1,4 @@
-// Part of the UnityEngine stand-in: the attributes the game's classes carry (markers; SerializeField, HideInInspector
-// and NonSerialized decide what Object.Instantiate copies).
+// Part of the UnityEngine stand-in: the attributes the game's classes carry (SerializeField decides what Instantiate copies).
 using System;
 
 namespace UnityEngine

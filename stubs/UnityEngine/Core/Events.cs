@@ -7,8 +7,6 @@ namespace UnityEngine.Events
     public delegate void UnityAction();
     public delegate void UnityAction<T0>(T0 arg0);
     public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
-    public delegate void UnityAction<T0, T1, T2>(T0 arg0, T1 arg1, T2 arg2);
-    public delegate void UnityAction<T0, T1, T2, T3>(T0 arg0, T1 arg1, T2 arg2, T3 arg3);
 
     [Serializable]
     public abstract class UnityEventBase
@@ -21,12 +19,6 @@ namespace UnityEngine.Events
         internal List<Delegate> Calls { get { if (m_Calls == null) m_Calls = new List<Delegate>(); return m_Calls; } }
 
         public void RemoveAllListeners() { Calls.Clear(); }
-        public int GetListenerCount() { return Calls.Count; }
-
-        protected void InvokeCalls(params object[] args)
-        {
-            foreach (Delegate d in Calls.ToArray()) d.DynamicInvoke(args);
-        }
     }
 
     [Serializable]
@@ -51,13 +43,5 @@ namespace UnityEngine.Events
         public void AddListener(UnityAction<T0, T1> call) { AddCall(call); }
         public void RemoveListener(UnityAction<T0, T1> call) { RemoveCall(call); }
         public void Invoke(T0 arg0, T1 arg1) { foreach (Delegate d in Calls.ToArray()) ((UnityAction<T0, T1>)d)(arg0, arg1); }
-    }
-
-    [Serializable]
-    public abstract class UnityEvent<T0, T1, T2> : UnityEventBase
-    {
-        public void AddListener(UnityAction<T0, T1, T2> call) { AddCall(call); }
-        public void RemoveListener(UnityAction<T0, T1, T2> call) { RemoveCall(call); }
-        public void Invoke(T0 arg0, T1 arg1, T2 arg2) { foreach (Delegate d in Calls.ToArray()) ((UnityAction<T0, T1, T2>)d)(arg0, arg1, arg2); }
     }
 }

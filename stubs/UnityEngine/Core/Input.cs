@@ -1,5 +1,4 @@
-// Part of the UnityEngine stand-in: Input reads keys and touches that Engine.EnqueueKey/EnqueueTouches queued,
-// one queued entry per frame; touch 0 also acts as mouse button 0, as on a device.
+// Part of the UnityEngine stand-in: Input reads the keys and touches queued by Engine.EnqueueKey/EnqueueTouches.
 using System;
 using System.Collections.Generic;
 
@@ -8,22 +7,7 @@ namespace UnityEngine
     public enum KeyCode
     {
         None = 0,
-        Backspace = 8,
-        Tab = 9,
-        Return = 13,
         Escape = 27,
-        Space = 32,
-        F1 = 282,
-        F2 = 283,
-        F3 = 284,
-        F4 = 285,
-        F5 = 286,
-        F6 = 287,
-        F7 = 288,
-        F8 = 289,
-        F9 = 290,
-        F10 = 291,
-        F11 = 292,
         F12 = 293
     }
 
@@ -44,6 +28,7 @@ namespace UnityEngine
         public TouchPhase phase { get; set; }
     }
 
+    // One queued entry per frame; touch 0 also acts as mouse button 0, as on a device.
     public class Input
     {
         static List<KeyCode> s_Keys = new List<KeyCode>();

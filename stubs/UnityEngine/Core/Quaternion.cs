@@ -70,31 +70,6 @@ namespace UnityEngine
 
         public static Quaternion LookRotation(Vector3 forward) { return LookRotation(forward, Vector3.up); }
 
-        public static Quaternion Slerp(Quaternion a, Quaternion b, float t)
-        {
-            t = Mathf.Clamp01(t);
-            float dot = a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w;
-            if (dot < 0f) { b = new Quaternion(-b.x, -b.y, -b.z, -b.w); dot = -dot; }
-            float wa = 1f - t, wb = t;
-            if (dot < 0.9995f)
-            {
-                float th = (float)Math.Acos(dot), sn = (float)Math.Sin(th);
-                wa = (float)Math.Sin((1f - t) * th) / sn;
-                wb = (float)Math.Sin(t * th) / sn;
-            }
-            Quaternion r = new Quaternion(a.x * wa + b.x * wb, a.y * wa + b.y * wb, a.z * wa + b.z * wb, a.w * wa + b.w * wb);
-            float m = (float)Math.Sqrt(r.x * r.x + r.y * r.y + r.z * r.z + r.w * r.w);
-            return new Quaternion(r.x / m, r.y / m, r.z / m, r.w / m);
-        }
-
-        public static Quaternion Lerp(Quaternion a, Quaternion b, float t) { return Slerp(a, b, t); }
-
-        public static float Angle(Quaternion a, Quaternion b)
-        {
-            float dot = Math.Abs(a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w);
-            return dot > 0.999999f ? 0f : (float)Math.Acos(Math.Min(dot, 1f)) * 2f * Mathf.Rad2Deg;
-        }
-
         public Vector3 eulerAngles
         {
             get
@@ -150,12 +125,8 @@ namespace UnityEngine
         internal Quaternion r;
         internal Vector3 s;
 
-        public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 scale) { Matrix4x4 m; m.t = pos; m.r = q; m.s = scale; return m; }
-
-        public static Matrix4x4 identity { get { return TRS(Vector3.zero, Quaternion.identity, Vector3.one); } }
+        internal static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 scale) { Matrix4x4 m; m.t = pos; m.r = q; m.s = scale; return m; }
 
         public Vector3 MultiplyPoint(Vector3 point) { return r * Vector3.Scale(s, point) + t; }
-        public Vector3 MultiplyPoint3x4(Vector3 point) { return MultiplyPoint(point); }
-        public Vector3 MultiplyVector(Vector3 v) { return r * Vector3.Scale(s, v); }
     }
 }

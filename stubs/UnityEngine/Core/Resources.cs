@@ -1,5 +1,4 @@
-// Part of the UnityEngine stand-in: Resources, TextAsset, AssetBundle and WWW, reading files of Engine.AssetFolder
-// (text files give TextAssets, .png/.jpg give Texture2D/Sprite, prefabs come from Engine.RegisterPrefab).
+// Part of the UnityEngine stand-in: Resources, TextAsset, AssetBundle and WWW, reading files of Engine.AssetFolder.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -13,8 +12,6 @@ namespace UnityEngine
         byte[] m_Bytes;
 
         internal TextAsset(string name, byte[] bytes) { this.name = name; m_Bytes = bytes; }
-
-        public TextAsset() { m_Bytes = new byte[0]; }
 
         public string text { get { return Encoding.UTF8.GetString(m_Bytes); } }
 
@@ -35,6 +32,7 @@ namespace UnityEngine
         public Object asset { get { return m_Asset; } }
     }
 
+    // Text files give TextAssets, .png/.jpg give Texture2D/Sprite, GameObjects come from Engine.RegisterPrefab.
     public sealed class Resources
     {
         static readonly string[] s_TextExtensions = { ".txt", ".bytes", ".xml", ".json", ".csv", ".html", ".htm", ".yaml", ".fnt", ".lua" };
@@ -174,8 +172,6 @@ namespace UnityEngine
             return b;
         }
 
-        public static AssetBundle LoadFromFile(string path) { return CreateFromFile(path); }
-
         public Object mainAsset { get { return Load(name, typeof(Object)); } }
 
         public Object Load(string name) { return Load(name, typeof(Object)); }
@@ -213,9 +209,7 @@ namespace UnityEngine
             catch (Exception e) { m_Error = e is FileNotFoundException || e is DirectoryNotFoundException ? "404 Not Found" : e.Message; }
         }
 
-        public string url { get { return m_Url; } }
         public bool isDone { get { return true; } }
-        public float progress { get { return 1f; } }
         public string error { get { return m_Error; } }
         public byte[] bytes { get { return m_Bytes ?? new byte[0]; } }
         public string text { get { return m_Bytes != null ? Encoding.UTF8.GetString(m_Bytes) : ""; } }

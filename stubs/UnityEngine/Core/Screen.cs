@@ -5,24 +5,26 @@ namespace UnityEngine
 {
     public enum ScreenOrientation
     {
-        Unknown = 0,
         Portrait = 1,
-        PortraitUpsideDown = 2,
         LandscapeLeft = 3,
-        LandscapeRight = 4,
-        AutoRotation = 5,
-        Landscape = 3
+        AutoRotation = 5
     }
 
     public struct Resolution
     {
         public int width { get; set; }
         public int height { get; set; }
-        public int refreshRate { get; set; }
+    }
+
+    public sealed class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+        public const int SystemSetting = -2;
     }
 
     public sealed class Screen
     {
+        public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
         static int s_Width = 1280;
         static int s_Height = 720;
         static bool s_FullScreen;
@@ -30,11 +32,10 @@ namespace UnityEngine
         public static int width { get { return s_Width; } }
         public static int height { get { return s_Height; } }
         public static bool fullScreen { get { return s_FullScreen; } set { s_FullScreen = value; } }
-        public static float dpi { get { return 96f; } }
 
         public static Resolution currentResolution
         {
-            get { Resolution r = new Resolution(); r.width = s_Width; r.height = s_Height; r.refreshRate = 30; return r; }
+            get { Resolution r = new Resolution(); r.width = s_Width; r.height = s_Height; return r; }
         }
 
         public static void SetResolution(int width, int height, bool fullscreen)

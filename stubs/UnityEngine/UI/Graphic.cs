@@ -16,6 +16,7 @@ namespace UnityEngine.UI
     }
 
     /// <summary>Nothing is drawn: a graphic keeps its colour and material and gives them back.</summary>
+    [RequireComponent(typeof(RectTransform))]
     public abstract class Graphic : UIBehaviour
     {
         [SerializeField] protected Material m_Material;

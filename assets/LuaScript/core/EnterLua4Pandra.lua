@@ -1,0 +1,2 @@
+-- Entry script that ULuaMgr runs second, for the Pandora activity scripts: the C# side calls nothing of it, so it
+-- defines nothing.

@@ -1,0 +1,9 @@
+namespace CyteTia
+{
+    public enum ACTORPROPERTY
+    {
+        PETLV = 0,
+        BINDGOLD = 1,
+        EXP = 2,
+    }
+}

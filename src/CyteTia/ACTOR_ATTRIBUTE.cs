@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum ACTOR_ATTRIBUTE
+    {
+        ENMA_BitFlag_MatchState = 0,
+    }
+}

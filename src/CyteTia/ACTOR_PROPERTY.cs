@@ -1,0 +1,15 @@
+namespace CyteTia
+{
+    public enum ACTOR_PROPERTY
+    {
+        ACTOR_PROP_NANMAN_STATE = 0,
+        ACTOR_PROP_OFFICER_CG_POSITION = 1,
+        ACTOR_PROP_NANMAN_CLOTHES_TYPE = 2,
+        ACTOR_PROP_BIND_GOLD = 3,
+        ACTOR_PROP_SILVER = 4,
+        ACTOR_PROP_GENDER = 5,
+        MALE = 6,
+        ACTOR_PROP_NANMAN_MUSICIAN = 7,
+        ACTOR_PROP_NANMAN_TREASURE = 8,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum ATTR_ENUM
+    {
+        ATTR_LEVEL = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum AchieveChannelGroup
+    {
+        Ride = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum AnimationSlot
+    {
+        Wound01 = 0,
+    }
+}

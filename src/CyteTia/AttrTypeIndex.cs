@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum AttrTypeIndex
+    {
+        LEVEL = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum AttributeTypeDefine
+    {
+        ATTR_BASE_BEGINNER_STATE = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum BLOOD_TYPE
+    {
+        MAX = 10,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum BindType
+    {
+        GetBind = 0,
+    }
+}

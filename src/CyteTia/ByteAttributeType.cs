@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public static class ByteAttributeType
+    {
+        public const int eCountry = 0;
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum ChannelId
+    {
+        BreedItemLack = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum ClientSettingEnum
+    {
+        WARDBOOK_REQINFO_DAY = 0,
+    }
+}

@@ -1,0 +1,8 @@
+namespace CyteTia
+{
+    public enum CommonBool
+    {
+        COMMON_BOOL_TRUE = 0,
+        COMMON_BOOL_YES = 1,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum Constants
+    {
+        SGZ_BATTLE = 0,
+    }
+}

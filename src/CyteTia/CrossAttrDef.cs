@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public static class CrossAttrDef
+    {
+        public const int CharacterState8 = 0;
+    }
+}

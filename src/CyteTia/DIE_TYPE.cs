@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum DIE_TYPE
+    {
+        NET_DIE = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum EActorAttribDef
+    {
+        EACT_Sex = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public static class EActorStringType
+    {
+        public const int Name = 0;
+    }
+}

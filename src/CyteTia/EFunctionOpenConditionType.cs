@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum EFunctionOpenConditionType
+    {
+        LEVEL = 0,
+    }
+}

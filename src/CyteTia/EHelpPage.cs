@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum EHelpPage
+    {
+        EHELPPAGE_WISH = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public static class EIntAttributeType
+    {
+        public const int Level = 0;
+    }
+}

@@ -1,0 +1,8 @@
+namespace CyteTia
+{
+    public enum ELevelSealStatus
+    {
+        Sealed = 0,
+        Normal = 1,
+    }
+}

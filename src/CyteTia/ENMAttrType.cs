@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum ENMAttrType
+    {
+        eRoleAttr_level = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum ENMDataID
+    {
+        DATA_CREATEINFO = 0,
+    }
+}

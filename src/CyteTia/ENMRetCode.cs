@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum ENMRetCode
+    {
+        RetCode_OK = 0,
+    }
+}

@@ -1,0 +1,8 @@
+namespace CyteTia
+{
+    public enum ENMWarBtnStatus
+    {
+        eInvalid = 0,
+        eSignUp = 1,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum ENM_ERR_NO
+    {
+        ENM_ERR_NO_SUCCESS = 0,
+    }
+}

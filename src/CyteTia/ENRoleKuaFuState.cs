@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum ENRoleKuaFuState
+    {
+        ENROLE_KUAFU_GOING = 0,
+    }
+}

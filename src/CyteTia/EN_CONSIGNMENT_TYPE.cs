@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum EN_CONSIGNMENT_TYPE
+    {
+        EN_CONSIGNMENT_TYPE_RideEquip = 10,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum EObjAttr
+    {
+        eObjAttr_Int_Level = 0,
+    }
+}

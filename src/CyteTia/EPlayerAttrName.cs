@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum EPlayerAttrName
+    {
+        RoleUid = 0,
+    }
+}

@@ -1,0 +1,8 @@
+namespace CyteTia
+{
+    public enum EPlayerAttrType
+    {
+        CurExp = 0,
+        LevelupExp = 1,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum ETeamShieldType
+    {
+        eTeam_NotShield = 0,
+    }
+}

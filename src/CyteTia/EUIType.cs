@@ -1,0 +1,8 @@
+namespace CyteTia
+{
+    public enum EUIType
+    {
+        singleLayer = 0,
+        desInfoLayer = 1,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum E_SkillLocation
+    {
+        ThrActiveSkill = 0,
+    }
+}

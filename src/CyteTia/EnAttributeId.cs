@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum EnAttributeId
+    {
+        ENM_ATTRIBUTE_ID_LEVEL = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum EnFollowArmyState
+    {
+        ENFOLLOW_CAPTAIN = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum EnmAchieveChannel
+    {
+        EnmAchieveChannel_Mall = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum EnmActorRideStatus
+    {
+        Riding = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum EnmActorSex
+    {
+        Male = 0,
+    }
+}

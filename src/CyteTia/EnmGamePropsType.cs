@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum EnmGamePropsType
+    {
+        EnmGamePropsTypeRare = 0,
+    }
+}

@@ -1,0 +1,8 @@
+namespace CyteTia
+{
+    public enum EnmMallPropsType
+    {
+        EnmMallPropsTypeFamous = 0,
+        EnmMallPropsTypeExcellent = 1,
+    }
+}

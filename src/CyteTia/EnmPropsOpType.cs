@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum EnmPropsOpType
+    {
+        Use = 0,
+    }
+}

@@ -1,0 +1,8 @@
+namespace CyteTia
+{
+    public enum EnmStarSuiteType
+    {
+        SunMaxCount = 0,
+        MoonMaxCount = 1,
+    }
+}

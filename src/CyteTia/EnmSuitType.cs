@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum EnmSuitType
+    {
+        INPUT_SUIT_STAR = 0,
+    }
+}

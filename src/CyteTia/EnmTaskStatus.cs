@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum EnmTaskStatus
+    {
+        TASK_STATUS_QUITTED = 0,
+    }
+}

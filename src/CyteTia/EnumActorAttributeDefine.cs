@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum EnumActorAttributeDefine
+    {
+        ACTOR_A_LEVEL = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum EnumIcon_Gender
+    {
+        Male = 0,
+    }
+}

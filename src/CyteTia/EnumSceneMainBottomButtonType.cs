@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum EnumSceneMainBottomButtonType
+    {
+        SAVAGE = 0,
+    }
+}

@@ -1,0 +1,8 @@
+namespace CyteTia
+{
+    public enum EquipPackClassify
+    {
+        EQUIP = 0,
+        EQUIPUPGRADE = 1,
+    }
+}

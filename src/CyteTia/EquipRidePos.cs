@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum EquipRidePos
+    {
+        CONST_HOLE_1 = 0,
+    }
+}

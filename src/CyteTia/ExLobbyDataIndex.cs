@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum ExLobbyDataIndex
+    {
+        enliveUrl = 0,
+    }
+}

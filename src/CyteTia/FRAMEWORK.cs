@@ -1,0 +1,10 @@
+namespace CyteTia
+{
+    public static class FRAMEWORK
+    {
+        public enum ATTRIBUTE
+        {
+            ObjectRoleID = 0,
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia.Framework
+{
+    public enum EActorAttr
+    {
+        ACTOR_ATTR_CHARID = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia.Framework
+{
+    public enum EAwardChannelType
+    {
+        AssistantCard = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia.Framework
+{
+    public enum EBindStatus
+    {
+        NOT_BIND = 0,
+    }
+}

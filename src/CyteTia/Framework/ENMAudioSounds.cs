@@ -1,0 +1,7 @@
+namespace CyteTia.Framework
+{
+    public enum ENMAudioSounds
+    {
+        ENM_Sounds_SB_Zhengli_finish = 0,
+    }
+}

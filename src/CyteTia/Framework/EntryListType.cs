@@ -1,0 +1,7 @@
+namespace CyteTia.Framework
+{
+    public enum EntryListType
+    {
+        EntryList_Max = 0,
+    }
+}

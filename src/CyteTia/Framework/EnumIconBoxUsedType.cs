@@ -1,0 +1,7 @@
+namespace CyteTia.Framework
+{
+    public enum EnumIconBoxUsedType
+    {
+        Equipment_Type = 0,
+    }
+}

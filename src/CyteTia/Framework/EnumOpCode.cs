@@ -1,0 +1,7 @@
+namespace CyteTia.Framework
+{
+    public enum EnumOpCode
+    {
+        GAME_DEFAULT = 0,
+    }
+}

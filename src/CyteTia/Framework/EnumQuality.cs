@@ -1,0 +1,7 @@
+namespace CyteTia.Framework
+{
+    public enum EnumQuality
+    {
+        Quality_Perfect = 0,
+    }
+}

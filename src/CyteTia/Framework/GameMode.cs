@@ -1,0 +1,9 @@
+namespace CyteTia.Framework
+{
+    public enum GameMode
+    {
+        Client = 0,
+        SinglePlayer = 1,
+        FROMGAME = 2,
+    }
+}

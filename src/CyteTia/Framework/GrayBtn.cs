@@ -1,0 +1,7 @@
+namespace CyteTia.Framework
+{
+    public enum GrayBtn
+    {
+        Item_FuJiDecompose = 0,
+    }
+}

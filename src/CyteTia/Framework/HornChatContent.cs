@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace CyteTia.Framework
+{
+    /// <summary>
+    /// The horn message strip of the chat bar.
+    /// </summary>
+    public class HornChatContent : MonoBehaviour
+    {
+    }
+}

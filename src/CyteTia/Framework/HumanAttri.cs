@@ -1,0 +1,7 @@
+namespace CyteTia.Framework
+{
+    public enum HumanAttri
+    {
+        HA_LEVEL = 0,
+    }
+}

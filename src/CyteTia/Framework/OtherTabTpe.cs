@@ -1,0 +1,8 @@
+namespace CyteTia.Framework
+{
+    public enum OtherTabTpe
+    {
+        Mount = 0,
+        Assistant = 1,
+    }
+}

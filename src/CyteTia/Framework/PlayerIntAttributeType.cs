@@ -1,0 +1,7 @@
+namespace CyteTia.Framework
+{
+    public enum PlayerIntAttributeType
+    {
+        SavageClothQuality = 0,
+    }
+}

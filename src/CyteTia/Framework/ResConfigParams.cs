@@ -1,0 +1,7 @@
+namespace CyteTia.Framework
+{
+    public enum ResConfigParams
+    {
+        MapEventReqLv = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia.Framework
+{
+    public enum Symbols
+    {
+        Symbol_BeiBao = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia.Framework
+{
+    public static class YLConstant
+    {
+        public const int Wan = 10000;
+    }
+}

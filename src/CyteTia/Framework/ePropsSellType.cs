@@ -1,0 +1,7 @@
+namespace CyteTia.Framework
+{
+    public enum ePropsSellType
+    {
+        GIVE_BYTEPROPS = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum GAME_ATTR
+    {
+        GAME_ATTR_COUNTRY_ID = 0,
+    }
+}

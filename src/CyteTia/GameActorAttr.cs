@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public static class GameActorAttr
+    {
+        public const int eActorAttr_roleID = 0;
+    }
+}

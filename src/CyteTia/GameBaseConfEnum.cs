@@ -1,0 +1,8 @@
+namespace CyteTia
+{
+    public enum GameBaseConfEnum
+    {
+        TaoFaNum = 0,
+        ExpBuffID = 1,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum GameProps_TIP
+    {
+        TYPE_FULI_TIP = 0,
+    }
+}

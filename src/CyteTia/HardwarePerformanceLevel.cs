@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum HardwarePerformanceLevel
+    {
+        HardwarePerformanceLevelMedium = 0,
+    }
+}

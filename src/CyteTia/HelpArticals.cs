@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum HelpArticals
+    {
+        HelpArticalID_Ride = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum HelpPageType
+    {
+        CountryWarFire = 0,
+    }
+}

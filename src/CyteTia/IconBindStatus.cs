@@ -1,0 +1,8 @@
+namespace CyteTia
+{
+    public enum IconBindStatus
+    {
+        UNBINDED = 0,
+        BINDED = 1,
+    }
+}

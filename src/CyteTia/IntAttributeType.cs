@@ -1,0 +1,8 @@
+namespace CyteTia
+{
+    public static class IntAttributeType
+    {
+        public const int eLevel = 0;
+        public const int eCharisma = 1;
+    }
+}

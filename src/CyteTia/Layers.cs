@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum Layers
+    {
+        ClickableNpc = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum NameLabelInfoType
+    {
+        NameLabelInfoType_Name = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum PlayerViewerType
+    {
+        PlayerViewer_ReplayBattle = 0,
+    }
+}

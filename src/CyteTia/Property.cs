@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum Property
+    {
+        PlayIsSubscription = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum PropertyID
+    {
+        PROPERTY_MUTICHARACTERCURLEVEL = 0,
+    }
+}

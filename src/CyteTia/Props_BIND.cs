@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum Props_BIND
+    {
+        TYPE_BIND = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum RankType
+    {
+        WarFire = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum RideColorType
+    {
+        RIDE_COLOR14 = 0,
+    }
+}

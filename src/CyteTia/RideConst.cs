@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum RideConst
+    {
+        RIDE_MAX_NUM = 0,
+    }
+}

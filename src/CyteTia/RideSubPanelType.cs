@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum RideSubPanelType
+    {
+        EquipMentSubPanel = 0,
+    }
+}

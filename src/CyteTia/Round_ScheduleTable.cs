@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum Round_ScheduleTable
+    {
+        ROUND_KING = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum SchemeColor
+    {
+        SCHEME_COLOR_WHITE = 0,
+    }
+}

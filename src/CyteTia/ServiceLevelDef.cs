@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum ServiceLevelDef
+    {
+        Level2 = 0,
+    }
+}

@@ -1,0 +1,8 @@
+namespace CyteTia
+{
+    public enum ShopCategory
+    {
+        eRide = 0,
+        eAvatar = 1,
+    }
+}

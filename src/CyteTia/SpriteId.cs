@@ -1,0 +1,8 @@
+namespace CyteTia
+{
+    public enum SpriteId
+    {
+        KeHeCheng_In_Default = 0,
+        KeHeCheng_In_Over = 1,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum SupportAttackMode
+    {
+        PK_ATTACK_MODE_BATTLE = 0,
+    }
+}

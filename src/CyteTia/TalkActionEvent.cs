@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum TalkActionEvent
+    {
+        TalkActionEvent_OpenExchangeDlg = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum TaskNPCType
+    {
+        NPCTASK_NEW_BEI = 0,
+    }
+}

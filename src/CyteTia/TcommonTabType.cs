@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum TcommonTabType
+    {
+        TAB_JIEYI = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum UILoadOkResult
+    {
+        UILoadResult_UILoaded = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum UIViewID
+    {
+        UIViewID_FashionUI = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum XItemBindType
+    {
+        XBT_BINDED = 0,
+    }
+}

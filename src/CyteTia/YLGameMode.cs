@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum YLGameMode
+    {
+        NORMAL = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum eActControlID
+    {
+        DragAward = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum eActorAnimationSlot
+    {
+        eAAS_ATTACK = 0,
+    }
+}

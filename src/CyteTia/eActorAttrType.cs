@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public static class eActorAttrType
+    {
+        public const int Speed = 0;
+    }
+}

@@ -1,0 +1,8 @@
+namespace CyteTia
+{
+    public enum eActorByteAttribute
+    {
+        RideStatus = 0,
+        Sex = 1,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public static class eAttributeType
+    {
+        public const int CURHP = 0;
+    }
+}

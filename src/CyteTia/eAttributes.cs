@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum eAttributes
+    {
+        ATTR_LEVEL = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum eBattleType
+    {
+        Qunying = 0,
+    }
+}

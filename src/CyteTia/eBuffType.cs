@@ -1,0 +1,8 @@
+namespace CyteTia
+{
+    public enum eBuffType
+    {
+        eBuff = 0,
+        eDebuff = 1,
+    }
+}

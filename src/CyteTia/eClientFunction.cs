@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum eClientFunction
+    {
+        QunYingBattle = 0,
+    }
+}

@@ -1,0 +1,8 @@
+namespace CyteTia
+{
+    public enum eClientProperty
+    {
+        NUMSERVER = 0,
+        QUNYING_BATTLE_GROUP = 1,
+    }
+}

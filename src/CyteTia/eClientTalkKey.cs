@@ -1,0 +1,8 @@
+namespace CyteTia
+{
+    public enum eClientTalkKey
+    {
+        Respect = 0,
+        Wish = 1,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum eFamilyWelfareType
+    {
+        EquipStarHelper = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum eFloatConfigKey
+    {
+        eConfigKey_HeightEffectOffset = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum eFunctionType
+    {
+        FUNCTION_OPEN_LIXIN_EXP = 0,
+    }
+}

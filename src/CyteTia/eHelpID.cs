@@ -1,0 +1,10 @@
+namespace CyteTia
+{
+    public enum eHelpID
+    {
+        HELPID_BreedUI = 0,
+        QITIANLE = 1,
+        QIANGWANG = 2,
+        TAICHANG = 3,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum eMapDataID
+    {
+        MapID_CityAndFightWar = 0,
+    }
+}

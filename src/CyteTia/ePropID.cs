@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public static class ePropID
+    {
+        public const int level = 0;
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum eQunyingRankingRecordMax
+    {
+        Max = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum eRequireEvent
+    {
+        ReqOpenRenownRankUIFamilyBattleLast = 0,
+    }
+}

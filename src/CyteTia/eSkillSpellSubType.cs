@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum eSkillSpellSubType
+    {
+        eSST_Thrust = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum eSysServiceLevel
+    {
+        GAME_LEVEL = 0,
+    }
+}

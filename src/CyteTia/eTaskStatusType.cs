@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum eTaskStatusType
+    {
+        ttUnComplete = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum eWardrobeUIID
+    {
+        eWardrobe = 0,
+    }
+}

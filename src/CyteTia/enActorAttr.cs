@@ -1,0 +1,8 @@
+namespace CyteTia
+{
+    public enum enActorAttr
+    {
+        eActorAttr_Name = 0,
+        kHeroLevel = 1,
+    }
+}

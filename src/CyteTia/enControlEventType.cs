@@ -1,0 +1,6 @@
+namespace CyteTia
+{
+    public enum enControlEventType
+    {
+    }
+}

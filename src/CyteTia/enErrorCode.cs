@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum enErrorCode
+    {
+        enErrorCode_Success = 0,
+    }
+}

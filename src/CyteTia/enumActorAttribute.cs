@@ -1,0 +1,7 @@
+namespace CyteTia
+{
+    public enum enumActorAttribute
+    {
+        ACTOR_ATT_ENABLE_ICC = 0,
+    }
+}

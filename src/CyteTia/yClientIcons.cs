@@ -1,0 +1,8 @@
+namespace CyteTia
+{
+    public enum yClientIcons
+    {
+        ySmallIcon = 0,
+        ySmallCutIcon = 1,
+    }
+}

@@ -1,0 +1,4 @@
+public enum YLIconType
+{
+    ICON_DEFAULT = 0,
+}

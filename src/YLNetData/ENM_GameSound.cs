@@ -1,0 +1,8 @@
+namespace YLNetData
+{
+    public enum ENM_GameSound
+    {
+        ENM_GAMESOUND_ANSWER_TRUE = 0,
+        ENM_GAMESOUND_ANSWER_FALSE = 1,
+    }
+}

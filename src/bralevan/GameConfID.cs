@@ -1,0 +1,7 @@
+namespace bralevan
+{
+    public enum GameConfID
+    {
+        GCI_USE_NATIVE_CG = 0,
+    }
+}

@@ -1,0 +1,154 @@
+namespace net
+{
+	public class BettingCampInfoForClient : IPackable, IUnpackable, tsf4g_csharp_interface
+	{
+		public static readonly uint BASEVERSION = 1;
+		public static readonly uint CURRVERSION = 1;
+		public BettingMoneyInfoForClient[] astBettingMoneyInfo;
+		public ulong ullCampID;
+
+		public BettingCampInfoForClient()
+		{
+			astBettingMoneyInfo = new BettingMoneyInfoForClient[2];
+			for(int i = 0; i < 2; ++i)
+				astBettingMoneyInfo[i] = new BettingMoneyInfoForClient();
+		}
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
+			TdrError.ErrorType ret = pack(ref destBuf, cutVer);
+			if(ret == TdrError.ErrorType.TDR_NO_ERROR)
+			{
+				buffer = destBuf.getBeginPtr();
+				usedSize = destBuf.getUsedSize();
+			}
+			return ret;
+		}
+		public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			for(int i = 0; i < astBettingMoneyInfo.Length; ++i)
+			{
+				ret = astBettingMoneyInfo[i].pack(ref destBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			ret = destBuf.writeUInt64(ullCampID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			TdrError.ErrorType ret = unpack(ref srcBuf, cutVer);
+			usedSize = srcBuf.getUsedSize();
+			return ret;
+		}
+		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			if(astBettingMoneyInfo.Length < astBettingMoneyInfo.Length)
+			{
+				astBettingMoneyInfo = new BettingMoneyInfoForClient[astBettingMoneyInfo.Length];
+				for(int i = 0; i < astBettingMoneyInfo.Length; ++i)
+					astBettingMoneyInfo[i] = new BettingMoneyInfoForClient();
+			}
+			for(int i = 0; i < astBettingMoneyInfo.Length; ++i)
+			{
+				ret = astBettingMoneyInfo[i].unpack(ref srcBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			ret = srcBuf.readUInt64(ref ullCampID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			TdrError.ErrorType ret = load(ref srcBuf, cutVer);
+			usedSize = srcBuf.getUsedSize();
+			return ret;
+		}
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			srcBuf.disableEndian();
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			if(2 < 2)
+			{
+				astBettingMoneyInfo = new BettingMoneyInfoForClient[2];
+				for(int i = 0; i < 2; ++i)
+					astBettingMoneyInfo[i] = new BettingMoneyInfoForClient();
+			}
+			for(int i = 0; i < 2; ++i)
+			{
+				ret = astBettingMoneyInfo[i].load(ref srcBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			ret = srcBuf.readUInt64(ref ullCampID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
+		{
+			TdrVisualBuf destBuf = new TdrVisualBuf();
+			TdrError.ErrorType ret = visualize(ref destBuf, indent, separator);
+			buffer = destBuf.getVisualBuf();
+			return ret;
+		}
+		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			for(int i = 0; i < astBettingMoneyInfo.Length; ++i)
+			{
+				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astBettingMoneyInfo]", i, true);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+				ret = astBettingMoneyInfo[i].visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[ullCampID]", "{0:d}", ullCampID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
+		{
+			if(0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			return getSizeInfo(srcBuf, ref sizeInfo);
+		}
+		public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)
+		{
+			return TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
+		}
+	}
+}

@@ -1,0 +1,290 @@
+namespace net
+{
+	public class CSNotifyBackflowActInfo : IPackable, IUnpackable, tsf4g_csharp_interface
+	{
+		public static readonly uint BASEVERSION = 1;
+		public static readonly uint CURRVERSION = 1;
+		public byte bActCnt;
+		public BackflowActAttr[] astActList;
+		public byte bFirstLoginFlag;
+		public int iActLeftTime;
+		public BackflowActiveAwardActInfo stActiveAwardAct;
+		public BackflowDailyAwardActInfo stDailyAwardAct;
+		public BackflowLevelActInfo stLevelAct;
+		public BackflowNewServerActInfo stNewServerAct;
+		public BackflowPlayingNewActInfo stPlayingNewAct;
+		public BackflowRechargeActInfo stRechargeAct;
+
+		public CSNotifyBackflowActInfo()
+		{
+			astActList = new BackflowActAttr[6];
+			for(int i = 0; i < 6; ++i)
+				astActList[i] = new BackflowActAttr();
+			stActiveAwardAct = new BackflowActiveAwardActInfo();
+			stDailyAwardAct = new BackflowDailyAwardActInfo();
+			stLevelAct = new BackflowLevelActInfo();
+			stNewServerAct = new BackflowNewServerActInfo();
+			stPlayingNewAct = new BackflowPlayingNewActInfo();
+			stRechargeAct = new BackflowRechargeActInfo();
+		}
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
+			TdrError.ErrorType ret = pack(ref destBuf, cutVer);
+			if(ret == TdrError.ErrorType.TDR_NO_ERROR)
+			{
+				buffer = destBuf.getBeginPtr();
+				usedSize = destBuf.getUsedSize();
+			}
+			return ret;
+		}
+		public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = destBuf.writeUInt8(bActCnt);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(6 < bActCnt)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			if(astActList.Length < (int)bActCnt)
+				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
+			for(int i = 0; i < (int)bActCnt; ++i)
+			{
+				ret = astActList[i].pack(ref destBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			ret = destBuf.writeUInt8(bFirstLoginFlag);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeInt32(iActLeftTime);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stActiveAwardAct.pack(ref destBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stDailyAwardAct.pack(ref destBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stLevelAct.pack(ref destBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stNewServerAct.pack(ref destBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stPlayingNewAct.pack(ref destBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stRechargeAct.pack(ref destBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			TdrError.ErrorType ret = unpack(ref srcBuf, cutVer);
+			usedSize = srcBuf.getUsedSize();
+			return ret;
+		}
+		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readUInt8(ref bActCnt);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(6 < bActCnt)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			if(astActList.Length < (int)bActCnt)
+			{
+				astActList = new BackflowActAttr[(int)bActCnt];
+				for(int i = 0; i < (int)bActCnt; ++i)
+					astActList[i] = new BackflowActAttr();
+			}
+			for(int i = 0; i < (int)bActCnt; ++i)
+			{
+				ret = astActList[i].unpack(ref srcBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			ret = srcBuf.readUInt8(ref bFirstLoginFlag);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readInt32(ref iActLeftTime);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stActiveAwardAct.unpack(ref srcBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stDailyAwardAct.unpack(ref srcBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stLevelAct.unpack(ref srcBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stNewServerAct.unpack(ref srcBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stPlayingNewAct.unpack(ref srcBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stRechargeAct.unpack(ref srcBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			TdrError.ErrorType ret = load(ref srcBuf, cutVer);
+			usedSize = srcBuf.getUsedSize();
+			return ret;
+		}
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			srcBuf.disableEndian();
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readUInt8(ref bActCnt);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(astActList.Length < 6)
+			{
+				astActList = new BackflowActAttr[6];
+				for(int i = 0; i < 6; ++i)
+					astActList[i] = new BackflowActAttr();
+			}
+			for(int i = 0; i < 6; ++i)
+			{
+				ret = astActList[i].load(ref srcBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			ret = srcBuf.readUInt8(ref bFirstLoginFlag);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readInt32(ref iActLeftTime);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stActiveAwardAct.load(ref srcBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stDailyAwardAct.load(ref srcBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stLevelAct.load(ref srcBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stNewServerAct.load(ref srcBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stPlayingNewAct.load(ref srcBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stRechargeAct.load(ref srcBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
+		{
+			TdrVisualBuf destBuf = new TdrVisualBuf();
+			TdrError.ErrorType ret = visualize(ref destBuf, indent, separator);
+			buffer = destBuf.getVisualBuf();
+			return ret;
+		}
+		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bActCnt]", "0x{0:x2}", bActCnt);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(6 < bActCnt)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			for(int i = 0; i < (int)bActCnt; ++i)
+			{
+				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astActList]", i, true);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+				ret = astActList[i].visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bFirstLoginFlag]", "0x{0:x2}", bFirstLoginFlag);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iActLeftTime]", "{0:d}", iActLeftTime);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stActiveAwardAct]", true);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stActiveAwardAct.visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stDailyAwardAct]", true);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stDailyAwardAct.visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stLevelAct]", true);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stLevelAct.visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stNewServerAct]", true);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stNewServerAct.visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stPlayingNewAct]", true);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stPlayingNewAct.visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stRechargeAct]", true);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stRechargeAct.visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
+		{
+			if(0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			return getSizeInfo(srcBuf, ref sizeInfo);
+		}
+		public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)
+		{
+			return TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
+		}
+	}
+}

@@ -1,0 +1,175 @@
+namespace net
+{
+	public class CSNotifyClientText : IPackable, IUnpackable, tsf4g_csharp_interface
+	{
+		public static readonly uint BASEVERSION = 1;
+		public static readonly uint CURRVERSION = 1;
+		public int iTextCode;
+		public byte bNodeNum;
+		public TextNode[] astExtraInfo;
+
+		public CSNotifyClientText()
+		{
+			astExtraInfo = new TextNode[10];
+			for(int i = 0; i < 10; ++i)
+				astExtraInfo[i] = new TextNode();
+		}
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
+			TdrError.ErrorType ret = pack(ref destBuf, cutVer);
+			if(ret == TdrError.ErrorType.TDR_NO_ERROR)
+			{
+				buffer = destBuf.getBeginPtr();
+				usedSize = destBuf.getUsedSize();
+			}
+			return ret;
+		}
+		public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = destBuf.writeInt32(iTextCode);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeUInt8(bNodeNum);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(10 < bNodeNum)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			if(astExtraInfo.Length < (int)bNodeNum)
+				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
+			for(int i = 0; i < (int)bNodeNum; ++i)
+			{
+				ret = astExtraInfo[i].pack(ref destBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			return ret;
+		}
+		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			TdrError.ErrorType ret = unpack(ref srcBuf, cutVer);
+			usedSize = srcBuf.getUsedSize();
+			return ret;
+		}
+		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readInt32(ref iTextCode);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readUInt8(ref bNodeNum);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(10 < bNodeNum)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			if(astExtraInfo.Length < (int)bNodeNum)
+			{
+				astExtraInfo = new TextNode[(int)bNodeNum];
+				for(int i = 0; i < (int)bNodeNum; ++i)
+					astExtraInfo[i] = new TextNode();
+			}
+			for(int i = 0; i < (int)bNodeNum; ++i)
+			{
+				ret = astExtraInfo[i].unpack(ref srcBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			return ret;
+		}
+		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			TdrError.ErrorType ret = load(ref srcBuf, cutVer);
+			usedSize = srcBuf.getUsedSize();
+			return ret;
+		}
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			srcBuf.disableEndian();
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readInt32(ref iTextCode);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readUInt8(ref bNodeNum);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(astExtraInfo.Length < 10)
+			{
+				astExtraInfo = new TextNode[10];
+				for(int i = 0; i < 10; ++i)
+					astExtraInfo[i] = new TextNode();
+			}
+			for(int i = 0; i < 10; ++i)
+			{
+				ret = astExtraInfo[i].load(ref srcBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			return ret;
+		}
+		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
+		{
+			TdrVisualBuf destBuf = new TdrVisualBuf();
+			TdrError.ErrorType ret = visualize(ref destBuf, indent, separator);
+			buffer = destBuf.getVisualBuf();
+			return ret;
+		}
+		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iTextCode]", "{0:d}", iTextCode);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bNodeNum]", "0x{0:x2}", bNodeNum);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(10 < bNodeNum)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			for(int i = 0; i < (int)bNodeNum; ++i)
+			{
+				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astExtraInfo]", i, true);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+				ret = astExtraInfo[i].visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			return ret;
+		}
+		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
+		{
+			if(0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			return getSizeInfo(srcBuf, ref sizeInfo);
+		}
+		public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)
+		{
+			return TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
+		}
+	}
+}

@@ -1,0 +1,237 @@
+namespace net
+{
+	public class CSResFamilyActInfo : IPackable, IUnpackable, tsf4g_csharp_interface
+	{
+		public static readonly uint BASEVERSION = 1;
+		public static readonly uint CURRVERSION = 1;
+		public int iActCnt;
+		public FamilyActBaseData[] astFamilyActBaseData;
+		public FamilyActCountInfo[] astFamilyActCountInfo;
+		public byte bCanAcceptTaoNiTask;
+		public float fTaoNiFinishRate;
+
+		public CSResFamilyActInfo()
+		{
+			astFamilyActBaseData = new FamilyActBaseData[10];
+			for(int i = 0; i < 10; ++i)
+				astFamilyActBaseData[i] = new FamilyActBaseData();
+			astFamilyActCountInfo = new FamilyActCountInfo[100];
+			for(int i = 0; i < 100; ++i)
+				astFamilyActCountInfo[i] = new FamilyActCountInfo();
+		}
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
+			TdrError.ErrorType ret = pack(ref destBuf, cutVer);
+			if(ret == TdrError.ErrorType.TDR_NO_ERROR)
+			{
+				buffer = destBuf.getBeginPtr();
+				usedSize = destBuf.getUsedSize();
+			}
+			return ret;
+		}
+		public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = destBuf.writeInt32(iActCnt);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(0 > iActCnt)
+				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
+			if(10 < iActCnt)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			if(astFamilyActBaseData.Length < (int)iActCnt)
+				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
+			for(int i = 0; i < (int)iActCnt; ++i)
+			{
+				ret = astFamilyActBaseData[i].pack(ref destBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			for(int i = 0; i < astFamilyActCountInfo.Length; ++i)
+			{
+				ret = astFamilyActCountInfo[i].pack(ref destBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			ret = destBuf.writeUInt8(bCanAcceptTaoNiTask);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeFloat(fTaoNiFinishRate);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			TdrError.ErrorType ret = unpack(ref srcBuf, cutVer);
+			usedSize = srcBuf.getUsedSize();
+			return ret;
+		}
+		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readInt32(ref iActCnt);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(0 > iActCnt)
+				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
+			if(10 < iActCnt)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			if(astFamilyActBaseData.Length < (int)iActCnt)
+			{
+				astFamilyActBaseData = new FamilyActBaseData[(int)iActCnt];
+				for(int i = 0; i < (int)iActCnt; ++i)
+					astFamilyActBaseData[i] = new FamilyActBaseData();
+			}
+			for(int i = 0; i < (int)iActCnt; ++i)
+			{
+				ret = astFamilyActBaseData[i].unpack(ref srcBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			if(astFamilyActCountInfo.Length < astFamilyActCountInfo.Length)
+			{
+				astFamilyActCountInfo = new FamilyActCountInfo[astFamilyActCountInfo.Length];
+				for(int i = 0; i < astFamilyActCountInfo.Length; ++i)
+					astFamilyActCountInfo[i] = new FamilyActCountInfo();
+			}
+			for(int i = 0; i < astFamilyActCountInfo.Length; ++i)
+			{
+				ret = astFamilyActCountInfo[i].unpack(ref srcBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			ret = srcBuf.readUInt8(ref bCanAcceptTaoNiTask);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readFloat(ref fTaoNiFinishRate);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			TdrError.ErrorType ret = load(ref srcBuf, cutVer);
+			usedSize = srcBuf.getUsedSize();
+			return ret;
+		}
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			srcBuf.disableEndian();
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readInt32(ref iActCnt);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(astFamilyActBaseData.Length < 10)
+			{
+				astFamilyActBaseData = new FamilyActBaseData[10];
+				for(int i = 0; i < 10; ++i)
+					astFamilyActBaseData[i] = new FamilyActBaseData();
+			}
+			for(int i = 0; i < 10; ++i)
+			{
+				ret = astFamilyActBaseData[i].load(ref srcBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			if(100 < 100)
+			{
+				astFamilyActCountInfo = new FamilyActCountInfo[100];
+				for(int i = 0; i < 100; ++i)
+					astFamilyActCountInfo[i] = new FamilyActCountInfo();
+			}
+			for(int i = 0; i < 100; ++i)
+			{
+				ret = astFamilyActCountInfo[i].load(ref srcBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			ret = srcBuf.readUInt8(ref bCanAcceptTaoNiTask);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readFloat(ref fTaoNiFinishRate);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
+		{
+			TdrVisualBuf destBuf = new TdrVisualBuf();
+			TdrError.ErrorType ret = visualize(ref destBuf, indent, separator);
+			buffer = destBuf.getVisualBuf();
+			return ret;
+		}
+		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iActCnt]", "{0:d}", iActCnt);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(0 > iActCnt)
+				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
+			if(10 < iActCnt)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			for(int i = 0; i < (int)iActCnt; ++i)
+			{
+				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astFamilyActBaseData]", i, true);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+				ret = astFamilyActBaseData[i].visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			for(int i = 0; i < astFamilyActCountInfo.Length; ++i)
+			{
+				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astFamilyActCountInfo]", i, true);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+				ret = astFamilyActCountInfo[i].visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bCanAcceptTaoNiTask]", "0x{0:x2}", bCanAcceptTaoNiTask);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[fTaoNiFinishRate]", "{0:g}", fTaoNiFinishRate);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
+		{
+			if(0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			return getSizeInfo(srcBuf, ref sizeInfo);
+		}
+		public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)
+		{
+			return TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
+		}
+	}
+}

@@ -1,0 +1,181 @@
+namespace net
+{
+	public class CSResOperationActBriefInfo : IPackable, IUnpackable, tsf4g_csharp_interface
+	{
+		public static readonly uint BASEVERSION = 1;
+		public static readonly uint CURRVERSION = 1;
+		public short nActTypeCount;
+		public OperationActBriefInfo[] astOperationActBriefInfo;
+		public byte bPageType;
+
+		public CSResOperationActBriefInfo()
+		{
+			astOperationActBriefInfo = new OperationActBriefInfo[100];
+			for(int i = 0; i < 100; ++i)
+				astOperationActBriefInfo[i] = new OperationActBriefInfo();
+		}
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
+			TdrError.ErrorType ret = pack(ref destBuf, cutVer);
+			if(ret == TdrError.ErrorType.TDR_NO_ERROR)
+			{
+				buffer = destBuf.getBeginPtr();
+				usedSize = destBuf.getUsedSize();
+			}
+			return ret;
+		}
+		public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = destBuf.writeInt16(nActTypeCount);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(0 > nActTypeCount)
+				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
+			if(100 < nActTypeCount)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			if(astOperationActBriefInfo.Length < (int)nActTypeCount)
+				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
+			for(int i = 0; i < (int)nActTypeCount; ++i)
+			{
+				ret = astOperationActBriefInfo[i].pack(ref destBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			ret = destBuf.writeUInt8(bPageType);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			TdrError.ErrorType ret = unpack(ref srcBuf, cutVer);
+			usedSize = srcBuf.getUsedSize();
+			return ret;
+		}
+		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readInt16(ref nActTypeCount);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(0 > nActTypeCount)
+				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
+			if(100 < nActTypeCount)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			if(astOperationActBriefInfo.Length < (int)nActTypeCount)
+			{
+				astOperationActBriefInfo = new OperationActBriefInfo[(int)nActTypeCount];
+				for(int i = 0; i < (int)nActTypeCount; ++i)
+					astOperationActBriefInfo[i] = new OperationActBriefInfo();
+			}
+			for(int i = 0; i < (int)nActTypeCount; ++i)
+			{
+				ret = astOperationActBriefInfo[i].unpack(ref srcBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			ret = srcBuf.readUInt8(ref bPageType);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			TdrError.ErrorType ret = load(ref srcBuf, cutVer);
+			usedSize = srcBuf.getUsedSize();
+			return ret;
+		}
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			srcBuf.disableEndian();
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readInt16(ref nActTypeCount);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(astOperationActBriefInfo.Length < 100)
+			{
+				astOperationActBriefInfo = new OperationActBriefInfo[100];
+				for(int i = 0; i < 100; ++i)
+					astOperationActBriefInfo[i] = new OperationActBriefInfo();
+			}
+			for(int i = 0; i < 100; ++i)
+			{
+				ret = astOperationActBriefInfo[i].load(ref srcBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			ret = srcBuf.readUInt8(ref bPageType);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
+		{
+			TdrVisualBuf destBuf = new TdrVisualBuf();
+			TdrError.ErrorType ret = visualize(ref destBuf, indent, separator);
+			buffer = destBuf.getVisualBuf();
+			return ret;
+		}
+		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[nActTypeCount]", "{0:d}", nActTypeCount);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(0 > nActTypeCount)
+				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
+			if(100 < nActTypeCount)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			for(int i = 0; i < (int)nActTypeCount; ++i)
+			{
+				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astOperationActBriefInfo]", i, true);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+				ret = astOperationActBriefInfo[i].visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bPageType]", "0x{0:x2}", bPageType);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
+		{
+			if(0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			return getSizeInfo(srcBuf, ref sizeInfo);
+		}
+		public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)
+		{
+			return TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
+		}
+	}
+}

@@ -1,0 +1,201 @@
+namespace net
+{
+	public class MailFunctionFamily : IPackable, IUnpackable, tsf4g_csharp_interface
+	{
+		public static readonly uint BASEVERSION = 1;
+		public static readonly uint CURRVERSION = 1;
+		public static readonly uint LENGTH_szFamilyName = 48;
+		public byte[] szFamilyName;
+		public static readonly uint LENGTH_szInvitorName = 128;
+		public byte[] szInvitorName;
+		public ulong ullFamilyGID;
+
+		public MailFunctionFamily()
+		{
+			szFamilyName = new byte[48];
+			szInvitorName = new byte[128];
+		}
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
+			TdrError.ErrorType ret = pack(ref destBuf, cutVer);
+			if(ret == TdrError.ErrorType.TDR_NO_ERROR)
+			{
+				buffer = destBuf.getBeginPtr();
+				usedSize = destBuf.getUsedSize();
+			}
+			return ret;
+		}
+		public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			int szFamilyNamePos = destBuf.getUsedSize();
+			ret = destBuf.reserve(4);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			int szFamilyNameBegin = destBuf.getUsedSize();
+			int szFamilyNameLen = TdrTypeUtil.cstrlen(szFamilyName);
+			if(szFamilyNameLen >= LENGTH_szFamilyName)
+				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+			ret = destBuf.writeCString(szFamilyName, szFamilyNameLen);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeUInt8((byte)0);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeUInt32((uint)(destBuf.getUsedSize() - szFamilyNameBegin), szFamilyNamePos);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			int szInvitorNamePos = destBuf.getUsedSize();
+			ret = destBuf.reserve(4);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			int szInvitorNameBegin = destBuf.getUsedSize();
+			int szInvitorNameLen = TdrTypeUtil.cstrlen(szInvitorName);
+			if(szInvitorNameLen >= LENGTH_szInvitorName)
+				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+			ret = destBuf.writeCString(szInvitorName, szInvitorNameLen);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeUInt8((byte)0);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeUInt32((uint)(destBuf.getUsedSize() - szInvitorNameBegin), szInvitorNamePos);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeUInt64(ullFamilyGID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			TdrError.ErrorType ret = unpack(ref srcBuf, cutVer);
+			usedSize = srcBuf.getUsedSize();
+			return ret;
+		}
+		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			uint szFamilyNameSize = 0;
+			ret = srcBuf.readUInt32(ref szFamilyNameSize);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if((int)szFamilyNameSize > srcBuf.getLeftSize())
+				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+			if(szFamilyNameSize > LENGTH_szFamilyName)
+				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+			if(1 > szFamilyNameSize)
+				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
+			if(szFamilyName.GetLength(0) < (int)szFamilyNameSize)
+				szFamilyName = new byte[LENGTH_szFamilyName];
+			ret = srcBuf.readCString(ref szFamilyName, (int)szFamilyNameSize);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(szFamilyName[(int)szFamilyNameSize - 1] != 0 || szFamilyNameSize != TdrTypeUtil.cstrlen(szFamilyName) + 1)
+				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+			uint szInvitorNameSize = 0;
+			ret = srcBuf.readUInt32(ref szInvitorNameSize);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if((int)szInvitorNameSize > srcBuf.getLeftSize())
+				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+			if(szInvitorNameSize > LENGTH_szInvitorName)
+				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+			if(1 > szInvitorNameSize)
+				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
+			if(szInvitorName.GetLength(0) < (int)szInvitorNameSize)
+				szInvitorName = new byte[LENGTH_szInvitorName];
+			ret = srcBuf.readCString(ref szInvitorName, (int)szInvitorNameSize);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(szInvitorName[(int)szInvitorNameSize - 1] != 0 || szInvitorNameSize != TdrTypeUtil.cstrlen(szInvitorName) + 1)
+				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+			ret = srcBuf.readUInt64(ref ullFamilyGID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			TdrError.ErrorType ret = load(ref srcBuf, cutVer);
+			usedSize = srcBuf.getUsedSize();
+			return ret;
+		}
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			srcBuf.disableEndian();
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			if(szFamilyName.GetLength(0) < (int)LENGTH_szFamilyName)
+				szFamilyName = new byte[LENGTH_szFamilyName];
+			ret = srcBuf.readCString(ref szFamilyName, (int)LENGTH_szFamilyName);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(szInvitorName.GetLength(0) < (int)LENGTH_szInvitorName)
+				szInvitorName = new byte[LENGTH_szInvitorName];
+			ret = srcBuf.readCString(ref szInvitorName, (int)LENGTH_szInvitorName);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readUInt64(ref ullFamilyGID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
+		{
+			TdrVisualBuf destBuf = new TdrVisualBuf();
+			TdrError.ErrorType ret = visualize(ref destBuf, indent, separator);
+			buffer = destBuf.getVisualBuf();
+			return ret;
+		}
+		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			ret = TdrBufUtil.printString(ref destBuf, indent, separator, "[szFamilyName]", szFamilyName);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printString(ref destBuf, indent, separator, "[szInvitorName]", szInvitorName);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[ullFamilyGID]", "{0:d}", ullFamilyGID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return ret;
+		}
+		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
+		{
+			if(0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			return getSizeInfo(srcBuf, ref sizeInfo);
+		}
+		public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)
+		{
+			return TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
+		}
+	}
+}

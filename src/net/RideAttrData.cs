@@ -1,0 +1,181 @@
+namespace net
+{
+	public class RideAttrData : IPackable, IUnpackable, tsf4g_csharp_interface
+	{
+		public static readonly uint BASEVERSION = 1;
+		public static readonly uint CURRVERSION = 1;
+		public ulong ullRideGID;
+		public int iAttrCnt;
+		public RideAttrNode[] stRideAttrList;
+
+		public RideAttrData()
+		{
+			stRideAttrList = new RideAttrNode[5];
+			for(int i = 0; i < 5; ++i)
+				stRideAttrList[i] = new RideAttrNode();
+		}
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
+			TdrError.ErrorType ret = pack(ref destBuf, cutVer);
+			if(ret == TdrError.ErrorType.TDR_NO_ERROR)
+			{
+				buffer = destBuf.getBeginPtr();
+				usedSize = destBuf.getUsedSize();
+			}
+			return ret;
+		}
+		public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = destBuf.writeUInt64(ullRideGID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeInt32(iAttrCnt);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(0 > iAttrCnt)
+				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
+			if(5 < iAttrCnt)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			if(stRideAttrList.Length < (int)iAttrCnt)
+				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
+			for(int i = 0; i < (int)iAttrCnt; ++i)
+			{
+				ret = stRideAttrList[i].pack(ref destBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			return ret;
+		}
+		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			TdrError.ErrorType ret = unpack(ref srcBuf, cutVer);
+			usedSize = srcBuf.getUsedSize();
+			return ret;
+		}
+		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readUInt64(ref ullRideGID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readInt32(ref iAttrCnt);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(0 > iAttrCnt)
+				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
+			if(5 < iAttrCnt)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			if(stRideAttrList.Length < (int)iAttrCnt)
+			{
+				stRideAttrList = new RideAttrNode[(int)iAttrCnt];
+				for(int i = 0; i < (int)iAttrCnt; ++i)
+					stRideAttrList[i] = new RideAttrNode();
+			}
+			for(int i = 0; i < (int)iAttrCnt; ++i)
+			{
+				ret = stRideAttrList[i].unpack(ref srcBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			return ret;
+		}
+		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			TdrError.ErrorType ret = load(ref srcBuf, cutVer);
+			usedSize = srcBuf.getUsedSize();
+			return ret;
+		}
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			srcBuf.disableEndian();
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readUInt64(ref ullRideGID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readInt32(ref iAttrCnt);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(stRideAttrList.Length < 5)
+			{
+				stRideAttrList = new RideAttrNode[5];
+				for(int i = 0; i < 5; ++i)
+					stRideAttrList[i] = new RideAttrNode();
+			}
+			for(int i = 0; i < 5; ++i)
+			{
+				ret = stRideAttrList[i].load(ref srcBuf, cutVer);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			return ret;
+		}
+		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
+		{
+			TdrVisualBuf destBuf = new TdrVisualBuf();
+			TdrError.ErrorType ret = visualize(ref destBuf, indent, separator);
+			buffer = destBuf.getVisualBuf();
+			return ret;
+		}
+		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[ullRideGID]", "{0:d}", ullRideGID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iAttrCnt]", "{0:d}", iAttrCnt);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(0 > iAttrCnt)
+				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
+			if(5 < iAttrCnt)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			for(int i = 0; i < (int)iAttrCnt; ++i)
+			{
+				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stRideAttrList]", i, true);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+				ret = stRideAttrList[i].visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			return ret;
+		}
+		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
+		{
+			if(0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			return getSizeInfo(srcBuf, ref sizeInfo);
+		}
+		public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)
+		{
+			return TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
+		}
+	}
+}

@@ -1,0 +1,6 @@
+namespace pelnelix
+{
+    public enum EnMoneyType
+    {
+    }
+}
