@@ -332,7 +332,9 @@ public enum eServiceLevel
 	eNone,
 	eUpdate,
 	eLogin,
-	eMax
+	eMax,
+	eAssetManager = eUpdate,
+	eGameObject = eMax
 }
 
 public enum eWarBattleStatus

@@ -594,7 +594,7 @@ public class AssistantUI : MonoBehaviour
                 m_textCurAssistantMoney.text = TextUtility.GetPriceNumStr((EnmMoneyType)costInfo.MoneyType, costInfo.MoneyCount);
                 m_textCurAssistantMoneyType.text = "消耗" + TextUtility.GetCurrencyTypeStr((EnmMoneyType)costInfo.MoneyType);
 
-                int canUseMoney = ActorUtility.GetCanConsumeMoney((EnmMoneyType)costInfo.MoneyType);
+                long canUseMoney = ActorUtility.GetCanConsumeMoney((EnmMoneyType)costInfo.MoneyType);
                 m_textCurAssistantMoney.color = costInfo.MoneyCount > canUseMoney ? Color.red : Color.white;
             }
             else

@@ -37,7 +37,7 @@ public class CGManager
 		}
 
         bool bUseNativeCG = false;
-        bralevan.GameBaseConfData cfg = CyteTia.SysUtl.GetGameConfData((uint)bralevan.GameConfID.GCI_USE_NATIVE_CG);
+        bralevan.GameBaseConfData cfg = CyteTia.SysUtl.GetGameConfData((uint)bralevan.eGameBaseConfKey.eUsingNativeCG);
         if (cfg != null && cfg.value == 1)
             bUseNativeCG = true;
         CyteTia.Debug.Error("Using NativeCG: " + bUseNativeCG);

@@ -67,7 +67,7 @@ public class ChangePrize : MonoBehaviour
                 SceneActor mainActor = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
                 // The attribute is 1-based and this converts it to a 0-based slot. A value of 0
                 // gives -1, which is clamped to 0 below.
-                m_iCurStartColor = (int)mainActor.Attribute.GetByteAttribute((uint)EActorProperty.EAP_AwardQuality) - 1;
+                m_iCurStartColor = (int)mainActor.Attribute.GetByteAttribute((int)EActorProperty.EAP_AwardQuality) - 1;
                 m_uiPlayingSoundID = AudioManager.Instance.PlayEvent(57);
                 break;
             case EChangePrizeType.Car:

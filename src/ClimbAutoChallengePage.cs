@@ -179,7 +179,7 @@ using CyteTia;
 				{					
 					curPWorldInfo=kIDataCenter.GetTableDataEx<pelnelix.PWorldInfo>(stData.dwCurPWorldID,0);
 
-					uint uiNextPWorldID=kIDungeonManager.GetNextPWorldID((uint)enmDungeonType.eDungeon_ClimbTower,stData.dwCurPWorldID);
+					uint uiNextPWorldID=kIDungeonManager.GetNextPWorldID((int)enmDungeonType.eDungeon_ClimbTower,stData.dwCurPWorldID);
 					nextPWorldInfo=kIDataCenter.GetTableDataEx<pelnelix.PWorldInfo>(uiNextPWorldID,0);
 				}
 			}

@@ -417,7 +417,7 @@ public class CountryConveyButton:MonoBehaviour
     {
         if ((null != m_CountryConvey) && (null != m_CountryConvey.OnConveyBtnStatChange))
         {
-            m_CountryConvey.OnConveyBtnStatChange(true);
+            m_CountryConvey.OnConveyBtnStatChange.Invoke(true);
         }
 
         m_CountryConveyButton.SetActive(true);
@@ -428,7 +428,7 @@ public class CountryConveyButton:MonoBehaviour
     {
         if ((null != m_CountryConvey) && (null != m_CountryConvey.OnConveyBtnStatChange))
         {
-            m_CountryConvey.OnConveyBtnStatChange(false);
+            m_CountryConvey.OnConveyBtnStatChange.Invoke(false);
         }
 
         m_CountryConveyButton.SetActive(false);

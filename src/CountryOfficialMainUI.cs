@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using net;
 using UnityEngine.UI;
 using CyteTia.Framework;
+using CountryOfficialData = CyteTia.CountryOfficialData;
 
 /// <summary>
 /// Screen listing court officials, Tai Chang city holders with their deputies, and guard rosters.

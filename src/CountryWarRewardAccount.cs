@@ -186,9 +186,9 @@ public class CountryWarRewardAccount : MonoBehaviour
     {
         shareInfo = new CyteTia.WarShareInfo();
         shareInfo.shareType = CyteTia.ShareType.GuoZhanShare;
-        shareInfo.attCountryID = (int)kCSNotifyWarResult.bAttCountry;
-        shareInfo.defCountryID = (int)kCSNotifyWarResult.bDefCountry;
-        shareInfo.winCountryID = (int)kCSNotifyWarResult.bWinCountry;
+        shareInfo.attCountryID = (byte)kCSNotifyWarResult.bAttCountry;
+        shareInfo.defCountryID = (byte)kCSNotifyWarResult.bDefCountry;
+        shareInfo.winCountryID = (byte)kCSNotifyWarResult.bWinCountry;
 
         shareInfo.startTime = CyteTia.TimeUtility.GetDateTime(iWarBeginTime);
         shareInfo.endTime = CyteTia.TimeUtility.GetDateTime(iWarEndTime);

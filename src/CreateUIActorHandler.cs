@@ -102,7 +102,7 @@ public class CreateUIActorHandler
 
         // The skeleton depends on the weapon's job and on gender. With no weapon (0 or less), the
         // common job is used.
-        uint nSkeletonType = PlayerActor.GetUnmountedSkeletonTypeByWeapon(eWeaponJob, iWeaponNO, (ENMGender)bGender);
+        uint nSkeletonType = (uint)PlayerActor.GetUnmountedSkeletonTypeByWeapon(eWeaponJob, iWeaponNO, (ENMGender)bGender);
 
         // 如果类型改变.
         if (m_nLastSkeletonType != nSkeletonType)

@@ -1051,7 +1051,7 @@ public class DazhaoRightUI : MonoBehaviour
         HideAllAttr();
         if (props != null && props.PropsType == EnmItemType.ITEM_TYPE_GOODS)
         {
-            C_StoneAttr stoneAttr = Framework.Singleton<GamePropsSys>.Instance.GetStoneAttrById((int)props.ItemConfigID);
+            C_StoneAttr stoneAttr = Framework.Singleton<GamePropsSys>.Instance.GetStoneAttrById((uint)props.ItemConfigID);
             if (stoneAttr != null)
             {
                 int[] arrAttrId = new int[]{ stoneAttr.AttrID1, stoneAttr.AttrID2};
@@ -1285,7 +1285,7 @@ public class DazhaoRightUI : MonoBehaviour
             return;
         }
         string jobName = ActorUtility.GetJobNameByWeapon(equipFirstGrid);
-        EnmEquipBagSlot dstSlot = Framework.Singleton<GamePropsSys>.Instance.GetServerSlot((EquipPos)equipSelected.wearPos);
+        EnmEquipBagSlot dstSlot = Framework.Singleton<GamePropsSys>.Instance.GetServerSlot((int)equipSelected.wearPos);
 
         if (dstSlot == EnmEquipBagSlot.WEAPON_GRID || dstSlot == EnmEquipBagSlot.SUBWEAPON_GRID)
         {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using system;
 using GCloud;
 
 public class EnterGameData

@@ -1317,7 +1317,7 @@ public class EquipTransferUI : LightWaiting
 	/// </summary>
 	public void OnStopWaitingByTimeOut()
 	{
-		Debug.Log("OnStopWaitingByTimeOut");
+		UnityEngine.Debug.Log("OnStopWaitingByTimeOut");
 		UngrayTransferBtn();
 		
 		string message = ItemCommonUtl.GetTextByID(strTimeOverID);

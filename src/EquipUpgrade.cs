@@ -1235,7 +1235,7 @@ public class EquipUpgrade : MonoBehaviour
                 }
                 if (bPlaySound)
                 {
-                    Framework.Singleton<AudioManager>.Instance.PlayEvent((uint)eEquipedSoundType.SELECTEQUIP_SOUND);
+                    Framework.Singleton<AudioManager>.Instance.PlayEvent((int)eEquipedSoundType.SELECTEQUIP_SOUND);
                 }
 
                 //选择的主装不是紫装，切换到装备背包
@@ -1260,7 +1260,7 @@ public class EquipUpgrade : MonoBehaviour
                     m_iMainIconSour_SlotIndex = -1;
                     if (bPlaySound)
                     {
-                        Framework.Singleton<AudioManager>.Instance.PlayEvent((uint)eEquipedSoundType.CLOSEEQUIP_SOUND);
+                        Framework.Singleton<AudioManager>.Instance.PlayEvent((int)eEquipedSoundType.CLOSEEQUIP_SOUND);
                     }
                 }
                 //更改合成界面为默认 类型
@@ -1293,7 +1293,7 @@ public class EquipUpgrade : MonoBehaviour
                         m_iSpendIconSour_SlotIndex[i] = iconBoxSour.SlotIndex;
                         if (bPlaySound)
                         {
-                            Framework.Singleton<AudioManager>.Instance.PlayEvent((uint)eEquipedSoundType.SELECTEQUIP_SOUND);
+                            Framework.Singleton<AudioManager>.Instance.PlayEvent((int)eEquipedSoundType.SELECTEQUIP_SOUND);
                         }
                     }
                     else
@@ -1309,7 +1309,7 @@ public class EquipUpgrade : MonoBehaviour
                             m_iSpendIconSour_SlotIndex[i] = -1;
                             if (bPlaySound)
                             {
-                                Framework.Singleton<AudioManager>.Instance.PlayEvent((uint) eEquipedSoundType.CLOSEEQUIP_SOUND);
+                                Framework.Singleton<AudioManager>.Instance.PlayEvent((int) eEquipedSoundType.CLOSEEQUIP_SOUND);
                             }
                         }
                     }
@@ -1527,7 +1527,7 @@ public class EquipUpgrade : MonoBehaviour
                     {
                         gameProps = m_kMainIconSour.Props as GamePropsEquip;
                     }
-                    bralevan.EquipComposeWithSpar confData = Framework.Singleton<EquipmentSys>.Instance.GetEquipComposeWithSparConf(gameProps);
+                    bralevan.EquipComposeWithSpar confData = Framework.Singleton<EquipmentSys>.Instance.GetEquipComposeWithSparConf(gameProps, CyteTia.eEquipHeChengShowType.HeCheng_HighEquip);
                     if (confData != null)
                     {
                         m_textUpDes.text = Framework.Singleton<GameTextManager>.Instance.GetGameText(HeCheng_LowBuzhou);
@@ -1730,7 +1730,7 @@ public class EquipUpgrade : MonoBehaviour
         {
             m_objHeChengStartEffect.SetActive(true);
         }
-        Framework.Singleton<AudioManager>.Instance.PlayEvent((uint)eEquipedSoundType.UI_EQUIP_UPGRADE);
+        Framework.Singleton<AudioManager>.Instance.PlayEvent((int)eEquipedSoundType.UI_EQUIP_UPGRADE);
         UI_Utl.SetButtonGrey(m_objHeChengBtn, true, PublicResource.data.CommonGreyMaterial);
 
         //播放持续一会儿，1.2秒
@@ -1740,11 +1740,11 @@ public class EquipUpgrade : MonoBehaviour
         // the high combine, and the high combine sends a null material list.
         if (bIsLow)
         {
-            GameKernel.Get<IEquipmentSys>(EServiceType.EquipmentSys).ReqLowCompose(mainItem, arrItemPos, ullGID, 0);
+            GameKernel.Get<IEquipmentSys>(EServiceType.EquipmentSys).ReqLowCompose(mainItem, arrItemPos, ullGID, 0, 0, 0);
         }
         else
         {
-            ((IEquipmentSys)GameKernel.Get(EServiceType.EquipmentSys)).ReqLowCompose(mainItem, arrItemPos, ullGID, 1);
+            ((IEquipmentSys)GameKernel.Get(EServiceType.EquipmentSys)).ReqLowCompose(mainItem, arrItemPos, ullGID, (net.EnmEquipComposeType)1, 0, 0);
         }
 
     }
@@ -2018,7 +2018,7 @@ public class EquipUpgrade : MonoBehaviour
                 {
                     m_objHeChengFailEffect.SetActive(false);
                 }
-                Framework.Singleton<AudioManager>.Instance.PlayEvent((uint)eEquipedSoundType.UI_EQUIP_COMPOSESUCCESS);
+                Framework.Singleton<AudioManager>.Instance.PlayEvent((int)eEquipedSoundType.UI_EQUIP_COMPOSESUCCESS);
 
                 if (m_kMainIconBox != null)
                 {
@@ -2044,7 +2044,7 @@ public class EquipUpgrade : MonoBehaviour
                 {
                     m_objHeChengSucEffect.SetActive(false);
                 }
-                Framework.Singleton<AudioManager>.Instance.PlayEvent((uint)eEquipedSoundType.UI_EQUIP_COMPOSEFAIL);
+                Framework.Singleton<AudioManager>.Instance.PlayEvent((int)eEquipedSoundType.UI_EQUIP_COMPOSEFAIL);
             }
         }
         else

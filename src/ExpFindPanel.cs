@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using CyteTia;
+using Debug = CyteTia.Debug;
 
 public class ExpFindPanel :MonoBehaviour {
 
@@ -727,7 +728,7 @@ public class ExpFindPanel :MonoBehaviour {
     {
         if (Framework.Singleton<NetworkSys>.Instance != null)
         {
-            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CMD_GAME.ENMCMD_GAME_RES_GET_LI_XIAN_EXP_PRO,
+            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_LIXIAN_EXP,
             OnResGetLiXianExp, eYlmConnectorType.GameSvr);
         }
     }
@@ -736,7 +737,7 @@ public class ExpFindPanel :MonoBehaviour {
         if (Framework.Singleton<NetworkSys>.Instance != null)
         {
             Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(
-                (uint)net.CMD_GAME.ENMCMD_GAME_RES_GET_LI_XIAN_EXP_PRO,
+                (uint)net.EnmCmdID.CS_RES_GET_LIXIAN_EXP,
             OnResGetLiXianExp, eYlmConnectorType.GameSvr);
         }
     }

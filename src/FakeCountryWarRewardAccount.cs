@@ -92,7 +92,7 @@ public class FakeCountryWarRewardAccount : MonoBehaviour {
                 
                 uisys.ReqLoadUI(UIID.UIID_FakeCountryWarResultUI,
                 _OnFakeCountryWarResultUILoaded,
-                layer : UILayer.UILayer_Illegal ,pos:null);
+                uiLayer : UILayer.UILayer_Illegal);
             
         }
         m_mycontry = mycontry;

@@ -12,7 +12,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using CyteTia;
-using CyteTia.TaskGuide;
+using static CyteTia.TaskGuide;
 
 /// <summary>
 /// Main-screen function bar. It keeps one static instance, switches between MAX_PAGES button pages
@@ -788,7 +788,7 @@ public class FunclistUI_Stable : MonoBehaviour
         UpdateHuoDongRedPoint();
     }
 
-    void _OnTaskAccept(TaskData data)
+    void _OnTaskAccept(CyteTia.TaskData data)
     {
         // Only tasks with classify value 1 change the activity button effect.
         if (1 == data.TaskBase.bTaskClassify)
@@ -797,7 +797,7 @@ public class FunclistUI_Stable : MonoBehaviour
         }
     }
 
-    void _OnTaskFinish(TaskData data)
+    void _OnTaskFinish(CyteTia.TaskData data)
     {
         if (1 == data.TaskBase.bTaskClassify)
         {
@@ -962,7 +962,7 @@ public class FunclistUI_Stable : MonoBehaviour
         IDungeonManager pDungeonManager = Framework.GameKernel.Get(EServiceType.DungeonManager) as IDungeonManager;
         ITaskSystem pTaskSystem = Framework.GameKernel.Get(EServiceType.TaskSystem) as ITaskSystem;
         // The task system is used without a null check.
-        TaskData pTaskData = pTaskSystem.curMainTaskData;
+        CyteTia.TaskData pTaskData = pTaskSystem.curMainTaskData;
 
         if ((null != pDataCenter) && (null != pDungeonManager) && (null != pTaskData) && (null != m_effectActivityButton))
         {

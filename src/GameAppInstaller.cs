@@ -298,7 +298,7 @@ public class GameAppInstaller : UnityGameInstaller
                 }
                 else
                 {
-                    Debug.LogError("SetEnableTouch. Get null!!");
+                    UnityEngine.Debug.LogError("SetEnableTouch. Get null!!");
                 }
             }
         }

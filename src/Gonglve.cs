@@ -202,7 +202,7 @@ public class Gonglve : MonoBehaviour
                 if (savageAssaultSys != null)
                 {
                     // NanMan counts as running in every state except PREPARE and STOP.
-                    if (savageAssaultSys.CurNanmanStat != net.EnmNanmanStat.ENM_NANMAN_STAT_PREPARE
+                    if (savageAssaultSys.CurNanmanStat != net.EnmNanmanStat.ENM_NANMAN_STAT_CLOSE
                         && savageAssaultSys.CurNanmanStat != net.EnmNanmanStat.ENM_NANMAN_STAT_STOP)
                     {
                         eStrategyType = EnmStrategyType.NanManWar;

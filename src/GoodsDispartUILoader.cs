@@ -1,6 +1,7 @@
 using System;
 using UnityEngine; 
 using CyteTia.Framework;
+using CyteTia;
 
 /// <summary>
 /// While enabled, bag icon clicks go to dismantling. On the first enable it loads the dismantling

@@ -265,7 +265,7 @@ public class HeroAttrInfo : MonoBehaviour {
 
         // Mount speed comes from the main ride and not from the hero's attributes, so "0" is shown
         // when there is no main ride.
-        RideInfo rideInfo = Singleton<RideSystem>.Instance.GetMajorRideInfo();
+        CyteTia.RideInfo rideInfo = Singleton<RideSystem>.Instance.GetMajorRideInfo();
         if (rideInfo != null)
         {
             m_textQMSD.text = rideInfo.uSpeed.ToString();

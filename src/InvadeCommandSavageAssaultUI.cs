@@ -24,7 +24,7 @@ public class InvadeCommandSavageAssaultUI : MonoBehaviour
 			// has already arrived before this UI opens.
 			net.CSNotifyInvadeCommand lnic = lsas.GetNotifyInvadeCommand ();
 			//国王名字
-			string leaderkingname = StringUtility.UTF8BytesToString (ref lnic.szLeaderKingName);
+			string leaderkingname = CyteTia.StringUtility.UTF8BytesToString (ref lnic.szLeaderKingName);
 			string destworld = string.Empty;
 			// A destination of 0 leaves the server name empty in the message.
 			if (lnic.iDestWorldID != 0)

@@ -80,7 +80,7 @@ public class MilitaryUI : MonoBehaviour
 
         if (m_DicMilitaryConf.Count == 0)
         {
-            Debug.LogError("DicError");
+            UnityEngine.Debug.LogError("DicError");
         }
 
         // Both buttons start grey. InitButton only enables them after the award-status reply

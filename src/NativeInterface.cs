@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Runtime.InteropServices;
 
-public class NativeInterface
+public partial class NativeInterface
 {
     #if UNITY_IOS
     [DllImport ("__Internal")]

@@ -103,7 +103,7 @@ public class NewGuideUI : MonoBehaviour
         {
             imag.enabled = true;
         }
-        var mask = GoMask.GetComponent<Mask>();
+        var mask = GoMask.GetComponent<UnityEngine.UI.Mask>();
         if (mask != null)
         {
             mask.enabled = true;

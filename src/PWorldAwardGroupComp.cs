@@ -233,7 +233,7 @@ public class PWorldAwardGroupComp : MonoBehaviour
                 if (stAwardItem != null)
                 {
                     m_itemListComp.PushItem(stAwardItem.ItemNo, stAwardItem.ItemCount, (byte) stAwardItem.ItemColor,
-                        (int) stAwardItem.ItemPrefix, (byte) stAwardItem.ItemBindStatus);
+                        (byte) stAwardItem.ItemPrefix, (byte) stAwardItem.ItemBindStatus);
 
                 }
             }
@@ -397,7 +397,7 @@ public class PWorldAwardGroupComp : MonoBehaviour
             string strCurrencyText = null;
             if (dataCenter != null)
             {
-                strCurrencyText = dataCenter.GetBinStringByStringID<PWorldAwardConfData>((uint)stPWorldAwardConfData.AwardMoneyShowText);
+                strCurrencyText = dataCenter.GetBinStringByStringID<PWorldAwardConfData>((int)stPWorldAwardConfData.AwardMoneyShowText);
             }
 
             // A configured display text replaces the whole currency list and is shown as a single

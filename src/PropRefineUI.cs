@@ -499,7 +499,7 @@ public class PropRefineUI : LightWaiting {
 
                 Mats[i].SetProps(gameProps, ItemCommonUtl.GetIconBoxLayerMask());
                 if (bSameMax) {
-                    Mats[i].SetIconImage(EnumIconBoxLayer.RedMask_Layer, null);
+                    Mats[i].SetIconImage(EnumIconBoxLayer.RedMask_Layer, (Sprite)null);
                 }
                 else {
                     Mats[i].ClearLayer(EnumIconBoxLayer.RedMask_Layer);

@@ -602,7 +602,7 @@ public class PropsTipsUI : MonoBehaviour
 
             // The custom string must be set before GetGameText so that the message picks up the
             // level.
-            Framework.Singleton<GameTextManager>.Instance.SetCustomStringData((ulong)ENMGameTextCustomStrKey.Custom_Strkey_Int, m_kGameProps.PropsUseLevel.ToString());
+            Framework.Singleton<GameTextManager>.Instance.SetCustomStringData((int)ENMGameTextCustomStrKey.Custom_Strkey_Int, m_kGameProps.PropsUseLevel.ToString());
             string desc = Framework.Singleton<GameTextManager>.Instance.GetGameText(ENMGameTextID.TEXTID_INLAID_STONE_NEED_LEVEL_ERROR);
             if (!string.IsNullOrEmpty(desc))
             {
@@ -1125,7 +1125,7 @@ public class PropsTipsUI : MonoBehaviour
         yield return null;
         if (objUI != null)
         {
-            EquipUpgrade euipScirpt = objUI.GetComponent<EquipUpgrade>();
+            CyteTia.EquipUpgrade euipScirpt = objUI.GetComponent<CyteTia.EquipUpgrade>();
             if (euipScirpt != null && euipScirpt.m_togUpToOrange != null)
             {
                 // props is captured when the coroutine starts, so the later panel close does not

@@ -109,7 +109,7 @@ public class RunneElemetUI : MonoBehaviour
         if (skillSys != null)
         {
 
-            SkillLearnConfData stLearnConfData = skillSys.GetSkillLearnDataBySpellID(uiLearnSpellID);
+            SkillLearnConfData stLearnConfData = skillSys.GetSkillLearnDataBySpellID(uiLearnSpellID, false);
             if (stLearnConfData != null)
             {
                 // With no skill service or no learn config the cost stays 0, and the request still

@@ -41,7 +41,7 @@ public class SA_WaittingNextWarUI : MonoBehaviour {
         {
             net.EnmNanmanStat kEnmNanmanStat = (net.EnmNanmanStat)kNanmanInfo.NanManStat;
 
-            if (kEnmNanmanStat == net.EnmNanmanStat.EM_NANMAN_NO)
+            if (kEnmNanmanStat == net.EnmNanmanStat.ENM_NANMAN_STAT_CLOSE)
             {   
                 net.NanmanInfoClose kNanmanInfoClose = kNanmanInfo.NanmanInfo.NanmanInfoClose;
                 if(kNanmanInfoClose!=null)

@@ -705,7 +705,7 @@ public class SkillElementData
         ISkillSys SkillSys = CyteTia.Framework.GameKernel.Get<ISkillSys>(EServiceType.SkillSys);
         // Without SkillSys the spell reports as locked, but ForbidLearnNextSpell below reports it
         // as allowed.
-        return SkillSys != null ? SkillSys.GetSkillLockState(SpellIDWithoutLevel()) : true;
+        return SkillSys != null ? SkillSys.GetSkillLockState(SpellIDWithoutLevel(), true) : true;
     }
 
     public bool IsSpellLearned()
@@ -718,7 +718,7 @@ public class SkillElementData
     public bool ForbidLearnNextSpell()
     {
         ISkillSys SkillSys = CyteTia.Framework.GameKernel.Get<ISkillSys>(EServiceType.SkillSys);
-        return SkillSys == null ? false : SkillSys.GetSkillLockState(NextLevelSpellID());
+        return SkillSys == null ? false : SkillSys.GetSkillLockState(NextLevelSpellID(), true);
     }
 
     public int GetSpellSetupSlot()
@@ -810,7 +810,7 @@ public class SkillElementData
             for (uint i = Level; i <= MaxLevel; ++i)
             {
                 uint LearnSpellID = CyteTia.SkillSys.BuildSpellID(m_uiSpellNo, i, 0, 0);
-                bralevan.SkillLearnConfData SkillLearnData = SkillSys.GetSkillLearnDataBySpellID(LearnSpellID);
+                bralevan.SkillLearnConfData SkillLearnData = SkillSys.GetSkillLearnDataBySpellID(LearnSpellID, true);
                 if (SkillLearnData != null)
                 {
                     Cost += SkillLearnData.CostBindSilver;

@@ -156,15 +156,15 @@ public class ShowLuckyMoneyUI : MonoBehaviour
                     switch ((EnmBonusRangeType)bonus.bRangeType)
                     {
                         case EnmBonusRangeType.ENM_BONUS_RANGE_FAMILY:
-                            m_chatSys.OnReqSpeak((uint)ENMChatChannelType.ENMCHATCHANNELTYPE_FAMILY,
+                            m_chatSys.OnReqSpeak((uint)EnmChatChannelType.eChatChannelType_Family,
                                           0, StringUtility.StringToUTF8Bytes(string.Empty), dst_content, 0);
                             break;
                         case EnmBonusRangeType.ENM_BONUS_RANGE_CUR_COUNTRY:
-                            m_chatSys.OnReqSpeak((uint)ENMChatChannelType.ENMCHATCHANNELTYPE_COUNTRY,
+                            m_chatSys.OnReqSpeak((uint)EnmChatChannelType.eChatChannelType_Country,
                                           0, StringUtility.StringToUTF8Bytes(string.Empty), dst_content, 0);
                             break;
                         case EnmBonusRangeType.ENM_BONUS_RANGE_ALLY_COUNTRY:
-                            m_chatSys.OnReqSpeak((uint)ENMChatChannelType.ENMCHATCHANNELTYPE_ALLY,
+                            m_chatSys.OnReqSpeak((uint)EnmChatChannelType.eChatChannelType_Ally,
                                           0, StringUtility.StringToUTF8Bytes(string.Empty), dst_content, 0);
                             break;
                     }
@@ -175,7 +175,7 @@ public class ShowLuckyMoneyUI : MonoBehaviour
             m_getMoneyTransform.gameObject.SetActive(true);
             m_resultText.text = TextUtility.GetSilverStr(bonus.iReceiveValue);
         }
-        else if (bonusInfo.bBonusStat == (Byte)EnmBonusStat.ENM_BONUS_STAT_EXPIRED)//已过期
+        else if (bonusInfo.bBonusStat == (Byte)EnmBonusStat.ENM_BONUS_STAT_EXPIRE)//已过期
         {
             m_sendBtn.gameObject.SetActive(false);
             m_getMoneyTransform.gameObject.SetActive(false);
@@ -208,7 +208,7 @@ public class ShowLuckyMoneyUI : MonoBehaviour
             m_getMoneyTransform.gameObject.SetActive(true);
             m_resultText.text = TextUtility.GetSilverStr(bonus.iReceiveValue);
         }
-        else if (bonusInfo.bBonusStat == (Byte)EnmBonusStat.ENM_BONUS_STAT_EXPIRED)//已过期
+        else if (bonusInfo.bBonusStat == (Byte)EnmBonusStat.ENM_BONUS_STAT_EXPIRE)//已过期
         {
             m_sendBtn.gameObject.SetActive(false);
             m_getMoneyTransform.gameObject.SetActive(false);
@@ -249,7 +249,7 @@ public class ShowLuckyMoneyUI : MonoBehaviour
             m_sendBtn.gameObject.SetActive(false);
             m_stateText.text = "我的紅包";
         }
-        else if (bonusInfo.bBonusStat == (Byte)EnmBonusStat.ENM_BONUS_STAT_EXPIRED)//已过期
+        else if (bonusInfo.bBonusStat == (Byte)EnmBonusStat.ENM_BONUS_STAT_EXPIRE)//已过期
         {
             m_sendBtn.gameObject.SetActive(false);
             m_stateText.text = "我的紅包";

@@ -137,11 +137,11 @@ public class SnatchBookUI : MonoBehaviour {
 
     private void FindTheWay(int i,byte country)
     {
-        IAutoFindPathSys kPathSys = CyteTia.GameKernel.Get(EServiceType.AutoFindPathSys) as IAutoFindPathSys;
+        IAutoFindPathSys kPathSys = CyteTia.Framework.GameKernel.Get(EServiceType.AutoFindPathSys) as IAutoFindPathSys;
         if (kPathSys != null)
         {
 
-            ITaskSystem sys = CyteTia.GameKernel.Get<ITaskSystem>(EServiceType.TaskSystem);
+            ITaskSystem sys = CyteTia.Framework.GameKernel.Get<ITaskSystem>(EServiceType.TaskSystem);
             Dictionary<uint, List<bralevan.ClientMonstorDistrubuteInfo>> dict = sys.GetMonsDistributeInfo();
             List<bralevan.ClientMonstorDistrubuteInfo> pos;
             // Only the first spawn of monk NPC MONKID_START + i is used, and nothing happens if

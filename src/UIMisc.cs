@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using CyteTia;
 using CyteTia.Framework;
-using CyteTia.ResourceManager;
 using net;
 using pelnelix;
 

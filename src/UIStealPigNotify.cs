@@ -29,7 +29,7 @@ public class UIStealPigNotify : NotifyClientDialogBase
         // The answer is only sent when the toggle is on; closing without it sends nothing.
         if (m_HintToggle.isOn && m_kNotifyDlgHanderParam != null)
         {
-            net.CSPKG msg = CyteTia.ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CLIENT_DIALOG_ANSWER, 0);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CLIENT_DIALOG_ANSWER, 0);
             msg.stBody.stCSReqClientDialogAnswer.iDialogType = m_kNotifyDlgHanderParam.m_iDialogType;
             msg.stBody.stCSReqClientDialogAnswer.bAnswer = (byte)net.ENM_CLIENT_DIALOG_ANSWER.ENM_CLIENT_DIALOG_ANSWER_OP3;
             CyteTia.Framework.Singleton<CyteTia.NetworkSys>.Instance.SendCSMsg(ref msg);

@@ -82,7 +82,7 @@ public class UITransController : MonoBehaviour
     bool IsTransCanCancel(int transId)
     {
         IDataCenter dc = GameKernel.Get<IDataCenter>(EServiceType.DataCenter);
-        bralevan.ClientTransData transData = dc.GetTableData<bralevan.ClientTransData>((uint)transId, 0);
+        bralevan.ClientTransData transData = dc.GetTableDataEx<bralevan.ClientTransData>((uint)transId, 0);
         // A transformation with no table row is treated as not cancelable.
         if (transData == null)
         {

@@ -486,7 +486,7 @@ public class WarBattleGuide : MonoBehaviour
         m_BtnCountryWarCenterMonster.SetActive( false );
     }
 
-    void UpdateMonsterInfo( WarBoss kWarBoss )
+    void UpdateMonsterInfo( CSBossState kWarBoss )
     {
         CountryWarPanel.SetActive(true);
 

@@ -3,6 +3,7 @@ using UnityEngine.UI;
 using CyteTia;
 using CyteTia.Framework;
 using DG.Tweening;
+using net;
 
 /// <summary>
 /// Panel that shows another player's profile from one CSResLookOtherPlayer reply; InitPlayerData
@@ -235,7 +236,7 @@ public class WatchOtherPlayer : MonoBehaviour
         }
 
         // 创建坐骑装备和属性数据
-        RideInfo rideInfo = new RideInfo(otherPlayerData);
+        CyteTia.RideInfo rideInfo = new CyteTia.RideInfo(otherPlayerData);
         RideEquip.SetRideEquipInfo(datas, otherPlayerData.iRideColorSuiteID, otherPlayerData.iRideStarSuiteID, otherPlayerData.iRideClothesNO, rideInfo);
         Ride_Attribute.LookOther(rideInfo);
 

@@ -10,7 +10,7 @@ namespace CyteTia
     /// Every getter and setter rereads that flag, so it must not change while attributes are
     /// stored, or values written to one store become invisible through the other.
     /// </summary>
-    public class ActorAttribute
+    public partial class ActorAttribute
     {
         public FastEvent<OnModifyStringAttrCallback> OnModifyStringAttributeEvent;
         public FastEvent<OnModifyIntAttrCallback> OnModifyIntAttributeEvent;
@@ -32,6 +32,11 @@ namespace CyteTia
         /// AllocNativeBuffer.
         /// </summary>
         public const int m_nNativeStringBufferSizeInBytes = 0xc0;
+        public const int ATTR_LEVEL = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL;
+        public const int ACTOR_ATTR_VIP_LEVEL = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL;
+        public const int ACTOR_ATTR_CUR_EXP = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_EXP;
+        public const int ACTOR_ATTR_MAX_EXP = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_NEXT_LEVEL_EXP;
+        public const int ACTOR_ATTR_EXP_RATE_UP = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_ADD_LEVEL_SEAL_EXP_PERCENT;
         private uint m_nNativeSlot;
         /// <summary>
         /// Static and shared by all instances, so native string reads and writes use one buffer.
@@ -186,6 +191,11 @@ namespace CyteTia
             long num = 0L;
             this.GetLongAttribute(iAttrType, ref num);
             return num;
+        }
+
+        public long GetLongAttribute(EInt64AttrType eAttrType)
+        {
+            return this.GetLongAttribute((int)eAttrType);
         }
 
         public bool GetLongAttribute(int iAttrType, ref long llValue)
@@ -612,6 +622,12 @@ namespace CyteTia
                     this.OnModifyUlongAttributeEvent.Invoke(new object[] { iAttrType, num2, ullValue });
                 }
             }
+        }
+
+        public enum AttributeLongType
+        {
+            ACTOR_ATTR_EXP = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_EXP,
+            ACTOR_ATTR_EXP_NEXT_LEVEL = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_NEXT_LEVEL_EXP,
         }
 
         /// <summary>

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using CyteTia.Framework;
 
 #if CALRINOR_LOG_ERROR_ON
-using Debug = CyteTia.Framework.Debug;
+using Debug = CyteTia.Debug;
 #endif
 
 namespace CyteTia

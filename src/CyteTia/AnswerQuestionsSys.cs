@@ -82,7 +82,7 @@ namespace CyteTia
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_QUESTION_INFO, OnNotifyQuestionInfo, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_ANSWER_QUESTION, OnResAnswerQuestion, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ANSWER_AWARD_INFO, OnNotifyAnswerAwardInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgDef.MsgID.MSG_ID_ANSWER_END_NOTIFY, OnNotifyAnswerEnd, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ANSWER_END, OnNotifyAnswerEnd, eYlmConnectorType.GameSvr);
             Singleton<GameState>.Instance.EndGameStateChangeEvent.UnregisterHandler(AnswerOpenTips);
         }
 
@@ -111,7 +111,7 @@ namespace CyteTia
                 Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_QUESTION_INFO, OnNotifyQuestionInfo, eYlmConnectorType.GameSvr);
                 Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_ANSWER_QUESTION, OnResAnswerQuestion, eYlmConnectorType.GameSvr);
                 Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ANSWER_AWARD_INFO, OnNotifyAnswerAwardInfo, eYlmConnectorType.GameSvr);
-                Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgDef.MsgID.MSG_ID_ANSWER_END_NOTIFY, OnNotifyAnswerEnd, eYlmConnectorType.GameSvr);
+                Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ANSWER_END, OnNotifyAnswerEnd, eYlmConnectorType.GameSvr);
                 Singleton<GameState>.Instance.EndGameStateChangeEvent.RegisterHandler(AnswerOpenTips);
 
                 m_eServiceState = eServiceState.Initialized;
@@ -206,7 +206,7 @@ namespace CyteTia
             // bind-silver and exp values straight away.
             m_iBindSilverNum = miscSysVal.GetClientSetting((int)net.ClientSettingType.CLIENT_SETTING_ANSWER_BIND_SILVER);
             m_lExpNum = miscSysVal.GetClientSetting((int)net.ClientSettingType.CLIENT_SETTING_ANSWER_EXP);
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.MsgDef.MsgID.MSG_ID_JOIN_ANSWER_REQ);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_JOIN_ANSWER);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
 
             IUISys iUISys = GameKernel.Get(EServiceType.UISys) as IUISys;
@@ -241,7 +241,7 @@ namespace CyteTia
 
         public void OnReqExsitAnswer()
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.MsgDef.MsgID.MSG_ID_EXIT_ANSWER_REQ);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_EXIT_ANSWER);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
         }
 

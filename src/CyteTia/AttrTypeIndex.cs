@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public enum AttrTypeIndex
     {
-        LEVEL = 0,
+        LEVEL = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL,
     }
 }

@@ -605,7 +605,7 @@ namespace CyteTia
         /// <param name="eGender">性別，需要性別控制時填充</param>
         /// <param name="bIsThirdPerson">是否是第三人稱視角，需要視角區分的時候填充</param>
         /// <returns></returns>
-        public uint PlayEvent(string eventName, GameObject playGameObject, net.ENMGender eGender = net.ENMGender.ENM_GENDER_INVALID, bool bIsThirdPerson = false)
+        public uint PlayEvent(string eventName, GameObject playGameObject = null, net.ENMGender eGender = net.ENMGender.ENM_GENDER_INVALID, bool bIsThirdPerson = false)
         {
             // 靜音模式的話...
             if (m_bForceSuspend)

@@ -334,6 +334,16 @@ namespace CyteTia {
             return eAutoReviveRet.SUCCESS;
         }
 
+        /// <summary>
+        /// The scene's HuGuoSi temple is the object carrying TempleEffectController.
+        /// </summary>
+        bool TryGetHuGuoSi(out Vector3 pos)
+        {
+            TempleEffectController temple = UnityEngine.Object.FindObjectOfType<TempleEffectController>();
+            pos = temple != null ? temple.transform.position : Vector3.zero;
+            return temple != null;
+        }
+
         #endregion
 
         #region 可调用函数

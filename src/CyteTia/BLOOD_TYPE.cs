@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public enum BLOOD_TYPE
     {
-        MAX = 10,
+        MAX = 3,
     }
 }

@@ -332,7 +332,7 @@ namespace CyteTia
             m_RechargeAwardActInfos.Clear();                
             for (int index = 0; index < csRechargeAwardActInfo.bItemCnt; ++index)
             {
-                BackflowRechargeItem rechargeItem = csRechargeAwardActInfo.astRechargeItemList[index];
+                BackflowRechargeData rechargeItem = csRechargeAwardActInfo.astRechargeItemList[index];
 
                 var rechargeAwardDetailInfo = new RechargeAwardDetailInfo();
                 rechargeAwardDetailInfo.bIsFinished = rechargeItem.bIsFinished;

@@ -372,7 +372,7 @@ namespace CyteTia
             {
                 //切换地图进入，直接发送地图准备完毕协议。
                 CSPKG msgReqStoreHouseInfo = ProtocolUtility.BuildCSMsg(1103u, 1104u);
-                Singleton<NetworkSys>.Instance.SendCSMsg(ref msgReqStoreHouseInfo, eYlmConnectorType.GameSvr, isHandleTimeOut: false, isSendCached: false, retryCount: 0, timeoutSec: 0, netExceptionProcessType: NetExceptionProcessType.NO_PROCESS);
+                Singleton<NetworkSys>.Instance.SendCSMsg(ref msgReqStoreHouseInfo, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
             }
             else
             {
@@ -610,7 +610,7 @@ namespace CyteTia
                     }
                     // The queued game messages are flushed only after the direct-login request is
                     // sent, so it goes out ahead of them.
-                    Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, isHandleTimeOut: false, isSendCached: false, retryCount: 0, timeoutSec: 0, netExceptionProcessType: NetExceptionProcessType.NO_PROCESS);
+                    Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
                     //重新登录完成,刷新游戏msgqueue
                     Singleton<NetworkSys>.Instance.OnReconnectSuccess(type);
                 }
@@ -636,7 +636,7 @@ namespace CyteTia
                     {
                         CSPKG msgReqRoleLogin = ProtocolUtility.BuildCSMsg(1013u, 1014u);
                         msgReqRoleLogin.stBody.stCSReqRoleLogin.ullRoleID = heroData.UID;
-                        Singleton<NetworkSys>.Instance.SendCSMsg(ref msgReqRoleLogin, eYlmConnectorType.GameSvr, isHandleTimeOut: true, isSendCached: true, retryCount: 0, timeoutSec: 0, netExceptionProcessType: NetExceptionProcessType.NO_PROCESS);
+                        Singleton<NetworkSys>.Instance.SendCSMsg(ref msgReqRoleLogin, eYlmConnectorType.GameSvr, true, true, 0, 0, NetExceptionProcessType.NO_PROCESS);
                     }
                 }
             }
@@ -1184,7 +1184,7 @@ namespace CyteTia
             msg.stBody.stCSNotifyMidasOperation.bOperType = (byte)eType;
             // This notify is cached and retried up to 3 times with a 5-second timeout, unlike the
             // other sends here.
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, isHandleTimeOut: false, isSendCached: true, retryCount: 3, timeoutSec: 5, netExceptionProcessType: NetExceptionProcessType.NO_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, true, 3, 5, NetExceptionProcessType.NO_PROCESS);
         }
         #endregion
 
@@ -1210,7 +1210,7 @@ namespace CyteTia
 
             var msg = ProtocolUtility.BuildCSMsg(9821u,
                 9822u);
-            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, isHandleTimeOut: true, isSendCached: false, retryCount: 0, timeoutSec: 0, netExceptionProcessType: NetExceptionProcessType.USER_PROCESS);
+            Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, true, false, 0, 0, NetExceptionProcessType.USER_PROCESS);
 
             // The flag is cleared only after the request is sent. The response path relies on it
             // being false to accept exactly one reply.
@@ -1406,7 +1406,7 @@ namespace CyteTia
                     CSPKG msg = ProtocolUtility.BuildCSMsg(7067u, 0u);
                     msg.stBody.stCSNotifyRefreshToken.szPf = StringUtility.StringToUTF8Bytes(m_Pf);
                     msg.stBody.stCSNotifyRefreshToken.szPayToken = StringUtility.StringToUTF8Bytes(m_PayToken);
-                    networkSys.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, isHandleTimeOut: false, isSendCached: false, retryCount: 0, timeoutSec: 0, netExceptionProcessType: NetExceptionProcessType.NO_PROCESS);
+                    networkSys.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
                 }
             }
             else

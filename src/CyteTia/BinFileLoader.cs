@@ -110,7 +110,7 @@ namespace CyteTia
             // answers.
             if(resource == null || error != null)
             {
-                Framework.Debug.Error("ResourceManager Load Tdr " + resourcePath + " Failed!");
+                CyteTia.Debug.Error("ResourceManager Load Tdr " + resourcePath + " Failed!");
 
                 IResourceManager resourceManager = GameKernel.Get(EServiceType.ResourceManager) as IResourceManager;
                 CoroutineJobQueue loadingJobQueue = resourceManager.GetResourceLoadingCoroutineJobQueue();
@@ -464,13 +464,13 @@ namespace CyteTia
             LoadBinFileRawBytesParam param = customParam as LoadBinFileRawBytesParam;
             if (param == null)
             {
-                Framework.Debug.Error("OnBinRawBytesLoadFinished Param is null ");
+                CyteTia.Debug.Error("OnBinRawBytesLoadFinished Param is null ");
                 return;
             }
 
             if (resource == null || error != null)
             {
-                Framework.Debug.Error("ResourceManager Load Tdr " + resourcePath + " Failed! Error:" + error);
+                CyteTia.Debug.Error("ResourceManager Load Tdr " + resourcePath + " Failed! Error:" + error);
 
                 IResourceManager resourceManager = GameKernel.Get(EServiceType.ResourceManager) as IResourceManager;
                 CoroutineJobQueue loadingJobQueue = resourceManager.GetResourceLoadingCoroutineJobQueue();

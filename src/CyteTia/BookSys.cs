@@ -151,7 +151,7 @@ namespace CyteTia
 
         public void ReqGetBookSnatchInfo()
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.PROTO_CONST.PID_GET_DUOSHU_COUNTRYINFO_REQ, 0);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_DUOSHU_COUNTRY_INFO, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
@@ -512,7 +512,7 @@ namespace CyteTia
         {          
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_COUNTRY_NOTIFY_TOUJING_STATUS, _OnResponseNPCStatusChange, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_GET_DUOSHU_COUNTRY_INFO, _OnResponseGetDuoShuContryInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.PROTO_CONST.PID_SYNC_DUOSHU_NUM, _OnRecvDuoShuData, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_DUOSHU_DATA, _OnRecvDuoShuData, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_DUOSHU_OVER, _OnRecvDuoShuOver, eYlmConnectorType.GameSvr);   
         }
 
@@ -520,7 +520,7 @@ namespace CyteTia
         {
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_GET_DUOSHU_COUNTRY_INFO, _OnResponseGetDuoShuContryInfo, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_COUNTRY_NOTIFY_TOUJING_STATUS, _OnResponseNPCStatusChange, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.PROTO_CONST.PID_SYNC_DUOSHU_NUM, _OnRecvDuoShuData, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_DUOSHU_DATA, _OnRecvDuoShuData, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_DUOSHU_OVER, _OnRecvDuoShuOver, eYlmConnectorType.GameSvr);   
         }
     }

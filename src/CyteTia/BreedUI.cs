@@ -195,7 +195,7 @@ namespace CyteTia
                         IGameTextManager pTextManager = (IGameTextManager)GameKernel.Get(EServiceType.GameTextManager);
                         string pText = pTextManager.GetGameText(ENMGameTextID.TEXTID_RIDE_NOT_ENOUGH);
                         IUISys pUISys1 = (IUISys)CyteTia.Framework.GameKernel.Get(EServiceType.UISys);
-                        pUISys1.NotifyMessage(net.ENMMessageBoxType.OK, pText, true);
+                        pUISys1.NotifyMessage(ENMMessageBoxType.OK, pText, true);
                         return;
                     }
                     pRideSys.ShowRideUI((int)ENMPopType.ENMPopType_VAL_RIDE_LIST);
@@ -252,7 +252,7 @@ namespace CyteTia
         /// </summary>
         void ComfirmClose(object para)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)MsgID.MsgIDCsReqLeaveBreedReady,0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_END_BREED,0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
 
         }
@@ -344,7 +344,7 @@ namespace CyteTia
             }
             else if (showtype == BreedShowType.A)
             {
-                CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32)MsgID.MsgIDCsReqStartBreed);
+                CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32)EnmCmdID.CS_REQ_START_BREED);
                 Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
             }
             else if (showtype == BreedShowType.B)
@@ -455,10 +455,10 @@ namespace CyteTia
 
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)EnmCmdID.CS_SYNC_PUT_RIDE, _OnSyncPutRide, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)EnmCmdID.CS_RES_PUT_RIDE, _OnResPutRide, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)MsgID.MsgIDCsSyncBreedReady, _OnSyncReady, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)EnmCmdID.CS_RES_BREED_READY, _OnSyncReady, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)EnmCmdID.CS_RES_USE_CRYSTAL, _OnResUseCry, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)EnmCmdID.CS_SYNC_USE_CRYSTAL, _OnSyncUseCry, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)MsgID.MsgIDCsNotifyEndBreed, _OnNotifyEndBreed, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)EnmCmdID.CS_NOTIFY_END_BREED, _OnNotifyEndBreed, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((UInt32)EnmCmdID.CS_RES_START_BREED, _OnResStartBreed, eYlmConnectorType.GameSvr);
         }
 
@@ -476,10 +476,10 @@ namespace CyteTia
 
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)EnmCmdID.CS_SYNC_PUT_RIDE, _OnSyncPutRide, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)EnmCmdID.CS_RES_PUT_RIDE, _OnResPutRide, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)MsgID.MsgIDCsSyncBreedReady, _OnSyncReady, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)EnmCmdID.CS_RES_BREED_READY, _OnSyncReady, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)EnmCmdID.CS_RES_USE_CRYSTAL, _OnResUseCry, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)EnmCmdID.CS_SYNC_USE_CRYSTAL, _OnSyncUseCry, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)MsgID.MsgIDCsNotifyEndBreed, _OnNotifyEndBreed, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)EnmCmdID.CS_NOTIFY_END_BREED, _OnNotifyEndBreed, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((UInt32)EnmCmdID.CS_RES_START_BREED, _OnResStartBreed, eYlmConnectorType.GameSvr);
         }
 

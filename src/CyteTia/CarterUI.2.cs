@@ -418,6 +418,7 @@ namespace CyteTia
 
 		UIID_ExceptionShowUI = 286,
 		UIID_SGZZCbetUI = 287,
+		UIID_QunyingBattleUI = 288,
 
 		/// <summary>
 		/// Start of the lua screen range. Lua entries must fall between 200000 and 400000, and they

@@ -243,7 +243,7 @@ namespace CyteTia{
 			int nCurrentCountryID = sceneMgrSys.GetSceneCountryID();//地图国家id国籍id
 			IActorManager actorMgrSys = (IActorManager)GameKernel.Get(EServiceType.ActorManager);
 			SceneActor hero = actorMgrSys.GetHero();
-			byte iselfCountry = hero.Attribute.GetByteAttribute((uint)EActorProperty.EAP_CountryID);//玩家国籍id
+			byte iselfCountry = hero.Attribute.GetByteAttribute((int)EActorProperty.EAP_CountryID);//玩家国籍id
 
             List<CarterData> tempCdata = new List<CarterData>();
 			// The loop runs backwards so that RemoveAt does not shift entries that have not been

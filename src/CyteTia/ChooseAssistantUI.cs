@@ -308,12 +308,12 @@ namespace CyteTia
                 // Puts back the common material in case an earlier item-cost display left the item
                 // material on this Image.
                 MoneyType.material = PublicResource.data.CommonMaterial;
-                Price.text = TextUtility.GetPriceNumStr((pelnelix.EnMoneyType)Conf.eCostMoneyType, Conf.iCostMoneyCnt);
+                Price.text = TextUtility.GetPriceNumStr((net.EnmMoneyType)Conf.eCostMoneyType, Conf.iCostMoneyCnt);
 
                 IMoneyManager MoneyMgr = (IMoneyManager)GameKernel.Get(EServiceType.MoneyManager);
                 if (MoneyMgr != null)
                 {
-                    Price.color = (Conf.iCostMoneyCnt <= MoneyMgr.GetPlayerMoneyCount((pelnelix.EnMoneyType)Conf.eCostMoneyType, true))
+                    Price.color = (Conf.iCostMoneyCnt <= MoneyMgr.GetPlayerMoneyCount((net.EnmMoneyType)Conf.eCostMoneyType, true))
                         ? Color.white
                         : Color.red;
                 }

@@ -88,7 +88,7 @@ namespace CyteTia
         public void SetData(CityWarBidUIPara para)
         {
             this.m_iMapID = para.iMapID;
-            DateTime warStartTime = TimeUtility.UtcTimeStampToLocalDateTime((long) para.iWarStartTime);
+            DateTime warStartTime = TimeUtility.UtcTimeStampToLocalDateTime((int) para.iWarStartTime);
             // Local start time is wrapped in a lime rich-text tag, e.g. month 5, day 3, 20:07
             // becomes "5月3日20點7分" with no zero padding.
             string replaceStr = string.Format("<color=lime>{0}月{1}日{2}點{3}分</color>", new object[] { warStartTime.Month.ToString(), warStartTime.Day.ToString(), warStartTime.Hour.ToString(), warStartTime.Minute.ToString() });

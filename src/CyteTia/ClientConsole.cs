@@ -144,7 +144,7 @@ namespace CyteTia
             // Console commands run only when the hero's ICC byte attribute is non-zero; any
             // earlier failure (no actor manager, no hero, flag zero) returns false so the text is
             // handled as an ordinary chat message.
-            if (hero.Attribute.GetByteAttribute((uint)enumActorAttribute.ACTOR_ATT_ENABLE_ICC) == 0)
+            if (hero.Attribute.GetByteAttribute((int)enumActorAttribute.ACTOR_ATT_ENABLE_ICC) == 0)
                 return false;
 
             // Only the leading '#' is dropped; the rest is split on spaces with empty entries

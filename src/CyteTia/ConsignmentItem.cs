@@ -103,7 +103,7 @@ namespace CyteTia
             IConsignmentSys IConSys = GameKernel.Get(EServiceType.ConsignmentSys) as IConsignmentSys;
             if (null != IConSys)
             {
-                if (itemStatue != net.EN_ConsignSell.ITEM)
+                if (itemStatue != EN_ConsignSell.ITEM)
                     IConSys.ReqCancelConsignmentMoneyItem(m_consignmentGid);
                 else
                     IConSys.ReqCancelConsignmentItem(m_consignmentGid);

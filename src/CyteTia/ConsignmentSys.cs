@@ -463,7 +463,7 @@ namespace CyteTia
             }
             // Only unbound items can be listed. Equipment is listed without any table check, while
             // other items need their consignment type to be something other than CANNOT.
-            if (gameProps.BindStatus != EnmBindStatus.BIND_STATUS_NONE)
+            if (gameProps.BindStatus != (byte)EnmBindStatus.BIND_STATUS_NONE)
             {
                 return false;
             }
@@ -479,7 +479,7 @@ namespace CyteTia
             }
 
             bool isConsignable = false;
-            if(gameProps.ConsignmentType != EnmPropsConsignmentType.CANNOT)
+            if(gameProps.ConsignmentType != (byte)EnmPropsConsignmentType.CANNOT)
             {
                 isConsignable = true;
             }
@@ -777,13 +777,13 @@ namespace CyteTia
 
         public void ReqRoleConsignmentItemList()
         {
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(CSMsgCodePair.CS_MSG_REQ_ROLE_CONSIGNMENT_ITEM_LIST_CODE);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_ROLE_CONSIGNMENT_ITEM);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg);
         }
 
         public void ReqRoleConsignmentMoneyItemList()
         {
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(CSMsgCodePair.CS_MSG_REQ_ROLE_MORNEY_CONSIGNMENT_CODE);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_ROLE_CONSIGNMENT_MONEY);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg);
         }
         
@@ -1449,16 +1449,16 @@ namespace CyteTia
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RES_FILTER_CONSIGNMENT_LIST, OnFilterConsignmentListRsp);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RES_BUY_CONSIGNMENT_ITEM, OnBuyConsignmentItemRsp);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RES_ROLE_CONSIGNMENT_ITEM, OnRoleConsignmentItemRsp);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_CANCEL_CONSIGNMENT_ITEM_CODE, OnCancelConsignmentItemRsp);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RES_CANCEL_CONSIGNMENT_ITEM, OnCancelConsignmentItemRsp);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_NOTIFY_BUY_BACK_ITEM_INFO, OnNotifyBuyBackItemInfo);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_SELL_ITEM_TO_BIND_SILVER_CODE, OnSellItemToBindSilverRsp);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RES_SELL_ITEM_TO_BIND_SILVER, OnSellItemToBindSilverRsp);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RES_BUY_BACK_ITEM, OnBuyBackItemRsp);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RSP_GET_MONEY_CONSIGNMENT_ADD_INFO, OnGetConsignmentAddMoneyInfoRsp);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RSP_ADD_CONSIGNMENT_MONEY, OnAddConsignmentMoneyItemRsp);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RSP_FILTER_MONEY_CONSIGNMENT, OnFilterConsignmentMoneyListRsp);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RSP_BUY_MONEY_CONSIGNMENT, OnBuyConsignmentMoneyItemRsp);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RSP_ROLE_CONSIGNMENT_MONEY, OnRoleConsignmentMoneyItemRsp);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_CANCEL_MONEY_CONSIGNMENT_CODE, OnCancelConsignmentMoneyItemRsp);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RSP_CANCEL_CONSIGNMENT_MONEY, OnCancelConsignmentMoneyItemRsp);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RES_SEARCH_CONSIGNMENT_NAME, OnSearchConsignmentListRsp);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(MACROS_CMD_ID.CS_RES_GET_ALL_CONSIGNMENT, OnALLConsignmentListRsp);
         }
@@ -1469,9 +1469,9 @@ namespace CyteTia
         private void _UnRegisterMsgHandler()
         {
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RES_BUY_BACK_ITEM, OnBuyBackItemRsp);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_SELL_ITEM_TO_BIND_SILVER_CODE, OnSellItemToBindSilverRsp);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RES_SELL_ITEM_TO_BIND_SILVER, OnSellItemToBindSilverRsp);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_NOTIFY_BUY_BACK_ITEM_INFO, OnNotifyBuyBackItemInfo);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_CANCEL_CONSIGNMENT_ITEM_CODE, OnCancelConsignmentItemRsp);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RES_CANCEL_CONSIGNMENT_ITEM, OnCancelConsignmentItemRsp);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RES_ROLE_CONSIGNMENT_ITEM, OnRoleConsignmentItemRsp);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RES_BUY_CONSIGNMENT_ITEM, OnBuyConsignmentItemRsp);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RES_FILTER_CONSIGNMENT_LIST, OnFilterConsignmentListRsp);
@@ -1483,7 +1483,7 @@ namespace CyteTia
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RSP_FILTER_MONEY_CONSIGNMENT, OnFilterConsignmentMoneyListRsp);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RSP_BUY_MONEY_CONSIGNMENT, OnBuyConsignmentMoneyItemRsp);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RSP_ROLE_CONSIGNMENT_MONEY, OnRoleConsignmentMoneyItemRsp);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(CSMsgCodePair.CS_MSG_RSP_CANCEL_MONEY_CONSIGNMENT_CODE, OnCancelConsignmentMoneyItemRsp);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RSP_CANCEL_CONSIGNMENT_MONEY, OnCancelConsignmentMoneyItemRsp);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RES_SEARCH_CONSIGNMENT_NAME, OnSearchConsignmentListRsp);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(MACROS_CMD_ID.CS_RES_GET_ALL_CONSIGNMENT, OnALLConsignmentListRsp);
         }

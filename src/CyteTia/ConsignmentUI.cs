@@ -646,7 +646,7 @@ namespace CyteTia
                 IGamePropsSys gamePropsSys = ((IGamePropsSys)GameKernel.Get(EServiceType.GamePropsSys));
                 if (gamePropsSys == null) return;
                 
-                GameProps gameprops = gamePropsSys.BuildGameProps(item.stCSItemInfo as object);
+                GameProps gameprops = gamePropsSys.BuildGameProps(item.stCSItemInfo);
                 if (gameprops == null)
                     return;
                 // The detail view is fed as though the item sat at slot 0 of a bag, since a

@@ -30,9 +30,9 @@ namespace CyteTia {
         #region interface
 
         public void Initialize() {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint) CSMSGID.CSMSG_ID_NOTIFY_OFFICIAL_CHANGE,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint) net.EnmCmdID.CS_COUNTRY_NOTIFY_OFFICIAL_CHANGE,
                 _OnNotifyOfficialChange, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint) CSMSGID.CSMSG_ID_RES_MILITARY_RANK,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint) net.EnmCmdID.CS_COUNTRY_RES_SEE_MILITARY_RANK,
                 _OnResMilitaryRank, eYlmConnectorType.GameSvr);
 
             // Seeding with minus the interval lets the first request of each type pass the
@@ -50,9 +50,9 @@ namespace CyteTia {
         }
 
         public void UnInitialize() {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint) CSMSGID.CSMSG_ID_NOTIFY_OFFICIAL_CHANGE,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint) net.EnmCmdID.CS_COUNTRY_NOTIFY_OFFICIAL_CHANGE,
                 _OnNotifyOfficialChange, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint) CSMSGID.CSMSG_ID_RES_MILITARY_RANK,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint) net.EnmCmdID.CS_COUNTRY_RES_SEE_MILITARY_RANK,
                 _OnResMilitaryRank, eYlmConnectorType.GameSvr);
 
             // UnInitialize resets the throttle, so Initialize must run again before

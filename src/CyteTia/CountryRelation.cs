@@ -25,7 +25,7 @@ namespace CyteTia
 		public void Initialize()
 		{
 			NetworkSys networkSys = Singleton<NetworkSys>.Instance;
-			networkSys.RegisterMsgHandler((uint)CS_CMD_ID.CS_CMDID_NOTIFY_REQ_FORM_ALLY_RESPONE, OnFromAllianceResponse, eYlmConnectorType.GameSvr);
+			networkSys.RegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_FORM_ALLY, OnFromAllianceResponse, eYlmConnectorType.GameSvr);
 			networkSys.RegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_NOTIFY_FORM_ALLY_INVITATION, OnFormAllianceInvitationResponse, eYlmConnectorType.GameSvr);
 			networkSys.RegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_NOTIFY_ALLY_CHANGE, OnNotifyCountryAllyChange, eYlmConnectorType.GameSvr);
 		}
@@ -38,7 +38,7 @@ namespace CyteTia
 			NetworkSys NetworkMsgHandlerMgr = Singleton<NetworkSys>.Instance;
 			// Unregistering must use the same command, handler and connector as Initialize so that
 			// the matching registrations are removed.
-			NetworkMsgHandlerMgr.UnRegisterMsgHandler((uint)CS_CMD_ID.CS_CMDID_NOTIFY_REQ_FORM_ALLY_RESPONE, OnFromAllianceResponse, eYlmConnectorType.GameSvr);
+			NetworkMsgHandlerMgr.UnRegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_FORM_ALLY, OnFromAllianceResponse, eYlmConnectorType.GameSvr);
 			NetworkMsgHandlerMgr.UnRegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_NOTIFY_FORM_ALLY_INVITATION, OnFormAllianceInvitationResponse, eYlmConnectorType.GameSvr);
 			NetworkMsgHandlerMgr.UnRegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_NOTIFY_ALLY_CHANGE, OnNotifyCountryAllyChange, eYlmConnectorType.GameSvr);
 		}

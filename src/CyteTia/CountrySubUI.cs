@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using DG.Framework;
 using CyteTia.Framework;
 
 namespace CyteTia
@@ -45,7 +44,7 @@ namespace CyteTia
                         silverStr = gameTextMgr.GetGameText(ENMGameTextID.TEXTID_COUNTRYWAR_LAUNCHTRIPOD_MAKESURE);
 
                         // ReqApplyTripod runs only when the player confirms with OK.
-                        uiSys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, silverStr, false, new DG.Framework.MessageboxCallBack(ReqApplyTripod), null, null, null);
+                        uiSys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, silverStr, false, new CyteTia.MessageboxCallBack(ReqApplyTripod), null, null, null);
                     }
                 }
             }
@@ -69,7 +68,7 @@ namespace CyteTia
                 {
                     // The hero's nation is read as a byte attribute and compared with this entry's
                     // countryID; war can only be declared on another nation.
-                    int iCountryId = actorMgr.GetHero().Attribute.GetByteAttribute((int)AttributeType.attr_country);
+                    int iCountryId = actorMgr.GetHero().Attribute.GetByteAttribute((int)net.AttributeType.attr_country);
                     if (iCountryId != countryID)
                     {
                         var uiSys = (IUISys)GameKernel.Get(EServiceType.UISys);
@@ -82,7 +81,7 @@ namespace CyteTia
 
                             string desc = gameTextMgr.GetGameText(ENMGameTextID.TEXTID_COUNTRYWAR_LAUNCHWAR_MAKESURE);
 
-                            uiSys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, desc, false, new DG.Framework.MessageboxCallBack(ReqLauchWar), null, null, null);
+                            uiSys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, desc, false, new CyteTia.MessageboxCallBack(ReqLauchWar), null, null, null);
                         }
                     }
                     else

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine.UI;
-using DG.Framework;
 using CyteTia.Framework;
 using UnityEngine;
 
@@ -169,10 +168,10 @@ namespace CyteTia
             }
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg);
 
-            var uiSys = (IUISys)GameKernel.Get(EServiceType.UISys);
-            if (uiSys != null)
+            var uiSys2 = (IUISys)GameKernel.Get(EServiceType.UISys);
+            if (uiSys2 != null)
             {
-                uiSys.DestroyUI(UIID.UIID_CountryTaxDivisionUI);
+                uiSys2.DestroyUI(UIID.UIID_CountryTaxDivisionUI);
             }
 
         }

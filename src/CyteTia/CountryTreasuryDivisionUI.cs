@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using DG.Framework;
 using CyteTia.Framework;
 namespace CyteTia
 {
@@ -38,7 +37,7 @@ namespace CyteTia
         {
             var uiSys = (IUISys)GameKernel.Get(EServiceType.UISys);
 
-            uiSys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, "是否確認分配國庫資金", true, new DG.Framework.MessageboxCallBack(
+            uiSys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, "是否確認分配國庫資金", true, new CyteTia.MessageboxCallBack(
             delegate (object obj)
                 {
                     var countrySys = (ICountrySys)GameKernel.Get(EServiceType.CountrySys);

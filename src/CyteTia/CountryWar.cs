@@ -1154,24 +1154,24 @@ namespace CyteTia
                                 if (old == 1
                                     && now != 1)
                                 {
-                                    Singleton<AudioManager>.Instance.PlayEvent((uint)AudioEvent.COUNTRYWAR_GUANFANGWINATMENT_DEFENCE);
+                                    Singleton<AudioManager>.Instance.PlayEvent((int)AudioEvent.COUNTRYWAR_GUANFANGWINATMENT_DEFENCE);
                                 }
                                 else if (old == 2
                                     && now != 2)
                                 {
-                                    Singleton<AudioManager>.Instance.PlayEvent((uint)AudioEvent.COUNTRYWAR_DEFENSEWINATMENT_ATTACK);
+                                    Singleton<AudioManager>.Instance.PlayEvent((int)AudioEvent.COUNTRYWAR_DEFENSEWINATMENT_ATTACK);
                                 }
                                 break;
                             case 2:
                                 if (old == 1
                                     && now != 1)
                                 {
-                                    Singleton<AudioManager>.Instance.PlayEvent((uint)AudioEvent.COUNTRYWAR_DEFENSEWINATMENT_ATTACK);
+                                    Singleton<AudioManager>.Instance.PlayEvent((int)AudioEvent.COUNTRYWAR_DEFENSEWINATMENT_ATTACK);
                                 }
                                 else if (old == 2
                                     && now != 2)
                                 {
-                                    Singleton<AudioManager>.Instance.PlayEvent((uint)AudioEvent.COUNTRYWAR_GUANFANGWINATMENT_DEFENCE);
+                                    Singleton<AudioManager>.Instance.PlayEvent((int)AudioEvent.COUNTRYWAR_GUANFANGWINATMENT_DEFENCE);
                                 }
                                 break;
                         }

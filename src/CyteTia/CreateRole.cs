@@ -473,8 +473,8 @@ namespace CyteTia
                 //只有在角色创建成功的情况下才回重新取一次角色列表信息
                 if (Singleton<NetworkSys>.Instance != null)
                 {
-                    net.CSPKG stPKG = ProtocolUtility.BuildCSMsg((int)MsgID.MSG_REQ_ROLELIST,
-                                                      (int)MsgID.MSG_RESP_ROLELIST);
+                    net.CSPKG stPKG = ProtocolUtility.BuildCSMsg((int)EnmCmdID.CS_REQ_GET_ROLE_LIST,
+                                                      (int)EnmCmdID.CS_RES_GET_ROLE_LIST);
                     Singleton<NetworkSys>.Instance.SendCSMsg(ref stPKG, eYlmConnectorType.GameSvr);
                 }
 

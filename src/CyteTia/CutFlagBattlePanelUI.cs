@@ -110,7 +110,7 @@ namespace CyteTia
 
         public static CutFlagBattlePanelUI GetUI(EnmCutFlagAttackStat stat)
         {
-            UIID id = stat == EnmCutFlagAttackStat.ENM_CUT_FLAG_STAT_ATTACK ? UIID.UIID_CutFlag_Attack_Battle : UIID.UIID_CutFlag_Defense_Battle;
+            UIID id = stat == EnmCutFlagAttackStat.ENM_CUT_FLAG_STAT_ATTACK ? UIID.UIID_CutFlagBattlePanelAttack : UIID.UIID_CutFlagBattlePanelDefense;
             IUISys uiSys = Framework.GameKernel.Get<IUISys>(EServiceType.UISys);
             if (uiSys != null)
             {

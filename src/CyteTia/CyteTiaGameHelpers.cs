@@ -22,6 +22,11 @@ namespace CyteTia
     public delegate R CSharpDelegate<R, T1, T2>(T1 t1, T2 t2);
     public delegate R CSharpDelegate<R, T1, T2, T3>(T1 t1, T2 t2, T3 t3);
     public delegate R CSharpDelegate<R, T1, T2, T3, T4>(T1 t1, T2 t2, T3 t3, T4 t4);
+    public delegate R CSharpDelegate<R, T1, T2, T3, T4, T5>(T1 t1, T2 t2, T3 t3, T4 t4, T5 t5);
+    public delegate R CSharpDelegate<R, T1, T2, T3, T4, T5, T6>(T1 t1, T2 t2, T3 t3, T4 t4, T5 t5, T6 t6);
+    public delegate R CSharpDelegate<R, T1, T2, T3, T4, T5, T6, T7>(T1 t1, T2 t2, T3 t3, T4 t4, T5 t5, T6 t6, T7 t7);
+    public delegate R CSharpDelegate<R, T1, T2, T3, T4, T5, T6, T7, T8>(T1 t1, T2 t2, T3 t3, T4 t4, T5 t5, T6 t6, T7 t7, T8 t8);
+    public delegate R CSharpDelegate<R, T1, T2, T3, T4, T5, T6, T7, T8, T9>(T1 t1, T2 t2, T3 t3, T4 t4, T5 t5, T6 t6, T7 t7, T8 t8, T9 t9);
     /// <summary>
     /// Arguments are passed as an untyped object array, so the callee must check how many arguments
     /// it got and cast each one.

@@ -77,7 +77,7 @@ namespace CyteTia
 		/// Returns 0 both for an unknown type and for an out-of-range index. A stored 0 can be told
 		/// apart from these only by the error log.
 		/// </summary>
-		public int GetIntValue( EServiceType sysType , int index )
+		public int GetIntValue( EServiceType sysType , int index = 0 )
 		{
 			for (int i = 0; i < m_CustomDataConfLst.Count; ++i) {
 				if (sysType == m_CustomDataConfLst [i].m_SysType) {

@@ -432,7 +432,7 @@ namespace CyteTia
                     IGamePropsSys mGamePropsSys = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
                     if (mGamePropsSys != null)
                     {
-                        string itemName = mGamePropsSys.GetPropsItemNameByItemID((int)m_stCurPWorldInfo.CostItem[0].CostItemNo);
+                        string itemName = mGamePropsSys.GetPropsItemNameByItemID((uint)m_stCurPWorldInfo.CostItem[0].CostItemNo);
                         if (!string.IsNullOrEmpty(itemName))
                         {
                             itemString = string.Format("消耗{0}:<color=white>{1}</color>",

@@ -169,7 +169,7 @@ namespace CyteTia
             NetworkSys.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_CONVERSATION_TRRIGER_ID, new MsgProcessCallback(this.OnNotifyPWorldConversationTriggerIDResponse));
             NetworkSys.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_EVENT_INFO, new MsgProcessCallback(this.OnNotifyPWorldEventInfoResponse));
             NetworkSys.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_INDICATE_POS, new MsgProcessCallback(this.OnNotifyPWorldIndicatePosResponse));
-            NetworkSys.Instance.RegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_RES_SAODANG_PWORLD_LEVEL, new MsgProcessCallback(this.OnResSaoDangPworldLevelResponse));
+            NetworkSys.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_RES_SAO_DANG_PWORLD_LEVEL_RES, new MsgProcessCallback(this.OnResSaoDangPworldLevelResponse));
             NetworkSys.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_LEFT_SEC, new MsgProcessCallback(this.OnResPWorldLeftSecondResponse));
             NetworkSys.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_CNT_INFO, new MsgProcessCallback(this.OnNotifyPWorldCntInfo));
             NetworkSys.Instance.RegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_POWER_INFO, new MsgProcessCallback(this.OnNotifyPWorldPowerInfo));
@@ -264,7 +264,7 @@ namespace CyteTia
                 NetworkSys.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_CONVERSATION_TRRIGER_ID, new MsgProcessCallback(this.OnNotifyPWorldConversationTriggerIDResponse));
                 NetworkSys.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_EVENT_INFO, new MsgProcessCallback(this.OnNotifyPWorldEventInfoResponse));
                 NetworkSys.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_INDICATE_POS, new MsgProcessCallback(this.OnNotifyPWorldIndicatePosResponse));
-                NetworkSys.Instance.UnRegisterMsgHandler((ushort)CS_CMD_ID.CS_CMD_RES_SAODANG_PWORLD_LEVEL, new MsgProcessCallback(this.OnResSaoDangPworldLevelResponse));
+                NetworkSys.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_RES_SAO_DANG_PWORLD_LEVEL_RES, new MsgProcessCallback(this.OnResSaoDangPworldLevelResponse));
                 NetworkSys.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_LEFT_SEC, new MsgProcessCallback(this.OnResPWorldLeftSecondResponse));
                 NetworkSys.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_CNT_INFO, new MsgProcessCallback(this.OnNotifyPWorldCntInfo));
                 NetworkSys.Instance.UnRegisterMsgHandler((ushort)EnmCmdID.CS_NOTIFY_PWORLD_POWER_INFO, new MsgProcessCallback(this.OnNotifyPWorldPowerInfo));
@@ -1160,7 +1160,7 @@ namespace CyteTia
         /// </summary>
         public void ReqClimbTowerPWorldInfo()
         {
-            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((ushort)net.CS_CMD_ID.CS_CMD_REQ_CLIMB_TOWER_INFO, 0);
+            net.CSPKG stMsg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_CLIMB_TOWER_PWORLD_INFO, 0);
             NetworkSys.Instance.SendCSMsg(ref stMsg);
         }
 

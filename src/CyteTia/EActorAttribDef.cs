@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public enum EActorAttribDef
     {
-        EACT_Sex = 0,
+        EACT_Sex = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_GENDER,
     }
 }

@@ -2,7 +2,7 @@ namespace CyteTia
 {
     public enum EPlayerAttrType
     {
-        CurExp = 0,
-        LevelupExp = 1,
+        CurExp = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_EXP,
+        LevelupExp = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_NEXT_LEVEL_EXP,
     }
 }

@@ -3,6 +3,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using CyteTia;
 using CyteTia.Framework;
+using net;
 
 namespace CyteTia
 {
@@ -340,7 +341,7 @@ namespace CyteTia
         }
         public void ReqEnterBattle()
         {
-            net.CSPKG sndMsg = ProtocolUtility.BuildCSMsg((ushort)net.MsgID._ID_REQ_ENTER_EMPBATTLE, 0);
+            net.CSPKG sndMsg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_EMP_ENTER_BATTLE, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref sndMsg, eYlmConnectorType.GameSvr);
         }
         public void ReqSetYuXi(int carNO)
@@ -352,7 +353,7 @@ namespace CyteTia
         }
         public void ReqEmperorTaxRate()
         {
-            net.CSPKG sndMsg = ProtocolUtility.BuildCSMsg((ushort)net.MsgID._ID_REQ_EMPEROR_GET_TAXRATE, 0);
+            net.CSPKG sndMsg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_EMPEROR_REQ_TAX_RATE, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref sndMsg, eYlmConnectorType.GameSvr);
         }
         /// <summary>

@@ -1,7 +1,7 @@
 namespace CyteTia
 {
-    public enum EnumActorAttributeDefine
+    public static class EnumActorAttributeDefine
     {
-        ACTOR_A_LEVEL = 0,
+        public const int ACTOR_A_LEVEL = LocalProperty.Level;
     }
 }

@@ -1,11 +1,12 @@
 namespace CyteTia
 {
+    // Bits of TelvoVex.SetProps' layer mask, by where the layer sits on the box.
     public enum EnumIconBoxDisplayMask
     {
         Quality_Bottom = 3,
-        ExtraInfo_Left = 8192,
+        UseTimes_Center = 4,
         BindStatus_Right = 8,
         ExtraIcon_RightBottom = 4096,
-        UseTimes_Center = 4,
+        ExtraInfo_Left = 8192,
     }
 }

@@ -1817,7 +1817,7 @@ namespace CyteTia
 
                 SortGemsInBag();
                 SetIconBoxProp(m_mainEquip, m_sourMainEquip);
-                CyteTia.Framework.Singleton<GamePropsSys>.Instance.EventOnStoneStatusChange(m_sourMainEquip.Props, true);
+                CyteTia.Framework.Singleton<GamePropsSys>.Instance.EventOnStoneStatusChange.Invoke(m_sourMainEquip.Props, true);
             }
 
             // The button is re-enabled for success and failure alike, but only while a hole is
@@ -1855,7 +1855,7 @@ namespace CyteTia
             {
                 SortGemsInBag();
                 SetIconBoxProp(m_mainEquip, m_sourMainEquip);
-                CyteTia.Framework.Singleton<GamePropsSys>.Instance.EventOnStoneStatusChange(m_sourMainEquip.Props, false);
+                CyteTia.Framework.Singleton<GamePropsSys>.Instance.EventOnStoneStatusChange.Invoke(m_sourMainEquip.Props, false);
             }
 
             if (CurSelectedHoleIndex >= 0)

@@ -414,7 +414,7 @@ namespace CyteTia
         }
 
 
-        public void ExecuteEffect(int nLOD, bool bIsHero)
+        public void ExecuteEffect(int nLOD = 0, bool bIsHero = false)
         {
             IDataCenter iDataCenter = GameKernel.Get<IDataCenter>(EServiceType.DataCenter);
             if (iDataCenter == null)

@@ -993,7 +993,7 @@ namespace CyteTia
 						SceneActor hero = ((IActorManager)GameKernel.Get(EServiceType.ActorManager)).GetHero();
 						if (hero != null)
 						{
-							iHeroLevel = hero.Attribute.GetIntAttribute((long)AttrTypeIndex.LEVEL);
+							iHeroLevel = hero.Attribute.GetIntAttribute((int)AttrTypeIndex.LEVEL);
 						}
 						// >>
 

@@ -170,6 +170,22 @@ namespace CyteTia
             }
         }
 
+        public void AddTabTrigger(global::EquipUpgrade eq)
+        {
+            if (eq != null)
+            {
+                eq.eventOnTabStatusChange.RegisterHandler(new TabStatusChange(this._eventOnTabStatChange));
+            }
+        }
+
+        public void DelTabTrigger(global::EquipUpgrade eq)
+        {
+            if (eq != null)
+            {
+                eq.eventOnTabStatusChange.UnregisterHandler(new TabStatusChange(this._eventOnTabStatChange));
+            }
+        }
+
         /// <summary>
         /// Returns the first row that matches type, level range, color and quality, or null. The
         /// color defaults to 5 when the caller does not pass one.
@@ -419,7 +435,7 @@ namespace CyteTia
             }
             // uint.MaxValue is written in place of a real fight power, because the preview is
             // never sent to the server.
-            item.stDataDetail.stEquipDataDetail.dwFightPower = uint.MaxValue;
+            item.stDataDetail.stEquipDataDetail.dwFightPower = unchecked((int)uint.MaxValue);
             return (GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys).BuildGameProps(item) as GamePropsEquip);
         }
 

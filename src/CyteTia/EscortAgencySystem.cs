@@ -108,7 +108,7 @@ namespace CyteTia
         /// </summary>
         public void OnRequestInsure()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_REQ_INSURE_SILVER_CAR);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((int)net.EnmCmdID.CS_CARRY_REQ_INSURE_SILVERCAR);
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
@@ -117,7 +117,7 @@ namespace CyteTia
         /// </summary>
         public void OnRequestGetKingEscortAgencyTime()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_REQ_GET_KING_BIAOJU_TIME);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((int)net.EnmCmdID.CS_BIAOJU_REQ_GET_KING_BIAOJU_TIME);
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
         /// <summary>
@@ -125,7 +125,7 @@ namespace CyteTia
         /// </summary>
         public void OnRequestSetKingEscortAgencyTime(int nSetOpenTimeCount, int[] arrOpenTime)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_REQ_SET_KING_BIAOJU_TIME);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((int)net.EnmCmdID.CS_BIAOJU_REQ_SET_KING_BIAOJU_TIME);
             msg.stBody.stCSReqSetKingBiaoJuTime.bKingBiaoJuTimeNum = (Byte)nSetOpenTimeCount;
             for (int i = 0; i < nSetOpenTimeCount; i++)
             {
@@ -138,7 +138,7 @@ namespace CyteTia
         /// </summary>
         public void OnRequestGetEscortAgencyDetail()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_REQ_GET_BIAOJU_INFO);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((int)net.EnmCmdID.CS_BIAOJU_REQ_GET_BIAOJU_INFO);
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
         /// <summary>
@@ -146,7 +146,7 @@ namespace CyteTia
         /// </summary>
         public void OnRequestFamilyOpenEscortAgency(int nCountryConveyOpenTime)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_REQ_OPEN_FAMILY_BIAOJU);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((int)net.EnmCmdID.CS_BIAOJU_REQ_OPEN_FAMILY_BIAOJU);
             msg.stBody.stCSReqOpenFamilyBiaoJu.iBiaoJuCarryTime = nCountryConveyOpenTime;
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
@@ -156,14 +156,14 @@ namespace CyteTia
         /// </summary>
         public void OnRequestUseArmedEscortSkill()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_REQ_USE_BIAOSHI_SKILL);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((int)net.EnmCmdID.CS_BIAOJU_REQ_USE_BIAOSHI_SKILL);
 
             List<SceneActor> lstModel = new List<SceneActor>();
             IActorManager actorMgr = (IActorManager)GameKernel.Get(EServiceType.ActorManager);
             if (actorMgr != null)
             {
                 SceneActor hero = actorMgr.GetHero();
-                lstModel = actorMgr.GetAroundSilverCar(hero, hero.position);
+                lstModel = actorMgr.GetAroundSilverCar(hero, hero.position, float.MaxValue);
             }
 
             // Caps the IDs at four: with 6 cars nearby only the first 4 are sent, and with 2 the
@@ -269,26 +269,26 @@ namespace CyteTia
         /// </summary>
         private void _RegisterMsgHandlers()
         {
-            NetworkSys.Instance.RegisterMsgHandler((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_RES_INSURE_SILVER_CAR,this._OnResponseInsure, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_RES_GET_KING_BIAOJU_TIME,this._OnResponseGetKingEscortAgencyTime, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_RES_SET_KING_BIAOJU_TIME,this._OnResponseSetKingEscortAgencyTime, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_RES_GET_BIAOJU_INFO,this._OnResponseGetEscortAgencyDetail, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_RES_OPEN_FAMILY_BIAOJU,this._OnResponseFamilyOpenEscortAgency, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((int)net.EnmCmdID.CS_CARRY_RES_INSURE_SILVERCAR,this._OnResponseInsure, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((int)net.EnmCmdID.CS_BIAOJU_RES_GET_KING_BIAOJU_TIME,this._OnResponseGetKingEscortAgencyTime, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((int)net.EnmCmdID.CS_BIAOJU_RES_SET_KING_BIAOJU_TIME,this._OnResponseSetKingEscortAgencyTime, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((int)net.EnmCmdID.CS_BIAOJU_RES_GET_BIAOJU_INFO,this._OnResponseGetEscortAgencyDetail, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((int)net.EnmCmdID.CS_BIAOJU_RES_OPEN_FAMILY_BIAOJU,this._OnResponseFamilyOpenEscortAgency, eYlmConnectorType.GameSvr);
             // 镖局标识
-            NetworkSys.Instance.RegisterMsgHandler((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_NOTIFY_BIAOSHI_INFO, this._OnNotifyArmedEscortInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_RES_USE_BIAOSHI_SKILL, this._OnResponseUseArmedEscortSkill, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((int)net.EnmCmdID.CS_BIAOJU_REQ_NOTIFY_BIAOSHI_INFO, this._OnNotifyArmedEscortInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((int)net.EnmCmdID.CS_BIAOJU_RES_USE_BIAOSHI_SKILL, this._OnResponseUseArmedEscortSkill, eYlmConnectorType.GameSvr);
         }
 
         private void _UnRegisterMsgHandlers()
         {
-            NetworkSys.Instance.UnRegisterMsgHandler((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_RES_INSURE_SILVER_CAR, this._OnResponseInsure, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_RES_GET_KING_BIAOJU_TIME, this._OnResponseGetKingEscortAgencyTime, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_RES_SET_KING_BIAOJU_TIME, this._OnResponseSetKingEscortAgencyTime, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_RES_GET_BIAOJU_INFO, this._OnResponseGetEscortAgencyDetail, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_RES_OPEN_FAMILY_BIAOJU, this._OnResponseFamilyOpenEscortAgency, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((int)net.EnmCmdID.CS_CARRY_RES_INSURE_SILVERCAR, this._OnResponseInsure, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((int)net.EnmCmdID.CS_BIAOJU_RES_GET_KING_BIAOJU_TIME, this._OnResponseGetKingEscortAgencyTime, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((int)net.EnmCmdID.CS_BIAOJU_RES_SET_KING_BIAOJU_TIME, this._OnResponseSetKingEscortAgencyTime, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((int)net.EnmCmdID.CS_BIAOJU_RES_GET_BIAOJU_INFO, this._OnResponseGetEscortAgencyDetail, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((int)net.EnmCmdID.CS_BIAOJU_RES_OPEN_FAMILY_BIAOJU, this._OnResponseFamilyOpenEscortAgency, eYlmConnectorType.GameSvr);
             // 镖局标识
-            NetworkSys.Instance.UnRegisterMsgHandler((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_NOTIFY_BIAOSHI_INFO, this._OnNotifyArmedEscortInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((int)ProtocolUtility.CS_CMD_ENUM.MSG_CS_RES_USE_BIAOSHI_SKILL, this._OnResponseUseArmedEscortSkill, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((int)net.EnmCmdID.CS_BIAOJU_REQ_NOTIFY_BIAOSHI_INFO, this._OnNotifyArmedEscortInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((int)net.EnmCmdID.CS_BIAOJU_RES_USE_BIAOSHI_SKILL, this._OnResponseUseArmedEscortSkill, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>

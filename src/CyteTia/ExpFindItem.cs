@@ -179,10 +179,10 @@ namespace CyteTia
             // bound-gold button is hidden, so it stays visible only for other reward types.
             if (info.retrieveItem.retriType == ExpFindPanel.ExpFindInfo.RetrieveType.Money)
             {
-                ICurrencySys iCurrencySys = GameKernel.Get<ICurrencySys>(EServiceType.CurrencySys);
-                if (iCurrencySys != null)
+                ICurrencySys currencySys = GameKernel.Get<ICurrencySys>(EServiceType.CurrencySys);
+                if (currencySys != null)
                 {
-                    Sprite sprite = iCurrencySys.GetCurrencyIcon((enmClientMoneyType)info.retrieveItem.ItemID);
+                    Sprite sprite = currencySys.GetCurrencyIcon((enmClientMoneyType)info.retrieveItem.ItemID);
                     ItemIcon.sprite = sprite;
                     ItemIcon.material = PublicResource.data.CommonMaterial;
                     ItemIcon.SetNativeSize();

@@ -260,8 +260,8 @@ namespace CyteTia
                 {
                     uisys.ReqLoadUI(UIID.UIID_FakeWarBattleGuide,
                     this._OnFakeCityWarLoaded,
-                    obj: null,
-                    layer: UILayer.UILayer_Illegal ,pos:null);
+                    para: null,
+                    uiLayer: UILayer.UILayer_Illegal);
                 }
                
 
@@ -304,8 +304,8 @@ namespace CyteTia
                 {
                     uisys.ReqLoadUI(UIID.UIID_FakeWarBattleGuide,
                     this._OnFakeCityWarLoaded,
-                    obj: null,
-                    layer: UILayer.UILayer_Illegal, pos: null);
+                    para: null,
+                    uiLayer: UILayer.UILayer_Illegal);
                 }
                 bFubenstart = true;
                 // Spawn order matters only for state: the last call to CreateShenshou, 11010,

@@ -32,7 +32,7 @@ namespace CyteTia
 
                 uisys.ReqLoadUI(UIID.UIID_FakeDungeonFinishUI,
                 _OnFakeDungeonFinishUILoaded,
-                layer: UILayer.UILayer_Illegal, pos: null);
+                uiLayer: UILayer.UILayer_Illegal);
 
             }
 

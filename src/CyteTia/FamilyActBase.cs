@@ -199,7 +199,7 @@ namespace CyteTia
         static public void RequestFamilyActInfo()
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg(
-                 MsgDefine.MSGTYPE_COMMON_CSREQGETFAMILYACTINFO);
+                 MACROS_CMD_ID.CS_REQ_FAMILY_ACT_INFO);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg,
                 eYlmConnectorType.GameSvr,
                 false, false, 0, 0.0f, NetExceptionProcessType.NO_PROCESS);

@@ -1029,7 +1029,7 @@ namespace CyteTia
         private static void _OnGetItemPrice(int itemID, byte moneyType, int price)
         {
             IWorldMapSys worldMapSys = GameKernel.Get<IWorldMapSys>(EServiceType.WorldMapSys);
-            if (worldMapSys != null && itemID == worldMapSys.GetTransItemID())
+            if (worldMapSys != null && itemID == (int)worldMapSys.GetTransItemID())
             {
                 IShop shop = (GameKernel.Get(EServiceType.ShopSystem) as IShopSys).GetShop(ShopType.eMall);
                 IGameTextManager gameTextMgr = GameKernel.Get<IGameTextManager>(EServiceType.GameTextManager);

@@ -666,7 +666,7 @@ namespace CyteTia
                 FamilyBuildingMgr fManager = family.GetFamilyBuildingMgr();
                 if (fManager != null)
                 {
-                    fManager.EnterFamilyManor((byte)ENMEnterFamilyManorType.ENM_Enter_Family_Manor_TengShe);
+                    fManager.EnterFamilyManor((sbyte)ENMEnterFamilyManorType.ENM_Enter_Family_Manor_TengShe);
                 }
             }
         }

@@ -339,7 +339,7 @@ namespace CyteTia
             {
                 // Before today's run starts, the choice depends on today's auto setting;
                 // afterwards only tomorrow's auto setting matters, and "open now" is shown greyed.
-                if (m_Act.actStat == ENMFamilyActState.NotStarted)
+                if ((ENMFamilyActState)m_Act.actStat == ENMFamilyActState.NotStarted)
                 {
                     OpenNowBtn.gameObject.SetActive(!today.bAutoOpen);
                     CancelAutoOpenBtn.gameObject.SetActive(today.bAutoOpen);
@@ -374,7 +374,7 @@ namespace CyteTia
                     
                     // Same callback either way; only the prompt differs, depending on whether
                     // today's run has already started.
-                    if (act.actStat == net.ENMFamilyActState.NotStarted)
+                    if ((net.ENMFamilyActState)act.actStat == net.ENMFamilyActState.NotStarted)
                     {
                         string str = textmgr.GetGameText(ENMGameTextID.TEXTID_FAMILY_ACT_CANCEL_AUTO_OPEN, ActNameText.text);
                         uisys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, str, true, _OnCancelAct);

@@ -374,7 +374,7 @@ namespace CyteTia
             if (uiSys != null)
             {
                 uiSys.ReqLoadUI(UIID.UIID_FamilyActTipsUI,
-                    onUILoadedParam: _OnTipsUILoaded
+                    loadOK: _OnTipsUILoaded
                 );
             }
         }

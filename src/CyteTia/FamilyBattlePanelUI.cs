@@ -70,7 +70,7 @@ namespace CyteTia
             {
                 m_lstFamilyBattleConfList = new List<bralevan.FamilyBattleUIConf>();
                 BinFileLoader.LoadBinFileData<bralevan.FamilyBattleUIConf>(
-                    csvBinPath: "BinFile/family/c_family_Battle_ui_conf.bytes",
+                    strFilePath: "BinFile/family/c_family_Battle_ui_conf.bytes",
                     loadedCallback: _OnFamilyBattleBinLoaded
                 );
             }

@@ -46,7 +46,7 @@ namespace CyteTia
         {
             BinFileLoader.LoadBinFileData<FamilyBuildingConfData>("BinFile/family/c_familybuilding_conf.bytes", OnFamilyBuildingConfDataLoaded);
 
-            NetworkSys.Instance.RegisterMsgHandler((uint)ENMIDC2SPkg.ENM_ID_S2CRES_OPEN_MANOR, OnResOpenFamilyManor, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_OPEN_FAMILY_MANOR, OnResOpenFamilyManor, eYlmConnectorType.GameSvr);
 
             //莊園npc對話函數
             NPCDialog.RegisterTalkActionCallback(eTalkEventType.OpenFamilyBuildingUI, OnOpenFamilyBuildingUI);
@@ -59,7 +59,7 @@ namespace CyteTia
 
         public void UnInitialize()
         {
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)ENMIDC2SPkg.ENM_ID_S2CRES_OPEN_MANOR, OnResOpenFamilyManor, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_OPEN_FAMILY_MANOR, OnResOpenFamilyManor, eYlmConnectorType.GameSvr);
 
             NPCDialog.UnregisterTalkActionCallback(eTalkEventType.OpenFamilyBuildingUI);
             NPCDialog.UnregisterTalkActionCallback(eTalkEventType.EnterZuiLongYuanDrink);
@@ -606,7 +606,7 @@ namespace CyteTia
         //请求解冻冻结的莊園
         private void OnReqUnFreezeManor()
         {
-            CSPKG stPKG = ProtocolUtility.BuildCSMsg((ushort)ENMIDC2SPkg.ENM_ID_C2SREQ_UNFREEZE_MANOR, 0);
+            CSPKG stPKG = ProtocolUtility.BuildCSMsg((ushort)EnmCmdID.CS_REQ_UNFREEZE_MANOR, 0);
             NetworkSys.Instance.SendCSMsg(ref stPKG);
         }
 

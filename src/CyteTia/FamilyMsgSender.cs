@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Protocol;
+using net;
 using CyteTia.Framework;
 
 namespace CyteTia
@@ -222,7 +223,7 @@ namespace CyteTia
         /// </summary>
         public static void RequestPersonSalaryInfo()
         {
-            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)Protocol.UDP_CMD.GCMD_BODY_CS_GET_CAN_ASSIGN_COUNT, 0);
+            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_PERSON_SALARY_INFO, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref kMsg);
         }
         /// <summary>
@@ -235,7 +236,7 @@ namespace CyteTia
         }
         public static void RequestDonateFamilyGoods(int iNum,uint uiItemID)
         {
-            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)Protocol.UDP_CMD.GCMD_BODY_CS_DONATE_GOODS_TO_FAMILY, 0);
+            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_USE_FAMILY_GOODS, 0);
             // This fills the stCSReqUseFamilyGoods body under the donate command. The count and
             // item id are sent unchecked.
             kMsg.stBody.stCSReqUseFamilyGoods.iNum = iNum;
@@ -336,7 +337,7 @@ namespace CyteTia
         //获取家族星装基本信息
         public static void ReqOnGetFamilyStarBaseInfo()
         {
-            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)Protocol.UDP_CMD.GCMD_BODY_CS_REQ_FAMILY_STAR_BASE_INFO, 0);
+            CSPKG kMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_UPDATE_FAMILY_STAR_EQUIP, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref kMsg);
         }
     }

@@ -1827,7 +1827,7 @@ namespace CyteTia
 			}
 			else
 			{
-				uiScorePanel.SetSwordInfo( iPlayerId, null, m_SwordPosX, m_SwordPosZ );
+				uiScorePanel.SetSwordInfo( iPlayerId, null, m_SwordPosX, m_SwordPosZ, false, 0f );
 			}
 		}
 

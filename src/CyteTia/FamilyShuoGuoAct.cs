@@ -179,7 +179,7 @@ namespace CyteTia
                     // growth points reads "30/100".
                     tree.roleNameSuffix = m_iCurGrowthPoint.ToString() + "/" + m_iMaxGrowthPoint.ToString();
                     tree.SetLabelName(false);
-                    UINameLabelManager.GetInstance().SetNameLableActive(tree);
+                    UINameLabelManager.GetInstance().SetNameLableActive(tree, true);
                     // The visibility handlers are added only while no tree effect has been made
                     // since the last out-of-sight event. Repeated tree notifications then do not
                     // keep stacking handlers while the effect is showing.
@@ -209,7 +209,7 @@ namespace CyteTia
                     {
                         tree.roleNameSuffix = m_iCurGrowthPoint.ToString() + "/" + m_iMaxGrowthPoint.ToString();
                         tree.SetLabelName(false);
-                        UINameLabelManager.GetInstance().SetNameLableActive(tree);
+                        UINameLabelManager.GetInstance().SetNameLableActive(tree, true);
                         if (m_bTreeEffectCreateFlag == false)
                         {
                             tree.ActorInSightEvent.RegisterHandler(_OnTreeInsight);

@@ -994,7 +994,7 @@ namespace CyteTia
             NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FAMILY_MEMBER_UPDATE, OnNotifyFamilyMemberUpdate);       // 家族内成员属性同步
             NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_LEAVE_FAMILY, OnNotifyLeaveFamily);         // 主动离开家族记过通知
             NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_FAMILY_LIST, OnResGetFamilyList);         // 获取家族列表回包 
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_CREATEFAMILYRES, OnResCreateFamily);           // 创建家族回包 
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_CREATE_FAMILY, OnResCreateFamily);           // 创建家族回包 
             NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_RECRUIT_LIST, OnResGetRecruitList);        // 获取招募列表回包 
             NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_RECRUIT_INVITE, OnNotifyRecruitInvite);      // 招募邀请通知
             NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_JOIN_FAMILY, OnNotifyJoinFamily);          // 加入家族成功通知
@@ -1008,7 +1008,7 @@ namespace CyteTia
             NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_USE_FAMILY_GOODS, _OnResDonateFamilyGoods);        // 捐赠物资
             NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RSP_GET_FAMILY_TREASURY_ASSIGN_INFO, _OnResGetFamilyTreasuryAssginInfo);  // 获取分配家族财富记录信息
             NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FAMILY_STAR_EQUIP_INFO, _OnResGetFamilyStarInfo);  // 家族升星信息
-            NetworkSys.Instance.RegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_NOTIFY_FULLSTAR, _OnResFamilyStarFull);  // 升星已满通知
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FAMILY_STAR_EQUIP_VALUE_FULL, _OnResFamilyStarFull);  // 升星已满通知
            
         }
 
@@ -1022,7 +1022,7 @@ namespace CyteTia
             NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FAMILY_MEMBER_UPDATE, OnNotifyFamilyMemberUpdate);           // 家族内成员属性同步
             NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_LEAVE_FAMILY, OnNotifyLeaveFamily);             // 主动离开家族记过通知
             NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_FAMILY_LIST, OnResGetFamilyList);             // 获取家族列表回包 
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_CREATEFAMILYRES, OnResCreateFamily);              // 创建家族回包 
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_CREATE_FAMILY, OnResCreateFamily);              // 创建家族回包 
             NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_RECRUIT_LIST, OnResGetRecruitList);            // 获取招募列表回包 
             NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_RECRUIT_INVITE, OnNotifyRecruitInvite);          // 招募邀请通知
             NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_JOIN_FAMILY, OnNotifyJoinFamily);              // 加入家族成功通知
@@ -1034,7 +1034,7 @@ namespace CyteTia
             NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_USE_FAMILY_GOODS, _OnResDonateFamilyGoods);        // 捐赠物资
             NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RSP_GET_FAMILY_TREASURY_ASSIGN_INFO, _OnResGetFamilyTreasuryAssginInfo);  // 获取分配家族财富记录信息
             NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FAMILY_STAR_EQUIP_INFO, _OnResGetFamilyStarInfo);  // 家族升星信息
-            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.MSGID.MSGID_SCENE_NOTIFY_FULLSTAR, _OnResFamilyStarFull);  // 升星已满通知
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FAMILY_STAR_EQUIP_VALUE_FULL, _OnResFamilyStarFull);  // 升星已满通知
 
         }
 

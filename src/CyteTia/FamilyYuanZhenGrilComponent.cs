@@ -1,6 +1,5 @@
 using UnityEngine;
 using bralevan;
-using system;
 using CyteTia.Framework;
 
 namespace CyteTia{

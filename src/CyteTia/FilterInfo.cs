@@ -15,7 +15,7 @@ namespace CyteTia
         /// Argument order is max level, then min level, unlike the field layout; swapping them
         /// reverses the level range.
         /// </summary>
-        public FilterInfo(int maxL, int minL, byte q,byte subQ, byte p, ENMSortType s)
+        public FilterInfo(int maxL, int minL, byte q,byte subQ, byte p, ENMSortType s = ENMSortType.ENM_SORT_TYPE_ASC)
         {
             maxIxdefen = maxL;
             minIxdefen = minL;

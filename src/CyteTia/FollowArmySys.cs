@@ -43,9 +43,9 @@ namespace CyteTia
 
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_ACCEPT_TASK, _OnNotifyLeaderAcceptTask, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_COMMIT_TASK, _OnNotifyLeaderCommitTask, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_GATHER_JINGSHU, _OnNotifyLeaderGatherJingshu, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOIIFY_FOLLOW_ARMY_LEADER_START_GATHER_JINGSHU, _OnNotifyLeaderGatherJingshu, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_COMMIT_JINGSHU, _OnNotifyLeaderCommitJingshu, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_STEAL_PIG, _OnNotifyLeaderStealPig, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_START_GATHER_PIG, _OnNotifyLeaderStealPig, eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_OPER_SILVER_CAR, _OnNotifyLeaderOperateSilverCar, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_TEAM_MEMBER_INFO, _OnNotifyMemberInfo, eYlmConnectorType.GameSvr);
@@ -84,9 +84,9 @@ namespace CyteTia
 
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_ACCEPT_TASK, _OnNotifyLeaderAcceptTask, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_COMMIT_TASK, _OnNotifyLeaderCommitTask, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_GATHER_JINGSHU, _OnNotifyLeaderGatherJingshu, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOIIFY_FOLLOW_ARMY_LEADER_START_GATHER_JINGSHU, _OnNotifyLeaderGatherJingshu, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_COMMIT_JINGSHU, _OnNotifyLeaderCommitJingshu, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)CSDEFINE.SPKG_ID_CS_NOTIFY_FOLLOW_ARMY_LEADER_STEAL_PIG, _OnNotifyLeaderStealPig, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_START_GATHER_PIG, _OnNotifyLeaderStealPig, eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_LEADER_OPER_SILVER_CAR, _OnNotifyLeaderOperateSilverCar, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_FOLLOW_ARMY_TEAM_MEMBER_INFO, _OnNotifyMemberInfo, eYlmConnectorType.GameSvr);
@@ -231,7 +231,7 @@ namespace CyteTia
             if (!IsInTeam() || isCaptain || isFollowArmy)
                 return;
             
-            CSPKG stCSPkg = ProtocolUtility.BuildCSMsg((uint)CSDEFINE.SPKG_ID_CS_REQ_FOLLOW_ARMY, 0);
+            CSPKG stCSPkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_FOLLOW_TEAM_ARMY, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref stCSPkg, eYlmConnectorType.GameSvr);
             TryGetCaptainInSight(out m_CaptainActor);
             (GameKernel.Get(EServiceType.AutoFindPathSys) as IAutoFindPathSys).Cancel();
@@ -250,7 +250,7 @@ namespace CyteTia
             if (!isFollowArmy)
                 return;
             
-            CSPKG stCSPkg = ProtocolUtility.BuildCSMsg((uint)CSDEFINE.SPKG_ID_CS_CANCEL_FOLLOW_ARMY, 0);
+            CSPKG stCSPkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_CANCEL_FOLLOW_TEAM_ARMY, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref stCSPkg, eYlmConnectorType.GameSvr);
             m_CaptainActor = null;
             
@@ -282,7 +282,7 @@ namespace CyteTia
             if (!IsInTeam() || !isCaptain)
                 return;
             
-            CSPKG stCSPkg = ProtocolUtility.BuildCSMsg((uint)CSDEFINE.SPKG_ID_CS_REQ_FOLLOW_ARMY_SUMMON_TEMM_MEMBER, 0);
+            CSPKG stCSPkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_SUMMON_FOLLOW_ARMY_TEAM_MEMBER_REQ, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref stCSPkg, eYlmConnectorType.GameSvr);
         }
 
@@ -291,7 +291,7 @@ namespace CyteTia
             if (!IsInTeam() || isCaptain)
                 return;
             
-            CSPKG stCSPkg = ProtocolUtility.BuildCSMsg((uint)CSDEFINE.SPKG_ID_CS_REQ_FOLLOW_ARMY_TEAM_MMBER_INFO, 0);
+            CSPKG stCSPkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_FOLLOW_ARMY_TEAM_MEMBER_INFO, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref stCSPkg, eYlmConnectorType.GameSvr);
             m_LastReqTime = Time.time;
         }
@@ -326,7 +326,7 @@ namespace CyteTia
                 // Notifications for a different team id are dropped.
                 if (ullTeamId != pktBody.ullTeamID)
                 {
-                    CyteTia.Framework.Debug.Error("TeamId error!");
+                    CyteTia.Debug.Error("TeamId error!");
                     return;
                 }
 
@@ -334,7 +334,7 @@ namespace CyteTia
             }
             else
             {
-                CyteTia.Framework.Debug.Error("TeamSys is null!");
+                CyteTia.Debug.Error("TeamSys is null!");
                 return;
             }
         }
@@ -352,7 +352,7 @@ namespace CyteTia
                 ulong ullTeamId = pTeamSys.myTeamID;
                 if (ullTeamId != pktBody.ullTeamID)
                 {
-                    CyteTia.Framework.Debug.Error("TeamId error!");
+                    CyteTia.Debug.Error("TeamId error!");
                     return;
                 }
 
@@ -360,13 +360,13 @@ namespace CyteTia
                 // The star count is accepted only when it comes from the current team leader.
                 if (ullTeamId != pktBody.ullTeamID || ullTeamLeaderRoleId != pktBody.ullMemberRoleID)
                 {
-                    CyteTia.Framework.Debug.Error("TeamLeaderRoleId error!");
+                    CyteTia.Debug.Error("TeamLeaderRoleId error!");
                     return;
                 }
             }
             else
             {
-                CyteTia.Framework.Debug.Error("TeamSys is null!");
+                CyteTia.Debug.Error("TeamSys is null!");
                 return;
             }
 

@@ -450,7 +450,7 @@ namespace CyteTia
                 case pelnelix.BenefitTabType.BENEFIT_TYPE_TJBD_ACT:
                     // The info request goes out every time this tab opens. The red dot is cleared
                     // locally at once, without waiting for the reply.
-                    CSPKG msgBody = ProtocolUtility.BuildCSMsg((int)MSGID.MSGID_TJBD_INFO, 0);
+                    CSPKG msgBody = ProtocolUtility.BuildCSMsg((int)EnmCmdID.CS_REQ_OPEN_TJBD_EXCHANGE_TAG, 0);
                     NetworkSys netWorkSys = Singleton<NetworkSys>.Instance;
                     netWorkSys.SendCSMsg(ref msgBody, eYlmConnectorType.GameSvr);
                     if (fuliSys.GetTjbdRedPointState())
@@ -629,7 +629,7 @@ namespace CyteTia
                 if (gp != null)
                 {
                     gp.Count = signAward.nAwardItemCnt;
-                    gp.SetBindStatus((sbyte)(CommonBool.COMMON_BOOL_TRUE));
+                    gp.SetBindStatus((byte)(CommonBool.COMMON_BOOL_TRUE));
                     this.m_YlSpecialIcon.SetProps(gp);
                 }
             }
@@ -745,7 +745,7 @@ namespace CyteTia
                         if (gp != null)
                         {
                             gp.Count = oneFuliAward.nAwardItemCnt;
-                            gp.SetBindStatus((sbyte)(CommonBool.COMMON_BOOL_TRUE));
+                            gp.SetBindStatus((byte)(CommonBool.COMMON_BOOL_TRUE));
                             m_goRealCountryWarItem.SetActive(true);
                             iconRealAwardBox.SetProps(gp);
                         }
@@ -801,7 +801,7 @@ namespace CyteTia
                         if (gp != null)
                         {
                             gp.Count = lstAwardItem[i].ItemNum;
-                            gp.SetBindStatus((sbyte)(CommonBool.COMMON_BOOL_TRUE));
+                            gp.SetBindStatus((byte)(CommonBool.COMMON_BOOL_TRUE));
                             iconBox.SetProps(gp);
                         }
                     }
@@ -872,7 +872,7 @@ namespace CyteTia
                         if (gp != null)
                         {
                             gp.Count = lstAwardItem[i].ItemNum;
-                            gp.SetBindStatus((sbyte)(CommonBool.COMMON_BOOL_TRUE));
+                            gp.SetBindStatus((byte)(CommonBool.COMMON_BOOL_TRUE));
                             iconBox.SetProps(gp);
                         }
                     }

@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine.UI;
 using net;
-using proto;
 using CyteTia.Framework;
 using CyteTia.LuaInterface;
 using bralevan;

@@ -76,7 +76,7 @@ namespace CyteTia
             m_InstancePool.LateUpdate();
         }
 
-        public void PrefetchResource(string prefabPath, bool bManuallyUnload, bool bSyncLoad)
+        public void PrefetchResource(string prefabPath, bool bManuallyUnload = false, bool bSyncLoad = false)
         {
             m_InstancePool.PrefetchResource(prefabPath, bManuallyUnload, bSyncLoad, _ResourceRefCallback, null);
         }
@@ -102,7 +102,7 @@ namespace CyteTia
             return instance;
         }
 
-        public void DestroyInstance(InstanceObject instanceObject, RecycleInstanceCallback recycleCallback, object param)
+        public void DestroyInstance(InstanceObject instanceObject, RecycleInstanceCallback recycleCallback = null, object param = null)
         {
             m_InstancePool.DestroyInstance(instanceObject, recycleCallback, param);
         }

@@ -2080,7 +2080,7 @@ namespace CyteTia
             GameProps kGameProps = m_kGamePropsMgr.GetProps(enmBagType, iSlot);
             if (kGameProps != null)
             {
-                CSPKG kPKG = ProtocolUtility.BuildCSMsg((uint)MSGDEFINE.CS_REQ_BATCH_USE_TIMEEFFECT_ITEM, 0);
+                CSPKG kPKG = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_BATCH_USE_ITEM, 0);
 
                 kPKG.stBody.stCSReqBatchUseItem.dwItemNo = kGameProps.ItemConfigID;
                 kPKG.stBody.stCSReqBatchUseItem.bBindStatus = kGameProps.BindStatus;

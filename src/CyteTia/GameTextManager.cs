@@ -1133,12 +1133,12 @@ namespace CyteTia
         {
             switch (enmTextType)
             {
-                case net.EnmTextInfoType.ENM_TEXT_INFO_TYPE_NORMAL:
+                case net.EnmTextInfoType.ENM_TEXT_INFO_TYPE_STRING:
                     {
                         SetCustomStringData(iValuePos, strContent);
                     }
                     break;
-                case net.EnmTextInfoType.ENM_TEXT_INFO_TYPE_COUNTRY:
+                case net.EnmTextInfoType.ENM_TEXT_INFO_TYPE_COUNTRYID:
                     {
                         int iCountryID = int.Parse(strContent);
                         string strCountryName = CountrySys.GetCountryNameByID((net.ENMCountryID)iCountryID);
@@ -1152,20 +1152,20 @@ namespace CyteTia
                         SetCustomStringData(iValuePos, strDayTypeString);
                     }
                     break;
-                case net.EnmTextInfoType.ENM_TEXT_INFO_TYPE_MONEY:
+                case net.EnmTextInfoType.ENM_TEXT_INFO_TYPE_SILVER:
                     {
                         int iMoney = int.Parse(strContent);
 						string strSilver = TextUtility.GetSilverStr(iMoney);
                         SetCustomStringData(iValuePos, strSilver);
                     }
                     break;
-                case net.EnmTextInfoType.ENM_TEXT_INFO_TYPE_SCENE_NAME:
+                case net.EnmTextInfoType.ENM_TEXT_INFO_TYPE_MAPID:
                     {
                         int iSceneConfigID = int.Parse(strContent);
 						SetCustomStringData(iValuePos, Scene.GetSceneNameByID(iSceneConfigID));
                     }
                     break;
-                case net.EnmTextInfoType.ENM_TEXT_INFO_TYPE_COLOR_QUALITY:
+                case net.EnmTextInfoType.ENM_TEXT_INFO_TYPE_COLOR:
                     {
                         net.EnmColorQuality enmColorQuality = (net.EnmColorQuality)int.Parse(strContent);
                         SetCustomStringData(iValuePos, TextUtility.GetChineseColorString(enmColorQuality));

@@ -366,7 +366,7 @@ namespace CyteTia
 				return null;
 
 			//collect insight npc actors
-			int heroLevel = m_HeroActor.Attribute.GetIntAttribute((uint)eActorAttr.eActorAttr_Lv);
+			int heroLevel = m_HeroActor.Attribute.GetIntAttribute((int)eActorAttr.eActorAttr_Lv);
 			float miniDist = float.MaxValue;
 			float dist = float.MaxValue;
 			int miniIdx = 0;

@@ -644,7 +644,7 @@ namespace CyteTia
             }
         }
 
-        void OnMonsterBtnOnClickEvent(net.EnmMonsterType monType)
+        void OnMonsterBtnOnClickEvent(EnmMonsterType monType)
         {
             if(monType == EnmMonsterType.Monster_BH || monType == EnmMonsterType.Monster_QL || monType == EnmMonsterType.Monster_XW || monType == EnmMonsterType.Monster_ZQ)
             {

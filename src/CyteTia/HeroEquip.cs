@@ -197,7 +197,7 @@ namespace CyteTia
             }
             ENMGender gender = (ENMGender)heroActor.Attribute.GetByteAttribute(EA_HERO_GENDER);
             // The preview skeleton depends on career, weapon type and gender together.
-            uint skeletonType = PlayerActor.GetUnmountedSkeletonTypeByWeapon(career, weaponType, gender);
+            uint skeletonType = (uint)PlayerActor.GetUnmountedSkeletonTypeByWeapon(career, weaponType, gender);
             // A new model is built only when the skeleton type changes. Otherwise the weapon and
             // cloth prefabs are swapped on the existing instance. m_nLastSkeletonType starts at -1
             // so the first call always builds.

@@ -34,14 +34,14 @@ namespace CyteTia
                         byte bcountry = kInfo.astRankList[0].bCountryID;
                         string szCountry = ActorUtility.GetCountryName((net.ENMCountryID)bcountry);
                         // The full country name is joined to the family name with no separator.
-                        m_tex1stFamilyName.text = szCountry + StringUtility.UTF8BytesToString(ref kInfo.astRankList[0].szFamilyName);
+                        m_tex1stFamilyName.text = szCountry + StringUtility.UTF8BytesToString(ref kInfo.astRankList[0].szName);
                         m_tex1stMasterName.text = StringUtility.UTF8BytesToString(ref kInfo.astRankList[0].szMasterRoleName);
                     }
                     if (kInfo.astRankList[1] != null)
                     {
                         byte bcountry = kInfo.astRankList[1].bCountryID;
                         string szCountry = ActorUtility.GetCountryName((net.ENMCountryID)bcountry);
-                        m_tex2ndFamilyName.text = szCountry + StringUtility.UTF8BytesToString(ref kInfo.astRankList[1].szFamilyName);
+                        m_tex2ndFamilyName.text = szCountry + StringUtility.UTF8BytesToString(ref kInfo.astRankList[1].szName);
                         m_tex2ndMasterName.text = StringUtility.UTF8BytesToString(ref kInfo.astRankList[1].szMasterRoleName);
                     }
                 }

@@ -195,7 +195,7 @@ namespace CyteTia
         /// </summary>
         public void ReqEnterSpa()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32)ProtocolUtility.CSMsgID.CSMSG_ID_ENTER_SPRING, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32)net.EnmCmdID.CS_REQ_GET_SPA_INFO, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
         }
 
@@ -204,7 +204,7 @@ namespace CyteTia
         /// </summary>
         public void ReqCountdownTime()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32)ProtocolUtility.CSMsgID.CSMSG_ID_REQUEST_COUTDONW_TIME);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((UInt32)net.EnmCmdID.CS_REQ_COUNT_DOWN_TIME);
             // Index 0 of the countdown type is unused; single-player activity types start at 1.
             msg.stBody.stCSReqCountDownTime.aCountDowType[0] = 1;       // 单人活动类型从1开始，0废弃
             // Tells the server how many entries of aCountDowType are filled.

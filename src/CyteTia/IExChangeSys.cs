@@ -27,7 +27,7 @@ namespace CyteTia
         FastEvent<Action<DazhaoItem>> eventOnSelectDazhaoItem { get; }
 
         // 打开兑换窗口
-        void ReqOpenExchangeTab(int iMainTag, int iClassifyTag, int iSubTag);
+        void ReqOpenExchangeTab(int iMainTag, int iClassifyTag, int iSubTag = 0);
 
         // 兑换道具
         void ReqExchangeItem(int iSubTag, int sortId, int iNum);

@@ -31,7 +31,7 @@ namespace CyteTia
         /// <param name="eShowArea"></param>
         /// <param name="color"></param>
         /// <param name="scrollLevel">优先级数值越大显示时间越长</param>
-        void ShowGameText(string szNote, enmGameTextShowAreaType eShowArea,eGameTextColor color = eGameTextColor.White, byte scrollLevel = 0);
+        void ShowGameText(string szNote, enmGameTextShowAreaType eShowArea = enmGameTextShowAreaType.ENM_POPUP_AREA,eGameTextColor color = eGameTextColor.White, byte scrollLevel = 0);
 
         void SetCustomStringData(int iSetValueType, string strValue);
 

@@ -259,7 +259,7 @@ namespace CyteTia
         /// color defaults to 0.
         /// </summary>
         void ShowAchieveChannel(int id, int color = 0);
-        void CallAchieveChannelAction(int type, int id, int itemId, int goodsID, pelnelix.ClientAchieve cArchieve);
+        void CallAchieveChannelAction(int type, int id, int itemId, int goodsID, pelnelix.ClientAchieve cArchieve = null);
     }
 
     internal interface IActCtrlSys
@@ -646,7 +646,7 @@ namespace CyteTia
         /// <summary>
         /// eGender defaults to invalid; bIsThirdPerson picks third-person playback.
         /// </summary>
-        uint PlayEvent(string eventName, GameObject playGameObject, ENMGender eGender = ENMGender.ENM_GENDER_INVALID, bool bIsThirdPerson = false);
+        uint PlayEvent(string eventName, GameObject playGameObject = null, ENMGender eGender = ENMGender.ENM_GENDER_INVALID, bool bIsThirdPerson = false);
 
         uint PlayEvent(int nSoundID);
 

@@ -15,7 +15,7 @@ namespace CyteTia
         /// The outcome comes back through the callback; the bool return only tells whether the
         /// request started.
         /// </summary>
-        bool Pay(int iPayType, int iCount, bool bModified, RefreshPayResultEvent callback);
+        bool Pay(int iPayType, int iCount, bool bModified = false, RefreshPayResultEvent callback = null);
         bool BuyGoods(string strGoodsDesc, string strGoodsName);
         void ReFreshPayState();
         bool GetRechargeInfo(GetRechargeInfoEvent callback);

@@ -36,7 +36,7 @@ namespace CyteTia
         FastEvent<Action<UInt64, UInt64>> OnLiXianUpgrade { get; }
         FastEvent<Action<bool, bool, GamePropsEquip, int>> OnWatchRideQianneng { get; }
 
-        void ShowRideUI(int subpanelid, int reason, params object[] paras);
+        void ShowRideUI(int subpanelid, int reason = -1, params object[] paras);
         void CloseRideUI();
 
         RideResInfo GetRideResInfo(uint rideID);

@@ -80,6 +80,7 @@ namespace CyteTia
         /// Same as the string overload, but the text comes from a game text ID.
         /// </summary>
         void NotifyMessage(ENMMessageBoxType type, ENMGameTextID enmGameTextID, bool bIsFullScreen = true, MessageboxCallBack OKCallBack = null, object OKpara = null, MessageboxCallBack CancelCallBack = null, object Cancelpara = null, bool bQuit = false, bool bCountDown = true, int countDownTime = 30, UILoadOKDelegate loadok = null, object loadokPara = null, bool bNoRemind = false, MessageboxCallBack NoRemindCallBack = null, bool bToggleNoRemindTrue = true);
+        void NotifyMessage(ENMMessageBoxType type, ENMGameTextID enmGameTextID, bool bIsFullScreen, MessageboxCallBack okCall, MessageboxCallBack cancelCall, object okCallParam, object cancelCallParam, bool showCheckToggle, bool autoCloseMessageBox);
         void NotifyMessageForMixedPay(string note, MessageboxCallBack OKcallBack = null, System.Action OKCallAction = null, object OKpara = null, bool bCountDown = true, int countDownTime = 30);
         void PopupMessage(string message);
         void SlideMessage(uint uiTextID, string message, float fStayTime, string strHead);

@@ -143,7 +143,7 @@ namespace CyteTia
                     // Every member gets the country icon of the local hero, not one from the
                     // member's own data.
                     PlayerActor player = (GameKernel.Get(EServiceType.ActorManager) as IActorManager).GetHeroPlayer();
-                    int iCountry = player.Attribute.GetByteAttribute((uint)EnmActorAttribute.ACTOR_ATTRIBUTE_COUNTRY);
+                    int iCountry = player.Attribute.GetByteAttribute((int)EnmActorAttribute.ACTOR_ATTRIBUTE_COUNTRY);
                     int iCountryIndex = iCountry - 1;
                     // Country values of zero or beyond the icon array clear the sprite rather than
                     // keep an old one.

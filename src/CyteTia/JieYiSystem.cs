@@ -756,7 +756,7 @@ namespace CyteTia
             if (Networksys != null)
             {
                 Networksys.SendCSMsg(ref msgBody,
-                    eYlmConnectorType.GameSvr, false, bNeedWaitRsp: false);
+                    eYlmConnectorType.GameSvr, false, bImportMsg: false);
             }
         }
 
@@ -768,7 +768,7 @@ namespace CyteTia
             if (Networksys != null)
             {
                 Networksys.SendCSMsg(ref msgBody,
-                    eYlmConnectorType.GameSvr, false, bNeedWaitRsp: false);
+                    eYlmConnectorType.GameSvr, false, bImportMsg: false);
             }
         }
         //结义兄弟检查--------------
@@ -779,7 +779,7 @@ namespace CyteTia
             if (Networksys != null)
             {
                 Networksys.SendCSMsg(ref msgBody,
-                    eYlmConnectorType.GameSvr, false, bNeedWaitRsp: false);
+                    eYlmConnectorType.GameSvr, false, bImportMsg: false);
             }
         }
         //请求接受自动任务
@@ -790,7 +790,7 @@ namespace CyteTia
             if (Networksys != null)
             {
                 Networksys.SendCSMsg(ref msgBody,
-                    eYlmConnectorType.GameSvr, false, bNeedWaitRsp: false);
+                    eYlmConnectorType.GameSvr, false, bImportMsg: false);
             }
         }
         #region NPC对话事件
@@ -1245,7 +1245,7 @@ namespace CyteTia
                 StringUtility.StringToUTF8Bytes(strNewNickName, ref msgBody.stBody.stCSReqChgJieYiNickName.szNewNickName);
                 msgBody.stBody.stCSReqChgJieYiNickName.ullTargetRoleID = uid;
                 Networksys.SendCSMsg(ref msgBody,
-                    eYlmConnectorType.GameSvr, false, bNeedWaitRsp: false);
+                    eYlmConnectorType.GameSvr, false, bImportMsg: false);
             }
         }
         //打开修改结义宣言界面
@@ -1266,7 +1266,7 @@ namespace CyteTia
                 StringUtility.StringToUTF8Bytes(strNotice, ref msgBody.stBody.stCSReqSetJieYiAnnouncement.szAnnouncement);
                 StringUtility.StringToUTF8Bytes(strContact, ref msgBody.stBody.stCSReqSetJieYiAnnouncement.szContactWay);
                 Networksys.SendCSMsg(ref msgBody,
-                    eYlmConnectorType.GameSvr, false, bNeedWaitRsp: false);
+                    eYlmConnectorType.GameSvr, false, bImportMsg: false);
             }
         }
 
@@ -1291,7 +1291,7 @@ namespace CyteTia
                     msgBody.stBody.stCSReqAppointJieYiPos.ullTargetRoleID = uid;
                     msgBody.stBody.stCSReqAppointJieYiPos.bOfficialPos = (byte)CSJieYiOfficialPos.CS_JIEYI_POS_SECOND;
                     Networksys.SendCSMsg(ref msgBody,
-                        eYlmConnectorType.GameSvr, false, bNeedWaitRsp: false);
+                        eYlmConnectorType.GameSvr, false, bImportMsg: false);
                 }
             });
         }
@@ -1313,7 +1313,7 @@ namespace CyteTia
                     msgBody.stBody.stCSReqDeposeJieYiPos.ullTargetRoleID = uid;
                     msgBody.stBody.stCSReqDeposeJieYiPos.bOfficialPos = (byte)CSJieYiOfficialPos.CS_JIEYI_POS_SECOND;
                     Networksys.SendCSMsg(ref msgBody,
-                        eYlmConnectorType.GameSvr, false, bNeedWaitRsp: false);
+                        eYlmConnectorType.GameSvr, false, bImportMsg: false);
                 }
             });
         }
@@ -1334,7 +1334,7 @@ namespace CyteTia
                     CSPKG msgBody = ProtocolUtility.BuildCSMsg(13229u, 0u);
                     msgBody.stBody.stCSReqTransJieYiMaster.ullTargetRoleID = uid;
                     Networksys.SendCSMsg(ref msgBody,
-                        eYlmConnectorType.GameSvr, false, bNeedWaitRsp: false);
+                        eYlmConnectorType.GameSvr, false, bImportMsg: false);
                 }
             });
         }
@@ -1387,7 +1387,7 @@ namespace CyteTia
                 CSPKG msgBody = ProtocolUtility.BuildCSMsg(13220u, 0u);
                 msgBody.stBody.stCSReqDelJieYiMember.ullTargetRoleID = uid;
                 Networksys.SendCSMsg(ref msgBody,
-                    eYlmConnectorType.GameSvr, false, bNeedWaitRsp: false);
+                    eYlmConnectorType.GameSvr, false, bImportMsg: false);
             }
         }
         #endregion

@@ -85,7 +85,7 @@ namespace CyteTia
                 IActivitySystem actSys = (IActivitySystem) GameKernel.Get(EServiceType.ActivitySystem);
                 if (actSys != null)
                 {
-                    CyteTia.net.ActkillInfo actKillInfoByID = actSys.GetActKillInfoByID((uint) this.m_data.m_Cfg.ActID);
+                    net.ActkillInfo actKillInfoByID = actSys.GetActKillInfoByID((uint) this.m_data.m_Cfg.ActID);
                     if (actKillInfoByID != null)
                     {
                         PackBag pack = propsSys.GetPack(net.EnmBagType.BAG_TYPE_PROP) as PackBag;
@@ -146,7 +146,7 @@ namespace CyteTia
             IActivitySystem sys = (IActivitySystem) GameKernel.Get(EServiceType.ActivitySystem);
             if (sys != null)
             {
-                CyteTia.net.ActkillInfo actKillInfoByID = sys.GetActKillInfoByID((uint) this.m_data.m_Cfg.ActID);
+                net.ActkillInfo actKillInfoByID = sys.GetActKillInfoByID((uint) this.m_data.m_Cfg.ActID);
                 if (actKillInfoByID != null)
                 {
                     // If there are not enough tokens, the box shows where the item can be obtained

@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using System;
 using System.Collections.Generic;
 using CyteTia.Framework;
-using uui_text = CyteTia.UI_Utl.UnityUITextUtl;
 
 namespace CyteTia
 {

@@ -30,7 +30,7 @@ namespace CyteTia
         // Use this for initialization
         void Start()
         {
-            ICmdSys cmdSys = CyteTia.GameKernel.Get<ICmdSys>(EServiceType.CmdSys);
+            ICmdSys cmdSys = CyteTia.Framework.GameKernel.Get<ICmdSys>(EServiceType.CmdSys);
             if (cmdSys != null)
             {
                 cmdSys.eventOnMonsterOccupyChange += _OnBossChange;
@@ -39,7 +39,7 @@ namespace CyteTia
 
         void OnDestroy()
         {
-            ICmdSys cmdSys = CyteTia.GameKernel.Get<ICmdSys>(EServiceType.CmdSys);
+            ICmdSys cmdSys = CyteTia.Framework.GameKernel.Get<ICmdSys>(EServiceType.CmdSys);
             if (cmdSys != null)
             {
                 cmdSys.eventOnMonsterOccupyChange -= _OnBossChange;
@@ -67,7 +67,7 @@ namespace CyteTia
             // The HP ratio is a percentage. For example, 45 gives a fill of 0.45.
             SetHp((float)boss.iNpcBloodRatio / 100f);
 
-            ICmdSys cmdSys = CyteTia.GameKernel.Get<ICmdSys>(EServiceType.CmdSys);
+            ICmdSys cmdSys = CyteTia.Framework.GameKernel.Get<ICmdSys>(EServiceType.CmdSys);
             if (cmdSys != null)
             {
                 // bCamp is cast to a battle model to get the occupancy type. The cached
@@ -128,10 +128,10 @@ namespace CyteTia
 
         public void OnClickCityWarMonster()
         {
-            IAutoFindPathSys kPathSys = CyteTia.GameKernel.Get(EServiceType.AutoFindPathSys) as IAutoFindPathSys;
+            IAutoFindPathSys kPathSys = CyteTia.Framework.GameKernel.Get(EServiceType.AutoFindPathSys) as IAutoFindPathSys;
             if (kPathSys != null)
             {
-                ITaskSystem sys = CyteTia.GameKernel.Get<ITaskSystem>(EServiceType.TaskSystem);
+                ITaskSystem sys = CyteTia.Framework.GameKernel.Get<ITaskSystem>(EServiceType.TaskSystem);
                 Dictionary<uint, List<bralevan.ClientMonstorDistrubuteInfo>> dict = sys.GetMonsDistributeInfo();
                 List<bralevan.ClientMonstorDistrubuteInfo> pos;
                 // Only the first spawn point is used. A missing or empty entry skips the pathing,

@@ -2,7 +2,6 @@ using System;
 using DG.Tweening;
 using UnityEngine;
 using Object = UnityEngine.Object;
-using cs;
 using UnityEngine.UI;
 
 namespace CyteTia

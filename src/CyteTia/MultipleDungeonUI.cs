@@ -182,7 +182,7 @@ namespace CyteTia
                         ulong uid = pActor.Attribute.GetUlongAttribute((int)net.EnmAttrDef.ATTR_ID);
                         for(int i = 0; i < teamMemberList.Count; ++ i)
                         {
-                            if(uid == teamMemberList[i].ullRoleID && teamMemberList[i].bMemberFlag == (sbyte)net.EnmTeamMemberFlag.TEAM_MEMBER_FLAG_LEADER)
+                            if(uid == teamMemberList[i].ullRoleID && teamMemberList[i].bMemberFlag == (sbyte)net.EnmTeamMemberFlag.ENM_TEAM_MEMBER_FLAG_LEADER)
                             {
                                 bIsChief = true;
                                 break;

@@ -474,7 +474,7 @@ namespace CyteTia
 						UINameLabelManager.GetInstance().SetRoleNameColor(this, nameColor, bEnable);
 						bool flag = false;
 						// The task icon label is gray when the lookup sets its out flag.
-						Sprite spriteByNpcNo = NpcTaskManager.GetInstance().GetSpriteByNpcNo(npcActor.m_PropertyInfo.NpcNO, out flag);
+						Sprite spriteByNpcNo = NpcTaskManager.GetInstance().GetSpriteByNpcNo(npcActor.m_PropertyInfo.NpcNO, ref flag);
 						if (spriteByNpcNo != null)
 						{
 							NamelabelData namelabelData2 = new NamelabelData();

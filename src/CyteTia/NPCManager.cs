@@ -106,7 +106,7 @@ namespace CyteTia
                 (uint)net.EnmCmdID.CS_NOTIFY_FAR_VIEW_NPC_LEAVE_MAP, _OnRecvFarDistanceNPCLeaveMap, eYlmConnectorType.GameSvr);
 
 			Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(
-                (uint)net.ENUM_CS_MSG_ID.CSMSGID_NOTIFY_SKILL_CONJURE_MONSTER, _OnRecvSkillConjureMonster, eYlmConnectorType.GameSvr);
+                (uint)net.EnmCmdID.CS_CMD_NOTIFY_SKILL_CONJUER_MONSTER_INFO, _OnRecvSkillConjureMonster, eYlmConnectorType.GameSvr);
         }
 
         public Framework.eServiceState GetServiceState()
@@ -647,7 +647,7 @@ namespace CyteTia
 
 
             Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(
-                (uint)net.ENUM_CS_MSG_ID.CSMSGID_NOTIFY_SKILL_CONJURE_MONSTER, _OnRecvSkillConjureMonster, eYlmConnectorType.GameSvr);
+                (uint)net.EnmCmdID.CS_CMD_NOTIFY_SKILL_CONJUER_MONSTER_INFO, _OnRecvSkillConjureMonster, eYlmConnectorType.GameSvr);
 
             m_eServiceState = Framework.eServiceState.Initialized;
         }
@@ -870,7 +870,7 @@ namespace CyteTia
                 // never go through _CreateNPCActor, so they are not added to the number-to-ID map.
                 if (kNpcProoertyInfo != null && kNpcProoertyInfo.SubType == (int)EMonsterSubType.MonsterSubType_soldierStatuary)
                 {
-                    SceneActor followedActor = statuaryMgr.GetFollowedActor(singleNPCInfo, new Vector3((float)singleNPCInfo.m_stMonsterNpcMovePath.stPosition.x / 100.0f, 0f, (float)singleNPCInfo.m_stMonsterNpcMovePath.stPosition.z / 100.0f), (int)singleNPCInfo.m_stMonsterNpcMoveInfo.m_nAngle);
+                    SceneActor followedActor = statuaryMgr.GetFollowedActor(singleNPCInfo, new Vector3((float)singleNPCInfo.m_stMonsterNpcMovePath.stPosition.x / 100.0f, 0f, (float)singleNPCInfo.m_stMonsterNpcMovePath.stPosition.z / 100.0f), (short)singleNPCInfo.m_stMonsterNpcMoveInfo.m_nAngle);
                     if (followedActor != null)
                     {
                         followedActor.serialID = (int)singleNPCInfo.m_unMonsterNPCID;

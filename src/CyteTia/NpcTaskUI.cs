@@ -7,7 +7,7 @@ namespace CyteTia
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
     using System.Text;
-    using TaskGuide;
+    using static TaskGuide;
     using UnityEngine;
     using UnityEngine.UI;
     using CyteTia.Framework;

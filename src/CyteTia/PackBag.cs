@@ -40,7 +40,7 @@ namespace CyteTia
 			if (mainEquip != null)
 			{
 				// Green quality-four equipment never gets a guide list.
-				if (mainEquip.Color == (int)net.EnmItemColor.IC_GREEN && 
+				if (mainEquip.Color == (int)EnmItemColor.IC_GREEN && 
 					mainEquip.Quality == (int)net.EnmItemQuality.ITEM_QUALITY_FOUR)
 				{
 					return null;

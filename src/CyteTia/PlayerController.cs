@@ -243,7 +243,7 @@ namespace CyteTia
 
                 // Every TriggerSkill already in the scene is rebound to this hero, so scene skills
                 // follow whichever hero instantiated last.
-                foreach (TriggerSkill skill in GameObject.FindObjectsOfType<CyteTia.TriggerSkill>())
+                foreach (TriggerSkill skill in GameObject.FindObjectsOfType<TriggerSkill>())
                 {
                     skill.BindHero(player);
                 }

@@ -459,9 +459,9 @@ namespace CyteTia
             if (taskSystem != null)
             {
                 if (taskSystem.CheckTaskExsitByStatus(
-                    (int)TaskType.TEST,
+                    (byte)StatusCheckTask.TASK_FINISH,
                     true,
-                    (uint)TaskTestType.LvSys_CompleteAllEquipComposeTask
+                    (int)TaskTestType.LvSys_CompleteAllEquipComposeTask
                     ) == false)
                 {
                     return;
@@ -718,9 +718,9 @@ namespace CyteTia
             if (taskSystem != null)
             {
                 if (taskSystem.CheckTaskExsitByStatus(
-                    (int)TaskType.TEST,
+                    (byte)StatusCheckTask.TASK_FINISH,
                     true,
-                    (uint)TaskTestType.LvSys_CompleteAllEquipInlaidTask_V2
+                    (int)TaskTestType.LvSys_CompleteAllEquipInlaidTask_V2
                     ) == false)
                 {
                     return;

@@ -106,7 +106,7 @@ namespace CyteTia
             FuliSys fsys = CyteTia.Framework.GameKernel.Get<FuliSys>(EServiceType.FuliSys);
             if (fsys != null)
             {
-                fsys.SetActControlRedPoint((uint)eActControlID.DragAward, false);
+                fsys.SetActControlRedPoint((int)eActControlID.DragAward, false);
             }
            
         }

@@ -361,7 +361,7 @@ namespace CyteTia
             // A null or missing parameter counts as no family.
             bool bHasFamily = para != null && (Boolean)para;
 
-            CSPKG _msg = ProtocolUtility.BuildCSMsg((UInt32)ProtocolUtility.CSMsgID.CSMSG_ID_ENTER_PUBLIC_MAP);
+            CSPKG _msg = ProtocolUtility.BuildCSMsg((UInt32)net.EnmCmdID.CS_REQ_ENTER_PUBLIC_MAP);
             _msg.stBody.stCSReqEnterPublicMap.bActType = (Byte)enmFamilyActID.QunYing;
 
             if (bHasFamily)

@@ -28,7 +28,7 @@ namespace CyteTia
             IQunyingSys sys = GameKernel.Get<IQunyingSys>(EServiceType.QunyingSys);
             // This assumes the Qunying system is registered, because the result is used without a
             // null check.
-            CyteTia.net.CSNotifyQunYingActStatus actStatus = sys.GetQunyingActStatus();
+            net.CSNotifyQunYingActStatus actStatus = sys.GetQunyingActStatus();
 
 
             if (actStatus != null)

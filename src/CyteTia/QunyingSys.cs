@@ -43,7 +43,7 @@ namespace CyteTia
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_QUNYING_AWARD_STATUS, OnNtyQunyingAwardStatus, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_QUNYING_CAN_BAI_INFO, OnNtyQunyingCanBaiInfo, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_QUNYING_ACT_STATUS, OnNtyQunyingActStatus, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)ENMSvrCmd.ENMSvrCmd_NtyQunyingLeaveTip, OnNtyQunyingLeaveTip, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_QUNYING_LEAVE_OPTION, OnNtyQunyingLeaveTip, eYlmConnectorType.GameSvr);
             m_eServiceState = eServiceState.Initialized;
         }
 
@@ -54,7 +54,7 @@ namespace CyteTia
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_QUNYING_AWARD_STATUS, OnNtyQunyingAwardStatus, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_QUNYING_CAN_BAI_INFO, OnNtyQunyingCanBaiInfo, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_QUNYING_ACT_STATUS, OnNtyQunyingActStatus, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)ENMSvrCmd.ENMSvrCmd_NtyQunyingLeaveTip, OnNtyQunyingLeaveTip, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_QUNYING_LEAVE_OPTION, OnNtyQunyingLeaveTip, eYlmConnectorType.GameSvr);
             m_eServiceState = eServiceState.Shutdown;
         }
 
@@ -164,7 +164,7 @@ namespace CyteTia
         // send
         public void ReqQunyingCanBai(ulong id, short rank)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)ENMSvrCmd.ENMSvrCmd_ReqQunyingCanBai);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_CAN_BAI_QUNYING_REQ);
             CSCanBaiQunyingReq req = msg.stBody.stCSCanBaiQunyingReq;
             // Keep stCSCanBaiQunyingReq a reference type: these fields are written through the
             // local, not through msg.

@@ -490,7 +490,7 @@ namespace CyteTia
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg((UInt16)net.EnmCmdID.CS_REQ_ENTER_REST_MODE, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg
-                , net.eYlmConnectorType.GameSvr
+                , eYlmConnectorType.GameSvr
                 , false
                 , false
                 , 0
@@ -502,7 +502,7 @@ namespace CyteTia
         {
             CSPKG msg = ProtocolUtility.BuildCSMsg((UInt16)net.EnmCmdID.CS_REQ_EXIT_REST_MODE, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg
-                , net.eYlmConnectorType.GameSvr
+                , eYlmConnectorType.GameSvr
                 , false
                 , false
                 , 0

@@ -292,9 +292,9 @@ namespace CyteTia
             // The text for id 320040 is expected to read custom string slot 1. This must be set
             // before GetGameText formats the message. If no cost entry or currency name is found,
             // MoneyNum stays empty.
-            GameKernel.Get<net.IGameTextManager>(EServiceType.GameTextManager).SetCustomStringData(1, MoneyNum);
+            GameKernel.Get<IGameTextManager>(EServiceType.GameTextManager).SetCustomStringData(1, MoneyNum);
 
-            string strContext = GameKernel.Get<net.IGameTextManager>(EServiceType.GameTextManager).GetGameText((ENMGameTextID)320040);
+            string strContext = GameKernel.Get<IGameTextManager>(EServiceType.GameTextManager).GetGameText((ENMGameTextID)320040);
 
             // The RideInfo is passed as the dialog parameter, and ComfirmSell receives it as p
             // when OK is pressed.
@@ -307,8 +307,8 @@ namespace CyteTia
             // instead.
             if (m_CurSelectRide == m_rideSystem.GetMajorRideGID())
             {
-                string strContext = GameKernel.Get<net.IGameTextManager>(EServiceType.GameTextManager).GetGameText((ENMGameTextID)320020);
-                GameKernel.Get<net.IUISys>(EServiceType.UISys).NotifyMessage(ENMMessageBoxType.OK, strContext);
+                string strContext = GameKernel.Get<IGameTextManager>(EServiceType.GameTextManager).GetGameText((ENMGameTextID)320020);
+                GameKernel.Get<IUISys>(EServiceType.UISys).NotifyMessage(ENMMessageBoxType.OK, strContext);
                 return;
             }
 
@@ -316,8 +316,8 @@ namespace CyteTia
             // Mounts that are in the breeding state cannot be sold either.
             if (info.bRideState == (byte)ERideState.CBT_STATE_BREED_IN)
             {
-                string strContext = GameKernel.Get<net.IGameTextManager>(EServiceType.GameTextManager).GetGameText((ENMGameTextID)320019);
-                GameKernel.Get<net.IUISys>(EServiceType.UISys).NotifyMessage(ENMMessageBoxType.OK, strContext);
+                string strContext = GameKernel.Get<IGameTextManager>(EServiceType.GameTextManager).GetGameText((ENMGameTextID)320019);
+                GameKernel.Get<IUISys>(EServiceType.UISys).NotifyMessage(ENMMessageBoxType.OK, strContext);
                 return;
             }
             ShowTMConsume(info.ullRideGID);
@@ -403,7 +403,7 @@ namespace CyteTia
 
             // Both panels are destroyed before BreedUI.Show, so the breed screen opens fresh and
             // the ride UI is not left open underneath it.
-            IUISys sys = GameKernel.Get<net.IUISys>(EServiceType.UISys);
+            IUISys sys = GameKernel.Get<IUISys>(EServiceType.UISys);
             if (sys != null)
             {
                 sys.DestroyUI(UIID.UIID_BreedUI);
@@ -415,7 +415,7 @@ namespace CyteTia
 
         void MoveToBreed(object para)
         {
-            IAutoFindPathSys autoFindImp = GameKernel.Get<net.IAutoFindPathSys>(EServiceType.AutoFindPathSys);
+            IAutoFindPathSys autoFindImp = GameKernel.Get<IAutoFindPathSys>(EServiceType.AutoFindPathSys);
             if (autoFindImp != null)
             {
                 ClientNpcDistributionInfo npcInfo = null;
@@ -431,7 +431,7 @@ namespace CyteTia
                 if (npcInfo != null)
                 {
                     autoFindImp.AutoFindPathAndOpenNPCDialog((int)npcInfo.iBirthPosX, (int)npcInfo.iBirthPosZ, 50210, npcInfo.iMapID, eCountryType.SelfCountry, null, 3.0F);
-                    IUISys sys = GameKernel.Get<net.IUISys>(EServiceType.UISys);
+                    IUISys sys = GameKernel.Get<IUISys>(EServiceType.UISys);
                     if (sys != null)
                     {
                         sys.DestroyUI(UIID.UIID_BreedUI);

@@ -92,7 +92,7 @@ namespace CyteTia
                 return;
             }
             //大尉丸
-            Framework.IGamePropsSys pSys = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
+            IGamePropsSys pSys = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
             if (pSys != null)
             {
                 PackBag kAckBag = pSys.GetPack(net.EnmBagType.BAG_TYPE_PROP) as PackBag;
@@ -145,7 +145,7 @@ namespace CyteTia
                 m_SelectHint.GetComponent<AlphaTween>().m_OnTweenEndCallBack += OnTweenEnd;
             }
 
-            Framework.IGamePropsSys pSys = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
+            IGamePropsSys pSys = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
             if (pSys != null)
             {
                 pSys.OnPropsChange.RegisterHandler(OnAddDaWeiWan);
@@ -165,7 +165,7 @@ namespace CyteTia
                 }
             }
 
-            Framework.IGamePropsSys pSys = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
+            IGamePropsSys pSys = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
             if (pSys != null)
             {
                 pSys.OnPropsChange.UnregisterHandler(OnAddDaWeiWan);
@@ -215,7 +215,7 @@ namespace CyteTia
         /// </summary>
         void OnRifineOk()
         {
-            Framework.IGamePropsSys pSys = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
+            IGamePropsSys pSys = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
             if (m_CheckMark.activeSelf && pSys != null)//这边是消耗大尉丸
             {
                 PackBag kAckBag = pSys.GetPack(net.EnmBagType.BAG_TYPE_PROP) as PackBag;
@@ -667,7 +667,7 @@ namespace CyteTia
                 addcount++;
             }
             //坐骑令
-            Framework.IGamePropsSys pSys = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
+            IGamePropsSys pSys = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
             if (pSys != null)
             {
                 PackBag kAckBag = pSys.GetPack(net.EnmBagType.BAG_TYPE_PROP) as PackBag;
@@ -736,7 +736,7 @@ namespace CyteTia
         /// </summary>
         public void OnCheckDaWeiWan()
         {
-            Framework.IGamePropsSys pSys = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
+            IGamePropsSys pSys = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
             if (pSys != null)
             {
                 PackBag kAckBag = pSys.GetPack(net.EnmBagType.BAG_TYPE_PROP) as PackBag;
@@ -873,7 +873,7 @@ namespace CyteTia
             {
                 return;
             }
-            Framework.IGamePropsSys pSys = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
+            IGamePropsSys pSys = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
             if (pSys != null)
             {
                 GameProps gameprops = pSys.GetProps(enmBagType, iGrid);

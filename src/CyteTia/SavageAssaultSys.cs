@@ -276,8 +276,8 @@ namespace CyteTia
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_BUY_CLOTHES, OnResBuyNanmanClothes, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_BATTLE_INFO, _OnNotifyNanManBattleInfo, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_INVADE_COMMAND, _OnNotifyInvadeCommand, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_ACTIVITY_SAVAGE_ASSAULT_RES_COMMIT_SET, OnResCommitTreasure, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_ACTIVITY_SAVAGE_ASSAULT_RES_COMMIT_MUSICIAN, OnResCommitMusician, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_COMMIT_TREASURE, OnResCommitTreasure, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_COMMIT_MUSICIAN, OnResCommitMusician, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_NANMAN_SCORE_PLAT, OnNotifyNanmanScroePlat, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DEFENCER_COUNTRY_NANMAN_INFO_CHANGE, OnNotifyDefencerCountryNanmanInfoChange, eYlmConnectorType.GameSvr);
 
@@ -291,8 +291,8 @@ namespace CyteTia
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_BUY_CLOTHES, OnResBuyNanmanClothes, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_BATTLE_INFO, _OnNotifyNanManBattleInfo, eYlmConnectorType.GameSvr);  
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_INVADE_COMMAND, _OnNotifyInvadeCommand, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_ACTIVITY_SAVAGE_ASSAULT_RES_COMMIT_SET, OnResCommitTreasure, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.MsgProtocol.MSGPROTO_SC_ACTIVITY_SAVAGE_ASSAULT_RES_COMMIT_MUSICIAN, OnResCommitMusician, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_COMMIT_TREASURE, OnResCommitTreasure, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_COMMIT_MUSICIAN, OnResCommitMusician, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_NANMAN_SCORE_PLAT, OnNotifyNanmanScroePlat, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DEFENCER_COUNTRY_NANMAN_INFO_CHANGE, OnNotifyDefencerCountryNanmanInfoChange, eYlmConnectorType.GameSvr);            
         }
@@ -870,7 +870,7 @@ namespace CyteTia
         // 请求南蛮组队服务器名称
         private void RequestNanmanGroupWorldNameInfo()
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.MsgProtocol.MSGPROTO_CS_REQ_NANMAN_GROUP_SERVERINFO, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_NANMAN_GROUP_WORLD_NAME_INFO, 0);
 
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, CyteTia.eYlmConnectorType.GameSvr);
         }
@@ -976,7 +976,7 @@ namespace CyteTia
 
         public void RequestHistoryData()
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.MsgProtocol.MSGPROTO_CS_REQ_NANMAN_HISTORY_DATA, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_NANMAN_HISTORY, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr);
         }
 
@@ -1213,7 +1213,7 @@ namespace CyteTia
 
         public void RequestWarServer()
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.MsgProtocol.MSGPROTO_SS_JUMPTO_NANMAN_CROSS_SERVICE, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_NANMAN_ENTER_BATTLE_FIELD, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, CyteTia.eYlmConnectorType.GameSvr);
         }
         public void RequestLeaveWarServer()
@@ -1224,7 +1224,7 @@ namespace CyteTia
         }
         private void LeaveWarServer(object para)
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.MsgProtocol.MSGPROTO_SS_REQ_NANMAN_THROWOUT, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_NANMAN_LEAVE_BATTLE_FIELD, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, CyteTia.eYlmConnectorType.GameSvr);
         }
 
@@ -1233,7 +1233,7 @@ namespace CyteTia
         /// </summary>
         public void ReqLeaveNanManBattleField()
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.MsgProtocol.MSGPROTO_SS_REQ_NANMAN_THROWOUT, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_NANMAN_LEAVE_BATTLE_FIELD, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, CyteTia.eYlmConnectorType.GameSvr);
         }
 
@@ -1393,7 +1393,7 @@ namespace CyteTia
                                     pTextMgr.SetCustomStringData(2, dt.Hour.ToString("D2"));
                                     pTextMgr.SetCustomStringData(3, dt.Minute.ToString("D2"));
                                     string sText = String.Empty;
-                                    pTextMgr.GetGameText(ENMGameTextID.TEXTID_SAWAR_NOTE_STAT_PRE_FIGHT, ref sText);
+                                    pTextMgr.GetGameText(ENMGameTextID.TEXTID_SAWAR_NOTE_STAT_PRE_FIGHT, out sText);
                                     IUISys sys = (IUISys)GameKernel.Get(EServiceType.UISys);
                                     if (sys != null)
                                         sys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, sText, true, OpenKingBIDUI);
@@ -1480,7 +1480,7 @@ namespace CyteTia
             // and 128 awards) and closes the dialog after sending.
             if (nEventID1 == 126)
             {
-                net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.MsgProtocol.MSGPROTO_CS_PLAYER_COMMIT_TREASURE_ALTAR_INFO, 0);
+                net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_COMMIT_TREASURE, 0);
                 Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, CyteTia.eYlmConnectorType.GameSvr);
                 NPCDialog dialog = NPCDialog.GetNpcDialog();
                 if (dialog != null)
@@ -1494,7 +1494,7 @@ namespace CyteTia
         {
             if (nEventID1 == 125)
             {
-                net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.MsgProtocol.MSGPROTO_CS_PLAYER_COMMIT_MUSICIAN_INFO, 0);
+                net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_COMMIT_MUSICIAN, 0);
                 Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, CyteTia.eYlmConnectorType.GameSvr);
                 NPCDialog dialog = NPCDialog.GetNpcDialog();
                 if (dialog != null)
@@ -1613,7 +1613,7 @@ namespace CyteTia
         }
         public void OpenFightCallback(object para = null)
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.MsgProtocol.MSGPROTO_CS_REQ_NANMAN_DEBUG_BATTLE, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_NANMAN_BATTLE_INFO, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr);
         }
 

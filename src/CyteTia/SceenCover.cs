@@ -13,9 +13,9 @@ using CyteTia.Framework;
 namespace CyteTia
 {
 #if CALRINOR_LOG_ERROR_ON
-    using Debug = MHLog;
+    using MHDebug = MHLog;
 #else
-    using Debug = MHLog.Null;
+    using MHDebug = MHLog.Null;
 #endif
     public class SceenCover : MonoBehaviour
     {
@@ -245,7 +245,7 @@ namespace CyteTia
             }
             else
             {
-                Debug.Error("id {0}. Attempt to destroy a StoryEmojiTextItem with invalid id", emojiTextID);
+                MHDebug.Error("id {0}. Attempt to destroy a StoryEmojiTextItem with invalid id", emojiTextID);
             }
         }
 

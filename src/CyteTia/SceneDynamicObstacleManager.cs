@@ -74,15 +74,15 @@ namespace CyteTia
         void _RegisterMsgHandlers()
         {
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DYN_BLOCK_INFO, _OnResponseDynamicObstacleInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CSDEF.CS_CMD.CS_CMD_ADD_DYNBLOCK_RET, _OnResponseAddDynamicObstacle, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CSDEF.CS_CMD.CS_CMD_DEL_DYNBLOCK_RET, _OnResponseDeleteDynamicObstacle, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ADD_DYN_BLOCK, _OnResponseAddDynamicObstacle, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DEL_DYN_BLOCK, _OnResponseDeleteDynamicObstacle, eYlmConnectorType.GameSvr);
         }
 
         void _UnRegisterMsgHandlers()
         {
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DYN_BLOCK_INFO, _OnResponseDynamicObstacleInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CSDEF.CS_CMD.CS_CMD_ADD_DYNBLOCK_RET, _OnResponseAddDynamicObstacle, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.CSDEF.CS_CMD.CS_CMD_DEL_DYNBLOCK_RET, _OnResponseDeleteDynamicObstacle, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ADD_DYN_BLOCK, _OnResponseAddDynamicObstacle, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DEL_DYN_BLOCK, _OnResponseDeleteDynamicObstacle, eYlmConnectorType.GameSvr);
         }
 
         void _OnResponseDynamicObstacleInfo(CSMsgResult result, net.CSPKG msg)

@@ -41,7 +41,7 @@ namespace CyteTia
                         m_bReqTransSceneCD = true;
                         if (Singleton<SceneMgr>.Instance != null)
                         {
-                            Singleton<SceneMgr>.Instance.onReqChangeMapEvent(new object[0]);
+                            Singleton<SceneMgr>.Instance.onReqChangeMapEvent.Invoke(new object[0]);
                         }
                     }
                 }
@@ -102,7 +102,7 @@ namespace CyteTia
             }
             if (Singleton<SceneMgr>.Instance != null)
             {
-                Singleton<SceneMgr>.Instance.onResChangeMapEvent(new object[] { msg.stBody.stCSResChangeMap.iResult });
+                Singleton<SceneMgr>.Instance.onResChangeMapEvent.Invoke(new object[] { msg.stBody.stCSResChangeMap.iResult });
             }
         }
 
@@ -132,7 +132,7 @@ namespace CyteTia
                 Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
                 if (Singleton<SceneMgr>.Instance != null)
                 {
-                    Singleton<SceneMgr>.Instance.onReqChangeMapEvent(new object[0]);
+                    Singleton<SceneMgr>.Instance.onReqChangeMapEvent.Invoke(new object[0]);
                 }
             }
         }

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using net;
-using system;
 using System.Collections.Generic;
 
 /// <summary>

@@ -403,7 +403,7 @@ namespace CyteTia
 			if (game_props.PropsType == net.EnmItemType.ITEM_TYPE_EQUIP)
 			{
 				GamePropsEquip equip_props = o as GamePropsEquip;
-				byte character_gender = actor.Attribute.GetByteAttribute((uint)attribute_def.ACTOR_ATTR_GENDER);
+				byte character_gender = actor.Attribute.GetByteAttribute((int)attribute_def.ACTOR_ATTR_GENDER);
                 if (equip_props.Gender == 3)
                 {
                     DoBuyIt();
@@ -505,37 +505,37 @@ namespace CyteTia
                 {
                     case net.EnmMoneyType.ENM_MONEY_TYPE_GOLD:
                         {
-                            currMoney = (long)actor.Attribute.GetLongAttribute((uint)attribute_def.ACTOR_ATTR_TOTALGOLD);
+                            currMoney = (long)actor.Attribute.GetLongAttribute((int)attribute_def.ACTOR_ATTR_TOTALGOLD);
                         }
                         break;
                     case net.EnmMoneyType.ENM_MONEY_TYPE_BIND_GOLD:
                         {
-                            currMoney = (long)actor.Attribute.GetLongAttribute((uint)attribute_def.ACTOR_ATTR_BIND_GOLD);
+                            currMoney = (long)actor.Attribute.GetLongAttribute((int)attribute_def.ACTOR_ATTR_BIND_GOLD);
                         }
                         break;
                     case net.EnmMoneyType.ENM_MONEY_TYPE_SILVER:
                         {
-                            currMoney = (long)actor.Attribute.GetLongAttribute((uint)attribute_def.ACTOR_ATTR_SILVER);
+                            currMoney = (long)actor.Attribute.GetLongAttribute((int)attribute_def.ACTOR_ATTR_SILVER);
                         }
                         break;
                     case net.EnmMoneyType.ENM_MONEY_TYPE_BIND_SILVER:
                         {
-                            currMoney = (long)actor.Attribute.GetLongAttribute((uint)attribute_def.ACTOR_ATTR_BIND_SILVER);
+                            currMoney = (long)actor.Attribute.GetLongAttribute((int)attribute_def.ACTOR_ATTR_BIND_SILVER);
                         }
                         break;
                     case net.EnmMoneyType.ENM_MONEY_TYPE_ARM_MERIT:
                         {
-                            currMoney = (long)actor.Attribute.GetLongAttribute((uint)attribute_def.ACTOR_ATTR_POINT_TOTALK);
+                            currMoney = (long)actor.Attribute.GetLongAttribute((int)attribute_def.ACTOR_ATTR_POINT_TOTALK);
                         }
                         break;
                     // This branch reads an int attribute where the others read a long.
                     case net.EnmMoneyType.ENM_MONEY_TYPE_FAMILY_SALARY: // 帮贡
                         {
-                            currMoney = (long)actor.Attribute.GetIntAttribute((uint)attribute_def.ACTOR_ATTR_SCHOOL_CONTRIBUTE);
+                            currMoney = (long)actor.Attribute.GetIntAttribute((int)attribute_def.ACTOR_ATTR_SCHOOL_CONTRIBUTE);
                         }
                         break;
                     case net.EnmMoneyType.ENM_MONEY_TYPE_KUAFU_ARMMERIT:
-                        currMoney = (long)actor.Attribute.GetLongAttribute((uint)attribute_def.ACTOR_ATTR_NEED_KUAFU_ARMMERIT);
+                        currMoney = (long)actor.Attribute.GetLongAttribute((int)attribute_def.ACTOR_ATTR_NEED_KUAFU_ARMMERIT);
                         break;
                     default:
                         currMoney = (long)ActorUtility.GetActorMoneyByType(actor, bMoneyType);

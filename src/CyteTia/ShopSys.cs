@@ -108,7 +108,7 @@ namespace CyteTia
         {
             PlayerActor playerActor = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHeroPlayer();
             eEuipJob mainHandEquipType = eEuipJob.EuipJob_Common;
-            int mainHandEquipID = playerActor.Attribute.GetIntAttribute((uint)ACTOR_ATTRIBYTE.ACTOR_ATTRIBYTE_MAINHAND_EQUIP_ID);
+            int mainHandEquipID = playerActor.Attribute.GetIntAttribute((int)ACTOR_ATTRIBYTE.ACTOR_ATTRIBYTE_MAINHAND_EQUIP_ID);
             if (mainHandEquipID > 0)
             {
                 //检查主手武器

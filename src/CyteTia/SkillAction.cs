@@ -1027,7 +1027,7 @@ namespace CyteTia
                 List<SceneActor> targetList = new List<SceneActor>();
                 PickSkillTargets(ComboCastEvent.m_skillReferenced, targetList);
                 ComboCastEvent.SetTargets(targetList);
-                Post(ComboCastEvent, bIsSequential: true);
+                Post(ComboCastEvent, true, false);
             }
         }
         

@@ -48,8 +48,8 @@ namespace CyteTia
             // Serial IDs must be unique because mDictActors.Add throws on a duplicate key.
             hero.serialID = ++SerialCount;
             // Health equals MaxHealth (10000 each), so the actor starts at full health.
-            hero.Attribute.SetLongAttribute((uint)BaseActor.eType.BaseStat_Health, 10000);
-            hero.Attribute.SetLongAttribute((uint)BaseActor.eType.BaseStat_MaxHealth, 10000);
+            hero.Attribute.SetLongAttribute((int)BaseActor.eType.BaseStat_Health, 10000);
+            hero.Attribute.SetLongAttribute((int)BaseActor.eType.BaseStat_MaxHealth, 10000);
             hero.AddActorComponent(new ActorActionComponent());
             hero.AddActorComponent(new ActorEffectComponent());
 			
@@ -82,8 +82,8 @@ namespace CyteTia
         {
 
             monster.serialID = ++SerialCount;
-            monster.Attribute.SetLongAttribute((uint)BaseActor.eType.BaseStat_Health, 10000);
-            monster.Attribute.SetLongAttribute((uint)BaseActor.eType.BaseStat_MaxHealth, 10000);
+            monster.Attribute.SetLongAttribute((int)BaseActor.eType.BaseStat_Health, 10000);
+            monster.Attribute.SetLongAttribute((int)BaseActor.eType.BaseStat_MaxHealth, 10000);
             monster.AddActorComponent(new ActorActionComponent());
             monster.AddActorComponent(new ActorEffectComponent());
 

@@ -9,7 +9,7 @@ namespace CyteTia
         /// decimal digit is kept aside and put back. A zero ratio or add returns the base; a zero
         /// base returns lAddPoint without the ratio.
         /// </summary>
-        public static long GetAdditionResult(long lBaseValue, long lAddPoint, uint iRatio, 
+        public static long GetAdditionResult(long lBaseValue, long lAddPoint, uint iRatio = 1, 
             bool bAddMiniusByBaseInfo = true, bool bIgnoreBaseLastValue = true, bool bIgnoreAddLastValue = false)
         {
             if (iRatio == 0 || lAddPoint == 0)

@@ -900,19 +900,19 @@ namespace CyteTia
             // The addition fields are cast to uint before adding. A negative addition wraps, and
             // the unsigned sum then comes out lower. For example, 1000 + (uint)(-200) gives 800,
             // modulo 2^32.
-            stImapctData.CoolDownTime += (uint)stAddData.CoolDownTime;
-            stImapctData.SpellExecTime += (uint)stAddData.SpellExecTime;
-            stImapctData.MaxDis += (uint)stAddData.MaxDis; 
-            stImapctData.SkillOffset += (uint)stAddData.SkillOffset;
-            stImapctData.Ap += (uint)stAddData.Ap;
+            stImapctData.CoolDownTime += (int)stAddData.CoolDownTime;
+            stImapctData.SpellExecTime += (int)stAddData.SpellExecTime;
+            stImapctData.MaxDis += (int)stAddData.MaxDis; 
+            stImapctData.SkillOffset += (int)stAddData.SkillOffset;
+            stImapctData.Ap += (int)stAddData.Ap;
 
-            stImapctData.SpellConjureInfo.ConjurePrepareTm += (uint)stAddData.SpellConjureInfo.ConjurePrepareTm;
-            stImapctData.SpellConjureInfo.ConjureCycle += (uint)stAddData.SpellConjureInfo.ConjureCycle;
-            stImapctData.SpellConjureInfo.ConjureTotalTm += (uint)stAddData.SpellConjureInfo.ConjureTotalTm;
+            stImapctData.SpellConjureInfo.ConjurePrepareTm += (int)stAddData.SpellConjureInfo.ConjurePrepareTm;
+            stImapctData.SpellConjureInfo.ConjureCycle += (int)stAddData.SpellConjureInfo.ConjureCycle;
+            stImapctData.SpellConjureInfo.ConjureTotalTm += (int)stAddData.SpellConjureInfo.ConjureTotalTm;
 
-            stImapctData.SpellTargetData.TargetMaxAttackNum += (uint)stAddData.SpellTargetData.TargetMaxAttackNum;
-            stImapctData.SpellTargetData.TargetRadius += (uint)stAddData.SpellTargetData.TargetRadius;
-            stImapctData.SpellTargetData.TargetRadian += (uint)stAddData.SpellTargetData.TargetRadian;
+            stImapctData.SpellTargetData.TargetMaxAttackNum += (int)stAddData.SpellTargetData.TargetMaxAttackNum;
+            stImapctData.SpellTargetData.TargetRadius += (int)stAddData.SpellTargetData.TargetRadius;
+            stImapctData.SpellTargetData.TargetRadian += (int)stAddData.SpellTargetData.TargetRadian;
 
             // Only the index range present in both arrays is combined; extra entries on either
             // side are left unchanged.
@@ -927,19 +927,19 @@ namespace CyteTia
                     stImapctData.SpellBuffImpactData[i].BuffImpactType = stAddData.SpellBuffImpactData[i].BuffImpactType;
                 }
 
-                stImapctData.SpellBuffImpactData[i].BuffLastTime += (uint)stAddData.SpellBuffImpactData[i].BuffLastTime;
-                stImapctData.SpellBuffImpactData[i].BuffPercent += (uint)stAddData.SpellBuffImpactData[i].BuffPercent;
+                stImapctData.SpellBuffImpactData[i].BuffLastTime += (int)stAddData.SpellBuffImpactData[i].BuffLastTime;
+                stImapctData.SpellBuffImpactData[i].BuffPercent += (int)stAddData.SpellBuffImpactData[i].BuffPercent;
             }
 
             stImapctData.SpellSoonImpact.SoonHP = SkillImpactDataUtils.GetAdditionResult(stImapctData.SpellSoonImpact.SoonHP, stAddData.SpellSoonImpact.SoonHP);
             stImapctData.SpellSoonImpact.SoonMP = SkillImpactDataUtils.GetAdditionResult(stImapctData.SpellSoonImpact.SoonMP, stAddData.SpellSoonImpact.SoonMP);
             stImapctData.SpellSoonImpact.SoonExtraMonsterDam += (uint)stAddData.SpellSoonImpact.SoonExtraMonsterDam;
-            stImapctData.SpellSoonImpact.SoonMeleeAttack += (uint)stAddData.SpellSoonImpact.SoonMeleeAttack;
-            stImapctData.SpellSoonImpact.SoonMagicAttack += (uint)stAddData.SpellSoonImpact.SoonMagicAttack;
-            stImapctData.SpellSoonImpact.SoonWindAttack += (uint)stAddData.SpellSoonImpact.SoonWindAttack;
-            stImapctData.SpellSoonImpact.SoonFireAttack += (uint)stAddData.SpellSoonImpact.SoonFireAttack;
-            stImapctData.SpellSoonImpact.SoonEarthAttack += (uint)stAddData.SpellSoonImpact.SoonEarthAttack;
-            stImapctData.SpellSoonImpact.SoonWaterAttack += (uint)stAddData.SpellSoonImpact.SoonWaterAttack;
+            stImapctData.SpellSoonImpact.SoonMeleeAttack += (int)stAddData.SpellSoonImpact.SoonMeleeAttack;
+            stImapctData.SpellSoonImpact.SoonMagicAttack += (int)stAddData.SpellSoonImpact.SoonMagicAttack;
+            stImapctData.SpellSoonImpact.SoonWindAttack += (int)stAddData.SpellSoonImpact.SoonWindAttack;
+            stImapctData.SpellSoonImpact.SoonFireAttack += (int)stAddData.SpellSoonImpact.SoonFireAttack;
+            stImapctData.SpellSoonImpact.SoonEarthAttack += (int)stAddData.SpellSoonImpact.SoonEarthAttack;
+            stImapctData.SpellSoonImpact.SoonWaterAttack += (int)stAddData.SpellSoonImpact.SoonWaterAttack;
             // The crit and blow rates are added with their own types, without the uint cast used
             // above.
             stImapctData.SpellSoonImpact.SoonCritRate += stAddData.SpellSoonImpact.SoonCritRate;
@@ -1210,7 +1210,7 @@ namespace CyteTia
 
             skillOut.bulletSound = new SoundEventProperty();
             skillOut.bulletSound.Name = StringUtility.UTF8BytesToString(ref skillDataImport.bulletSound);
-            skillOut.woundEffect = (uint)skillDataImport.woundeffect;
+            skillOut.woundEffect = (int)skillDataImport.woundeffect;
 
 
             skillOut.weaponColiderHeight = skillDataImport.WeaponColiderHeight * 0.01f;
@@ -1712,8 +1712,8 @@ namespace CyteTia
                                 resultData.SpellBuffImpactData[i].BuffImpactType = stImapctData.SpellBuffImpactData[i].BuffImpactType;
                             }
 
-                            resultData.SpellBuffImpactData[i].BuffLastTime += (uint)stImapctData.SpellBuffImpactData[i].BuffLastTime;
-                            resultData.SpellBuffImpactData[i].BuffPercent += (uint)stImapctData.SpellBuffImpactData[i].BuffPercent;
+                            resultData.SpellBuffImpactData[i].BuffLastTime += (int)stImapctData.SpellBuffImpactData[i].BuffLastTime;
+                            resultData.SpellBuffImpactData[i].BuffPercent += (int)stImapctData.SpellBuffImpactData[i].BuffPercent;
                         }
                     }
 
@@ -3072,7 +3072,7 @@ namespace CyteTia
                 for (; j < iStatusNum; j++)
                 {
                     var status = stImpactInfo.stImpactValuePairs[j];
-                    switch (status.cType)
+                    switch ((char)status.cType)
                     {
                         // Only flat HP and MP values are summed. Percentage entries and unknown
                         // types are ignored.

@@ -7,7 +7,7 @@ using CyteTia.Framework;
 using UnityEngine.UI;
 using net;
 using pelnelix;
-using CyteTia.TaskGuide;
+using static CyteTia.TaskGuide;
 
 public class SmallMapUI_Stable : MonoBehaviour
 {
@@ -393,7 +393,7 @@ public class SmallMapUI_Stable : MonoBehaviour
         m_objResetCamera.SetActive(!m_bInSpecialMapMode);
 
         IGuideSystem guideSys = GameKernel.Get(EServiceType.GuideSystem) as IGuideSystem;
-        if (guideSys != null && guideSys.IsFunctionUnlock((uint)ENMFunctionOpen.ENM_FO_RestMode))
+        if (guideSys != null && guideSys.IsFunctionUnlock((int)ENMFunctionOpen.ENM_FO_RestMode))
         {
             m_objRestModBtn.SetActive(true);
         }
@@ -494,7 +494,7 @@ public class SmallMapUI_Stable : MonoBehaviour
         IGuideSystem guideSys = GameKernel.Get(EServiceType.GuideSystem) as IGuideSystem;
         // Only an unlocked rest mode button is hidden. When locked, ShowMap never activated it
         // either.
-        if (guideSys != null && guideSys.IsFunctionUnlock((uint)ENMFunctionOpen.ENM_FO_RestMode))
+        if (guideSys != null && guideSys.IsFunctionUnlock((int)ENMFunctionOpen.ENM_FO_RestMode))
         {
             m_objRestModBtn.SetActive(false);
         }

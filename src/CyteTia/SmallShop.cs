@@ -86,7 +86,7 @@ namespace CyteTia
 
         protected override void ReqQueryPage(int iCategoryID, int iPage)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)MSGID.MSGID_SMALL_SHOP_GET_TAB_PAGE_REQ);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_GET_SHOP_TAB_PAGE);
 
             CSReqGetShopTabPage reqData = msg.stBody.stCSReqGetShopTabPage;
             // Both fields are sent as bytes, so category IDs and page numbers above 255 wrap.
@@ -111,7 +111,7 @@ namespace CyteTia
         public event Action<int, int, int> eventOnResBuy;
         protected override void ReqOpenShop()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)MSGID.MSGID_SMALL_SHOP_OPEN_REQ);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_OPEN_SHOP);
 
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
@@ -374,7 +374,7 @@ namespace CyteTia
         /// <param name="nPurchaseCount">购买个数</param>
         public override void RequestPurchaseItem(ShopItemInfo itemInfo, int nPurchaseCount)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)MSGID.MSGID_SMALL_SHOP_BUY_REQ);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_SHOP_BUY);
             CSReqShopBuy reqData = msg.stBody.stCSReqShopBuy;
             reqData.iProductID = itemInfo.iProductID;
             reqData.iItemID = itemInfo.iItemID;

@@ -2,10 +2,10 @@ namespace CyteTia
 {
     public enum StatusCheckTask
     {
-        TASK_ACCEPTABLE = 0,
-        TASKING = 0,
-        WAIT_COMMIT = 0,
-        TASK_FINISH = 0,
-        OVER_DUE = 0,
+        TASK_ACCEPTABLE = 1,
+        TASKING = 2,
+        WAIT_COMMIT = 4,
+        TASK_FINISH = 8,
+        OVER_DUE = 16,
     }
 }

@@ -260,7 +260,7 @@ namespace CyteTia
             ShowUI(true);
             if (CyteTia.Framework.Singleton<UISys>.Instance != null)
             {
-                CyteTia.Framework.Singleton<CyteTia.Framework.UISys>.Instance.DestroyUI(UIID.UIID_StoryChaText, false);
+                CyteTia.Framework.Singleton<CyteTia.UISys>.Instance.DestroyUI(UIID.UIID_StoryChaText, false);
             }
         }
 

@@ -138,7 +138,7 @@ namespace CyteTia
         {
             NetworkSys.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_PLAY_STORY, _OnNotifyPlayStory, eYlmConnectorType.GameSvr);
             NetworkSys.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_CHANGE_MAP, _FinishChangeMap, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler((ushort)net.CSPKG_CMDID.CSPKG_CMDID_PLAYSTORYRESFINQTEAWARD, _ResQTEReward, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_FINISH_QTE_AWARD, _ResQTEReward, eYlmConnectorType.GameSvr);
             NetworkSys.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_TOGETHER_SPA_BODY_TYPE, _OnNotifyChooseTogetherSpaBodyType, eYlmConnectorType.GameSvr);
             NetworkSys.Instance.RegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_PEEP_TARGET_DETAIL_INFO, _OnNotifyPeepTargetDetailInfo, eYlmConnectorType.GameSvr);
         }
@@ -147,7 +147,7 @@ namespace CyteTia
         {
             NetworkSys.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_PLAY_STORY, _OnNotifyPlayStory, eYlmConnectorType.GameSvr);
             NetworkSys.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_CHANGE_MAP, _FinishChangeMap, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler((ushort)net.CSPKG_CMDID.CSPKG_CMDID_PLAYSTORYRESFINQTEAWARD, _ResQTEReward, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_RES_FINISH_QTE_AWARD, _ResQTEReward, eYlmConnectorType.GameSvr);
             NetworkSys.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_TOGETHER_SPA_BODY_TYPE, _OnNotifyChooseTogetherSpaBodyType, eYlmConnectorType.GameSvr);
             NetworkSys.Instance.UnRegisterMsgHandler((ushort)net.EnmCmdID.CS_NOTIFY_PEEP_TARGET_DETAIL_INFO, _OnNotifyPeepTargetDetailInfo, eYlmConnectorType.GameSvr);
         }
@@ -482,14 +482,14 @@ namespace CyteTia
         /// </summary>
         public void ReqQTEReward(int curQteIndex)
         {
-            net.CSPKG stPKg = ProtocolUtility.BuildCSMsg((ushort)net.CSPKG_CMDID.CSPKG_CMDID_PLAYSTORYRESQTEAWARD);
+            net.CSPKG stPKg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_REQ_FINISH_QTE_AWARD);
             stPKg.stBody.stCSReqFinishQteAward.iQteSeq = curQteIndex;
             NetworkSys.Instance.SendCSMsg(ref stPKg, eYlmConnectorType.GameSvr);
         }
 
         public void ReqChooseTogetherSpaBodyType(byte bType = 0)
         {
-            net.CSPKG stPKg = ProtocolUtility.BuildCSMsg((ushort)net.CSPKG_CMDID.CSPKG_CMDID_CHOOSETOGETHERSPABODYTYPEREQ);
+            net.CSPKG stPKg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_CHOOSE_TOGETHER_SPA_BODY_TYPE_REQ);
             stPKg.stBody.stCSChooseTogetherSpaBodyTypeReq.bBodyType = bType;
             NetworkSys.Instance.SendCSMsg(ref stPKg, eYlmConnectorType.GameSvr);
         }
@@ -1388,7 +1388,7 @@ namespace CyteTia
 
         public bool IsLow()
         {
-            return Singleton<PerformanceDetector>.Instance.HardwarePerformanceLevel >= HardwarePerformanceLevel.HardwarePerformanceLevelMedium && Singleton<PerformanceDetector>.Instance.GetPerformanceConfig().m_iStoryEffectQualityLevel >= 1;
+            return Singleton<PerformanceDetector>.Instance.HardwarePerformanceLevel >= eHardwarePerformanceLevel.Medium && Singleton<PerformanceDetector>.Instance.GetPerformanceConfig().m_iStoryEffectQualityLevel >= 1;
         }
 
         private bool LoadVideoStory(string res)

@@ -1,5 +1,4 @@
 using CyteTia.Framework;
-using ylmgame.message;
 
 namespace CyteTia
 {

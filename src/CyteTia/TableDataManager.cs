@@ -634,7 +634,7 @@ namespace CyteTia
         /// Tdata must be registered in both InitTypePath and InitDelegateDic. bIsList is passed
         /// through to TableData.Init and is set to true only for the multi-key tables.
         /// </summary>
-        public void LoadTableData<Tdata>(bool bIsList) where Tdata : tsf4g_tdr_csharp.tsf4g_csharp_interface, new()
+        public void LoadTableData<Tdata>(bool bIsList = false) where Tdata : tsf4g_tdr_csharp.tsf4g_csharp_interface, new()
         {
             Type t = typeof(Tdata);
             if (_dictTypePath.ContainsKey(t))

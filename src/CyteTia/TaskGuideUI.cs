@@ -4,7 +4,7 @@ using CyteTia.Framework;
 using UnityEngine.Events;
 using DG;
 using DG.Tweening;
-using TaskGuide;
+using static CyteTia.TaskGuide;
 using net;
 
 namespace CyteTia

@@ -308,8 +308,8 @@ namespace CyteTia
                                         if (props.PropsType == net.EnmItemType.ITEM_TYPE_EQUIP)
                                         {
                                             GamePropsEquip equip = (props as GamePropsEquip);
-                                            SceneActor hero = GameKernel.Get<CyteTia.Framework.IActorManager>(EServiceType.ActorManager).GetHero();
-                                            net.ENMGender heroGender = (net.ENMGender)hero.Attribute.GetByteAttribute((uint)EActorAttribDef.EACT_Sex);
+                                            SceneActor hero = GameKernel.Get<CyteTia.IActorManager>(EServiceType.ActorManager).GetHero();
+                                            net.ENMGender heroGender = (net.ENMGender)hero.Attribute.GetByteAttribute((int)EActorAttribDef.EACT_Sex);
 
                                             // Equipment is shown only when its Gender matches the
                                             // hero's sex attribute or equals 3. A cast failure or

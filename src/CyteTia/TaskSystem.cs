@@ -269,7 +269,7 @@ namespace CyteTia
                 if ( CheckLixianExp() && buyExpSys != null )
                 {
                     IUISys uISys = GameKernel.Get(EServiceType.UISys) as IUISys;
-                    uISys.ReqLoadUI( UIID.UIID_ACTIVITYUI, uiLoadedCallback: _OnActivityUILoaded, para: 4 );
+                    uISys.ReqLoadUI( UIID.UIID_ACTIVITYUI, loadOK: _OnActivityUILoaded, para: 4 );
                     buyExpSys.NeedOpen = true;
                 }
             }

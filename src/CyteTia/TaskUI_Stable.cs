@@ -5,7 +5,7 @@ using CyteTia.Framework;
 using UnityEngine.UI;
 using net;
 using System.Collections.Generic;
-using TaskGuide;
+using static CyteTia.TaskGuide;
 
 namespace CyteTia
 {

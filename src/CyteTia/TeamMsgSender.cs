@@ -74,7 +74,7 @@ namespace CyteTia
         /// </summary>
         public static void RequestTeamMemberLeaveTeam()
         {
-            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.CS_TEAM_SUBCMD.CS_SUBCMD_TEAM_MEMBER_LEAVE_TEAM_REQ, 0);
+            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_TEAM_MEMBER_LEAVE_REQ, 0);
             NetworkSys.Instance.SendCSMsg(ref stPkg, eYlmConnectorType.GameSvr);
         }
 
@@ -141,9 +141,9 @@ namespace CyteTia
         /// <summary>
         /// 请求最开始的招募列表
         /// </summary>
-        public static void RequestTeamGetRecruitList(int iActID)
+        public static void RequestTeamGetRecruitList(int iActID = 0)
         {
-            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.CS_TEAM_SUBCMD.CS_SUBCMD_GET_RECRUIT_TEAM_LIST_REQ, 0);
+            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_TEAM_GET_RECRUIT_LIST_REQ, 0);
             stPkg.stBody.stCSTeamGetRecruitListReq.iActID = iActID;
             NetworkSys.Instance.SendCSMsg(ref stPkg, eYlmConnectorType.GameSvr);
         }
@@ -153,7 +153,7 @@ namespace CyteTia
         /// </summary>
         public static void RequestGetTeamInfo()
         {
-            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.CS_TEAM_SUBCMD.CS_SUBCMD_GET_TEAM_INFO_REQ, 0);
+            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_TEAM_GET_TEAM_INFO_REQ, 0);
             NetworkSys.Instance.SendCSMsg(ref stPkg, eYlmConnectorType.GameSvr);
         }
 
@@ -186,7 +186,7 @@ namespace CyteTia
                 GameTextManager.Instance.ShowGameText(ENMGameTextID.TEXTID_TEAM_NO_AVAILABLE_TEAM_TO_JOIN);
                 return;
             }
-            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.CS_TEAM_SUBCMD.CS_SUBCMD_FASTJOIN_TEAM_REQ, 0);
+            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_TEAM_FAST_JOIN_TEAM_REQ, 0);
             // The byte type is widened into the int field: 0 team, 1 match, 2 auto match.
             stPkg.stBody.stCSTeamFastJoinTeamReq.iFastJoinType = btFastJoinType;
             int iCount = list.Count;

@@ -587,7 +587,7 @@ namespace CyteTia
                         if (m_kProps == null) return;
                         if (Singleton<GamePropsSys>.Instance != null)
                         {
-                            Singleton<GamePropsSys>.Instance.EventOnSelectGoodsForDispart(SlotIndex, this, null);
+                            Singleton<GamePropsSys>.Instance.EventOnSelectGoodsForDispart.Invoke(SlotIndex, this, null);
                         }
                     }
                     break;

@@ -621,7 +621,7 @@ namespace CyteTia
         /// </summary>
         private void ReqRefreshTotalPower()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg((int)MSGID.MSG_REQ_TITLE_TOTAL_POWER, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((int)EnmCmdID.CS_REQ_GET_TITLE_TOTAL_POWER, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 

@@ -104,10 +104,10 @@ namespace CyteTia
                 string strTip = string.Empty;
                 switch (exchangeInfo.bLimitType)
                 {
-                    case (byte)TJBD_EXCHANGE_TYPE.ENM_TJBD_EXCHANGE_TYPE_TIMES_DAY:
+                    case (sbyte)TJBD_EXCHANGE_TYPE.ENM_TJBD_EXCHANGE_TYPE_TIMES_DAY:
                         strTip = "今日剩餘\n兌換次數";
                         break;
-                    case (byte)TJBD_EXCHANGE_TYPE.ENM_TJBD_EXCHANGE_TYPE_TIMES_CYCLE:
+                    case (sbyte)TJBD_EXCHANGE_TYPE.ENM_TJBD_EXCHANGE_TYPE_TIMES_CYCLE:
                         strTip = "活動期間剩餘\n兌換次數";
                         break;
                 }
@@ -180,10 +180,10 @@ namespace CyteTia
                 string strTip = string.Empty;
                 switch (info.bLimitType)
                 {
-                    case (byte)TJBD_EXCHANGE_TYPE.ENM_TJBD_EXCHANGE_TYPE_TIMES_DAY:
+                    case (sbyte)TJBD_EXCHANGE_TYPE.ENM_TJBD_EXCHANGE_TYPE_TIMES_DAY:
                         strTip = "今日剩餘\n兌換次數";
                         break;
-                    case (byte)TJBD_EXCHANGE_TYPE.ENM_TJBD_EXCHANGE_TYPE_TIMES_CYCLE:
+                    case (sbyte)TJBD_EXCHANGE_TYPE.ENM_TJBD_EXCHANGE_TYPE_TIMES_CYCLE:
                         strTip = "活動期間剩餘\n兌換次數";
                         break;
                 }

@@ -141,7 +141,7 @@ namespace CyteTia
         /// </summary>
         public void ReqGetNewTravelTask()
         {
-            net.CSPKG stPKG = ProtocolUtility.BuildCSMsg((uint)net.CS_TICK_SUBCMD.CS_SUBCMD_getzhouyou, 0);
+            net.CSPKG stPKG = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_CMD_REQ_GET_ZHOUYOU_TASK, 0);
             Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref stPKG, eYlmConnectorType.GameSvr);
         }
 

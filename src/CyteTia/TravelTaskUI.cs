@@ -531,7 +531,7 @@ namespace CyteTia
         {
             if (currencyRewardList == null || currencyRewardList.Length <= 0)
                 return;
-            List<bralevan.AwardCurrencyPair> currenctyRewardList = TravelTaskMgr.Instance.GetTaskRewardCurrency();
+            List<AwardCurrencyPair> currenctyRewardList = TravelTaskMgr.Instance.GetTaskRewardCurrency();
             if (currenctyRewardList == null || currenctyRewardList.Count <= 0)
                 return;
         }

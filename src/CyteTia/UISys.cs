@@ -2346,6 +2346,14 @@ namespace CyteTia
             // The text id is passed along as well as the resolved text, stored as uiGameTextID.
             NotifyMessage(type, GameKernel.Get<IGameTextManager>(EServiceType.GameTextManager).GetGameText(enmGameTextID), bIsFullScreen, OKCallBack, OKpara, CancelCallBack, Cancelpara, bQuit, bCountDown, countDownTime, loadok, loadokPara, bNoRemind, NoRemindCallBack, bToggleNoRemindIsOn, (uint)enmGameTextID);
         }
+
+        /// <summary>
+        /// showCheckToggle shows the no-remind toggle; autoCloseMessageBox closes the box by countdown.
+        /// </summary>
+        public void NotifyMessage(ENMMessageBoxType type, ENMGameTextID enmGameTextID, bool bIsFullScreen, MessageboxCallBack okCall, MessageboxCallBack cancelCall, object okCallParam, object cancelCallParam, bool showCheckToggle, bool autoCloseMessageBox)
+        {
+            NotifyMessage(type, enmGameTextID, bIsFullScreen, okCall, okCallParam, cancelCall, cancelCallParam, false, autoCloseMessageBox, 30, null, null, showCheckToggle);
+        }
         #endregion MessageBox
         #region Popup Management
         private class SlidePara
@@ -2453,7 +2461,7 @@ namespace CyteTia
             }
             else
             {
-                Debug.Error( GameTextManager.ReplaceByGameTextId( ( uint ) ENMGameTextID.TEXTID_UI_SPRITE_NOT_EXIST ) , resource );
+                Debug.Error( GameTextManager.ReplaceByGameTextId( ( int ) ENMGameTextID.TEXTID_UI_SPRITE_NOT_EXIST ) , resource );
             }
         }
         public void CancelSlideMessage(uint uiTextID)

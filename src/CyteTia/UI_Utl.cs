@@ -13,7 +13,7 @@ namespace CyteTia
     public class UI_Utl{
         #region 公用UI控件静态函数
         //---私有完全变灰 不受父控件影响
-        public static void SetButtonGrey(GameObject go, bool bIfGrey, Material greyMat = null)
+        public static void SetButtonGrey(GameObject go, bool bIfGrey = true, Material greyMat = null)
         {
             if (go == null)
             {

@@ -3,7 +3,6 @@ using System.Text;
 using System.Collections.Generic;
 using System.Net;
 using UnityEngine;
-using UI;
 using CyteTia;
 
 namespace CyteTia
@@ -905,12 +904,12 @@ namespace CyteTia
         }
         public void RequestCountryVoiceRoomOpenMic()
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.CS_MSG.CS_MSG_COUNTRY_VOICE_ROOM_OPEN_MIC, 0);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_COUNTRY_VOICE_ROOM_OPEN_MIC, 0);
             CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
         public void RequestCountryVoiceRoomCloseMic()
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.CS_MSG.CS_MSG_COUNTRY_VOICE_ROOM_CLOSE_MIC, 0);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_COUNTRY_VOICE_ROOM_CLOSE_MIC, 0);
             CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
         public void ReqSummonVoiceRoom()
@@ -1408,7 +1407,7 @@ namespace CyteTia
                     if (res == 0)
                     {
                         m_bCreateApolloVoiceEngineSucceed = true;// 初始化成功
-                        m_ApolloVoiceSDK._SetMode((int)net.EMApolloVoiceMode.APOLLO_VOICE_MODE_REALTIME);
+                        m_ApolloVoiceSDK._SetMode((int)ApolloVoiceMode.REALTIME_VOICE);
                         m_ApolloVoiceSDK._EnableLog(false);
                     }
                 }
@@ -1449,7 +1448,7 @@ namespace CyteTia
             //下面这行不要乱加，当关闭和打开时间隔太短的时候，apollo偶尔会抛错
             //在apollo开启麦克风时，会播放语音（用以检测麦克风是否工作正常），也会抛错
             m_ApolloVoiceSDK._CloseMic();
-            m_ApolloVoiceSDK._SetMode((int)net.EMApolloVoiceMode.APOLLO_VOICE_MODE_REALTIME);
+            m_ApolloVoiceSDK._SetMode((int)ApolloVoiceMode.REALTIME_VOICE);
             if (m_bOpenMicrophone == true)
             {
                 m_ApolloVoiceSDK._OpenMic();
@@ -1462,7 +1461,7 @@ namespace CyteTia
 
         private void _SetOfflineVoiceMode()
         {
-            m_ApolloVoiceSDK._SetMode((int)net.EMApolloVoiceMode.APOLLO_VOICE_MODE_MSG);
+            m_ApolloVoiceSDK._SetMode((int)ApolloVoiceMode.OFFLINE_VOICE);
         }
 
         private void _ClearRealtimeVoiceMemberInfoList()

@@ -21,7 +21,7 @@ namespace CyteTia
             //解析name
             string KillName = StringUtility.UTF8BytesToString(ref kRecord.szRoleName);
             //玩家数据
-            SceneActor hero = ((IActorManager)CyteTia.GameKernel.Get(EServiceType.ActorManager)).GetHero();
+            SceneActor hero = ((IActorManager)CyteTia.Framework.GameKernel.Get(EServiceType.ActorManager)).GetHero();
             int iCountryID = hero.Attribute.GetByteAttribute((int)eRoleAttr.eRA_country);
             ulong ulSelfRoleID = hero.Attribute.GetUlongAttribute((int)eRoleAttr.eRA_roleID);
             if (bMyResult)

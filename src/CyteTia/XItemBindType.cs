@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public enum XItemBindType
     {
-        XBT_BINDED = 0,
+        XBT_BINDED = 1,
     }
 }

@@ -647,7 +647,7 @@ namespace CyteTia
         {
             if(m_ConnectorType == eYlmConnectorType.GAMESERVER)
             {
-                net.CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)net.MSGTAG.CS_CMDID_RECONN, 0);
+                net.CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)net.EnmCmdID.CS_CLIENT_NOTIFY_SERVER_SEQ, 0);
                 // Tells the server the last sequence received, so it can resume from that point.
                 msg.stBody.stCliNotitySvrSeq.dwSvrSeq = m_iCurSvrSeq;
                 Send(ref msg);

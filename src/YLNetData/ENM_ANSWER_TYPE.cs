@@ -1,7 +1,7 @@
 namespace YLNetData
 {
-    public enum ENM_ANSWER_TYPE
+    public static class ENM_ANSWER_TYPE
     {
-        ENM_ANSWER_TYPE_LUCKY = 0,
+        public const int ENM_ANSWER_TYPE_LUCKY = 1;
     }
 }

@@ -2,7 +2,7 @@ namespace YLNetData
 {
     public enum ENM_GameSound
     {
-        ENM_GAMESOUND_ANSWER_TRUE = 0,
-        ENM_GAMESOUND_ANSWER_FALSE = 1,
+        ENM_GAMESOUND_ANSWER_FALSE = 40,
+        ENM_GAMESOUND_ANSWER_TRUE = 41,
     }
 }

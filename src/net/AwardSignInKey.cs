@@ -4,7 +4,7 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
-		public int iDay;
+		public short iDay;
 		public int iRound;
 
 		public AwardSignInKey()
@@ -34,7 +34,7 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = destBuf.writeInt32(iDay);
+			ret = destBuf.writeInt16(iDay);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = destBuf.writeInt32(iRound);
@@ -58,7 +58,7 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = srcBuf.readInt32(ref iDay);
+			ret = srcBuf.readInt16(ref iDay);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = srcBuf.readInt32(ref iRound);
@@ -83,7 +83,7 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = srcBuf.readInt32(ref iDay);
+			ret = srcBuf.readInt16(ref iDay);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = srcBuf.readInt32(ref iRound);

@@ -6,12 +6,16 @@ namespace net
 		public static readonly uint CURRVERSION = 1;
 		public BettingMoneyInfoForClient[] astBettingMoneyInfo;
 		public ulong ullCampID;
+		public static readonly uint LENGTH_szCampName = 48;
+		public byte[] szCampName;
+		public int iSuportNum;
 
 		public BettingCampInfoForClient()
 		{
 			astBettingMoneyInfo = new BettingMoneyInfoForClient[2];
 			for(int i = 0; i < 2; ++i)
 				astBettingMoneyInfo[i] = new BettingMoneyInfoForClient();
+			szCampName = new byte[48];
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -46,6 +50,26 @@ namespace net
 			ret = destBuf.writeUInt64(ullCampID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
+			int szCampNamePos = destBuf.getUsedSize();
+			ret = destBuf.reserve(4);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			int szCampNameBegin = destBuf.getUsedSize();
+			int szCampNameLen = TdrTypeUtil.cstrlen(szCampName);
+			if(szCampNameLen >= LENGTH_szCampName)
+				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+			ret = destBuf.writeCString(szCampName, szCampNameLen);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeUInt8((byte)0);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeUInt32((uint)(destBuf.getUsedSize() - szCampNameBegin), szCampNamePos);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeInt32(iSuportNum);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -77,6 +101,26 @@ namespace net
 					return ret;
 			}
 			ret = srcBuf.readUInt64(ref ullCampID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			uint szCampNameSize = 0;
+			ret = srcBuf.readUInt32(ref szCampNameSize);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if((int)szCampNameSize > srcBuf.getLeftSize())
+				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+			if(szCampNameSize > LENGTH_szCampName)
+				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+			if(1 > szCampNameSize)
+				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
+			if(szCampName.GetLength(0) < (int)szCampNameSize)
+				szCampName = new byte[LENGTH_szCampName];
+			ret = srcBuf.readCString(ref szCampName, (int)szCampNameSize);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(szCampName[(int)szCampNameSize - 1] != 0 || szCampNameSize != TdrTypeUtil.cstrlen(szCampName) + 1)
+				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+			ret = srcBuf.readInt32(ref iSuportNum);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			return ret;
@@ -113,6 +157,14 @@ namespace net
 			ret = srcBuf.readUInt64(ref ullCampID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
+			if(szCampName.GetLength(0) < (int)LENGTH_szCampName)
+				szCampName = new byte[LENGTH_szCampName];
+			ret = srcBuf.readCString(ref szCampName, (int)LENGTH_szCampName);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readInt32(ref iSuportNum);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
@@ -135,6 +187,12 @@ namespace net
 					return ret;
 			}
 			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[ullCampID]", "{0:d}", ullCampID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printString(ref destBuf, indent, separator, "[szCampName]", szCampName);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSuportNum]", "{0:d}", iSuportNum);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			return ret;

@@ -4,6 +4,7 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
+		public ulong ullBonusGID;
 		public byte bBonusStat;
 		public byte bRangeType;
 		public static readonly uint LENGTH_szSenderRoleName = 48;
@@ -37,6 +38,9 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = destBuf.writeUInt64(ullBonusGID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			ret = destBuf.writeUInt8(bBonusStat);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
@@ -78,6 +82,9 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readUInt64(ref ullBonusGID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			ret = srcBuf.readUInt8(ref bBonusStat);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
@@ -120,6 +127,9 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readUInt64(ref ullBonusGID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			ret = srcBuf.readUInt8(ref bBonusStat);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
@@ -143,6 +153,9 @@ namespace net
 		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
 		{
 			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[ullBonusGID]", "{0:d}", ullBonusGID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bBonusStat]", "0x{0:x2}", bBonusStat);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;

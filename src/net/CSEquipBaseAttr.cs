@@ -6,6 +6,7 @@ namespace net
 		public static readonly uint CURRVERSION = 1;
 		public byte bAttrNum;
 		public CSAttrPairInfo[] astAttr;
+		public byte bMingJiangColor;
 
 		public CSEquipBaseAttr()
 		{
@@ -50,6 +51,7 @@ namespace net
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 					return ret;
 			}
+			ret = destBuf.writeUInt8(bMingJiangColor);
 			return ret;
 		}
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -85,6 +87,7 @@ namespace net
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 					return ret;
 			}
+			ret = srcBuf.readUInt8(ref bMingJiangColor);
 			return ret;
 		}
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -119,6 +122,7 @@ namespace net
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 					return ret;
 			}
+			ret = srcBuf.readUInt8(ref bMingJiangColor);
 			return ret;
 		}
 		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
@@ -145,6 +149,7 @@ namespace net
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 					return ret;
 			}
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bMingJiangColor]", "0x{0:x2}", bMingJiangColor);
 			return ret;
 		}
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)

@@ -4,13 +4,13 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
-		public AnswerData[] astAnswerInfo;
+		public AnswerInfo[] astAnswerInfo;
 
 		public CSNotifyAnswerInfo()
 		{
-			astAnswerInfo = new AnswerData[100];
+			astAnswerInfo = new AnswerInfo[100];
 			for(int i = 0; i < 100; ++i)
-				astAnswerInfo[i] = new AnswerData();
+				astAnswerInfo[i] = new AnswerInfo();
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -62,9 +62,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			if(astAnswerInfo.Length < astAnswerInfo.Length)
 			{
-				astAnswerInfo = new AnswerData[astAnswerInfo.Length];
+				astAnswerInfo = new AnswerInfo[astAnswerInfo.Length];
 				for(int i = 0; i < astAnswerInfo.Length; ++i)
-					astAnswerInfo[i] = new AnswerData();
+					astAnswerInfo[i] = new AnswerInfo();
 			}
 			for(int i = 0; i < astAnswerInfo.Length; ++i)
 			{
@@ -93,9 +93,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			if(100 < 100)
 			{
-				astAnswerInfo = new AnswerData[100];
+				astAnswerInfo = new AnswerInfo[100];
 				for(int i = 0; i < 100; ++i)
-					astAnswerInfo[i] = new AnswerData();
+					astAnswerInfo[i] = new AnswerInfo();
 			}
 			for(int i = 0; i < 100; ++i)
 			{

@@ -5,13 +5,11 @@ namespace net
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
 		public byte bActCnt;
-		public BackflowActAttr[] astActList;
+		public byte[] astActList;
 
 		public CSNotifyBackflowActUpdateStatus()
 		{
-			astActList = new BackflowActAttr[6];
-			for(int i = 0; i < 6; ++i)
-				astActList[i] = new BackflowActAttr();
+			astActList = new byte[6];
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -46,7 +44,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
 			for(int i = 0; i < (int)bActCnt; ++i)
 			{
-				ret = astActList[i].pack(ref destBuf, cutVer);
+				ret = destBuf.writeUInt8(astActList[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 					return ret;
 			}
@@ -74,14 +72,10 @@ namespace net
 			if(6 < bActCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 			if(astActList.Length < (int)bActCnt)
-			{
-				astActList = new BackflowActAttr[(int)bActCnt];
-				for(int i = 0; i < (int)bActCnt; ++i)
-					astActList[i] = new BackflowActAttr();
-			}
+				astActList = new byte[(int)bActCnt];
 			for(int i = 0; i < (int)bActCnt; ++i)
 			{
-				ret = astActList[i].unpack(ref srcBuf, cutVer);
+				ret = srcBuf.readUInt8(ref astActList[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 					return ret;
 			}
@@ -108,14 +102,10 @@ namespace net
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			if(astActList.Length < 6)
-			{
-				astActList = new BackflowActAttr[6];
-				for(int i = 0; i < 6; ++i)
-					astActList[i] = new BackflowActAttr();
-			}
+				astActList = new byte[6];
 			for(int i = 0; i < 6; ++i)
 			{
-				ret = astActList[i].load(ref srcBuf, cutVer);
+				ret = srcBuf.readUInt8(ref astActList[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 					return ret;
 			}
@@ -136,15 +126,18 @@ namespace net
 				return ret;
 			if(6 < bActCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			ret = TdrBufUtil.printArray(ref destBuf, indent, separator, "[astActList]", (int)bActCnt);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			for(int i = 0; i < (int)bActCnt; ++i)
 			{
-				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astActList]", i, true);
-				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-					return ret;
-				ret = astActList[i].visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
+				ret = destBuf.sprintf("0x{0:x2} ", astActList[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 					return ret;
 			}
+			ret = destBuf.sprintf("{0}", separator);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)

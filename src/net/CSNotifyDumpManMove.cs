@@ -9,7 +9,7 @@ namespace net
 		public sbyte cStatus;
 		public uint dwTmMSec;
 		public uint dwTmSec;
-		public short nPathLen;
+		public byte nPathLen;
 		public Point2D[] nPath;
 		public Point2D nPosition;
 
@@ -59,11 +59,9 @@ namespace net
 			ret = destBuf.writeUInt32(dwTmSec);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = destBuf.writeInt16(nPathLen);
+			ret = destBuf.writeUInt8(nPathLen);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			if(0 > nPathLen)
-				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(10 < nPathLen)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 			if(nPath.Length < (int)nPathLen)
@@ -110,11 +108,9 @@ namespace net
 			ret = srcBuf.readUInt32(ref dwTmSec);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt16(ref nPathLen);
+			ret = srcBuf.readUInt8(ref nPathLen);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			if(0 > nPathLen)
-				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(10 < nPathLen)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 			if(nPath.Length < (int)nPathLen)
@@ -166,7 +162,7 @@ namespace net
 			ret = srcBuf.readUInt32(ref dwTmSec);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt16(ref nPathLen);
+			ret = srcBuf.readUInt8(ref nPathLen);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			if(nPath.Length < 10)
@@ -211,11 +207,9 @@ namespace net
 			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwTmSec]", "{0:d}", dwTmSec);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[nPathLen]", "{0:d}", nPathLen);
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[nPathLen]", "0x{0:x2}", nPathLen);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			if(0 > nPathLen)
-				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(10 < nPathLen)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 			for(int i = 0; i < (int)nPathLen; ++i)

@@ -4,13 +4,13 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
-		public int[] aiSelect;
+		public byte[] aiSelect;
 		public int iQuestionNo;
 		public int iQuestionSeq;
 
 		public CSNotifyMMQuestionInfo()
 		{
-			aiSelect = new int[100];
+			aiSelect = new byte[100];
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -38,7 +38,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			for(int i = 0; i < aiSelect.Length; ++i)
 			{
-				ret = destBuf.writeInt32(aiSelect[i]);
+				ret = destBuf.writeUInt8(aiSelect[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 					return ret;
 			}
@@ -67,10 +67,10 @@ namespace net
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			if(aiSelect.Length < aiSelect.Length)
-				aiSelect = new int[aiSelect.Length];
+				aiSelect = new byte[aiSelect.Length];
 			for(int i = 0; i < aiSelect.Length; ++i)
 			{
-				ret = srcBuf.readInt32(ref aiSelect[i]);
+				ret = srcBuf.readUInt8(ref aiSelect[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 					return ret;
 			}
@@ -100,10 +100,10 @@ namespace net
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			if(100 < 100)
-				aiSelect = new int[100];
+				aiSelect = new byte[100];
 			for(int i = 0; i < 100; ++i)
 			{
-				ret = srcBuf.readInt32(ref aiSelect[i]);
+				ret = srcBuf.readUInt8(ref aiSelect[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 					return ret;
 			}
@@ -130,7 +130,7 @@ namespace net
 				return ret;
 			for(int i = 0; i < aiSelect.Length; ++i)
 			{
-				ret = destBuf.sprintf("{0:d} ", aiSelect[i]);
+				ret = destBuf.sprintf("0x{0:x2} ", aiSelect[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 					return ret;
 			}

@@ -5,13 +5,13 @@ namespace net
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
 		public byte bInfoCnt;
-		public ClientCutFlagMapInfo[] astInfo;
+		public MoneyThresholdInfo[] astInfo;
 
 		public CSNotifyMoneyThresholdInfo()
 		{
-			astInfo = new ClientCutFlagMapInfo[200];
+			astInfo = new MoneyThresholdInfo[200];
 			for(int i = 0; i < 200; ++i)
-				astInfo[i] = new ClientCutFlagMapInfo();
+				astInfo[i] = new MoneyThresholdInfo();
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -75,9 +75,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 			if(astInfo.Length < (int)bInfoCnt)
 			{
-				astInfo = new ClientCutFlagMapInfo[(int)bInfoCnt];
+				astInfo = new MoneyThresholdInfo[(int)bInfoCnt];
 				for(int i = 0; i < (int)bInfoCnt; ++i)
-					astInfo[i] = new ClientCutFlagMapInfo();
+					astInfo[i] = new MoneyThresholdInfo();
 			}
 			for(int i = 0; i < (int)bInfoCnt; ++i)
 			{
@@ -109,9 +109,9 @@ namespace net
 				return ret;
 			if(astInfo.Length < 200)
 			{
-				astInfo = new ClientCutFlagMapInfo[200];
+				astInfo = new MoneyThresholdInfo[200];
 				for(int i = 0; i < 200; ++i)
-					astInfo[i] = new ClientCutFlagMapInfo();
+					astInfo[i] = new MoneyThresholdInfo();
 			}
 			for(int i = 0; i < 200; ++i)
 			{

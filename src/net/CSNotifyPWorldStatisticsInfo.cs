@@ -5,16 +5,16 @@ namespace net
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
 		public int iPlayerCnt;
-		public BigMapPlayerNode[] astPlayerInfo;
+		public CSPWorldPlayerInfoNode[] astPlayerInfo;
 		public uint dwPWorldID;
 		public byte bResult;
 		public int iPassTime;
 
 		public CSNotifyPWorldStatisticsInfo()
 		{
-			astPlayerInfo = new BigMapPlayerNode[80];
+			astPlayerInfo = new CSPWorldPlayerInfoNode[80];
 			for(int i = 0; i < 80; ++i)
-				astPlayerInfo[i] = new BigMapPlayerNode();
+				astPlayerInfo[i] = new CSPWorldPlayerInfoNode();
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -91,9 +91,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 			if(astPlayerInfo.Length < (int)iPlayerCnt)
 			{
-				astPlayerInfo = new BigMapPlayerNode[(int)iPlayerCnt];
+				astPlayerInfo = new CSPWorldPlayerInfoNode[(int)iPlayerCnt];
 				for(int i = 0; i < (int)iPlayerCnt; ++i)
-					astPlayerInfo[i] = new BigMapPlayerNode();
+					astPlayerInfo[i] = new CSPWorldPlayerInfoNode();
 			}
 			for(int i = 0; i < (int)iPlayerCnt; ++i)
 			{
@@ -134,9 +134,9 @@ namespace net
 				return ret;
 			if(astPlayerInfo.Length < 80)
 			{
-				astPlayerInfo = new BigMapPlayerNode[80];
+				astPlayerInfo = new CSPWorldPlayerInfoNode[80];
 				for(int i = 0; i < 80; ++i)
-					astPlayerInfo[i] = new BigMapPlayerNode();
+					astPlayerInfo[i] = new CSPWorldPlayerInfoNode();
 			}
 			for(int i = 0; i < 80; ++i)
 			{

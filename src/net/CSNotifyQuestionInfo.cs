@@ -5,14 +5,14 @@ namespace net
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
 		public int iRightQuestionNum;
-		public int[] aiSelect;
+		public byte[] aiSelect;
 		public int iQuestionNo;
 		public int iQuestionSeq;
 		public int iScore;
 
 		public CSNotifyQuestionInfo()
 		{
-			aiSelect = new int[100];
+			aiSelect = new byte[100];
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -49,7 +49,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
 			for(int i = 0; i < (int)iRightQuestionNum; ++i)
 			{
-				ret = destBuf.writeInt32(aiSelect[i]);
+				ret = destBuf.writeUInt8(aiSelect[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 					return ret;
 			}
@@ -88,10 +88,10 @@ namespace net
 			if(100 < iRightQuestionNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 			if(aiSelect.Length < (int)iRightQuestionNum)
-				aiSelect = new int[(int)iRightQuestionNum];
+				aiSelect = new byte[(int)iRightQuestionNum];
 			for(int i = 0; i < (int)iRightQuestionNum; ++i)
 			{
-				ret = srcBuf.readInt32(ref aiSelect[i]);
+				ret = srcBuf.readUInt8(ref aiSelect[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 					return ret;
 			}
@@ -127,10 +127,10 @@ namespace net
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			if(aiSelect.Length < 100)
-				aiSelect = new int[100];
+				aiSelect = new byte[100];
 			for(int i = 0; i < 100; ++i)
 			{
-				ret = srcBuf.readInt32(ref aiSelect[i]);
+				ret = srcBuf.readUInt8(ref aiSelect[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 					return ret;
 			}
@@ -167,7 +167,7 @@ namespace net
 				return ret;
 			for(int i = 0; i < (int)iRightQuestionNum; ++i)
 			{
-				ret = destBuf.sprintf("{0:d} ", aiSelect[i]);
+				ret = destBuf.sprintf("0x{0:x2} ", aiSelect[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 					return ret;
 			}

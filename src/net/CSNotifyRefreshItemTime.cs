@@ -5,13 +5,13 @@ namespace net
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
 		public short shItemNum;
-		public ClientKingTreasureItem[] astItemList;
+		public ItemValidTimeInfo[] astItemList;
 
 		public CSNotifyRefreshItemTime()
 		{
-			astItemList = new ClientKingTreasureItem[5];
+			astItemList = new ItemValidTimeInfo[5];
 			for(int i = 0; i < 5; ++i)
-				astItemList[i] = new ClientKingTreasureItem();
+				astItemList[i] = new ItemValidTimeInfo();
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -79,9 +79,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 			if(astItemList.Length < (int)shItemNum)
 			{
-				astItemList = new ClientKingTreasureItem[(int)shItemNum];
+				astItemList = new ItemValidTimeInfo[(int)shItemNum];
 				for(int i = 0; i < (int)shItemNum; ++i)
-					astItemList[i] = new ClientKingTreasureItem();
+					astItemList[i] = new ItemValidTimeInfo();
 			}
 			for(int i = 0; i < (int)shItemNum; ++i)
 			{
@@ -113,9 +113,9 @@ namespace net
 				return ret;
 			if(astItemList.Length < 5)
 			{
-				astItemList = new ClientKingTreasureItem[5];
+				astItemList = new ItemValidTimeInfo[5];
 				for(int i = 0; i < 5; ++i)
-					astItemList[i] = new ClientKingTreasureItem();
+					astItemList[i] = new ItemValidTimeInfo();
 			}
 			for(int i = 0; i < 5; ++i)
 			{

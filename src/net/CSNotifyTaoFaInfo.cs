@@ -5,14 +5,14 @@ namespace net
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
 		public byte bTaoFaNum;
-		public TaoFaInfo[] astTaoFaInfo;
+		public CSTaoFaInfo[] astTaoFaInfo;
 		public byte bUseItem;
 
 		public CSNotifyTaoFaInfo()
 		{
-			astTaoFaInfo = new TaoFaInfo[30];
+			astTaoFaInfo = new CSTaoFaInfo[30];
 			for(int i = 0; i < 30; ++i)
-				astTaoFaInfo[i] = new TaoFaInfo();
+				astTaoFaInfo[i] = new CSTaoFaInfo();
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -79,9 +79,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 			if(astTaoFaInfo.Length < (int)bTaoFaNum)
 			{
-				astTaoFaInfo = new TaoFaInfo[(int)bTaoFaNum];
+				astTaoFaInfo = new CSTaoFaInfo[(int)bTaoFaNum];
 				for(int i = 0; i < (int)bTaoFaNum; ++i)
-					astTaoFaInfo[i] = new TaoFaInfo();
+					astTaoFaInfo[i] = new CSTaoFaInfo();
 			}
 			for(int i = 0; i < (int)bTaoFaNum; ++i)
 			{
@@ -116,9 +116,9 @@ namespace net
 				return ret;
 			if(astTaoFaInfo.Length < 30)
 			{
-				astTaoFaInfo = new TaoFaInfo[30];
+				astTaoFaInfo = new CSTaoFaInfo[30];
 				for(int i = 0; i < 30; ++i)
-					astTaoFaInfo[i] = new TaoFaInfo();
+					astTaoFaInfo[i] = new CSTaoFaInfo();
 			}
 			for(int i = 0; i < 30; ++i)
 			{

@@ -4,7 +4,7 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
-		public int iTotalBreedTime;
+		public ushort iTotalBreedTime;
 
 		public CSNotifyTotalBreedTime()
 		{
@@ -33,7 +33,7 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = destBuf.writeInt32(iTotalBreedTime);
+			ret = destBuf.writeUInt16(iTotalBreedTime);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			return ret;
@@ -54,7 +54,7 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = srcBuf.readInt32(ref iTotalBreedTime);
+			ret = srcBuf.readUInt16(ref iTotalBreedTime);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			return ret;
@@ -76,7 +76,7 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = srcBuf.readInt32(ref iTotalBreedTime);
+			ret = srcBuf.readUInt16(ref iTotalBreedTime);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			return ret;

@@ -5,13 +5,13 @@ namespace net
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
 		public byte bMemberCnt;
-		public JieYiMemberInfo[] astMemberList;
+		public VoiceRoomMemberInfo[] astMemberList;
 
 		public CSNotifyVoiceRoomMemberList()
 		{
-			astMemberList = new JieYiMemberInfo[40];
+			astMemberList = new VoiceRoomMemberInfo[40];
 			for(int i = 0; i < 40; ++i)
-				astMemberList[i] = new JieYiMemberInfo();
+				astMemberList[i] = new VoiceRoomMemberInfo();
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -75,9 +75,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 			if(astMemberList.Length < (int)bMemberCnt)
 			{
-				astMemberList = new JieYiMemberInfo[(int)bMemberCnt];
+				astMemberList = new VoiceRoomMemberInfo[(int)bMemberCnt];
 				for(int i = 0; i < (int)bMemberCnt; ++i)
-					astMemberList[i] = new JieYiMemberInfo();
+					astMemberList[i] = new VoiceRoomMemberInfo();
 			}
 			for(int i = 0; i < (int)bMemberCnt; ++i)
 			{
@@ -109,9 +109,9 @@ namespace net
 				return ret;
 			if(astMemberList.Length < 40)
 			{
-				astMemberList = new JieYiMemberInfo[40];
+				astMemberList = new VoiceRoomMemberInfo[40];
 				for(int i = 0; i < 40; ++i)
-					astMemberList[i] = new JieYiMemberInfo();
+					astMemberList[i] = new VoiceRoomMemberInfo();
 			}
 			for(int i = 0; i < 40; ++i)
 			{

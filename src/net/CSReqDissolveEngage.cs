@@ -4,6 +4,8 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
+		public ulong ullOtherRoleID;
+		public byte bDissolveType;
 
 		public CSReqDissolveEngage()
 		{
@@ -32,6 +34,12 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = destBuf.writeUInt64(ullOtherRoleID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeUInt8(bDissolveType);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -50,6 +58,12 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readUInt64(ref ullOtherRoleID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readUInt8(ref bDissolveType);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -69,6 +83,12 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readUInt64(ref ullOtherRoleID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readUInt8(ref bDissolveType);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
@@ -81,6 +101,12 @@ namespace net
 		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
 		{
 			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[ullOtherRoleID]", "{0:d}", ullOtherRoleID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bDissolveType]", "0x{0:x2}", bDissolveType);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)

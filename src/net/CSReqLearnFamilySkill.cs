@@ -4,8 +4,8 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
-		public int iSkillLevel;
-		public int iSkillNo;
+		public short iSkillLevel;
+		public short iSkillNo;
 
 		public CSReqLearnFamilySkill()
 		{
@@ -34,10 +34,10 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = destBuf.writeInt32(iSkillLevel);
+			ret = destBuf.writeInt16(iSkillLevel);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = destBuf.writeInt32(iSkillNo);
+			ret = destBuf.writeInt16(iSkillNo);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			return ret;
@@ -58,10 +58,10 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = srcBuf.readInt32(ref iSkillLevel);
+			ret = srcBuf.readInt16(ref iSkillLevel);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iSkillNo);
+			ret = srcBuf.readInt16(ref iSkillNo);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			return ret;
@@ -83,10 +83,10 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = srcBuf.readInt32(ref iSkillLevel);
+			ret = srcBuf.readInt16(ref iSkillLevel);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iSkillNo);
+			ret = srcBuf.readInt16(ref iSkillNo);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			return ret;

@@ -4,7 +4,7 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
-		public int iSkillID;
+		public uint iSkillID;
 		public ulong ullRideGID;
 
 		public CSReqLearnSkill()
@@ -34,7 +34,7 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = destBuf.writeInt32(iSkillID);
+			ret = destBuf.writeUInt32(iSkillID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = destBuf.writeUInt64(ullRideGID);
@@ -58,7 +58,7 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = srcBuf.readInt32(ref iSkillID);
+			ret = srcBuf.readUInt32(ref iSkillID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = srcBuf.readUInt64(ref ullRideGID);
@@ -83,7 +83,7 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = srcBuf.readInt32(ref iSkillID);
+			ret = srcBuf.readUInt32(ref iSkillID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = srcBuf.readUInt64(ref ullRideGID);

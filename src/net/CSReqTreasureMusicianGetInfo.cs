@@ -4,11 +4,12 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
-		public int ActID;
 		public byte Count;
+		public uint[] ActID;
 
 		public CSReqTreasureMusicianGetInfo()
 		{
+			ActID = new uint[100];
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -34,12 +35,19 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = destBuf.writeInt32(ActID);
-			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-				return ret;
 			ret = destBuf.writeUInt8(Count);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
+			if(100 < Count)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			if(ActID.Length < (int)Count)
+				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
+			for(int i = 0; i < (int)Count; ++i)
+			{
+				ret = destBuf.writeUInt32(ActID[i]);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
 			return ret;
 		}
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -58,12 +66,19 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = srcBuf.readInt32(ref ActID);
-			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-				return ret;
 			ret = srcBuf.readUInt8(ref Count);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
+			if(100 < Count)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			if(ActID.Length < (int)Count)
+				ActID = new uint[(int)Count];
+			for(int i = 0; i < (int)Count; ++i)
+			{
+				ret = srcBuf.readUInt32(ref ActID[i]);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
 			return ret;
 		}
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -83,12 +98,17 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = srcBuf.readInt32(ref ActID);
-			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-				return ret;
 			ret = srcBuf.readUInt8(ref Count);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
+			if(ActID.Length < 100)
+				ActID = new uint[100];
+			for(int i = 0; i < 100; ++i)
+			{
+				ret = srcBuf.readUInt32(ref ActID[i]);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
 			return ret;
 		}
 		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
@@ -101,10 +121,21 @@ namespace net
 		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
 		{
 			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
-			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[ActID]", "{0:d}", ActID);
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[Count]", "0x{0:x2}", Count);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[Count]", "0x{0:x2}", Count);
+			if(100 < Count)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			ret = TdrBufUtil.printArray(ref destBuf, indent, separator, "[ActID]", (int)Count);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			for(int i = 0; i < (int)Count; ++i)
+			{
+				ret = destBuf.sprintf("{0:d} ", ActID[i]);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
+			ret = destBuf.sprintf("{0}", separator);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			return ret;

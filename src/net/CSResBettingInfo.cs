@@ -4,13 +4,13 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
-		public PlayerBettingCampInfo[] astBettingCampInfo;
+		public BettingCampInfoForClient[] astBettingCampInfo;
 
 		public CSResBettingInfo()
 		{
-			astBettingCampInfo = new PlayerBettingCampInfo[2];
+			astBettingCampInfo = new BettingCampInfoForClient[2];
 			for(int i = 0; i < 2; ++i)
-				astBettingCampInfo[i] = new PlayerBettingCampInfo();
+				astBettingCampInfo[i] = new BettingCampInfoForClient();
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -62,9 +62,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			if(astBettingCampInfo.Length < astBettingCampInfo.Length)
 			{
-				astBettingCampInfo = new PlayerBettingCampInfo[astBettingCampInfo.Length];
+				astBettingCampInfo = new BettingCampInfoForClient[astBettingCampInfo.Length];
 				for(int i = 0; i < astBettingCampInfo.Length; ++i)
-					astBettingCampInfo[i] = new PlayerBettingCampInfo();
+					astBettingCampInfo[i] = new BettingCampInfoForClient();
 			}
 			for(int i = 0; i < astBettingCampInfo.Length; ++i)
 			{
@@ -93,9 +93,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			if(2 < 2)
 			{
-				astBettingCampInfo = new PlayerBettingCampInfo[2];
+				astBettingCampInfo = new BettingCampInfoForClient[2];
 				for(int i = 0; i < 2; ++i)
-					astBettingCampInfo[i] = new PlayerBettingCampInfo();
+					astBettingCampInfo[i] = new BettingCampInfoForClient();
 			}
 			for(int i = 0; i < 2; ++i)
 			{

@@ -8,8 +8,8 @@ namespace net
 		public ulong ullRideGID;
 		public byte bBreedCnt;
 		public byte bBreedState;
-		public int iBreedRideID;
-		public int iNewRideID;
+		public ushort iBreedRideID;
+		public ushort iNewRideID;
 		public static readonly uint LENGTH_szBreedRoleName = 48;
 		public byte[] szBreedRoleName;
 
@@ -53,10 +53,10 @@ namespace net
 			ret = destBuf.writeUInt8(bBreedState);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = destBuf.writeInt32(iBreedRideID);
+			ret = destBuf.writeUInt16(iBreedRideID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = destBuf.writeInt32(iNewRideID);
+			ret = destBuf.writeUInt16(iNewRideID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			int szBreedRoleNamePos = destBuf.getUsedSize();
@@ -106,10 +106,10 @@ namespace net
 			ret = srcBuf.readUInt8(ref bBreedState);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iBreedRideID);
+			ret = srcBuf.readUInt16(ref iBreedRideID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iNewRideID);
+			ret = srcBuf.readUInt16(ref iNewRideID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			uint szBreedRoleNameSize = 0;
@@ -160,10 +160,10 @@ namespace net
 			ret = srcBuf.readUInt8(ref bBreedState);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iBreedRideID);
+			ret = srcBuf.readUInt16(ref iBreedRideID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iNewRideID);
+			ret = srcBuf.readUInt16(ref iNewRideID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			if(szBreedRoleName.GetLength(0) < (int)LENGTH_szBreedRoleName)

@@ -5,14 +5,14 @@ namespace net
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
 		public byte bItemNum;
-		public ClientKingTreasureItem[] astItemList;
+		public ClientConsignmentItemInfo[] astItemList;
 		public byte bTotalPage;
 
 		public CSResGetAllConsignment()
 		{
-			astItemList = new ClientKingTreasureItem[5];
+			astItemList = new ClientConsignmentItemInfo[5];
 			for(int i = 0; i < 5; ++i)
-				astItemList[i] = new ClientKingTreasureItem();
+				astItemList[i] = new ClientConsignmentItemInfo();
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -79,9 +79,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 			if(astItemList.Length < (int)bItemNum)
 			{
-				astItemList = new ClientKingTreasureItem[(int)bItemNum];
+				astItemList = new ClientConsignmentItemInfo[(int)bItemNum];
 				for(int i = 0; i < (int)bItemNum; ++i)
-					astItemList[i] = new ClientKingTreasureItem();
+					astItemList[i] = new ClientConsignmentItemInfo();
 			}
 			for(int i = 0; i < (int)bItemNum; ++i)
 			{
@@ -116,9 +116,9 @@ namespace net
 				return ret;
 			if(astItemList.Length < 5)
 			{
-				astItemList = new ClientKingTreasureItem[5];
+				astItemList = new ClientConsignmentItemInfo[5];
 				for(int i = 0; i < 5; ++i)
-					astItemList[i] = new ClientKingTreasureItem();
+					astItemList[i] = new ClientConsignmentItemInfo();
 			}
 			for(int i = 0; i < 5; ++i)
 			{

@@ -4,9 +4,14 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
+		public byte bIsFree;
+		public static readonly uint LENGTH_szDomain = 128;
+		public byte[] szDomain;
+		public uint dwCCType;
 
 		public CSResGetFreeFlow()
 		{
+			szDomain = new byte[128];
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -32,6 +37,27 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = destBuf.writeUInt8(bIsFree);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			int szDomainPos = destBuf.getUsedSize();
+			ret = destBuf.reserve(4);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			int szDomainBegin = destBuf.getUsedSize();
+			int szDomainLen = TdrTypeUtil.cstrlen(szDomain);
+			if(szDomainLen >= LENGTH_szDomain)
+				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+			ret = destBuf.writeCString(szDomain, szDomainLen);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeUInt8((byte)0);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeUInt32((uint)(destBuf.getUsedSize() - szDomainBegin), szDomainPos);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeUInt32(dwCCType);
 			return ret;
 		}
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -50,6 +76,27 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readUInt8(ref bIsFree);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			uint szDomainSize = 0;
+			ret = srcBuf.readUInt32(ref szDomainSize);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if((int)szDomainSize > srcBuf.getLeftSize())
+				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+			if(szDomainSize > LENGTH_szDomain)
+				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+			if(1 > szDomainSize)
+				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
+			if(szDomain.GetLength(0) < (int)szDomainSize)
+				szDomain = new byte[LENGTH_szDomain];
+			ret = srcBuf.readCString(ref szDomain, (int)szDomainSize);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(szDomain[(int)szDomainSize - 1] != 0 || szDomainSize != TdrTypeUtil.cstrlen(szDomain) + 1)
+				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+			ret = srcBuf.readUInt32(ref dwCCType);
 			return ret;
 		}
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -69,6 +116,15 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readUInt8(ref bIsFree);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			if(szDomain.GetLength(0) < (int)LENGTH_szDomain)
+				szDomain = new byte[LENGTH_szDomain];
+			ret = srcBuf.readCString(ref szDomain, (int)LENGTH_szDomain);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readUInt32(ref dwCCType);
 			return ret;
 		}
 		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
@@ -81,6 +137,13 @@ namespace net
 		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
 		{
 			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bIsFree]", "0x{0:x2}", bIsFree);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printString(ref destBuf, indent, separator, "[szDomain]", szDomain);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwCCType]", "{0:d}", dwCCType);
 			return ret;
 		}
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)

@@ -4,8 +4,8 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
-		public int iHaveGetItemCnt;
-		public int iMaxGetItemCnt;
+		public short iHaveGetItemCnt;
+		public short iMaxGetItemCnt;
 		public int iResult;
 
 		public CSResGetHefuAward()
@@ -35,10 +35,10 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = destBuf.writeInt32(iHaveGetItemCnt);
+			ret = destBuf.writeInt16(iHaveGetItemCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = destBuf.writeInt32(iMaxGetItemCnt);
+			ret = destBuf.writeInt16(iMaxGetItemCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = destBuf.writeInt32(iResult);
@@ -62,10 +62,10 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = srcBuf.readInt32(ref iHaveGetItemCnt);
+			ret = srcBuf.readInt16(ref iHaveGetItemCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iMaxGetItemCnt);
+			ret = srcBuf.readInt16(ref iMaxGetItemCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = srcBuf.readInt32(ref iResult);
@@ -90,10 +90,10 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = srcBuf.readInt32(ref iHaveGetItemCnt);
+			ret = srcBuf.readInt16(ref iHaveGetItemCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iMaxGetItemCnt);
+			ret = srcBuf.readInt16(ref iMaxGetItemCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = srcBuf.readInt32(ref iResult);

@@ -5,11 +5,12 @@ namespace net
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
 		public int iSkillCnt;
-		public int iSkillList;
+		public byte[] iSkillList;
 		public ulong ullRideGID;
 
 		public CSResLearnSkill()
 		{
+			iSkillList = new byte[10];
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -38,9 +39,18 @@ namespace net
 			ret = destBuf.writeInt32(iSkillCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = destBuf.writeInt32(iSkillList);
-			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-				return ret;
+			if(0 > iSkillCnt)
+				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
+			if(10 < iSkillCnt)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			if(iSkillList.Length < (int)iSkillCnt)
+				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
+			for(int i = 0; i < (int)iSkillCnt; ++i)
+			{
+				ret = destBuf.writeUInt8(iSkillList[i]);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
 			ret = destBuf.writeUInt64(ullRideGID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
@@ -65,9 +75,18 @@ namespace net
 			ret = srcBuf.readInt32(ref iSkillCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iSkillList);
-			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-				return ret;
+			if(0 > iSkillCnt)
+				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
+			if(10 < iSkillCnt)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			if(iSkillList.Length < (int)iSkillCnt)
+				iSkillList = new byte[(int)iSkillCnt];
+			for(int i = 0; i < (int)iSkillCnt; ++i)
+			{
+				ret = srcBuf.readUInt8(ref iSkillList[i]);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
 			ret = srcBuf.readUInt64(ref ullRideGID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
@@ -93,9 +112,14 @@ namespace net
 			ret = srcBuf.readInt32(ref iSkillCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iSkillList);
-			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-				return ret;
+			if(iSkillList.Length < 10)
+				iSkillList = new byte[10];
+			for(int i = 0; i < 10; ++i)
+			{
+				ret = srcBuf.readUInt8(ref iSkillList[i]);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
 			ret = srcBuf.readUInt64(ref ullRideGID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
@@ -114,9 +138,16 @@ namespace net
 			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSkillCnt]", "{0:d}", iSkillCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSkillList]", "{0:d}", iSkillList);
-			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-				return ret;
+			if(0 > iSkillCnt)
+				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
+			if(10 < iSkillCnt)
+				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
+			for(int i = 0; i < (int)iSkillCnt; ++i)
+			{
+				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSkillList]", i, "0x{0:x2}", iSkillList[i]);
+				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+					return ret;
+			}
 			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[ullRideGID]", "{0:d}", ullRideGID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;

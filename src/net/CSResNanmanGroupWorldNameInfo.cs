@@ -5,13 +5,13 @@ namespace net
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
 		public byte Count;
-		public NanmanWorldInfo[] WorldList;
+		public NanmanWorldNameInfo[] WorldList;
 
 		public CSResNanmanGroupWorldNameInfo()
 		{
-			WorldList = new NanmanWorldInfo[100];
+			WorldList = new NanmanWorldNameInfo[100];
 			for(int i = 0; i < 100; ++i)
-				WorldList[i] = new NanmanWorldInfo();
+				WorldList[i] = new NanmanWorldNameInfo();
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -75,9 +75,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 			if(WorldList.Length < (int)Count)
 			{
-				WorldList = new NanmanWorldInfo[(int)Count];
+				WorldList = new NanmanWorldNameInfo[(int)Count];
 				for(int i = 0; i < (int)Count; ++i)
-					WorldList[i] = new NanmanWorldInfo();
+					WorldList[i] = new NanmanWorldNameInfo();
 			}
 			for(int i = 0; i < (int)Count; ++i)
 			{
@@ -109,9 +109,9 @@ namespace net
 				return ret;
 			if(WorldList.Length < 100)
 			{
-				WorldList = new NanmanWorldInfo[100];
+				WorldList = new NanmanWorldNameInfo[100];
 				for(int i = 0; i < 100; ++i)
-					WorldList[i] = new NanmanWorldInfo();
+					WorldList[i] = new NanmanWorldNameInfo();
 			}
 			for(int i = 0; i < 100; ++i)
 			{

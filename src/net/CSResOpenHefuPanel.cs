@@ -6,8 +6,8 @@ namespace net
 		public static readonly uint CURRVERSION = 1;
 		public int iItemCnt;
 		public ItemInfo[] astItemInfo;
-		public int iHaveGetItemCnt;
-		public int iMaxGetItemCnt;
+		public short iHaveGetItemCnt;
+		public short iMaxGetItemCnt;
 		public int[] astHefuWorldID;
 		public byte bActType;
 		public int iActEndTm;
@@ -58,10 +58,10 @@ namespace net
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 					return ret;
 			}
-			ret = destBuf.writeInt32(iHaveGetItemCnt);
+			ret = destBuf.writeInt16(iHaveGetItemCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = destBuf.writeInt32(iMaxGetItemCnt);
+			ret = destBuf.writeInt16(iMaxGetItemCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			for(int i = 0; i < astHefuWorldID.Length; ++i)
@@ -113,10 +113,10 @@ namespace net
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 					return ret;
 			}
-			ret = srcBuf.readInt32(ref iHaveGetItemCnt);
+			ret = srcBuf.readInt16(ref iHaveGetItemCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iMaxGetItemCnt);
+			ret = srcBuf.readInt16(ref iMaxGetItemCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			if(astHefuWorldID.Length < astHefuWorldID.Length)
@@ -167,10 +167,10 @@ namespace net
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 					return ret;
 			}
-			ret = srcBuf.readInt32(ref iHaveGetItemCnt);
+			ret = srcBuf.readInt16(ref iHaveGetItemCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iMaxGetItemCnt);
+			ret = srcBuf.readInt16(ref iMaxGetItemCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			if(100 < 100)

@@ -4,8 +4,8 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
-		public int iNewFirstRideID;
-		public int iNewSecondRideID;
+		public ushort iNewFirstRideID;
+		public ushort iNewSecondRideID;
 
 		public CSResStartBreed()
 		{
@@ -34,10 +34,10 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = destBuf.writeInt32(iNewFirstRideID);
+			ret = destBuf.writeUInt16(iNewFirstRideID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = destBuf.writeInt32(iNewSecondRideID);
+			ret = destBuf.writeUInt16(iNewSecondRideID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			return ret;
@@ -58,10 +58,10 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = srcBuf.readInt32(ref iNewFirstRideID);
+			ret = srcBuf.readUInt16(ref iNewFirstRideID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iNewSecondRideID);
+			ret = srcBuf.readUInt16(ref iNewSecondRideID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			return ret;
@@ -83,10 +83,10 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = srcBuf.readInt32(ref iNewFirstRideID);
+			ret = srcBuf.readUInt16(ref iNewFirstRideID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iNewSecondRideID);
+			ret = srcBuf.readUInt16(ref iNewSecondRideID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			return ret;

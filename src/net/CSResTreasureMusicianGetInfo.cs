@@ -5,13 +5,13 @@ namespace net
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
 		public byte Count;
-		public ExchangeInfo[] Info;
+		public TreasureMusicianActInfo[] Info;
 
 		public CSResTreasureMusicianGetInfo()
 		{
-			Info = new ExchangeInfo[100];
+			Info = new TreasureMusicianActInfo[100];
 			for(int i = 0; i < 100; ++i)
-				Info[i] = new ExchangeInfo();
+				Info[i] = new TreasureMusicianActInfo();
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -75,9 +75,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 			if(Info.Length < (int)Count)
 			{
-				Info = new ExchangeInfo[(int)Count];
+				Info = new TreasureMusicianActInfo[(int)Count];
 				for(int i = 0; i < (int)Count; ++i)
-					Info[i] = new ExchangeInfo();
+					Info[i] = new TreasureMusicianActInfo();
 			}
 			for(int i = 0; i < (int)Count; ++i)
 			{
@@ -109,9 +109,9 @@ namespace net
 				return ret;
 			if(Info.Length < 100)
 			{
-				Info = new ExchangeInfo[100];
+				Info = new TreasureMusicianActInfo[100];
 				for(int i = 0; i < 100; ++i)
-					Info[i] = new ExchangeInfo();
+					Info[i] = new TreasureMusicianActInfo();
 			}
 			for(int i = 0; i < 100; ++i)
 			{

@@ -4,13 +4,11 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
-		public FamilyGoodsData[] stFamilyGoodsData;
+		public FamilyGoodsData stFamilyGoodsData;
 
 		public CSResUseFamilyGoods()
 		{
-			stFamilyGoodsData = new FamilyGoodsData[100];
-			for(int i = 0; i < 100; ++i)
-				stFamilyGoodsData[i] = new FamilyGoodsData();
+			stFamilyGoodsData = new FamilyGoodsData();
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -36,12 +34,9 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			for(int i = 0; i < stFamilyGoodsData.Length; ++i)
-			{
-				ret = stFamilyGoodsData[i].pack(ref destBuf, cutVer);
-				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-					return ret;
-			}
+			ret = stFamilyGoodsData.pack(ref destBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -60,18 +55,9 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			if(stFamilyGoodsData.Length < stFamilyGoodsData.Length)
-			{
-				stFamilyGoodsData = new FamilyGoodsData[stFamilyGoodsData.Length];
-				for(int i = 0; i < stFamilyGoodsData.Length; ++i)
-					stFamilyGoodsData[i] = new FamilyGoodsData();
-			}
-			for(int i = 0; i < stFamilyGoodsData.Length; ++i)
-			{
-				ret = stFamilyGoodsData[i].unpack(ref srcBuf, cutVer);
-				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-					return ret;
-			}
+			ret = stFamilyGoodsData.unpack(ref srcBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -91,18 +77,9 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			if(100 < 100)
-			{
-				stFamilyGoodsData = new FamilyGoodsData[100];
-				for(int i = 0; i < 100; ++i)
-					stFamilyGoodsData[i] = new FamilyGoodsData();
-			}
-			for(int i = 0; i < 100; ++i)
-			{
-				ret = stFamilyGoodsData[i].load(ref srcBuf, cutVer);
-				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-					return ret;
-			}
+			ret = stFamilyGoodsData.load(ref srcBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
@@ -115,15 +92,12 @@ namespace net
 		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
 		{
 			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
-			for(int i = 0; i < stFamilyGoodsData.Length; ++i)
-			{
-				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stFamilyGoodsData]", i, true);
-				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-					return ret;
-				ret = stFamilyGoodsData[i].visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
-				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-					return ret;
-			}
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stFamilyGoodsData]", true);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stFamilyGoodsData.visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)

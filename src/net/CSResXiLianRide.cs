@@ -8,14 +8,12 @@ namespace net
 		public byte bUpgrade;
 		public int iMaxXiLianCnt;
 		public int iCurXiLianCnt;
-		public RideInfo[] stRideInfo;
+		public RideInfo stRideInfo;
 		public ulong ullRideGID;
 
 		public CSResXiLianRide()
 		{
-			stRideInfo = new RideInfo[6];
-			for(int i = 0; i < 6; ++i)
-				stRideInfo[i] = new RideInfo();
+			stRideInfo = new RideInfo();
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -53,18 +51,9 @@ namespace net
 			ret = destBuf.writeInt32(iCurXiLianCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			if(0 > iCurXiLianCnt)
-				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
-			if(6 < iCurXiLianCnt)
-				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(stRideInfo.Length < (int)iCurXiLianCnt)
-				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iCurXiLianCnt; ++i)
-			{
-				ret = stRideInfo[i].pack(ref destBuf, cutVer);
-				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-					return ret;
-			}
+			ret = stRideInfo.pack(ref destBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			ret = destBuf.writeUInt64(ullRideGID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
@@ -98,22 +87,9 @@ namespace net
 			ret = srcBuf.readInt32(ref iCurXiLianCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			if(0 > iCurXiLianCnt)
-				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
-			if(6 < iCurXiLianCnt)
-				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(stRideInfo.Length < (int)iCurXiLianCnt)
-			{
-				stRideInfo = new RideInfo[(int)iCurXiLianCnt];
-				for(int i = 0; i < (int)iCurXiLianCnt; ++i)
-					stRideInfo[i] = new RideInfo();
-			}
-			for(int i = 0; i < (int)iCurXiLianCnt; ++i)
-			{
-				ret = stRideInfo[i].unpack(ref srcBuf, cutVer);
-				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-					return ret;
-			}
+			ret = stRideInfo.unpack(ref srcBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			ret = srcBuf.readUInt64(ref ullRideGID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
@@ -148,18 +124,9 @@ namespace net
 			ret = srcBuf.readInt32(ref iCurXiLianCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			if(stRideInfo.Length < 6)
-			{
-				stRideInfo = new RideInfo[6];
-				for(int i = 0; i < 6; ++i)
-					stRideInfo[i] = new RideInfo();
-			}
-			for(int i = 0; i < 6; ++i)
-			{
-				ret = stRideInfo[i].load(ref srcBuf, cutVer);
-				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-					return ret;
-			}
+			ret = stRideInfo.load(ref srcBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			ret = srcBuf.readUInt64(ref ullRideGID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
@@ -187,19 +154,12 @@ namespace net
 			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iCurXiLianCnt]", "{0:d}", iCurXiLianCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			if(0 > iCurXiLianCnt)
-				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
-			if(6 < iCurXiLianCnt)
-				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iCurXiLianCnt; ++i)
-			{
-				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stRideInfo]", i, true);
-				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-					return ret;
-				ret = stRideInfo[i].visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
-				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-					return ret;
-			}
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stRideInfo]", true);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stRideInfo.visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[ullRideGID]", "{0:d}", ullRideGID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;

@@ -5,13 +5,13 @@ namespace net
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
 		public int iFriendCnt;
-		public CSOneFriendInfo[] astFriendInfo;
+		public CSSnsSendGiftNode[] astFriendInfo;
 
 		public CSSnsNotifySendAllGiftInfo()
 		{
-			astFriendInfo = new CSOneFriendInfo[128];
+			astFriendInfo = new CSSnsSendGiftNode[128];
 			for(int i = 0; i < 128; ++i)
-				astFriendInfo[i] = new CSOneFriendInfo();
+				astFriendInfo[i] = new CSSnsSendGiftNode();
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -79,9 +79,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 			if(astFriendInfo.Length < (int)iFriendCnt)
 			{
-				astFriendInfo = new CSOneFriendInfo[(int)iFriendCnt];
+				astFriendInfo = new CSSnsSendGiftNode[(int)iFriendCnt];
 				for(int i = 0; i < (int)iFriendCnt; ++i)
-					astFriendInfo[i] = new CSOneFriendInfo();
+					astFriendInfo[i] = new CSSnsSendGiftNode();
 			}
 			for(int i = 0; i < (int)iFriendCnt; ++i)
 			{
@@ -113,9 +113,9 @@ namespace net
 				return ret;
 			if(astFriendInfo.Length < 128)
 			{
-				astFriendInfo = new CSOneFriendInfo[128];
+				astFriendInfo = new CSSnsSendGiftNode[128];
 				for(int i = 0; i < 128; ++i)
-					astFriendInfo[i] = new CSOneFriendInfo();
+					astFriendInfo[i] = new CSSnsSendGiftNode();
 			}
 			for(int i = 0; i < 128; ++i)
 			{

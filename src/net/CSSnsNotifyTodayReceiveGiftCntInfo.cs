@@ -4,8 +4,8 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
-		public int iTodayRecivedGiftCnt;
-		public int iTotalCanReceiveGiftCnt;
+		public short iTodayRecivedGiftCnt;
+		public short iTotalCanReceiveGiftCnt;
 
 		public CSSnsNotifyTodayReceiveGiftCntInfo()
 		{
@@ -34,10 +34,10 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = destBuf.writeInt32(iTodayRecivedGiftCnt);
+			ret = destBuf.writeInt16(iTodayRecivedGiftCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = destBuf.writeInt32(iTotalCanReceiveGiftCnt);
+			ret = destBuf.writeInt16(iTotalCanReceiveGiftCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			return ret;
@@ -58,10 +58,10 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = srcBuf.readInt32(ref iTodayRecivedGiftCnt);
+			ret = srcBuf.readInt16(ref iTodayRecivedGiftCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iTotalCanReceiveGiftCnt);
+			ret = srcBuf.readInt16(ref iTotalCanReceiveGiftCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			return ret;
@@ -83,10 +83,10 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = srcBuf.readInt32(ref iTodayRecivedGiftCnt);
+			ret = srcBuf.readInt16(ref iTodayRecivedGiftCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iTotalCanReceiveGiftCnt);
+			ret = srcBuf.readInt16(ref iTotalCanReceiveGiftCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			return ret;

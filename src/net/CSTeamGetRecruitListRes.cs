@@ -5,13 +5,13 @@ namespace net
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
 		public int iListCnt;
-		public RecruitListNode[] astRecruitList;
+		public CSRecruitTeamNode[] astRecruitList;
 
 		public CSTeamGetRecruitListRes()
 		{
-			astRecruitList = new RecruitListNode[100];
+			astRecruitList = new CSRecruitTeamNode[100];
 			for(int i = 0; i < 100; ++i)
-				astRecruitList[i] = new RecruitListNode();
+				astRecruitList[i] = new CSRecruitTeamNode();
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -79,9 +79,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 			if(astRecruitList.Length < (int)iListCnt)
 			{
-				astRecruitList = new RecruitListNode[(int)iListCnt];
+				astRecruitList = new CSRecruitTeamNode[(int)iListCnt];
 				for(int i = 0; i < (int)iListCnt; ++i)
-					astRecruitList[i] = new RecruitListNode();
+					astRecruitList[i] = new CSRecruitTeamNode();
 			}
 			for(int i = 0; i < (int)iListCnt; ++i)
 			{
@@ -113,9 +113,9 @@ namespace net
 				return ret;
 			if(astRecruitList.Length < 100)
 			{
-				astRecruitList = new RecruitListNode[100];
+				astRecruitList = new CSRecruitTeamNode[100];
 				for(int i = 0; i < 100; ++i)
-					astRecruitList[i] = new RecruitListNode();
+					astRecruitList[i] = new CSRecruitTeamNode();
 			}
 			for(int i = 0; i < 100; ++i)
 			{

@@ -4,14 +4,14 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
-		public CSJieYiCreateMemberInfo[] astMemberInfo;
+		public TeamMemberInfo[] astMemberInfo;
 		public ulong ullTeamID;
 
 		public CSTeamGetTeamInfoRes()
 		{
-			astMemberInfo = new CSJieYiCreateMemberInfo[100];
-			for(int i = 0; i < 100; ++i)
-				astMemberInfo[i] = new CSJieYiCreateMemberInfo();
+			astMemberInfo = new TeamMemberInfo[5];
+			for(int i = 0; i < 5; ++i)
+				astMemberInfo[i] = new TeamMemberInfo();
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -66,9 +66,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			if(astMemberInfo.Length < astMemberInfo.Length)
 			{
-				astMemberInfo = new CSJieYiCreateMemberInfo[astMemberInfo.Length];
+				astMemberInfo = new TeamMemberInfo[astMemberInfo.Length];
 				for(int i = 0; i < astMemberInfo.Length; ++i)
-					astMemberInfo[i] = new CSJieYiCreateMemberInfo();
+					astMemberInfo[i] = new TeamMemberInfo();
 			}
 			for(int i = 0; i < astMemberInfo.Length; ++i)
 			{
@@ -98,13 +98,13 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			if(100 < 100)
+			if(5 < 5)
 			{
-				astMemberInfo = new CSJieYiCreateMemberInfo[100];
-				for(int i = 0; i < 100; ++i)
-					astMemberInfo[i] = new CSJieYiCreateMemberInfo();
+				astMemberInfo = new TeamMemberInfo[5];
+				for(int i = 0; i < 5; ++i)
+					astMemberInfo[i] = new TeamMemberInfo();
 			}
-			for(int i = 0; i < 100; ++i)
+			for(int i = 0; i < 5; ++i)
 			{
 				ret = astMemberInfo[i].load(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

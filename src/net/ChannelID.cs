@@ -1,7 +1,7 @@
 namespace net
 {
-	public enum ChannelID
+	public static class ChannelID
 	{
-		CHANNEL_ID_NONE = 0,
+		public const Apollo.ApolloPlatform CHANNEL_ID_NONE = Apollo.ApolloPlatform.None;
 	}
 }

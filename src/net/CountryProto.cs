@@ -584,7 +584,7 @@ namespace net
 	/// 1-20 byte, 21-40 Int16, 41-60 Int32, 61-80 UInt32, 81-100 UInt64, 101-120 string, 121-180
 	/// blob. Selectors outside these ranges write and read nothing and return success.
 	/// </summary>
-	public class CountryBaseAttrValue
+	public partial class CountryBaseAttrValue
 	{
 		public byte bValue;
 		public Int16 wValue;

@@ -4,18 +4,14 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
-		public DropInfo stDropInfo;
-		public PWorldItemInfo stItemDrop;
-		public MailAppendixMoney stMoneyDrop;
+		public DropDetailInfo stDropInfo;
 		public byte bDropType;
 		public int iIndex;
 		public int iPlayerID;
 
 		public DropInfo()
 		{
-			stDropInfo = new DropInfo();
-			stItemDrop = new PWorldItemInfo();
-			stMoneyDrop = new MailAppendixMoney();
+			stDropInfo = new DropDetailInfo();
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -42,12 +38,6 @@ namespace net
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			ret = stDropInfo.pack(ref destBuf, cutVer);
-			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-				return ret;
-			ret = stItemDrop.pack(ref destBuf, cutVer);
-			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-				return ret;
-			ret = stMoneyDrop.pack(ref destBuf, cutVer);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = destBuf.writeUInt8(bDropType);
@@ -78,12 +68,6 @@ namespace net
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			ret = stDropInfo.unpack(ref srcBuf, cutVer);
-			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-				return ret;
-			ret = stItemDrop.unpack(ref srcBuf, cutVer);
-			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-				return ret;
-			ret = stMoneyDrop.unpack(ref srcBuf, cutVer);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = srcBuf.readUInt8(ref bDropType);
@@ -117,12 +101,6 @@ namespace net
 			ret = stDropInfo.load(ref srcBuf, cutVer);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = stItemDrop.load(ref srcBuf, cutVer);
-			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-				return ret;
-			ret = stMoneyDrop.load(ref srcBuf, cutVer);
-			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-				return ret;
 			ret = srcBuf.readUInt8(ref bDropType);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
@@ -148,18 +126,6 @@ namespace net
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = stDropInfo.visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
-			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-				return ret;
-			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stItemDrop]", true);
-			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-				return ret;
-			ret = stItemDrop.visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
-			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-				return ret;
-			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stMoneyDrop]", true);
-			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-				return ret;
-			ret = stMoneyDrop.visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bDropType]", "0x{0:x2}", bDropType);

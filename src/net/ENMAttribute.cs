@@ -5,16 +5,16 @@ namespace net
 		ENMATT_LEVEL = 0,
 		ENM_Attribute_CountryID = 1,
 	}
-	public enum EnmAttribute
+	public static class EnmAttribute
 	{
-		Level = 0,
-		EnumGoldPaper = 1,
-		EnumGoldPaper_Bind = 2,
-		EnumSilver = 3,
-		EnumSilver_Bind = 4,
-		EnumGender = 5,
-		ATTRIBUTE_INTELLIGENCE = 6,
-		ATTRIBUTE_PHYSICS = 7,
+		public const int Level = 0;
+		public const int EnumGoldPaper = 1;
+		public const int EnumGoldPaper_Bind = 2;
+		public const int EnumSilver = 3;
+		public const int EnumSilver_Bind = 4;
+		public const int EnumGender = 5;
+		public const int ATTRIBUTE_INTELLIGENCE = 6;
+		public const int ATTRIBUTE_PHYSICS = 7;
 	}
 	public enum enmAttribute
 	{

@@ -2,6 +2,6 @@ namespace net
 {
 	public enum ENMGameTextCustomStrKey
 	{
-		Custom_Strkey_Int = 0,
+		Custom_Strkey_Int = 1,
 	}
 }

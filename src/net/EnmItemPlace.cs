@@ -1,7 +1,7 @@
 namespace net
 {
-	public enum EnmItemPlace
+	public static class EnmItemPlace
 	{
-		ITEM_PLACE_PWORLD_AWARD_ID = 0,
+		public const int ITEM_PLACE_PWORLD_AWARD_ID = 0;
 	}
 }

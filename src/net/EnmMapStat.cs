@@ -1,7 +1,7 @@
 namespace net
 {
-	public enum EnmMapStat
+	public static class EnmMapStat
 	{
-		EnmMapStat_Close = 0,
+		public const CyteTia.ENMMapStat EnmMapStat_Close = CyteTia.ENMMapStat.Normal;
 	}
 }

@@ -1,7 +1,7 @@
 namespace net
 {
-	public enum EnmProp_WearPos
+	public static class EnmProp_WearPos
 	{
-		prop_wear_pos_blood_wen = 0,
+		public const int prop_wear_pos_blood_wen = 11;
 	}
 }

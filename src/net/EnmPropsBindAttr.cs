@@ -1,7 +1,7 @@
 namespace net
 {
-	public enum EnmPropsBindAttr
+	public static class EnmPropsBindAttr
 	{
-		bit_AutoBind = 0,
+		public const int bit_AutoBind = 0;
 	}
 }

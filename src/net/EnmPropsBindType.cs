@@ -1,8 +1,8 @@
 namespace net
 {
-	public enum EnmPropsBindType
+	public static class EnmPropsBindType
 	{
-		EPBT_Unbind = 0,
-		EPBT_KingBind = 1,
+		public const byte EPBT_Unbind = 0;
+		public const byte EPBT_KingBind = 1;
 	}
 }

@@ -1,7 +1,7 @@
 namespace net
 {
-	public enum EnumActorAttributeType
+	public static class EnumActorAttributeType
 	{
-		ROLE_ATT_LEVEL = 0,
+		public const int ROLE_ATT_LEVEL = CyteTia.LocalProperty.Level;
 	}
 }

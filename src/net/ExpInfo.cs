@@ -5,7 +5,7 @@ namespace net
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
 		public byte bKey;
-		public ulong ullExp;
+		public long ullExp;
 		public ulong ullValue;
 
 		public ExpInfo()
@@ -38,7 +38,7 @@ namespace net
 			ret = destBuf.writeUInt8(bKey);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = destBuf.writeUInt64(ullExp);
+			ret = destBuf.writeInt64(ullExp);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = destBuf.writeUInt64(ullValue);
@@ -65,7 +65,7 @@ namespace net
 			ret = srcBuf.readUInt8(ref bKey);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readUInt64(ref ullExp);
+			ret = srcBuf.readInt64(ref ullExp);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = srcBuf.readUInt64(ref ullValue);
@@ -93,7 +93,7 @@ namespace net
 			ret = srcBuf.readUInt8(ref bKey);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readUInt64(ref ullExp);
+			ret = srcBuf.readInt64(ref ullExp);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = srcBuf.readUInt64(ref ullValue);

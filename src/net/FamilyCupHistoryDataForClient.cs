@@ -5,13 +5,13 @@ namespace net
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
 		public short nHistoryCount;
-		public FamilyCupOneHistoryDetial[] astHistory;
+		public FamilyCupOneHistoryDetialForClient[] astHistory;
 
 		public FamilyCupHistoryDataForClient()
 		{
-			astHistory = new FamilyCupOneHistoryDetial[50];
+			astHistory = new FamilyCupOneHistoryDetialForClient[50];
 			for(int i = 0; i < 50; ++i)
-				astHistory[i] = new FamilyCupOneHistoryDetial();
+				astHistory[i] = new FamilyCupOneHistoryDetialForClient();
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -79,9 +79,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 			if(astHistory.Length < (int)nHistoryCount)
 			{
-				astHistory = new FamilyCupOneHistoryDetial[(int)nHistoryCount];
+				astHistory = new FamilyCupOneHistoryDetialForClient[(int)nHistoryCount];
 				for(int i = 0; i < (int)nHistoryCount; ++i)
-					astHistory[i] = new FamilyCupOneHistoryDetial();
+					astHistory[i] = new FamilyCupOneHistoryDetialForClient();
 			}
 			for(int i = 0; i < (int)nHistoryCount; ++i)
 			{
@@ -113,9 +113,9 @@ namespace net
 				return ret;
 			if(astHistory.Length < 50)
 			{
-				astHistory = new FamilyCupOneHistoryDetial[50];
+				astHistory = new FamilyCupOneHistoryDetialForClient[50];
 				for(int i = 0; i < 50; ++i)
-					astHistory[i] = new FamilyCupOneHistoryDetial();
+					astHistory[i] = new FamilyCupOneHistoryDetialForClient();
 			}
 			for(int i = 0; i < 50; ++i)
 			{

@@ -4,7 +4,7 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
-		public FamilyCupGroupRankInfoForClient[] astFamilyCupKnockOutFamilyInfo;
+		public FamilyCupKnockOutFamilyInfoForClient[] astFamilyCupKnockOutFamilyInfo;
 		public byte bStatus;
 		public byte bBattleMin;
 		public byte bBattleSec;
@@ -12,9 +12,9 @@ namespace net
 
 		public FamilyCupKnockOutSingleInfoForClient()
 		{
-			astFamilyCupKnockOutFamilyInfo = new FamilyCupGroupRankInfoForClient[100];
-			for(int i = 0; i < 100; ++i)
-				astFamilyCupKnockOutFamilyInfo[i] = new FamilyCupGroupRankInfoForClient();
+			astFamilyCupKnockOutFamilyInfo = new FamilyCupKnockOutFamilyInfoForClient[2];
+			for(int i = 0; i < 2; ++i)
+				astFamilyCupKnockOutFamilyInfo[i] = new FamilyCupKnockOutFamilyInfoForClient();
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -78,9 +78,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			if(astFamilyCupKnockOutFamilyInfo.Length < astFamilyCupKnockOutFamilyInfo.Length)
 			{
-				astFamilyCupKnockOutFamilyInfo = new FamilyCupGroupRankInfoForClient[astFamilyCupKnockOutFamilyInfo.Length];
+				astFamilyCupKnockOutFamilyInfo = new FamilyCupKnockOutFamilyInfoForClient[astFamilyCupKnockOutFamilyInfo.Length];
 				for(int i = 0; i < astFamilyCupKnockOutFamilyInfo.Length; ++i)
-					astFamilyCupKnockOutFamilyInfo[i] = new FamilyCupGroupRankInfoForClient();
+					astFamilyCupKnockOutFamilyInfo[i] = new FamilyCupKnockOutFamilyInfoForClient();
 			}
 			for(int i = 0; i < astFamilyCupKnockOutFamilyInfo.Length; ++i)
 			{
@@ -119,13 +119,13 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			if(100 < 100)
+			if(2 < 2)
 			{
-				astFamilyCupKnockOutFamilyInfo = new FamilyCupGroupRankInfoForClient[100];
-				for(int i = 0; i < 100; ++i)
-					astFamilyCupKnockOutFamilyInfo[i] = new FamilyCupGroupRankInfoForClient();
+				astFamilyCupKnockOutFamilyInfo = new FamilyCupKnockOutFamilyInfoForClient[2];
+				for(int i = 0; i < 2; ++i)
+					astFamilyCupKnockOutFamilyInfo[i] = new FamilyCupKnockOutFamilyInfoForClient();
 			}
-			for(int i = 0; i < 100; ++i)
+			for(int i = 0; i < 2; ++i)
 			{
 				ret = astFamilyCupKnockOutFamilyInfo[i].load(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -5,11 +5,11 @@ namespace net
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
 		public int iItemNO;
-		public int ItemNo;
+		public uint ItemNo;
 		public int ItemBindStatus;
-		public int ItemColor;
+		public byte ItemColor;
 		public int ItemCount;
-		public int ItemPrefix;
+		public byte ItemPrefix;
 		public int iCount;
 		public int iItemDescID;
 		public int iItemDetailID;
@@ -46,19 +46,19 @@ namespace net
 			ret = destBuf.writeInt32(iItemNO);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = destBuf.writeInt32(ItemNo);
+			ret = destBuf.writeUInt32(ItemNo);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = destBuf.writeInt32(ItemBindStatus);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = destBuf.writeInt32(ItemColor);
+			ret = destBuf.writeUInt8(ItemColor);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = destBuf.writeInt32(ItemCount);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = destBuf.writeInt32(ItemPrefix);
+			ret = destBuf.writeUInt8(ItemPrefix);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = destBuf.writeInt32(iCount);
@@ -97,19 +97,19 @@ namespace net
 			ret = srcBuf.readInt32(ref iItemNO);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref ItemNo);
+			ret = srcBuf.readUInt32(ref ItemNo);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = srcBuf.readInt32(ref ItemBindStatus);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref ItemColor);
+			ret = srcBuf.readUInt8(ref ItemColor);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = srcBuf.readInt32(ref ItemCount);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref ItemPrefix);
+			ret = srcBuf.readUInt8(ref ItemPrefix);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = srcBuf.readInt32(ref iCount);
@@ -149,19 +149,19 @@ namespace net
 			ret = srcBuf.readInt32(ref iItemNO);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref ItemNo);
+			ret = srcBuf.readUInt32(ref ItemNo);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = srcBuf.readInt32(ref ItemBindStatus);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref ItemColor);
+			ret = srcBuf.readUInt8(ref ItemColor);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = srcBuf.readInt32(ref ItemCount);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref ItemPrefix);
+			ret = srcBuf.readUInt8(ref ItemPrefix);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = srcBuf.readInt32(ref iCount);
@@ -200,13 +200,13 @@ namespace net
 			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[ItemBindStatus]", "{0:d}", ItemBindStatus);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[ItemColor]", "{0:d}", ItemColor);
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[ItemColor]", "0x{0:x2}", ItemColor);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[ItemCount]", "{0:d}", ItemCount);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[ItemPrefix]", "{0:d}", ItemPrefix);
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[ItemPrefix]", "0x{0:x2}", ItemPrefix);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iCount]", "{0:d}", iCount);

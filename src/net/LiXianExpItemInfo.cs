@@ -5,13 +5,12 @@ namespace net
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
 		public byte bLeftNum;
-		public int[] aiType;
+		public int aiType;
 		public byte bStatus;
 		public int iMaxTimes;
 
 		public LiXianExpItemInfo()
 		{
-			aiType = new int[100];
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -40,16 +39,9 @@ namespace net
 			ret = destBuf.writeUInt8(bLeftNum);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			if(100 < bLeftNum)
-				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(aiType.Length < (int)bLeftNum)
-				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)bLeftNum; ++i)
-			{
-				ret = destBuf.writeInt32(aiType[i]);
-				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-					return ret;
-			}
+			ret = destBuf.writeInt32(aiType);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			ret = destBuf.writeUInt8(bStatus);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
@@ -77,16 +69,9 @@ namespace net
 			ret = srcBuf.readUInt8(ref bLeftNum);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			if(100 < bLeftNum)
-				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(aiType.Length < (int)bLeftNum)
-				aiType = new int[(int)bLeftNum];
-			for(int i = 0; i < (int)bLeftNum; ++i)
-			{
-				ret = srcBuf.readInt32(ref aiType[i]);
-				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-					return ret;
-			}
+			ret = srcBuf.readInt32(ref aiType);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			ret = srcBuf.readUInt8(ref bStatus);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
@@ -115,14 +100,9 @@ namespace net
 			ret = srcBuf.readUInt8(ref bLeftNum);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			if(aiType.Length < 100)
-				aiType = new int[100];
-			for(int i = 0; i < 100; ++i)
-			{
-				ret = srcBuf.readInt32(ref aiType[i]);
-				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-					return ret;
-			}
+			ret = srcBuf.readInt32(ref aiType);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			ret = srcBuf.readUInt8(ref bStatus);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
@@ -144,18 +124,7 @@ namespace net
 			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bLeftNum]", "0x{0:x2}", bLeftNum);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			if(100 < bLeftNum)
-				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			ret = TdrBufUtil.printArray(ref destBuf, indent, separator, "[aiType]", (int)bLeftNum);
-			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-				return ret;
-			for(int i = 0; i < (int)bLeftNum; ++i)
-			{
-				ret = destBuf.sprintf("{0:d} ", aiType[i]);
-				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
-					return ret;
-			}
-			ret = destBuf.sprintf("{0}", separator);
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[aiType]", "{0:d}", aiType);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bStatus]", "0x{0:x2}", bStatus);

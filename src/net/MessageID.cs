@@ -1,7 +1,7 @@
 namespace net
 {
-	public enum MessageID
+	public static class MessageID
 	{
-		ID_CSReqNotifyInvadeCommand = 0,
+		public const uint ID_CSReqNotifyInvadeCommand = (uint)EnmCmdID.CS_REQ_SEND_INVADE_COMMAND;
 	}
 }

@@ -1,10 +1,10 @@
 namespace net
 {
-	public enum PWORLD_VIP_AWARD_TYPE
+	public static class PWORLD_VIP_AWARD_TYPE
 	{
-		PWORLD_VIP_AWARD_TYPE_QQVIP = 0,
-		PWORLD_VIP_AWARD_TYPE_SVIP = 1,
-		PWORLD_VIP_AWARD_TYPE_QQCENTER = 2,
-		PWORLD_VIP_AWARD_TYPE_WECHAT = 3,
+		public const sbyte PWORLD_VIP_AWARD_TYPE_QQVIP = 0;
+		public const sbyte PWORLD_VIP_AWARD_TYPE_SVIP = 1;
+		public const sbyte PWORLD_VIP_AWARD_TYPE_QQCENTER = 2;
+		public const sbyte PWORLD_VIP_AWARD_TYPE_WECHAT = 3;
 	}
 }

@@ -7,13 +7,13 @@ namespace net
 		public byte bType;
 		public byte bFreeFlag;
 		public int iCnt;
-		public int iSilver;
-		public int iMoneyType;
+		public uint iSilver;
+		public uint iMoneyType;
 		public static readonly uint LENGTH_szText = 64;
 		public byte[] szText;
 		public byte bCountryID;
-		public int iLastTime;
-		public int iMapID;
+		public uint iLastTime;
+		public uint iMapID;
 		public static readonly uint LENGTH_szDescText = 128;
 		public byte[] szDescText;
 
@@ -55,10 +55,10 @@ namespace net
 			ret = destBuf.writeInt32(iCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = destBuf.writeInt32(iSilver);
+			ret = destBuf.writeUInt32(iSilver);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = destBuf.writeInt32(iMoneyType);
+			ret = destBuf.writeUInt32(iMoneyType);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			int szTextPos = destBuf.getUsedSize();
@@ -81,10 +81,10 @@ namespace net
 			ret = destBuf.writeUInt8(bCountryID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = destBuf.writeInt32(iLastTime);
+			ret = destBuf.writeUInt32(iLastTime);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = destBuf.writeInt32(iMapID);
+			ret = destBuf.writeUInt32(iMapID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			int szDescTextPos = destBuf.getUsedSize();
@@ -131,10 +131,10 @@ namespace net
 			ret = srcBuf.readInt32(ref iCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iSilver);
+			ret = srcBuf.readUInt32(ref iSilver);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iMoneyType);
+			ret = srcBuf.readUInt32(ref iMoneyType);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			uint szTextSize = 0;
@@ -157,10 +157,10 @@ namespace net
 			ret = srcBuf.readUInt8(ref bCountryID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iLastTime);
+			ret = srcBuf.readUInt32(ref iLastTime);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iMapID);
+			ret = srcBuf.readUInt32(ref iMapID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			uint szDescTextSize = 0;
@@ -208,10 +208,10 @@ namespace net
 			ret = srcBuf.readInt32(ref iCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iSilver);
+			ret = srcBuf.readUInt32(ref iSilver);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iMoneyType);
+			ret = srcBuf.readUInt32(ref iMoneyType);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			if(szText.GetLength(0) < (int)LENGTH_szText)
@@ -222,10 +222,10 @@ namespace net
 			ret = srcBuf.readUInt8(ref bCountryID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iLastTime);
+			ret = srcBuf.readUInt32(ref iLastTime);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			ret = srcBuf.readInt32(ref iMapID);
+			ret = srcBuf.readUInt32(ref iMapID);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			if(szDescText.GetLength(0) < (int)LENGTH_szDescText)

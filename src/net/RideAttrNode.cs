@@ -4,7 +4,7 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
-		public int iAttrValue;
+		public uint iAttrValue;
 		public int iAttrType;
 
 		public RideAttrNode()
@@ -34,7 +34,7 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = destBuf.writeInt32(iAttrValue);
+			ret = destBuf.writeUInt32(iAttrValue);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = destBuf.writeInt32(iAttrType);
@@ -58,7 +58,7 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = srcBuf.readInt32(ref iAttrValue);
+			ret = srcBuf.readUInt32(ref iAttrValue);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = srcBuf.readInt32(ref iAttrType);
@@ -83,7 +83,7 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-			ret = srcBuf.readInt32(ref iAttrValue);
+			ret = srcBuf.readUInt32(ref iAttrValue);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
 			ret = srcBuf.readInt32(ref iAttrType);

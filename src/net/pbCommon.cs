@@ -1,6 +1,5 @@
 namespace net
 {
-    using Network;
     using scg = global::System.Collections.Generic;
     #region Messages
     /// <summary>

@@ -18,6 +18,15 @@ namespace net
             return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
         }
 
+        TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+        {
+            TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
+            TdrError.ErrorType ret = pack(ref destBuf, cutVer);
+            if(ret == TdrError.ErrorType.TDR_NO_ERROR)
+                usedSize = destBuf.getUsedSize();
+            return ret;
+        }
+
         TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
         {
             return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;

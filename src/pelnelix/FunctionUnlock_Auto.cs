@@ -182,6 +182,8 @@ namespace pelnelix
         public FuncUnlockConditionInfo[] Conditions;
         public Int32 EntryID;
 
+        public const Int32 TAB_UNLOCK_TYPE_LEVEL = (Int32)ENM_FUNCUNLOCK_CDNTYPE.FUNCUNLOCK_LEVEL;
+
         public static readonly UInt32 BASEVERSION = 1;
         public static readonly UInt32 CURRVERSION = 1;
 

@@ -1,8 +1,8 @@
 namespace CyteTia.Framework
 {
-    public enum EnumActorAttribute
+    public static class EnumActorAttribute
     {
-        Fashion_CustomTitle = 0,
-        Fashion_ViewTitle = 1,
+        public const int Fashion_CustomTitle = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ACTIVATE_TITLE_NAME;
+        public const int Fashion_ViewTitle = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_ACTIVE_TITLE;
     }
 }

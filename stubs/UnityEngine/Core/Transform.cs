@@ -145,6 +145,8 @@ namespace UnityEngine
 
         public Vector3 up { get { return rotation * Vector3.up; } }
 
+        public Vector3 right { get { return rotation * Vector3.right; } }
+
         public Matrix4x4 localToWorldMatrix { get { return Matrix4x4.TRS(position, rotation, lossyScale); } }
 
         public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }

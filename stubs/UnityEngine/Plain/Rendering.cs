@@ -264,6 +264,11 @@ namespace UnityEngine
         public Rect rect { get; set; }
         public Rect textureRect { get; set; }
         public Texture2D texture { get; set; }
+
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
+        {
+            return new Sprite { texture = texture, rect = rect, textureRect = rect };
+        }
     }
 
     public class Light : Behaviour { }

@@ -93,5 +93,7 @@ namespace UnityEngine.UI
         internal void UnregisterToggle(Toggle toggle) { Toggles.Remove(toggle); }
 
         internal bool AnyTogglesOn() { return Toggles.Exists(t => t.isOn); }
+
+        public IEnumerable<Toggle> ActiveToggles() { return Toggles.FindAll(t => t.isOn); }
     }
 }

@@ -1,7 +1,0 @@
-namespace CyteTia
-{
-    public enum HardwarePerformanceLevel
-    {
-        HardwarePerformanceLevelMedium = 0,
-    }
-}

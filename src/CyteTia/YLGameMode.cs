@@ -1,7 +1,0 @@
-namespace CyteTia
-{
-    public enum YLGameMode
-    {
-        NORMAL = 0,
-    }
-}

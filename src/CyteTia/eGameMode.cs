@@ -1,9 +1,0 @@
-namespace CyteTia
-{
-    public enum eGameMode
-    {
-        eSinglePlayer = 0,
-        Game = 1,
-        Client = 2,
-    }
-}

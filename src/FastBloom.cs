@@ -1,0 +1,9 @@
+// Stands for the bloom image effect on the scene camera (the stand-in engine draws no post effects).
+using UnityEngine;
+
+/// <summary>
+/// Bloom post effect of the scene camera; PerformanceDetector enables it by the quality settings.
+/// </summary>
+public class FastBloom : MonoBehaviour
+{
+}

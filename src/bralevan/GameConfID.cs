@@ -1,7 +1,0 @@
-namespace bralevan
-{
-    public enum GameConfID
-    {
-        GCI_USE_NATIVE_CG = 0,
-    }
-}

@@ -1,0 +1,102 @@
+namespace net
+{
+	public class AnswerInfo : IPackable, IUnpackable, tsf4g_csharp_interface
+	{
+		public static readonly uint BASEVERSION = 1;
+		public static readonly uint CURRVERSION = 1;
+		public byte bSuiBoZhuLiuNum;
+		public byte bAnsweredNum;
+
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
+			TdrError.ErrorType ret = pack(ref destBuf, cutVer);
+			if(ret == TdrError.ErrorType.TDR_NO_ERROR)
+			{
+				buffer = destBuf.getBeginPtr();
+				usedSize = destBuf.getUsedSize();
+			}
+			return ret;
+		}
+		public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = destBuf.writeUInt8(bSuiBoZhuLiuNum);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeUInt8(bAnsweredNum);
+			return ret;
+		}
+		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			TdrError.ErrorType ret = unpack(ref srcBuf, cutVer);
+			usedSize = srcBuf.getUsedSize();
+			return ret;
+		}
+		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			if(0 == cutVer || CURRVERSION < cutVer)
+				cutVer = CURRVERSION;
+			if(BASEVERSION > cutVer)
+				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readUInt8(ref bSuiBoZhuLiuNum);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readUInt8(ref bAnsweredNum);
+			return ret;
+		}
+		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+		{
+			if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			TdrError.ErrorType ret = load(ref srcBuf, cutVer);
+			usedSize = srcBuf.getUsedSize();
+			return ret;
+		}
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			srcBuf.disableEndian();
+			return unpack(ref srcBuf, cutVer);
+		}
+		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
+		{
+			TdrVisualBuf destBuf = new TdrVisualBuf();
+			TdrError.ErrorType ret = visualize(ref destBuf, indent, separator);
+			buffer = destBuf.getVisualBuf();
+			return ret;
+		}
+		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
+		{
+			TdrError.ErrorType ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bSuiBoZhuLiuNum]", "0x{0:x2}", bSuiBoZhuLiuNum);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			return TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bAnsweredNum]", "0x{0:x2}", bAnsweredNum);
+		}
+		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
+		{
+			if(0 == buffer.GetLength(0) || size > buffer.GetLength(0))
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+			return getSizeInfo(srcBuf, ref sizeInfo);
+		}
+		public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)
+		{
+			return TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
+		}
+	}
+}

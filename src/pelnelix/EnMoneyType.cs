@@ -1,6 +1,0 @@
-namespace pelnelix
-{
-    public enum EnMoneyType
-    {
-    }
-}

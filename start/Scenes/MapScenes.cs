@@ -1,0 +1,32 @@
+// Part of the start program (stands for the map scene files): each map of the map table loads as an empty scene.
+using System.Collections.Generic;
+using UnityEngine;
+using CyteTia;
+using pelnelix;
+
+namespace GameStart
+{
+    public static class MapScenes
+    {
+        /// <summary>
+        /// Scene names are the maps' szMapFileName, read as SceneMgr reads them; no table, no maps.
+        /// </summary>
+        public static void Register()
+        {
+            BinStringTable names;
+            List<MapConf> maps = BinFileLoader.SyncLoadBinData<MapConf>("BinFile/map/s_map_conf.bin", out names);
+            if (maps == null || names == null)
+            {
+                return;
+            }
+            foreach (MapConf map in maps)
+            {
+                string name = names.GetStringByID(map.szMapFileName);
+                if (!string.IsNullOrEmpty(name))
+                {
+                    Engine.RegisterScene(name, () => { });
+                }
+            }
+        }
+    }
+}

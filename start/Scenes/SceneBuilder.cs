@@ -1,0 +1,68 @@
+// Part of the start program (stands for the scene files): builds a scene's objects in code, as a loaded scene holds them.
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
+
+namespace GameStart
+{
+    /// <summary>
+    /// Roots stay inactive while the scene is built, so every component has its inspector fields
+    /// before its Awake; Activate then wakes the roots in the order they were made.
+    /// </summary>
+    public class SceneBuilder
+    {
+        private readonly List<GameObject> m_Roots = new List<GameObject>();
+
+        public GameObject Root(string name)
+        {
+            GameObject go = new GameObject(name);
+            go.SetActive(false);
+            m_Roots.Add(go);
+            return go;
+        }
+
+        public void Activate()
+        {
+            foreach (GameObject go in m_Roots)
+            {
+                go.SetActive(true);
+            }
+        }
+
+        public static GameObject Node(string name, GameObject parent, bool active = true)
+        {
+            GameObject go = new GameObject(name);
+            go.AddComponent<RectTransform>();
+            go.transform.SetParent(parent.transform, false);
+            go.SetActive(active);
+            return go;
+        }
+
+        public static Text Label(string name, GameObject parent)
+        {
+            return Node(name, parent).AddComponent<Text>();
+        }
+
+        public static Button Btn(string name, GameObject parent, UnityAction onClick)
+        {
+            Button button = Node(name, parent).AddComponent<Button>();
+            button.onClick.AddListener(onClick);
+            return button;
+        }
+
+        public static Toggle Check(string name, GameObject parent, bool isOn)
+        {
+            Toggle toggle = Node(name, parent).AddComponent<Toggle>();
+            toggle.isOn = isOn;
+            return toggle;
+        }
+
+        public static GameObject Field(string name, GameObject parent)
+        {
+            GameObject go = Node(name, parent);
+            go.AddComponent<InputField>().textComponent = Label("Text", go);
+            return go;
+        }
+    }
+}

@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using CyteTia;
+using CyteTia.Framework;
+using net;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// Installs the services the way GameAppInstaller._AddService does: bound in the container under their
+    /// service type and listed by the lifecycle interfaces they implement.
+    /// </summary>
+    internal class ServiceTestInstaller : IGameInstaller
+    {
+        private readonly List<KeyValuePair<EServiceType, object>> m_Services = new List<KeyValuePair<EServiceType, object>>();
+        private readonly List<Type> m_Init = new List<Type>();
+        private readonly List<Type> m_Update = new List<Type>();
+        private readonly List<Type> m_FixedUpdate = new List<Type>();
+        private readonly List<Type> m_LateUpdate = new List<Type>();
+        private readonly List<Type> m_ServerEvent = new List<Type>();
+
+        public ServiceTestInstaller Add(EServiceType type, object service)
+        {
+            m_Services.Add(new KeyValuePair<EServiceType, object>(type, service));
+            return this;
+        }
+
+        public void PreInstall() { }
+
+        public void DoInstall(IServiceLocator binder)
+        {
+            foreach (KeyValuePair<EServiceType, object> pair in m_Services)
+            {
+                binder.BindService(pair.Key, pair.Value);
+                Type tp = pair.Value.GetType();
+                if (pair.Value is IInitializeable) { ((IInitializeable)pair.Value).uiServiceLevel = (uint)eServiceLevel.eLogin; m_Init.Add(tp); }
+                if (pair.Value is IUpdateable) m_Update.Add(tp);
+                if (pair.Value is IFixedUpdateable) m_FixedUpdate.Add(tp);
+                if (pair.Value is ILateUpdateable) m_LateUpdate.Add(tp);
+                if (pair.Value is IServerEventHandler) m_ServerEvent.Add(tp);
+            }
+        }
+
+        public IList<Type> InitializeablesOrder { get { return m_Init; } }
+        public IList<Type> UpdateablesOrder { get { return m_Update; } }
+        public IList<Type> FixedUpdateablesOrder { get { return m_FixedUpdate; } }
+        public IList<Type> LateUpdateablesOrder { get { return m_LateUpdate; } }
+        public IList<Type> ServerEventHandlerOrder { get { return m_ServerEvent; } }
+    }
+
+    public class ServiceTests : IDisposable
+    {
+        /// <summary>
+        /// A kernel holding the network and resource services (message handlers, table loading) and the
+        /// service under test; each is initialised as the kernel's level pass would.
+        /// </summary>
+        private static void CreateKernel(EServiceType type, object service)
+        {
+            ServiceTestInstaller installer = new ServiceTestInstaller()
+                .Add(EServiceType.NetworkSys, new NetworkSys())
+                .Add(EServiceType.ResourceManager, new ResourceManager())
+                .Add(type, service);
+            GameKernel.Create(installer);
+            ((IInitializeable)GameKernel.Get(EServiceType.NetworkSys)).Initialize();
+            ((IInitializeable)GameKernel.Get(type)).Initialize();
+        }
+
+        /// <summary>
+        /// A package as the server sends it, handed to the handler registered for its command on the
+        /// game-server connector, as YlmConnector does when it dequeues it.
+        /// </summary>
+        private static void Dispatch(EnmCmdID cmd, Action<CSMsgBody> fill)
+        {
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)cmd, 0);
+            fill(msg.stBody);
+            MsgProcessCallback callback = Singleton<NetworkSys>.Instance.GetConnector(eYlmConnectorType.GameSvr).GetMsgHandler((uint)cmd);
+            Assert.NotNull(callback);
+            callback(CSMsgResult.NoError, msg);
+        }
+
+        public void Dispose()
+        {
+            GameKernel.Shutdown();
+        }
+
+        [Fact]
+        public void OperationActivitySysTakesActInfoAndReward()
+        {
+            CreateKernel(EServiceType.OperationSys, new OperationActivitySys());
+            IOperationActivitySys operSys = GameKernel.Get<IOperationActivitySys>(EServiceType.OperationSys);
+            int loaded = 0;
+            List<bool> rewardActs = new List<bool>();
+            List<uint> rewarded = new List<uint>();
+            operSys.EventOnQiTianLeActLoaded.RegisterHandler((QiTianLeActLoadedEvent)(() => loaded++));
+            operSys.EventRewardActsChanged += rewardActs.Add;
+            operSys.EventOnQiTianLeActRewarded.RegisterHandler((QiTianLeActRewardedEvent)((actId, success) => { if (success) rewarded.Add(actId); }));
+
+            Dispatch(EnmCmdID.CS_RSP_GET_QI_TIAN_LE_ACT_INFO, body =>
+            {
+                CSRspGetQiTianLeActInfo rsp = body.stCSRspGetQiTianLeActInfo;
+                rsp.wCurScore = 10;
+                rsp.wTotalScore = 120;
+                rsp.iFinalAwardItemCnt = 1;
+                rsp.astFinalAwardItemInfo[0].iAwardItemID = 5001;
+                rsp.astFinalAwardItemInfo[0].iAwardItemCnt = 2;
+                rsp.wInfoCnt = 2;
+                rsp.astInfo[0].iSeq = 101;
+                rsp.astInfo[0].bIsFinished = 1;
+                rsp.astInfo[1].iSeq = 102;
+            });
+
+            Assert.True(operSys.IsActLoaded);
+            Assert.Equal(1, loaded);
+            Assert.Equal(120, operSys.QiTianLeHeadInfo.TotalScore);
+            Assert.Equal(5001u, operSys.QiTianLeHeadInfo.TotalAwardInfos[0].AwardItemID);
+            Assert.Equal(2, operSys.QiTianLeActSvrInfo.Count);
+            Assert.Equal(new List<bool> { true }, rewardActs);
+
+            Dispatch(EnmCmdID.CS_RSP_GET_QI_TIAN_LE_AWARD, body =>
+            {
+                body.stCSRspGetQiTianLeAward.iSeq = 101;
+                body.stCSRspGetQiTianLeAward.wCurScore = 20;
+                body.stCSRspGetQiTianLeAward.bResult = 0;
+            });
+
+            Assert.Equal(new List<uint> { 101u }, rewarded);
+            Assert.Equal(1, operSys.QiTianLeActSvrInfo[101].bIsAwarded);
+            Assert.Equal(20, operSys.QiTianLeHeadInfo.CurrentScore);
+            Assert.False(rewardActs[rewardActs.Count - 1]);
+        }
+
+        [Fact]
+        public void EffectManagerFollowsEffectQuality()
+        {
+            CreateKernel(EServiceType.EffectManager, new EffectManager());
+            IEffectManager effectMgr = GameKernel.Get<IEffectManager>(EServiceType.EffectManager);
+            Assert.Same(effectMgr, Singleton<EffectManager>.Instance);
+            Assert.Equal(eServiceState.Initialized, ((IInitializeable)effectMgr).GetServiceState());
+            int changed = 0;
+            Action onChanged = () => changed++;
+            EffectManager.m_OnEffectQualityChanged.RegisterHandler(onChanged);
+            try
+            {
+                EffectManager.UpdateEffectLOD();
+                Assert.Equal(1, changed);
+                // No budget for other actors' effects, so only the hero's show.
+                Assert.Equal(-1, EffectManager.GetActorEffectLOD(null, false));
+                Assert.True(EffectManager.GetActorEffectLOD(null, true) >= 0);
+                Assert.Equal(0, effectMgr.GetEffectInstanceCount());
+            }
+            finally
+            {
+                EffectManager.m_OnEffectQualityChanged.UnregisterHandler(onChanged);
+            }
+        }
+
+        [Fact]
+        public void NativeLibKeepsActorAttributes()
+        {
+            CreateKernel(EServiceType.NativeLib, new NativeLib());
+            INativeLib nativeLib = GameKernel.Get<INativeLib>(EServiceType.NativeLib);
+            Assert.Equal(eServiceState.Initialized, nativeLib.GetServiceState());
+
+            uint slot = NativeLib.CreateActorAttribute();
+            Assert.NotEqual(0u, slot);
+            int oldValue;
+            Assert.True(NativeLib.SetActorIntAttribute(slot, 30, 7, out oldValue));
+            Assert.False(NativeLib.SetActorIntAttribute(slot, 30, 7, out oldValue));
+            int value;
+            Assert.True(NativeLib.GetActorIntAttribute(slot, 30, out value));
+            Assert.Equal(7, value);
+
+            IntPtr buffer = Marshal.AllocHGlobal(0xc0);
+            try
+            {
+                Assert.True(NativeLib.SetActorStringAttribute(slot, 1, "name", buffer, 0xc0));
+                Assert.True(NativeLib.GetActorStringAttribute(slot, 1, buffer, 0xc0));
+                Assert.Equal("name", Marshal.PtrToStringAnsi(buffer));
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(buffer);
+            }
+
+            nativeLib.UnInitialize();
+            Assert.False(NativeLib.GetActorIntAttribute(slot, 30, out value));
+        }
+    }
+}
