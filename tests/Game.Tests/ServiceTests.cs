@@ -86,6 +86,31 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ChatSysKeepsPrivateMessageAndRaisesEvent()
+        {
+            CreateKernel(EServiceType.ChatSys, new ChatSys());
+            IChatSys chatSys = GameKernel.Get<IChatSys>(EServiceType.ChatSys);
+            List<ChatContentInfo> received = new List<ChatContentInfo>();
+            chatSys.OnNotifyPrivateChatEvent += received.Add;
+
+            Dispatch(EnmCmdID.CS_NOTIFY_SPEAK, body =>
+            {
+                body.stCSNotifySpeak.dwType = 15;
+                body.stCSNotifySpeak.ullSpeakerRoleID = 1001;
+                body.stCSNotifySpeak.szSpeakerRoleName = StringUtility.StringToUTF8Bytes("Speaker");
+                body.stCSNotifySpeak.szContent = StringUtility.StringToUTF8Bytes("{\"LinkType\":2,\"Text\":\"join\",\"RoleID\":\"42\"}");
+            });
+
+            Assert.Single(received);
+            Assert.Equal((uint)EnmChatChannelType.eChatChannelType_Private, received[0].Type);
+            Assert.Equal("join", received[0].OriContent);
+            Assert.Same(received[0], chatSys.GetChatContentMgr().GetChatContent((uint)EnmChatChannelType.eChatChannelType_Private)[0]);
+            ulong ullRoleID = 0;
+            chatSys.GenerateTextTeamLink(received[0], ref ullRoleID);
+            Assert.Equal(42ul, ullRoleID);
+        }
+
+        [Fact]
         public void OperationActivitySysTakesActInfoAndReward()
         {
             CreateKernel(EServiceType.OperationSys, new OperationActivitySys());
