@@ -42,7 +42,7 @@ namespace Apollo
     /// The socket is read on a thread of its own; events are queued and raised on the game's frame
     /// loop (ApolloUpdate). Route, security and protocol version are kept and not used.
     /// </summary>
-    internal class ApolloConnector : IApolloConnector
+    public class ApolloConnector : IApolloConnector
     {
         private readonly string m_Host;
         private readonly int m_Port;
@@ -121,12 +121,7 @@ namespace Apollo
             {
                 return ApolloResult.AR_Error;
             }
-            byte[] packet = new byte[len + 4];
-            packet[0] = (byte)(len >> 24);
-            packet[1] = (byte)(len >> 16);
-            packet[2] = (byte)(len >> 8);
-            packet[3] = (byte)len;
-            Buffer.BlockCopy(data, 0, packet, 4, len);
+            byte[] packet = Frame(data, len);
             try
             {
                 lock (m_WriteLock)
@@ -225,17 +220,11 @@ namespace Apollo
 
         private void ReadLoop(NetworkStream stream)
         {
-            byte[] head = new byte[4];
             try
             {
-                while (ReadFull(stream, head))
+                byte[] packet;
+                while ((packet = ReadPacket(stream)) != null)
                 {
-                    int len = (head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3];
-                    byte[] packet = new byte[len];
-                    if (!ReadFull(stream, packet))
-                    {
-                        break;
-                    }
                     m_Packets.Enqueue(packet);
                     if (Interlocked.Exchange(ref m_DataPosted, 1) == 0)
                     {
@@ -247,6 +236,34 @@ namespace Apollo
             {
             }
             Lost(stream);
+        }
+
+        /// <summary>
+        /// One packet on the wire: a 4-byte big-endian payload length, then the payload.
+        /// </summary>
+        public static byte[] Frame(byte[] data, int len)
+        {
+            byte[] packet = new byte[len + 4];
+            packet[0] = (byte)(len >> 24);
+            packet[1] = (byte)(len >> 16);
+            packet[2] = (byte)(len >> 8);
+            packet[3] = (byte)len;
+            Buffer.BlockCopy(data, 0, packet, 4, len);
+            return packet;
+        }
+
+        /// <summary>
+        /// The next whole packet's payload, or null once the stream has ended.
+        /// </summary>
+        public static byte[] ReadPacket(NetworkStream stream)
+        {
+            byte[] head = new byte[4];
+            if (!ReadFull(stream, head))
+            {
+                return null;
+            }
+            byte[] packet = new byte[(head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]];
+            return ReadFull(stream, packet) ? packet : null;
         }
 
         private static bool ReadFull(NetworkStream stream, byte[] buffer)

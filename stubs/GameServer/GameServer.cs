@@ -122,18 +122,13 @@ namespace GameServer
         private void Serve(TcpClient client)
         {
             Session session = new Session();
-            byte[] head = new byte[4];
             try
             {
                 NetworkStream stream = client.GetStream();
-                while (ReadFull(stream, head))
+                byte[] data;
+                while ((data = Apollo.ApolloConnector.ReadPacket(stream)) != null)
                 {
-                    int len = (head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3];
-                    byte[] data = new byte[len];
-                    if (!ReadFull(stream, data))
-                    {
-                        break;
-                    }
+                    int len = data.Length;
                     CSPKG req = new CSPKG();
                     TdrReadBuf reader = new TdrReadBuf(ref data, len);
                     TdrError.ErrorType ret = req.unpack(ref reader, 0);
@@ -292,12 +287,7 @@ namespace GameServer
                 return;
             }
             int len = writer.getUsedSize();
-            byte[] packet = new byte[len + 4];
-            packet[0] = (byte)(len >> 24);
-            packet[1] = (byte)(len >> 16);
-            packet[2] = (byte)(len >> 8);
-            packet[3] = (byte)len;
-            Buffer.BlockCopy(writer.getBeginPtr(), 0, packet, 4, len);
+            byte[] packet = Apollo.ApolloConnector.Frame(writer.getBeginPtr(), len);
             stream.Write(packet, 0, packet.Length);
         }
 
@@ -320,21 +310,6 @@ namespace GameServer
                 }
             }
             return "none";
-        }
-
-        private static bool ReadFull(NetworkStream stream, byte[] buffer)
-        {
-            int read = 0;
-            while (read < buffer.Length)
-            {
-                int n = stream.Read(buffer, read, buffer.Length - read);
-                if (n <= 0)
-                {
-                    return false;
-                }
-                read += n;
-            }
-            return true;
         }
     }
 }
