@@ -1,5 +1,6 @@
 // Part of the start program (stands for the scene files): builds a scene's objects in code, as a loaded scene holds them.
 using System.Collections.Generic;
+using UnityEditor.Events;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
@@ -44,10 +45,11 @@ namespace GameStart
             return Node(name, parent).AddComponent<Text>();
         }
 
+        /// <summary>A button wired as the inspector wires it: the call is kept when a prefab is instantiated.</summary>
         public static Button Btn(string name, GameObject parent, UnityAction onClick)
         {
             Button button = Node(name, parent).AddComponent<Button>();
-            button.onClick.AddListener(onClick);
+            UnityEventTools.AddPersistentListener(button.onClick, onClick);
             return button;
         }
 
