@@ -1,23 +1,16 @@
-// Stands in for the game-side manager of the Dolphin updater: this build has no update server, so every check ends "up to date".
 using System;
+using UnityEngine;
+using GCloud.Dolphin;
 
 namespace CyteTia
 {
     /// <summary>
-    /// Runs one update pass (program or resource) for VersionUpdateUI, which pumps UpdateProcess
-    /// every frame and listens to the events. With no updater behind it, a pass finds no new
-    /// version and reports success with an empty version, so the screen goes on to the next pass
-    /// or to login.
+    /// Runs one update pass (program or resource) through the Dolphin updater for VersionUpdateUI,
+    /// which pumps UpdateProcess every frame and listens to the events: each Dolphin callback is
+    /// turned into its event.
     /// </summary>
-    public class UpdateManager
+    public class UpdateManager : DolphinCallBackInterface
     {
-        private enum eState
-        {
-            Idle,
-            Checking,
-            Paused,
-        }
-
         private static UpdateManager ms_Instance = null;
 
         public static UpdateManager Instance()
@@ -44,56 +37,110 @@ namespace CyteTia
         public event Action<string, GCloud.Dolphin.MessageBoxType, bool, uint> OnUpdateMessageBoxInfoEvent;
         public event Action<eUpdateType, string> OnUpdateSuccessEvent;
 
-        private eState m_eState = eState.Idle;
-        private bool m_bZoneUpdate = false;
+        private DolphinMgr m_DolphinMgr = new DolphinMgr();
+        private uint m_uiLastSize = 0;
+        private float m_fLastSizeTime = 0f;
 
+        /// <summary>
+        /// The zone update asks for the zone's pre-release versions.
+        /// </summary>
         public void DoUpdate(eUpdateType enmUpdateType, bool bZoneUpdate)
         {
             meUpdateType = enmUpdateType;
-            m_bZoneUpdate = bZoneUpdate;
             mStrNewVersion = string.Empty;
-            m_eState = eState.Checking;
+            m_uiLastSize = 0;
+            m_fLastSizeTime = Time.realtimeSinceStartup;
+
+            UpdateInitInfo initInfo = new UpdateInitInfo();
+            initInfo.updateInitType = enmUpdateType == eUpdateType.eProgamUpdate ? UpdateInitType.UpdateInitType_OnlyProgram : UpdateInitType.UpdateInitType_OnlySource;
+            initInfo.updateUrl = mStrSrvListFromTidr;
+            initInfo.appVersion = VersionHelper.GetMainVersion();
+            initInfo.srcVersion = VersionHelper.GetResVersion();
+            initInfo.isGrey = bZoneUpdate;
+            if (m_DolphinMgr.Init(initInfo, this))
+            {
+                m_DolphinMgr.CheckUpdate();
+            }
         }
 
         public void PauseUpdate()
         {
-            if (m_eState == eState.Checking)
-            {
-                m_eState = eState.Paused;
-            }
+            m_DolphinMgr.Pause();
         }
 
         public void GoOnUpdate()
         {
-            if (m_eState == eState.Paused)
-            {
-                m_eState = eState.Checking;
-            }
+            m_DolphinMgr.Continue();
         }
 
         public void CacelUpdate()
         {
-            m_eState = eState.Idle;
+            m_DolphinMgr.Cancel();
+        }
+
+        public void UpdateProcess()
+        {
+            m_DolphinMgr.Poll();
+        }
+
+        #region DolphinCallBackInterface
+        public void OnNoticeNewVersionInfo(NewVersionInfo newVersionInfo)
+        {
+            mStrNewVersion = newVersionInfo.versionStr;
+            if (OnGetNewVersionEvent != null)
+            {
+                OnGetNewVersionEvent(newVersionInfo.updateType == UpdateType.UpdateType_Program ? eUpdateType.eProgamUpdate : eUpdateType.eResourceUpdate, newVersionInfo.needDownloadSize);
+            }
         }
 
         /// <summary>
-        /// Finishes a running check: the version found is the one the client has.
+        /// The progress is in percent; the speed is the bytes per second since the last report.
         /// </summary>
-        public void UpdateProcess()
+        public void OnUpdateProgressInfo(string msg, uint nowSize, uint totalSize, bool isDownloading)
         {
-            if (m_eState != eState.Checking)
-            {
-                return;
-            }
-            m_eState = eState.Idle;
+            float fNow = Time.realtimeSinceStartup;
+            uint uiSpeed = (fNow > m_fLastSizeTime && nowSize > m_uiLastSize) ? (uint)((nowSize - m_uiLastSize) / (fNow - m_fLastSizeTime)) : 0u;
+            m_uiLastSize = nowSize;
+            m_fLastSizeTime = fNow;
             if (OnUpdateProgressEvent != null)
             {
-                OnUpdateProgressEvent(false, m_bZoneUpdate ? "檢查分區版本" : "檢查版本", 100f, 0u, 0ul, 0ul);
+                OnUpdateProgressEvent(isDownloading, msg, totalSize > 0 ? nowSize * 100f / totalSize : 0f, uiSpeed, nowSize, totalSize);
             }
+        }
+
+        public void OnUpdateMessageBoxInfo(string msg, MessageBoxType msgBoxType, bool isError, uint errorCode)
+        {
+            if (OnUpdateMessageBoxInfoEvent != null)
+            {
+                OnUpdateMessageBoxInfoEvent(msg, msgBoxType, isError, errorCode);
+            }
+        }
+
+        /// <summary>
+        /// A program update sends the player to the store instead, so the package is not installed.
+        /// </summary>
+        public void OnNoticeInstallApk(string apkPath)
+        {
+            Debug.Info("UpdateManager: new package at " + apkPath);
+        }
+
+        public void OnNoticeUpdateSuccess()
+        {
             if (OnUpdateSuccessEvent != null)
             {
                 OnUpdateSuccessEvent(meUpdateType, mStrNewVersion);
             }
         }
+
+        public void OnNoticeChangeSourceVersion(string newVersionStr)
+        {
+            mStrNewVersion = newVersionStr;
+        }
+
+        public void OnNoticeFirstExtractSuccess()
+        {
+            Debug.Info("UpdateManager: first extract done");
+        }
+        #endregion
     }
 }
