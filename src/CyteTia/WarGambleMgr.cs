@@ -104,6 +104,7 @@ namespace CyteTia
         {
             m_PendingInfoIDs.Enqueue(ullWarGambleID);
             CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_BETTING_REQ_BETTING_INFO, 0);
+            msg.stBody.stCSReqBettingInfo.ullBettingID = ullWarGambleID;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
@@ -114,6 +115,11 @@ namespace CyteTia
         {
             m_PendingLikeIDs.Enqueue(ullWarGambleID);
             CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_BETTING_REQ_DO_PALYER_LIKE, 0);
+            CSReqDoPlayerLike req = msg.stBody.stCSReqDoPlayerLike;
+            req.ullBettingID = ullWarGambleID;
+            req.bBettingType = (byte)type;
+            req.ullCampID = ullCampID;
+            req.bMoneyType = (byte)eMoneyType;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 

@@ -4,6 +4,7 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
+		public ulong ullBettingID;
 
 		public CSReqBettingInfo()
 		{
@@ -32,6 +33,9 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = destBuf.writeUInt64(ullBettingID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -50,6 +54,9 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readUInt64(ref ullBettingID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -69,6 +76,9 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readUInt64(ref ullBettingID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
@@ -81,6 +91,9 @@ namespace net
 		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
 		{
 			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[ullBettingID]", "{0:d}", ullBettingID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
