@@ -516,6 +516,13 @@ namespace CyteTia
         {
             m_ChatContentMgr.UpdateCommonInputCache(lstUpdateCommonInput);
             CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_UPDATE_COMM_EXP, 0u);
+            CSReqUpdateCommExp req = msg.stBody.stCSReqUpdateCommExp;
+            req.bNum = (byte)Math.Min(lstUpdateCommonInput.Count, req.aszCommExp.Length);
+            for (int i = 0; i < req.bNum; i++)
+            {
+                req.abIndex[i] = (byte)lstUpdateCommonInput[i].iIndex;
+                StringUtility.StringToUTF8Bytes(lstUpdateCommonInput[i].strText, ref req.aszCommExp[i]);
+            }
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
