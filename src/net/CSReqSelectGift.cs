@@ -4,9 +4,13 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
+		public ItemPos stGiftPos;
+		public ulong ullGiftGID;
+		public uint dwItemNo;
 
 		public CSReqSelectGift()
 		{
+			stGiftPos = new ItemPos();
 		}
 		public TdrError.ErrorType construct()
 		{
@@ -32,6 +36,15 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = stGiftPos.pack(ref destBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeUInt64(ullGiftGID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeUInt32(dwItemNo);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -50,6 +63,15 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = stGiftPos.unpack(ref srcBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readUInt64(ref ullGiftGID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readUInt32(ref dwItemNo);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -69,6 +91,15 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = stGiftPos.load(ref srcBuf, cutVer);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readUInt64(ref ullGiftGID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readUInt32(ref dwItemNo);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
@@ -81,6 +112,18 @@ namespace net
 		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
 		{
 			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stGiftPos]", true);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = stGiftPos.visualize(ref destBuf, 0 > indent ? indent : indent + 1, separator);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[ullGiftGID]", "{0:d}", ullGiftGID);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwItemNo]", "{0:d}", dwItemNo);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)

@@ -4,6 +4,8 @@ namespace net
 	{
 		public static readonly uint BASEVERSION = 1;
 		public static readonly uint CURRVERSION = 1;
+		public uint dwItemNo;
+		public int iCount;
 
 		public SelectGiftInfo()
 		{
@@ -32,6 +34,12 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = destBuf.writeUInt32(dwItemNo);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = destBuf.writeInt32(iCount);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -50,6 +58,12 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readUInt32(ref dwItemNo);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readInt32(ref iCount);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -69,6 +83,12 @@ namespace net
 				cutVer = CURRVERSION;
 			if(BASEVERSION > cutVer)
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			ret = srcBuf.readUInt32(ref dwItemNo);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = srcBuf.readInt32(ref iCount);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
@@ -81,6 +101,12 @@ namespace net
 		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
 		{
 			TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwItemNo]", "{0:d}", dwItemNo);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
+			ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iCount]", "{0:d}", iCount);
+			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
+				return ret;
 			return ret;
 		}
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
