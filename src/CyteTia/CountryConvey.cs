@@ -32,6 +32,10 @@ namespace CyteTia
         /// Seconds between info requests while automatic escort info is on.
         /// </summary>
         private const float AUTO_REQUEST_INTERVAL = 10f;
+        /// <summary>
+        /// Item sub type of the convoy tokens (镖运符); its colour is the quality of the car it calls.
+        /// </summary>
+        private const EnmPropsItemSubType CONVEY_TOKEN_SUB_TYPE = (EnmPropsItemSubType)2;
 
         /// <summary>
         /// Raised by the convoy button when it is shown or hidden.
@@ -394,12 +398,30 @@ namespace CyteTia
         }
 
         /// <summary>
-        /// The token the player would best use: no convoy token item is known to the client's
-        /// tables, so there is none.
+        /// The best convoy token in the bag (the one of highest item id, as the bag picks it), or
+        /// null when the bag holds none.
         /// </summary>
         public ConveyToken GetBestConveyToken()
         {
-            return null;
+            IGamePropsSys gamePropsSys = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
+            PackBag packBag = gamePropsSys != null ? gamePropsSys.GetPack(EnmBagType.BAG_TYPE_PROP) as PackBag : null;
+            int iSlot = -1;
+            GamePropsItem item = packBag != null ? packBag.GetPropsBySubType(CONVEY_TOKEN_SUB_TYPE, ref iSlot) : null;
+            if (item == null)
+            {
+                return null;
+            }
+            ConveyToken token = new ConveyToken();
+            token.itemID = item.ItemConfigID;
+            token.guid = item.PropsID;
+            token.name = item.PropsName;
+            token.prop = item;
+            token.color = item.Color;
+            token.colorStr = TextUtility.GetChineseColorString((EnmColorQuality)item.Color);
+            token.pos = new ItemPos();
+            token.pos.iBag = (int)EnmBagType.BAG_TYPE_PROP;
+            token.pos.iSlot = iSlot;
+            return token;
         }
         #endregion
 
