@@ -18,6 +18,8 @@ namespace CyteTia
             public bool m_bManuallyUnload;
             public int m_nInstanceCount;
             public float m_fLastUseTime;
+            public ResourceRefCallback m_PrefetchRefCallback;
+            public object m_PrefetchRefParam;
         }
 
         private class PendingInstance
@@ -130,15 +132,23 @@ namespace CyteTia
         }
 
         /// <summary>
-        /// Loads the resource without making an instance; true once it is loaded.
+        /// Loads the resource without making an instance; true when this call started the load.
+        /// The prefab it loads is a reference of its assets: resourceRefCallback is told when it
+        /// arrives and when it is unloaded.
         /// </summary>
         public bool PrefetchResource(string resourcePath, bool bManuallyUnload, bool bSyncLoad, ResourceRefCallback resourceRefCallback, object resourceRefParam)
         {
             resourcePath = _FullPath(resourcePath);
             ResourceInfo info = _GetResourceInfo(resourcePath);
             info.m_bManuallyUnload |= bManuallyUnload;
+            if (info.m_Prefab != null || info.m_bLoading)
+            {
+                return false;
+            }
+            info.m_PrefetchRefCallback = resourceRefCallback;
+            info.m_PrefetchRefParam = resourceRefParam;
             _LoadResource(resourcePath, info, bSyncLoad);
-            return info.m_Prefab != null;
+            return true;
         }
 
         /// <summary>
@@ -205,6 +215,10 @@ namespace CyteTia
             if (prefab != null)
             {
                 info.m_Prefab = prefab;
+                if (info.m_PrefetchRefCallback != null)
+                {
+                    info.m_PrefetchRefCallback(prefab, true, resourcePath, info.m_PrefetchRefParam);
+                }
             }
             else if (error == null)
             {
@@ -350,6 +364,10 @@ namespace CyteTia
             {
                 ResourceInfo info = m_Resources[path];
                 m_Resources.Remove(path);
+                if (info.m_Prefab != null && info.m_PrefetchRefCallback != null)
+                {
+                    info.m_PrefetchRefCallback(info.m_Prefab, false, path, info.m_PrefetchRefParam);
+                }
                 if (info.m_Prefab != null && resMgr != null)
                 {
                     resMgr.UnloadAsset(info.m_Prefab);
