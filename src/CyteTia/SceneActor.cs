@@ -540,16 +540,19 @@ namespace CyteTia
         /// </summary>
         public void OnMove(ActorMovePath movePath)
         {
+            OnMove(movePath, (int)ENM_WalkStatus.ENM_WalkStatus_Run_NotWeapon);
+        }
+
+        /// <summary>
+        /// The actor runs when the walk status is a run, else it walks.
+        /// </summary>
+        public void OnMove(ActorMovePath movePath, int walkStatus)
+        {
             if (movePath == null)
             {
                 return;
             }
-            _MoveAlong(new Point2D[] { movePath.stPosition }, movePath.iSpeed);
-        }
-
-        public void OnMove(ActorMovePath movePath, int walkStatus)
-        {
-            OnMove(movePath);
+            _MoveAlong(new Point2D[] { movePath.stPosition }, movePath.iSpeed, walkStatus == (int)ENM_WalkStatus.ENM_WalkStatus_Run_NotWeapon);
         }
 
         public void OnMove(CSNotifyHeroMove moveInfo)
@@ -568,10 +571,10 @@ namespace CyteTia
             {
                 path[0] = moveInfo.nPosition;
             }
-            _MoveAlong(path, moveInfo.iSpeed);
+            _MoveAlong(path, moveInfo.iSpeed, true);
         }
 
-        private void _MoveAlong(Point2D[] path, int iSpeed)
+        private void _MoveAlong(Point2D[] path, int iSpeed, bool bRun)
         {
             MoveToEvent ev = GetNewActionEvent<MoveToEvent>(eActorActionType.eActionMove);
             if (ev == null)
@@ -599,7 +602,7 @@ namespace CyteTia
             ev.movePaths = m_lstMovePath.ToArray();
             ev.speed = speed;
             ev.adjustSpeed = speed;
-            ev.bRun = true;
+            ev.bRun = bRun;
             ev.bNeedEffection = true;
             DoAction(ev);
         }
