@@ -1527,7 +1527,7 @@ public class EquipUpgrade : MonoBehaviour
                     {
                         gameProps = m_kMainIconSour.Props as GamePropsEquip;
                     }
-                    bralevan.EquipComposeWithSpar confData = Framework.Singleton<EquipmentSys>.Instance.GetEquipComposeWithSparConf(gameProps, CyteTia.eEquipHeChengShowType.HeCheng_HighEquip);
+                    bralevan.EquipComposeWithSpar confData = Framework.Singleton<EquipmentSys>.Instance.GetEquipComposeWithSparConf(gameProps, CyteTia.eEquipHeChengShowType.HeCheng_HighEquip, false, m_bSelToPurple);
                     if (confData != null)
                     {
                         m_textUpDes.text = Framework.Singleton<GameTextManager>.Instance.GetGameText(HeCheng_LowBuzhou);
@@ -1736,15 +1736,20 @@ public class EquipUpgrade : MonoBehaviour
         //播放持续一会儿，1.2秒
         yield return new WaitForSeconds(1.2f);
 
-        // Both branches call ReqLowCompose. The last argument is 0 for the low combine and 1 for
-        // the high combine, and the high combine sends a null material list.
+        // Both branches call ReqLowCompose with the colour and quality the combine leads to. The
+        // compose type is with equipment for the low combine and with spar for the high combine,
+        // and the high combine sends a null material list.
+        bralevan.EquipComposeWithSpar conf = Framework.Singleton<EquipmentSys>.Instance.GetEquipComposeWithSparConf(m_kMainIconSour != null ? m_kMainIconSour.Props as GamePropsEquip : null,
+            bIsLow ? CyteTia.eEquipHeChengShowType.HeCheng_LowEquip : CyteTia.eEquipHeChengShowType.HeCheng_HighEquip, false, m_bSelToPurple);
+        byte bNewColor = conf != null ? conf.TargetEquipColor : (byte)0;
+        byte bNewQuality = conf != null ? conf.TargetEquipPreName : (byte)0;
         if (bIsLow)
         {
-            GameKernel.Get<IEquipmentSys>(EServiceType.EquipmentSys).ReqLowCompose(mainItem, arrItemPos, ullGID, 0, 0, 0);
+            GameKernel.Get<IEquipmentSys>(EServiceType.EquipmentSys).ReqLowCompose(mainItem, arrItemPos, ullGID, net.EnmEquipComposeType.EQUIP_COMPOSE_WITH_EQUIP, bNewColor, bNewQuality);
         }
         else
         {
-            ((IEquipmentSys)GameKernel.Get(EServiceType.EquipmentSys)).ReqLowCompose(mainItem, arrItemPos, ullGID, (net.EnmEquipComposeType)1, 0, 0);
+            ((IEquipmentSys)GameKernel.Get(EServiceType.EquipmentSys)).ReqLowCompose(mainItem, arrItemPos, ullGID, net.EnmEquipComposeType.EQUIP_COMPOSE_WITH_SPAR, bNewColor, bNewQuality);
         }
 
     }

@@ -789,7 +789,7 @@ namespace CyteTia
                             if (smallmapScript != null && smallmapScript.m_textCity != null)
                                 smallmapScript.UpdateMapName();
                         }
-                        sceneMgr.PreloadScene(Scene.Get3DPosFromServer(rspInfo.nPosition));
+                        sceneMgr.PreloadScene(Scene.Get3DPosFromServer(rspInfo.nPosition), true, true);
                         ClearAll();
                         int newSceneID = (int)rspInfo.dwMapStaticID;
                         INPCManager npcMgr = GameKernel.Get(EServiceType.NPCManager) as INPCManager;

@@ -251,12 +251,12 @@ namespace CyteTia
             return effectObject;
         }
 
-        public List<EffectObject> CreateEffect(int nEffectID, int nLOD, bool bAutoPlay, GameObject bindGameObject, bool bSyncLoad = true, EffectInstanceCallback loadedCallback = null, bool bIgnoreBindPos = false)
+        public List<EffectObject> CreateEffect(int nEffectID, int nLOD, bool bAutoPlay, GameObject bindGameObject, bool bSyncLoad = false, EffectInstanceCallback loadedCallback = null, bool bIgnoreBindPos = false)
         {
             return CreateEffect(nEffectID, nLOD, bAutoPlay, bindGameObject, Vector3.zero, Quaternion.identity, 1.0f, bSyncLoad, loadedCallback, bIgnoreBindPos);
         }
 
-        public List<EffectObject> CreateEffect(int nEffectID, int nLOD, bool bAutoPlay, GameObject bindGameObject, Vector3 translation, Quaternion rotation, float fScale = 1f, bool bSyncLoad = true, EffectInstanceCallback loadedCallback = null, bool bIgnoreBindPos = false)
+        public List<EffectObject> CreateEffect(int nEffectID, int nLOD, bool bAutoPlay, GameObject bindGameObject, Vector3 translation, Quaternion rotation, float fScale, bool bSyncLoad, EffectInstanceCallback loadedCallback = null, bool bIgnoreBindPos = false)
         {
             List<EffectObject> result = new List<EffectObject>();
             List<bralevan.EffectResource> list = _GetEffectResources(nEffectID, nLOD);

@@ -163,7 +163,10 @@ namespace CyteTia
             if (actorMgr != null)
             {
                 SceneActor hero = actorMgr.GetHero();
-                lstModel = actorMgr.GetAroundSilverCar(hero, hero.position, float.MaxValue);
+                // The cars around the hero are those within the NPCs' sight radius.
+                float fPrepareRadius, fInstantiateRadius, fSightRadius;
+                actorMgr.GetPolicy(eActorType.eNPC, out fPrepareRadius, out fInstantiateRadius, out fSightRadius);
+                lstModel = actorMgr.GetAroundSilverCar(hero, hero.position, fSightRadius);
             }
 
             // Caps the IDs at four: with 6 cars nearby only the first 4 are sent, and with 2 the

@@ -26,8 +26,8 @@ namespace CyteTia
         /// <summary>
         /// Creation by id returns a list, because one effect id can produce several effect objects.
         /// </summary>
-        List<EffectObject> CreateEffect(int nEffectID, int nLOD, bool bAutoPlay, GameObject bindGameObject, bool bSyncLoad = true, EffectInstanceCallback loadedCallback = null, bool bIgnoreBindPos = false);
-        List<EffectObject> CreateEffect(int nEffectID, int nLOD, bool bAutoPlay, GameObject bindGameObject, Vector3 translation, Quaternion rotation, float fScale = 1f, bool bSyncLoad = true, EffectInstanceCallback loadedCallback = null, bool bIgnoreBindPos = false);
+        List<EffectObject> CreateEffect(int nEffectID, int nLOD, bool bAutoPlay, GameObject bindGameObject, bool bSyncLoad = false, EffectInstanceCallback loadedCallback = null, bool bIgnoreBindPos = false);
+        List<EffectObject> CreateEffect(int nEffectID, int nLOD, bool bAutoPlay, GameObject bindGameObject, Vector3 translation, Quaternion rotation, float fScale, bool bSyncLoad, EffectInstanceCallback loadedCallback = null, bool bIgnoreBindPos = false);
         void DestroyEffect(EffectObject effectObject);
         /// <summary>
         /// The flag chooses whether resources marked for manual unload are cleared as well.

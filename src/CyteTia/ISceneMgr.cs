@@ -75,7 +75,7 @@ namespace CyteTia
         /// A radius of -1 means that radius is left unset by the caller; bMoveToPos also moves to
         /// pos after the preload.
         /// </summary>
-        void PreloadScene(Vector3 pos, bool bMoveToPos = false, bool Async = false, int iMaxRadius = -1, int iPreLoadRadius = -1, int iLOD0Radius = -1,
+        void PreloadScene(Vector3 pos, bool bMoveToPos, bool Async, int iMaxRadius = -1, int iPreLoadRadius = -1, int iLOD0Radius = -1,
                 int iLOD1Radius = -1, int iLOD2Radius = -1, int iDynamicRadius = -1);
 
         /// <summary>
