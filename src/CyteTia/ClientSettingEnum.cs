@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public enum ClientSettingEnum
     {
-        WARDBOOK_REQINFO_DAY = 0,
+        WARDBOOK_REQINFO_DAY = 25,
     }
 }
