@@ -15,31 +15,31 @@ namespace CyteTia
         /// <summary>
         /// 没有讨伐令
         /// </summary>
-        NoTaoFa = 0,
+        NoTaoFa = 3,
         /// <summary>
         /// 该食用讨伐令
         /// </summary>
-        UseTaoFa = 1,
+        UseTaoFa = 6,
         /// <summary>
         /// 已经用完了
         /// </summary>
-        AllFinished = 2,
+        AllFinished = 5,
         /// <summary>
         /// 已经完成，可以领取
         /// </summary>
-        Finished = 3,
+        Finished = 0,
         /// <summary>
         /// 已经接受
         /// </summary>
-        Accepted = 4,
+        Accepted = 1,
         /// <summary>
         /// 可以接受
         /// </summary>
-        CanAccept = 5,
+        CanAccept = 2,
         /// <summary>
         /// 已经提交服务器
         /// </summary>
-        Commited = 6,
+        Commited = 4,
     }
 
 	/// <summary>

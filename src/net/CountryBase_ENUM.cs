@@ -2,6 +2,6 @@ namespace net
 {
 	public enum CountryBase_ENUM
 	{
-		Countrybase_enum_attrtype_shCountrySilver = 0,
+		Countrybase_enum_attrtype_shCountrySilver = (int)CountryBaseAttrValue.AttrValue.Silver,
 	}
 }

@@ -2,6 +2,6 @@ namespace net
 {
 	public enum ENMFamilyBaseAttrType
 	{
-		TreasuryMoneyNumber = 0,
+		TreasuryMoneyNumber = (int)ENMFamilyBaseAttr.ENM_FAMILY_BASE_ATTR_TREASURY_MONEY,
 	}
 }

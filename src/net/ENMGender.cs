@@ -5,8 +5,8 @@ namespace net
 		ENM_GENDER_INVALID = 0,
 		ENM_GENDER_MALE = 1,
 		ENM_GENDER_FEMALE = 2,
-		ENM_GNederType_Male = 3,
-		ENMGender_Male = 4,
-		ENMGender_FeMale = 5,
+		ENM_GNederType_Male = ENM_GENDER_MALE,
+		ENMGender_Male = ENM_GENDER_MALE,
+		ENMGender_FeMale = ENM_GENDER_FEMALE,
 	}
 }

@@ -3,7 +3,7 @@ namespace net
 	public enum EnmCountDownType
 	{
 		COUNT_DOWN_TYPE_SPA = 1,
-		SPA = 0,
+		SPA = COUNT_DOWN_TYPE_SPA,
 		DRINK = 2,
 		QUNYINGHUI = 3,
 		TENGSHE = 4,
