@@ -2,8 +2,8 @@ namespace CyteTia
 {
     public enum ACTORPROPERTY
     {
-        PETLV = 0,
-        BINDGOLD = 1,
-        EXP = 2,
+        PETLV = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL,
+        BINDGOLD = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_BIND_GOLD,
+        EXP = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_EXP,
     }
 }

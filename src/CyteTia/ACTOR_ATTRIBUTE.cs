@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public enum ACTOR_ATTRIBUTE
     {
-        ENMA_BitFlag_MatchState = 0,
+        ENMA_BitFlag_MatchState = 1201,
     }
 }

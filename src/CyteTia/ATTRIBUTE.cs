@@ -2,8 +2,8 @@ namespace CyteTia
 {
     public enum ATTRIBUTE
     {
-        HeroSpouseRoleID = 0,
-        HeroSpouseMarriageStatus = 1,
-        ATT_LEVEL = 2,
+        HeroSpouseRoleID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_MATE_ROLEID,
+        HeroSpouseMarriageStatus = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_MARITAL_STATUS,
+        ATT_LEVEL = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL,
     }
 }

@@ -2,14 +2,14 @@ namespace CyteTia
 {
     public enum ActorAttributeExtend
     {
-        MasterRoleId = 0,
-        RoleId = 1,
-        Gender = 2,
-        WeaponRId = 3,
-        FashionID = 4,
-        WearFlag = 5,
-        EquipLook = 6,
-        MoveSpeed = 7,
-        EntityId = 8,
+        MasterRoleId = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_OWNER_ROLEID,
+        RoleId = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID,
+        Gender = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_GENDER,
+        WeaponRId = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_WEAPON_NO,
+        FashionID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_CLOTHES_NO,
+        WearFlag = 1204,
+        EquipLook = 1205,
+        MoveSpeed = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_SPEED,
+        EntityId = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_NPC_GID,
     }
 }

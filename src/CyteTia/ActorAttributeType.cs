@@ -2,7 +2,7 @@ namespace CyteTia
 {
     public enum ActorAttributeType
     {
-        eHeroCountry = 0,
-        eAA_ShowAddExpModeFlag = 1,
+        eHeroCountry = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY,
+        eAA_ShowAddExpModeFlag = 1206,
     }
 }

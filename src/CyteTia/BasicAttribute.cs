@@ -2,12 +2,12 @@ namespace CyteTia
 {
     public enum BasicAttribute
     {
-        enSpeed = 0,
-        enAtkPhysical = 1,
-        enAtkMagic = 2,
-        enDefPhysical = 3,
-        enDefMagic = 4,
-        enHP = 5,
-        enMaxHP = 6,
+        enSpeed = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_SPEED,
+        enAtkPhysical = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_MELEE_ATTACK,
+        enAtkMagic = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_MAGIC_ATTCK,
+        enDefPhysical = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_MELEE_DEFENCE,
+        enDefMagic = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_MAGIC_DEFENCE,
+        enHP = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_HP,
+        enMaxHP = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MAXHP,
     }
 }

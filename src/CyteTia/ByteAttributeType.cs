@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public static class ByteAttributeType
     {
-        public const int eCountry = 0;
+        public const int eCountry = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY;
     }
 }

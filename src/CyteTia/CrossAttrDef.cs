@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public static class CrossAttrDef
     {
-        public const int CharacterState8 = 0;
+        public const int CharacterState8 = 1209;
     }
 }

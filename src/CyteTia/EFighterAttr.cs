@@ -2,7 +2,7 @@ namespace CyteTia
 {
     public enum EFighterAttr
     {
-        FA_TRANSFIGURE = 0,
-        FA_ACTION_RIDE = 1,
+        FA_TRANSFIGURE = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_TRANS_ID,
+        FA_ACTION_RIDE = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_STATE_STATUS,
     }
 }

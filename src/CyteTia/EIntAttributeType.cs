@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public static class EIntAttributeType
     {
-        public const int Level = 0;
+        public const int Level = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL;
     }
 }

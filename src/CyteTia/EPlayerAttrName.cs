@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public enum EPlayerAttrName
     {
-        RoleUid = 0,
+        RoleUid = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID,
     }
 }

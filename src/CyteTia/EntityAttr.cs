@@ -2,20 +2,20 @@ namespace CyteTia
 {
     public static class EntityAttr
     {
-        public const int TEMP_TRANS_ID = 0;
-        public const int BASE_GENDER = 1;
-        public const int BASE_RIDE = 2;
-        public const int BASE_WEAPON = 3;
-        public const int BASE_RIDE_CLOTH = 4;
-        public const int BASE_RIDE_CLOTH_SUBTYPE = 5;
-        public const int BASE_DEAD_TIME = 6;
-        public const int BASE_BATTLE_FLAG_STATE = 7;
-        public const int BASE_CURRENT_REALM = 8;
-        public const int BASE_REAL_BELONGED_REALM_ID = 9;
-        public const int BASE_COUNTRY = 10;
-        public const int BASE_NAME = 11;
-        public const int BASE_CURRENT_TITLE_ID = 12;
-        public const int BASE_CURRENT_OFFICALTITLE_ID = 13;
-        public const int BASE_COLOR = 14;
+        public const int TEMP_TRANS_ID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_TRANS_ID;
+        public const int BASE_GENDER = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_GENDER;
+        public const int BASE_RIDE = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_STATE_STATUS;
+        public const int BASE_WEAPON = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_WEAPON_NO;
+        public const int BASE_RIDE_CLOTH = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_RIDE_CLOTHES_NO;
+        public const int BASE_RIDE_CLOTH_SUBTYPE = 1225;
+        public const int BASE_DEAD_TIME = 1226;
+        public const int BASE_BATTLE_FLAG_STATE = 1227;
+        public const int BASE_CURRENT_REALM = 1228;
+        public const int BASE_REAL_BELONGED_REALM_ID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_BORN_WORLDID;
+        public const int BASE_COUNTRY = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY;
+        public const int BASE_NAME = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME;
+        public const int BASE_CURRENT_TITLE_ID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_ACTIVE_TITLE;
+        public const int BASE_CURRENT_OFFICALTITLE_ID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_PRIVILEDGE_TITLE;
+        public const int BASE_COLOR = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COLOR_STATE;
     }
 }

@@ -2,9 +2,9 @@ namespace CyteTia
 {
     public enum EntityAttributeEnum
     {
-        BookHoldState = 0,
-        SnatchedBook = 0,
-        MAX_WEAPON_ID = 1,
-        MAX_EQUIP_ID = 2,
+        BookHoldState = 1229,
+        SnatchedBook = 1230,
+        MAX_WEAPON_ID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_WEAPON_NO,
+        MAX_EQUIP_ID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_CLOTHES_NO,
     }
 }

@@ -2,7 +2,7 @@ namespace CyteTia
 {
     public enum EntityAttributeType
     {
-        E_ATTR_GENDER = 0,
-        E_ATTR_EQUIP_SLOT1 = 1,
+        E_ATTR_GENDER = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_GENDER,
+        E_ATTR_EQUIP_SLOT1 = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_WEAPON_NO,
     }
 }

@@ -4,7 +4,7 @@ namespace CyteTia
     {
         public enum ATTRIBUTE
         {
-            ObjectRoleID = 0,
+            ObjectRoleID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID,
         }
     }
 }

@@ -7,7 +7,7 @@ namespace CyteTia
         /// </summary>
         public enum PropertyID
         {
-            PID_SERVER_AWARDTIME,
+            PID_SERVER_AWARDTIME = 1235,
         }
     }
 }

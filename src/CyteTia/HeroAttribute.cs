@@ -2,9 +2,9 @@ namespace CyteTia
 {
     public enum HeroAttribute
     {
-        HA_ItemID_CLOTHES = 0,
-        HA_Player_FrameID = 1,
-        HA_ItemID_WEAPON = 2,
-        HA_GENDER = 3,
+        HA_ItemID_CLOTHES = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_CLOTHES_NO,
+        HA_Player_FrameID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_CHARACTER_TYPE,
+        HA_ItemID_WEAPON = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_WEAPON_NO,
+        HA_GENDER = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_GENDER,
     }
 }

@@ -11,7 +11,7 @@ namespace CyteTia
 	{
 		public enum EnmOffAttribute
 		{
-			WareHouseLevel = 0,
+			WareHouseLevel = 1248,
 		}
 
 		/// <summary>

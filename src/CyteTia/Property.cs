@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public enum Property
     {
-        PlayIsSubscription = 0,
+        PlayIsSubscription = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_WX_SUBSCRIBE_STATE,
     }
 }

@@ -2,13 +2,13 @@ namespace CyteTia
 {
     public enum PropertyKey
     {
-        Property_Name = 1,
-        Property_MoveSpeed = 2,
-        Property_Viewer = 3,
-        Property_TmpChangeModelID = 0,
-        Property_WeaponPrefabID = 4,
-        Property_ClothTypeID = 5,
-        Property_Gender = 6,
-        Property_EquipLODLevel = 7,
+        Property_Name = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME,
+        Property_MoveSpeed = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_SPEED,
+        Property_Viewer = 1236,
+        Property_TmpChangeModelID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_TRANS_ID,
+        Property_WeaponPrefabID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_WEAPON_NO,
+        Property_ClothTypeID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_CLOTHES_NO,
+        Property_Gender = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_GENDER,
+        Property_EquipLODLevel = 1237,
     }
 }

@@ -2,10 +2,10 @@ namespace CyteTia
 {
     public enum RareAttr
     {
-        enDataType = 0,
-        enRoleLevel = 1,
-        enRoleWeaponID = 2,
-        enRoleFaceRideResID = 3,
-        enName = 4,
+        enDataType = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_CHARACTER_TYPE,
+        enRoleLevel = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL,
+        enRoleWeaponID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_WEAPON_NO,
+        enRoleFaceRideResID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_RIDE_NO,
+        enName = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME,
     }
 }

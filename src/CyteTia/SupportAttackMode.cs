@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public enum SupportAttackMode
     {
-        PK_ATTACK_MODE_BATTLE = 0,
+        PK_ATTACK_MODE_BATTLE = (int)net.ENMPKModel.ENM_PK_MODEL_BATTLE,
     }
 }

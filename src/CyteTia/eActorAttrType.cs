@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public static class eActorAttrType
     {
-        public const int Speed = 0;
+        public const int Speed = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_SPEED;
     }
 }

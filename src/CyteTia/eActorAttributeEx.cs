@@ -2,14 +2,14 @@ namespace CyteTia
 {
     public enum eActorAttributeEx
     {
-        attr_gold = 0,
-        attr_bindgold = 1,
-        attr_settingmixpay1 = 2,
-        attr_silver = 3,
-        attr_bindsilver = 4,
-        attr_settingmixpay2 = 5,
-        attr_armmarit = 6,
-        attr_qqmusictiket = 7,
-        attr_kuafumarit = 8,
+        attr_gold = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_GOLD,
+        attr_bindgold = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_BIND_GOLD,
+        attr_settingmixpay1 = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_SUB_GOLD_MIXED,
+        attr_silver = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_SILVER,
+        attr_bindsilver = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_BIND_SILVER,
+        attr_settingmixpay2 = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_SUB_SILVER_MIXED,
+        attr_armmarit = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_AVAILABLE_ARM_MERIT,
+        attr_qqmusictiket = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_QB_TICKET,
+        attr_kuafumarit = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_KUAFU_ARM_MERIT,
     }
 }

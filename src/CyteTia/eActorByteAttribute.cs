@@ -2,7 +2,7 @@ namespace CyteTia
 {
     public enum eActorByteAttribute
     {
-        RideStatus = 0,
-        Sex = 1,
+        RideStatus = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_STATE_STATUS,
+        Sex = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_GENDER,
     }
 }

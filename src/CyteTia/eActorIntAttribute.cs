@@ -2,9 +2,9 @@ namespace CyteTia
 {
     public enum eActorIntAttribute
     {
-        StarSuiteId = 0,
-        RideStarSuiteId = 1,
-        Ready = 2,
-        EquipId = 3,
+        StarSuiteId = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_STAR_SUITE_ID,
+        RideStarSuiteId = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_RIDE_STAR_SUITE_ID,
+        Ready = 1241,
+        EquipId = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_WEAPON_NO,
     }
 }

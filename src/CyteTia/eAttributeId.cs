@@ -2,9 +2,9 @@ namespace CyteTia
 {
     public enum eAttributeId
     {
-        ENMAId_WorldFrom = 0,
-        ENMAId_CountryID = 1,
-        ENMAId_GenderID = 2,
-        ENMAId_Level = 3,
+        ENMAId_WorldFrom = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_BORN_WORLDID,
+        ENMAId_CountryID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY,
+        ENMAId_GenderID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_GENDER,
+        ENMAId_Level = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL,
     }
 }

@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public static class eAttributeType
     {
-        public const int CURHP = 0;
+        public const int CURHP = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_HP;
     }
 }

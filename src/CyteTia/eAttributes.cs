@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public enum eAttributes
     {
-        ATTR_LEVEL = 0,
+        ATTR_LEVEL = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL,
     }
 }

@@ -2,7 +2,7 @@ namespace CyteTia
 {
     public enum eClientProperty
     {
-        NUMSERVER = 0,
-        QUNYING_BATTLE_GROUP = 1,
+        NUMSERVER = 1242,
+        QUNYING_BATTLE_GROUP = 1243,
     }
 }

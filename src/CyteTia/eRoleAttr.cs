@@ -2,8 +2,8 @@ namespace CyteTia
 {
     public enum eRoleAttr
     {
-        eRA_country = 0,
-        eRA_roleID = 1,
-        eRA_name = 2,
+        eRA_country = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY,
+        eRA_roleID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID,
+        eRA_name = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME,
     }
 }

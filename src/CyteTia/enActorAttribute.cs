@@ -2,8 +2,8 @@ namespace CyteTia
 {
     public enum enActorAttribute
     {
-        actor_Attribute_Level = 0,
-        ACTOR_ATTRIBUTE_COUNTRYID = 1,
-        eCA_Level = 2,
+        actor_Attribute_Level = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL,
+        ACTOR_ATTRIBUTE_COUNTRYID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY,
+        eCA_Level = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL,
     }
 }

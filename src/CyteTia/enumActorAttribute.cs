@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public enum enumActorAttribute
     {
-        ACTOR_ATT_ENABLE_ICC = 0,
+        ACTOR_ATT_ENABLE_ICC = 1245,
     }
 }

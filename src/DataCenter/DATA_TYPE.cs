@@ -2,7 +2,7 @@ namespace DataCenter
 {
     public enum DATA_TYPE
     {
-        ATTRIBUTE_LEVEL = 0,
-        ATTRIBUTE_BAGUASHILIN = 1,
+        ATTRIBUTE_LEVEL = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL,
+        ATTRIBUTE_BAGUASHILIN = 1210,
     }
 }

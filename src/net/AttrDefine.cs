@@ -2,6 +2,6 @@ namespace net
 {
 	public enum AttrDefine
 	{
-		ATTR_BIND_SILVER = 0,
+		ATTR_BIND_SILVER = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_BIND_SILVER,
 	}
 }

@@ -2,6 +2,6 @@ namespace net
 {
 	public enum ENMActorAttributeInteger
 	{
-		ENM_ActorAttributeInteger_HeroID = 0,
+		ENM_ActorAttributeInteger_HeroID = 1246,
 	}
 }

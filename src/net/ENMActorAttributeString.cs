@@ -2,6 +2,6 @@ namespace net
 {
 	public enum ENMActorAttributeString
 	{
-		ENM_ActorAttributeString_NickName = 0,
+		ENM_ActorAttributeString_NickName = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME,
 	}
 }

@@ -2,25 +2,25 @@ namespace net
 {
 	public enum ENMAttribute
 	{
-		ENMATT_LEVEL = 0,
-		ENM_Attribute_CountryID = 1,
+		ENMATT_LEVEL = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL,
+		ENM_Attribute_CountryID = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY,
 	}
 	public static class EnmAttribute
 	{
-		public const int Level = 0;
-		public const int EnumGoldPaper = 1;
-		public const int EnumGoldPaper_Bind = 2;
-		public const int EnumSilver = 3;
-		public const int EnumSilver_Bind = 4;
-		public const int EnumGender = 5;
+		public const int Level = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL;
+		public const int EnumGoldPaper = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_GOLD;
+		public const int EnumGoldPaper_Bind = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_BIND_GOLD;
+		public const int EnumSilver = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_SILVER;
+		public const int EnumSilver_Bind = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_BIND_SILVER;
+		public const int EnumGender = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_GENDER;
 		public const int ATTRIBUTE_INTELLIGENCE = 6;
 		public const int ATTRIBUTE_PHYSICS = 7;
 	}
 	public enum enmAttribute
 	{
-		EXP_SILVER = 0,
-		ACTOR_ATT_BINDES = 1,
-		EXP_GOLD = 2,
-		ACTOR_ATT_BINDGOLD = 3,
+		EXP_SILVER = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_SILVER,
+		ACTOR_ATT_BINDES = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_BIND_SILVER,
+		EXP_GOLD = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_GOLD,
+		ACTOR_ATT_BINDGOLD = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_BIND_GOLD,
 	}
 }

@@ -2,6 +2,6 @@ namespace net
 {
 	public enum ENMPlayerAttrUlong
 	{
-		PLAYER_ACTOR_ULONG_INSTANCE_ID = 0,
+		PLAYER_ACTOR_ULONG_INSTANCE_ID = 1220,
 	}
 }

@@ -2,6 +2,6 @@ namespace net
 {
 	public enum EnmActorNumericAttrType
 	{
-		ENM_Attr_Level = 0,
+		ENM_Attr_Level = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL,
 	}
 }

@@ -2,7 +2,7 @@ namespace net
 {
 	public enum EnmActorServerAttribute
 	{
-		ENM_HP = 0,
-		ENM_MAX_HP = 1,
+		ENM_HP = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_HP,
+		ENM_MAX_HP = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MAXHP,
 	}
 }

@@ -2,6 +2,6 @@ namespace net
 {
 	public enum EnmAttrDef
 	{
-		ATTR_ID = 0,
+		ATTR_ID = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID,
 	}
 }

@@ -2,6 +2,6 @@ namespace net
 {
 	public enum EnmPropID
 	{
-		RoleID = 0,
+		RoleID = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID,
 	}
 }

@@ -2,6 +2,6 @@ namespace net
 {
 	public enum EnmPropertyType
 	{
-		Level = 0,
+		Level = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL,
 	}
 }

@@ -2,6 +2,6 @@ namespace net
 {
 	public enum PlayerAttribute
 	{
-		PA_COUNTRY = 0,
+		PA_COUNTRY = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY,
 	}
 }

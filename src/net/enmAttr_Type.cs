@@ -2,6 +2,6 @@ namespace net
 {
 	public enum enmAttr_Type
 	{
-		eArr_RideCloth = 0,
+		eArr_RideCloth = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_RIDE_CLOTHES_NO,
 	}
 }

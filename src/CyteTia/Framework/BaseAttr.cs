@@ -5,6 +5,6 @@ namespace CyteTia.Framework
     /// </summary>
     public class BaseAttr
     {
-        public const int ATTR_FRIENDSHIP = 0;
+        public const int ATTR_FRIENDSHIP = 1208;
     }
 }

@@ -2,6 +2,6 @@ namespace CyteTia.Framework
 {
     public enum DepletableSingleAttrDefine
     {
-        Level = 0,
+        Level = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL,
     }
 }

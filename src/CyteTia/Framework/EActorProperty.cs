@@ -2,13 +2,13 @@ namespace CyteTia.Framework
 {
     public enum EActorProperty
     {
-        EAP_AwardQuality = 0,
-        EAP_CountryID = 1,
-        RideID = 2,
-        FamilyGID = 3,
-        CurTitle = 4,
-        SceneID = 5,
-        FamilyName = 6,
-        ROLE_ATTR_ROLE_ID = 7,
+        EAP_AwardQuality = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_JIMAO_COLOR,
+        EAP_CountryID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY,
+        RideID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_RIDE_NO,
+        FamilyGID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_FAMILY_GID,
+        CurTitle = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_ACTIVE_TITLE,
+        SceneID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_FAMILY_OCCUPY_MAPID,
+        FamilyName = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_FAMILY_NAME,
+        ROLE_ATTR_ROLE_ID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID,
     }
 }

@@ -2,6 +2,6 @@ namespace CyteTia.Framework
 {
     public enum ENUM_APPEND_ATTR_TYPE
     {
-        APPEND_ATTR_TYPE_FIGHT_POWER = 0,
+        APPEND_ATTR_TYPE_FIGHT_POWER = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_FIGHTING_POWER,
     }
 }

@@ -2,6 +2,6 @@ namespace CyteTia.Framework
 {
     public enum EPSetType
     {
-        ProTemporality = 0,
+        ProTemporality = 1221,
     }
 }

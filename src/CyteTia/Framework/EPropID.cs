@@ -2,7 +2,7 @@ namespace CyteTia.Framework
 {
     public enum EPropID
     {
-        LEVEL = 0,
-        TransformID = 1,
+        LEVEL = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL,
+        TransformID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_TRANS_ID,
     }
 }

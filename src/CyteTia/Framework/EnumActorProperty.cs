@@ -2,6 +2,6 @@ namespace CyteTia.Framework
 {
     public enum EnumActorProperty
     {
-        FunctionBitFlag = 0,
+        FunctionBitFlag = 1247,
     }
 }

@@ -2,6 +2,6 @@ namespace CyteTia.Framework
 {
     public static class HeroAttr
     {
-        public const int HA_COUNTRY_ID = 0;
+        public const int HA_COUNTRY_ID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY;
     }
 }

@@ -2,6 +2,6 @@ namespace CyteTia.Framework
 {
     public enum PropertyTypes
     {
-        CountryID = 0,
+        CountryID = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY,
     }
 }

@@ -2,6 +2,6 @@ namespace CyteTia.Framework
 {
     public static class enPropertype
     {
-        public const int country = 0;
+        public const int country = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY;
     }
 }
