@@ -64,9 +64,9 @@ namespace CyteTia
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RES_MOVE_ASSIST, OnResMoveAssist, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RES_MOVE_NPC, OnResMoveNpc, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_MOVE_ASSIST, OnNotifyMoveAssist, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_NPC_MOVE, OnNotifyDumpManMove, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_MOVE_DUMP_MAN, OnNotifyDumpManMove, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_ASSIST_ENTER_MAP, OnAssistEnterMap, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_ACTOR_LEAVE_MAP, OnAssistLeaveMap, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_ASSIST_LEAVE_MAP, OnAssistLeaveMap, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_DUMP_MAN_ENTER_MAP, OnDumpmanEnterMap, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_DUMP_MAN_LEAVE_MAP, OnDumpmanLeaveMap, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_DUMPMAN_REVIVE, OnDumpmanRevive, eYlmConnectorType.GameSvr);
@@ -104,9 +104,9 @@ namespace CyteTia
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RES_MOVE_ASSIST, OnResMoveAssist, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_RES_MOVE_NPC, OnResMoveNpc, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_MOVE_ASSIST, OnNotifyMoveAssist, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_NPC_MOVE, OnNotifyDumpManMove, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_MOVE_DUMP_MAN, OnNotifyDumpManMove, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_ASSIST_ENTER_MAP, OnAssistEnterMap, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_ACTOR_LEAVE_MAP, OnAssistLeaveMap, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_ASSIST_LEAVE_MAP, OnAssistLeaveMap, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_DUMP_MAN_ENTER_MAP, OnDumpmanEnterMap, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_DUMP_MAN_LEAVE_MAP, OnDumpmanLeaveMap, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(ushort.MaxValue & (int)net.EnmCmdID.CS_NOTIFY_DUMPMAN_REVIVE, OnDumpmanRevive, eYlmConnectorType.GameSvr);

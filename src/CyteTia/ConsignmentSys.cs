@@ -812,7 +812,7 @@ namespace CyteTia
         }
         public void ReqBuyBackItemInfo()
         {
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_BUY_BACK_ITEM);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_BUY_BACK_ITEM_INFO);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg);
         }
 

@@ -243,7 +243,7 @@ namespace CyteTia
 		/// </summary>
 		public void AnswerAlliance(bool acception, ENMCountryID reqCountryID)
 		{
-			CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_FORM_ALLY, 0);
+			CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_FORM_ALLY_ANSWER, 0);
 			cspkg.stBody.stReqFormAllyAnswer.bCountryID = (byte)reqCountryID;
 			// Acceptance is sent as 0 and refusal as 1, the reverse of the bool, so the server's
 			// encoding is kept here.

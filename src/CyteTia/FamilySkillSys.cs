@@ -135,7 +135,7 @@ namespace CyteTia
         /// </summary>
         public void ReqGetResearchedFamilySkillList()
         {
-            CSPKG package = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_RESEARCH_FAMILY_SKILL, 0);
+            CSPKG package = ProtocolUtility.BuildCSMsg(MACROS_CMD_ID.CS_REQ_GET_FAMILY_RESEARCHED_SKILL, 0);
 
             Singleton<NetworkSys>.Instance.SendCSMsg(ref package,
                 eYlmConnectorType.GameSvr,

@@ -232,8 +232,6 @@ namespace CyteTia
             NPCDialog.UnregisterTalkActionCallback(eTalkEventType.SavageAssaultReqTreasureAward);
             NPCDialog.RegisterTalkActionCallback(eTalkEventType.SavageAssaultReqTreasureAward, OnReqTreasureAward);
 
-            // This second set of handlers also listens on MSGPROTO_SC_NANMAN_INVADE_COMMAND, so
-            // that message reaches both _OnNotifyInvadeCommand and _RecvNotifyKingCommand.
             RegisterNanManProtol();
 
 			// The loads are started last, after every handler is registered, because each load
@@ -815,11 +813,11 @@ namespace CyteTia
         private void RegisterNanManProtol()
         {
             // 预言+选王
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_REQ_NANMAN_SIGN_UP, _RecvSignUpNanManWar, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_REQ_NANMAN_KING_CONVENE, _RecvNanManWarKingConvene, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_SIGN_UP, _RecvSignUpNanManWar, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_KING_CONVENE, _RecvNanManWarKingConvene, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_WORLD_LIST, _RecvOpenNanManWarKingChooseTarget, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_REQ_NANMAN_KING_CHOOSE_TARGET, _RecvNanManWarKingChooseTarget, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_REQ_NANMAN_KING_BID, _RecvNanManWarKingBid, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_KING_CHOOSE_TARGET, _RecvNanManWarKingChooseTarget, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_KING_BID, _RecvNanManWarKingBid, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_INVADE_COMMAND, _RecvNotifyKingCommand, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_INFO, _RecvNanManInfo, eYlmConnectorType.GameSvr);
 
@@ -834,10 +832,10 @@ namespace CyteTia
         
         private void UnRegisterNanManProtol()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_REQ_NANMAN_SIGN_UP, _RecvSignUpNanManWar, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_REQ_NANMAN_KING_CONVENE, _RecvNanManWarKingConvene, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_REQ_NANMAN_KING_CHOOSE_TARGET, _RecvNanManWarKingChooseTarget, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_REQ_NANMAN_KING_BID, _RecvNanManWarKingBid, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_SIGN_UP, _RecvSignUpNanManWar, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_KING_CONVENE, _RecvNanManWarKingConvene, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_KING_CHOOSE_TARGET, _RecvNanManWarKingChooseTarget, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_KING_BID, _RecvNanManWarKingBid, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_INVADE_COMMAND, _RecvNotifyKingCommand, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_INFO, _RecvNanManInfo, eYlmConnectorType.GameSvr);
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_NANMAN_WORLD_LIST, _RecvOpenNanManWarKingChooseTarget, eYlmConnectorType.GameSvr);
@@ -1176,8 +1174,6 @@ namespace CyteTia
 
         public void ReqOpenNanManWarKingChooseTarget()
         {
-            // This request goes out with a SC-prefixed protocol id; the reply is handled under
-            // MSGPROTO_SS_NANMAN_WORLD_LIST.
             net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_NANMAN_WORLD_LIST, 0);
 
 

@@ -281,7 +281,7 @@ namespace CyteTia
 
             m_SpeedData.iDisTotal = m_TotalDis;
 
-            CSPKG stMessage = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_NOTIFY_SERVER_ANTI_DATA, 0);
+            CSPKG stMessage = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_NOTIFY_SPEED_CHECK_DATA, 0);
             stMessage.stBody.stCSNotifySpeedCheckData = SysUtl.Clone(ref m_SpeedData, CSNotifySpeedCheckData.CURRVERSION);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref stMessage, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
         }
