@@ -2,6 +2,6 @@ namespace net
 {
 	public enum CMDID
 	{
-		CMDID_NOTIFY_DUO_SHU_DATA = 0,
+		CMDID_NOTIFY_DUO_SHU_DATA = (int)EnmCmdID.CS_NOTIFY_DUOSHU_DATA,
 	}
 }

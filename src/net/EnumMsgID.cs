@@ -2,6 +2,6 @@ namespace net
 {
 	public enum EnumMsgID
 	{
-		CS_REQ_SELECT_GIFT_ITEM = 0,
+		CS_REQ_SELECT_GIFT_ITEM = (int)EnmCmdID.CS_REQ_SELECT_GIFT_INFO,
 	}
 }
