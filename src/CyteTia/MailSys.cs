@@ -47,16 +47,16 @@ namespace CyteTia
         {
             this.m_lstMailIDlst = new List<ulong>();
             this.m_lstMailIDlst.Clear();
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1655, new MsgProcessCallback(this.OnResGetMailList), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1653, new MsgProcessCallback(this.OnNotifyNewMail), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1657, new MsgProcessCallback(this.OnResGetNewMail), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1659, new MsgProcessCallback(this.OnResDelMail), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x165b, new MsgProcessCallback(this.OnResDelMailList), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1660, new MsgProcessCallback(this.OnNotifyDelOldMail), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x165d, new MsgProcessCallback(this.OnResGetAppendix), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x165f, new MsgProcessCallback(this.OnResGetAppendixList), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1666, new MsgProcessCallback(this.OnNotifyMailNum), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1665, new MsgProcessCallback(this.OnResReadMail), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_MAIL_LIST, new MsgProcessCallback(this.OnResGetMailList), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_NEW_MAIL, new MsgProcessCallback(this.OnNotifyNewMail), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_NEW_MAIL, new MsgProcessCallback(this.OnResGetNewMail), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_DEL_MAIL, new MsgProcessCallback(this.OnResDelMail), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_DEL_MAIL_LIST, new MsgProcessCallback(this.OnResDelMailList), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DEL_OLD_MAIL, new MsgProcessCallback(this.OnNotifyDelOldMail), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_APPENDIX, new MsgProcessCallback(this.OnResGetAppendix), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_APPENDIX_LIST, new MsgProcessCallback(this.OnResGetAppendixList), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_MAIL_NUM, new MsgProcessCallback(this.OnNotifyMailNum), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_READ_MAIL, new MsgProcessCallback(this.OnResReadMail), eYlmConnectorType.GameSvr);
             this.m_nNumBinNeedToLoad = 2;
             BinFileLoader.LoadBinFileData<ClientMailTemplateConfig>("BinFile/mail/c_mailclientconfig.bin", new BinFileLoader.BinFileLoadedCallback(this._OnMailTemplateConfigBinLoaded));
             BinFileLoader.LoadBinFileData<ClientYunyingMailTemplateConfig>("BinFile/mail/c_yunyingmailclientconfig.bin", new BinFileLoader.BinFileLoadedCallback(this._OnYunyingMailTemplateConfigBinLoaded));
@@ -65,16 +65,16 @@ namespace CyteTia
         public void UnInitialize()
         {
             this.m_eServiceState = eServiceState.Shutdown;
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1655, new MsgProcessCallback(this.OnResGetMailList), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1653, new MsgProcessCallback(this.OnNotifyNewMail), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1657, new MsgProcessCallback(this.OnResGetNewMail), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1659, new MsgProcessCallback(this.OnResDelMail), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x165b, new MsgProcessCallback(this.OnResDelMailList), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1660, new MsgProcessCallback(this.OnNotifyDelOldMail), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x165d, new MsgProcessCallback(this.OnResGetAppendix), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x165f, new MsgProcessCallback(this.OnResGetAppendixList), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1666, new MsgProcessCallback(this.OnNotifyMailNum), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x1665, new MsgProcessCallback(this.OnResReadMail), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_MAIL_LIST, new MsgProcessCallback(this.OnResGetMailList), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_NEW_MAIL, new MsgProcessCallback(this.OnNotifyNewMail), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_NEW_MAIL, new MsgProcessCallback(this.OnResGetNewMail), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_DEL_MAIL, new MsgProcessCallback(this.OnResDelMail), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_DEL_MAIL_LIST, new MsgProcessCallback(this.OnResDelMailList), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DEL_OLD_MAIL, new MsgProcessCallback(this.OnNotifyDelOldMail), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_APPENDIX, new MsgProcessCallback(this.OnResGetAppendix), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_APPENDIX_LIST, new MsgProcessCallback(this.OnResGetAppendixList), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_MAIL_NUM, new MsgProcessCallback(this.OnNotifyMailNum), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_READ_MAIL, new MsgProcessCallback(this.OnResReadMail), eYlmConnectorType.GameSvr);
         }
 
         public eServiceState GetServiceState()
@@ -130,42 +130,42 @@ namespace CyteTia
 
         public void OnReqMailList()
         {
-            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x1654, 0);
+            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_MAIL_LIST, 0);
             bodyMsg.stBody.stCSReqGetMailList.dwReserved = 0;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
         public void OnReqDelMail(ulong ullMailID)
         {
-            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x1658, 0);
+            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_DEL_MAIL, 0);
             bodyMsg.stBody.stCSReqDelMail.ullMailID = ullMailID;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
         public void OnReqDelAllMail(EnmClientDisplayType eType)
         {
-            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x165a, 0);
+            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_DEL_MAIL_LIST, 0);
             bodyMsg.stBody.stCSReqDelMailList.bDisplayType = (byte) eType;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
         public void OnReqGetMailAppendix(ulong ullMailID)
         {
-            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x165c, 0);
+            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_APPENDIX, 0);
             bodyMsg.stBody.stCSReqGetAppendix.ullMailID = ullMailID;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
         public void OnReqGetMailAppendixList(EnmClientDisplayType eType)
         {
-            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x165e, 0);
+            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_APPENDIX_LIST, 0);
             bodyMsg.stBody.stCSReqGetAppendixList.bDisplayType = (byte) eType;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
         public void OnReqReadMail(ulong ullMailID)
         {
-            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x1664, 0);
+            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_READ_MAIL, 0);
             bodyMsg.stBody.stCSReqReadMail.ullMailID = ullMailID;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
@@ -802,7 +802,7 @@ namespace CyteTia
 
         private void OnReqGetNeWMail()
         {
-            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg(0x1656, 0);
+            CSPKG bodyMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_NEW_MAIL, 0);
             bodyMsg.stBody.stCSReqGetNewMail.dwReserved = 0;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref bodyMsg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
