@@ -271,7 +271,7 @@ namespace CyteTia
             if (m_bFirstEnter)
             {
                 m_bFirstEnter = false;
-                GameKernel.Get<IGameState>(EServiceType.GameState).TransitGameStateTo(ENMGameState.GS_LOGIN);
+                GameKernel.Get<IGameState>(EServiceType.GameState).TransitGameStateTo(ENMGameState.GS_LOGIN, 0, false);
             }
 
             if (m_GetRoleListEventHandler != null)
@@ -381,13 +381,13 @@ namespace CyteTia
                     // The adventure state change waits for the intro video to finish. The flag is
                     // cleared at once so the video plays only once.
                     CGManager.GetInstance().Play("cg_start.mp4", null, 0f, ()=> {
-                        GameKernel.Get<IGameState>(EServiceType.GameState).TransitGameStateTo(ENMGameState.GS_ADVENTURE, resRoleLogin.iMapStaticID);
+                        GameKernel.Get<IGameState>(EServiceType.GameState).TransitGameStateTo(ENMGameState.GS_ADVENTURE, resRoleLogin.iMapStaticID, false);
                     });
                     ValueUtl.bNeedShowEnterVedio = false;
                 }
                 else
                 {
-                    GameKernel.Get<IGameState>(EServiceType.GameState).TransitGameStateTo(ENMGameState.GS_ADVENTURE, resRoleLogin.iMapStaticID);
+                    GameKernel.Get<IGameState>(EServiceType.GameState).TransitGameStateTo(ENMGameState.GS_ADVENTURE, resRoleLogin.iMapStaticID, false);
                 }
             }
             EnterGameData.m_uiHeroRoleID = _HeroCreateData.UID;
