@@ -23,12 +23,18 @@ namespace GameServer
         // The zone of the client's first connection (ApolloZoneRouteInfo(1, 1)); roles live on it.
         private const int ZoneID = 1;
         private const int PackageBufferLength = 65536;
+        // A hero's HP and MP: nothing here fights, so they stay full at this.
+        private const long FullHPAndMP = 100;
+        private static readonly string[] ms_Surnames = { "趙", "錢", "孫", "李", "周", "吳", "鄭", "王" };
+        private static readonly string[] ms_MaleGivenNames = { "雲", "飛", "龍", "武", "傑", "強", "義", "翔" };
+        private static readonly string[] ms_FemaleGivenNames = { "月", "雪", "婷", "芳", "玲", "燕", "蓉", "霞" };
 
         private static readonly FieldInfo[] ms_BodyFields = typeof(CSMsgBody).GetFields(BindingFlags.Public | BindingFlags.Instance);
 
         private class Session
         {
             public int m_PlayerID;
+            public RoleListBriefData m_Role;
         }
 
         private readonly TcpListener m_Listener;
@@ -39,6 +45,7 @@ namespace GameServer
         private readonly Dictionary<string, int> m_Players = new Dictionary<string, int>();
         private readonly Dictionary<int, List<RoleListBriefData>> m_Roles = new Dictionary<int, List<RoleListBriefData>>();
         private ulong m_LastRoleID;
+        private readonly Random m_Random = new Random();
 
         /// <summary>
         /// startPos is where a new role stands: map static id, x and z (world units × 100).
@@ -139,6 +146,10 @@ namespace GameServer
                     {
                         Write(stream, rsp);
                     }
+                    if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_RES_ROLE_LOGIN)
+                    {
+                        Write(stream, ActorProp(session));
+                    }
                 }
             }
             catch (IOException)
@@ -221,6 +232,23 @@ namespace GameServer
                         rsp.stBody.stCSResRoleLogin.stMapPos.z = m_StartPos[2];
                         rsp.stBody.stCSResRoleLogin.iCurrCountryID = role.bCountryID;
                         rsp.stBody.stCSResRoleLogin.dwPWorldID = 0;
+                        session.m_Role = role;
+                        return rsp;
+                    case EnmCmdID.CS_REQ_GET_RANDOM_NAME:
+                        rsp = Reply(req, EnmCmdID.CS_RES_GET_RANDOM_NAME);
+                        CSResGetRandomName names = rsp.stBody.stCSResGetRandomName;
+                        byte gender = req.stBody.stCSReqGetRandomName.bGender;
+                        // Gender 0 asks for both lists.
+                        names.iMaleNameCnt = gender == (byte)ENMGender.ENM_GENDER_FEMALE ? 0 : names.aszMaleList.Length;
+                        names.iFemaleNameCnt = gender == (byte)ENMGender.ENM_GENDER_MALE ? 0 : names.aszFemaleList.Length;
+                        for (int i = 0; i < names.iMaleNameCnt; i++)
+                        {
+                            names.aszMaleList[i] = StringUtility.StringToUTF8Bytes(RandomName(ms_MaleGivenNames));
+                        }
+                        for (int i = 0; i < names.iFemaleNameCnt; i++)
+                        {
+                            names.aszFemaleList[i] = StringUtility.StringToUTF8Bytes(RandomName(ms_FemaleGivenNames));
+                        }
                         return rsp;
                     case EnmCmdID.CS_REQ_FIN_CHANGE_MAP:
                         return Reply(req, EnmCmdID.CS_RES_FIN_CHANGE_MAP);
@@ -235,6 +263,47 @@ namespace GameServer
                 }
                 return req.stHead.dwCliSeq != 0 ? EmptyReply(req) : null;
             }
+        }
+
+        private string RandomName(string[] givenNames)
+        {
+            return ms_Surnames[m_Random.Next(ms_Surnames.Length)] + givenNames[m_Random.Next(givenNames.Length)]
+                + givenNames[m_Random.Next(givenNames.Length)];
+        }
+
+        /// <summary>
+        /// The hero's own attributes (1034), by their keys of MACROS_CUTTING_ACTOR_MACRO, from the role
+        /// the session entered the game with.
+        /// </summary>
+        private static CSPKG ActorProp(Session session)
+        {
+            CSPKG notify = new CSPKG();
+            notify.stHead.dwCmdID = (uint)EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR;
+            notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
+            notify.stBody.construct((long)EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR);
+            notify.stBody.stCSNotifyActorProp.dwPlayerID = (uint)session.m_PlayerID;
+            CuttingRoleBaseInfo prop = notify.stBody.stCSNotifyActorProp.stActorProp;
+            RoleListBriefData role = session.m_Role;
+            Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME).sValue = StringUtility.StringToUTF8Bytes(StringUtility.UTF8BytesToString(ref role.szRolename));
+            Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL).iValue = role.iLevel;
+            Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_CHARACTER_TYPE).iValue = role.iCharacterType;
+            Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_GENDER).bValue = role.bGender;
+            Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY).bValue = role.bCountryID;
+            Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_HP).llValue = FullHPAndMP;
+            Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MAXHP).llValue = FullHPAndMP;
+            Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MP).llValue = FullHPAndMP;
+            Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MAXMP).llValue = FullHPAndMP;
+            return notify;
+        }
+
+        /// <summary>
+        /// The value of the next attribute of prop, keyed by key.
+        /// </summary>
+        private static ActorBaseAttrValue Attr(CuttingRoleBaseInfo prop, int key)
+        {
+            ActorBaseAttrPair pair = prop.astAttr[prop.bTotal++];
+            pair.nType = (short)key;
+            return pair.stValue;
         }
 
         private List<RoleListBriefData> Roles(Session session)
