@@ -31,7 +31,9 @@ namespace GameStart
             Console.WriteLine("assets: " + Engine.AssetFolder);
             Engine.RegisterScene("Launcher", () => new GameObject("Launcher").AddComponent<Launcher>());
             Engine.RegisterScene("EnterGame", EnterGameScene.Build);
+            Engine.RegisterScene("Login", LoginScene.Build);
             MapScenes.Register();
+            EnterWorldViews.Register();
 
             GameKernel.AllSystemInitializedEvent.RegisterHandler(level => Console.WriteLine("service level " + level + " reached"));
             IApollo.Instance.GetAccountService().LoginEvent += (result, account) =>

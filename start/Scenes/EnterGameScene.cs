@@ -31,7 +31,7 @@ namespace GameStart
             GameObject root = scene.Root("UIRoot_YL");
             root.AddComponent<RectTransform>();
             root.AddComponent<Canvas>().worldCamera = camera.GetComponent<Camera>();
-            root.AddComponent<PublicResource>();
+            root.AddComponent<PublicResource>().Fonts = new Font[] { new Font(), new Font(), new Font() };
             root.AddComponent<UIRootStart>();
             foreach (string layer in new string[] { "UnderStableUI", "StableUI", "DynamicUI", "MessageBoxLayer", "GuidLayer", "JuhuaLayer" })
             {

@@ -1,4 +1,5 @@
 // Part of the UnityEngine stand-in (plain: no renderer, device or physics): no Android device, no movie player, no sensors.
+// The device is this machine: the game's Android memory query is answered with this machine's memory.
 using System;
 
 namespace UnityEngine
@@ -6,15 +7,35 @@ namespace UnityEngine
     public enum FullScreenMovieControlMode { Full, Minimal, CancelOnInput, Hidden }
     public enum FullScreenMovieScalingMode { None, AspectFit, AspectFill, Fill }
 
-    // No Java VM here: calls do nothing and give default values.
+    // No Java VM here: calls do nothing and give default values, but for the memory query of the game's Android
+    // activity (MainActivity.GetMemoryInfo: "total;available;threshold;pss" in bytes), answered from this machine.
     public class AndroidJavaObject : IDisposable
     {
-        public AndroidJavaObject(string className, params object[] args) { }
+        readonly string m_ClassName;
+
+        public AndroidJavaObject(string className, params object[] args) { m_ClassName = className; }
 
         public void Call(string methodName, params object[] args) { }
         public T Call<T>(string methodName, params object[] args) { return default(T); }
         public void CallStatic(string methodName, params object[] args) { }
-        public T CallStatic<T>(string methodName, params object[] args) { return default(T); }
+
+        public T CallStatic<T>(string methodName, params object[] args)
+        {
+            if (m_ClassName == "com.unity.androidmemory.MainActivity" && methodName == "GetMemoryInfo" && typeof(T) == typeof(string))
+            {
+                return (T)(object)MemoryInfo();
+            }
+            return default(T);
+        }
+
+        // The threshold, below which Android counts memory as low, is a sixteenth of the memory, as on a phone.
+        static string MemoryInfo()
+        {
+            GCMemoryInfo info = GC.GetGCMemoryInfo();
+            long total = info.TotalAvailableMemoryBytes;
+            return total + ";" + (total - info.MemoryLoadBytes) + ";" + total / 16 + ";" + Environment.WorkingSet;
+        }
+
         public T GetStatic<T>(string fieldName) { return default(T); }
         public void Dispose() { }
     }
