@@ -1,12 +1,15 @@
 // The start program (stands for the Unity player): registers the scenes, loads the launcher scene and runs the frame loop until Application.Quit or Ctrl-C.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Apollo;
+using CyteTia;
 using CyteTia.Framework;
 
 namespace GameStart
@@ -14,13 +17,14 @@ namespace GameStart
     /// <summary>
     /// Lines on stdin drive the UI between frames: "click NAME" (a name or path of an active object)
     /// sends it a uGUI click (a Button fires, a Toggle flips), "type NAME TEXT" fills an InputField,
-    /// "quit" quits. A loaded scene and every change of the shown part of EnterGamePanel are printed.
+    /// "quit" quits. A loaded scene is printed, and so is each screen under a layer of UIRoot_YL with
+    /// its shown children when it opens or changes, and the path of each one that closes.
     /// </summary>
     public static class Program
     {
         private static readonly ConcurrentQueue<string> ms_Lines = new ConcurrentQueue<string>();
         private static string ms_Scene = string.Empty;
-        private static string ms_Shown = string.Empty;
+        private static Dictionary<string, string> ms_Screens = new Dictionary<string, string>();
 
         public static void Main(string[] args)
         {
@@ -34,6 +38,8 @@ namespace GameStart
             Engine.RegisterScene("Login", LoginScene.Build);
             MapScenes.Register();
             EnterWorldViews.Register();
+            MainScreenViews.Register();
+            Application.RegisterLogCallback(OnLog);
 
             GameKernel.AllSystemInitializedEvent.RegisterHandler(level => Console.WriteLine("service level " + level + " reached"));
             IApollo.Instance.GetAccountService().LoginEvent += (result, account) =>
@@ -59,21 +65,72 @@ namespace GameStart
                 ms_Scene = Application.loadedLevelName;
                 Console.WriteLine("scene " + ms_Scene + " loaded" + (GameObject.Find("GameHelper") != null ? ", kernel created" : string.Empty));
             }
-            GameObject panel = GameObject.Find("UIRoot_YL/StableUI/EnterGamePanel");
-            string shown = panel != null ? Shown(panel.transform, string.Empty) : string.Empty;
-            if (shown != ms_Shown)
+            Dictionary<string, string> screens = Screens();
+            foreach (KeyValuePair<string, string> screen in screens)
             {
-                ms_Shown = shown;
-                Console.Write(shown);
+                string before;
+                if (!ms_Screens.TryGetValue(screen.Key, out before) || before != screen.Value)
+                {
+                    Console.Write(screen.Key + "\n" + screen.Value);
+                }
             }
+            foreach (string key in ms_Screens.Keys)
+            {
+                if (!screens.ContainsKey(key))
+                {
+                    Console.WriteLine(key + " closed");
+                }
+            }
+            ms_Screens = screens;
             return false;
+        }
+
+        /// <summary>
+        /// The active screens under UIRoot_YL's layers by path, each with its shown children.
+        /// </summary>
+        public static Dictionary<string, string> Screens()
+        {
+            Dictionary<string, string> screens = new Dictionary<string, string>();
+            GameObject root = GameObject.Find("UIRoot_YL");
+            if (root != null)
+            {
+                foreach (Transform layer in root.transform)
+                {
+                    foreach (Transform screen in layer)
+                    {
+                        if (screen.gameObject.activeInHierarchy)
+                        {
+                            screens["UIRoot_YL/" + layer.name + "/" + screen.name] = Shown(screen, "  ");
+                        }
+                    }
+                }
+            }
+            return screens;
+        }
+
+        /// <summary>
+        /// UISys logs the error of a screen whose prefab did not load: the UIID registered under that
+        /// path is printed with it.
+        /// </summary>
+        private static void OnLog(string condition, string stackTrace, LogType type)
+        {
+            Match miss = Regex.Match(condition, "^Failed to load resource '([^']*)'");
+            if (!miss.Success || Singleton<UISys>.Instance == null)
+            {
+                return;
+            }
+            foreach (KeyValuePair<int, UIData> ui in Singleton<UISys>.Instance.GetUIs())
+            {
+                if (ui.Value.strResPath == miss.Groups[1].Value)
+                {
+                    Console.WriteLine((UIID)ui.Key + " asked to open: no prefab at " + miss.Groups[1].Value);
+                }
+            }
         }
 
         private static void Command(string line)
         {
             string[] parts = line.Split(new char[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
-            GameObject target = parts.Length > 1 ? GameObject.Find(parts[1]) : null;
-            InputField field = target != null ? target.GetComponent<InputField>() : null;
             bool done = false;
             if (parts.Length == 1 && parts[0] == "quit")
             {
@@ -82,12 +139,11 @@ namespace GameStart
             }
             else if (parts.Length == 2 && parts[0] == "click")
             {
-                done = ExecuteEvents.Execute(target, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
+                done = Click(parts[1]);
             }
-            else if (parts.Length == 3 && parts[0] == "type" && field != null)
+            else if (parts.Length == 3 && parts[0] == "type")
             {
-                field.text = parts[2];
-                done = true;
+                done = Type(parts[1], parts[2]);
             }
             if (!done && line.Length > 0)
             {
@@ -95,12 +151,31 @@ namespace GameStart
             }
         }
 
+        /// <summary>A uGUI click on the active object of that name or path; false if nothing took it.</summary>
+        public static bool Click(string name)
+        {
+            return ExecuteEvents.Execute(GameObject.Find(name), new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
+        }
+
+        /// <summary>Fills the InputField of the active object of that name or path; false if there is none.</summary>
+        public static bool Type(string name, string text)
+        {
+            GameObject target = GameObject.Find(name);
+            InputField field = target != null ? target.GetComponent<InputField>() : null;
+            if (field != null)
+            {
+                field.text = text;
+            }
+            return field != null;
+        }
+
         private static string Shown(Transform t, string indent)
         {
             StringBuilder sb = new StringBuilder();
             foreach (Transform child in t)
             {
-                if (!child.gameObject.activeSelf)
+                CanvasGroup group = child.GetComponent<CanvasGroup>();
+                if (!child.gameObject.activeSelf || (group != null && group.alpha == 0f))
                 {
                     continue;
                 }
