@@ -99,7 +99,8 @@ namespace GameStart
             create.ReturnButton = Btn("ReturnButton", create.RoleSelectGO, create.OnClickReLoginBtn);
 
             create.CreateRoleGO = Node("CreateRole", go, false);
-            CreateRoleUI ui = create.CreateRoleGO.AddComponent<CreateRoleUI>();
+            create.createRoleUI = create.CreateRoleGO.AddComponent<CreateRoleUI>();
+            CreateRoleUI ui = create.createRoleUI;
             ui.nameInputField = Field("NameInput", create.CreateRoleGO).GetComponent<InputField>();
             create.nameInputField = ui.nameInputField;
             Btn("RandomNameButton", create.CreateRoleGO, ui.OnRandomName);
