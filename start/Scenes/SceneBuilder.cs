@@ -76,6 +76,12 @@ namespace GameStart
         /// </summary>
         public static void FillFields(Component component)
         {
+            FillFields(component, component.gameObject);
+        }
+
+        /// <summary>The same for a plain class the inspector shows inside a component, its parts under the parent.</summary>
+        public static void FillFields(object component, GameObject parent)
+        {
             foreach (FieldInfo field in component.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
             {
                 Type type = field.FieldType;
@@ -85,19 +91,19 @@ namespace GameStart
                 }
                 if (type == typeof(GameObject))
                 {
-                    field.SetValue(component, Node(field.Name, component.gameObject));
+                    field.SetValue(component, Node(field.Name, parent));
                 }
                 else if (type == typeof(InputField))
                 {
-                    field.SetValue(component, Field(field.Name, component.gameObject).GetComponent<InputField>());
+                    field.SetValue(component, Field(field.Name, parent).GetComponent<InputField>());
                 }
                 else if (type == typeof(Transform) || type == typeof(RectTransform))
                 {
-                    field.SetValue(component, Node(field.Name, component.gameObject).GetComponent(type));
+                    field.SetValue(component, Node(field.Name, parent).GetComponent(type));
                 }
                 else if (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
                 {
-                    field.SetValue(component, Node(field.Name, component.gameObject).AddComponent(type));
+                    field.SetValue(component, Node(field.Name, parent).AddComponent(type));
                 }
             }
         }
