@@ -33,13 +33,7 @@ namespace GameStart
                 Engine.AssetFolder = args[0];
             }
             Console.WriteLine("assets: " + Engine.AssetFolder);
-            Engine.RegisterScene("Launcher", () => new GameObject("Launcher").AddComponent<Launcher>());
-            Engine.RegisterScene("EnterGame", EnterGameScene.Build);
-            Engine.RegisterScene("Login", LoginScene.Build);
-            MapScenes.Register();
-            EnterWorldViews.Register();
-            MainScreenViews.Register();
-            Application.RegisterLogCallback(OnLog);
+            Register();
 
             GameKernel.AllSystemInitializedEvent.RegisterHandler(level => Console.WriteLine("service level " + level + " reached"));
             IApollo.Instance.GetAccountService().LoginEvent += (result, account) =>
@@ -51,6 +45,21 @@ namespace GameStart
 
             Application.LoadLevel("Launcher");
             Engine.Run(Frame);
+        }
+
+        /// <summary>
+        /// The scenes and prefabs the code loads by name, built in code (the map scenes from the asset folder's map
+        /// table), and the print of the UIID of a screen whose prefab is missing.
+        /// </summary>
+        public static void Register()
+        {
+            Engine.RegisterScene("Launcher", () => new GameObject("Launcher").AddComponent<Launcher>());
+            Engine.RegisterScene("EnterGame", EnterGameScene.Build);
+            Engine.RegisterScene("Login", LoginScene.Build);
+            MapScenes.Register();
+            EnterWorldViews.Register();
+            MainScreenViews.Register();
+            Application.RegisterLogCallback(OnLog);
         }
 
         private static bool Frame()

@@ -37,6 +37,9 @@ namespace GameServer
             public RoleListBriefData m_Role;
         }
 
+        /// <summary>Each request as it was decoded, on the connection's thread (for tests in the same process).</summary>
+        public event Action<CSPKG> Received;
+
         private readonly TcpListener m_Listener;
         private readonly TextWriter m_Log;
         private readonly int[] m_StartPos;
@@ -141,6 +144,10 @@ namespace GameServer
                     TdrError.ErrorType ret = req.unpack(ref reader, 0);
                     m_Log.WriteLine("recv {0} {1} {2}{3}", req.stHead.dwCmdID, CmdName(req.stHead.dwCmdID), BodyType(req.stBody),
                         ret == TdrError.ErrorType.TDR_NO_ERROR ? "" : " decode error " + ret);
+                    if (Received != null)
+                    {
+                        Received(req);
+                    }
                     CSPKG rsp = ret == TdrError.ErrorType.TDR_NO_ERROR ? Answer(req, session) : null;
                     if (rsp != null)
                     {

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using CyteTia;
+using CyteTia.Framework;
+using GameStart;
+using net;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The whole game in this process, as the start program joins it, for tests of its jobs: the start's scenes and
+    /// views, the game-server stand-in on a free loopback port, a copy of the asset folder whose account server is
+    /// that port, the real installer and kernel levels, then the player's way in (sign in, the server list, a new
+    /// role named HeroName, or the role the server already keeps) until the main screen is open.
+    /// Enter brings it there once and keeps it between tests; a test class that replaces the kernel ends it, and
+    /// the next Enter starts the game again. Tests drive it as a player does (Click, Type, RunUntil), hand it
+    /// server messages (Deliver) and read the requests it sent (Sent).
+    /// </summary>
+    public static class InGame
+    {
+        public const string HeroName = "TestHero";
+
+        private static readonly string ms_SourceAssets = Engine.AssetFolder;
+        private static readonly ConcurrentQueue<CSPKG> ms_Requests = new ConcurrentQueue<CSPKG>();
+        private static GameServer.Server ms_Server;
+
+        /// <summary>
+        /// Brings the game to the main screen unless it is there: the hero on the map, the loading screen gone.
+        /// </summary>
+        public static void Enter()
+        {
+            if (GameKernel.Get(EServiceType.UISys) != null && Singleton<UISys>.Instance.GetUI(UIID.UIID_HeadUI) != null)
+            {
+                return;
+            }
+            if (ms_Server == null)
+            {
+                ms_Server = new GameServer.Server(0, new int[] { 1, 0, 0 }, TextWriter.Null);
+                ms_Server.Received += ms_Requests.Enqueue;
+                ms_Server.Start();
+                string assets = Path.Combine(Path.GetTempPath(), "game-tests-" + Process.GetCurrentProcess().Id);
+                Copy(ms_SourceAssets, assets);
+                File.WriteAllText(Path.Combine(assets, "Resources", "accsrv.bytes"), "tcp://127.0.0.1:" + ms_Server.Port);
+                Environment.SetEnvironmentVariable("TdirServers", "Local 1=tcp://127.0.0.1:" + ms_Server.Port);
+                Engine.AssetFolder = assets;
+                Program.Register();
+            }
+            Engine.Reset();
+            Application.LoadLevel("Launcher");
+            RunUntil(() => Click("LoginBtn"));
+            RunUntil(() => Click("EnterGameBtn"));
+            bool create = false;
+            RunUntil(() => (create = Type("NameInput", HeroName)) || Click("EnterGameButton"));
+            if (create)
+            {
+                Assert.True(Click("CreateButton"));
+            }
+            RunUntil(() => GameKernel.Get(EServiceType.UISys) != null && Singleton<UISys>.Instance.GetUI(UIID.UIID_HeadUI) != null
+                && Singleton<UISys>.Instance.GetUI(UIID.UIID_LoadingWnd) == null, 120);
+        }
+
+        /// <summary>
+        /// Runs frames until done() holds; fails after that many seconds of this machine's time.
+        /// </summary>
+        public static void RunUntil(Func<bool> done, int seconds = 60)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.Elapsed.TotalSeconds < seconds, "the game did not get there in " + seconds + " s");
+                Engine.Step();
+                Thread.Sleep(1);
+            }
+        }
+
+        /// <summary>The start's "click": a uGUI click on the active object of that name or path.</summary>
+        public static bool Click(string name)
+        {
+            return Program.Click(name);
+        }
+
+        /// <summary>The start's "type": fills the InputField of the active object of that name or path.</summary>
+        public static bool Type(string name, string text)
+        {
+            return Program.Type(name, text);
+        }
+
+        /// <summary>
+        /// A message as the server sends it, handed to the handler the game registered for its command on the
+        /// game-server connector, as NetworkSys's connector does when it takes it off the wire.
+        /// </summary>
+        public static void Deliver(EnmCmdID cmd, Action<CSMsgBody> fill)
+        {
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)cmd, 0);
+            fill(msg.stBody);
+            MsgProcessCallback handler = Singleton<NetworkSys>.Instance.GetConnector(eYlmConnectorType.GameSvr).GetMsgHandler((uint)cmd);
+            Assert.NotNull(handler);
+            handler(CSMsgResult.NoError, msg);
+        }
+
+        /// <summary>The requests of that command the server has received so far, oldest first, as it decoded them.</summary>
+        public static List<CSPKG> Sent(EnmCmdID cmd)
+        {
+            return new List<CSPKG>(ms_Requests).FindAll(req => req.stHead.dwCmdID == (uint)cmd);
+        }
+
+        private static void Copy(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(from))
+            {
+                File.Copy(file, Path.Combine(to, Path.GetFileName(file)), true);
+            }
+            foreach (string folder in Directory.GetDirectories(from))
+            {
+                Copy(folder, Path.Combine(to, Path.GetFileName(folder)));
+            }
+        }
+    }
+}
