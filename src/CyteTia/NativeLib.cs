@@ -1,3 +1,4 @@
+// Stand-in for the game's native helper library (the native plug-in behind INativeLib): actor attribute slots kept in managed tables.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;

@@ -1,4 +1,4 @@
-// Stands for the bloom image effect on the scene camera (the stand-in engine draws no post effects).
+// Stand-in for the Unity image effects' FastBloom: the bloom on the scene camera (the stand-in engine draws no post effects).
 using UnityEngine;
 
 /// <summary>
