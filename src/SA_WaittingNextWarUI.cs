@@ -20,7 +20,7 @@ public class SA_WaittingNextWarUI : MonoBehaviour {
 
     /// <summary>
     /// Every field is blanked and both header rows are hidden first, so a missing service, missing
-    /// info or any state other than EM_NANMAN_NO leaves an empty panel rather than stale text.
+    /// info or any state other than ENM_NANMAN_STAT_CLOSE leaves an empty panel rather than stale text.
     /// </summary>
     void init() {
         txt_NextwarTime.text = string.Empty;

@@ -1782,7 +1782,7 @@ namespace CyteTia
 
         #region 鑲嵌摘除回包  
         /// <summary>
-        /// The handler does nothing unless the transport result is CS_SUC. A positive iResult is
+        /// The handler does nothing unless the transport result is NoError. A positive iResult is
         /// treated as a text id and shown only if that text exists. On success, the gem lists are
         /// re-sorted and the main equipment is set again from its source box, which reloads the
         /// holes with the server's new stone data.

@@ -1753,7 +1753,7 @@ namespace CyteTia
         }
 
         /// <summary>
-        /// Ids start at 1. A font is returned only in FROMGAME mode, and only when the UI root
+        /// Ids start at 1. A font is returned only in OnlinePlay mode, and only when the UI root
         /// holds PublicResource with enough entries. Every other case returns null.
         /// </summary>
         public Font GetFonts(int id)

@@ -168,7 +168,7 @@ namespace CyteTia
         // 消息处理
         public void RegisterMsgHandler(uint uiRecvMsgID, OnMsgEventHandler callback)
         {
-            // Outside NORMAL mode registration is ignored, so no handler ever fires for that
+            // Outside OnlinePlay mode registration is ignored, so no handler ever fires for that
             // message ID.
             if (CyteTia.Framework.GameKernel.m_GameMode == EGameMode.OnlinePlay)
             {
