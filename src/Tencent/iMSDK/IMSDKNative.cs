@@ -1,8 +1,9 @@
-// Stand-in for the iMSDK native side: it signs in whoever asks as the local test account of the settings TestOpenId and TestToken.
+// Stand-in for the iMSDK native side: it signs in whoever asks as the local test account of the settings TestOpenId and TestToken, and gives that account as the login result.
 using System;
 using System.Collections.Generic;
 using System.Text.Json;
 using Apollo;
+using UnityEngine;
 
 namespace Tencent.iMSDK
 {
@@ -33,6 +34,8 @@ namespace Tencent.iMSDK
                     return null;
                 case "isLogin":
                     return s_SignedIn;
+                case "getLoginResult":
+                    return new NativeResult(JsonSerializer.Serialize(s_SignedIn ? SignIn() : Result(0, "not signed in")));
                 case "getSubChannelId":
                     return SubChannelId();
                 case "getBindInfo":
@@ -107,6 +110,24 @@ namespace Tencent.iMSDK
                     string json = JsonSerializer.Serialize(result);
                     ApolloUpdate.Post(() => listener.Report(json));
                 }
+            }
+        }
+
+        /// <summary>
+        /// A result object of the native side: toUnityString gives its JSON.
+        /// </summary>
+        private class NativeResult : AndroidJavaObject
+        {
+            private readonly string m_Json;
+
+            public NativeResult(string json) : base(string.Empty)
+            {
+                m_Json = json;
+            }
+
+            public override T Call<T>(string methodName, params object[] args)
+            {
+                return methodName == "toUnityString" ? (T)(object)m_Json : base.Call<T>(methodName, args);
             }
         }
     }
