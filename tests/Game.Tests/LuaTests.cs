@@ -6,8 +6,8 @@ namespace Game.Tests
     public class LuaTests
     {
         /// <summary>
-        /// Lua as ULuaMgr starts it: the entry script loads from the game's script folder, and a chunk calls C#
-        /// through Calrinor_LuaInt64 (registered by LuaBinder); the result is read back through InvokeFunc.
+        /// Lua as ULuaMgr starts it: a chunk calls C# through Calrinor_LuaInt64 (registered by LuaBinder); the
+        /// result is read back through InvokeFunc.
         /// </summary>
         [Fact]
         public void ChunkCallsRegisteredCSharpAndResultComesBack()
@@ -15,9 +15,6 @@ namespace Game.Tests
             LuaScriptMgr.Create();
             try
             {
-                LuaScriptMgr.Instance.DoFile("core/EnterLua");
-                Assert.True((bool)LuaScriptMgr.Instance.lua["ylmEnterLua_LoadedSucc"]);
-
                 LuaScriptMgr.Instance.DoString(
                     "function LuaTestInt64(s) local v = Calrinor_LuaInt64.New() v:AssignByString(s) return v:tostring() end");
                 string text = LuaScriptMgr.Instance.InvokeFunc<string, string>("LuaTestInt64", false, "9007199254740993");

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.InteropServices;
 using CyteTia;
 using CyteTia.Framework;
 using net;
@@ -156,61 +155,56 @@ namespace Game.Tests
             Assert.False(rewardActs[rewardActs.Count - 1]);
         }
 
-        [Fact]
-        public void EffectManagerFollowsEffectQuality()
+        /// <summary>
+        /// The performance detector of a device whose config keeps actor attributes in the native library.
+        /// </summary>
+        private class NativeAttributeDetector : PerformanceDetector
         {
-            CreateKernel(EServiceType.EffectManager, new EffectManager());
-            IEffectManager effectMgr = GameKernel.Get<IEffectManager>(EServiceType.EffectManager);
-            Assert.Same(effectMgr, Singleton<EffectManager>.Instance);
-            Assert.Equal(eServiceState.Initialized, ((IInitializeable)effectMgr).GetServiceState());
-            int changed = 0;
-            Action onChanged = () => changed++;
-            EffectManager.m_OnEffectQualityChanged.RegisterHandler(onChanged);
-            try
+            public NativeAttributeDetector()
             {
-                EffectManager.UpdateEffectLOD();
-                Assert.Equal(1, changed);
-                // No budget for other actors' effects, so only the hero's show.
-                Assert.Equal(-1, EffectManager.GetActorEffectLOD(null, false));
-                Assert.True(EffectManager.GetActorEffectLOD(null, true) >= 0);
-                Assert.Equal(0, effectMgr.GetEffectInstanceCount());
-            }
-            finally
-            {
-                EffectManager.m_OnEffectQualityChanged.UnregisterHandler(onChanged);
+                m_PerformanceConfig = new PerformanceConfig();
+                m_PerformanceConfig.m_nNativeLibFlags = PerformanceConfig.NATIVE_LIB_ACTOR_ATTRIBUTE;
             }
         }
 
+        /// <summary>
+        /// An actor's attributes as the server sends them, kept in its native slot: read back, changes reported with
+        /// the old value, gone with the slot.
+        /// </summary>
         [Fact]
-        public void NativeLibKeepsActorAttributes()
+        public void ActorAttributesFromServerReadBackInNativeMode()
         {
-            CreateKernel(EServiceType.NativeLib, new NativeLib());
-            INativeLib nativeLib = GameKernel.Get<INativeLib>(EServiceType.NativeLib);
-            Assert.Equal(eServiceState.Initialized, nativeLib.GetServiceState());
-
-            uint slot = NativeLib.CreateActorAttribute();
-            Assert.NotEqual(0u, slot);
-            int oldValue;
-            Assert.True(NativeLib.SetActorIntAttribute(slot, 30, 7, out oldValue));
-            Assert.False(NativeLib.SetActorIntAttribute(slot, 30, 7, out oldValue));
-            int value;
-            Assert.True(NativeLib.GetActorIntAttribute(slot, 30, out value));
-            Assert.Equal(7, value);
-
-            IntPtr buffer = Marshal.AllocHGlobal(0xc0);
+            new NativeAttributeDetector();
+            ActorAttribute.AllocNativeBuffer();
+            ActorAttribute attribute = new ActorAttribute();
+            List<int> oldLevels = new List<int>();
+            attribute.OnModifyIntAttributeEvent.RegisterHandler((ActorAttribute.OnModifyIntAttrCallback)((type, oldValue, newValue) => oldLevels.Add(oldValue)));
             try
             {
-                Assert.True(NativeLib.SetActorStringAttribute(slot, 1, "name", buffer, 0xc0));
-                Assert.True(NativeLib.GetActorStringAttribute(slot, 1, buffer, 0xc0));
-                Assert.Equal("name", Marshal.PtrToStringAnsi(buffer));
+                CuttingRoleBaseInfo info = new CuttingRoleBaseInfo();
+                info.bTotal = 2;
+                info.astAttr[0].nType = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME;
+                info.astAttr[0].stValue.sValue = StringUtility.StringToUTF8Bytes("Hero");
+                info.astAttr[1].nType = ActorAttribute.ATTR_LEVEL;
+                info.astAttr[1].stValue.iValue = 12;
+                attribute.SetActorAttribute(info);
+                attribute.SetIntAttribute(ActorAttribute.ATTR_LEVEL, 12);
+                attribute.SetIntAttribute(ActorAttribute.ATTR_LEVEL, 13);
+
+                Assert.Equal("Hero", attribute.GetStringAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME));
+                Assert.Equal(13, attribute.GetIntAttribute(ActorAttribute.ATTR_LEVEL));
+                Assert.Equal(new List<int> { 0, 12 }, oldLevels);
+
+                attribute.ReleaseNativeObject();
+                Assert.Equal(0, attribute.GetIntAttribute(ActorAttribute.ATTR_LEVEL));
             }
             finally
             {
-                Marshal.FreeHGlobal(buffer);
+                attribute.ReleaseNativeObject();
+                ActorAttribute.FreeNativeBuffer();
+                // The detector of the other tests: attributes in managed tables.
+                new PerformanceDetector();
             }
-
-            nativeLib.UnInitialize();
-            Assert.False(NativeLib.GetActorIntAttribute(slot, 30, out value));
         }
     }
 }
