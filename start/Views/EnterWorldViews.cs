@@ -20,12 +20,23 @@ namespace GameStart
         {
             Engine.RegisterPrefab("SceneFreeCamera", BuildSceneFreeCamera);
             Engine.RegisterPrefab(CGManager.CG_CANVAS_PREFAB, BuildCGCanvas);
-            Engine.RegisterPrefab("Actor/Player/Man/P1HeroP1UnarmedM", BuildHero);
-            Engine.RegisterPrefab("Actor/Player/Woman/P1HeroUnarmed_W", BuildHero);
+            foreach (string hero in new string[] { "Man/P1HeroP1UnarmedM", "Woman/P1HeroUnarmed_W", "Man/M_Ri_500", "Woman/M_Ri_500" })
+            {
+                Engine.RegisterPrefab("Actor/Player/" + hero, BuildHero);
+            }
+            foreach (string ride in new string[] { "M_Ri_600_HeroUnarmed", "Ri_500/Ri_500", "Ri_1039_feima/Ri_1039_feima" })
+            {
+                Engine.RegisterPrefab("Actor/Ride/" + ride, BuildRide);
+            }
             foreach (string weapon in new string[] { "Longsword", "Fan", "Bow", "Broadsword", "Spear" })
             {
-                Engine.RegisterPrefab("Actor/Player/Man/P1Hero" + weapon + "_M", BuildHero);
-                Engine.RegisterPrefab("Actor/Player/Woman/P1Hero" + weapon + "_W", BuildHero);
+                foreach (string skeleton in new string[] { "P1Hero", "M_P1Hero", "M_Pi_600_Hero" })
+                {
+                    Engine.RegisterPrefab("Actor/Player/Man/" + skeleton + weapon + "_M", BuildHero);
+                    Engine.RegisterPrefab("Actor/Player/Woman/" + skeleton + weapon + "_W", BuildHero);
+                }
+                Engine.RegisterPrefab("Actor/Ride/M_Ri_Hero" + weapon, BuildRide);
+                Engine.RegisterPrefab("Actor/Ride/M_Ri_600_Hero" + weapon, BuildRide);
             }
             Engine.RegisterPrefab("UI/Prefabs/EnterGame/CreateActor", BuildCreateActor);
             Engine.RegisterPrefab("UI/Prefabs/Loading/Loading_Stable", BuildLoading);
@@ -69,19 +80,36 @@ namespace GameStart
             return go;
         }
 
-        /// <summary>A hero skeleton: BaseActorManager initialises its PlayerPort and turns its collider on.</summary>
+        /// <summary>
+        /// A hero skeleton: BaseActorManager initialises its PlayerPort, turns its collider on and
+        /// keeps track of its body.
+        /// </summary>
         static GameObject BuildHero()
         {
             GameObject go = new GameObject("Hero");
             go.AddComponent<PlayerPort>();
             go.AddComponent<CapsuleCollider>();
+            new GameObject("Body").transform.SetParent(go.transform, false);
+            return go;
+        }
+
+        /// <summary>A mount: the rider is seated on its ride bone.</summary>
+        static GameObject BuildRide()
+        {
+            GameObject go = new GameObject("Ride");
+            go.AddComponent<PlayerPort>();
+            go.AddComponent<CapsuleCollider>();
+            new GameObject("RideBody").transform.SetParent(go.transform, false);
+            new GameObject(ValueUtl.RideBone).transform.SetParent(go.transform, false);
             return go;
         }
 
         /// <summary>
-        /// The select view (roles, the chosen one's name, level and country, enter, delete and
-        /// return) and the create view (name, random name, the four characters, the countries,
-        /// create). Each role slot selects its role; the country arrows step through the countries.
+        /// The select view (roles, the chosen one's name, level and country, enter, delete, return
+        /// and a new role) and the create view (name, random name, the four characters, the
+        /// countries, create). Each role slot selects its role; the country arrows step through the
+        /// countries; no code leaves the select view for the create view, so its button switches the
+        /// two views itself.
         /// </summary>
         static GameObject BuildCreateActor()
         {
@@ -97,6 +125,8 @@ namespace GameStart
             create.EnterGameButton = Btn("EnterGameButton", create.RoleSelectGO, create.OnEntreGame);
             create.DeleteButton = Btn("DeleteButton", create.RoleSelectGO, create.ReqDeleteRole);
             create.ReturnButton = Btn("ReturnButton", create.RoleSelectGO, create.OnClickReLoginBtn);
+            Button newRole = Node("NewRoleButton", create.RoleSelectGO).AddComponent<Button>();
+            UnityEventTools.AddBoolPersistentListener(newRole.onClick, create.RoleSelectGO.SetActive, false);
 
             create.CreateRoleGO = Node("CreateRole", go, false);
             create.createRoleUI = create.CreateRoleGO.AddComponent<CreateRoleUI>();
@@ -121,6 +151,7 @@ namespace GameStart
             IntBtn("PrevCountryButton", create.CreateRoleGO, ui.OnClickSelectCountry, -1);
             IntBtn("NextCountryButton", create.CreateRoleGO, ui.OnClickSelectCountry, 1);
             Btn("CreateButton", create.CreateRoleGO, create.OnCreateRole);
+            UnityEventTools.AddBoolPersistentListener(newRole.onClick, create.CreateRoleGO.SetActive, true);
 
             create.selectRoleItems = new SelectRoleItem[MACROS_COMM_MACRO.MAX_ROLE_NUM_ONE_ACCOUNT];
             for (int i = 0; i < create.selectRoleItems.Length; i++)
