@@ -17,9 +17,11 @@ namespace GameStart
         public static void Build()
         {
             SceneBuilder scene = new SceneBuilder();
-            scene.Root("ApolloManager").AddComponent<ApolloManager>();
+            GameObject apollo = scene.Root("ApolloManager");
+            apollo.AddComponent<ApolloManager>();
             scene.Root("GameAppInstaller").AddComponent<GameAppInstaller>();
-            scene.Root("DataConfCenter").AddComponent<DataConfCenter>().m_CustomDataConfLst = new List<DataConfCenter.DataRow>();
+            GameObject dataConf = scene.Root("DataConfCenter");
+            dataConf.AddComponent<DataConfCenter>().m_CustomDataConfLst = new List<DataConfCenter.DataRow>();
 
             GameObject camera = scene.Root("UICamera");
             camera.AddComponent<Camera>();
@@ -43,6 +45,11 @@ namespace GameStart
             BuildEnterGamePanel(Node("EnterGamePanel", root.transform.Find("StableUI").gameObject));
 
             scene.Root("TdirFetcher").AddComponent<TdirFetcher>();
+            // These outlive the scene: a relogin destroys them by this tag before it loads the scene again.
+            foreach (GameObject kept in new GameObject[] { apollo, dataConf, camera, eventSystem, root })
+            {
+                kept.tag = "InStartScene";
+            }
             scene.Activate();
         }
 
