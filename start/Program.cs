@@ -7,6 +7,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Apollo;
+using CyteTia;
 using CyteTia.Framework;
 
 namespace GameStart
@@ -18,6 +19,7 @@ namespace GameStart
     /// </summary>
     public static class Program
     {
+        private static string ms_World = string.Empty;
         private static readonly ConcurrentQueue<string> ms_Lines = new ConcurrentQueue<string>();
         private static string ms_Scene = string.Empty;
         private static string ms_Shown = string.Empty;
@@ -49,6 +51,7 @@ namespace GameStart
 
         private static bool Frame()
         {
+            PrintWorld();
             string line;
             while (ms_Lines.TryDequeue(out line))
             {
@@ -112,6 +115,27 @@ namespace GameStart
                 sb.Append(Shown(child, indent + "  "));
             }
             return sb.ToString();
+        }
+
+        /// <summary>
+        /// Beside the screens, on each change: how far the loading bar has filled, and the hero
+        /// standing on the map with the name and level the server gave it.
+        /// </summary>
+        private static void PrintWorld()
+        {
+            LoadingTexture loading = Singleton<GameState>.Instance != null ? Singleton<GameState>.Instance.m_LoadingTexture : null;
+            string world = loading != null ? "loading " + (int)(loading.m_ProcessImg.fillAmount * 10) * 10 + "%\n" : string.Empty;
+            IActorManager actors = GameKernel.Get<IActorManager>(EServiceType.ActorManager);
+            GameObject hero = actors != null && actors.GetHero() != null ? actors.GetHero().gameObject : null;
+            if (hero != null && hero.activeInHierarchy)
+            {
+                world += "hero " + ActorUtility.GetHeroName() + " level " + ActorUtility.GetHeroLevel() + " stands at " + hero.transform.position + " in scene " + Application.loadedLevelName + "\n";
+            }
+            if (world != ms_World)
+            {
+                ms_World = world;
+                Console.Write(world);
+            }
         }
     }
 }
