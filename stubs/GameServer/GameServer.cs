@@ -218,6 +218,13 @@ namespace GameServer
                         Roles(session).Add(role);
                         m_Log.WriteLine("role {0} '{1}' created for player {2}", role.ullUID, StringUtility.UTF8BytesToString(ref role.szRolename), session.m_PlayerID);
                         return rsp;
+                    case EnmCmdID.CS_REQ_DELETE_ROLE:
+                        rsp = Reply(req, EnmCmdID.CS_RES_DELETE_ROLE);
+                        rsp.stBody.stCSResDeleteRole.ullRoleID = req.stBody.stCSReqDeleteRole.ullRoleID;
+                        // 0 when the role was one of this player's and is gone.
+                        rsp.stBody.stCSResDeleteRole.iResult = Roles(session).RemoveAll(r => r.ullUID == req.stBody.stCSReqDeleteRole.ullRoleID) == 1 ? 0 : 1;
+                        m_Log.WriteLine("role {0} deleted: {1}", req.stBody.stCSReqDeleteRole.ullRoleID, rsp.stBody.stCSResDeleteRole.iResult == 0);
+                        return rsp;
                     case EnmCmdID.CS_REQ_ROLE_LOGIN:
                         role = Roles(session).Find(r => r.ullUID == req.stBody.stCSReqRoleLogin.ullRoleID);
                         if (role == null)
