@@ -132,7 +132,7 @@ namespace GameStart
             {
                 if (ui.Value.strResPath == miss.Groups[1].Value)
                 {
-                    Console.WriteLine((UIID)ui.Key + " asked to open: no prefab at " + miss.Groups[1].Value);
+                    Console.WriteLine((UIID)ui.Key + ": no prefab at " + miss.Groups[1].Value);
                 }
             }
         }

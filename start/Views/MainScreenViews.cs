@@ -275,6 +275,7 @@ namespace GameStart
             ui.m_GoCountryWarCmdBtn.AddComponent<Image>();
             ui.m_GoCountryWarCmdBtn.AddComponent<WarBattleCmdInfo>();
             ui.m_GoCountryWarCmdSettingBtn = Btn("Button_CountryWarCmdSetting", go, ui.OnCountryWarCmdSettingClick).gameObject;
+            ui.m_GoCountryWarCmdSettingBtn.SetActive(false);
 
             ui.m_objFunclist = Node("Funclist", go);
             ui.m_SkillBtn = Btn("Button_JiNeng", ui.m_objFunclist, ui.OnClickSkill).gameObject;
@@ -375,12 +376,15 @@ namespace GameStart
             ui.m_textCity = Label("City", go);
             ui.m_textPos = Label("Pos", go);
             ui.m_objShowMapBtn = Btn("ShowMapButton", go, ui.ShowMap).gameObject;
+            ui.m_objShowMapBtn.SetActive(false);
             ui.m_objHideMapBtn = Btn("HideMapButton", go, ui.HideMap).gameObject;
             ui.m_objResetCamera = Node("ResetCamera", go);
             ui.m_objRestModBtn = Btn("RestModButton", go, ui.OnClickRestMod).gameObject;
+            ui.m_objRestModBtn.SetActive(false);
             ui.m_objHideModeBtn = Btn("HideActorButton", go, ui.OnClickHideActor).gameObject;
             ui.m_objDungeonLeaveBtn = Btn("LeaveDungeonButton", go, ui.OnClickLeaveDungeon).gameObject;
             ui.m_objLeaveGuajiMapBtn = Btn("LeaveGuajiMapButton", go, ui.OnLeaveGuajiMapBtnClicked).gameObject;
+            ui.m_objLeaveGuajiMapBtn.SetActive(false);
             return go;
         }
 
@@ -452,7 +456,7 @@ namespace GameStart
             CurrencyTipsUI ui = go.AddComponent<CurrencyTipsUI>();
             ui.m_TipsPanel = Node("TipsPanel", go);
             ui.m_MoneyText = Label("Money", ui.m_TipsPanel);
-            ui.m_CurrencyIcon = Picture("CurrencyIcon", go);
+            ui.m_CurrencyIcon = Picture("CurrencyIcon", go, false);
             return go;
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using CyteTia;
 using CyteTia.Framework;
@@ -10,6 +11,9 @@ using GameStart;
 using net;
 using UnityEngine;
 using Xunit;
+using Xunit.Abstractions;
+
+[assembly: TestCollectionOrderer("Game.Tests.InGameLast", "Game.Tests")]
 
 namespace Game.Tests
 {
@@ -20,10 +24,12 @@ namespace Game.Tests
     /// role named HeroName, or the role the server already keeps) until the main screen is open.
     /// Enter brings it there once and keeps it between tests; a test class that replaces the kernel ends it, and
     /// the next Enter starts the game again. Tests drive it as a player does (Click, Type, RunUntil), hand it
-    /// server messages (Deliver) and read the requests it sent (Sent).
+    /// server messages (Deliver) and read the requests it sent (Sent). Their classes belong to the collection
+    /// [Collection(InGame.Collection)], which runs after every other.
     /// </summary>
     public static class InGame
     {
+        public const string Collection = "InGame";
         public const string HeroName = "TestHero";
 
         private static readonly string ms_SourceAssets = Engine.AssetFolder;
@@ -46,6 +52,7 @@ namespace Game.Tests
                 ms_Server.Start();
                 string assets = Path.Combine(Path.GetTempPath(), "game-tests-" + Process.GetCurrentProcess().Id);
                 Copy(ms_SourceAssets, assets);
+                AppDomain.CurrentDomain.ProcessExit += (sender, e) => Directory.Delete(assets, true);
                 File.WriteAllText(Path.Combine(assets, "Resources", "accsrv.bytes"), "tcp://127.0.0.1:" + ms_Server.Port);
                 Environment.SetEnvironmentVariable("TdirServers", "Local 1=tcp://127.0.0.1:" + ms_Server.Port);
                 Engine.AssetFolder = assets;
@@ -121,6 +128,18 @@ namespace Game.Tests
             {
                 Copy(folder, Path.Combine(to, Path.GetFileName(folder)));
             }
+        }
+    }
+
+    /// <summary>
+    /// Runs the in-game collection after every other: the game it enters leaves the process-wide singletons (the
+    /// performance settings, the Lua state ...) in its own state, which the other tests' small kernels do not expect.
+    /// </summary>
+    public class InGameLast : ITestCollectionOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections)
+        {
+            return testCollections.OrderBy(collection => collection.DisplayName == InGame.Collection);
         }
     }
 }

@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
+    [Collection(InGame.Collection)]
     public class MainScreenTests
     {
         /// <summary>
