@@ -22,10 +22,11 @@ namespace Game.Tests
     /// views, the game-server stand-in on a free loopback port, a copy of the asset folder whose account server is
     /// that port, the real installer and kernel levels, then the player's way in (sign in, the server list, a new
     /// role named HeroName, or the role the server already keeps) until the main screen is open.
-    /// Enter brings it there once and keeps it between tests; a test class that replaces the kernel ends it, and
-    /// the next Enter starts the game again. Tests drive it as a player does (Click, Type, RunUntil), hand it
-    /// server messages (Deliver) and read the requests it sent (Sent). Their classes belong to the collection
-    /// [Collection(InGame.Collection)], which runs after every other.
+    /// Enter brings it there the first time and keeps it between tests; after a test that leaves the world (a
+    /// relogin ...) it walks the way in again from where the game stands. The game starts once per process (its
+    /// statics allow no second start), so a test must not end its kernel. Tests drive it as a player does (Click,
+    /// Type, RunUntil), hand it server messages (Deliver) and read the requests it sent (Sent). Their classes belong
+    /// to the collection [Collection(InGame.Collection)], which runs after every other.
     /// </summary>
     public static class InGame
     {
@@ -37,39 +38,62 @@ namespace Game.Tests
         private static GameServer.Server ms_Server;
 
         /// <summary>
-        /// Brings the game to the main screen unless it is there: the hero on the map, the loading screen gone.
+        /// Brings the game to the main screen unless it is there, from wherever it stands on the way in.
         /// </summary>
         public static void Enter()
         {
-            if (GameKernel.Get(EServiceType.UISys) != null && Singleton<UISys>.Instance.GetUI(UIID.UIID_HeadUI) != null)
-            {
-                return;
-            }
             if (ms_Server == null)
             {
                 ms_Server = new GameServer.Server(0, new int[] { 1, 0, 0 }, TextWriter.Null);
                 ms_Server.Received += ms_Requests.Enqueue;
                 ms_Server.Start();
-                string assets = Path.Combine(Path.GetTempPath(), "game-tests-" + Process.GetCurrentProcess().Id);
+                // One copy per checkout, made afresh each run.
+                string assets = Path.Combine(Path.GetTempPath(), "game-tests" + ms_SourceAssets.Replace(Path.DirectorySeparatorChar, '_'));
+                if (Directory.Exists(assets))
+                {
+                    Directory.Delete(assets, true);
+                }
                 Copy(ms_SourceAssets, assets);
-                AppDomain.CurrentDomain.ProcessExit += (sender, e) => Directory.Delete(assets, true);
                 File.WriteAllText(Path.Combine(assets, "Resources", "accsrv.bytes"), "tcp://127.0.0.1:" + ms_Server.Port);
                 Environment.SetEnvironmentVariable("TdirServers", "Local 1=tcp://127.0.0.1:" + ms_Server.Port);
                 Engine.AssetFolder = assets;
                 Program.Register();
+                Engine.Reset();
+                Application.LoadLevel("Launcher");
             }
-            Engine.Reset();
-            Application.LoadLevel("Launcher");
-            RunUntil(() => Click("LoginBtn"));
-            RunUntil(() => Click("EnterGameBtn"));
-            bool create = false;
-            RunUntil(() => (create = Type("NameInput", HeroName)) || Click("EnterGameButton"));
-            if (create)
+            string clicked = null;
+            while (!InWorld())
             {
-                Assert.True(Click("CreateButton"));
+                RunUntil(() => InWorld() || (clicked = NextStep()) != null, 120);
+                RunUntil(() => InWorld() || GameObject.Find(clicked) == null, 120);
             }
-            RunUntil(() => GameKernel.Get(EServiceType.UISys) != null && Singleton<UISys>.Instance.GetUI(UIID.UIID_HeadUI) != null
-                && Singleton<UISys>.Instance.GetUI(UIID.UIID_LoadingWnd) == null, 120);
+        }
+
+        /// <summary>The hero on the map, the main screen open and the loading screen gone.</summary>
+        public static bool InWorld()
+        {
+            return GameKernel.Get(EServiceType.UISys) != null && Singleton<UISys>.Instance.GetUI(UIID.UIID_HeadUI) != null
+                && Singleton<UISys>.Instance.GetUI(UIID.UIID_LoadingWnd) == null;
+        }
+
+        /// <summary>
+        /// The click a player makes next on the way in, if its button shows: sign in, the server, then a new role
+        /// or the role there; the name of the button clicked.
+        /// </summary>
+        private static string NextStep()
+        {
+            if (Type("NameInput", HeroName) && Click("CreateButton"))
+            {
+                return "CreateButton";
+            }
+            foreach (string button in new string[] { "LoginBtn", "EnterGameBtn", "EnterGameButton" })
+            {
+                if (Click(button))
+                {
+                    return button;
+                }
+            }
+            return null;
         }
 
         /// <summary>
