@@ -467,6 +467,7 @@ namespace GameStart
             PopupManageUI ui = go.AddComponent<PopupManageUI>();
             ui.m_PopPrefab = Node("PopupMessage", go, false);
             PopupMessageUI message = ui.m_PopPrefab.AddComponent<PopupMessageUI>();
+            message.kPopupManageUI = ui;
             message.m_CanvasGroup = ui.m_PopPrefab.AddComponent<CanvasGroup>();
             message.m_PanelText = Node("Panel", ui.m_PopPrefab).GetComponent<RectTransform>();
             message.m_PanelTransform = new RectTransform[] { message.m_PanelText };
