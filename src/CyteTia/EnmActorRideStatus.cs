@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public enum EnmActorRideStatus
     {
-        Riding = 0,
+        Riding = net.ENMRideStatus.ENM_Ride_Ins,
     }
 }
