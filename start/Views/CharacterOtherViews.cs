@@ -1,0 +1,236 @@
+// Part of the start program (stands for the prefabs under Resources): revive, rename, another player's view, the
+// grow-stronger guide, fight popups, the class preview and the title pop-ups, built in code with blank art.
+using UnityEditor.Events;
+using UnityEngine;
+using UnityEngine.UI;
+using CyteTia;
+using static GameStart.SceneBuilder;
+using static GameStart.CharacterViews;
+
+namespace GameStart
+{
+    public static class CharacterOtherViews
+    {
+        public static void Register()
+        {
+            Engine.RegisterPrefab("UI/Prefabs/Hero/HeroReviveUI", BuildHeroRevive);
+            Engine.RegisterPrefab("UI/Prefabs/SystemSetting/ReNameUI", BuildReName);
+            Engine.RegisterPrefab("UI/Prefabs/Others/OtherPlayer", BuildOtherPlayer);
+            Engine.RegisterPrefab("UI/Prefabs/Others/OtherAssistant", BuildOtherAssistant);
+            Engine.RegisterPrefab("UI/Prefabs/Strong/StrongUI", BuildStrong);
+            Engine.RegisterPrefab("UI/Prefabs/Strong/StrongIcon_Stable", BuildStrongIcon);
+            Engine.RegisterPrefab("UI/Prefabs/Others/FightValueUp", BuildFightValueUp);
+            Engine.RegisterPrefab("UI/Prefabs/Dungeon/ComboKillUI", () => Numbers(View("ComboKillUI").AddComponent<ComboKillUI>()));
+            Engine.RegisterPrefab("UI/Prefabs/Dungeon/HelpKillUI", () => Numbers(View("HelpKillUI").AddComponent<HelpKillUI>()));
+            Engine.RegisterPrefab("UI/Prefabs/Equip/EquipJobDisplay", BuildEquipJobDisplay);
+            Engine.RegisterPrefab("UI/Prefabs/Title/ActivateTitleUI", BuildActivateTitle);
+            Engine.RegisterPrefab("UI/Prefabs/Title/TitlePropertyUI", BuildTitleProperty);
+        }
+
+        /// <summary>
+        /// The revive choices (at once, in place, back to the city), each its button, text, map, cost
+        /// and time; the hide-item check and the auto-revive text.
+        /// </summary>
+        static GameObject BuildHeroRevive()
+        {
+            GameObject go = View("HeroReviveUI");
+            HeroReviveUI ui = go.AddComponent<HeroReviveUI>();
+            ui.m_UIReviveData = new UIReviveData[3];
+            for (int i = 0; i < ui.m_UIReviveData.Length; i++)
+            {
+                UIReviveData data = new UIReviveData();
+                data.m_bg = Node("Revive" + (i + 1), go);
+                data.m_BtnRevive = IntBtn("ReviveBtn", data.m_bg, ui.OnBtnClickRevive, i);
+                data.m_Revive_ButtonText = Label("Text", data.m_BtnRevive.gameObject);
+                data.m_Revive_MapText = Label("MapText", data.m_bg);
+                data.m_Revive_CostText = Label("CostText", data.m_bg);
+                data.m_Revive_TimeLeft = Label("TimeLeft", data.m_bg);
+                ui.m_UIReviveData[i] = data;
+            }
+            ui.HideRevie = Btn("HideRevie", go, ui.OnClickHide).gameObject;
+            ui.m_DaweiWanSelectBTN = Part<TelvoVex>("DaweiWanSelectBTN", go);
+            FillFields(ui);
+            return go;
+        }
+
+        /// <summary>The new name's field, rename, clear and close.</summary>
+        static GameObject BuildReName()
+        {
+            GameObject go = View("ReNameUI");
+            ReNameUI ui = go.AddComponent<ReNameUI>();
+            ui.m_inputfildeRename = Field("InputRename", go).GetComponent<InputField>();
+            Btn("ReqRenameBtn", go, ui.OnClickReqRename);
+            Btn("ClearRenameBtn", go, ui.OnClickClearRename);
+            Btn("CloseBtn", go, ui.OnClickCloseReName);
+            return go;
+        }
+
+        /// <summary>
+        /// Another player: name, level, job, family, rank, worn equipment and fight power, the
+        /// equipment and assistant tabs (the assistant's loaded from OtherAssistant.prefab), and the
+        /// chat, friend, black-list and team buttons.
+        /// </summary>
+        static GameObject BuildOtherPlayer()
+        {
+            GameObject go = View("OtherPlayer");
+            GameObject root = Node("WatchOtherPlayer", go);
+            WatchOtherPlayer ui = root.AddComponent<WatchOtherPlayer>();
+            ui.avatarCamera = Part<Camera>("AvatarCamera", root);
+            ui.m_IconBoxs = new TelvoVex[12];
+            GameObject boxes = Node("IconBoxs", root);
+            for (int i = 0; i < ui.m_IconBoxs.Length; i++)
+            {
+                ui.m_IconBoxs[i] = Part<TelvoVex>("IconBox" + (i + 1), boxes);
+            }
+            ui.qianengIcon = new TelvoVex[0];
+            ui.m_ColorSuiteBtn = Part<ColorSuiteButton>("ColorSuiteBtn", root);
+            FillFields(ui.m_ColorSuiteBtn);
+            ui.m_StarSuiteBtn = Part<StarSuiteButton>("StarSuiteBtn", root);
+            FillFields(ui.m_StarSuiteBtn);
+            ui.m_drag = Part<AvatarDrag>("Avatar_Image", root);
+            GameObject tabs = Node("Tabs", root);
+            ToggleGroup group = tabs.AddComponent<ToggleGroup>();
+            string[] names = { "EquipTab", "AssistantTab" };
+            ui.m_TabList = new WatchOtherPlayer.OtherPlayerTab[names.Length];
+            for (int i = 0; i < names.Length; i++)
+            {
+                Toggle tab = Check(names[i], tabs, i == 0);
+                tab.group = group;
+                UnityEventTools.AddObjectPersistentListener<Toggle>(tab.onValueChanged, ui.OnSelectSubPannelTab, tab);
+                ui.m_TabList[i] = new WatchOtherPlayer.OtherPlayerTab();
+                ui.m_TabList[i].tabGameObject = tab.gameObject;
+                ui.m_TabList[i].goRootPage = Node(names[i].Replace("Tab", "Page"), root, i == 0);
+                ui.m_TabList[i].tabType = i;
+            }
+            Btn("CloseBtn", root, ui.CloseOtherPlayer);
+            Btn("PersonalChatBtn", root, ui.ReqPersonalChat);
+            Btn("AddFriendBtn", root, ui.ReqAddFriend);
+            Btn("AddBlackListBtn", root, ui.ReqAddBlackList);
+            Btn("MakeTeamBtn", root, ui.ReqMakeTeam);
+            FillFields(ui);
+            return go;
+        }
+
+        /// <summary>The other player's assistants (their cards) and the chosen one's attributes.</summary>
+        static GameObject BuildOtherAssistant()
+        {
+            GameObject go = View("OtherAssistant");
+            OtherAssistantUI ui = go.AddComponent<OtherAssistantUI>();
+            ui.m_objAttrTemplate = Part<AssistantBaseAttr>("AttrTemplate", go);
+            FillFields(ui.m_objAttrTemplate);
+            Btn("FightValueDetailBtn", go, ui.OnClickFightValueDetail);
+            FillFields(ui);
+            return go;
+        }
+
+        /// <summary>
+        /// The grow-stronger window: a tab per kind of upgrade, the upgrade list (an item cloned per
+        /// entry), the fight value and the tips panel.
+        /// </summary>
+        static GameObject BuildStrong()
+        {
+            GameObject go = View("StrongUI");
+            StrongWindow ui = go.AddComponent<StrongWindow>();
+            ui.m_StrongTab = Node("StrongTab", go);
+            ui.m_MaterialTab = Node("MaterialTab", go, false);
+            ui.m_ScrollUpgrade = Scroll("ScrollUpgrade", ui.m_StrongTab, typeof(UpPowerItem));
+            ui.m_ScrollMaterial = Scroll("ScrollMaterial", ui.m_MaterialTab, typeof(GetMaterialItem));
+            GameObject tabs = Node("Tabs", go);
+            ToggleGroup group = tabs.AddComponent<ToggleGroup>();
+            ui.m_TabList = new StrongTab[4];
+            for (int i = 0; i < ui.m_TabList.Length; i++)
+            {
+                Toggle tab = Check("Tab" + (i + 1), tabs, i == 0);
+                tab.group = group;
+                UnityEventTools.AddObjectPersistentListener<Toggle>(tab.onValueChanged, ui.OnClickTab, tab);
+                ui.m_TabList[i] = new StrongTab();
+                ui.m_TabList[i].tabGameObject = tab.gameObject;
+                ui.m_TabList[i].bigType = i + 1;
+            }
+            ui.m_RideTabButton = ui.m_TabList[1].tabGameObject;
+            ui.m_FJTabButton = ui.m_TabList[2].tabGameObject;
+            ui.m_MatTabButton = Check("MatTab", tabs, false).gameObject;
+            UnityEventTools.AddPersistentListener<bool>(ui.m_MatTabButton.GetComponent<Toggle>().onValueChanged, ui.OnClickMaterialTab);
+            ui.m_TipsRoot = Node("TipsRoot", go, false);
+            ui.m_TipsPanel = Btn("TipsPanel", ui.m_TipsRoot, ui.OnClickTipsPanel).gameObject;
+            Btn("CloseBtn", go, ui.OnClickClose);
+            FillFields(ui);
+            return go;
+        }
+
+        /// <summary>A scroll list whose template item carries the row class.</summary>
+        static DynamicScrollContent Scroll(string name, GameObject parent, System.Type itemClass)
+        {
+            GameObject go = Node(name, parent);
+            DynamicScrollContent scroll = go.AddComponent<DynamicScrollContent>();
+            scroll.m_ScrollRect = go.AddComponent<ScrollRect>();
+            scroll.m_ViewPortRectTrans = Node("ViewPort", go).GetComponent<RectTransform>();
+            scroll.m_ContentRoot = Node("Content", scroll.m_ViewPortRectTrans.gameObject).GetComponent<RectTransform>();
+            scroll.m_ContentRoot.gameObject.AddComponent<VerticalLayoutGroup>();
+            scroll.m_ScrollRect.content = scroll.m_ContentRoot;
+            scroll.m_ItemTemplate = Node("Item", scroll.m_ContentRoot.gameObject);
+            scroll.m_ItemTemplate.AddComponent<LayoutElement>();
+            FillFields(scroll.m_ItemTemplate.AddComponent(itemClass));
+            return scroll;
+        }
+
+        static GameObject BuildStrongIcon()
+        {
+            GameObject go = View("StrongIcon_Stable");
+            StrongICON icon = go.AddComponent<StrongICON>();
+            icon.m_ButtonIcon = Btn("ButtonIcon", go, icon.OnClickStrongIcon).gameObject;
+            return go;
+        }
+
+        static GameObject BuildFightValueUp()
+        {
+            GameObject go = View("FightValueUp");
+            FillFields(go.AddComponent<FightValueUp>());
+            return go;
+        }
+
+        /// <summary>The count of a combo or help kill, drawn as one, two or three digits.</summary>
+        static GameObject Numbers(Component ui)
+        {
+            FillFields(ui);
+            return ui.gameObject;
+        }
+
+        /// <summary>The weapon jobs' toggles, the chosen one's name, description and feature, and select.</summary>
+        static GameObject BuildEquipJobDisplay()
+        {
+            GameObject go = View("EquipJobDisplay");
+            EquipJobDisplayUI ui = go.AddComponent<EquipJobDisplayUI>();
+            ui.m_JobToggleGroup = Node("JobToggleGroup", go);
+            ToggleGroup group = ui.m_JobToggleGroup.AddComponent<ToggleGroup>();
+            foreach (string name in new string[] { "LongswordToggle", "FanToggle", "ArrowToggle", "EpeeToggle", "SpearToggle" })
+            {
+                Check(name, ui.m_JobToggleGroup, false).group = group;
+            }
+            ui.m_SelectButton = Btn("SelectButton", go, ui.OnClickSelectButton).gameObject;
+            ui.m_SelectButtonText = Label("Text", ui.m_SelectButton);
+            FillFields(ui);
+            return go;
+        }
+
+        static GameObject BuildActivateTitle()
+        {
+            GameObject go = View("ActivateTitleUI");
+            ActiveTitleUI ui = go.AddComponent<ActiveTitleUI>();
+            Btn("ActiveAttr", go, ui.OnClickActiveAttr);
+            Btn("ActiveView", go, ui.OnClickActiveView);
+            Btn("ActiveBoth", go, ui.OnClickActiveBoth);
+            FillFields(ui);
+            return go;
+        }
+
+        static GameObject BuildTitleProperty()
+        {
+            GameObject go = View("TitlePropertyUI");
+            TitlePropertyUI ui = go.AddComponent<TitlePropertyUI>();
+            Btn("CloseBtn", go, ui.OnClose);
+            FillFields(ui);
+            return go;
+        }
+    }
+}
