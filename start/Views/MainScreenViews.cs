@@ -36,7 +36,6 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/PopupMessage/PopupManageUI", BuildPopupManage);
             Engine.RegisterPrefab("UI/Prefabs/NPC/NPCHintUI_Stable", BuildNPCHint);
             Engine.RegisterPrefab("UI/Prefabs/Timer/SystemTime", BuildSystemTime);
-            Engine.RegisterPrefab("UI/Prefabs/Hero/Hero", () => View("Hero").AddComponent<Hero>().gameObject);
             Engine.RegisterPrefab("UI/Prefabs/NPC/NPCDialog", BuildNPCDialog);
             Engine.RegisterPrefab("UI/Prefabs/Effect/LevelUpgrade", () => View("LevelUpgrade").AddComponent<LevelUpgradeEffect>().gameObject);
             Engine.RegisterPrefab("UI/Prefabs/Gather/Gather_UI", BuildGather);
