@@ -18,7 +18,6 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Others/OtherPlayer", BuildOtherPlayer);
             Engine.RegisterPrefab("UI/Prefabs/Others/OtherAssistant", BuildOtherAssistant);
             Engine.RegisterPrefab("UI/Prefabs/Strong/StrongUI", BuildStrong);
-            Engine.RegisterPrefab("UI/Prefabs/Strong/StrongIcon_Stable", BuildStrongIcon);
             Engine.RegisterPrefab("UI/Prefabs/Others/FightValueUp", BuildFightValueUp);
             Engine.RegisterPrefab("UI/Prefabs/Dungeon/ComboKillUI", () => Numbers(View("ComboKillUI").AddComponent<ComboKillUI>()));
             Engine.RegisterPrefab("UI/Prefabs/Dungeon/HelpKillUI", () => Numbers(View("HelpKillUI").AddComponent<HelpKillUI>()));
@@ -172,14 +171,6 @@ namespace GameStart
             scroll.m_ItemTemplate.AddComponent<LayoutElement>();
             FillFields(scroll.m_ItemTemplate.AddComponent(itemClass));
             return scroll;
-        }
-
-        static GameObject BuildStrongIcon()
-        {
-            GameObject go = View("StrongIcon_Stable");
-            StrongICON icon = go.AddComponent<StrongICON>();
-            icon.m_ButtonIcon = Btn("ButtonIcon", go, icon.OnClickStrongIcon).gameObject;
-            return go;
         }
 
         static GameObject BuildFightValueUp()
