@@ -181,7 +181,6 @@ namespace GameStart
             main.totemPanel.m_BkLightEff = Images("BkLightEff", totems, types);
             main.toggleList = new DestinyToggle[types];
             GameObject toggles = Node("Toggles", go);
-            ToggleGroup group = toggles.AddComponent<ToggleGroup>();
             for (int i = 0; i < types; i++)
             {
                 DestinyTotem totem = Part<DestinyTotem>("Totem" + (i + 1), totems);
@@ -193,8 +192,14 @@ namespace GameStart
                 {
                     totem.holeList[j] = Node("Hole" + (j + 1), totem.gameObject);
                     totem.effectList[j] = Node("Effect" + (j + 1), totem.gameObject, false);
-                    totem.lineList[j] = Part<DestinyLine>("Line" + (j + 1), totem.gameObject);
+                }
+                for (int j = 0; j < stages; j++)
+                {
+                    totem.lineList[j] = Node("Line" + (j + 1), totem.gameObject, false).AddComponent<DestinyLine>();
                     totem.lineList[j].gameObject.AddComponent<Image>();
+                    totem.lineList[j].start = totem.holeList[j].transform;
+                    totem.lineList[j].end = totem.holeList[(j + 1) % stages].transform;
+                    totem.lineList[j].gameObject.SetActive(true);
                 }
                 main.totemPanel.totemList[i] = totem;
 
@@ -202,7 +207,6 @@ namespace GameStart
                 toggle.destinyScript = main;
                 toggle.destinyType = (EnmDestinyType)(i + 1);
                 toggle.toggleComp = toggle.gameObject.AddComponent<Toggle>();
-                toggle.toggleComp.group = group;
                 UnityEventTools.AddPersistentListener<bool>(toggle.toggleComp.onValueChanged, toggle.OnToggleValueChange);
                 FillFields(toggle);
                 main.toggleList[i] = toggle;
