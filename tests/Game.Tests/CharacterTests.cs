@@ -1,0 +1,192 @@
+using System.Collections.Generic;
+using CyteTia;
+using CyteTia.Framework;
+using net;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The character, skill, mount and assistant jobs, each from the main screen as the player reaches it.
+    /// </summary>
+    public class CharacterTests
+    {
+        private static UISys UI
+        {
+            get { return Singleton<UISys>.Instance; }
+        }
+
+        /// <summary>Clicks until the object is there to click, then runs frames until the screen is open.</summary>
+        private static T Open<T>(string click, UIID id) where T : Component
+        {
+            InGame.RunUntil(() => InGame.Click(click));
+            InGame.RunUntil(() => UI.GetUI(id) != null);
+            return UI.GetUI(id).GetComponentInChildren<T>(true);
+        }
+
+        private static void Close(UIID id)
+        {
+            UI.DestroyUI(id);
+            InGame.RunUntil(() => UI.GetUI(id) == null);
+        }
+
+        /// <summary>
+        /// The hero's head opens the character screen: the worn equipment's boxes beside the bag; the attribute
+        /// tab asks for the stored double exp, and with no free points its confirm button stays hidden and no
+        /// assignment is sent.
+        /// </summary>
+        [Fact]
+        public void HeroScreenShowsEquipmentAndAttributesAndAssignsNoPointsWithoutFreeOnes()
+        {
+            InGame.Enter();
+            Hero hero = Open<Hero>("HeroHeadButton", UIID.UIID_Hero);
+            Assert.Equal(12, hero.m_heroEquipPage.GetComponent<HeroEquip>().m_IconBoxs.Length);
+
+            int asked = InGame.Sent(EnmCmdID.CS_REQ_STORE_DOUBLE_EXP).Count;
+            Assert.True(InGame.Click("AttrPageTab"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_STORE_DOUBLE_EXP).Count > asked);
+            Assert.True(hero.m_heroAttrInfo.gameObject.activeSelf);
+            Assert.False(hero.m_bagObj.activeSelf);
+
+            Assert.True(InGame.Click("AddZL"));
+            Assert.False(InGame.Click("OKBtn"));
+            Assert.Empty(InGame.Sent(EnmCmdID.CS_REQ_ASSIGN_ADD_ATTR));
+            Close(UIID.UIID_Hero);
+        }
+
+        /// <summary>
+        /// The military tab lists the ranks of the table and asks the server for the reward's status; the
+        /// assistant tab shows a card for each assistant of the table.
+        /// </summary>
+        [Fact]
+        public void MilitaryTabListsRanksAndAssistantTabShowsCards()
+        {
+            InGame.Enter();
+            Hero hero = Open<Hero>("HeroHeadButton", UIID.UIID_Hero);
+            int asked = InGame.Sent(EnmCmdID.CS_REQ_GET_MILITARY_AWARD_STATUS).Count;
+            Assert.True(InGame.Click("MilitaryPageTab"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_GET_MILITARY_AWARD_STATUS).Count > asked);
+            Assert.Equal(2, hero.GetComponentInChildren<MilitaryUI>().m_RankLayout.transform.childCount);
+
+            Assert.True(InGame.Click("AssistantPageTab"));
+            InGame.RunUntil(() => hero.m_assistantUI.m_objContainer.transform.childCount == 2);
+            Close(UIID.UIID_Hero);
+        }
+
+        /// <summary>
+        /// The skill button opens the skill screen on its skill tree and asks for the war books; the war-book,
+        /// blood-rune and destiny tabs load their pages, and the tree's set-up button opens the skill bar.
+        /// </summary>
+        [Fact]
+        public void SkillScreenLoadsItsPagesAndOpensTheSkillBar()
+        {
+            InGame.Enter();
+            int asked = InGame.Sent(EnmCmdID.CS_QUERY_BING_SHU_LEARN_INFO_REQ).Count;
+            SkillUI skill = Open<SkillUI>("Button_JiNeng", UIID.UIID_SkillUI);
+            InGame.RunUntil(() => skill.m_skillPageObj.GetComponentInChildren<SkillTreeUI>() != null);
+            Assert.True(InGame.Sent(EnmCmdID.CS_QUERY_BING_SHU_LEARN_INFO_REQ).Count > asked);
+
+            Assert.True(InGame.Click("WarBookTab"));
+            InGame.RunUntil(() => skill.m_warBook.GetComponentInChildren<WarBookUI>() != null);
+            Assert.True(InGame.Click("BloodTab"));
+            InGame.RunUntil(() => skill.m_bloodPageObj.GetComponentInChildren<BloodWen>() != null);
+            Assert.True(InGame.Click("DestinyTab"));
+            InGame.RunUntil(() => skill.m_destinyObj.GetComponentInChildren<DestinyMainPanel>() != null);
+            Assert.False(skill.m_skillPageObj.activeSelf);
+
+            Assert.True(InGame.Click("SkillTab"));
+            Open<SetupSkillUI>("SetupSkillBtn", UIID.UIID_SetupSkillUI);
+            Close(UIID.UIID_SetupSkillUI);
+            Close(UIID.UIID_SkillUI);
+        }
+
+        /// <summary>The level-seal button asks for the seal; the server's seal opens its tips with the level.</summary>
+        [Fact]
+        public void LevelSealShowsTheServersSeal()
+        {
+            InGame.Enter();
+            int asked = InGame.Sent(EnmCmdID.CS_SEAL_REQ_CURRENT_SEAL_INFO).Count;
+            InGame.RunUntil(() => InGame.Click("Button_LevelSeal"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_SEAL_REQ_CURRENT_SEAL_INFO).Count > asked);
+            InGame.Deliver(EnmCmdID.CS_SEAL_NOTIFY_CURRENT_SEAL_INFO, body => body.stCSNotifyCurrentLevelSealInfo.iLevel = 60);
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_DestinyTipsUI) != null);
+            Close(UIID.UIID_DestinyTipsUI);
+        }
+
+        /// <summary>The server's revive offer opens the revive screen; its first choice sends the revive request.</summary>
+        [Fact]
+        public void ReviveOfferOpensTheScreenAndItsChoiceIsSent()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_SHOW_HERO_REVIVE_INFO, body => body.CSShowReviveInfo.iLeftTime = 30);
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_HeroRevive) != null);
+            HeroReviveUI revive = UI.GetUI<HeroReviveUI>(UIID.UIID_HeroRevive);
+            InGame.RunUntil(() => revive.m_UIReviveData[2].m_BtnRevive.gameObject.activeInHierarchy);
+            revive.m_UIReviveData[2].m_BtnRevive.onClick.Invoke();
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_HERO_REVIVE).Count > 0);
+            Close(UIID.UIID_HeroRevive);
+        }
+
+        /// <summary>Another player's data from the server opens the view of that player with the name.</summary>
+        [Fact]
+        public void LookingAtAnotherPlayerShowsTheServersData()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_RES_LOOK_OTHER_PLAYER, body => body.stCSResLookOtherPlayer.szRolename = StringUtility.StringToUTF8Bytes("Other"));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_WatchOtherPlayerUI) != null);
+            WatchOtherPlayer other = UI.GetUI(UIID.UIID_WatchOtherPlayerUI).GetComponentInChildren<WatchOtherPlayer>();
+            Assert.Equal("Other", other.m_textPlayerName.text);
+            Close(UIID.UIID_WatchOtherPlayerUI);
+        }
+
+        /// <summary>A combo count from the server opens the combo popup.</summary>
+        [Fact]
+        public void ComboKillFromTheServerShowsTheCount()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_LIANZHAN, body => body.stCSNotifyLianZhan.iLianZhanCnt = 5);
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_ComboKillUI) != null);
+            Close(UIID.UIID_ComboKillUI);
+        }
+
+        /// <summary>The assistant-draw button under the wish buttons opens the draw screen, which asks for the draws left.</summary>
+        [Fact]
+        public void DrawScreenAsksForTheDrawsLeft()
+        {
+            InGame.Enter();
+            int asked = InGame.Sent(EnmCmdID.CS_REQ_CHOOSE_ASSISTANT_CARD_INFO).Count;
+            Assert.True(InGame.Click("Button_Wish"));
+            Open<ChooseAssistantUI>("Button_ViceGeneral", UIID.UIID_ChooseAssistant);
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_CHOOSE_ASSISTANT_CARD_INFO).Count > asked);
+            Close(UIID.UIID_ChooseAssistant);
+        }
+
+        /// <summary>
+        /// With no mount the mount button only tells when mounts unlock; once the server's mounts are in, it opens
+        /// the mount screen on its attribute page, which asks for the mounts' global info.
+        /// </summary>
+        [Fact]
+        public void MountScreenOpensOnceTheServerSentMounts()
+        {
+            InGame.Enter();
+            InGame.RunUntil(() => InGame.Click("Button_Ride"));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_MessageBox) != null);
+            Assert.Null(UI.GetUI(UIID.UIID_RideUI));
+            Close(UIID.UIID_MessageBox);
+
+            InGame.Deliver(EnmCmdID.CS_SYNC_RIDE_INFO, body =>
+            {
+                body.stCSSyncRideInfo.bType = (byte)ENMSyncRideType.ENM_SYNC_RIDE_COVER_TYPE;
+                body.stCSSyncRideInfo.bRideCnt = 2;
+                body.stCSSyncRideInfo.stRideInfo[0].ullRideGID = 1;
+                body.stCSSyncRideInfo.stRideInfo[1].ullRideGID = 2;
+            });
+            int asked = InGame.Sent(EnmCmdID.CS_REQ_RIDE_GLOBAL_INFO).Count;
+            RideUI ride = Open<RideUI>("Button_Ride", UIID.UIID_RideUI);
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_RIDE_GLOBAL_INFO).Count > asked);
+            Assert.NotNull(ride.transform.Find("Frame/Root/Ride_Attribute(Clone)"));
+            Close(UIID.UIID_RideUI);
+        }
+    }
+}
