@@ -18,23 +18,22 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Others/OtherPlayer", BuildOtherPlayer);
             Engine.RegisterPrefab("UI/Prefabs/Others/OtherAssistant", BuildOtherAssistant);
             Engine.RegisterPrefab("UI/Prefabs/Strong/StrongUI", BuildStrong);
-            Engine.RegisterPrefab("UI/Prefabs/Others/FightValueUp", BuildFightValueUp);
-            Engine.RegisterPrefab("UI/Prefabs/Dungeon/ComboKillUI", () => Numbers(View("ComboKillUI").AddComponent<ComboKillUI>()));
-            Engine.RegisterPrefab("UI/Prefabs/Dungeon/HelpKillUI", () => Numbers(View("HelpKillUI").AddComponent<HelpKillUI>()));
+            Engine.RegisterPrefab("UI/Prefabs/Dungeon/ComboKillUI", BuildComboKill);
+            Engine.RegisterPrefab("UI/Prefabs/Dungeon/HelpKillUI", BuildHelpKill);
             Engine.RegisterPrefab("UI/Prefabs/Equip/EquipJobDisplay", BuildEquipJobDisplay);
             Engine.RegisterPrefab("UI/Prefabs/Title/ActivateTitleUI", BuildActivateTitle);
             Engine.RegisterPrefab("UI/Prefabs/Title/TitlePropertyUI", BuildTitleProperty);
         }
 
         /// <summary>
-        /// The revive choices (at once, in place, back to the city), each its button, text, map, cost
+        /// The revive choices by the server's revive type (0-3), each its button, text, map, cost
         /// and time; the hide-item check and the auto-revive text.
         /// </summary>
         static GameObject BuildHeroRevive()
         {
             GameObject go = View("HeroReviveUI");
             HeroReviveUI ui = go.AddComponent<HeroReviveUI>();
-            ui.m_UIReviveData = new UIReviveData[3];
+            ui.m_UIReviveData = new UIReviveData[4];
             for (int i = 0; i < ui.m_UIReviveData.Length; i++)
             {
                 UIReviveData data = new UIReviveData();
@@ -73,7 +72,7 @@ namespace GameStart
         {
             GameObject go = View("OtherPlayer");
             GameObject root = Node("WatchOtherPlayer", go);
-            WatchOtherPlayer ui = root.AddComponent<WatchOtherPlayer>();
+            WatchOtherPlayer ui = go.AddComponent<WatchOtherPlayer>();
             ui.avatarCamera = Part<Camera>("AvatarCamera", root);
             ui.m_IconBoxs = new TelvoVex[12];
             GameObject boxes = Node("IconBoxs", root);
@@ -173,11 +172,19 @@ namespace GameStart
             return scroll;
         }
 
-        static GameObject BuildFightValueUp()
+        /// <summary>The combo count, drawn as one, two or three digits of the ten number sprites.</summary>
+        static GameObject BuildComboKill()
         {
-            GameObject go = View("FightValueUp");
-            FillFields(go.AddComponent<FightValueUp>());
-            return go;
+            ComboKillUI ui = View("ComboKillUI").AddComponent<ComboKillUI>();
+            ui.m_Numbers = new Sprite[10];
+            return Numbers(ui);
+        }
+
+        static GameObject BuildHelpKill()
+        {
+            HelpKillUI ui = View("HelpKillUI").AddComponent<HelpKillUI>();
+            ui.m_Numbers = new Sprite[10];
+            return Numbers(ui);
         }
 
         /// <summary>The count of a combo or help kill, drawn as one, two or three digits.</summary>

@@ -82,7 +82,7 @@ namespace GameStart
             ToggleGroup group = ui.m_SubPannelTab.AddComponent<ToggleGroup>();
             for (int i = 0; i < ms_SubPanels.Length; i++)
             {
-                Toggle tab = Check(ms_SubPanels[i] + "Tab", ui.m_SubPannelTab, false);
+                Toggle tab = Check(ms_SubPanels[i] + "Tab", ui.m_SubPannelTab, i == 0);
                 tab.group = group;
                 UnityEventTools.AddIntPersistentListener(tab.onValueChanged, ui.OnSelectSubPannelTab, i);
             }

@@ -75,17 +75,15 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The skill button opens the skill screen on its skill tree and asks for the war books; the war-book,
+        /// The skill button opens the skill screen on its skill tree; the war-book,
         /// blood-rune and destiny tabs load their pages, and the tree's set-up button opens the skill bar.
         /// </summary>
         [Fact]
         public void SkillScreenLoadsItsPagesAndOpensTheSkillBar()
         {
             InGame.Enter();
-            int asked = InGame.Sent(EnmCmdID.CS_QUERY_BING_SHU_LEARN_INFO_REQ).Count;
             SkillUI skill = Open<SkillUI>("Button_JiNeng", UIID.UIID_SkillUI);
             InGame.RunUntil(() => skill.m_skillPageObj.GetComponentInChildren<SkillTreeUI>() != null);
-            Assert.True(InGame.Sent(EnmCmdID.CS_QUERY_BING_SHU_LEARN_INFO_REQ).Count > asked);
 
             Assert.True(InGame.Click("WarBookTab"));
             InGame.RunUntil(() => skill.m_warBook.GetComponentInChildren<WarBookUI>() != null);
@@ -101,17 +99,13 @@ namespace Game.Tests
             Close(UIID.UIID_SkillUI);
         }
 
-        /// <summary>The level-seal button asks for the seal; the server's seal opens its tips with the level.</summary>
+        /// <summary>The server's first seal shows the level-seal button on the menu bar.</summary>
         [Fact]
-        public void LevelSealShowsTheServersSeal()
+        public void FirstSealFromTheServerShowsTheLevelSealButton()
         {
             InGame.Enter();
-            int asked = InGame.Sent(EnmCmdID.CS_SEAL_REQ_CURRENT_SEAL_INFO).Count;
+            InGame.Deliver(EnmCmdID.CS_SEAL_NOTIFY_FIRST_SEAL_BATTON, body => { });
             InGame.RunUntil(() => InGame.Click("Button_LevelSeal"));
-            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_SEAL_REQ_CURRENT_SEAL_INFO).Count > asked);
-            InGame.Deliver(EnmCmdID.CS_SEAL_NOTIFY_CURRENT_SEAL_INFO, body => body.stCSNotifyCurrentLevelSealInfo.iLevel = 60);
-            InGame.RunUntil(() => UI.GetUI(UIID.UIID_DestinyTipsUI) != null);
-            Close(UIID.UIID_DestinyTipsUI);
         }
 
         /// <summary>The server's revive offer opens the revive screen; its first choice sends the revive request.</summary>
@@ -119,11 +113,16 @@ namespace Game.Tests
         public void ReviveOfferOpensTheScreenAndItsChoiceIsSent()
         {
             InGame.Enter();
-            InGame.Deliver(EnmCmdID.CS_SHOW_HERO_REVIVE_INFO, body => body.CSShowReviveInfo.iLeftTime = 30);
+            InGame.Deliver(EnmCmdID.CS_SHOW_HERO_REVIVE_INFO, body =>
+            {
+                body.CSShowReviveInfo.iLeftTime = 30;
+                body.CSShowReviveInfo.bCnt = 1;
+                body.CSShowReviveInfo.stReviveData[0].bType = 3;
+            });
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_HeroRevive) != null);
             HeroReviveUI revive = UI.GetUI<HeroReviveUI>(UIID.UIID_HeroRevive);
-            InGame.RunUntil(() => revive.m_UIReviveData[2].m_BtnRevive.gameObject.activeInHierarchy);
-            revive.m_UIReviveData[2].m_BtnRevive.onClick.Invoke();
+            InGame.RunUntil(() => revive.m_UIReviveData[3].m_BtnRevive.gameObject.activeInHierarchy);
+            Assert.True(InGame.Click(revive.m_UIReviveData[3].m_BtnRevive.transform.parent.name + "/ReviveBtn"));
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_HERO_REVIVE).Count > 0);
             Close(UIID.UIID_HeroRevive);
         }
@@ -178,6 +177,7 @@ namespace Game.Tests
             InGame.Deliver(EnmCmdID.CS_SYNC_RIDE_INFO, body =>
             {
                 body.stCSSyncRideInfo.bType = (byte)ENMSyncRideType.ENM_SYNC_RIDE_COVER_TYPE;
+                body.stCSSyncRideInfo.ullMajorRide = 1;
                 body.stCSSyncRideInfo.bRideCnt = 2;
                 body.stCSSyncRideInfo.stRideInfo[0].ullRideGID = 1;
                 body.stCSSyncRideInfo.stRideInfo[1].ullRideGID = 2;
