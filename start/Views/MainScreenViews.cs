@@ -253,6 +253,12 @@ namespace GameStart
             FunclistUI_Stable ui = go.AddComponent<FunclistUI_Stable>();
             ui.m_ButtonBag = Btn("Button_BaoGuo", go, ui.OnClickBag).gameObject;
             ui.m_imageRide = Btn("OnRide", go, ui.OnClickOnRide).gameObject.AddComponent<Image>();
+            UIGuajiController guaji = go.AddComponent<UIGuajiController>();
+            guaji.m_guajiImage = Btn("Button_Guaji", Node("Guaji", go), guaji.OnGuajiBtnClick).gameObject.AddComponent<Image>();
+            UITransController trans = go.AddComponent<UITransController>();
+            trans.m_RideBtnGo = ui.m_imageRide.gameObject;
+            trans.m_CancelTransBtnGo = Btn("Button_CancelTrans", go, trans.OnCancelTransBtnClick).gameObject;
+            trans.m_CancelTransBtnGo.SetActive(false);
             ui.m_objHideBtn = Btn("Button_SwitchFuncList", go, ui.OnClickSwitchFuncList).gameObject;
             ui.m_PageSwithImg = ui.m_objHideBtn.AddComponent<Image>();
             GameObject addBlood = Btn("Button_AddBlood", go, ui.OnClickAddBlood).gameObject;
