@@ -188,5 +188,18 @@ namespace Game.Tests
             Assert.NotNull(ride.transform.Find("Frame/Root/Ride_Attribute(Clone)"));
             Close(UIID.UIID_RideUI);
         }
+
+        /// <summary>The auto-battle button on the menu bar turns the hero's auto combat on, and again off.</summary>
+        [Fact]
+        public void AutoBattleButtonTurnsAutoCombatOnAndOff()
+        {
+            InGame.Enter();
+            IAISys ai = GameKernel.Get<IAISys>(EServiceType.AISys);
+            bool before = ai.IsAutoCombatEnabled();
+            Assert.True(InGame.Click("Button_Guaji"));
+            InGame.RunUntil(() => ai.IsAutoCombatEnabled() != before);
+            Assert.True(InGame.Click("Button_Guaji"));
+            InGame.RunUntil(() => ai.IsAutoCombatEnabled() == before);
+        }
     }
 }
