@@ -23,6 +23,7 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Assistant/AssistantLevelUpUI", BuildAssistantLevelUp);
             Engine.RegisterPrefab("UI/Prefabs/Assistant/ChooseAssistant", BuildChooseAssistant);
             Engine.RegisterPrefab("UI/Prefabs/Assistant/ChooseAssistantShowUI", BuildChooseAssistantShow);
+            Engine.RegisterPrefab("UI/Prefabs/TRANS/TRANS_ICON", () => Part<Image>("TRANS_ICON", View("TRANS_ICON_Holder")).gameObject);
             CharacterSkillViews.Register();
             CharacterRideViews.Register();
             CharacterOtherViews.Register();
