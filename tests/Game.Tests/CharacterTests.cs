@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using CyteTia;
 using CyteTia.Framework;
 using net;
@@ -10,6 +9,7 @@ namespace Game.Tests
     /// <summary>
     /// The character, skill, mount and assistant jobs, each from the main screen as the player reaches it.
     /// </summary>
+    [Collection(InGame.Collection)]
     public class CharacterTests
     {
         private static UISys UI
@@ -108,7 +108,7 @@ namespace Game.Tests
             InGame.RunUntil(() => InGame.Click("Button_LevelSeal"));
         }
 
-        /// <summary>The server's revive offer opens the revive screen; its first choice sends the revive request.</summary>
+        /// <summary>The server's revive offer opens the revive screen; its revive-in-place choice sends the revive request.</summary>
         [Fact]
         public void ReviveOfferOpensTheScreenAndItsChoiceIsSent()
         {
@@ -117,12 +117,12 @@ namespace Game.Tests
             {
                 body.CSShowReviveInfo.iLeftTime = 30;
                 body.CSShowReviveInfo.bCnt = 1;
-                body.CSShowReviveInfo.stReviveData[0].bType = 3;
+                body.CSShowReviveInfo.stReviveData[0].bType = 2;
             });
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_HeroRevive) != null);
             HeroReviveUI revive = UI.GetUI<HeroReviveUI>(UIID.UIID_HeroRevive);
-            InGame.RunUntil(() => revive.m_UIReviveData[3].m_BtnRevive.gameObject.activeInHierarchy);
-            Assert.True(InGame.Click(revive.m_UIReviveData[3].m_BtnRevive.transform.parent.name + "/ReviveBtn"));
+            InGame.RunUntil(() => revive.m_UIReviveData[2].m_BtnRevive.gameObject.activeInHierarchy);
+            Assert.True(InGame.Click(revive.m_UIReviveData[2].m_BtnRevive.transform.parent.name + "/ReviveBtn"));
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_HERO_REVIVE).Count > 0);
             Close(UIID.UIID_HeroRevive);
         }
