@@ -36,7 +36,6 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/PopupMessage/PopupManageUI", BuildPopupManage);
             Engine.RegisterPrefab("UI/Prefabs/NPC/NPCHintUI_Stable", BuildNPCHint);
             Engine.RegisterPrefab("UI/Prefabs/Timer/SystemTime", BuildSystemTime);
-            Engine.RegisterPrefab("UI/Prefabs/Hero/Hero", () => View("Hero").AddComponent<Hero>().gameObject);
             Engine.RegisterPrefab("UI/Prefabs/NPC/NPCDialog", BuildNPCDialog);
             Engine.RegisterPrefab("UI/Prefabs/Effect/LevelUpgrade", () => View("LevelUpgrade").AddComponent<LevelUpgradeEffect>().gameObject);
             Engine.RegisterPrefab("UI/Prefabs/Gather/Gather_UI", BuildGather);
@@ -254,6 +253,12 @@ namespace GameStart
             FunclistUI_Stable ui = go.AddComponent<FunclistUI_Stable>();
             ui.m_ButtonBag = Btn("Button_BaoGuo", go, ui.OnClickBag).gameObject;
             ui.m_imageRide = Btn("OnRide", go, ui.OnClickOnRide).gameObject.AddComponent<Image>();
+            UIGuajiController guaji = go.AddComponent<UIGuajiController>();
+            guaji.m_guajiImage = Btn("Button_Guaji", Node("Guaji", go), guaji.OnGuajiBtnClick).gameObject.AddComponent<Image>();
+            UITransController trans = go.AddComponent<UITransController>();
+            trans.m_RideBtnGo = ui.m_imageRide.gameObject;
+            trans.m_CancelTransBtnGo = Btn("Button_CancelTrans", go, trans.OnCancelTransBtnClick).gameObject;
+            trans.m_CancelTransBtnGo.SetActive(false);
             ui.m_objHideBtn = Btn("Button_SwitchFuncList", go, ui.OnClickSwitchFuncList).gameObject;
             ui.m_PageSwithImg = ui.m_objHideBtn.AddComponent<Image>();
             GameObject addBlood = Btn("Button_AddBlood", go, ui.OnClickAddBlood).gameObject;
@@ -275,6 +280,7 @@ namespace GameStart
             ui.m_GoCountryWarCmdBtn.AddComponent<Image>();
             ui.m_GoCountryWarCmdBtn.AddComponent<WarBattleCmdInfo>();
             ui.m_GoCountryWarCmdSettingBtn = Btn("Button_CountryWarCmdSetting", go, ui.OnCountryWarCmdSettingClick).gameObject;
+            ui.m_GoCountryWarCmdSettingBtn.SetActive(false);
 
             ui.m_objFunclist = Node("Funclist", go);
             ui.m_SkillBtn = Btn("Button_JiNeng", ui.m_objFunclist, ui.OnClickSkill).gameObject;
@@ -375,12 +381,15 @@ namespace GameStart
             ui.m_textCity = Label("City", go);
             ui.m_textPos = Label("Pos", go);
             ui.m_objShowMapBtn = Btn("ShowMapButton", go, ui.ShowMap).gameObject;
+            ui.m_objShowMapBtn.SetActive(false);
             ui.m_objHideMapBtn = Btn("HideMapButton", go, ui.HideMap).gameObject;
             ui.m_objResetCamera = Node("ResetCamera", go);
             ui.m_objRestModBtn = Btn("RestModButton", go, ui.OnClickRestMod).gameObject;
+            ui.m_objRestModBtn.SetActive(false);
             ui.m_objHideModeBtn = Btn("HideActorButton", go, ui.OnClickHideActor).gameObject;
             ui.m_objDungeonLeaveBtn = Btn("LeaveDungeonButton", go, ui.OnClickLeaveDungeon).gameObject;
             ui.m_objLeaveGuajiMapBtn = Btn("LeaveGuajiMapButton", go, ui.OnLeaveGuajiMapBtnClicked).gameObject;
+            ui.m_objLeaveGuajiMapBtn.SetActive(false);
             return go;
         }
 
@@ -452,7 +461,7 @@ namespace GameStart
             CurrencyTipsUI ui = go.AddComponent<CurrencyTipsUI>();
             ui.m_TipsPanel = Node("TipsPanel", go);
             ui.m_MoneyText = Label("Money", ui.m_TipsPanel);
-            ui.m_CurrencyIcon = Picture("CurrencyIcon", go);
+            ui.m_CurrencyIcon = Picture("CurrencyIcon", go, false);
             return go;
         }
 
@@ -463,6 +472,7 @@ namespace GameStart
             PopupManageUI ui = go.AddComponent<PopupManageUI>();
             ui.m_PopPrefab = Node("PopupMessage", go, false);
             PopupMessageUI message = ui.m_PopPrefab.AddComponent<PopupMessageUI>();
+            message.kPopupManageUI = ui;
             message.m_CanvasGroup = ui.m_PopPrefab.AddComponent<CanvasGroup>();
             message.m_PanelText = Node("Panel", ui.m_PopPrefab).GetComponent<RectTransform>();
             message.m_PanelTransform = new RectTransform[] { message.m_PanelText };
