@@ -78,7 +78,8 @@ namespace CyteTia
         }
 
         /// <summary>
-        /// Shows num rows, making rows from the template as needed, and fills row i with fill.
+        /// Shows num rows, making rows from the template as needed (a row's buy shows its listing in the
+        /// market's buy detail), and fills row i with fill.
         /// </summary>
         private void Fill(int num, Action<ConsignmentItem, int> fill)
         {
@@ -90,6 +91,12 @@ namespace CyteTia
             {
                 ConsignmentItem item = Instantiate(m_ItemTemplate) as ConsignmentItem;
                 item.transform.SetParent(m_Content != null ? m_Content : transform, false);
+                ConsignmentUI ui = GetComponentInParent<ConsignmentUI>();
+                if (ui != null)
+                {
+                    item.OnClickConsignmentItem = ui.UpdateSelectedConsignmentItemDetail;
+                    item.OnClickConsignmentMoney = ui.UpdateSelectedConsignmentMoneyDetail;
+                }
                 m_Items.Add(item);
             }
             for (int i = 0; i < m_Items.Count; i++)
