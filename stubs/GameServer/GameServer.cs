@@ -25,6 +25,8 @@ namespace GameServer
         private const int PackageBufferLength = 65536;
         // A hero's HP and MP: nothing here fights, so they stay full at this.
         private const long FullHPAndMP = 100;
+        // What a role has of each money (gold, bind gold, silver, bind silver): nothing here spends it.
+        private const long Money = 10000;
         private static readonly string[] ms_Surnames = { "趙", "錢", "孫", "李", "周", "吳", "鄭", "王" };
         private static readonly string[] ms_MaleGivenNames = { "雲", "飛", "龍", "武", "傑", "強", "義", "翔" };
         private static readonly string[] ms_FemaleGivenNames = { "月", "雪", "婷", "芳", "玲", "燕", "蓉", "霞" };
@@ -307,6 +309,11 @@ namespace GameServer
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MAXHP).llValue = FullHPAndMP;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MP).llValue = FullHPAndMP;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MAXMP).llValue = FullHPAndMP;
+            foreach (int money in new int[] { MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_GOLD, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_BIND_GOLD,
+                MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_SILVER, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_BIND_SILVER })
+            {
+                Attr(prop, money).llValue = Money;
+            }
             return notify;
         }
 
