@@ -61,6 +61,7 @@ namespace GameStart
             EnterWorldViews.Register();
             MainScreenViews.Register();
             CharacterViews.Register();
+            EconomyViews.Register();
             Application.RegisterLogCallback(OnLog);
         }
 

@@ -1,0 +1,426 @@
+// Part of the start program (stands for the prefabs under Resources): the economy screens (the mall, the small shop,
+// the shop centre with the consignment market, exchange, recharge, buy-exp, level push and the treasure-bag exchange),
+// built in code with blank art.
+using UnityEditor.Events;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+using CyteTia;
+using net;
+using static GameStart.SceneBuilder;
+
+namespace GameStart
+{
+    public static class EconomyViews
+    {
+        /// <summary>
+        /// Each under the path UISys registers it by, or the path the code attaches it from.
+        /// </summary>
+        public static void Register()
+        {
+            Engine.RegisterPrefab("UI/Prefabs/Recharge/LevelPush", BuildLevelPush);
+            Engine.RegisterPrefab("UI/Prefabs/Recharge/BuyExpUI", BuildBuyExp);
+            Engine.RegisterPrefab("UI/Prefabs/Shop/ShopUI", () => BuildShop<ShopUI>("ShopUI", ShopType.eMall));
+            Engine.RegisterPrefab("UI/Prefabs/Shop/SmallShopUI", () => BuildShop<SmallShopUI>("SmallShopUI", ShopType.eFastShop));
+            Engine.RegisterPrefab("UI/Prefabs/Shop/ShopBuyUI", BuildShopBuy);
+            Engine.RegisterPrefab("UI/Prefabs/Mall/ShopCenterUI", BuildShopCenter);
+            Engine.RegisterPrefab("UI/Prefabs/Consignment/Consignment_Sell", BuildConsignmentSell);
+            Engine.RegisterPrefab("UI/Prefabs/Consignment/ConsignmentTipsUI", BuildConsignmentTips);
+        }
+
+        static GameObject View(string name)
+        {
+            GameObject go = new GameObject(name);
+            go.AddComponent<RectTransform>();
+            return go;
+        }
+
+        static TelvoVex Icon(string name, GameObject parent)
+        {
+            return Node(name, parent).AddComponent<TelvoVex>();
+        }
+
+        /// <summary>
+        /// One row a level of the push table, cloned from the hidden first child of the row root; the title shows
+        /// above.
+        /// </summary>
+        static GameObject BuildLevelPush()
+        {
+            GameObject go = View("LevelPush");
+            LevelPush ui = go.AddComponent<LevelPush>();
+            ui.m_tips = Label("Tips", go);
+            ui.m_scroll = Node("Scroll", go).AddComponent<YLScrollView>();
+            ui.itemRoot = Node("ItemRoot", ui.m_scroll.gameObject);
+            ui.itemInstance = Node("LevelPushItem", ui.itemRoot, false);
+            LevelPushItem item = ui.itemInstance.AddComponent<LevelPushItem>();
+            item.go_Button = Btn("GetButton", ui.itemInstance, item.OnClickGet).gameObject;
+            item.Icon_Exp = Icon("Icon_Exp", ui.itemInstance);
+            item.Icon_Silver = Icon("Icon_Silver", ui.itemInstance);
+            item.Icon_Gold = Icon("Icon_Gold", ui.itemInstance);
+            FillFields(item);
+            Btn("CloseButton", go, ui.OnClickClose);
+            return go;
+        }
+
+        /// <summary>
+        /// The view panel holds the intro, the three task slots (their buttons get their calls from the code) and
+        /// the offline-exp panel; it stays hidden until the server's data comes.
+        /// </summary>
+        static GameObject BuildBuyExp()
+        {
+            GameObject go = View("BuyExpUI");
+            BuyExpUI ui = go.AddComponent<BuyExpUI>();
+            ui.iconTypeArr = new Sprite[3];
+            ui.ObjViewPanel = Node("ViewPanel", go);
+            ui.ObjTextIntro = Node("TextIntro", ui.ObjViewPanel);
+            Label("TextIntro1", ui.ObjTextIntro);
+            Label("TextIntro2", ui.ObjTextIntro);
+            ui.ObjDetialLayout = Node("DetialLayout", ui.ObjViewPanel);
+            ui.ObjItemArr = new GameObject[3];
+            for (int i = 0; i < ui.ObjItemArr.Length; i++)
+            {
+                GameObject item = ui.ObjItemArr[i] = Node("Item" + (i + 1), ui.ObjDetialLayout);
+                GameObject clock = Node("TipClock", item);
+                Bar("Slider", clock);
+                Label("TextTime", clock);
+                GameObject tip = Node("TipText", item);
+                Label("TextExp", tip);
+                Label("TextWaitTime", tip);
+                Label("TextDouble", tip);
+                GameObject release = Node("ReleaseBtn", item);
+                release.AddComponent<Button>();
+                Label("TextFabu", release);
+                GameObject price = Node("ValueFabu", release);
+                Label("TextType", price);
+                Label("TextValue", price);
+                Picture("ImageIcon", price);
+                GameObject finish = Node("FinishBtnBtn", item);
+                finish.AddComponent<Button>();
+                Label("TextValue", finish);
+                Picture("ImageIcon", finish);
+                Node("AwardBtn", item).AddComponent<Button>();
+                Label("Text", Node("OverBtn", item));
+            }
+            ui.ObjOffExpTips = Node("OffExpTips", ui.ObjViewPanel);
+            ui.ObjOffExpPanel = Node("OffExpPanel", ui.ObjViewPanel);
+            Label("TextOffExp", ui.ObjOffExpPanel);
+            GameObject charge = Node("ValueBtn", ui.ObjOffExpPanel);
+            charge.AddComponent<Button>();
+            Label("TextValue", charge);
+            Node("FreeBtn", ui.ObjOffExpPanel).AddComponent<Button>();
+            Btn("HelpButton", go, ui.OnClickHelpButton);
+            Btn("CloseButton", go, ui.Close);
+            return go;
+        }
+
+        /// <summary>
+        /// A shop window over the shop of that type: one tab a category of the shop table (a click shows that
+        /// category's first page; the tabs follow the table's order of the categories), the balance of gold and
+        /// bind gold, and the common page of eight goods cells, hidden until a page fills them.
+        /// </summary>
+        static GameObject BuildShop<T>(string name, ShopType dataSource) where T : ShopUI
+        {
+            GameObject go = View(name);
+            T ui = go.AddComponent<T>();
+            ui.m_DataSource = dataSource;
+            ToggleGroup tabs = Node("Tabs", go).AddComponent<ToggleGroup>();
+            int[] categories = dataSource == ShopType.eMall ? MallCategories : SmallShopCategories;
+            ui.m_Tabs = new ShopTabIndex[categories.Length];
+            for (int i = 0; i < categories.Length; i++)
+            {
+                Toggle tab = Check("Tab" + (i + 1), tabs.gameObject, i == 0);
+                tab.group = tabs;
+                EventTrigger.Entry click = new EventTrigger.Entry();
+                click.eventID = EventTriggerType.PointerClick;
+                UnityEventTools.AddIntPersistentListener(click.callback, ui.ActiveTable, categories[i]);
+                tab.gameObject.AddComponent<EventTrigger>().delegates.Add(click);
+                ui.m_Tabs[i] = tab.gameObject.AddComponent<ShopTabIndex>();
+                ui.m_Tabs[i].m_TableName = Label("Name", tab.gameObject);
+            }
+            ui.m_MoneyTypes = new EnmMoneyType[] { EnmMoneyType.ENM_MONEY_TYPE_GOLD, EnmMoneyType.ENM_MONEY_TYPE_BIND_GOLD };
+            ui.m_MoneyTexts = new Text[] { Label("Gold", go), Label("BindGold", go) };
+            ui.m_CommonPage = Node("CommonPage", go).AddComponent<ShopCommonPage>();
+            ui.m_CommonPage.m_CommonYLScrollView = Node("Scroll", ui.m_CommonPage.gameObject).AddComponent<YLScrollView>();
+            ui.m_CommonPage.m_LocateMark = Node("LocateMark", ui.m_CommonPage.gameObject, false);
+            ui.m_CommonPage.m_Items = new ShopCommonItem[8];
+            for (int i = 0; i < ui.m_CommonPage.m_Items.Length; i++)
+            {
+                GameObject cell = Node("Item" + (i + 1), ui.m_CommonPage.m_CommonYLScrollView.gameObject, false);
+                ShopCommonItem item = ui.m_CommonPage.m_Items[i] = cell.AddComponent<ShopCommonItem>();
+                item.m_Icon = Icon("Icon", cell);
+                item.m_Discount = Label("Discount", Node("DiscountTag", cell));
+                item.m_FlagPool = new Sprite[6];
+                FillFields(item);
+                Btn("BuyButton", cell, item.OnClickPurchaseButton);
+            }
+            return go;
+        }
+
+        /// <summary>The categories of the shop table each shop loads, in the table's order (ShopID 0: the mall, 1: the small shop).</summary>
+        static readonly int[] MallCategories = { 220, 240 };
+        static readonly int[] SmallShopCategories = { 1, 2 };
+
+        /// <summary>The count starts at 1; the field's edits, the add, less and max buttons change it, Buy checks the money and sends.</summary>
+        static GameObject BuildShopBuy()
+        {
+            GameObject go = View("ShopBuyUI");
+            ShopBuyUI ui = go.AddComponent<ShopBuyUI>();
+            ui.m_Icon = Icon("Icon", go);
+            ui.m_Input = Field("Count", go).GetComponent<InputField>();
+            ui.m_Input.text = "1";
+            UnityEventTools.AddPersistentListener(ui.m_Input.onValueChange, ui.OnValueChaned);
+            FillFields(ui);
+            Btn("AddButton", go, ui.OnClickAdd);
+            Btn("LessButton", go, ui.OnClickSubstact);
+            Btn("MaxButton", go, ui.OnClickMax);
+            Btn("BuyButton", go, ui.OnClickBuy);
+            Btn("CloseButton", go, ui.OnClose);
+            return go;
+        }
+
+        /// <summary>
+        /// The shop centre's root, ShopCenterMainUI, holds the consignment market: its buy, consign and sell-for-silver
+        /// tabs, the buy page (the category menu the code makes from its two hidden templates, the search field,
+        /// the filter buttons, the four sortable column heads, the list of listings and the buy detail), the list of
+        /// the player's own listings behind the sold-list button, and the node the sell page is attached under.
+        /// </summary>
+        static GameObject BuildShopCenter()
+        {
+            GameObject go = View("ShopCenterUI");
+            ShopCenterMainUI main = Node("ShopCenterMainUI", go).AddComponent<ShopCenterMainUI>();
+            ConsignmentUI ui = main.consignmentUI = Node("Consignment", main.gameObject).AddComponent<ConsignmentUI>();
+            ToggleGroup tabs = Node("Tabs", ui.gameObject).AddComponent<ToggleGroup>();
+            EN_ConsignmentStatus[] states = { EN_ConsignmentStatus.EN_ConsignmentStatus_Buy, EN_ConsignmentStatus.EN_ConsignmentStatus_Sell, EN_ConsignmentStatus.EN_ConsignmentStatus_SellAsSilver };
+            string[] tabNames = { "BuyTab", "ConsignTab", "SellAsSilverTab" };
+            ui.FunctionToggleList = new Toggle[states.Length];
+            for (int i = 0; i < states.Length; i++)
+            {
+                Toggle toggle = ui.FunctionToggleList[i] = Check(tabNames[i], tabs.gameObject, i == 0);
+                toggle.group = tabs;
+                ConsignmentMainTabToggle tab = toggle.gameObject.AddComponent<ConsignmentMainTabToggle>();
+                tab.status = states[i];
+                tab.consignmentUI = ui;
+                UnityEventTools.AddPersistentListener(toggle.onValueChanged, tab.OnToggleValueChange);
+            }
+            ui.buyToggleGameObject = ui.FunctionToggleList[0].gameObject;
+            ui.consignToggleGameObject = ui.FunctionToggleList[1].gameObject;
+            Btn("CloseButton", ui.gameObject, ui.OnClickCloseBtn);
+            ui.root = Node("SellRoot", ui.gameObject);
+            ui.btnSaledList = Btn("SaledListButton", ui.gameObject, ui.OnClickSaledList).gameObject;
+            ui.txtSaledList = Label("Text", ui.btnSaledList);
+            ui.btnSaledList.AddComponent<ScaleTween>();
+            ui.btnSaledList.SetActive(false);
+            ui.goSaledList = Node("SaledList", ui.gameObject, false);
+            ui.saledListView = ListView(ui.goSaledList);
+
+            ui.buyMainObj = Node("BuyMain", ui.gameObject);
+            ui.toggleRoot = Node("Menu", ui.buyMainObj);
+            ui.toggleRoot.AddComponent<ToggleGroup>();
+            ui.toggleTemplate = Node("MenuToggle", ui.buyMainObj, false);
+            Toggle menu = ui.toggleTemplate.AddComponent<Toggle>();
+            ui.toggleTemplate.AddComponent<ToggleGroup>();
+            ConsignorMenuToggle menuToggle = ui.toggleTemplate.AddComponent<ConsignorMenuToggle>();
+            menuToggle.normalName = Label("Name", ui.toggleTemplate);
+            menuToggle.arrowGo = Node("Arrow", ui.toggleTemplate);
+            menuToggle.normalArrow = Node("NormalArrow", ui.toggleTemplate);
+            ui.toggleTemplate.AddComponent<ConsignorSubMenuToggle>();
+            ui.subToggleTemplate = Node("SubMenuToggle", ui.buyMainObj, false);
+            ui.subToggleTemplate.AddComponent<Toggle>();
+            ui.subToggleTemplate.AddComponent<ConsignorMenuToggle>();
+            ui.subToggleTemplate.AddComponent<ConsignorSubMenuToggle>().normalName = Label("Name", ui.subToggleTemplate);
+
+            ui.searchInput = Field("SearchInput", ui.buyMainObj).GetComponent<InputField>();
+            Btn("SearchButton", ui.buyMainObj, ui.OnClickSearchBtn);
+            ui.levelFilterBtn = Btn("LevelFilterButton", ui.buyMainObj, ui.OnClickLevelFilterBtn).gameObject;
+            ui.levelFilterText = Label("Text", ui.levelFilterBtn);
+            ui.levelFilterRect = Node("LevelFilter", ui.buyMainObj, false);
+            ui.qualityFilterBtn = Btn("QualityFilterButton", ui.buyMainObj, ui.OnClickQualityFilterBtn).gameObject;
+            ui.qualityFilterText = Label("Text", ui.qualityFilterBtn);
+            ui.qualityFilterRect = Node("QualityFilter", ui.buyMainObj, false);
+            ui.subQualityFilterBtn = Btn("SubQualityFilterButton", ui.buyMainObj, ui.OnClicksubQualityFilterBtn).gameObject;
+            ui.subQualityFilterText = Label("Text", ui.subQualityFilterBtn);
+            ui.subQualityFilterRect = Node("SubQualityFilter", ui.buyMainObj, false);
+            ui.arrows = new GameObject[4];
+            ui.ColumnNames = new Text[4];
+            for (int i = 0; i < ui.arrows.Length; i++)
+            {
+                Button column = Node("Column" + (i + 1), ui.buyMainObj).AddComponent<Button>();
+                UnityEventTools.AddIntPersistentListener(column.onClick, ui.OnClickSort, i);
+                ui.ColumnNames[i] = Label("Name", column.gameObject);
+                ui.arrows[i] = Node("Arrow", column.gameObject);
+            }
+            ui.itemListView = ListView(ui.buyMainObj);
+
+            ui.itemDetail = Node("ItemDetail", ui.buyMainObj).AddComponent<ConsignmentItemDetail>();
+            ui.itemDetail.itemInfoRoot = Node("ItemInfo", ui.itemDetail.gameObject, false);
+            ui.itemDetail.propsCommAttr = AttrDesc(ui.itemDetail.itemInfoRoot);
+            ui.itemDetail.tx_Name = Label("Name", ui.itemDetail.itemInfoRoot);
+            ui.itemDetail.countInput = Field("Count", ui.itemDetail.itemInfoRoot).GetComponent<InputField>();
+            ui.itemDetail.costCurrency = Money("Cost", ui.itemDetail.itemInfoRoot);
+            ui.itemDetail.feeText = Label("Fee", ui.itemDetail.itemInfoRoot);
+            Btn("IncreaseButton", ui.itemDetail.itemInfoRoot, ui.itemDetail.OnClickIncreaseCountBtn);
+            Btn("DecreaseButton", ui.itemDetail.itemInfoRoot, ui.itemDetail.OnClickDecreaseCountBtn);
+            Btn("MaxButton", ui.itemDetail.itemInfoRoot, ui.itemDetail.OnClickPurchaseMaximizeCount);
+            Btn("ConfirmBuyButton", ui.itemDetail.itemInfoRoot, ui.itemDetail.OnClickConfirmBuy);
+            Btn("CancelBuyButton", ui.itemDetail.itemInfoRoot, ui.itemDetail.OnClickCancelBuy);
+            Btn("GetGoldButton", ui.itemDetail.itemInfoRoot, ui.itemDetail.OnClickGetGoldBtn);
+            return go;
+        }
+
+        /// <summary>
+        /// The consign page the market attaches: the item, gold and silver tabs, the bag's consignable items (one
+        /// page of sixteen), the gold and silver amounts (rows 50 high, as the click finds a row's index by its
+        /// height), the chosen item or amount with its count and price fields and buttons, the three sale times,
+        /// and the effect that flies to the sold-list button.
+        /// </summary>
+        static GameObject BuildConsignmentSell()
+        {
+            GameObject go = View("Consignment_Sell");
+            ConsignmentSelectItemView ui = go.AddComponent<ConsignmentSelectItemView>();
+            ToggleGroup tabs = Node("Tabs", go).AddComponent<ToggleGroup>();
+            EN_ConsignSell[] sells = { EN_ConsignSell.ITEM, EN_ConsignSell.GOLD, EN_ConsignSell.SILVER };
+            for (int i = 0; i < sells.Length; i++)
+            {
+                Toggle toggle = Check(sells[i] + "Tab", tabs.gameObject, i == 0);
+                toggle.group = tabs;
+                ConsignSellTab tab = toggle.gameObject.AddComponent<ConsignSellTab>();
+                tab.SellTabID = sells[i];
+                tab.m_consignsell = ui;
+                UnityEventTools.AddPersistentListener(toggle.onValueChanged, tab.OnToggleValueChange);
+            }
+            ui.goItemRight = Node("ItemRight", go);
+            ui.itemToSellObject = Node("ItemToSell", ui.goItemRight);
+            ui.ToSellIconCellRoot = Node("Cells", ui.itemToSellObject);
+            YLIconGrid grid = Node("Page1", ui.ToSellIconCellRoot).AddComponent<YLIconGrid>();
+            grid.m_iIconRowNum = 4;
+            grid.m_iIconColNum = 4;
+            grid.m_eClickEventType = EnmuIconClickEventType.IconClick_ShowConsignToSellTips;
+            ui.toSellScrollView = ui.ToSellIconCellRoot.AddComponent<YLScrollView>();
+            ui.goGoldRight = Node("GoldRight", go, false);
+            ui.goldList = MoneyRows(ui.goGoldRight, 2, ui.OnClickGoldItem);
+            ui.goSilverRight = Node("SilverRight", go, false);
+            ui.silverList = MoneyRows(ui.goSilverRight, 2, ui.OnClickSilverItem);
+            ui.others = Node("Others", ui.goSilverRight, false);
+
+            ui.goItemLeft = Node("ItemLeft", go);
+            ui.goGoldLeft = Node("GoldLeft", go, false);
+            ui.goSilverLeft = Node("SilverLeft", go, false);
+            ui.propsCommAttr = AttrDesc(go);
+            ui.increaseCountBtn = Btn("IncreaseCountButton", go, ui.OnClickIncreaseCountBtn);
+            ui.decreaseCountBtn = Btn("DecreaseCountButton", go, ui.OnClickDecreaseCountBtn);
+            ui.maxCountBtn = Btn("MaxCountButton", go, ui.OnClickMaxBtn);
+            ui.ConfirmSellBtn = Btn("ConfirmSellButton", go, ui.OnClickConfirmSellBtn);
+            Btn("IncreasePriceButton", go, ui.OnClickIncreasePriceBtn);
+            Btn("DecreasePriceButton", go, ui.OnClickDecreasePriceBtn);
+            Btn("SellAsSilverButton", go, ui.OnClickSellAsSilverBtn);
+            ui.totalPriceCurrency = Money("TotalPrice", go);
+            ui.taxCurrency = Money("Tax", go);
+            ToggleGroup times = Node("Times", go).AddComponent<ToggleGroup>();
+            Text[] timeTexts = new Text[3];
+            for (int i = 0; i < timeTexts.Length; i++)
+            {
+                Toggle toggle = Check("Time" + i, times.gameObject, i == 0);
+                toggle.group = times;
+                UnityEventTools.AddObjectPersistentListener(toggle.onValueChanged, ui.OnToggleTime, toggle.gameObject);
+                timeTexts[i] = Label("Text", toggle.gameObject);
+            }
+            ui.goTime0 = timeTexts[0];
+            ui.goTime1 = timeTexts[1];
+            ui.goTime2 = timeTexts[2];
+            ui.goEffect = Node("Effect", go, false);
+            ui.goEffect.AddComponent<PosTween>();
+            FillFields(ui);
+            return go;
+        }
+
+        /// <summary>Rows of gold or silver amounts; a click hands the row to the view.</summary>
+        static ConsignSimpleItem[] MoneyRows(GameObject parent, int count, UnityAction<GameObject> onClick)
+        {
+            ConsignSimpleItem[] rows = new ConsignSimpleItem[count];
+            for (int i = 0; i < count; i++)
+            {
+                GameObject row = Node("Amount" + (i + 1), parent);
+                RectTransform rect = row.GetComponent<RectTransform>();
+                rect.sizeDelta = new Vector2(200, 50);
+                rect.localPosition = new Vector3(0, -25 - 50 * i, 0);
+                UnityEventTools.AddObjectPersistentListener(row.AddComponent<Button>().onClick, onClick, row);
+                rows[i] = row.AddComponent<ConsignSimpleItem>();
+                rows[i].Name = Label("Name", row);
+                rows[i].Icon = Icon("Icon", row);
+            }
+            return rows;
+        }
+
+        /// <summary>Other sellers' offers of the item or amount being consigned, or the note that there are none.</summary>
+        static GameObject BuildConsignmentTips()
+        {
+            GameObject go = View("ConsignmentTipsUI");
+            ConsignmentTipsUI ui = go.AddComponent<ConsignmentTipsUI>();
+            ui.othersItemListObject = Node("OthersItemList", go);
+            ui.othersItemListView = ListView(ui.othersItemListObject);
+            ui.noOthersItemListObject = Node("NoOthersItemList", go, false);
+            ui.itemDetailObject = Node("ItemDetail", go);
+            Btn("CloseButton", go, ui.OnClickCloseBtn);
+            return go;
+        }
+
+        /// <summary>
+        /// A list of listings: rows are clones of the hidden template, each with the item, its three columns (a
+        /// text or a price each) and the buy, tips and withdraw buttons.
+        /// </summary>
+        static ConsignorItemListView ListView(GameObject parent)
+        {
+            ConsignorItemListView list = Node("ItemList", parent).AddComponent<ConsignorItemListView>();
+            list.m_ScrollRect = list.gameObject.AddComponent<ScrollRect>();
+            list.m_Content = Node("Content", list.gameObject).transform;
+            list.m_PageCountText = Label("PageCount", list.gameObject);
+            list.m_EmptyTip = Node("EmptyTip", list.gameObject, false);
+            GameObject row = Node("ItemTemplate", list.gameObject, false);
+            ConsignmentItem item = list.m_ItemTemplate = row.AddComponent<ConsignmentItem>();
+            item.propsCommAttr = AttrDesc(row);
+            item.unitPrcie = Money("UnitPrice", row);
+            item.columnText = new Text[3];
+            item.columnCurrency = new CurrencyUnit[3];
+            for (int i = 0; i < item.columnText.Length; i++)
+            {
+                GameObject column = Node("Column" + (i + 2), row);
+                item.columnText[i] = Label("Text", column);
+                item.columnCurrency[i] = Money("Price", column);
+            }
+            item.Icon = Picture("MoneyIcon", row);
+            FillFields(item);
+            Btn("BuyButton", row, item.OnClickBuy);
+            Btn("TipButton", row, item.OnClickShowTip);
+            Btn("DrawBackButton", row, item.OnClickDrawBack);
+            return list;
+        }
+
+        /// <summary>An item's name and icon, as the tips' header block shows them.</summary>
+        static PropsCommonAttrDescInfo AttrDesc(GameObject parent)
+        {
+            PropsCommonAttrDescInfo info = new PropsCommonAttrDescInfo();
+            info.propsIcon = Icon("PropsIcon", parent);
+            info.propsName = Label("PropsName", parent);
+            return info;
+        }
+
+        static CurrencyUnit Money(string name, GameObject parent)
+        {
+            CurrencyUnit money = Node(name, parent).AddComponent<CurrencyUnit>();
+            money.moneyIcon = Picture("Icon", money.gameObject);
+            money.moneyValue = Label("Value", money.gameObject);
+            return money;
+        }
+
+        static Image Picture(string name, GameObject parent)
+        {
+            return Node(name, parent).AddComponent<Image>();
+        }
+
+        static Slider Bar(string name, GameObject parent)
+        {
+            return Node(name, parent).AddComponent<Slider>();
+        }
+    }
+}
