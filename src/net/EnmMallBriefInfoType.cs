@@ -2,7 +2,7 @@ namespace net
 {
 	public enum EnmMallBriefInfoType
 	{
-		ENM_INFO_ID = 0,
-		ENM_INFO_STR = 1,
+		ENM_INFO_ID = 1,
+		ENM_INFO_STR = 2,
 	}
 }
