@@ -27,6 +27,27 @@ namespace GameServer
         private const long FullHPAndMP = 100;
         // What a role has of each money (gold, bind gold, silver, bind silver): nothing here spends it.
         private const long Money = 10000;
+        // What the mall (its bind-gold tab 220) and the small shop (its tab 1) sell, tab numbers of the shop table:
+        // product number, item number, money type and price a product; the mall's second costs more gold than a
+        // role has.
+        private const int MallTab = 220;
+        private const int SmallShopTab = 1;
+        private static readonly int[][] ms_MallGoods =
+        {
+            new int[] { 1, 10001, (int)EnmMoneyType.ENM_MONEY_TYPE_BIND_GOLD, 10 }, new int[] { 2, 10004, (int)EnmMoneyType.ENM_MONEY_TYPE_GOLD, 20000 },
+        };
+        private static readonly int[][] ms_SmallShopGoods =
+        {
+            new int[] { 11, 10001, (int)EnmMoneyType.ENM_MONEY_TYPE_BIND_SILVER, 100 }, new int[] { 12, 10003, (int)EnmMoneyType.ENM_MONEY_TYPE_BIND_SILVER, 200 },
+        };
+        // The consignment market's listings, whatever is asked, on sale for a day: item number, count and unit price
+        // in silver.
+        private static readonly int[][] ms_Consignments = { new int[] { 10001, 5, 100 }, new int[] { 10002, 2, 300 } };
+        // The exchange shop's offers, for the sub tag asked (the exchange table's 3000 and 3001): sub tag, order,
+        // the item given, and the material taken with its count.
+        private static readonly int[][] ms_Exchanges = { new int[] { 3000, 1, 10002, 10003, 2 }, new int[] { 3001, 2, 10001, 10003, 1 } };
+        // The treasure-bag exchange (welfare tab 9): order, the item taken and its count, the item given.
+        private static readonly int[][] ms_TreasureBagExchanges = { new int[] { 1, 10003, 1, 10001 }, new int[] { 2, 10003, 2, 10002 } };
         private static readonly string[] ms_Surnames = { "趙", "錢", "孫", "李", "周", "吳", "鄭", "王" };
         private static readonly string[] ms_MaleGivenNames = { "雲", "飛", "龍", "武", "傑", "強", "義", "翔" };
         private static readonly string[] ms_FemaleGivenNames = { "月", "雪", "婷", "芳", "玲", "燕", "蓉", "霞" };
@@ -158,6 +179,9 @@ namespace GameServer
                     if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_RES_ROLE_LOGIN)
                     {
                         Write(stream, ActorProp(session));
+                        // Notifications, built as replies to no request.
+                        Write(stream, BenefitTabs());
+                        Write(stream, TreasureBag(Reply(new CSPKG(), EnmCmdID.CS_RES_OPEN_TJBD_EXCHANGE_TAG)));
                     }
                 }
             }
@@ -276,6 +300,90 @@ namespace GameServer
                         rsp.stBody.stCSResCmpTime.m_dwSec = req.stBody.stCSReqCmpTime.m_dwSec;
                         rsp.stBody.stCSResCmpTime.m_dwMicroSec = req.stBody.stCSReqCmpTime.m_dwMicroSec;
                         return rsp;
+                    case EnmCmdID.CS_REQ_OPEN_MALL:
+                        rsp = Reply(req, EnmCmdID.CS_RES_OPEN_MALL);
+                        rsp.stBody.stCSResOpenMall.iTabCnt = 1;
+                        ShopPage(rsp.stBody.stCSResOpenMall.astTabItemArr[0], MallTab, ms_MallGoods);
+                        return rsp;
+                    case EnmCmdID.CS_REQ_OPEN_SHOP:
+                        rsp = Reply(req, EnmCmdID.CS_RES_OPEN_SHOP);
+                        rsp.stBody.stCSResOpenShop.iTabCnt = 1;
+                        ShopPage(rsp.stBody.stCSResOpenShop.astTabItemArr[0], SmallShopTab, ms_SmallShopGoods);
+                        return rsp;
+                    case EnmCmdID.CS_REQ_LEVEL_LAG_AWARD_DATA:
+                        // The level push gifts of activities 1 and 2 (the push table's): the first to be had.
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_LEVEL_LAG_AWARD_DATA);
+                        CSNotifyLevelLagAwardData award = rsp.stBody.stCSNotifyLevelLagAwardData;
+                        award.bIsDuringAct = 1;
+                        award.iAwardCnt = 2;
+                        for (int i = 0; i < award.iAwardCnt; i++)
+                        {
+                            award.astAwardNode[i].iActID = i + 1;
+                            award.astAwardNode[i].bStatus = (byte)(i == 0 ? EnmAwardStatus.ENM_AWARD_STATUS_REACH : EnmAwardStatus.ENM_AWARD_STATUS_NONE);
+                        }
+                        return rsp;
+                    case EnmCmdID.CS_REQ_RECEIVE_LEVEL_LAG_AWARD:
+                        // The first gift was the only one to be had: a claim ends the push.
+                        return Reply(req, EnmCmdID.CS_NOTIFY_LEVEL_LAG_AWARD_DATA);
+                    case EnmCmdID.CS_REQ_BUY_EXP_ICON:
+                        rsp = Reply(req, EnmCmdID.CS_RES_BUY_EXP_ICON);
+                        rsp.stBody.stCSResBuyExpIcon.bIsVisable = 1;
+                        return rsp;
+                    case EnmCmdID.CS_REQ_BUY_EXP_GET_DATA:
+                        // Buying experience: the free, silver and gold tasks, not yet started, once a day each.
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_BUY_EXP_DATA);
+                        CSNotifyBuyExpData exp = rsp.stBody.stCSNotifyBuyExpData;
+                        exp.dwNotifyReason = (uint)EnmBuyExpNotifyReason.ENM_BUY_EXP_NOTIFY_REASON_GET_DATA;
+                        exp.iDataCount = exp.astDataNode.Length;
+                        for (int i = 0; i < exp.iDataCount; i++)
+                        {
+                            exp.astDataNode[i].iType = i;
+                            exp.astDataNode[i].iTodayLeftCount = 1;
+                            exp.astDataNode[i].bReleaseMoneyType = (byte)(i == 0 ? 0 : i == 1 ? (int)EnmMoneyType.ENM_MONEY_TYPE_STALL_MONEY : (int)EnmMoneyType.ENM_MONEY_TYPE_GOLD);
+                            exp.astDataNode[i].iReleaseMoney = i * 100;
+                            exp.astDataNode[i].ullExceptExp = (ulong)(i + 1) * 1000;
+                        }
+                        return rsp;
+                    case EnmCmdID.CS_REQ_FILTER_CONSIGNMENT_LIST:
+                        rsp = Reply(req, EnmCmdID.CS_RES_FILTER_CONSIGNMENT_LIST);
+                        CSResFilterConsignmentList listings = rsp.stBody.stCSResFilterConsignmentList;
+                        listings.bTotalPage = 1;
+                        listings.bItemNum = (byte)ms_Consignments.Length;
+                        for (int i = 0; i < ms_Consignments.Length; i++)
+                        {
+                            listings.astItemList[i].ullConsignmentGID = (ulong)(i + 1);
+                            listings.astItemList[i].iUnitPrice = ms_Consignments[i][2];
+                            listings.astItemList[i].iLevel = 1;
+                            listings.astItemList[i].iExpireTime = (int)DateTimeOffset.UtcNow.AddDays(1).ToUnixTimeSeconds();
+                            listings.astItemList[i].stCSItemInfo.dwItemNo = (uint)ms_Consignments[i][0];
+                            listings.astItemList[i].stCSItemInfo.iCount = ms_Consignments[i][1];
+                            listings.astItemList[i].stCSItemInfo.chSelectType = 1;
+                            listings.astItemList[i].stCSItemInfo.stDataDetail.construct(1);
+                        }
+                        return rsp;
+                    case EnmCmdID.CS_REQ_OPEN_EXCHANGE_TAG:
+                        rsp = Reply(req, EnmCmdID.CS_RES_OPEN_EXCHANGE_TAG);
+                        CSReqOpenExchangeTag tag = req.stBody.stCSReqOpenExchangeTag;
+                        CSResOpenExchangeTag offers = rsp.stBody.stCSResOpenExchangeTag;
+                        foreach (int[] entry in ms_Exchanges)
+                        {
+                            if (entry[0] != tag.iSubTag)
+                            {
+                                continue;
+                            }
+                            ExchangeInfo offer = offers.astExcInfo[offers.bCnt++];
+                            offer.iMainTag = tag.iMainTag;
+                            offer.iClassifyTag = tag.iClassifyTag;
+                            offer.iSubTag = tag.iSubTag;
+                            offer.iSeq = entry[1];
+                            offer.dwItemNo = (uint)entry[2];
+                            offer.dwItemNo1 = (uint)entry[3];
+                            offer.dwItemCount1 = (uint)entry[4];
+                            offer.iNum = 1;
+                        }
+                        return rsp;
+                    case EnmCmdID.CS_REQ_OPEN_TJBD_EXCHANGE_TAG:
+                        return TreasureBag(Reply(req, EnmCmdID.CS_RES_OPEN_TJBD_EXCHANGE_TAG));
                 }
                 return req.stHead.dwCliSeq != 0 ? EmptyReply(req) : null;
             }
@@ -315,6 +423,65 @@ namespace GameServer
                 Attr(prop, money).llValue = Money;
             }
             return notify;
+        }
+
+        /// <summary>
+        /// A shop's first and only page of tab: goods, as the shop arrays hold them, with no limit on how many.
+        /// </summary>
+        private static void ShopPage(MallPageInfo page, int tab, int[][] goods)
+        {
+            page.iTabID = tab;
+            page.bTotalPage = 1;
+            page.bCount = (byte)goods.Length;
+            for (int i = 0; i < goods.Length; i++)
+            {
+                net.MallItemInfo item = page.astItemArr[i];
+                item.iProductID = goods[i][0];
+                item.iItemID = goods[i][1];
+                item.bMoneyType = (byte)goods[i][2];
+                item.iOrigPrice = goods[i][3];
+                item.iPlayerLeftCnt = -1;
+                item.iWorldLeftCnt = -1;
+                item.bBriefInfoType = (byte)EnmMallBriefInfoType.ENM_INFO_STR;
+                item.stBriefInfo.szText = StringUtility.StringToUTF8Bytes("Goods " + goods[i][0]);
+            }
+        }
+
+        /// <summary>
+        /// The welfare panel's tabs (8402): the treasure-bag exchange's alone.
+        /// </summary>
+        private static CSPKG BenefitTabs()
+        {
+            CSPKG notify = Reply(new CSPKG(), EnmCmdID.CS_BENEFIT_NOTIFY_TAB_LIST);
+            notify.stBody.stCSNotifyBenefitTabList.iTabCnt = 1;
+            notify.stBody.stCSNotifyBenefitTabList.abTabTypeList[0] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_TJBD_ACT;
+            return notify;
+        }
+
+        /// <summary>
+        /// The treasure-bag exchange running from a day ago for a week (6732), its exchanges ms_TreasureBagExchanges.
+        /// </summary>
+        private static CSPKG TreasureBag(CSPKG rsp)
+        {
+            CSResOpenTjbdExchangeTag bag = rsp.stBody.stCSResOpenTjbdExchangeTag;
+            bag.MainTitle = StringUtility.StringToUTF8Bytes("Treasure bag");
+            bag.SubTitle = StringUtility.StringToUTF8Bytes("Exchange");
+            bag.Url = StringUtility.StringToUTF8Bytes(string.Empty);
+            bag.dwStartTime = (uint)DateTimeOffset.UtcNow.AddDays(-1).ToUnixTimeSeconds();
+            bag.dwEndTime = (uint)DateTimeOffset.UtcNow.AddDays(6).ToUnixTimeSeconds();
+            foreach (int[] entry in ms_TreasureBagExchanges)
+            {
+                TjbdExchangeInfo exchange = bag.astExcInfo[bag.bCnt++];
+                exchange.iSeq = entry[0];
+                exchange.iPlayerLeftCnt = 1;
+                exchange.bSrcItemCount = 1;
+                exchange.astSrcItemList[0].iItemNo = entry[1];
+                exchange.astSrcItemList[0].iItemNum = entry[2];
+                exchange.bDstItemCount = 1;
+                exchange.astDstItemList[0].iItemNo = entry[3];
+                exchange.astDstItemList[0].iItemNum = 1;
+            }
+            return rsp;
         }
 
         /// <summary>
