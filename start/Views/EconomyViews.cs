@@ -27,6 +27,10 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Mall/ShopCenterUI", BuildShopCenter);
             Engine.RegisterPrefab("UI/Prefabs/Consignment/Consignment_Sell", BuildConsignmentSell);
             Engine.RegisterPrefab("UI/Prefabs/Consignment/ConsignmentTipsUI", BuildConsignmentTips);
+            Engine.RegisterPrefab("UI/Prefabs/Others/ExchangeUI", BuildExchange);
+            Engine.RegisterPrefab("UI/Prefabs/Others/FuliPanel", BuildFuliPanel);
+            Engine.RegisterPrefab("UI/Prefabs/Tips/TjbdMsgBox", BuildTjbdMsgBox);
+            Engine.RegisterPrefab("UI/Prefabs/Recharge/RechargeUI", BuildRecharge);
         }
 
         static GameObject View(string name)
@@ -362,6 +366,140 @@ namespace GameStart
             ui.noOthersItemListObject = Node("NoOthersItemList", go, false);
             ui.itemDetailObject = Node("ItemDetail", go);
             Btn("CloseButton", go, ui.OnClickCloseBtn);
+            return go;
+        }
+
+        /// <summary>
+        /// The exchange shop: the three menu levels are clones of their hidden templates (level 1 under the first
+        /// parent, levels 2 and 3 under the second, each level in its own group), the server's offers are clones
+        /// of the hidden offer under the item parent, each with its up to three costs, the goods it gives and the
+        /// exchange button.
+        /// </summary>
+        static GameObject BuildExchange()
+        {
+            GameObject go = View("ExchangeUI");
+            ExchangeUI ui = go.AddComponent<ExchangeUI>();
+            ui.m_ParentLst = new Transform[] { Node("Menu1", go).transform, Node("Menu2", go).transform };
+            UnityAction<bool>[] levels = { ui.OnToggleValueChangeLevel1, ui.OnToggleValueChangeLevel2, ui.OnToggleValueChangeLevel3 };
+            ToggleGroup[] groups = { ui.m_ParentLst[0].gameObject.AddComponent<ToggleGroup>(), ui.m_ParentLst[1].gameObject.AddComponent<ToggleGroup>(), Node("Menu3Group", go).AddComponent<ToggleGroup>() };
+            ui.m_TmpToggles = new GameObject[levels.Length];
+            for (int i = 0; i < levels.Length; i++)
+            {
+                Toggle toggle = Check("MenuLevel" + (i + 1), go, false);
+                toggle.gameObject.SetActive(false);
+                toggle.group = groups[i];
+                UnityEventTools.AddPersistentListener(toggle.onValueChanged, levels[i]);
+                toggle.gameObject.AddComponent<ExchangeHelper>();
+                Label("Label", toggle.gameObject);
+                ui.m_TmpToggles[i] = toggle.gameObject;
+            }
+            ui.m_itemsScroll = Node("Items", go).AddComponent<ScrollRect>();
+            ui.m_ItemParent = Node("Content", ui.m_itemsScroll.gameObject).transform;
+            ui.m_TmpItem = Node("ExchangeItem", go, false);
+            ExchangeItem item = ui.m_TmpItem.AddComponent<ExchangeItem>();
+            item.m_costIcons = new TelvoVex[3];
+            item.m_needTexts = new Text[3];
+            item.m_curTexts = new Text[3];
+            item.m_seps = new Text[3];
+            for (int i = 0; i < item.m_costIcons.Length; i++)
+            {
+                GameObject cost = Node("Cost" + (i + 1), ui.m_TmpItem);
+                item.m_costIcons[i] = Icon("Icon", cost);
+                item.m_needTexts[i] = Label("Need", cost);
+                item.m_seps[i] = Label("Sep", cost);
+                item.m_curTexts[i] = Label("Have", cost);
+            }
+            item.m_destIcon = Icon("DestIcon", ui.m_TmpItem);
+            item.m_exchangeBtn = Btn("ExchangeButton", ui.m_TmpItem, item.OnClickExchange);
+            item.m_exchangebtnImg = item.m_exchangeBtn.gameObject.AddComponent<Image>();
+            FillFields(item);
+            ui.levelFilterBtn = Btn("LevelFilterButton", go, ui.OnClickLevelFilterBtn).gameObject;
+            ui.qualityFilterBtn = Btn("QualityFilterButton", go, ui.OnClickQualityFilterBtn).gameObject;
+            ui.m_sels = new ExchangeFilterItemSelector[0];
+            FillFields(ui);
+            Btn("CloseButton", go, ui.OnBtnClose);
+            return go;
+        }
+
+        /// <summary>The recharge screen: a button an amount of gold (100 and 500, amounts of the pay service's sample list) and close.</summary>
+        static GameObject BuildRecharge()
+        {
+            GameObject go = View("RechargeUI");
+            RechargeUI ui = go.AddComponent<RechargeUI>();
+            foreach (int amount in new int[] { 100, 500 })
+            {
+                UnityEventTools.AddIntPersistentListener(Node("Pay" + amount, go).AddComponent<Button>().onClick, ui.OnClickPay, amount);
+            }
+            Btn("CloseButton", go, ui.OnClickClose);
+            return go;
+        }
+
+        /// <summary>
+        /// The welfare panel: one tab a type the server lists (clones of the hidden template, named by the code
+        /// after their type), and the page of each type, of which the treasure-bag exchange's (type 9) is built:
+        /// its title, dates and one row an exchange the server sends, cloned from the hidden row.
+        /// </summary>
+        static GameObject BuildFuliPanel()
+        {
+            GameObject go = View("FuliPanel");
+            FuliPanel ui = go.AddComponent<FuliPanel>();
+            ui.m_goTabGroup = Node("Tabs", go);
+            ToggleGroup tabs = ui.m_goTabGroup.AddComponent<ToggleGroup>();
+            Toggle tab = Check("Tab", go, false);
+            tab.gameObject.SetActive(false);
+            tab.group = tabs;
+            UnityEventTools.AddObjectPersistentListener(tab.onValueChanged, ui.OnTabToggleValueChanged, tab);
+            Picture("bkg", tab.gameObject);
+            Picture("Checkmark", tab.gameObject);
+            Label("text", tab.gameObject);
+            ui.m_tabInstTemplate = tab.gameObject;
+            ui.m_TabSpriteArr = new Sprite[2];
+            ui.m_TabFondArr = new Font[1];
+            ui.m_fuliContent = Node("Content", go);
+            ui.m_goFuliPanels = new GameObject[(int)pelnelix.BenefitTabType.BENEFIT_TYPE_TJBD_ACT];
+            GameObject page = ui.m_goFuliPanels[ui.m_goFuliPanels.Length - 1] = Node("TjbdPanel", ui.m_fuliContent, false);
+            TjbdUI tjbd = page.AddComponent<TjbdUI>();
+            tjbd.itemRoot = Node("Items", page);
+            tjbd.itemInstance = Node("TjbdItem", page, false);
+            TjbdItem item = tjbd.itemInstance.AddComponent<TjbdItem>();
+            item.itemList = Node("ItemList", tjbd.itemInstance);
+            item.srcList = ExchangeIcons("Source", item.itemList, item.srcList.Length);
+            item.dstList = ExchangeIcons("Dest", item.itemList, item.dstList.Length);
+            item.btnExchange = Btn("ExchangeButton", tjbd.itemInstance, item.OnClickExchange);
+            FillFields(item);
+            FillFields(tjbd);
+            Btn("DetailButton", page, tjbd.OnClickDetail);
+            ui.m_texSubscribe = Label("Text", Btn("SubscribeButton", go, ui.OnClickSubcribe).gameObject);
+            Btn("CloseButton", go, ui.OnClickClose);
+            return go;
+        }
+
+        static TjbdExgItem[] ExchangeIcons(string name, GameObject parent, int count)
+        {
+            TjbdExgItem[] icons = new TjbdExgItem[count];
+            for (int i = 0; i < count; i++)
+            {
+                icons[i] = Node(name + (i + 1), parent).AddComponent<TjbdExgItem>();
+                icons[i].itemIcon = Icon("Icon", icons[i].gameObject);
+                FillFields(icons[i]);
+            }
+            return icons;
+        }
+
+        /// <summary>
+        /// The treasure bag's start notice: on the map, go there (OK) or cancel, the cancel counting down; in a
+        /// dungeon, one counting-down button that closes it.
+        /// </summary>
+        static GameObject BuildTjbdMsgBox()
+        {
+            GameObject go = View("TjbdMsgBox");
+            TjbdMsgBox ui = go.AddComponent<TjbdMsgBox>();
+            ui.Tips = Label("Tips", go);
+            ui.normal = Node("Normal", go);
+            Btn("OKButton", ui.normal, ui.OnOKResponse);
+            ui.CancelGameMessageText = Label("Text", Btn("CancelButton", ui.normal, ui.OnCancelResponse).gameObject);
+            ui.exp = Node("Exp", go, false);
+            ui.CancelGameMessageText2 = Label("Text", Btn("OKButton", ui.exp, ui.OnCancelResponse).gameObject);
             return go;
         }
 
