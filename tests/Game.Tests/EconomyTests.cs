@@ -4,6 +4,7 @@ using CyteTia.Framework;
 using iMSDKAdapter;
 using net;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using Xunit;
 
 namespace Game.Tests
@@ -31,6 +32,12 @@ namespace Game.Tests
                 Assert.True(InGame.Click("Button_SwitchFuncList"));
             }
             Assert.True(InGame.Click(name));
+        }
+
+        /// <summary>A uGUI click on that object, as the start's click gives one: a grey button takes none.</summary>
+        private static void Press(Component target)
+        {
+            ExecuteEvents.Execute(target.gameObject, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
         }
 
         private static void Close(UIID id)
@@ -244,8 +251,8 @@ namespace Game.Tests
             Assert.Equal("99", lacking.m_needTexts[0].text);
 
             int before = InGame.Sent(EnmCmdID.CS_REQ_EXCHANGE_ITEM).Count;
-            lacking.m_exchangeBtn.onClick.Invoke();
-            paid.m_exchangeBtn.onClick.Invoke();
+            Press(lacking.m_exchangeBtn);
+            Press(paid.m_exchangeBtn);
             InGame.RunUntil(() => InGame.Click("MessageBox(Clone)/OKButton"));
             CSReqExchangeItem exchange = Next(EnmCmdID.CS_REQ_EXCHANGE_ITEM, before).stBody.stCSReqExchangeItem;
             Assert.Equal(new int[] { 3000, 5, 1 }, new int[] { exchange.iSubTag, exchange.iSeq, exchange.iNum });
@@ -310,14 +317,15 @@ namespace Game.Tests
             Assert.Equal(new string[] { "到達10級", "到達20級" }, Array.ConvertAll(push.Items, item => item.TiTle.text));
 
             int before = InGame.Sent(EnmCmdID.CS_REQ_RECEIVE_LEVEL_LAG_AWARD).Count;
-            push.Items[1].go_Button.GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+            Press(push.Items[1].go_Button.transform);
             Assert.Equal(2, Next(EnmCmdID.CS_REQ_RECEIVE_LEVEL_LAG_AWARD, before).stBody.stCSReqGetLevelLagAward.iActID);
             Assert.True(InGame.Click("LevelPush(Clone)/CloseButton"));
         }
 
         /// <summary>
         /// The treasure bag's start opens its notice; the welfare panel's treasure-bag tab shows the exchanges the
-        /// server sent, and an exchange sends its order.
+        /// server sent: one whose materials the bag holds sends its order, one it lacks them for is grey and sends
+        /// nothing.
         /// </summary>
         [Fact]
         public void TreasureBagShowsTheServersExchangesAndExchangesOne()
@@ -327,6 +335,16 @@ namespace Game.Tests
             InGame.RunUntil(() => InGame.Click("TjbdMsgBox(Clone)/Normal/CancelButton"));
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_Tjbdmsg) == null);
 
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_CLIENT_ITEMS, body =>
+            {
+                CSItemDetail material = body.stCSNotifyItems.stItemList.astItemDetail[body.stCSNotifyItems.stItemList.iNum++];
+                material.wBagType = (short)EnmBagType.BAG_TYPE_PROP;
+                material.stBaseAttr.dwItemNo = 10003;
+                material.stBaseAttr.chSelectType = 1;
+                material.stBaseAttr.iCount = 3;
+                material.stBaseAttr.ullItemGID = 99;
+                material.stBaseAttr.stDataDetail.construct(1);
+            });
             InGame.Deliver(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_LIST, body =>
             {
                 body.stCSNotifyBenefitTabList.iTabCnt = 1;
@@ -342,7 +360,7 @@ namespace Game.Tests
                     bag.astExcInfo[i].iPlayerLeftCnt = 1;
                     bag.astExcInfo[i].bSrcItemCount = 1;
                     bag.astExcInfo[i].astSrcItemList[0].iItemNo = 10003;
-                    bag.astExcInfo[i].astSrcItemList[0].iItemNum = 1;
+                    bag.astExcInfo[i].astSrcItemList[0].iItemNum = 1 + 4 * i;
                     bag.astExcInfo[i].bDstItemCount = 1;
                     bag.astExcInfo[i].astDstItemList[0].iItemNo = 10001 + i;
                     bag.astExcInfo[i].astDstItemList[0].iItemNum = 1;
@@ -355,8 +373,10 @@ namespace Game.Tests
             Assert.Equal("Gem 1", page.itemRoot.transform.GetChild(1).GetComponent<TjbdItem>().dstList[0].itemIcon.Props.PropsName);
 
             int before = InGame.Sent(EnmCmdID.CS_REQ_TJBD_EXCHANGE_ITEM).Count;
-            page.itemRoot.transform.GetChild(1).GetComponent<TjbdItem>().btnExchange.onClick.Invoke();
-            Assert.Equal(8, Next(EnmCmdID.CS_REQ_TJBD_EXCHANGE_ITEM, before).stBody.stCSReqTjbdExchangeItem.iSeq);
+            Press(page.itemRoot.transform.GetChild(1).GetComponent<TjbdItem>().btnExchange);
+            Press(page.itemRoot.transform.GetChild(0).GetComponent<TjbdItem>().btnExchange);
+            Assert.Equal(7, Next(EnmCmdID.CS_REQ_TJBD_EXCHANGE_ITEM, before).stBody.stCSReqTjbdExchangeItem.iSeq);
+            Assert.Equal(before + 1, InGame.Sent(EnmCmdID.CS_REQ_TJBD_EXCHANGE_ITEM).Count);
             Assert.True(InGame.Click("FuliPanel(Clone)/CloseButton"));
         }
     }
