@@ -1410,6 +1410,13 @@ namespace CyteTia
         //---------------------------------------------------------------- 
         private void OnShopCenterUIOpen(object para,GameObject go)
         {
+            // The market's tabs are made in its Start; once they are, the tab of m_jumpToStatus is turned on.
+            ShopCenterMainUI mainUI = ShopCenterMainUI.GetShopCenterMainUI();
+            if (mainUI != null)
+            {
+                m_consignmentUI = mainUI.consignmentUI;
+                m_consignmentUI.onAllToggleInitializedCallback = OnAllConsignnmentToggleInitialized;
+            }
         }
 
         private void OnAllConsignnmentToggleInitialized()

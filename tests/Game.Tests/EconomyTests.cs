@@ -172,7 +172,7 @@ namespace Game.Tests
 
         /// <summary>
         /// A category of the market asks the server for its listings and shows the ones it sends; a buy of more
-        /// than a listing holds buys all it holds.
+        /// than a listing holds buys all it holds. Opened to sell (the bag's sell button), it starts on the consign tab.
         /// </summary>
         [Fact]
         public void ConsignmentListsTheServersListingsAndBuysAtMostTheirCount()
@@ -209,6 +209,11 @@ namespace Game.Tests
             CSReqBuyConsignmentItem buy = Next(EnmCmdID.CS_REQ_BUY_CONSIGNMENT_ITEM, before).stBody.stCSReqBuyConsignmentItem;
             Assert.Equal(77UL, buy.ullConsignmentGID);
             Assert.Equal(3, buy.iBuyCnt);
+            Assert.True(InGame.Click("Consignment/CloseButton"));
+
+            GameKernel.Get<IConsignmentSys>(EServiceType.ConsignmentSys).OpenConsignor(EN_ConsignmentStatus.EN_ConsignmentStatus_Sell);
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_ShopCenterUI) != null && ShopCenterMainUI.GetShopCenterMainUI().consignmentUI.sellMainObj != null);
+            Assert.True(ShopCenterMainUI.GetShopCenterMainUI().consignmentUI.FunctionToggleList[1].isOn);
             Assert.True(InGame.Click("Consignment/CloseButton"));
         }
 
