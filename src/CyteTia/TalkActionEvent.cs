@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public enum TalkActionEvent
     {
-        TalkActionEvent_OpenExchangeDlg = 0,
+        TalkActionEvent_OpenExchangeDlg = (int)eTalkEventType.Exchange,
     }
 }

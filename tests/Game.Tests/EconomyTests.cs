@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using CyteTia;
 using CyteTia.Framework;
 using iMSDKAdapter;
@@ -218,7 +219,8 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The exchange shop asks for the offers of its first menus and shows the ones the server sends; an offer
+        /// An NPC's exchange option (the action its dialog button runs) opens the exchange shop, which asks for the
+        /// offers of its first menus and shows the ones the server sends; an offer
         /// whose materials the bag lacks sends nothing, one paid in money sends its tag and order once confirmed.
         /// </summary>
         [Fact]
@@ -226,7 +228,8 @@ namespace Game.Tests
         {
             InGame.Enter();
             int opened = InGame.Sent(EnmCmdID.CS_REQ_OPEN_EXCHANGE_TAG).Count;
-            UI.ReqLoadUI(UIID.UIID_ExchangeUI);
+            bralevan.ClientNpcTalkTreeType option = new bralevan.ClientNpcTalkTreeType { uiEvent1 = (uint)eTalkEventType.Exchange };
+            typeof(NPCDialog).GetMethod("_DoTalkAction", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { option, null });
             CSReqOpenExchangeTag tag = Next(EnmCmdID.CS_REQ_OPEN_EXCHANGE_TAG, opened).stBody.stCSReqOpenExchangeTag;
             Assert.Equal(new int[] { 1000, 2000, 3000 }, new int[] { tag.iMainTag, tag.iClassifyTag, tag.iSubTag });
             ExchangeUI shop = UI.GetUI<ExchangeUI>(UIID.UIID_ExchangeUI);
