@@ -184,7 +184,8 @@ namespace GameStart
         }
 
         /// <summary>
-        /// The shop centre's root, ShopCenterMainUI, holds the consignment market: its buy, consign and sell-for-silver
+        /// The shop centre's root, ShopCenterMainUI, holds the shop centre page (where an item's sale jumps to, by
+        /// the path ShopCenterMainUI/ShopCenter) and the consignment market: its buy, consign and sell-for-silver
         /// tabs, the buy page (the category menu the code makes from its two hidden templates, the search field,
         /// the filter buttons, the four sortable column heads, the list of listings and the buy detail), the list of
         /// the player's own listings behind the sold-list button, and the node the sell page is attached under.
@@ -193,6 +194,9 @@ namespace GameStart
         {
             GameObject go = View("ShopCenterUI");
             ShopCenterMainUI main = Node("ShopCenterMainUI", go).AddComponent<ShopCenterMainUI>();
+            ShopCenter shopCenter = Node("ShopCenter", main.gameObject).AddComponent<ShopCenter>();
+            shopCenter.m_CentralAreaGrid = Node("Goods", shopCenter.gameObject).AddComponent<ToggleGroup>();
+            FillFields(shopCenter);
             ConsignmentUI ui = main.consignmentUI = Node("Consignment", main.gameObject).AddComponent<ConsignmentUI>();
             ToggleGroup tabs = Node("Tabs", ui.gameObject).AddComponent<ToggleGroup>();
             EN_ConsignmentStatus[] states = { EN_ConsignmentStatus.EN_ConsignmentStatus_Buy, EN_ConsignmentStatus.EN_ConsignmentStatus_Sell, EN_ConsignmentStatus.EN_ConsignmentStatus_SellAsSilver };
