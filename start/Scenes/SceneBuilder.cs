@@ -1,5 +1,7 @@
 // Part of the start program (stands for the scene files): builds a scene's objects in code, as a loaded scene holds them.
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEditor.Events;
 using UnityEngine;
 using UnityEngine.Events;
@@ -65,6 +67,39 @@ namespace GameStart
             GameObject go = Node(name, parent);
             go.AddComponent<InputField>().textComponent = Label("Text", go);
             return go;
+        }
+
+        /// <summary>
+        /// Gives each unset public field of the component whose type is the engine's (a GameObject, a Transform or
+        /// a uGUI component) a child named after the field, holding that part, as the inspector sets it; arrays,
+        /// assets and the game's own components are left to the caller.
+        /// </summary>
+        public static void FillFields(Component component)
+        {
+            foreach (FieldInfo field in component.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                Type type = field.FieldType;
+                if (type.Namespace == null || !type.Namespace.StartsWith("UnityEngine") || (field.GetValue(component) as UnityEngine.Object) != null)
+                {
+                    continue;
+                }
+                if (type == typeof(GameObject))
+                {
+                    field.SetValue(component, Node(field.Name, component.gameObject));
+                }
+                else if (type == typeof(InputField))
+                {
+                    field.SetValue(component, Field(field.Name, component.gameObject).GetComponent<InputField>());
+                }
+                else if (type == typeof(Transform) || type == typeof(RectTransform))
+                {
+                    field.SetValue(component, Node(field.Name, component.gameObject).GetComponent(type));
+                }
+                else if (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
+                {
+                    field.SetValue(component, Node(field.Name, component.gameObject).AddComponent(type));
+                }
+            }
         }
     }
 }
