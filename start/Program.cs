@@ -39,6 +39,7 @@ namespace GameStart
             MapScenes.Register();
             EnterWorldViews.Register();
             MainScreenViews.Register();
+            SocialViews.Register();
             Application.RegisterLogCallback(OnLog);
 
             GameKernel.AllSystemInitializedEvent.RegisterHandler(level => Console.WriteLine("service level " + level + " reached"));

@@ -250,6 +250,25 @@ namespace GameServer
                             names.aszFemaleList[i] = StringUtility.StringToUTF8Bytes(RandomName(ms_FemaleGivenNames));
                         }
                         return rsp;
+                    case EnmCmdID.CS_REQ_SPEAK:
+                        // The only listener on the channel is the speaker: the speech comes back to it.
+                        if (session.m_Role == null)
+                        {
+                            return null;
+                        }
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_SPEAK);
+                        CSReqSpeak speak = req.stBody.stCSReqSpeak;
+                        CSNotifySpeak heard = rsp.stBody.stCSNotifySpeak;
+                        heard.dwType = speak.dwType;
+                        heard.dwColor = speak.dwColor;
+                        heard.szContent = speak.szContent;
+                        heard.szTargetName = speak.szTargetName;
+                        heard.ullTargetRoleID = speak.ullTargetRoleID;
+                        heard.ullSpeakerRoleID = session.m_Role.ullUID;
+                        heard.szSpeakerRoleName = session.m_Role.szRolename;
+                        heard.bSpeakerCountryID = session.m_Role.bCountryID;
+                        heard.bSpeakerGender = session.m_Role.bGender;
+                        return rsp;
                     case EnmCmdID.CS_REQ_FIN_CHANGE_MAP:
                         return Reply(req, EnmCmdID.CS_RES_FIN_CHANGE_MAP);
                     case EnmCmdID.CS_REQ_CMP_TIME:
