@@ -49,6 +49,32 @@ public class MailSnapShot : MonoBehaviour
     /// <summary>
     /// Shows the mail's read state as the mail system now holds it.
     /// </summary>
+    /// <summary>
+    /// A click on the row opens the mail in the detail screen and tells the server it is read.
+    /// </summary>
+    public void OnClickSnapShot()
+    {
+        IUISys uiSys = GameKernel.Get<IUISys>(EServiceType.UISys);
+        if (uiSys != null)
+        {
+            uiSys.ReqLoadUI(UIID.UIID_MailDetail_UI, OnMailDetailLoaded, m_ullMailID);
+        }
+        IMailSys mailSys = GameKernel.Get<IMailSys>(EServiceType.MailSys);
+        if (mailSys != null)
+        {
+            mailSys.OnReqReadMail(m_ullMailID);
+        }
+    }
+
+    private void OnMailDetailLoaded(object para, GameObject go)
+    {
+        MailDetail detail = go != null ? go.GetComponent<MailDetail>() : null;
+        if (detail != null)
+        {
+            detail.MailID = (ulong)para;
+        }
+    }
+
     public void UpdateSnapShot()
     {
         IMailSys mailSys = GameKernel.Get<IMailSys>(EServiceType.MailSys);

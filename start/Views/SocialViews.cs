@@ -24,6 +24,8 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/SystemSetting/SelectRegion", BuildSelectRegion);
             Engine.RegisterPrefab("UI/Prefabs/Others/SettingUI", BuildSetting);
             Engine.RegisterPrefab("UI/Prefabs/SystemSetting/General", BuildGeneral);
+            Engine.RegisterPrefab("UI/Prefabs/Friend/FriendUI", BuildFriend);
+            Engine.RegisterPrefab("UI/Prefabs/Mail/MailDetailUI", BuildMailDetail);
         }
 
         static GameObject View(string name)
@@ -139,8 +141,10 @@ namespace GameStart
             ui.m_HornChatContentRoot = Node("HornContentList", ui.m_HornChatPanel);
             ui.m_ZhuBOPanel = Node("ZhuBoPanel", main, false);
             ui.m_RectZhuBOPanel = ui.m_ZhuBOPanel.GetComponent<RectTransform>();
-            ui.m_InstanceChatContent = ChatRow("ChatContent", ui);
-            ui.m_InstanceHeroChatContent = ChatRow("HeroChatContent", ui);
+            RectTransform hornList = ui.m_HornChatContentRoot.GetComponent<RectTransform>();
+            RectTransform panel = ui.ChatPanel.GetComponent<RectTransform>();
+            ui.m_InstanceChatContent = ChatRow("ChatContent", ui.ChatPanel, ui.m_ChatContentRootRect, panel, hornList, ui.rectHornPanel, false);
+            ui.m_InstanceHeroChatContent = ChatRow("HeroChatContent", ui.ChatPanel, ui.m_ChatContentRootRect, panel, hornList, ui.rectHornPanel, false);
             ui.m_InstanceVoipContent = Node("VoipContent", ui.ChatPanel, false);
             Filled<ChatVoipContent>(ui.m_InstanceVoipContent);
             ui.m_InstanceHeroVoipContent = Node("HeroVoipContent", ui.ChatPanel, false);
@@ -182,16 +186,20 @@ namespace GameStart
             return go;
         }
 
-        /// <summary>A hidden text row: name, speaker portrait, region and the message with its link.</summary>
-        static GameObject ChatRow(string name, ChatPanelUI ui)
+        /// <summary>
+        /// A hidden text row: name, speaker portrait, region and the message with its link; it lays itself out against
+        /// the list it is put in (and the horn list, where the chat panel has one).
+        /// </summary>
+        static GameObject ChatRow(string name, GameObject parent, RectTransform list, RectTransform panel, RectTransform hornList, RectTransform hornPanel, bool friendUI)
         {
-            GameObject row = Node(name, ui.ChatPanel, false);
+            GameObject row = Node(name, parent, false);
             ChatTextContent content = row.AddComponent<ChatTextContent>();
+            content.bFriendUI = friendUI;
             content.layoutElement = row.AddComponent<LayoutElement>();
-            content.ChatContentRootRect = ui.m_ChatContentRootRect;
-            content.PanelrectRect = ui.ChatPanel.GetComponent<RectTransform>();
-            content.HornChatContentRootRect = ui.m_HornChatContentRoot.GetComponent<RectTransform>();
-            content.HornPanelrectRect = ui.rectHornPanel;
+            content.ChatContentRootRect = list;
+            content.PanelrectRect = panel;
+            content.HornChatContentRootRect = hornList;
+            content.HornPanelrectRect = hornPanel;
             content.NameText = Label("Name", row);
             content.HeadImg = Picture("Head", row);
             content.RegionText = Label("Region", row);
