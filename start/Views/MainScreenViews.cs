@@ -225,6 +225,7 @@ namespace GameStart
             ui.TeamToggle.group = tabs;
             Trigger(ui.TeamToggle.gameObject, EventTriggerType.PointerClick, ui.OnTeamToggleClicked);
             ui.TeamMemberNumText = Label("TeamMemberNum", ui.TeamToggle.gameObject);
+            SocialViews.AddTeamMemberPanel(ui);
             ui.TaskList = Node("TaskList", ui.PanelGO);
             ui.CityWarPanelGO = Node("CityWarPanel", ui.PanelGO, false);
             ui.CountryWarRewardPanel = Node("CountryWarRewardPanel", ui.PanelGO, false);

@@ -26,6 +26,26 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/SystemSetting/General", BuildGeneral);
             Engine.RegisterPrefab("UI/Prefabs/Friend/FriendUI", BuildFriend);
             Engine.RegisterPrefab("UI/Prefabs/Mail/MailDetailUI", BuildMailDetail);
+            Engine.RegisterPrefab("UI/Prefabs/Team/TeamMainUI", BuildTeamMain);
+            Engine.RegisterPrefab("UI/Prefabs/Team/TeamRecruitUI", BuildTeamRecruit);
+            Engine.RegisterPrefab("UI/Prefabs/NPC/UIFindFollowedNpc", BuildFindFollowedNpc);
+            Engine.RegisterPrefab("UI/Prefabs/Ranking/RankingList", BuildRankingList);
+            Engine.RegisterPrefab("UI/Prefabs/LuckyMoney/SetLuckyMoneyUI", BuildSetLuckyMoney);
+            Engine.RegisterPrefab("UI/Prefabs/LuckyMoney/GetLuckyMoneyUI", BuildGetLuckyMoney);
+            Engine.RegisterPrefab("UI/Prefabs/LuckyMoney/ShowLuckyMoneyUI", BuildShowLuckyMoney);
+            Engine.RegisterPrefab("UI/Prefabs/Privilege/Privilege", BuildPrivilege);
+            Engine.RegisterPrefab("UI/Prefabs/Others/GuideSnsGroupMessageBox", BuildGuideSnsGroup);
+            Engine.RegisterPrefab("UI/Prefabs/JieYi/JieYiCreateUI", BuildJieYiCreate);
+            Engine.RegisterPrefab("UI/Prefabs/JieYi/JieYiConfirm", BuildJieYiConfirm);
+            Engine.RegisterPrefab("UI/Prefabs/JieYi/JieyiModifyNickName", BuildJieYiModifyNick);
+            Engine.RegisterPrefab("UI/Prefabs/JieYi/JieyiModifyNotice", BuildJieYiModifyNotice);
+            Engine.RegisterPrefab("UI/Prefabs/Engage/EngageUI", BuildEngage);
+            Engine.RegisterPrefab("UI/Prefabs/Voice/UIBeautyMsg", BuildBeautyMsg);
+            Engine.RegisterPrefab("UI/Prefabs/Voice/UIBeautyOperation", BuildBeautyOperation);
+            Engine.RegisterPrefab("UI/Prefabs/ZhuBo/ZhuBoZengSong", BuildZhuBoGift);
+            Engine.RegisterPrefab("UI/Prefabs/Share/WarShare", BuildWarShare);
+            Engine.RegisterPrefab("UI/Prefabs/Share/AnchorShare", BuildAnchorShare);
+            Engine.RegisterPrefab("UI/Prefabs/Share/ShareMessageBox", BuildShareMessage);
         }
 
         static GameObject View(string name)
@@ -141,6 +161,7 @@ namespace GameStart
             ui.m_HornChatContentRoot = Node("HornContentList", ui.m_HornChatPanel);
             ui.m_ZhuBOPanel = Node("ZhuBoPanel", main, false);
             ui.m_RectZhuBOPanel = ui.m_ZhuBOPanel.GetComponent<RectTransform>();
+            AddZhuBoPanel(ui.m_ZhuBOPanel);
             RectTransform hornList = ui.m_HornChatContentRoot.GetComponent<RectTransform>();
             RectTransform panel = ui.ChatPanel.GetComponent<RectTransform>();
             ui.m_InstanceChatContent = ChatRow("ChatContent", ui.ChatPanel, ui.m_ChatContentRootRect, panel, hornList, ui.rectHornPanel, false);
