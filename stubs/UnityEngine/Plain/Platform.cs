@@ -8,7 +8,8 @@ namespace UnityEngine
     public enum FullScreenMovieScalingMode { None, AspectFit, AspectFill, Fill }
 
     // No Java VM here: calls do nothing and give default values, but for the memory query of the game's Android
-    // activity (MainActivity.GetMemoryInfo: "total;available;threshold;pss" in bytes), answered from this machine.
+    // activity (MainActivity.GetMemoryInfo: "total;available;threshold;pss" in bytes), answered from this machine,
+    // and for a stand-in's native object that overrides Call.
     public class AndroidJavaObject : IDisposable
     {
         readonly string m_ClassName;
@@ -16,7 +17,7 @@ namespace UnityEngine
         public AndroidJavaObject(string className, params object[] args) { m_ClassName = className; }
 
         public void Call(string methodName, params object[] args) { }
-        public T Call<T>(string methodName, params object[] args) { return default(T); }
+        public virtual T Call<T>(string methodName, params object[] args) { return default(T); }
         public void CallStatic(string methodName, params object[] args) { }
 
         public T CallStatic<T>(string methodName, params object[] args)
