@@ -527,8 +527,11 @@ namespace CyteTia
 			}
 			
 			// Opens the initial class header once. A second call with the same class would
-			// collapse it.
-			ActiveGroup(strActiveGroup, activetogGroup, true);
+			// collapse it. Before the server has described any board there is no header to open.
+			if (activetogGroup != null)
+			{
+				ActiveGroup(strActiveGroup, activetogGroup, true);
+			}
 		}
 		
 		/// <summary>
