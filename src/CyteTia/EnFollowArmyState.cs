@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public enum EnFollowArmyState
     {
-        ENFOLLOW_CAPTAIN = 0,
+        ENFOLLOW_CAPTAIN = 1,
     }
 }

@@ -17,6 +17,13 @@ namespace CyteTia
         {
             if (oneChatInfo == null)
             {
+                // A contact opened for chat before any message is known by what the chat was opened with.
+                tempTargetInfo target;
+                FriendSys friendSys = Framework.GameKernel.Get<FriendSys>(EServiceType.FriendSys);
+                if (m_texName != null && friendSys != null && friendSys.m_DicTmpChatTargetInfo.TryGetValue(uiRoleID, out target))
+                {
+                    m_texName.text = target.strName;
+                }
                 return;
             }
             if (m_texName != null)

@@ -45,6 +45,7 @@ namespace GameStart
             Btn("CloseButton", go, ui.OnClickCloseButton);
             ui.m_RankingTypeToggleGroup = Node("RankingTypeGroup", go).AddComponent<ToggleGroup>();
             ui.m_RankingTypeToggleTemplate = LabelledToggle("RankingTypeTemplate", go);
+            Node("BackgroundChecked", ui.m_RankingTypeToggleTemplate.gameObject, false);
             ui.m_RankingTypeToggleTemplate.gameObject.SetActive(false);
             ui.m_RankingGroupTemplate = LabelledToggle("RankingGroupTemplate", go);
             ui.m_RankingGroupTemplate.gameObject.AddComponent<ToggleGroup>().allowSwitchOff = true;
