@@ -96,11 +96,15 @@ namespace GameStart
             return go;
         }
 
-        /// <summary>A MelbeRex combo box: its shown text, and the drop-down list whose buttons are clones of OrigButton.</summary>
+        /// <summary>
+        /// A MelbeRex combo box with no items of its own (its screen fills them): its shown text, and the drop-down
+        /// list whose buttons are clones of OrigButton.
+        /// </summary>
         static MelbeRex ComboBox(string name, GameObject parent)
         {
             Button combo = Node(name, parent).AddComponent<Button>();
             MelbeRex box = combo.gameObject.AddComponent<MelbeRex>();
+            box.ItemStringArray = new string[0];
             UnityEventTools.AddPersistentListener(combo.onClick, box.ShowHideDownList);
             box.ShowedText = Label("Text", box.gameObject);
             box.MaskPanel = Node("Mask", box.gameObject);

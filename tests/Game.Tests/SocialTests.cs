@@ -515,6 +515,51 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The chat panel's beauty channel talks to the companion (server channel 9) under the streamer bar; the
+        /// voice bar's companion button opens her console.
+        /// </summary>
+        [Fact]
+        public void BeautyChannelTalksToTheCompanion()
+        {
+            InGame.Enter();
+            Close(UIID.UIID_ChatPanelUI, UIID.UIID_BeautyOperation);
+            Click("OpenChatPanelButton");
+            ChatPanelUI chat = Opened<ChatPanelUI>(UIID.UIID_ChatPanelUI);
+            Click("BeautyToggle");
+            Assert.True(chat.m_ZhuBOPanel.activeSelf);
+            int speeches = InGame.Sent(EnmCmdID.CS_REQ_SPEAK).Count;
+            InGame.Type("InputField", "hi beauty");
+            Click("SendButton");
+            CSReqSpeak speak = Next(EnmCmdID.CS_REQ_SPEAK, speeches).stBody.stCSReqSpeak;
+            Assert.Equal(9u, speak.dwType);
+            Assert.Equal("hi beauty", Text(speak.szContent));
+            Close(UIID.UIID_ChatPanelUI);
+
+            UI.GetUI<UIRealtimeVoice_Stable>(UIID.UIID_RealtimeVoice_Stable).OnBeautyOpBtnClicked();
+            Assert.NotNull(Opened<UIBeautyOperation>(UIID.UIID_BeautyOperation));
+            Close(UIID.UIID_BeautyOperation);
+        }
+
+        /// <summary>A war result shared from its result screen shows the player's numbers and reports the share to the server.</summary>
+        [Fact]
+        public void WarShareShowsTheResultAndReportsTheShare()
+        {
+            InGame.Enter();
+            Close(UIID.UIID_WarShare);
+            IShareSystem share = GameKernel.Get<IShareSystem>(EServiceType.ShareSys);
+            share.SetWarShareInfo(new WarShareInfo { shareType = ShareType.CountryWarShare, myKillNum = 12, myAssistNum = 3, myRank = 5,
+                attCountryID = 1, defCountryID = 2, winCountryID = 1 });
+            share.Share(ShareType.CountryWarShare);
+            WarShareCtrl war = Opened<WarShareCtrl>(UIID.UIID_WarShare);
+            Assert.Equal("12", war.m_MyKillNum.text);
+            Assert.Equal("5", war.m_MyRank.text);
+            int reports = InGame.Sent(EnmCmdID.CS_REQ_SHARE_CLICK_OSS).Count;
+            Click("ShareToFriendsButton");
+            Assert.Equal((int)pelnelix.SubFunctionTypeDef.SUB_TYPE_COUNTRY_WAR, Next(EnmCmdID.CS_REQ_SHARE_CLICK_OSS, reports).stBody.stCSReqShareClickOss.iChannel);
+            Close(UIID.UIID_WarShare);
+        }
+
+        /// <summary>
         /// The rankings list the boards the server describes as type toggles, and ask for the first board's rows.
         /// </summary>
         [Fact]
