@@ -156,6 +156,7 @@ namespace GameServer
                     if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_RES_ROLE_LOGIN)
                     {
                         Write(stream, ActorProp(session));
+                        Write(stream, MemberGifts());
                     }
                 }
             }
@@ -302,6 +303,20 @@ namespace GameServer
         {
             return ms_Surnames[m_Random.Next(ms_Surnames.Length)] + givenNames[m_Random.Next(givenNames.Length)]
                 + givenNames[m_Random.Next(givenNames.Length)];
+        }
+
+        /// <summary>
+        /// The platform members' gifts (8531), the normal and the super one; they hold no items here.
+        /// </summary>
+        private static CSPKG MemberGifts()
+        {
+            CSPKG notify = new CSPKG();
+            notify.stHead.dwCmdID = (uint)EnmCmdID.CS_SNS_NOTIFY_JOIN_VIP_AWARD_INFO;
+            notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
+            notify.stBody.construct((long)EnmCmdID.CS_SNS_NOTIFY_JOIN_VIP_AWARD_INFO);
+            notify.stBody.stCSSnsNotifyJoinVipAwardInfo.bEntryCnt = 2;
+            notify.stBody.stCSSnsNotifyJoinVipAwardInfo.astAwardInfo[1].bIsSuper = 1;
+            return notify;
         }
 
         /// <summary>
