@@ -2,6 +2,6 @@ namespace net
 {
 	public enum ENMActorAttributeInteger
 	{
-		ENM_ActorAttributeInteger_HeroID = 1246,
+		ENM_ActorAttributeInteger_HeroID = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_CHARACTER_TYPE,
 	}
 }
