@@ -179,6 +179,7 @@ namespace GameServer
                     if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_RES_ROLE_LOGIN)
                     {
                         Write(stream, ActorProp(session));
+                        Write(stream, MemberGifts());
                         // Notifications, built as replies to no request.
                         Write(stream, BenefitTabs());
                         Write(stream, TreasureBag(Reply(new CSPKG(), EnmCmdID.CS_RES_OPEN_TJBD_EXCHANGE_TAG)));
@@ -290,6 +291,25 @@ namespace GameServer
                             names.aszFemaleList[i] = StringUtility.StringToUTF8Bytes(RandomName(ms_FemaleGivenNames));
                         }
                         return rsp;
+                    case EnmCmdID.CS_REQ_SPEAK:
+                        // The only listener on the channel is the speaker: the speech comes back to it.
+                        if (session.m_Role == null)
+                        {
+                            return null;
+                        }
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_SPEAK);
+                        CSReqSpeak speak = req.stBody.stCSReqSpeak;
+                        CSNotifySpeak heard = rsp.stBody.stCSNotifySpeak;
+                        heard.dwType = speak.dwType;
+                        heard.dwColor = speak.dwColor;
+                        heard.szContent = speak.szContent;
+                        heard.szTargetName = speak.szTargetName;
+                        heard.ullTargetRoleID = speak.ullTargetRoleID;
+                        heard.ullSpeakerRoleID = session.m_Role.ullUID;
+                        heard.szSpeakerRoleName = session.m_Role.szRolename;
+                        heard.bSpeakerCountryID = session.m_Role.bCountryID;
+                        heard.bSpeakerGender = session.m_Role.bGender;
+                        return rsp;
                     case EnmCmdID.CS_REQ_FIN_CHANGE_MAP:
                         return Reply(req, EnmCmdID.CS_RES_FIN_CHANGE_MAP);
                     case EnmCmdID.CS_REQ_CMP_TIME:
@@ -393,6 +413,20 @@ namespace GameServer
         {
             return ms_Surnames[m_Random.Next(ms_Surnames.Length)] + givenNames[m_Random.Next(givenNames.Length)]
                 + givenNames[m_Random.Next(givenNames.Length)];
+        }
+
+        /// <summary>
+        /// The platform members' gifts (8531), the normal and the super one; they hold no items here.
+        /// </summary>
+        private static CSPKG MemberGifts()
+        {
+            CSPKG notify = new CSPKG();
+            notify.stHead.dwCmdID = (uint)EnmCmdID.CS_SNS_NOTIFY_JOIN_VIP_AWARD_INFO;
+            notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
+            notify.stBody.construct((long)EnmCmdID.CS_SNS_NOTIFY_JOIN_VIP_AWARD_INFO);
+            notify.stBody.stCSSnsNotifyJoinVipAwardInfo.bEntryCnt = 2;
+            notify.stBody.stCSSnsNotifyJoinVipAwardInfo.astAwardInfo[1].bIsSuper = 1;
+            return notify;
         }
 
         /// <summary>
