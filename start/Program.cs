@@ -59,6 +59,7 @@ namespace GameStart
             MapScenes.Register();
             EnterWorldViews.Register();
             MainScreenViews.Register();
+            FamilyViews.Register();
             Application.RegisterLogCallback(OnLog);
         }
 

@@ -25,6 +25,8 @@ namespace GameServer
         private const int PackageBufferLength = 65536;
         // A hero's HP and MP: nothing here fights, so they stay full at this.
         private const long FullHPAndMP = 100;
+        // A role's silver: nothing here spends it, so it stays at what a family of the first tier costs, ten times over.
+        private const long Silver = 1000000;
         private static readonly string[] ms_Surnames = { "趙", "錢", "孫", "李", "周", "吳", "鄭", "王" };
         private static readonly string[] ms_MaleGivenNames = { "雲", "飛", "龍", "武", "傑", "強", "義", "翔" };
         private static readonly string[] ms_FemaleGivenNames = { "月", "雪", "婷", "芳", "玲", "燕", "蓉", "霞" };
@@ -47,6 +49,7 @@ namespace GameServer
         private readonly List<TcpClient> m_Clients = new List<TcpClient>();
         private readonly Dictionary<string, int> m_Players = new Dictionary<string, int>();
         private readonly Dictionary<int, List<RoleListBriefData>> m_Roles = new Dictionary<int, List<RoleListBriefData>>();
+        private readonly List<ClientFamilyInfo> m_Families = new List<ClientFamilyInfo>();
         private ulong m_LastRoleID;
         private readonly Random m_Random = new Random();
 
@@ -257,6 +260,47 @@ namespace GameServer
                             names.aszFemaleList[i] = StringUtility.StringToUTF8Bytes(RandomName(ms_FemaleGivenNames));
                         }
                         return rsp;
+                    case EnmCmdID.CS_REQ_CREATE_FAMILY:
+                        if (session.m_Role == null)
+                        {
+                            return null;
+                        }
+                        // The new family has the role as its master and only member; the role joins it.
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_JOIN_FAMILY);
+                        ClientFamilyInfo family = rsp.stBody.stCSNotifyJoinFamily.stFamilyInfo;
+                        family.ullFamilyGID = (ulong)m_Families.Count + 1;
+                        family.szName = req.stBody.stCSReqCreateFamily.szFamilyName;
+                        family.bLevel = req.stBody.stCSReqCreateFamily.bLevel;
+                        family.ullMasterRoleID = session.m_Role.ullUID;
+                        family.szMasterRoleName = session.m_Role.szRolename;
+                        family.stSelfData.ullRoleID = session.m_Role.ullUID;
+                        family.stSelfData.szRoleName = session.m_Role.szRolename;
+                        family.stSelfData.bOnlineStat = 1;
+                        family.stSelfData.iLevel = session.m_Role.iLevel;
+                        family.stSelfData.bGender = session.m_Role.bGender;
+                        family.stSelfData.bOfficialPos = (byte)ENMFamilyOfficialPosition.ENM_FAMILY_POS_MASTER;
+                        family.stFamilyMemberList.astMemberList[family.stFamilyMemberList.wMemberNum++] = family.stSelfData;
+                        m_Families.Add(family);
+                        m_Log.WriteLine("family {0} '{1}' created by role {2}", family.ullFamilyGID, StringUtility.UTF8BytesToString(ref family.szName), session.m_Role.ullUID);
+                        return rsp;
+                    case EnmCmdID.CS_REQ_GET_FAMILY_LIST:
+                        rsp = Reply(req, EnmCmdID.CS_RES_GET_FAMILY_LIST);
+                        CSResGetFamilyList list = rsp.stBody.stCSResGetFamilyList;
+                        list.bPageNO = req.stBody.stCSReqGetFamilyList.bPageNO;
+                        // The families kept, a page of them at a time.
+                        for (int i = list.bPageNO * list.astFamilyList.Length; i < m_Families.Count && list.bListCnt < list.astFamilyList.Length; i++)
+                        {
+                            net.FamilyBriefInfo brief = list.astFamilyList[list.bListCnt++];
+                            brief.ullFamilyGID = m_Families[i].ullFamilyGID;
+                            brief.szFamilyName = m_Families[i].szName;
+                            brief.bLevel = m_Families[i].bLevel;
+                            brief.szMasterRoleName = m_Families[i].szMasterRoleName;
+                            brief.ullMasterRoleID = m_Families[i].ullMasterRoleID;
+                            brief.bRecruitStat = m_Families[i].bRecruitStat;
+                            brief.shMemberNum = (short)m_Families[i].stFamilyMemberList.wMemberNum;
+                            brief.shTotalMemberNum = (short)MACROS_COMM_MACRO.MAX_FAMILY_MEMBER_NUM;
+                        }
+                        return rsp;
                     case EnmCmdID.CS_REQ_FIN_CHANGE_MAP:
                         return Reply(req, EnmCmdID.CS_RES_FIN_CHANGE_MAP);
                     case EnmCmdID.CS_REQ_CMP_TIME:
@@ -300,6 +344,7 @@ namespace GameServer
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MAXHP).llValue = FullHPAndMP;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MP).llValue = FullHPAndMP;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MAXMP).llValue = FullHPAndMP;
+            Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_SILVER).llValue = Silver;
             return notify;
         }
 
