@@ -22,6 +22,12 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Family/FamilyMainUI/FamilyMainUI", BuildFamilyMain);
             Engine.RegisterPrefab("UI/Prefabs/Family/FamilyMainUI/FamilyInfoPanelUI", BuildFamilyInfoPanel);
             Engine.RegisterPrefab("UI/Prefabs/Family/SetFamilyAnnouncementUI", BuildSetFamilyAnnouncement);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyMainUI/FamilyManagePanelUI", BuildFamilyManagePanel);
+            Engine.RegisterPrefab("UI/Prefabs/Family/AppointMemberUI", BuildAppointMember);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyManageFundUI", BuildFamilyManageFund);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyTreasuryDetailUI", BuildFamilyTreasuryDetail);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyTreasuryAssignUI", BuildFamilyTreasuryAssign);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyTreasuryInvestUI", BuildFamilyTreasuryInvest);
         }
 
         static GameObject View(string name)
@@ -243,6 +249,225 @@ namespace GameStart
             ui.FamilyAnnouncementInputField = Input("AnnouncementInput", go);
             Btn("EnsureButton", go, ui.OnClickEnsureFamilyAnnouncementBtn);
             Btn("CloseButton", go, ui.OnClickCloseSetFamilyAnnouncementUI);
+            return go;
+        }
+
+        /// <summary>
+        /// Three tabs of one group (each label named Label, as the panel restyles it), each showing its page: the
+        /// members (a row opens the member's head menu), the applicants (agree or refuse a row; refresh, clear) and
+        /// the players to invite (nearby or online); the recruit mode and join level combo boxes.
+        /// </summary>
+        static GameObject BuildFamilyManagePanel()
+        {
+            GameObject go = View("FamilyManagePanelUI");
+            FamilyManagePanelUI ui = go.AddComponent<FamilyManagePanelUI>();
+            GameObject memberPage = Node("MemberPage", go);
+            GameObject applyPage = Node("ApplyPage", go, false);
+            GameObject searchPage = Node("SearchPage", go, false);
+            GameObject tabPanel = Node("TabPanel", go);
+            ToggleGroup tabs = tabPanel.AddComponent<ToggleGroup>();
+            Inspector(ui, "ToggleGroupPanelGO", tabPanel);
+            ui.MemberListToggle = Tog("MemberListTab", tabPanel, true, ui.OnMemberListToggleValChanged, tabs);
+            ui.ApplyListToggle = Tog("ApplyListTab", tabPanel, false, ui.OnApplyListToggleValChanged, tabs);
+            ui.SearchPlayerToggle = Tog("SearchPlayerTab", tabPanel, false, ui.OnSearchPlayerToggleValChanged, tabs);
+            GameObject[] pages = { memberPage, applyPage, searchPage };
+            Toggle[] toggles = { ui.MemberListToggle, ui.ApplyListToggle, ui.SearchPlayerToggle };
+            for (int i = 0; i < pages.Length; i++)
+            {
+                Label("Label", toggles[i].gameObject);
+                toggles[i].gameObject.AddComponent<LayoutElement>();
+                UnityEventTools.AddPersistentListener<bool>(toggles[i].onValueChanged, pages[i].SetActive);
+            }
+
+            DynamicScrollContent members = Scroll<MemberItemOnManagePanel>("MemberList", memberPage);
+            Inspector(ui, "MemberScrollContent", members);
+            Inspector(ui, "OrigMemberListItem", members.m_ItemTemplate);
+            MemberItemOnManagePanel member = members.m_ItemTemplate.GetComponent<MemberItemOnManagePanel>();
+            UnityEventTools.AddPersistentListener(member.gameObject.AddComponent<Button>().onClick, member.OnClickButton);
+            member.m_NameText = Label("Name", member.gameObject);
+            member.m_SexText = Label("Sex", member.gameObject);
+            member.m_OfficialPosText = Label("OfficialPos", member.gameObject);
+            member.m_LevelText = Label("Level", member.gameObject);
+            member.m_ContributeText = Label("Contribute", member.gameObject);
+            member.m_PowerText = Label("Power", member.gameObject);
+            member.m_OnlineText = Label("Online", member.gameObject);
+            member.m_TitleIcon = TitleIcon("TitleIcon", member.gameObject);
+            member.m_BackFlowTag = Node("BackFlowTag", member.gameObject, false);
+            ui.ApplyScrollContent = Scroll<ApplyListItem>("ApplyList", applyPage);
+            Inspector(ui, "OrigApplyListItem", ui.ApplyScrollContent.m_ItemTemplate);
+            ApplyListItem applier = ui.ApplyScrollContent.m_ItemTemplate.GetComponent<ApplyListItem>();
+            applier.m_NameText = Label("Name", applier.gameObject);
+            applier.m_LevelText = Label("Level", applier.gameObject);
+            applier.m_SexText = Label("Sex", applier.gameObject);
+            applier.m_JobText = Label("Job", applier.gameObject);
+            applier.m_OnlineText = Label("Online", applier.gameObject);
+            Btn("AgreeButton", applier.gameObject, applier.OnClickAgreeButton);
+            Btn("DisagreeButton", applier.gameObject, applier.OnCLickDisagreeButton);
+            Btn("RefreshListButton", applyPage, ui.OnClickRefreshListButton);
+            Btn("ClearListButton", applyPage, ui.OnClickClearListButton);
+            DynamicScrollContent players = Scroll<SearchListItem>("PlayerList", searchPage);
+            Inspector(ui, "SearchPlayerScrollContent", players);
+            Inspector(ui, "OrigSearchPlayerItem", players.m_ItemTemplate);
+            SearchListItem player = players.m_ItemTemplate.GetComponent<SearchListItem>();
+            player.m_NameText = Label("Name", player.gameObject);
+            player.m_LevelText = Label("Level", player.gameObject);
+            player.m_SexText = Label("Sex", player.gameObject);
+            player.m_JobText = Label("Job", player.gameObject);
+            player.m_SalaryText = Label("Salary", player.gameObject);
+            player.m_InviteBtn = Btn("InviteButton", player.gameObject, player.OnClickInviteButton);
+            player.m_TextOnButton = Label("Text", player.m_InviteBtn.gameObject);
+            ToggleGroup whom = Part<ToggleGroup>("Whom", searchPage);
+            Inspector(ui, "AroundToggle", Tog("AroundToggle", whom.gameObject, false, ui.OnAroundToggleValChanged, whom));
+            Tog("CanRecruitToggle", whom.gameObject, false, ui.OnCanRecruitToggleValChanged, whom);
+            Inspector(ui, "NoteText", Label("Note", searchPage));
+
+            MelbeRex recruitStat = Combo("RecruitStatCombo", go);
+            recruitStat.ItemStringArray = new string[] { "Approve", "Free", "Closed" };
+            Inspector(ui, "RecruitStatComboBox", recruitStat);
+            Inspector(ui, "ApplyLevelComboBox", Combo("ApplyLevelCombo", go));
+            return go;
+        }
+
+        /// <summary>The member's name and post, the three posts to pick (one at a time), and confirm.</summary>
+        static GameObject BuildAppointMember()
+        {
+            GameObject go = View("AppointMemberUI");
+            AppointMemberUI ui = go.AddComponent<AppointMemberUI>();
+            ui.MemberNameText = Label("MemberName", go);
+            ToggleGroup posts = Part<ToggleGroup>("Posts", go);
+            ui.ViceMasterToggle = Tog("ViceMasterToggle", posts.gameObject, false, ui.OnViceMasterValChanged, posts);
+            ui.ElderToggle = Tog("ElderToggle", posts.gameObject, false, ui.OnElderValChanged, posts);
+            ui.MemberToggle = Tog("MemberToggle", posts.gameObject, true, ui.OnMemberValChanged, posts);
+            ui.NoteText = Label("Note", go);
+            Btn("EnsureButton", go, ui.OnClickEnsureButton);
+            Btn("CloseButton", go, ui.OnClickCloseAppointMemberUI);
+            return go;
+        }
+
+        /// <summary>
+        /// The fund window: its title and three tabs of one group in EnumFamilyManageFundUITab order, each showing
+        /// its page: buying fund (or salary), donating goods, and the treasury (details, dividing, investing).
+        /// </summary>
+        static GameObject BuildFamilyManageFund()
+        {
+            GameObject go = View("FamilyManageFundUI");
+            FamilyManageFundUI ui = go.AddComponent<FamilyManageFundUI>();
+            Inspector(ui, "TitleText", Label("Title", go));
+            ToggleGroup tabs = Part<ToggleGroup>("Tabs", go);
+            ui.m_Toggles = new Toggle[]
+            {
+                Tog("BuyFundTab", tabs.gameObject, true, ui.OnBuyFundToggleValChanged, tabs),
+                Tog("DonateItemTab", tabs.gameObject, false, ui.OnDonateItemToggleValChanged, tabs),
+                Tog("AllocFundTab", tabs.gameObject, false, ui.OnAllocFundToggleValChanged, tabs),
+            };
+            Inspector(ui, "AllocFundToggle", ui.m_Toggles[(int)EnumFamilyManageFundUITab.eAllocToggle]);
+            GameObject[] pages = { BuyFamilyFund(go), DonateFamilyItem(go), ManageFamilyTreasury(go) };
+            for (int i = 0; i < pages.Length; i++)
+            {
+                UnityEventTools.AddPersistentListener<bool>(ui.m_Toggles[i].onValueChanged, pages[i].SetActive);
+            }
+            Btn("CloseButton", go, ui.ClosePanel);
+            return go;
+        }
+
+        /// <summary>The count to buy (from 1), what it costs and gives, and the buy, detail and record buttons.</summary>
+        static GameObject BuyFamilyFund(GameObject parent)
+        {
+            GameObject go = Node("BuyFundPage", parent);
+            BuyFamilyFundUI ui = go.AddComponent<BuyFamilyFundUI>();
+            Inspector(ui, "FamilyFundText", Label("FamilyFund", go));
+            GameObject salary = Node("PersonalSalary", go);
+            Inspector(ui, "PersonalSalaryGO", salary);
+            Inspector(ui, "PersonalSalaryText", Label("Text", salary));
+            Inspector(ui, "LimitStringText", Label("Limit", go));
+            InputField count = Input("BuyNumInput", go);
+            count.text = "1";
+            UnityEventTools.AddVoidPersistentListener(count.onEndEdit, ui.InputEndCheck);
+            Inspector(ui, "BuyNumInputField", count);
+            Inspector(ui, "CostMoneyIcon", Part<Image>("CostMoneyIcon", go));
+            Inspector(ui, "CostText", Label("Cost", go));
+            Btn("AddButton", go, ui.OnClickAddBtn);
+            Btn("MinusButton", go, ui.OnClickMinusBtn);
+            Btn("MaxButton", go, ui.OnClickMaxBtn);
+            Btn("BuyButton", go, ui.OnClickBuyBtn);
+            Btn("DetailButton", go, ui.OnClickShowDetail);
+            Btn("BuyRecordButton", go, ui.OnClickShowBuyRecord);
+            return go;
+        }
+
+        /// <summary>The goods of the two levels (one at a time), the count to give (today's count of the daily most), and what it adds.</summary>
+        static GameObject DonateFamilyItem(GameObject parent)
+        {
+            GameObject go = Node("DonateItemPage", parent, false);
+            DonateFamilyItemUI ui = go.AddComponent<DonateFamilyItemUI>();
+            ToggleGroup levels = Part<ToggleGroup>("Levels", go);
+            Inspector(ui, "LowLevelToggle", Tog("LowLevelToggle", levels.gameObject, false, ui.OnLowLevelItemToggleValChange, levels));
+            Inspector(ui, "HighLevelToggle", Tog("HighLevelToggle", levels.gameObject, false, ui.OnHighLevelItemToggleValChange, levels));
+            Inspector(ui, "CountText", Label("Count", go));
+            InputField count = Input("DonateNumInput", go);
+            count.text = "0";
+            UnityEventTools.AddVoidPersistentListener(count.onEndEdit, ui.DonateNumCheck);
+            Inspector(ui, "DonateNumInputField", count);
+            Inspector(ui, "SalaryText", Label("Salary", go));
+            Inspector(ui, "TreasureText", Label("Treasure", go));
+            Btn("IncreaseButton", go, ui.OnClickIncreaseBtn);
+            Btn("DecreaseButton", go, ui.OnClickDecreaseBtn);
+            Btn("MaxButton", go, ui.OnClickMaxBtn);
+            Btn("DonateButton", go, ui.OnClickDonateButton);
+            return go;
+        }
+
+        static GameObject ManageFamilyTreasury(GameObject parent)
+        {
+            GameObject go = Node("TreasuryPage", parent, false);
+            ManageFamilyTreasuryUI ui = go.AddComponent<ManageFamilyTreasuryUI>();
+            ui.familyTreasury = Label("Treasury", go);
+            Btn("ShowDetailsButton", go, ui.OnShowDetails);
+            Btn("DistributeButton", go, ui.OnDistributeTreasury);
+            Btn("ChargeButton", go, ui.OnChargeTreasury);
+            return go;
+        }
+
+        /// <summary>The lines are clones of the hidden DetailInfo text, put under the scroll root.</summary>
+        static GameObject BuildFamilyTreasuryDetail()
+        {
+            GameObject go = View("FamilyTreasuryDetailUI");
+            FamilyTreasuryDetailUI ui = go.AddComponent<FamilyTreasuryDetailUI>();
+            ui.m_ScrollRoot = Node("ScrollRoot", go);
+            ui.m_DetailInfo = Label("DetailInfo", go).gameObject;
+            ui.m_DetailInfo.SetActive(false);
+            Btn("CloseButton", go, ui.OnClickClose);
+            return go;
+        }
+
+        /// <summary>The members' shares, seven rows a page cloned from the hidden DetailInfo row; pages, OK and close.</summary>
+        static GameObject BuildFamilyTreasuryAssign()
+        {
+            GameObject go = View("FamilyTreasuryAssignUI");
+            FamilyTreasuryAssignUI ui = go.AddComponent<FamilyTreasuryAssignUI>();
+            ui.m_ScrollRoot = Node("ScrollRoot", go);
+            ui.m_DetailInfo = Node("DetailInfo", go, false);
+            FamilyTreasuryAssignDetailUI row = ui.m_DetailInfo.AddComponent<FamilyTreasuryAssignDetailUI>();
+            row.m_name = Label("Name", ui.m_DetailInfo);
+            row.contribute = Label("Contribute", ui.m_DetailInfo);
+            row.money = Label("Money", ui.m_DetailInfo);
+            ui.pageInfo = Label("PageInfo", go);
+            Btn("PageUpButton", go, ui.OnClickPageUp);
+            Btn("PageDownButton", go, ui.OnClickPageDown);
+            Btn("OKButton", go, ui.OnClickOK);
+            Btn("CloseButton", go, ui.OnClickClose);
+            return go;
+        }
+
+        /// <summary>The amount to put into the treasury, in ten thousands (digits only).</summary>
+        static GameObject BuildFamilyTreasuryInvest()
+        {
+            GameObject go = View("FamilyTreasuryInvestUI");
+            FamilyTreasuryInvestUI ui = go.AddComponent<FamilyTreasuryInvestUI>();
+            ui.inputField = Input("InvestInput", go);
+            UnityEventTools.AddVoidPersistentListener(ui.inputField.onEndEdit, ui.OnEditEnd);
+            Btn("OKButton", go, ui.OnOK);
+            Btn("CancelButton", go, ui.OnCancel);
             return go;
         }
     }

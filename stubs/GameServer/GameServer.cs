@@ -27,6 +27,8 @@ namespace GameServer
         private const long FullHPAndMP = 100;
         // A role's silver: nothing here spends it, so it stays at what a family of the first tier costs, ten times over.
         private const long Silver = 1000000;
+        // The world's level seal: the level roles may reach until it breaks.
+        private const int LevelSealLevel = 60;
         private static readonly string[] ms_Surnames = { "趙", "錢", "孫", "李", "周", "吳", "鄭", "王" };
         private static readonly string[] ms_MaleGivenNames = { "雲", "飛", "龍", "武", "傑", "強", "義", "翔" };
         private static readonly string[] ms_FemaleGivenNames = { "月", "雪", "婷", "芳", "玲", "燕", "蓉", "霞" };
@@ -159,6 +161,7 @@ namespace GameServer
                     if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_RES_ROLE_LOGIN)
                     {
                         Write(stream, ActorProp(session));
+                        Write(stream, LevelSeal());
                     }
                 }
             }
@@ -345,6 +348,20 @@ namespace GameServer
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MP).llValue = FullHPAndMP;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MAXMP).llValue = FullHPAndMP;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_SILVER).llValue = Silver;
+            return notify;
+        }
+
+        /// <summary>
+        /// The world's level seal (8002), as a role entering the game is told it: the seal stands at LevelSeal.
+        /// </summary>
+        private static CSPKG LevelSeal()
+        {
+            CSPKG notify = new CSPKG();
+            notify.stHead.dwCmdID = (uint)EnmCmdID.CS_SEAL_NOTIFY_CURRENT_SEAL_INFO;
+            notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
+            notify.stBody.construct((long)EnmCmdID.CS_SEAL_NOTIFY_CURRENT_SEAL_INFO);
+            notify.stBody.stCSNotifyCurrentLevelSealInfo.iLevel = LevelSealLevel;
+            notify.stBody.stCSNotifyCurrentLevelSealInfo.bSealStatus = (byte)ELevelSealStatus.Normal;
             return notify;
         }
 
