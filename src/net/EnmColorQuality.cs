@@ -8,6 +8,6 @@ namespace net
 		ENM_COLOR_QUALITY_YELLOW = 3,
 		ENM_COLOR_QUALITY_GREEN = 4,
 		ENM_COLOR_QUALITY_PURPLE = 5,
-		ENM_Color_None = 6,
+		ENM_Color_None = 0,
 	}
 }
