@@ -181,7 +181,7 @@ namespace GameStart
             MessageBoxResponse box = go.AddComponent<MessageBoxResponse>();
             box.BackPanel = Node("BackPanel", go);
             box.MessageImage = Node("MessageImage", go).AddComponent<Image>();
-            box.Text = Label("Text", go);
+            box.Text = Label("Text", Node("Image", go));
             box.ExitGameButton = Btn("MidOKButton", go, box.OnMidOKResponse).gameObject;
             box.ExitGameMessageText = Label("Text", box.ExitGameButton);
             box.OKGameButton = Btn("OKButton", go, box.OnOKResponse).gameObject;
