@@ -38,6 +38,15 @@ namespace CyteTia
             ms_Instance = this;
         }
 
+        void Start()
+        {
+            IFamilySkillSys sys = GameKernel.Get<IFamilySkillSys>(EServiceType.FamilySkillSys);
+            if (sys != null)
+            {
+                sys.ReqGetResearchedFamilySkillList();
+            }
+        }
+
         void OnDestroy()
         {
             if (ms_Instance == this)
@@ -148,6 +157,26 @@ namespace CyteTia
                 m_ResearchCost.text = next != null ? next.CostFamilyMoney.ToString() : string.Empty;
             }
             m_ResearchPanel.SetActive(true);
+        }
+
+        public void OnClickResearchBtn()
+        {
+            IFamilySkillSys sys = GameKernel.Get<IFamilySkillSys>(EServiceType.FamilySkillSys);
+            if (sys != null && m_iSelected >= 0 && m_iSelected < m_lstSkills.Count)
+            {
+                short skillNo = (short)m_lstSkills[m_iSelected].SkillNo;
+                sys.ReqResearchFamilySkill(skillNo, (short)(GetLevel(m_researched, skillNo) + 1));
+            }
+        }
+
+        public void OnClickLearnBtn()
+        {
+            IFamilySkillSys sys = GameKernel.Get<IFamilySkillSys>(EServiceType.FamilySkillSys);
+            if (sys != null && m_iSelected >= 0 && m_iSelected < m_lstSkills.Count)
+            {
+                short skillNo = (short)m_lstSkills[m_iSelected].SkillNo;
+                sys.ReqLearnFamilySkill(skillNo, (short)(GetLevel(m_learned, skillNo) + 1));
+            }
         }
 
         public void OnLearnSkillSuccRsp()
