@@ -28,6 +28,26 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Family/FamilyTreasuryDetailUI", BuildFamilyTreasuryDetail);
             Engine.RegisterPrefab("UI/Prefabs/Family/FamilyTreasuryAssignUI", BuildFamilyTreasuryAssign);
             Engine.RegisterPrefab("UI/Prefabs/Family/FamilyTreasuryInvestUI", BuildFamilyTreasuryInvest);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyMainUI/FamilyWelfarePanelUI", BuildFamilyWelfarePanel);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyActTipsUI", BuildFamilyActTips);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyMainUI/FamilyActPanelUI", BuildFamilyActPanel);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyActManagerUI", BuildFamilyActManager);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyBuildingUI", BuildFamilyBuilding);
+            Engine.RegisterPrefab("UI/Prefabs/FamilySkill/FamilySkillUI", BuildFamilySkill);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyMainUI/FamilyMainStarUI", BuildFamilyStarMain);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyMainUI/FamilyHelpMemUI", BuildFamilyHelpMem);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyMainUI/FamilyMyEquip", BuildFamilyMyEquip);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyMainUI/FamilyBattlePanelUI", BuildFamilyBattlePanel);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyMainUI/FamilyBattle", BuildFamilyBattleMain);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyBattle/EnrollUI", BuildFamilyBattleEnroll);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyBattle/FamilyPKBeginNotify", BuildFamilyPKBeginNotify);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyBattle/FamilyPKScorePanel", BuildFamilyPKScorePanel);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyBattle/FamilyPKGetSwordNotify", BuildFamilyPKGetSwordNotify);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyMainUI/TaiChangListUI", BuildTaiChangList);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyMainUI/QueryTaiChangUI", BuildQueryTaiChang);
+            Engine.RegisterPrefab("UI/Prefabs/Family/CutFlagBattlePanel", BuildCutFlagBattlePanel);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyMainUI/FamilyTaiChangPanel", BuildFamilyTaiChangPanel);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyMainUI/FamilyTaiChangeAppoint", BuildFamilyTaiChangeAppoint);
         }
 
         static GameObject View(string name)
@@ -468,6 +488,486 @@ namespace GameStart
             UnityEventTools.AddVoidPersistentListener(ui.inputField.onEndEdit, ui.OnEditEnd);
             Btn("OKButton", go, ui.OnOK);
             Btn("CancelButton", go, ui.OnCancel);
+            return go;
+        }
+
+        /// <summary>The benefits, one row per table row the hero's level opens, cloned from the hidden OrigWelfareItem.</summary>
+        static GameObject BuildFamilyWelfarePanel()
+        {
+            GameObject go = View("FamilyWelfarePanelUI");
+            FamilyWelfarePanelUI ui = go.AddComponent<FamilyWelfarePanelUI>();
+            GameObject list = Node("WelfareList", go);
+            GameObject row = Node("OrigWelfareItem", list);
+            FamilyWelfareItemUI item = row.AddComponent<FamilyWelfareItemUI>();
+            Button icon = Part<Button>("Icon", row);
+            UnityEventTools.AddPersistentListener(icon.onClick, item.OnClickIcon);
+            Inspector(item, "WelfareIcon", icon.gameObject.AddComponent<Image>());
+            Inspector(item, "WelfareName", Label("Name", row));
+            Inspector(item, "BriefText", Label("Brief", row));
+            Inspector(item, "StateText", Label("State", row));
+            Button button = Btn("WelfareButton", row, item.OnClickButton);
+            button.image = button.gameObject.AddComponent<Image>();
+            Inspector(item, "WelfareButton", button);
+            Inspector(item, "ButtonText", Label("Text", button.gameObject));
+            Inspector(ui, "OrigWelfareItem", row);
+            return go;
+        }
+
+        static GameObject BuildFamilyActTips()
+        {
+            GameObject go = View("FamilyActTipsUI");
+            FamilyActTipsUI ui = go.AddComponent<FamilyActTipsUI>();
+            Inspector(ui, "ActDescText", Label("ActDesc", go));
+            Btn("CloseButton", go, ui.ClosePanel);
+            return go;
+        }
+
+        /// <summary>
+        /// The activities, one row per table row cloned from the hidden OrigActItem (its button does what the
+        /// activity's state allows, or a note says why not), and the manager button for those who may open them.
+        /// </summary>
+        static GameObject BuildFamilyActPanel()
+        {
+            GameObject go = View("FamilyActPanelUI");
+            FamilyActPanelUI ui = go.AddComponent<FamilyActPanelUI>();
+            GameObject list = Node("ActList", go);
+            GameObject row = Node("OrigActItem", list);
+            FamilyActItemUI item = row.AddComponent<FamilyActItemUI>();
+            Inspector(item, "FrameImage", row.AddComponent<Image>());
+            Button icon = Part<Button>("Icon", row);
+            UnityEventTools.AddPersistentListener(icon.onClick, item.OnClickIcon);
+            Inspector(item, "IconImage", icon.gameObject.AddComponent<Image>());
+            Inspector(item, "NameText", Label("Name", row));
+            Inspector(item, "TimeText", Label("Time", row));
+            Inspector(item, "BriefText", Label("Brief", row));
+            Inspector(item, "AwardText", Label("Award", row));
+            Inspector(item, "StateText", Label("State", row));
+            Button button = Btn("ActButton", row, item.OnClickButton);
+            Inspector(item, "ActButton", button);
+            Inspector(item, "ButtonText", Label("Text", button.gameObject));
+            Inspector(item, "NoteText", Label("Note", row));
+            Inspector(item, "FinishImage", Part<Image>("Finish", row, false));
+            Inspector(ui, "OrigActItem", row);
+            Inspector(ui, "ActMgrButton", Btn("ActMgrButton", go, ui.OnClickActMgrBtn));
+            return go;
+        }
+
+        /// <summary>
+        /// One panel per activity the master sets: its quality and tomorrow's start time (combo boxes wired to the
+        /// change handlers), today's time, the cost, and open now or cancel the automatic start. The TaoNi panel also
+        /// shows its refresh cost and refresh button.
+        /// </summary>
+        static GameObject BuildFamilyActManager()
+        {
+            GameObject go = View("FamilyActManagerUI");
+            FamilyActManagerUI ui = go.AddComponent<FamilyActManagerUI>();
+            GameObject grid = Node("Grid", go);
+            Inspector(ui, "GridTrans", grid.transform);
+            FamilyTaoNiUI taoNi = ActPanel<FamilyTaoNiUI>("TaoNi", grid, enmFamilyActID.TaoNi);
+            Inspector(taoNi, "RefreshCostText", Label("RefreshCost", taoNi.gameObject));
+            Btn("RefreshButton", taoNi.gameObject, taoNi.OnClickRefreshButton);
+            ActPanel<FamilyActUIBase>("TengShe", grid, enmFamilyActID.TengShe);
+            ActPanel<FamilyYangMaUI>("YangMa", grid, enmFamilyActID.YangMa);
+            Btn("CloseButton", go, ui.ClosePanel);
+            return go;
+        }
+
+        static T ActPanel<T>(string name, GameObject parent, enmFamilyActID id) where T : FamilyActUIBase
+        {
+            GameObject go = Node(name, parent);
+            T ui = go.AddComponent<T>();
+            ui.m_ActID = id;
+            Inspector(ui, "FrameImage", go.AddComponent<Image>());
+            Button icon = Part<Button>("Icon", go);
+            UnityEventTools.AddPersistentListener(icon.onClick, ui.OnClickIcon);
+            Inspector(ui, "ActImage", icon.gameObject.AddComponent<Image>());
+            Inspector(ui, "ActNameText", Label("Name", go));
+            Inspector(ui, "OpenLevelText", Label("OpenLevel", go));
+            Inspector(ui, "CanOpenTimeText", Label("CanOpenTime", go));
+            MelbeRex quality = Combo("QualityCombo", go);
+            quality.ItemStringArray = new string[] { "White", "Blue", "Yellow", "Green", "Purple" };
+            UnityEventTools.AddPersistentListener(OnItemClick(quality), ui.OnChangeQuality);
+            Inspector(ui, "SetQualityComboBox", quality);
+            MelbeRex time = Combo("TimeCombo", go);
+            UnityEventTools.AddPersistentListener(OnItemClick(time), ui.OnChangeTime);
+            Inspector(ui, "SetTimeComboBox", time);
+            Inspector(ui, "OpenTimeText", Label("OpenTime", go));
+            Inspector(ui, "OpenCostText", Label("OpenCost", go));
+            Inspector(ui, "CancelAutoOpenBtn", Btn("CancelAutoOpenButton", go, ui.OnClickCancelAutoOpenBtn));
+            Inspector(ui, "OpenNowBtn", Btn("OpenNowButton", go, ui.OnClickOpenNowBtn));
+            return ui;
+        }
+
+        /// <summary>The event a combo box raises when an item of its down list is clicked, as the inspector shows it.</summary>
+        static MelbeRex.MelbeRexEvent OnItemClick(MelbeRex combo)
+        {
+            return (MelbeRex.MelbeRexEvent)typeof(MelbeRex).GetField("OnItemClick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(combo);
+        }
+
+        /// <summary>
+        /// The four buildings (type 1 to 4, a button each; its level, or its top level), and the chosen one's name,
+        /// level, upkeep, this and the next level, the upgrade cost and the master's upgrade and downgrade buttons;
+        /// the manor button.
+        /// </summary>
+        static GameObject BuildFamilyBuilding()
+        {
+            GameObject go = View("FamilyBuildingUI");
+            FamilyBuildingUI ui = go.AddComponent<FamilyBuildingUI>();
+            ui.m_Buildings = new BuildingData[4];
+            for (int i = 0; i < ui.m_Buildings.Length; i++)
+            {
+                Button building = IntBtn("Building" + (i + 1), go, ui.OnBtnClickBuilding, i + 1);
+                BuildingData data = new BuildingData();
+                data.normalRoot = Node("Normal", building.gameObject);
+                data.normalLevel = Label("Level", data.normalRoot);
+                data.maxlevelRoot = Node("Max", building.gameObject, false);
+                data.maxLevel = Label("Level", data.maxlevelRoot);
+                ui.m_Buildings[i] = data;
+            }
+            ui.m_kBuildingName = Label("BuildingName", go);
+            ui.m_kBuildingLevel = Label("BuildingLevel", go);
+            ui.m_kBuildingDailyCost = Label("DailyCost", go);
+            ui.m_kBuildingCurLevelDesc = Label("CurLevelDesc", go);
+            ui.m_kBuildingNextLevelDesc = Label("NextLevelDesc", go);
+            ui.m_kBuildingLevelUpCost = Label("LevelUpCost", go);
+            ui.m_kBtnLevelUp = Btn("LevelUpButton", go, ui.OnBtnBuildingLevelUp);
+            Label("Text", ui.m_kBtnLevelUp.gameObject);
+            ui.m_kBtnLevelDown = Btn("LevelDownButton", go, ui.OnBtnBuildingLevelDown);
+            Label("Text", ui.m_kBtnLevelDown.gameObject);
+            ui.m_kFamilyManorBtnText = Label("Text", Btn("ManorButton", go, ui.OnClickFamilyManorBtn).gameObject);
+            ui.m_LevelUpEffect1 = Node("LevelUpEffect1", go, false);
+            ui.m_LevelUpEffect2 = Node("LevelUpEffect2", go, false);
+            Btn("CloseButton", go, ui.OnBtnCloseDlg);
+            return go;
+        }
+
+        /// <summary>
+        /// The skill grid (its cells cloned from the IconBox prefab it holds, one toggle group) and the chosen skill's name,
+        /// effect and level, learning it, and the research panel with its cost and confirm.
+        /// </summary>
+        static GameObject BuildFamilySkill()
+        {
+            GameObject go = View("FamilySkillUI");
+            FamilySkillMainUI ui = go.AddComponent<FamilySkillMainUI>();
+            ui.m_IconGrid = Part<FamilySkillIconGrid>("IconGrid", go);
+            ui.m_IconGrid.toggleGroup = ui.m_IconGrid.gameObject.AddComponent<ToggleGroup>();
+            ui.m_IconGrid.iconBoxPrefab = View("IconBox");
+            FamilySkillIconBox box = ui.m_IconGrid.iconBoxPrefab.AddComponent<FamilySkillIconBox>();
+            box.toggle = ui.m_IconGrid.iconBoxPrefab.AddComponent<Toggle>();
+            UnityEventTools.AddPersistentListener(box.toggle.onValueChanged, box.OnToggleValueChange);
+            box.skillNameTxt = Label("Name", box.gameObject);
+            box.skillLevelTxt = Label("Level", box.gameObject);
+            box.skillIconImg = Part<Image>("Icon", box.gameObject);
+            box.lockerImg = Part<Image>("Locker", box.gameObject);
+            box.uplevelImg = Part<Image>("UpLevel", box.gameObject);
+            box.researchBtn = Btn("ResearchButton", box.gameObject, box.OnClickResearchBtn);
+            ui.m_SkillName = Label("SkillName", go);
+            ui.m_SkillEffect = Label("SkillEffect", go);
+            ui.m_SkillLevel = Label("SkillLevel", go);
+            Btn("LearnButton", go, ui.OnClickLearnBtn);
+            ui.m_ResearchPanel = Node("ResearchPanel", go, false);
+            ui.m_ResearchCost = Label("ResearchCost", ui.m_ResearchPanel);
+            Btn("ResearchConfirmButton", ui.m_ResearchPanel, ui.OnClickResearchBtn);
+            return go;
+        }
+
+        /// <summary>The star window: the own equipment and help tabs (one group), whose windows it loads under SubWindows.</summary>
+        static GameObject BuildFamilyStarMain()
+        {
+            GameObject go = View("FamilyMainStarUI");
+            FamilyStarMainUI ui = go.AddComponent<FamilyStarMainUI>();
+            ToggleGroup tabs = Part<ToggleGroup>("Tabs", go);
+            ui.FamilyMyEquipment = Tog("MyEquipTab", tabs.gameObject, false, ui.OnMyEquipToggleChanged, tabs);
+            ui.FamilyHelpMem = Tog("HelpMemTab", tabs.gameObject, false, ui.OnHelpMemToggleChanged, tabs);
+            ui.m_SubWindowsRoot = Node("SubWindows", go);
+            Btn("CloseButton", go, ui.OnClosePanel);
+            return go;
+        }
+
+        /// <summary>
+        /// The members whose equipment waits for help, in two columns of the same rows (name, share, help), the
+        /// name search, the pages and the helps left.
+        /// </summary>
+        static GameObject BuildFamilyHelpMem()
+        {
+            GameObject go = View("FamilyHelpMemUI");
+            FamilyHelpMemUI ui = go.AddComponent<FamilyHelpMemUI>();
+            ui.m_ScrollLeft = HelpList("LeftList", go);
+            ui.m_ScrollRight = HelpList("RightList", go);
+            InputField search = Input("SearchInput", go);
+            UnityEventTools.AddVoidPersistentListener(search.onValueChange, ui.OnChangeValue);
+            ui.m_InputText = search.textComponent;
+            Btn("SearchButton", go, ui.OnClickSearch);
+            Btn("PreButton", go, ui.OnClickPre);
+            Btn("NextButton", go, ui.OnClickNext);
+            ui.m_PageText = Label("Page", go);
+            ui.m_HelpTimesLeft = Label("HelpTimesLeft", go);
+            ui.m_HelpTimesRight = Label("HelpTimesRight", go);
+            ui.m_textTips = Label("Tips", go);
+            return go;
+        }
+
+        static DynamicScrollContent HelpList(string name, GameObject parent)
+        {
+            DynamicScrollContent list = Scroll<FamilyMemNeedHelpItem>(name, parent);
+            FamilyMemNeedHelpItem row = list.m_ItemTemplate.GetComponent<FamilyMemNeedHelpItem>();
+            row.m_Icon = Part<TelvoVex>("Icon", row.gameObject);
+            row.m_MemName = Label("Name", row.gameObject);
+            row.m_Percent = Label("Percent", row.gameObject);
+            row.m_HelpBtn = Btn("HelpButton", row.gameObject, row.OnClickHelpMem).gameObject;
+            row.m_HelpBtnDisable = Node("HelpDisabled", row.gameObject, false);
+            return list;
+        }
+
+        /// <summary>A tab of the group whose change calls a handler without arguments.</summary>
+        static Toggle PageTab(string name, ToggleGroup group, UnityAction onValueChanged)
+        {
+            Toggle toggle = Check(name, group.gameObject, false);
+            toggle.group = group;
+            UnityEventTools.AddVoidPersistentListener(toggle.onValueChanged, onValueChanged);
+            return toggle;
+        }
+
+        /// <summary>
+        /// The own equipment window: the worn, bag and mount pages behind their tabs (the equipment screens' insides
+        /// are the items screens'), and the star panel.
+        /// </summary>
+        static GameObject BuildFamilyMyEquip()
+        {
+            GameObject go = View("FamilyMyEquip");
+            FamilyEquipStar ui = go.AddComponent<FamilyEquipStar>();
+            TabControl tabs = Part<TabControl>("Tabs", go);
+            ToggleGroup group = tabs.gameObject.AddComponent<ToggleGroup>();
+            tabs.m_toggleHero = PageTab("HeroTab", group, tabs.OnClickHeroTab);
+            tabs.m_objHero = Node("HeroPage", go, false);
+            tabs.m_toggleBag = PageTab("BagTab", group, tabs.OnClickBagTab);
+            tabs.m_objBag = Node("BagPage", go, false);
+            tabs.m_toggleRide = PageTab("RideTab", group, tabs.OnClickRideTab);
+            tabs.m_objRide = Node("RidePage", go, false);
+            ui.m_ScriptTabControl = tabs;
+            return go;
+        }
+
+        /// <summary>The battles, one row per table row cloned from the hidden OrigBattleItem, each button opening its battle.</summary>
+        static GameObject BuildFamilyBattlePanel()
+        {
+            GameObject go = View("FamilyBattlePanelUI");
+            FamilyBattlePanelUI ui = go.AddComponent<FamilyBattlePanelUI>();
+            GameObject list = Node("BattleList", go);
+            GameObject row = Node("OrigBattleItem", list);
+            FamilyBattleItemUI item = row.AddComponent<FamilyBattleItemUI>();
+            Button icon = Part<Button>("Icon", row);
+            UnityEventTools.AddPersistentListener(icon.onClick, item.OnClickIcon);
+            Inspector(item, "BattleIcon", icon.gameObject.AddComponent<Image>());
+            Inspector(item, "BattleName", Label("Name", row));
+            Inspector(item, "BattleTime", Label("Time", row));
+            Inspector(item, "BriefText", Label("Brief", row));
+            Inspector(item, "StateText", Label("State", row));
+            Button button = Btn("BattleButton", row, item.OnClickButton);
+            Inspector(item, "BattleButton", button);
+            Inspector(item, "ButtonText", Label("Text", button.gameObject));
+            Inspector(item, "NoteText", Label("Note", row));
+            Inspector(item, "m_HighlightImage", Part<Image>("Highlight", row, false));
+            Inspector(ui, "OrigBattleItem", row);
+            return go;
+        }
+
+        /// <summary>
+        /// The family cup: the family's name, rank and prosperity, the cup's date, the apply fund and the apply
+        /// button; the stage's panel is loaded into it by path.
+        /// </summary>
+        static GameObject BuildFamilyBattleMain()
+        {
+            GameObject go = View("FamilyBattle");
+            FamilyBattleMain ui = go.AddComponent<FamilyBattleMain>();
+            ui.m_Right = Node("Right", go);
+            ui.Name = Label("Name", ui.m_Right);
+            ui.RankText = Label("Rank", ui.m_Right);
+            ui.fanrongdu = Label("Prosperity", ui.m_Right);
+            ui.baomingGroup = Node("ApplyGroup", go);
+            ui.hintText = Label("Hint", ui.baomingGroup);
+            ui.DtaeText = Label("Date", ui.baomingGroup);
+            ui.applyfund = Label("ApplyFund", ui.baomingGroup);
+            ui.baomingBTn = Btn("ApplyButton", ui.baomingGroup, ui.OnClickAplly).gameObject;
+            ui.btntext = Label("Text", ui.baomingBTn);
+            Btn("HelpButton", go, ui.OnHelp);
+            Btn("CloseButton", go, ui.CloseUI);
+            return go;
+        }
+
+        /// <summary>
+        /// The apply stage: the families applied (a page at a time), and the apply, reward and history tabs whose
+        /// panels it loads under Root.
+        /// </summary>
+        static GameObject BuildFamilyBattleEnroll()
+        {
+            GameObject go = View("EnrollUI");
+            FBEnrollUI ui = go.AddComponent<FBEnrollUI>();
+            ui.Title = Label("Title", go);
+            ui.Desc = Label("Desc", go);
+            ui.m_SubPannelTab = Node("Tabs", go);
+            ToggleGroup group = ui.m_SubPannelTab.AddComponent<ToggleGroup>();
+            string[] tabs = { "EnrollTab", "RewardTab", "HistoryTab" };
+            for (int i = 0; i < tabs.Length; i++)
+            {
+                Toggle tab = Check(tabs[i], ui.m_SubPannelTab, i == 0);
+                tab.group = group;
+                UnityEventTools.AddIntPersistentListener(tab.onValueChanged, ui.OnClickTab, i);
+            }
+            ui.enrollPanel = Node("EnrollPanel", go);
+            ui.m_DynScrollContent = Scroll<EnrolledFamilyItem>("FamilyList", ui.enrollPanel);
+            EnrolledFamilyItem row = ui.m_DynScrollContent.m_ItemTemplate.GetComponent<EnrolledFamilyItem>();
+            row.m_FamilyNameText = Label("FamilyName", row.gameObject);
+            row.m_LeaderText = Label("Leader", row.gameObject);
+            row.m_CountryText = Label("Country", row.gameObject);
+            Node("Root", go);
+            return go;
+        }
+
+        /// <summary>The cup's match is on: the two families, join or close.</summary>
+        static GameObject BuildFamilyPKBeginNotify()
+        {
+            GameObject go = View("FamilyPKBeginNotify");
+            UIFamilyPKBeginNotify ui = go.AddComponent<UIFamilyPKBeginNotify>();
+            ui.m_LeftFamilyNameText = Label("LeftFamilyName", go);
+            ui.m_RightFamilyNameText = Label("RightFamilyName", go);
+            Btn("JoinButton", go, ui.OnJoinPKBtnClick);
+            Btn("CloseButton", go, ui.OnCloseBtnClick);
+            return go;
+        }
+
+        /// <summary>The match's scores and kills of both sides, the sword's holder and its gathering; the sword button finds it.</summary>
+        static GameObject BuildFamilyPKScorePanel()
+        {
+            GameObject go = View("FamilyPKScorePanel");
+            UIFamilyPKScorePanel ui = go.AddComponent<UIFamilyPKScorePanel>();
+            ui.m_LeftRemainScoreText = Label("LeftRemainScore", go);
+            ui.m_LeftKillNumberText = Label("LeftKillNumber", go);
+            ui.m_RightRemainScoreText = Label("RightRemainScore", go);
+            ui.m_RightKillNumberText = Label("RightKillNumber", go);
+            Button sword = Btn("SwordButton", go, ui.OnSwordBtnClick);
+            ui.m_PlayerNameText = Label("PlayerName", sword.gameObject);
+            ui.m_SwordGatherProgressBar = Part<Image>("GatherProgress", sword.gameObject);
+            ui.m_GatherEffectGo = Node("GatherEffect", sword.gameObject, false);
+            return go;
+        }
+
+        static GameObject BuildFamilyPKGetSwordNotify()
+        {
+            GameObject go = View("FamilyPKGetSwordNotify");
+            UIFamilyPKGetSwordNotify ui = go.AddComponent<UIFamilyPKGetSwordNotify>();
+            ui.m_HeroNameText = Label("HeroName", go);
+            ui.m_WinFamilyNametext = Label("WinFamilyName", go);
+            ui.m_BtnText = Label("Text", Btn("OKButton", go, ui.OnOKBtnClick).gameObject);
+            return go;
+        }
+
+        /// <summary>The hero's country's held cities (name, holder, family), each with the attack button or its state.</summary>
+        static GameObject BuildTaiChangList()
+        {
+            GameObject go = View("TaiChangListUI");
+            TaiChangListUI ui = go.AddComponent<TaiChangListUI>();
+            DynamicScrollContent list = Scroll<TaiChangListItemUI>("CityList", go);
+            TaiChangListItemUI row = list.m_ItemTemplate.GetComponent<TaiChangListItemUI>();
+            Inspector(row, "MapNameText", Label("MapName", row.gameObject));
+            Inspector(row, "RoleNameText", Label("RoleName", row.gameObject));
+            Inspector(row, "FamilyNameText", Label("FamilyName", row.gameObject));
+            Inspector(row, "StateText", Label("State", row.gameObject));
+            Inspector(row, "AttackButton", Btn("AttackButton", row.gameObject, row.OnClickAttackBtn));
+            Inspector(ui, "ScrollContent", list);
+            Btn("CloseButton", go, ui.OnClickCloseBtn);
+            return go;
+        }
+
+        /// <summary>The cities whose flag may be cut, by country (five tabs of one group), each with its holder and apply button.</summary>
+        static GameObject BuildQueryTaiChang()
+        {
+            GameObject go = View("QueryTaiChangUI");
+            QueryTaiChangUI ui = go.AddComponent<QueryTaiChangUI>();
+            ToggleGroup countries = Part<ToggleGroup>("Countries", go);
+            UnityAction<bool>[] handlers = { ui.OnCountry1ToggleValChange, ui.OnCountry2ToggleValChange, ui.OnCountry3ToggleValChange,
+                ui.OnCountry4ToggleValChange, ui.OnCountry5ToggleValChange };
+            for (int i = 0; i < handlers.Length; i++)
+            {
+                Tog("Country" + (i + 1) + "Toggle", countries.gameObject, i == 0, handlers[i], countries);
+            }
+            DynamicScrollContent list = Scroll<QueryTaiChangItemUI>("CityList", go);
+            QueryTaiChangItemUI row = list.m_ItemTemplate.GetComponent<QueryTaiChangItemUI>();
+            Inspector(row, "MapNameText", Label("MapName", row.gameObject));
+            Inspector(row, "FamilyNameText", Label("FamilyName", row.gameObject));
+            Inspector(row, "CountryNameText", Label("CountryName", row.gameObject));
+            Inspector(row, "StateText", Label("State", row.gameObject));
+            Inspector(row, "AttackButton", Btn("AttackButton", row.gameObject, row.OnClickButton));
+            Inspector(ui, "m_ScrollView", list);
+            Btn("CloseButton", go, ui.OnClickCloseBtn);
+            return go;
+        }
+
+        /// <summary>The flags of the city being cut, each with its health and side; a click finds the flag to fight.</summary>
+        static GameObject BuildCutFlagBattlePanel()
+        {
+            GameObject go = View("CutFlagBattlePanel");
+            CutFlagBattlePanelUI ui = go.AddComponent<CutFlagBattlePanelUI>();
+            ui.m_arrCutFlagBattleItem = new CutFlagBattleItem[3];
+            for (int i = 0; i < ui.m_arrCutFlagBattleItem.Length; i++)
+            {
+                Button button = Part<Button>("Flag" + (i + 1), go);
+                CutFlagBattleItem item = button.gameObject.AddComponent<CutFlagBattleItem>();
+                UnityEventTools.AddPersistentListener(button.onClick, item.OnClickBtn);
+                item.flagType = (net.EnmCutFlagType)(i + 1);
+                item.FlagImage = button.gameObject.AddComponent<Image>();
+                item.HpImage = Part<Image>("Hp", button.gameObject);
+                item.StatText = Label("Stat", button.gameObject);
+                ui.m_arrCutFlagBattleItem[i] = item;
+            }
+            return go;
+        }
+
+        /// <summary>
+        /// The held city's posts, rows cloned from the hidden OrigMemberItem (holder, post, power, contribution, online;
+        /// appoint or depose in appoint mode) into the member list; the master's appoint mode button.
+        /// </summary>
+        static GameObject BuildFamilyTaiChangPanel()
+        {
+            GameObject go = View("FamilyTaiChangPanel");
+            FamilyTaiChangePanel ui = go.AddComponent<FamilyTaiChangePanel>();
+            ui.m_btnOp = Btn("FengGuanButton", go, ui._onClickFengGuan);
+            Label("Text", ui.m_btnOp.gameObject);
+            ui.m_textZhuangtaiFlag = Label("State", go);
+            GameObject members = Node("MemberList", go);
+            Inspector(ui, "MemberScrollContent", members);
+            GameObject row = Node("OrigMemberItem", go);
+            row.AddComponent<Button>();
+            Part<Button>("ButtonFeng", row);
+            Part<Button>("ButtonChe", row);
+            for (int i = 0; i < 5; i++)
+            {
+                Label("Text" + i, row);
+            }
+            Inspector(ui, "OrigMemberItem", row);
+            return go;
+        }
+
+        /// <summary>The post being filled, the members without a post (a ticked row names the member), the name field, appoint and close.</summary>
+        static GameObject BuildFamilyTaiChangeAppoint()
+        {
+            GameObject go = View("FamilyTaiChangeAppoint");
+            FamilyTaiChangeAppointPanel ui = go.AddComponent<FamilyTaiChangeAppointPanel>();
+            ui.m_OfficialText = Label("Official", go);
+            ui.m_InputField = Input("NameInput", go);
+            ui.m_ScrollContent = Scroll<FamilyTaiChangeAppointMemberItem>("MemberList", go);
+            FamilyTaiChangeAppointMemberItem row = ui.m_ScrollContent.m_ItemTemplate.GetComponent<FamilyTaiChangeAppointMemberItem>();
+            Tog("SelectToggle", row.gameObject, false, row.OnValueChanged);
+            row.m_TextRoleName = Label("RoleName", row.gameObject);
+            row.m_TextGender = Label("Gender", row.gameObject);
+            row.m_TextLevel = Label("Level", row.gameObject);
+            row.m_TextGongXian = Label("Contribute", row.gameObject);
+            row.m_TextPowerValue = Label("Power", row.gameObject);
+            row.m_TextOnLine = Label("Online", row.gameObject);
+            row.m_InputFieldText = ui.m_InputField;
+            row.m_Panel = go;
+            Btn("AppointButton", go, ui.OnAppointBtnClick);
+            Btn("CloseButton", go, ui.OnBtnCloseClick);
             return go;
         }
     }

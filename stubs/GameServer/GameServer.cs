@@ -304,6 +304,9 @@ namespace GameServer
                             brief.shTotalMemberNum = (short)MACROS_COMM_MACRO.MAX_FAMILY_MEMBER_NUM;
                         }
                         return rsp;
+                    case EnmCmdID.CS_REQ_GET_FAMILY_RESEARCHED_SKILL:
+                        // The families kept here research no skill.
+                        return Reply(req, EnmCmdID.CS_NOTIFY_FAMILY_RESEARCHED_SKILL_LIST);
                     case EnmCmdID.CS_REQ_FIN_CHANGE_MAP:
                         return Reply(req, EnmCmdID.CS_RES_FIN_CHANGE_MAP);
                     case EnmCmdID.CS_REQ_CMP_TIME:
