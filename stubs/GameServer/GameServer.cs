@@ -349,6 +349,7 @@ namespace GameServer
             CuttingRoleBaseInfo prop = notify.stBody.stCSNotifyActorProp.stActorProp;
             RoleListBriefData role = session.m_Role;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME).sValue = StringUtility.StringToUTF8Bytes(StringUtility.UTF8BytesToString(ref role.szRolename));
+            Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID).ullValue = role.ullUID;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL).iValue = role.iLevel;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_CHARACTER_TYPE).iValue = role.iCharacterType;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_GENDER).bValue = role.bGender;
