@@ -63,6 +63,7 @@ namespace GameStart
             CharacterViews.Register();
             SocialViews.Register();
             EconomyViews.Register();
+            FamilyViews.Register();
             Application.RegisterLogCallback(OnLog);
         }
 

@@ -25,7 +25,7 @@ namespace GameServer
         private const int PackageBufferLength = 65536;
         // A hero's HP and MP: nothing here fights, so they stay full at this.
         private const long FullHPAndMP = 100;
-        // What a role has of each money (gold, bind gold, silver, bind silver): nothing here spends it.
+        // What a role has of gold, bind gold and bind silver: nothing here spends it.
         private const long Money = 10000;
         // What the mall (its bind-gold tab 220) and the small shop (its tab 1) sell, tab numbers of the shop table:
         // product number, item number, money type and price a product; the mall's second costs more gold than a
@@ -48,6 +48,10 @@ namespace GameServer
         private static readonly int[][] ms_Exchanges = { new int[] { 3000, 1, 10002, 10003, 2 }, new int[] { 3001, 2, 10001, 10003, 1 } };
         // The treasure-bag exchange (welfare tab 9): order, the item taken and its count, the item given.
         private static readonly int[][] ms_TreasureBagExchanges = { new int[] { 1, 10003, 1, 10001 }, new int[] { 2, 10003, 2, 10002 } };
+        // A role's silver: what a family of the first tier costs, ten times over.
+        private const long Silver = 1000000;
+        // The world's level seal: the level roles may reach until it breaks.
+        private const int LevelSealLevel = 60;
         private static readonly string[] ms_Surnames = { "趙", "錢", "孫", "李", "周", "吳", "鄭", "王" };
         private static readonly string[] ms_MaleGivenNames = { "雲", "飛", "龍", "武", "傑", "強", "義", "翔" };
         private static readonly string[] ms_FemaleGivenNames = { "月", "雪", "婷", "芳", "玲", "燕", "蓉", "霞" };
@@ -70,6 +74,7 @@ namespace GameServer
         private readonly List<TcpClient> m_Clients = new List<TcpClient>();
         private readonly Dictionary<string, int> m_Players = new Dictionary<string, int>();
         private readonly Dictionary<int, List<RoleListBriefData>> m_Roles = new Dictionary<int, List<RoleListBriefData>>();
+        private readonly List<ClientFamilyInfo> m_Families = new List<ClientFamilyInfo>();
         private ulong m_LastRoleID;
         private readonly Random m_Random = new Random();
 
@@ -183,6 +188,7 @@ namespace GameServer
                         // Notifications, built as replies to no request.
                         Write(stream, BenefitTabs());
                         Write(stream, TreasureBag(Reply(new CSPKG(), EnmCmdID.CS_RES_OPEN_TJBD_EXCHANGE_TAG)));
+                        Write(stream, LevelSeal());
                     }
                 }
             }
@@ -310,6 +316,50 @@ namespace GameServer
                         heard.bSpeakerCountryID = session.m_Role.bCountryID;
                         heard.bSpeakerGender = session.m_Role.bGender;
                         return rsp;
+                    case EnmCmdID.CS_REQ_CREATE_FAMILY:
+                        if (session.m_Role == null)
+                        {
+                            return null;
+                        }
+                        // The new family has the role as its master and only member; the role joins it.
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_JOIN_FAMILY);
+                        ClientFamilyInfo family = rsp.stBody.stCSNotifyJoinFamily.stFamilyInfo;
+                        family.ullFamilyGID = (ulong)m_Families.Count + 1;
+                        family.szName = req.stBody.stCSReqCreateFamily.szFamilyName;
+                        family.bLevel = req.stBody.stCSReqCreateFamily.bLevel;
+                        family.ullMasterRoleID = session.m_Role.ullUID;
+                        family.szMasterRoleName = session.m_Role.szRolename;
+                        family.stSelfData.ullRoleID = session.m_Role.ullUID;
+                        family.stSelfData.szRoleName = session.m_Role.szRolename;
+                        family.stSelfData.bOnlineStat = 1;
+                        family.stSelfData.iLevel = session.m_Role.iLevel;
+                        family.stSelfData.bGender = session.m_Role.bGender;
+                        family.stSelfData.bOfficialPos = (byte)ENMFamilyOfficialPosition.ENM_FAMILY_POS_MASTER;
+                        family.stFamilyMemberList.astMemberList[family.stFamilyMemberList.wMemberNum++] = family.stSelfData;
+                        m_Families.Add(family);
+                        m_Log.WriteLine("family {0} '{1}' created by role {2}", family.ullFamilyGID, StringUtility.UTF8BytesToString(ref family.szName), session.m_Role.ullUID);
+                        return rsp;
+                    case EnmCmdID.CS_REQ_GET_FAMILY_LIST:
+                        rsp = Reply(req, EnmCmdID.CS_RES_GET_FAMILY_LIST);
+                        CSResGetFamilyList list = rsp.stBody.stCSResGetFamilyList;
+                        list.bPageNO = req.stBody.stCSReqGetFamilyList.bPageNO;
+                        // The families kept, a page of them at a time.
+                        for (int i = list.bPageNO * list.astFamilyList.Length; i < m_Families.Count && list.bListCnt < list.astFamilyList.Length; i++)
+                        {
+                            net.FamilyBriefInfo brief = list.astFamilyList[list.bListCnt++];
+                            brief.ullFamilyGID = m_Families[i].ullFamilyGID;
+                            brief.szFamilyName = m_Families[i].szName;
+                            brief.bLevel = m_Families[i].bLevel;
+                            brief.szMasterRoleName = m_Families[i].szMasterRoleName;
+                            brief.ullMasterRoleID = m_Families[i].ullMasterRoleID;
+                            brief.bRecruitStat = m_Families[i].bRecruitStat;
+                            brief.shMemberNum = (short)m_Families[i].stFamilyMemberList.wMemberNum;
+                            brief.shTotalMemberNum = (short)MACROS_COMM_MACRO.MAX_FAMILY_MEMBER_NUM;
+                        }
+                        return rsp;
+                    case EnmCmdID.CS_REQ_GET_FAMILY_RESEARCHED_SKILL:
+                        // The families kept here research no skill.
+                        return Reply(req, EnmCmdID.CS_NOTIFY_FAMILY_RESEARCHED_SKILL_LIST);
                     case EnmCmdID.CS_REQ_FIN_CHANGE_MAP:
                         return Reply(req, EnmCmdID.CS_RES_FIN_CHANGE_MAP);
                     case EnmCmdID.CS_REQ_CMP_TIME:
@@ -443,6 +493,7 @@ namespace GameServer
             CuttingRoleBaseInfo prop = notify.stBody.stCSNotifyActorProp.stActorProp;
             RoleListBriefData role = session.m_Role;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME).sValue = StringUtility.StringToUTF8Bytes(StringUtility.UTF8BytesToString(ref role.szRolename));
+            Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID).ullValue = role.ullUID;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL).iValue = role.iLevel;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_CHARACTER_TYPE).iValue = role.iCharacterType;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_GENDER).bValue = role.bGender;
@@ -456,6 +507,21 @@ namespace GameServer
             {
                 Attr(prop, money).llValue = Money;
             }
+            Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_SILVER).llValue = Silver;
+            return notify;
+        }
+
+        /// <summary>
+        /// The world's level seal (8002), as a role entering the game is told it: the seal stands at LevelSeal.
+        /// </summary>
+        private static CSPKG LevelSeal()
+        {
+            CSPKG notify = new CSPKG();
+            notify.stHead.dwCmdID = (uint)EnmCmdID.CS_SEAL_NOTIFY_CURRENT_SEAL_INFO;
+            notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
+            notify.stBody.construct((long)EnmCmdID.CS_SEAL_NOTIFY_CURRENT_SEAL_INFO);
+            notify.stBody.stCSNotifyCurrentLevelSealInfo.iLevel = LevelSealLevel;
+            notify.stBody.stCSNotifyCurrentLevelSealInfo.bSealStatus = (byte)ELevelSealStatus.Normal;
             return notify;
         }
 
