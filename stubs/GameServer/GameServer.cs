@@ -259,6 +259,8 @@ namespace GameServer
                         return rsp;
                     case EnmCmdID.CS_REQ_FIN_CHANGE_MAP:
                         return Reply(req, EnmCmdID.CS_RES_FIN_CHANGE_MAP);
+                    case EnmCmdID.CS_COUNTRY_REQ_GET_COUNTRY_INFO:
+                        return Country(req, session);
                     case EnmCmdID.CS_REQ_CMP_TIME:
                         rsp = Reply(req, EnmCmdID.CS_RES_CMP_TIME);
                         DateTimeOffset now = DateTimeOffset.UtcNow;
@@ -291,6 +293,7 @@ namespace GameServer
             notify.stBody.stCSNotifyActorProp.dwPlayerID = (uint)session.m_PlayerID;
             CuttingRoleBaseInfo prop = notify.stBody.stCSNotifyActorProp.stActorProp;
             RoleListBriefData role = session.m_Role;
+            Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID).ullValue = role.ullUID;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME).sValue = StringUtility.StringToUTF8Bytes(StringUtility.UTF8BytesToString(ref role.szRolename));
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL).iValue = role.iLevel;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_CHARACTER_TYPE).iValue = role.iCharacterType;
@@ -301,6 +304,27 @@ namespace GameServer
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MP).llValue = FullHPAndMP;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MAXMP).llValue = FullHPAndMP;
             return notify;
+        }
+
+        /// <summary>
+        /// A country as this server keeps it, with no treasury and no allies: nobody else plays here, so the role
+        /// that asks about its own country is that country's king; another country has none.
+        /// </summary>
+        private static CSPKG Country(CSPKG req, Session session)
+        {
+            CSPKG rsp = Reply(req, EnmCmdID.CS_COUNTRY_RES_GET_COUNTRY_INFO);
+            CountryDataForClient country = rsp.stBody.stResGetCountryInfo.stCountryData;
+            country.bCountryID = req.stBody.stReqGetCountryInfo.bCountryID;
+            if (session.m_Role != null && country.bCountryID == session.m_Role.bCountryID)
+            {
+                country.szKingName = session.m_Role.szRolename;
+                country.bKingGender = session.m_Role.bGender;
+                CountryOfficialInfoForClient king = country.stCountryOfficialInfos.astCountryOfficialList[country.stCountryOfficialInfos.bOfficialNum++];
+                king.bOfficialID = (byte)ENMCountryOfficialID.ENM_COUNTRY_OFFICIAL_ID_KING;
+                king.szRoleName = session.m_Role.szRolename;
+                king.ullRoleID = session.m_Role.ullUID;
+            }
+            return rsp;
         }
 
         /// <summary>
