@@ -50,8 +50,7 @@ public class King : MonoBehaviour
             return;
         }
 
-        // Every button starts hidden so that only powers in the list turn one on. The announce
-        // button has no case in the switch, so it always stays hidden.
+        // Every button starts hidden so that only powers in the list turn one on.
         m_AllyBtnGo.SetActive(false);
         m_WarBtnGo.SetActive(false);
         m_OfficialBtnGo.SetActive(false);
@@ -73,6 +72,9 @@ public class King : MonoBehaviour
                     break;
                 case net.ENMCountryOfficialPowerID.ENM_COUNTRY_OFFICIAL_POWER_ID_APPOINT:
                     m_OfficialBtnGo.SetActive(true);
+                    break;
+                case net.ENMCountryOfficialPowerID.ENM_COUNTRY_OFFICIAL_POWER_ID_ANNOUNCE:
+                    m_AnnounceBtnGo.SetActive(true);
                     break;
                 case net.ENMCountryOfficialPowerID.ENM_COUNTRY_OFFICIAL_POWER_ID_BIAOJU:
                     m_EscortBtnGo.SetActive(true);
