@@ -60,6 +60,7 @@ namespace GameStart
             MapScenes.Register();
             EnterWorldViews.Register();
             MainScreenViews.Register();
+            CountryViews.Register();
             Application.RegisterLogCallback(OnLog);
         }
 

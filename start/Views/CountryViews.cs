@@ -1,0 +1,360 @@
+// Part of the start program (stands for the prefabs under Resources): the society screen with its country tab, the
+// king's and officials' screens and the country treasury, built in code with blank art; the war and PvP screens are
+// in CountryWarViews.cs and PvpViews.cs.
+using System;
+using System.Reflection;
+using UnityEditor.Events;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
+using CyteTia;
+using net;
+using static GameStart.SceneBuilder;
+
+namespace GameStart
+{
+    public static class CountryViews
+    {
+        /// <summary>
+        /// Each under the path UISys registers its UIID by, or the path the code loads it by. The country panel is
+        /// the society screen's country tab and also the official screen UISys registers.
+        /// </summary>
+        public static void Register()
+        {
+            Engine.RegisterPrefab("UI/Prefabs/Society/SocietyMainUI", BuildSociety);
+            Engine.RegisterPrefab("UI/Prefabs/Society/CountryPanel", BuildCountryPanel);
+            Engine.RegisterPrefab("UI/Prefabs/Country/CountryOfficialMainUI", BuildCountryPanel);
+            Engine.RegisterPrefab("UI/Prefabs/Country/King", BuildKing);
+            Engine.RegisterPrefab("UI/Prefabs/Country/AppointOfficial", BuildAppointOfficial);
+            Engine.RegisterPrefab("UI/Prefabs/Country/UIViewRankToAppoint", BuildViewRankToAppoint);
+            Engine.RegisterPrefab("UI/Prefabs/Country/Announce", BuildAnnounce);
+            Engine.RegisterPrefab("UI/Prefabs/Country/AllianceUI", BuildAlliance);
+            Engine.RegisterPrefab("UI/Prefabs/Country/ManageCountryTreasuryUI", BuildManageTreasury);
+            Engine.RegisterPrefab("UI/Prefabs/Country/CountryTreasuryInvestUI", BuildTreasuryInvest);
+            Engine.RegisterPrefab("UI/Prefabs/Country/CountryTreasuryDetailUI", BuildTreasuryDetail);
+            Engine.RegisterPrefab("UI/Prefabs/Country/CountryTreasuryDivisionUI", BuildTreasuryDivision);
+            Engine.RegisterPrefab("UI/Prefabs/Country/CountryChangeTaxUI", BuildChangeTax);
+            Engine.RegisterPrefab("UI/Prefabs/Country/CountryTaxDivisionUI", BuildTaxDivision);
+        }
+
+        internal static GameObject View(string name)
+        {
+            GameObject go = new GameObject(name);
+            go.AddComponent<RectTransform>();
+            return go;
+        }
+
+        /// <summary>A prefab's root named after it, carrying its class.</summary>
+        internal static T Screen<T>(string name) where T : Component
+        {
+            return View(name).AddComponent<T>();
+        }
+
+        /// <summary>The parts left of the class's inspector fields, each a child named after its field (FillFields).</summary>
+        internal static GameObject Done(Component ui)
+        {
+            FillFields(ui);
+            return ui.gameObject;
+        }
+
+        internal static T Part<T>(string name, GameObject parent, bool active = true) where T : Component
+        {
+            return Node(name, parent, active).AddComponent<T>();
+        }
+
+        /// <summary>A button whose call takes a fixed argument, wired as the inspector wires it.</summary>
+        internal static Button IntBtn(string name, GameObject parent, UnityAction<int> onClick, int argument)
+        {
+            Button button = Node(name, parent).AddComponent<Button>();
+            UnityEventTools.AddIntPersistentListener(button.onClick, onClick, argument);
+            return button;
+        }
+
+        /// <summary>A toggle of the group whose change calls the handler, wired as the inspector wires it.</summary>
+        internal static Toggle Tab(string name, ToggleGroup group, bool isOn, UnityAction<bool> onValueChanged)
+        {
+            Toggle toggle = Check(name, group.gameObject, isOn);
+            toggle.group = group;
+            UnityEventTools.AddPersistentListener(toggle.onValueChanged, onValueChanged);
+            return toggle;
+        }
+
+        /// <summary>An input field whose edits call the handlers without arguments, as the inspector wires them.</summary>
+        internal static InputField Input(string name, GameObject parent, UnityAction onValueChanged, UnityAction onEditEnd)
+        {
+            InputField field = Field(name, parent).GetComponent<InputField>();
+            UnityEventTools.AddVoidPersistentListener(field.onValueChange, onValueChanged);
+            UnityEventTools.AddVoidPersistentListener(field.onEndEdit, onEditEnd);
+            return field;
+        }
+
+        /// <summary>A scroll list whose template item carries the row class, its fields filled.</summary>
+        internal static DynamicScrollContent Scroll(string name, GameObject parent, Type itemClass)
+        {
+            GameObject go = Node(name, parent);
+            DynamicScrollContent scroll = go.AddComponent<DynamicScrollContent>();
+            scroll.m_ScrollRect = go.AddComponent<ScrollRect>();
+            scroll.m_ViewPortRectTrans = Node("ViewPort", go).GetComponent<RectTransform>();
+            scroll.m_ContentRoot = Node("Content", scroll.m_ViewPortRectTrans.gameObject).GetComponent<RectTransform>();
+            scroll.m_ContentRoot.gameObject.AddComponent<VerticalLayoutGroup>();
+            scroll.m_ScrollRect.content = scroll.m_ContentRoot;
+            scroll.m_ItemTemplate = Node("Item", scroll.m_ContentRoot.gameObject);
+            scroll.m_ItemTemplate.AddComponent<LayoutElement>();
+            FillFields(scroll.m_ItemTemplate.AddComponent(itemClass));
+            return scroll;
+        }
+
+        /// <summary>A combo box: the shown choice, and the hidden down list its buttons are cloned into.</summary>
+        internal static MelbeRex Combo(string name, GameObject parent)
+        {
+            Button button = Node(name, parent).AddComponent<Button>();
+            MelbeRex combo = button.gameObject.AddComponent<MelbeRex>();
+            UnityEventTools.AddPersistentListener(button.onClick, combo.ShowHideDownList);
+            combo.ItemStringArray = new string[0];
+            combo.ShowedText = Label("Text", combo.gameObject);
+            combo.MaskPanel = Node("Mask", combo.gameObject, false);
+            GameObject list = Node("DownList", combo.MaskPanel);
+            list.AddComponent<GridLayoutGroup>();
+            Inspector(combo, "DownListPanel", list);
+            Button item = Node("OrigButton", list).AddComponent<Button>();
+            Label("Text", item.gameObject);
+            Inspector(combo, "OrigButton", item);
+            return combo;
+        }
+
+        /// <summary>Sets a private field the inspector shows ([SerializeField]), as the prefab holds it.</summary>
+        internal static void Inspector(object component, string field, object value)
+        {
+            component.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(component, value);
+        }
+
+        /// <summary>The money shown in a screen's title bar: its icon and amount.</summary>
+        internal static YLMoneyItemOnTitle Money(string name, GameObject parent)
+        {
+            YLMoneyItemOnTitle money = Part<YLMoneyItemOnTitle>(name, parent);
+            Inspector(money, "IconImage", Part<Image>("Icon", money.gameObject));
+            Inspector(money, "MoneyText", Label("Money", money.gameObject));
+            return money;
+        }
+
+        /// <summary>
+        /// Six tabs in the order of eSocietyTab, each loading its panel under PanelRoot; the country tab is on.
+        /// </summary>
+        static GameObject BuildSociety()
+        {
+            SocietyMainUI ui = Screen<SocietyMainUI>("SocietyMainUI");
+            GameObject go = ui.gameObject;
+            ui.m_PanelRootTrans = Node("PanelRoot", go).transform;
+            ui.m_YlMoneyItemOnTitle = Money("Money", go);
+            ToggleGroup tabs = Part<ToggleGroup>("Tabs", go);
+            ui.m_ToggleList = new Toggle[]
+            {
+                Tab("CountryTab", tabs, true, ui.OnCountryToggleValueChanged),
+                Tab("WarTab", tabs, false, ui.OnWarToggleValueChanged),
+                Tab("EscortTab", tabs, false, ui.OnEscortAgencyDetailToggleValueChanged),
+                Tab("WorldTab", tabs, false, ui.OnWorldToggleValueChange),
+                Tab("SavageAssaultTab", tabs, false, ui.OnSavageAssaultToggleValueChange),
+                Tab("JuntuanTab", tabs, false, ui.OnJuntuanToggleValueChanged),
+            };
+            Btn("HelpButton", go, ui.OnClickHelpButton);
+            Btn("CloseButton", go, ui.OnBtnCloseClick);
+            return go;
+        }
+
+        /// <summary>
+        /// The eight seats of the court (the seat's own Text is its title), the duty tip, the tabs of the court and
+        /// the rosters (one scroll list of OfficialRow items) and the power button.
+        /// </summary>
+        static GameObject BuildCountryPanel()
+        {
+            CountryOfficialMainUI ui = Screen<CountryOfficialMainUI>("CountryOfficialMainUI");
+            GameObject go = ui.gameObject;
+            ToggleGroup tabs = Part<ToggleGroup>("Tabs", go);
+            Tab("GuanYuanTab", tabs, true, ui.OnGuanYuanToggled);
+            Tab("TaiChangFengGuanTab", tabs, false, ui.OnTaiChangFengGuanToggled);
+            Tab("TaiChangTab", tabs, false, ui.OnTaiChangToggled);
+            Tab("JinWeiJunTab", tabs, false, ui.OnJinWeiJunToggled);
+            Tab("WuHuJiangTab", tabs, false, ui.OnWuHuJiangToggled);
+            Tab("ZhiHuiGuanTab", tabs, false, ui.OnZhiHuiGuanToggled);
+            ui.m_MainOfficialGo = Node("MainOfficial", go);
+            ui.m_OfficialNameItemArr = new OfficialNameItem[8];
+            ui.m_BtnsOfficialDuty = new Button[8];
+            for (int i = 0; i < ui.m_OfficialNameItemArr.Length; i++)
+            {
+                Text title = Label("Official" + (i + 1), ui.m_MainOfficialGo);
+                OfficialNameItem item = title.gameObject.AddComponent<OfficialNameItem>();
+                ui.m_OfficialNameItemArr[i] = item;
+                item.m_TitleName = title;
+                item.m_RoleName = Label("RoleName", title.gameObject);
+                item.m_NameBgTrans = Node("NameBg", title.gameObject).GetComponent<RectTransform>();
+                ui.m_BtnsOfficialDuty[i] = IntBtn("DutyButton", title.gameObject, ui.OnClickShowOfficialDuty, i);
+            }
+            ui.m_ScrollPanelGo = Node("ScrollPanel", go, false);
+            ui.m_ScrollContent = Scroll("Rows", ui.m_ScrollPanelGo, typeof(OfficialScrollItem));
+            ui.m_TaiChangFengGuanPanelGo = Node("TaiChangFengGuanPanel", go, false);
+            ui.m_goOfficialDutyTip = Btn("OfficialDutyTip", go, ui.OnClickCloseTip).gameObject;
+            Label("dutyDes", ui.m_goOfficialDutyTip);
+            ui.m_goOfficialDutyTip.SetActive(false);
+            ui.m_PowerBtn = Btn("PowerButton", go, ui.OnBtnPowerClick).gameObject.AddComponent<PowerButton>();
+            ui.m_PowerBtn.m_powerText = Label("Text", ui.m_PowerBtn.gameObject);
+            Btn("CloseButton", go, ui.OnCloseBtnClick);
+            return go;
+        }
+
+        /// <summary>The ruler's powers, one button each, shown as the hero's offices grant them.</summary>
+        static GameObject BuildKing()
+        {
+            King ui = Screen<King>("King");
+            GameObject go = ui.gameObject;
+            ui.m_AllyBtnGo = Btn("AllyButton", go, ui.OnBtnAlliance).gameObject;
+            ui.m_WarBtnGo = Btn("WarButton", go, ui.OnBtnLauchWar).gameObject;
+            ui.m_OfficialBtnGo = Btn("OfficialButton", go, ui.OnBtnApointOfficer).gameObject;
+            ui.m_AnnounceBtnGo = Btn("AnnounceButton", go, ui.OnBtnNotice).gameObject;
+            ui.m_EscortBtnGo = Btn("EscortButton", go, ui.OnBtnEscortAgencManager).gameObject;
+            ui.m_TreasureBtnGo = Btn("TreasureButton", go, ui.OnBtnCountryTreasury).gameObject;
+            ui.m_AuctionBtnGo = Btn("AuctionButton", go, ui.OnBtnAuction).gameObject;
+            Btn("CloseButton", go, ui.OnBtnCloseDlg);
+            return Done(ui);
+        }
+
+        /// <summary>One row a seat the hero may fill, cloned from the template row (Name, NameText, Button/Text).</summary>
+        static GameObject BuildAppointOfficial()
+        {
+            AppointOfficialUI ui = Screen<AppointOfficialUI>("AppointOfficial");
+            GameObject go = ui.gameObject;
+            GameObject rows = Node("Rows", go);
+            ui.m_SubUITemplate = Part<AppointOfficialSubUI>("Row", rows);
+            Label("Name", ui.m_SubUITemplate.gameObject);
+            Label("NameText", ui.m_SubUITemplate.gameObject);
+            Button appoint = Part<Button>("Button", ui.m_SubUITemplate.gameObject);
+            appoint.image = appoint.gameObject.AddComponent<Image>();
+            Label("Text", appoint.gameObject);
+            Btn("CloseButton", go, ui.OnClose);
+            return go;
+        }
+
+        /// <summary>The family-leader and power rankings (a row's toggle copies its name), the name field and appoint.</summary>
+        static GameObject BuildViewRankToAppoint()
+        {
+            UIViewRankToAppoint ui = Screen<UIViewRankToAppoint>("UIViewRankToAppoint");
+            GameObject go = ui.gameObject;
+            ToggleGroup tabs = Part<ToggleGroup>("Tabs", go);
+            Tab("FamilyToggle", tabs, true, ui.OnFamilyToggleChanged);
+            Tab("PowerRankToggle", tabs, false, ui.OnPowerRankToggleChanged);
+            ui.m_InputField = Field("NameInput", go).GetComponent<InputField>();
+            ui.m_ScrollContent = Scroll("Ranks", go, typeof(RankScrollItem));
+            RankScrollItem row = ui.m_ScrollContent.m_ItemTemplate.GetComponent<RankScrollItem>();
+            row.m_InputFieldText = ui.m_InputField;
+            UnityEventTools.AddPersistentListener(Check("Toggle", row.gameObject, false).onValueChanged, row.OnValueChanged);
+            Btn("AppointButton", go, ui.OnAppointBtnClick);
+            Btn("CloseButton", go, ui.OnBtnCloseClick);
+            return Done(ui);
+        }
+
+        static GameObject BuildAnnounce()
+        {
+            Announce ui = Screen<Announce>("Announce");
+            ui.InputField = Field("AnnounceInput", ui.gameObject).GetComponent<InputField>();
+            Btn("SendButton", ui.gameObject, ui.OnSendAnnounceReq);
+            Btn("CloseButton", ui.gameObject, ui.OnClose);
+            return ui.gameObject;
+        }
+
+        /// <summary>The other four countries, one row each with its ally and the ally or dismiss button.</summary>
+        static GameObject BuildAlliance()
+        {
+            CountryAllianceUI ui = Screen<CountryAllianceUI>("AllianceUI");
+            GameObject go = ui.gameObject;
+            ui.SubUIs = new CountryAllianceSubUI[MACROS_COMM_MACRO.MAX_COUNTRY_NUM - 1];
+            for (int i = 0; i < ui.SubUIs.Length; i++)
+            {
+                CountryAllianceSubUI row = Part<CountryAllianceSubUI>("Country" + (i + 1), go);
+                row.AllianceButton = Btn("AllianceButton", row.gameObject, row.OnPressAllianceBtn).gameObject;
+                row.ButtonText = Label("Text", row.AllianceButton);
+                FillFields(row);
+                ui.SubUIs[i] = row;
+            }
+            Btn("CloseButton", go, ui.OnClose);
+            return Done(ui);
+        }
+
+        static GameObject BuildManageTreasury()
+        {
+            ManageCountryTreasuryUI ui = Screen<ManageCountryTreasuryUI>("ManageCountryTreasuryUI");
+            GameObject go = ui.gameObject;
+            Btn("DetailsButton", go, ui.OnShowDetails);
+            Btn("DistributeButton", go, ui.OnDistributeTreasury);
+            Btn("ChargeButton", go, ui.OnChargeTreasury);
+            ui.changeCityTaxBtn = Btn("ChangeCityTaxButton", go, ui.OnChangeCityTax).gameObject;
+            ui.changeCountryTaxBtn = Btn("ChangeCountryTaxButton", go, ui.OnChangeCountryTax).gameObject;
+            Btn("CloseButton", go, ui.OnClickClose);
+            return Done(ui);
+        }
+
+        /// <summary>The amount to deposit, in units of 10000 silver.</summary>
+        static GameObject BuildTreasuryInvest()
+        {
+            CountryTreasuryInvestUI ui = Screen<CountryTreasuryInvestUI>("CountryTreasuryInvestUI");
+            ui.inputField = Input("AmountInput", ui.gameObject, ui.OnValueChanged, ui.OnEditEnd);
+            Btn("OKButton", ui.gameObject, ui.OnOK);
+            Btn("CancelButton", ui.gameObject, ui.OnCancel);
+            return ui.gameObject;
+        }
+
+        /// <summary>The detail lines are clones of the hidden DetailInfo line.</summary>
+        static GameObject BuildTreasuryDetail()
+        {
+            CountryTreasuryDetailUI ui = Screen<CountryTreasuryDetailUI>("CountryTreasuryDetailUI");
+            ui.m_ScrollRoot = Node("ScrollRoot", ui.gameObject);
+            ui.m_DetailInfo = Node("DetailInfo", ui.gameObject, false);
+            Label("Text", ui.m_DetailInfo);
+            Btn("CloseButton", ui.gameObject, ui.OnClickClose);
+            return ui.gameObject;
+        }
+
+        /// <summary>The officials' share of the drawable silver (the slider), the king's the rest.</summary>
+        static GameObject BuildTreasuryDivision()
+        {
+            CountryTreasuryDivisionUI ui = Screen<CountryTreasuryDivisionUI>("CountryTreasuryDivisionUI");
+            GameObject go = ui.gameObject;
+            ui.slider = Part<Slider>("Slider", go);
+            UnityEventTools.AddVoidPersistentListener(ui.slider.onValueChanged, ui.OnSliderChanged);
+            Btn("OKButton", go, ui.OnClickOK);
+            Btn("CancelButton", go, ui.OnClickCancel);
+            Btn("ChangeTaxButton", go, ui.OnClickChangeTax);
+            return Done(ui);
+        }
+
+        /// <summary>One row a city, cloned from the hidden row with the city's name and its rate's combo box.</summary>
+        static GameObject BuildChangeTax()
+        {
+            CountryChangeTaxUI ui = Screen<CountryChangeTaxUI>("CountryChangeTaxUI");
+            GameObject go = ui.gameObject;
+            ui.taxListRoot = Node("TaxList", go).transform;
+            ui.taxUIPrefab = Node("TaxRow", go, false);
+            CountryTaxUI row = ui.taxUIPrefab.AddComponent<CountryTaxUI>();
+            row.nameText = Label("Name", ui.taxUIPrefab);
+            row.comboBox = Combo("Rate", ui.taxUIPrefab);
+            Btn("OKButton", go, ui.OnClickOK);
+            Btn("CloseButton", go, ui.OnClickClose);
+            return go;
+        }
+
+        /// <summary>One row an office, cloned from the hidden row: its name, its salary rate and the +/- buttons.</summary>
+        static GameObject BuildTaxDivision()
+        {
+            CountryTaxDivisionUI ui = Screen<CountryTaxDivisionUI>("CountryTaxDivisionUI");
+            GameObject go = ui.gameObject;
+            ui.taxListRoot = Node("TaxList", go).transform;
+            ui.taxUIPrefab = Node("TaxRow", go, false);
+            CountryTaxDivisionRateUI row = ui.taxUIPrefab.AddComponent<CountryTaxDivisionRateUI>();
+            row.inputField = Input("RateInput", ui.taxUIPrefab, row.OnValueChanged, row.OnEditEnd);
+            row.addButton = Btn("AddButton", ui.taxUIPrefab, row.OnAdd);
+            row.subButton = Btn("SubButton", ui.taxUIPrefab, row.OnSub);
+            FillFields(row);
+            ui.okBtn = Btn("OKButton", go, ui.OnClickOK);
+            Btn("CloseButton", go, ui.OnClickClose);
+            return go;
+        }
+    }
+}

@@ -1,0 +1,138 @@
+using System;
+using CyteTia;
+using CyteTia.Framework;
+using net;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The country jobs as a player reaches them from the main screen: the society screen's country tab, the king's
+    /// powers (from that tab's power button, as the stand-in makes the hero king), the treasury and the alliances.
+    /// </summary>
+    [Collection(InGame.Collection)]
+    public class CountryTests
+    {
+        static UISys UI
+        {
+            get { return Singleton<UISys>.Instance; }
+        }
+
+        /// <summary>Runs that many frames: a screen just loaded starts in the next one.</summary>
+        static void Frames(int count)
+        {
+            InGame.RunUntil(() => count-- <= 0);
+        }
+
+        /// <summary>Opens the society screen on its country tab and waits for the server's country to show.</summary>
+        static CountryOfficialMainUI OpenCountryTab()
+        {
+            InGame.Enter();
+            Assert.True(InGame.Click("Button_SheHui"));
+            CountryOfficialMainUI panel = null;
+            InGame.RunUntil(() => (panel = UnityEngine.Object.FindObjectOfType<CountryOfficialMainUI>()) != null
+                && Array.Exists(panel.m_OfficialNameItemArr, seat => seat.m_RoleName.text == InGame.HeroName));
+            return panel;
+        }
+
+        /// <summary>From the country tab's power button to the king's screen, then the power's button.</summary>
+        static void KingPower(string button)
+        {
+            OpenCountryTab();
+            Assert.True(InGame.Click("PowerButton"));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_KingUI) != null && GameObject.Find(button) != null);
+            UI.DestroyUI(UIID.UIID_SocietyMainUI);
+            Assert.True(InGame.Click(button));
+        }
+
+        /// <summary>
+        /// The society screen opens on its country tab, which asks the server for the hero's country; the stand-in
+        /// makes the asking role its king, and the court's king seat (beside the queen's, by the king's gender) shows
+        /// the hero's name.
+        /// </summary>
+        [Fact]
+        public void SocietyCountryTabShowsTheKingTheServerSends()
+        {
+            CountryOfficialMainUI panel = OpenCountryTab();
+            Assert.Equal(PowerButton.KING_POWER, panel.m_PowerBtn.m_powerText.text);
+            UI.DestroyUI(UIID.UIID_SocietyMainUI);
+        }
+
+        /// <summary>
+        /// The king appoints: a seat's button opens the rankings, and appoint sends the office with the typed name;
+        /// with no name typed nothing is sent and the screen stays.
+        /// </summary>
+        [Fact]
+        public void KingAppointsTheTypedNameAndNotAnEmptyOne()
+        {
+            KingPower("OfficialButton");
+            InGame.RunUntil(() => GameObject.Find("Rows/Row/Name") != null && GameObject.Find("Rows/Row/Name").GetComponent<UnityEngine.UI.Text>().text != "");
+            Assert.True(InGame.Click("Rows/Row/Button"));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_COUNTRY_VIEWRANK_TO_APPOINT) != null);
+            Frames(2);
+            int before = InGame.Sent(EnmCmdID.CS_COUNTRY_REQ_APPOINT_OFFICIAL).Count;
+            Assert.True(InGame.Click("AppointButton"));
+            Assert.NotNull(UI.GetUI(UIID.UIID_COUNTRY_VIEWRANK_TO_APPOINT));
+
+            Assert.True(InGame.Type("NameInput", "Someone"));
+            Assert.True(InGame.Click("AppointButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_COUNTRY_REQ_APPOINT_OFFICIAL).Count > before);
+            CSReqAppointOfficial appoint = InGame.Sent(EnmCmdID.CS_COUNTRY_REQ_APPOINT_OFFICIAL)[before].stBody.stReqAppointOfficial;
+            Assert.Equal((byte)ENMCountryOfficialID.ENM_COUNTRY_OFFICIAL_ID_QUEEN, appoint.bOfficialID);
+            Assert.Equal("Someone", StringUtility.UTF8BytesToString(ref appoint.szRoleName));
+            Assert.Null(UI.GetUI(UIID.UIID_COUNTRY_VIEWRANK_TO_APPOINT));
+            UI.DestroyUI(UIID.UIID_AppointOfficialUI);
+        }
+
+        /// <summary>The king's announcement goes to the server as typed.</summary>
+        [Fact]
+        public void KingPostsTheAnnouncement()
+        {
+            KingPower("AnnounceButton");
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_AnnounceUI) != null);
+            Assert.True(InGame.Type("AnnounceInput", "Gather at noon"));
+            Assert.True(InGame.Click("SendButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_COUNTRY_REQ_ANNOUNCE).Exists(req =>
+                StringUtility.UTF8BytesToString(ref req.stBody.stReqAnnounce.szAnnouncement) == "Gather at noon"));
+        }
+
+        /// <summary>
+        /// The treasury: a deposit is typed in units of 10000 silver and sent so; the server's answer of the drawable
+        /// silver opens the division screen with it.
+        /// </summary>
+        [Fact]
+        public void TreasuryDepositsTheTypedAmountAndShowsTheDrawableSilver()
+        {
+            KingPower("TreasureButton");
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_ManageCountryTreasuryUI) != null);
+            Assert.True(InGame.Click("ChargeButton"));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_CountryTreasuryInvestUI) != null);
+            Assert.True(InGame.Type("AmountInput", "3"));
+            Assert.True(InGame.Click("OKButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_COUNTRY_REQ_DEPOSIT_COUNTRY_SILVER).Exists(req => req.stBody.stReqDepositCountrySilver.iNum == 30000));
+
+            InGame.Deliver(EnmCmdID.CS_COUNTRY_RES_GET_AVAILABLE_COUNTRY_SILVER, body =>
+            {
+                body.stCSResGetAvailableCountrySilver.iAvailableSilver = 20000;
+                body.stCSResGetAvailableCountrySilver.iAwailableSilverRate = 40;
+            });
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_CountryTreasuryDivisionUI) != null
+                && UI.GetUI<CountryTreasuryDivisionUI>(UIID.UIID_CountryTreasuryDivisionUI).drawableMoney.text == TextUtility.GetSilverStr(20000) + " (40 %)");
+            UI.DestroyUI(UIID.UIID_CountryTreasuryDivisionUI);
+            UI.DestroyUI(UIID.UIID_ManageCountryTreasuryUI);
+        }
+
+        /// <summary>The alliance screen lists the four other countries; asking one for alliance sends its id.</summary>
+        [Fact]
+        public void AllianceAsksTheCountryOfTheRow()
+        {
+            KingPower("AllyButton");
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_AllyUI) != null
+                && UI.GetUI<CountryAllianceUI>(UIID.UIID_AllyUI).SubUIs[0].CountryName.text == CountrySys.GetCountryNameByID(ENMCountryID.ENM_CID_2));
+            Assert.True(InGame.Click("Country1/AllianceButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_COUNTRY_REQ_FORM_ALLY).Exists(req => req.stBody.stReqFormAlly.bCountryID == (byte)ENMCountryID.ENM_CID_2));
+            UI.DestroyUI(UIID.UIID_AllyUI);
+        }
+    }
+}
