@@ -11,11 +11,11 @@ namespace net
 		ENM_CID_ZHONGLIQU = 10,
 		ENM_CID_INVALID = 0,
 		ENM_CID_MAX = 6,
-		ENM_CountryID_Begin = 8,
-		ENM_CountryID_End = 9,
+		ENM_CountryID_Begin = ENM_CID_1,
+		ENM_CountryID_End = ENM_CID_MAX,
 		ENM_COUNTRY_NONE = 11,
-		ENM_CountryID_None = 12,
-		ENM_CountryID_Max = 13,
-		ENM_CountryID_Liang = 14,
+		ENM_CountryID_None = ENM_CID_INVALID,
+		ENM_CountryID_Max = ENM_CID_MAX,
+		ENM_CountryID_Liang = ENM_CID_1,
 	}
 }
