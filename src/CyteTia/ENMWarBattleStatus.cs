@@ -2,11 +2,11 @@ namespace CyteTia
 {
     public enum ENMWarBattleStatus
     {
-        WAR_BATTLE_STATUS_INIT = 0,
-        WAR_BATTLE_STATUS_SIGNUP_CLOSE = 1,
-        WAR_BATTLE_STATUS_SIGNUP_OPEN = 2,
-        WAR_BATTLE_STATUS_FIGHT_READY = 3,
-        WAR_BATTLE_STATUS_FIGHT_OPEN = 4,
-        WAR_BATTLE_STATUS_INVALID = 5,
+        WAR_BATTLE_STATUS_INIT = (int)eWarBattleStatus.eInitial,
+        WAR_BATTLE_STATUS_SIGNUP_CLOSE = (int)eWarBattleStatus.eSignUpOff,
+        WAR_BATTLE_STATUS_SIGNUP_OPEN = (int)eWarBattleStatus.eSignUpOn,
+        WAR_BATTLE_STATUS_FIGHT_READY = (int)eWarBattleStatus.eFightReady,
+        WAR_BATTLE_STATUS_FIGHT_OPEN = (int)eWarBattleStatus.eFighting,
+        WAR_BATTLE_STATUS_INVALID = (int)eWarBattleStatus.eNone,
     }
 }

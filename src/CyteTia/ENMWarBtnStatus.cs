@@ -2,7 +2,7 @@ namespace CyteTia
 {
     public enum ENMWarBtnStatus
     {
-        eInvalid = 0,
-        eSignUp = 1,
+        eInvalid = (int)eWarBattleStatus.eNone,
+        eSignUp = (int)eWarBattleStatus.eSignUpOn,
     }
 }
