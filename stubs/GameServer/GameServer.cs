@@ -261,6 +261,15 @@ namespace GameServer
                         return Reply(req, EnmCmdID.CS_RES_FIN_CHANGE_MAP);
                     case EnmCmdID.CS_COUNTRY_REQ_GET_COUNTRY_INFO:
                         return Country(req, session);
+                    case EnmCmdID.CS_REQ_WAR_COUNTRY_STATE:
+                        // No war is on or planned: every country may be attacked.
+                        rsp = Reply(req, EnmCmdID.CS_RES_WAR_COUNTRY_STATE);
+                        CSResWarCountryState state = rsp.stBody.stCSResWarCountryState;
+                        for (state.bCountryNum = 0; state.bCountryNum < MACROS_COMM_MACRO.MAX_COUNTRY_NUM; state.bCountryNum++)
+                        {
+                            state.astWarCountryState[state.bCountryNum].bCountryID = (byte)(state.bCountryNum + 1);
+                        }
+                        return rsp;
                     case EnmCmdID.CS_REQ_CMP_TIME:
                         rsp = Reply(req, EnmCmdID.CS_RES_CMP_TIME);
                         DateTimeOffset now = DateTimeOffset.UtcNow;
