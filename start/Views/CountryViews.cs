@@ -35,6 +35,7 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Country/CountryTreasuryDivisionUI", BuildTreasuryDivision);
             Engine.RegisterPrefab("UI/Prefabs/Country/CountryChangeTaxUI", BuildChangeTax);
             Engine.RegisterPrefab("UI/Prefabs/Country/CountryTaxDivisionUI", BuildTaxDivision);
+            CountryWarViews.Register();
         }
 
         internal static GameObject View(string name)
@@ -50,11 +51,56 @@ namespace GameStart
             return View(name).AddComponent<T>();
         }
 
-        /// <summary>The parts left of the class's inspector fields, each a child named after its field (FillFields).</summary>
+        /// <summary>
+        /// The parts left of the class's inspector fields, each a child named after its field: the public ones
+        /// (FillFields), the private ones the inspector shows ([SerializeField]) and the elements of engine-typed
+        /// arrays the class sizes itself (numbered from 1).
+        /// </summary>
         internal static GameObject Done(Component ui)
         {
             FillFields(ui);
+            foreach (FieldInfo field in ui.GetType().GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
+            {
+                Type type = field.FieldType;
+                if (!field.IsPublic && field.IsDefined(typeof(SerializeField), false) && field.GetValue(ui) == null)
+                {
+                    field.SetValue(ui, Make(type, field.Name, ui.gameObject));
+                }
+                Array array = field.GetValue(ui) as Array;
+                if (array != null && (field.IsPublic || field.IsDefined(typeof(SerializeField), false)))
+                {
+                    for (int i = 0; i < array.Length; i++)
+                    {
+                        if (array.GetValue(i) == null)
+                        {
+                            array.SetValue(Make(type.GetElementType(), field.Name + (i + 1), ui.gameObject), i);
+                        }
+                    }
+                }
+            }
             return ui.gameObject;
+        }
+
+        /// <summary>A child of that name holding an engine part of that type; null for any other type.</summary>
+        static object Make(Type type, string name, GameObject parent)
+        {
+            if (type.Namespace == null || !type.Namespace.StartsWith("UnityEngine"))
+            {
+                return null;
+            }
+            if (type == typeof(GameObject))
+            {
+                return Node(name, parent);
+            }
+            if (type == typeof(InputField))
+            {
+                return Field(name, parent).GetComponent<InputField>();
+            }
+            if (type == typeof(Transform) || type == typeof(RectTransform))
+            {
+                return Node(name, parent).GetComponent(type);
+            }
+            return typeof(Component).IsAssignableFrom(type) && !type.IsAbstract ? Node(name, parent).AddComponent(type) : null;
         }
 
         internal static T Part<T>(string name, GameObject parent, bool active = true) where T : Component
