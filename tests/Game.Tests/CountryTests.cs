@@ -241,5 +241,74 @@ namespace Game.Tests
                 InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_WAR_AWARD).Count > before);
             });
         }
+        /// <summary>A uGUI click on that object, as the start's click sends one.</summary>
+        static void Press(GameObject target)
+        {
+            Assert.True(UnityEngine.EventSystems.ExecuteEvents.Execute(target, new UnityEngine.EventSystems.PointerEventData(UnityEngine.EventSystems.EventSystem.current),
+                UnityEngine.EventSystems.ExecuteEvents.pointerClickHandler));
+        }
+
+        static void EmperorStatus(EnmEmpStatus status)
+        {
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_EMPEROR_STATUS, body =>
+            {
+                body.stCSNotifyEmperorStatus.iStatus = (int)status;
+                body.stCSNotifyEmperorStatus.iAttackCountryID = (int)ENMCountryID.ENM_CID_2;
+                body.stCSNotifyEmperorStatus.iDefenceCountryID = (int)ENMCountryID.ENM_CID_1;
+            });
+        }
+
+        /// <summary>
+        /// The emperor contest's forecast puts it on the battle entry strip; its button opens the contest's notice
+        /// board, which in the king's forecast offers the way to the enroll NPC and no cancel.
+        /// </summary>
+        [Fact]
+        public void EmperorContestBoardOpensFromTheBattleStrip()
+        {
+            InGame.Enter();
+            EmperorStatus(EnmEmpStatus.ENM_EMP_STATUS_KING_FORCAST);
+            try
+            {
+                Assert.True(InGame.Click("Button_WarToggle"));
+                WarBattleBtnUI button = null;
+                InGame.RunUntil(() => (button = Array.Find(Array.ConvertAll(UnityEngine.Object.FindObjectsOfType(typeof(WarBattleBtnUI)), b => (WarBattleBtnUI)b),
+                    b => b.mStBtnStatus != null && b.mStBtnStatus.m_iWarBattleType == (int)eWarBattleType.eEmperorWar)) != null);
+                Press(button.m_btnObj);
+                InGame.RunUntil(() => UI.GetUI(UIID.UIID_EMPEROR_BOARD) != null && UI.GetUI<UIEmperorBoard>(UIID.UIID_EMPEROR_BOARD).m_InfoText.text != "");
+                UIEmperorBoard board = UI.GetUI<UIEmperorBoard>(UIID.UIID_EMPEROR_BOARD);
+                Assert.True(board.m_OKBtn.gameObject.activeSelf);
+                Assert.False(board.m_CancelBtn.gameObject.activeSelf);
+            }
+            finally
+            {
+                EmperorStatus(EnmEmpStatus.ENM_EMP_STATUS_NONE);
+                UI.DestroyUI(UIID.UIID_EMPEROR_BOARD);
+                UI.DestroyUI(UIID.UIID_WarBattleEnteryUI);
+            }
+        }
+
+        /// <summary>
+        /// When the server lets the country bid, the bid screen sends the typed price in units of 10000 silver; a price
+        /// that is no number sends nothing and the screen stays.
+        /// </summary>
+        [Fact]
+        public void EmperorBidSendsTheTypedPriceAndNotAWord()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_RES_CHECK_BID_EMPEROR, body => body.stCSResCheckBidEmperor.iResult = (int)EnmBidEmperorRes.ENMERP_RES_SUCCESS);
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_EMPEROR_BID) != null);
+            Frames(2);
+            int before = InGame.Sent(EnmCmdID.CS_REQ_BID_EMPEROR).Count;
+            Assert.True(InGame.Type("m_PriceInputField", "five"));
+            Assert.True(InGame.Click("UIEmperorWarBid(Clone)/OKButton"));
+            Frames(2);
+            Assert.NotNull(UI.GetUI(UIID.UIID_EMPEROR_BID));
+
+            Assert.True(InGame.Type("m_PriceInputField", "5"));
+            Assert.True(InGame.Click("UIEmperorWarBid(Clone)/OKButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_BID_EMPEROR).Count > before);
+            Assert.Equal(before + 1, InGame.Sent(EnmCmdID.CS_REQ_BID_EMPEROR).Count);
+            Assert.Equal(50000, InGame.Sent(EnmCmdID.CS_REQ_BID_EMPEROR)[before].stBody.stCSReqBidEmperor.iMoney);
+        }
     }
 }
