@@ -310,5 +310,35 @@ namespace Game.Tests
             Assert.Equal(before + 1, InGame.Sent(EnmCmdID.CS_REQ_BID_EMPEROR).Count);
             Assert.Equal(50000, InGame.Sent(EnmCmdID.CS_REQ_BID_EMPEROR)[before].stBody.stCSReqBidEmperor.iMoney);
         }
+        /// <summary>
+        /// The city NPC's bid option asks whether the family may bid for the city (map 1); when the server lets it,
+        /// the bid screen sends the typed price in units of 10000
+        /// silver, but only within the family's fund and treasury: short of them it asks to buy fund and sends nothing.
+        /// </summary>
+        [Fact]
+        public void CityWarBidStaysWithinTheFamilysFund()
+        {
+            InGame.Enter();
+            CityWarMsgSender.RequestCheckBidCityWar(1);
+            InGame.Deliver(EnmCmdID.CS_RES_CHECK_BID_CITY_WAR, body => body.stCSResCheckBidCityWar.iWarStartTime = 0);
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_CityWarBidUI) != null);
+            int before = InGame.Sent(EnmCmdID.CS_REQ_BID_CITY_WAR).Count;
+            Assert.True(InGame.Type("BidInputField", "15"));
+            Assert.True(InGame.Click("CityWarBidUI(Clone)/OKButton"));
+            InGame.RunUntil(() => GameObject.Find("MessageBox(Clone)/OKButton") != null);
+            Assert.True(InGame.Click("MessageBox(Clone)/CancelButton"));
+            Assert.Equal(before, InGame.Sent(EnmCmdID.CS_REQ_BID_CITY_WAR).Count);
+
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_FAMILY_INFO_UPDATE, body =>
+            {
+                FamilyBaseAttrPair fund = body.stCSNotifyFamilyInfoUpdate.stBaseAttr.astAttrPair[body.stCSNotifyFamilyInfoUpdate.stBaseAttr.bAttrNum++];
+                fund.bType = (byte)ENMFamilyBaseAttr.ENM_FAMILY_BASE_ATTR_FAMILY_FUND;
+                fund.stValue.iValue = 200000;
+            });
+            Assert.True(InGame.Click("CityWarBidUI(Clone)/OKButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_BID_CITY_WAR).Count > before);
+            Assert.Equal(150000, InGame.Sent(EnmCmdID.CS_REQ_BID_CITY_WAR)[before].stBody.stCSReqBidCityWar.iMoney);
+            Assert.Equal(1, InGame.Sent(EnmCmdID.CS_REQ_BID_CITY_WAR)[before].stBody.stCSReqBidCityWar.iMapID);
+        }
     }
 }
