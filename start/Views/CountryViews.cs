@@ -36,6 +36,7 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Country/CountryChangeTaxUI", BuildChangeTax);
             Engine.RegisterPrefab("UI/Prefabs/Country/CountryTaxDivisionUI", BuildTaxDivision);
             CountryWarViews.Register();
+            PvpViews.Register();
         }
 
         internal static GameObject View(string name)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using CyteTia;
 using CyteTia.Framework;
 using net;
@@ -339,6 +340,76 @@ namespace Game.Tests
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_BID_CITY_WAR).Count > before);
             Assert.Equal(150000, InGame.Sent(EnmCmdID.CS_REQ_BID_CITY_WAR)[before].stBody.stCSReqBidCityWar.iMoney);
             Assert.Equal(1, InGame.Sent(EnmCmdID.CS_REQ_BID_CITY_WAR)[before].stBody.stCSReqBidCityWar.iMapID);
+        }
+    }
+}
+namespace Game.Tests
+{
+    /// <summary>The PvP jobs: the PK mode, the steal-pig notice and the Qunying battlefield's record.</summary>
+    [Collection(InGame.Collection)]
+    public class PvpTests
+    {
+        static UISys UI
+        {
+            get { return Singleton<UISys>.Instance; }
+        }
+
+        /// <summary>The head panel's PK mode opens the mode choice; the country mode is sent as chosen.</summary>
+        [Fact]
+        public void PkModeSendsTheChosenMode()
+        {
+            InGame.Enter();
+            Assert.True(InGame.Click("PKModeButton"));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_SelectPKModeUI) != null);
+            Assert.True(InGame.Click("ENM_PK_MODEL_COUNTRY"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_SWITCH_PK_MODEL).Exists(req => req.stBody.stReqSwitchPKModel.bPKModel == (byte)ENMPKModel.ENM_PK_MODEL_COUNTRY));
+            Assert.Null(UI.GetUI(UIID.UIID_SelectPKModeUI));
+        }
+
+        /// <summary>
+        /// The server's steal-fail dialog opens the steal-pig notice with its text; OK answers yes, and with "don't
+        /// show again" on, also that answer.
+        /// </summary>
+        [Fact]
+        public void StealPigNoticeShowsTheServersTextAndAnswers()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_CLIENT_DIALOG, body =>
+            {
+                body.stCSNotifyClientDialog.iDialogType = (int)ENMDialogType.ENM_DIALOG_TYPE_STEAL_FAIL;
+                body.stCSNotifyClientDialog.szNoticeContent = StringUtility.StringToUTF8Bytes("The pig got away");
+            });
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_StealPig_Notify_UI) != null
+                && UI.GetUI<UIStealPigNotify>(UIID.UIID_StealPig_Notify_UI).m_NotifyText.text == "The pig got away");
+            int before = InGame.Sent(EnmCmdID.CS_REQ_CLIENT_DIALOG_ANSWER).Count;
+            Assert.True(InGame.Click("HintToggle"));
+            Assert.True(InGame.Click("StealPigNotify(Clone)/OKButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_CLIENT_DIALOG_ANSWER).Count >= before + 2);
+            List<CSPKG> answers = InGame.Sent(EnmCmdID.CS_REQ_CLIENT_DIALOG_ANSWER).GetRange(before, 2);
+            Assert.All(answers, req => Assert.Equal((int)ENMDialogType.ENM_DIALOG_TYPE_STEAL_FAIL, req.stBody.stCSReqClientDialogAnswer.iDialogType));
+            Assert.Equal(new byte[] { 1, (byte)ENM_CLIENT_DIALOG_ANSWER.ENM_CLIENT_DIALOG_ANSWER_OP3 }, answers.ConvertAll(req => req.stBody.stCSReqClientDialogAnswer.bAnswer).ToArray());
+            Assert.Null(UI.GetUI(UIID.UIID_StealPig_Notify_UI));
+        }
+
+        /// <summary>
+        /// The activity list's Qunying record entry opens the record, which asks for the battlefield's rank board, the
+        /// players to worship, the hero's score and the week rewards; its tabs switch.
+        /// </summary>
+        [Fact]
+        public void QunyingRecordAsksForTheBoardAndSwitchesTabs()
+        {
+            InGame.Enter();
+            new QunyingRecordTask().Invole();
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_QunyingBattleRecordUI) != null);
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_QUNYING_AWARD_STATUS).Count > 0);
+            Assert.NotEmpty(InGame.Sent(EnmCmdID.CS_REQ_GET_RANK_DATA));
+            Assert.NotEmpty(InGame.Sent(EnmCmdID.CS_REQ_QUNYING_CAN_BAI_INFO));
+            Assert.NotEmpty(InGame.Sent(EnmCmdID.CS_REQ_QUNYING_SELF_SCORE_INFO));
+            QunyingBattleRecordUI record = UI.GetUI<QunyingBattleRecordUI>(UIID.UIID_QunyingBattleRecordUI);
+            Assert.True(InGame.Click("WorshipButton"));
+            Assert.False(record.m_Taps[0].activeSelf);
+            Assert.True(record.m_Taps[2].activeSelf);
+            UI.DestroyUI(UIID.UIID_QunyingBattleRecordUI);
         }
     }
 }
