@@ -35,6 +35,7 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Country/CountryTreasuryDivisionUI", BuildTreasuryDivision);
             Engine.RegisterPrefab("UI/Prefabs/Country/CountryChangeTaxUI", BuildChangeTax);
             Engine.RegisterPrefab("UI/Prefabs/Country/CountryTaxDivisionUI", BuildTaxDivision);
+            Engine.RegisterPrefab("UI/Prefabs/Country/EmigrateUI", BuildEmigrate);
             CountryWarViews.Register();
             PvpViews.Register();
         }
@@ -401,6 +402,44 @@ namespace GameStart
             FillFields(row);
             ui.okBtn = Btn("OKButton", go, ui.OnClickOK);
             Btn("CloseButton", go, ui.OnClickClose);
+            return go;
+        }
+
+        /// <summary>
+        /// The five countries (a row each: power, emblem with its Image and Name, the day's movers, the price and its
+        /// select button, the hero's place), the hero's icon the row clones, and the confirm tip.
+        /// </summary>
+        static GameObject BuildEmigrate()
+        {
+            EmigrateUI ui = Screen<EmigrateUI>("EmigrateUI");
+            GameObject go = ui.gameObject;
+            int countries = MACROS_COMM_MACRO.MAX_COUNTRY_NUM;
+            ui.m_HeroHeadSprite = new Sprite[0];
+            ui.m_HeroCountrySprite = new Sprite[countries];
+            ui.m_CountryPowerType = new Sprite[countries];
+            ui.m_CountryLogoSprite = new Sprite[countries];
+            ui.m_CountryLogoText = new string[countries];
+            ui.m_EmigrateArr = new EmigrateUI.EmigrateCountryItem[countries];
+            for (int i = 0; i < countries; i++)
+            {
+                ui.m_CountryLogoText[i] = CountrySys.GetCountryNameByID((ENMCountryID)(i + 1));
+                EmigrateUI.EmigrateCountryItem row = new EmigrateUI.EmigrateCountryItem();
+                row.m_ItemRoot = Node("Country" + (i + 1), go).transform;
+                row.m_CountryLogo = Node("m_CountryLogo", row.m_ItemRoot.gameObject);
+                Part<Image>("Image", row.m_CountryLogo);
+                Label("Name", row.m_CountryLogo);
+                row.m_SelectBtn = Part<Button>("m_SelectBtn", row.m_ItemRoot.gameObject).gameObject;
+                FillFields(row, row.m_ItemRoot.gameObject);
+                ui.m_EmigrateArr[i] = row;
+            }
+            HeroHeadIcon icon = Part<HeroHeadIcon>("HeroIcon", go, false);
+            ui.m_HeroIcon = Done(icon);
+            ui.m_Tips = Node("Tips", go, false);
+            ui.m_DoEmigrateText = Label("Text", ui.m_Tips);
+            ui.m_Think = Btn("ThinkButton", ui.m_Tips, ui.OnClickThinkAgain);
+            ui.m_DoEmigrate = Part<Button>("DoEmigrateButton", ui.m_Tips);
+            Btn("HelpButton", go, ui.OnClickHelpButton);
+            Btn("CloseButton", go, ui.CloseEmigratePanel);
             return go;
         }
     }

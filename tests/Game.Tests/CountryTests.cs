@@ -341,8 +341,36 @@ namespace Game.Tests
             Assert.Equal(150000, InGame.Sent(EnmCmdID.CS_REQ_BID_CITY_WAR)[before].stBody.stCSReqBidCityWar.iMoney);
             Assert.Equal(1, InGame.Sent(EnmCmdID.CS_REQ_BID_CITY_WAR)[before].stBody.stCSReqBidCityWar.iMapID);
         }
+
+        /// <summary>
+        /// The emigration NPC's answer of the five countries' prices opens the emigrate screen: the hero's own country
+        /// offers no move, another asks to confirm and then sends the move to that country.
+        /// </summary>
+        [Fact]
+        public void EmigrateMovesToTheChosenCountryAndNotToItsOwn()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_COUNTRY_RES_EMIGRATE_COST, body =>
+            {
+                CSResEmigrateCost cost = body.stCSResEmigrateCost;
+                for (cost.iCountryNum = 0; cost.iCountryNum < MACROS_COMM_MACRO.MAX_COUNTRY_NUM; cost.iCountryNum++)
+                {
+                    cost.astCountryEmigrateCost[cost.iCountryNum].bCountry = (byte)(cost.iCountryNum + 1);
+                    cost.astCountryEmigrateCost[cost.iCountryNum].bCountryPowerType = 1;
+                    cost.astCountryEmigrateCost[cost.iCountryNum].bConsumeType = (byte)EnmMoneyType.ENM_MONEY_TYPE_SILVER;
+                    cost.astCountryEmigrateCost[cost.iCountryNum].iEmigrateInNumMax = 10;
+                }
+            });
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_EmigrateUI) != null && GameObject.Find("Country2/m_LimitText").GetComponent<UnityEngine.UI.Text>().text == "0/10人");
+            Assert.Null(GameObject.Find("Country1/m_SelectBtn"));
+            Assert.True(InGame.Click("Country2/m_SelectBtn"));
+            Assert.True(InGame.Click("DoEmigrateButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_COUNTRY_REQ_DO_EMIGRATE).Exists(req => req.stBody.stCSReqDoEmigrate.bDestCountryID == (byte)ENMCountryID.ENM_CID_2));
+            Assert.Null(UI.GetUI(UIID.UIID_EmigrateUI));
+        }
     }
 }
+
 namespace Game.Tests
 {
     /// <summary>The PvP jobs: the PK mode, the steal-pig notice and the Qunying battlefield's record.</summary>
