@@ -156,6 +156,7 @@ namespace GameServer
                     if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_RES_ROLE_LOGIN)
                     {
                         Write(stream, ActorProp(session));
+                        Write(stream, StatuaryWish());
                     }
                 }
             }
@@ -312,6 +313,22 @@ namespace GameServer
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MAXHP).llValue = FullHPAndMP;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MP).llValue = FullHPAndMP;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MAXMP).llValue = FullHPAndMP;
+            return notify;
+        }
+
+        /// <summary>
+        /// The king statue's wishes (8106): the next one is free, the others cost silver, three a day.
+        /// </summary>
+        private static CSPKG StatuaryWish()
+        {
+            CSPKG notify = new CSPKG();
+            notify.stHead.dwCmdID = (uint)EnmCmdID.CS_STATUARY_RES_NOTIFY_WISH_CONSUME_MONEY;
+            notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
+            notify.stBody.construct((long)EnmCmdID.CS_STATUARY_RES_NOTIFY_WISH_CONSUME_MONEY);
+            CSNoitfyStatuaryWishConsumeMoney wish = notify.stBody.stCSNoitfyStatuaryWishConsumeMoney;
+            wish.bIsNextWishFree = 1;
+            wish.bConsumeType = (byte)EnmMoneyType.ENM_MONEY_TYPE_SILVER;
+            wish.iMaxWishNumPerDay = 3;
             return notify;
         }
 
