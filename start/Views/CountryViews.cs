@@ -36,6 +36,11 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Country/CountryChangeTaxUI", BuildChangeTax);
             Engine.RegisterPrefab("UI/Prefabs/Country/CountryTaxDivisionUI", BuildTaxDivision);
             Engine.RegisterPrefab("UI/Prefabs/Country/EmigrateUI", BuildEmigrate);
+            Engine.RegisterPrefab("UI/Prefabs/Society/WorldPanel", BuildWorldPanel);
+            Engine.RegisterPrefab("UI/Prefabs/Statuary/StatuaryWish", BuildStatuaryWish);
+            Engine.RegisterPrefab("UI/Prefabs/Statuary/StatuaryRespectUI", BuildStatuaryRespect);
+            Engine.RegisterPrefab("UI/Prefabs/Society/EscortAgencyDetailPanel", BuildEscortAgencyDetail);
+            Engine.RegisterPrefab("UI/Prefabs/EscortAgency/KingEscortAgencyManager", BuildKingEscortAgencyManager);
             CountryWarViews.Register();
             PvpViews.Register();
         }
@@ -441,6 +446,85 @@ namespace GameStart
             Btn("HelpButton", go, ui.OnClickHelpButton);
             Btn("CloseButton", go, ui.CloseEmigratePanel);
             return go;
+        }
+
+        /// <summary>The king statues of the world, a row each country, cloned from the hidden row.</summary>
+        static GameObject BuildWorldPanel()
+        {
+            WorldTabUI ui = Screen<WorldTabUI>("WorldPanel");
+            ui.m_rowParent = Node("Rows", ui.gameObject).transform;
+            ui.m_rowTmp = Done(Part<StatuaryInfoRow>("Row", ui.gameObject, false));
+            return ui.gameObject;
+        }
+
+        /// <summary>The king's statue: the rewards (icons cloned into two grids), the wish's price and the wish button.</summary>
+        static GameObject BuildStatuaryWish()
+        {
+            StatuaryWishMainPanel ui = Screen<StatuaryWishMainPanel>("StatuaryWish");
+            GameObject go = ui.gameObject;
+            ui.ContentRectTrans = Node("Content", go).GetComponent<RectTransform>();
+            ui.Grid1RectTrans = Node("Grid1", ui.ContentRectTrans.gameObject).GetComponent<RectTransform>();
+            ui.Grid2RectTrans = Node("Grid2", ui.ContentRectTrans.gameObject).GetComponent<RectTransform>();
+            ui.glg = ui.Grid1RectTrans.gameObject.AddComponent<GridLayoutGroup>();
+            ui.csf = ui.Grid2RectTrans.gameObject.AddComponent<ContentSizeFitter>();
+            ui.wishItemPrefab = Part<TelvoVex>("WishItem", go, false).gameObject;
+            ui.wishConsume = Part<CurrencyUnit>("WishConsume", go);
+            FillFields(ui.wishConsume);
+            ui.wishBtn = Btn("WishButton", go, ui.OnClickWishBtn);
+            Btn("CloseButton", go, ui.OnClickCloseBtn);
+            return Done(ui);
+        }
+
+        static GameObject BuildStatuaryRespect()
+        {
+            StatuaryRespectUI ui = Screen<StatuaryRespectUI>("StatuaryRespectUI");
+            Btn("RespectButton", ui.gameObject, ui.OnClickRespectBtn);
+            Btn("CloseButton", ui.gameObject, ui.OnClickCloseBtn);
+            return Done(ui);
+        }
+
+        /// <summary>
+        /// The escort runs of the day, a record each cloned from the hidden template (open time, agency, icons, funds
+        /// and the family's open button).
+        /// </summary>
+        static GameObject BuildEscortAgencyDetail()
+        {
+            EscortAgencyDetailUI ui = Screen<EscortAgencyDetailUI>("EscortAgencyDetailPanel");
+            GameObject go = ui.gameObject;
+            ui.m_RecordGroupScrollRect = Part<ScrollRect>("RecordScroll", go).gameObject;
+            ui.m_RecordGroup = Node("RecordGroup", ui.m_RecordGroupScrollRect);
+            ui.m_RecordGroupScrollRect.GetComponent<ScrollRect>().content = ui.m_RecordGroup.GetComponent<RectTransform>();
+            ui.m_RecordTemplate = Node("Record", ui.m_RecordGroup, false);
+            Part<Image>("OpenButton", ui.m_RecordTemplate).gameObject.AddComponent<Button>();
+            foreach (string text in new string[] { "OpenTime", "EscortAgencyName", "StartupFunds", "SurplusFunds" })
+            {
+                Label(text, ui.m_RecordTemplate);
+            }
+            Node("KingEscortIcon", ui.m_RecordTemplate, false);
+            Node("DiscountIcon", ui.m_RecordTemplate, false);
+            ui.m_RecordGroupHeight = 400;
+            ui.m_RecordItemHeight = 80;
+            return go;
+        }
+
+        /// <summary>
+        /// The king's escort times: three toggles, each with its combo box of the allowed start times. The class is
+        /// internal to the game, so its parts and calls are found by name.
+        /// </summary>
+        static GameObject BuildKingEscortAgencyManager()
+        {
+            Component ui = View("KingEscortAgencyManager").AddComponent(typeof(SocietyMainUI).Assembly.GetType("CyteTia.KingEscortAgencyManagerUI"));
+            GameObject go = ui.gameObject;
+            for (int i = 1; i <= 3; i++)
+            {
+                Toggle toggle = Check("OpenTimeToggle" + i, go, false);
+                UnityEventTools.AddPersistentListener(toggle.onValueChanged, (UnityAction<bool>)Delegate.CreateDelegate(typeof(UnityAction<bool>), ui, "OnOpenTimeToggleValueChanged" + i));
+                ui.GetType().GetField("m_OpenTimeToggle" + i).SetValue(ui, toggle);
+                ui.GetType().GetField("m_OpenTimeComboBoxGameObject" + i).SetValue(ui, Combo("OpenTimeComboBox" + i, go).gameObject);
+            }
+            Btn("OKButton", go, (UnityAction)Delegate.CreateDelegate(typeof(UnityAction), ui, "OnClickOKButton"));
+            Btn("CloseButton", go, (UnityAction)Delegate.CreateDelegate(typeof(UnityAction), ui, "OnClickCloseButton"));
+            return Done(ui);
         }
     }
 }

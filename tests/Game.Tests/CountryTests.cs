@@ -368,6 +368,78 @@ namespace Game.Tests
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_COUNTRY_REQ_DO_EMIGRATE).Exists(req => req.stBody.stCSReqDoEmigrate.bDestCountryID == (byte)ENMCountryID.ENM_CID_2));
             Assert.Null(UI.GetUI(UIID.UIID_EmigrateUI));
         }
+
+        /// <summary>
+        /// The menu's wish button opens the king's statue, naming the country's king (the hero); the server made
+        /// the next wish free, and the wish is sent.
+        /// </summary>
+        [Fact]
+        public void StatueWishNamesTheKingAndSendsTheWish()
+        {
+            InGame.Enter();
+            Assert.True(InGame.Click("Button_Wish"));
+            Assert.True(InGame.Click("Button_King"));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_StatuaryWishUI) != null
+                && UI.GetUI<StatuaryWishMainPanel>(UIID.UIID_StatuaryWishUI).kingNameTxt.text == InGame.HeroName);
+            int before = InGame.Sent(EnmCmdID.CS_STATUARY_REQ_WISH).Count;
+            Assert.True(InGame.Click("WishButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_STATUARY_REQ_WISH).Count > before);
+            UI.DestroyUI(UIID.UIID_StatuaryWishUI);
+        }
+
+        /// <summary>
+        /// The society screen's escort tab lists the day's escort runs the server sends; a run still to come offers
+        /// the family to open it, one past does not.
+        /// </summary>
+        [Fact]
+        public void EscortTabOpensAComingRunAndNotAPastOne()
+        {
+            OpenCountryTab();
+            Assert.True(InGame.Click("EscortTab"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_GET_BIAOJU_INFO).Count > 0 && UnityEngine.Object.FindObjectOfType<EscortAgencyDetailUI>() != null);
+            InGame.Deliver(EnmCmdID.CS_BIAOJU_RES_GET_BIAOJU_INFO, body =>
+            {
+                CSResGetBiaoJuInfo runs = body.stCSResGetBiaoJuInfo;
+                runs.bListCnt = 2;
+                runs.iNowCarryTime = 43200;
+                runs.astCarryBiaoJuList[0].iCarryTime = 36000;
+                runs.astCarryBiaoJuList[1].iCarryTime = 72000;
+            });
+            InGame.RunUntil(() => GameObject.Find("RecordClone2/OpenButton") != null);
+            int before = InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_OPEN_FAMILY_BIAOJU).Count;
+            InGame.Click("RecordClone1/OpenButton");
+            Assert.True(InGame.Click("RecordClone2/OpenButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_OPEN_FAMILY_BIAOJU).Count > before);
+            Assert.Equal(before + 1, InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_OPEN_FAMILY_BIAOJU).Count);
+            Assert.Equal(72000, InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_OPEN_FAMILY_BIAOJU)[before].stBody.stCSReqOpenFamilyBiaoJu.iBiaoJuCarryTime);
+            UI.DestroyUI(UIID.UIID_SocietyMainUI);
+        }
+
+        /// <summary>
+        /// The king's escort power asks for the escort times; the server's answer opens the king's escort manager
+        /// with the time set so far, and OK sends the times set.
+        /// </summary>
+        [Fact]
+        public void KingSetsTheEscortTimes()
+        {
+            KingPower("EscortButton");
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_GET_KING_BIAOJU_TIME).Count > 0);
+            InGame.Deliver(EnmCmdID.CS_BIAOJU_RES_GET_KING_BIAOJU_TIME, body =>
+            {
+                CSResGetKingBiaoJuTime times = body.stCSResGetKingBiaoJuTime;
+                times.bCarryTimeNum = 2;
+                times.astCarryTime[0] = 36000;
+                times.astCarryTime[1] = 72000;
+                times.bKingBiaoJuTimeNum = 1;
+                times.astKingBiaoJuCarryTime[0] = 36000;
+            });
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_KingEscortAgencyManagerUI) != null && GameObject.Find("OpenTimeToggle1").GetComponent<UnityEngine.UI.Toggle>().isOn);
+            int before = InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_SET_KING_BIAOJU_TIME).Count;
+            Assert.True(InGame.Click("KingEscortAgencyManager(Clone)/OKButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_SET_KING_BIAOJU_TIME).Count > before);
+            Assert.Equal(1, InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_SET_KING_BIAOJU_TIME)[before].stBody.stCSReqSetKingBiaoJuTime.bKingBiaoJuTimeNum);
+            UI.DestroyUI(UIID.UIID_KingEscortAgencyManagerUI);
+        }
     }
 }
 
