@@ -64,6 +64,7 @@ namespace GameStart
             SocialViews.Register();
             EconomyViews.Register();
             FamilyViews.Register();
+            CountryViews.Register();
             Application.RegisterLogCallback(OnLog);
         }
 

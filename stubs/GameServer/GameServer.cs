@@ -189,6 +189,7 @@ namespace GameServer
                         Write(stream, BenefitTabs());
                         Write(stream, TreasureBag(Reply(new CSPKG(), EnmCmdID.CS_RES_OPEN_TJBD_EXCHANGE_TAG)));
                         Write(stream, LevelSeal());
+                        Write(stream, StatuaryWish());
                     }
                 }
             }
@@ -362,6 +363,17 @@ namespace GameServer
                         return Reply(req, EnmCmdID.CS_NOTIFY_FAMILY_RESEARCHED_SKILL_LIST);
                     case EnmCmdID.CS_REQ_FIN_CHANGE_MAP:
                         return Reply(req, EnmCmdID.CS_RES_FIN_CHANGE_MAP);
+                    case EnmCmdID.CS_COUNTRY_REQ_GET_COUNTRY_INFO:
+                        return Country(req, session);
+                    case EnmCmdID.CS_REQ_WAR_COUNTRY_STATE:
+                        // No war is on or planned: every country may be attacked.
+                        rsp = Reply(req, EnmCmdID.CS_RES_WAR_COUNTRY_STATE);
+                        CSResWarCountryState state = rsp.stBody.stCSResWarCountryState;
+                        for (state.bCountryNum = 0; state.bCountryNum < MACROS_COMM_MACRO.MAX_COUNTRY_NUM; state.bCountryNum++)
+                        {
+                            state.astWarCountryState[state.bCountryNum].bCountryID = (byte)(state.bCountryNum + 1);
+                        }
+                        return rsp;
                     case EnmCmdID.CS_REQ_CMP_TIME:
                         rsp = Reply(req, EnmCmdID.CS_RES_CMP_TIME);
                         DateTimeOffset now = DateTimeOffset.UtcNow;
@@ -580,6 +592,43 @@ namespace GameServer
                 exchange.bDstItemCount = 1;
                 exchange.astDstItemList[0].iItemNo = entry[3];
                 exchange.astDstItemList[0].iItemNum = 1;
+            }
+            return rsp;
+        }
+
+        /// <summary>
+        /// The king statue's wishes (8106): the next one is free, the others cost silver, three a day.
+        /// </summary>
+        private static CSPKG StatuaryWish()
+        {
+            CSPKG notify = new CSPKG();
+            notify.stHead.dwCmdID = (uint)EnmCmdID.CS_STATUARY_RES_NOTIFY_WISH_CONSUME_MONEY;
+            notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
+            notify.stBody.construct((long)EnmCmdID.CS_STATUARY_RES_NOTIFY_WISH_CONSUME_MONEY);
+            CSNoitfyStatuaryWishConsumeMoney wish = notify.stBody.stCSNoitfyStatuaryWishConsumeMoney;
+            wish.bIsNextWishFree = 1;
+            wish.bConsumeType = (byte)EnmMoneyType.ENM_MONEY_TYPE_SILVER;
+            wish.iMaxWishNumPerDay = 3;
+            return notify;
+        }
+
+        /// <summary>
+        /// A country as this server keeps it, with no treasury and no allies: nobody else plays here, so the role
+        /// that asks about its own country is that country's king; another country has none.
+        /// </summary>
+        private static CSPKG Country(CSPKG req, Session session)
+        {
+            CSPKG rsp = Reply(req, EnmCmdID.CS_COUNTRY_RES_GET_COUNTRY_INFO);
+            CountryDataForClient country = rsp.stBody.stResGetCountryInfo.stCountryData;
+            country.bCountryID = req.stBody.stReqGetCountryInfo.bCountryID;
+            if (session.m_Role != null && country.bCountryID == session.m_Role.bCountryID)
+            {
+                country.szKingName = session.m_Role.szRolename;
+                country.bKingGender = session.m_Role.bGender;
+                CountryOfficialInfoForClient king = country.stCountryOfficialInfos.astCountryOfficialList[country.stCountryOfficialInfos.bOfficialNum++];
+                king.bOfficialID = (byte)ENMCountryOfficialID.ENM_COUNTRY_OFFICIAL_ID_KING;
+                king.szRoleName = session.m_Role.szRolename;
+                king.ullRoleID = session.m_Role.ullUID;
             }
             return rsp;
         }

@@ -1,0 +1,515 @@
+using System;
+using System.Collections.Generic;
+using CyteTia;
+using CyteTia.Framework;
+using net;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The country jobs as a player reaches them from the main screen: the society screen's country tab, the king's
+    /// powers (from that tab's power button, as the stand-in makes the hero king), the treasury and the alliances.
+    /// </summary>
+    [Collection(InGame.Collection)]
+    public class CountryTests
+    {
+        static UISys UI
+        {
+            get { return Singleton<UISys>.Instance; }
+        }
+
+        /// <summary>Runs that many frames: a screen just loaded starts in the next one.</summary>
+        static void Frames(int count)
+        {
+            InGame.RunUntil(() => count-- <= 0);
+        }
+
+        /// <summary>Opens the society screen on its country tab and waits for the server's country to show.</summary>
+        static CountryOfficialMainUI OpenCountryTab()
+        {
+            InGame.Enter();
+            Assert.True(InGame.Click("Button_SheHui"));
+            CountryOfficialMainUI panel = null;
+            InGame.RunUntil(() => (panel = UnityEngine.Object.FindObjectOfType<CountryOfficialMainUI>()) != null
+                && Array.Exists(panel.m_OfficialNameItemArr, seat => seat.m_RoleName.text == InGame.HeroName));
+            return panel;
+        }
+
+        /// <summary>From the country tab's power button to the king's screen, then the power's button.</summary>
+        static void KingPower(string button)
+        {
+            OpenCountryTab();
+            Assert.True(InGame.Click("PowerButton"));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_KingUI) != null && GameObject.Find(button) != null);
+            UI.DestroyUI(UIID.UIID_SocietyMainUI);
+            Assert.True(InGame.Click(button));
+        }
+
+        /// <summary>
+        /// The society screen opens on its country tab, which asks the server for the hero's country; the stand-in
+        /// makes the asking role its king, and the court's king seat (beside the queen's, by the king's gender) shows
+        /// the hero's name.
+        /// </summary>
+        [Fact]
+        public void SocietyCountryTabShowsTheKingTheServerSends()
+        {
+            CountryOfficialMainUI panel = OpenCountryTab();
+            Assert.Equal(PowerButton.KING_POWER, panel.m_PowerBtn.m_powerText.text);
+            UI.DestroyUI(UIID.UIID_SocietyMainUI);
+        }
+
+        /// <summary>
+        /// The king appoints: a seat's button opens the rankings, and appoint sends the office with the typed name;
+        /// with no name typed nothing is sent and the screen stays.
+        /// </summary>
+        [Fact]
+        public void KingAppointsTheTypedNameAndNotAnEmptyOne()
+        {
+            KingPower("OfficialButton");
+            InGame.RunUntil(() => GameObject.Find("Rows/Row/Name") != null && GameObject.Find("Rows/Row/Name").GetComponent<UnityEngine.UI.Text>().text != "");
+            Assert.True(InGame.Click("Rows/Row/Button"));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_COUNTRY_VIEWRANK_TO_APPOINT) != null);
+            Frames(2);
+            int before = InGame.Sent(EnmCmdID.CS_COUNTRY_REQ_APPOINT_OFFICIAL).Count;
+            Assert.True(InGame.Click("AppointButton"));
+            Assert.NotNull(UI.GetUI(UIID.UIID_COUNTRY_VIEWRANK_TO_APPOINT));
+
+            Assert.True(InGame.Type("NameInput", "Someone"));
+            Assert.True(InGame.Click("AppointButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_COUNTRY_REQ_APPOINT_OFFICIAL).Count > before);
+            CSReqAppointOfficial appoint = InGame.Sent(EnmCmdID.CS_COUNTRY_REQ_APPOINT_OFFICIAL)[before].stBody.stReqAppointOfficial;
+            Assert.Equal((byte)ENMCountryOfficialID.ENM_COUNTRY_OFFICIAL_ID_QUEEN, appoint.bOfficialID);
+            Assert.Equal("Someone", StringUtility.UTF8BytesToString(ref appoint.szRoleName));
+            Assert.Null(UI.GetUI(UIID.UIID_COUNTRY_VIEWRANK_TO_APPOINT));
+            UI.DestroyUI(UIID.UIID_AppointOfficialUI);
+        }
+
+        /// <summary>The king's announcement goes to the server as typed.</summary>
+        [Fact]
+        public void KingPostsTheAnnouncement()
+        {
+            KingPower("AnnounceButton");
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_AnnounceUI) != null);
+            Assert.True(InGame.Type("AnnounceInput", "Gather at noon"));
+            Assert.True(InGame.Click("SendButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_COUNTRY_REQ_ANNOUNCE).Exists(req =>
+                StringUtility.UTF8BytesToString(ref req.stBody.stReqAnnounce.szAnnouncement) == "Gather at noon"));
+        }
+
+        /// <summary>
+        /// The treasury: a deposit is typed in units of 10000 silver and sent so; the server's answer of the drawable
+        /// silver opens the division screen with it.
+        /// </summary>
+        [Fact]
+        public void TreasuryDepositsTheTypedAmountAndShowsTheDrawableSilver()
+        {
+            KingPower("TreasureButton");
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_ManageCountryTreasuryUI) != null);
+            Assert.True(InGame.Click("ChargeButton"));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_CountryTreasuryInvestUI) != null);
+            Assert.True(InGame.Type("AmountInput", "3"));
+            Assert.True(InGame.Click("OKButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_COUNTRY_REQ_DEPOSIT_COUNTRY_SILVER).Exists(req => req.stBody.stReqDepositCountrySilver.iNum == 30000));
+
+            InGame.Deliver(EnmCmdID.CS_COUNTRY_RES_GET_AVAILABLE_COUNTRY_SILVER, body =>
+            {
+                body.stCSResGetAvailableCountrySilver.iAvailableSilver = 20000;
+                body.stCSResGetAvailableCountrySilver.iAwailableSilverRate = 40;
+            });
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_CountryTreasuryDivisionUI) != null
+                && UI.GetUI<CountryTreasuryDivisionUI>(UIID.UIID_CountryTreasuryDivisionUI).drawableMoney.text == TextUtility.GetSilverStr(20000) + " (40 %)");
+            UI.DestroyUI(UIID.UIID_CountryTreasuryDivisionUI);
+            UI.DestroyUI(UIID.UIID_ManageCountryTreasuryUI);
+        }
+
+        /// <summary>The alliance screen lists the four other countries; asking one for alliance sends its id.</summary>
+        [Fact]
+        public void AllianceAsksTheCountryOfTheRow()
+        {
+            KingPower("AllyButton");
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_AllyUI) != null
+                && UI.GetUI<CountryAllianceUI>(UIID.UIID_AllyUI).SubUIs[0].CountryName.text == CountrySys.GetCountryNameByID(ENMCountryID.ENM_CID_2));
+            Assert.True(InGame.Click("Country1/AllianceButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_COUNTRY_REQ_FORM_ALLY).Exists(req => req.stBody.stReqFormAlly.bCountryID == (byte)ENMCountryID.ENM_CID_2));
+            UI.DestroyUI(UIID.UIID_AllyUI);
+        }
+        /// <summary>
+        /// The king's war power asks the server for the countries' war states (the stand-in: no war anywhere); the
+        /// war screen lists the four other countries, and declaring on the first sends its id once confirmed.
+        /// </summary>
+        [Fact]
+        public void KingDeclaresWarOnTheCountryOfTheRow()
+        {
+            KingPower("WarButton");
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_CountryUI) != null
+                && UI.GetUI<CountryUI>(UIID.UIID_CountryUI).SubUIs[0].CountryName.text == CountrySys.GetCountryFirstNameByID(ENMCountryID.ENM_CID_2));
+            Assert.True(InGame.Click("Country1/WarButton"));
+            InGame.RunUntil(() => GameObject.Find("MessageBox(Clone)/OKButton") != null);
+            Assert.True(InGame.Click("MessageBox(Clone)/OKButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_LAUNCH_WAR).Exists(req => req.stBody.stCSReqLaunchWar.bTargetCountry == (byte)ENMCountryID.ENM_CID_2));
+            UI.DestroyUI(UIID.UIID_CountryUI);
+        }
+
+        /// <summary>
+        /// Country 2 attacks the hero's country (1): the server lists the war among all wars and its war state begins
+        /// it (state 1); the test runs, and the war ends (state 2, no war listed) for the next test.
+        /// </summary>
+        static void War(Action during)
+        {
+            InGame.Enter();
+            foreach (sbyte state in new sbyte[] { 1, 2 })
+            {
+                InGame.Deliver(EnmCmdID.CS_RES_ALL_WAR_STATE, body =>
+                {
+                    body.CSResAllWarState.iCnt = 2 - state;
+                    body.CSResAllWarState.stSimpleWarInfo[0].bAttack = (sbyte)ENMCountryID.ENM_CID_2;
+                    body.CSResAllWarState.stSimpleWarInfo[0].bDefence = (sbyte)ENMCountryID.ENM_CID_1;
+                });
+                InGame.Deliver(EnmCmdID.CS_NOTIFY_WAR_STATE, body =>
+                {
+                    body.stCSNotifyWarState.iState = state;
+                    body.stCSNotifyWarState.bAttackCountry = (byte)ENMCountryID.ENM_CID_2;
+                    body.stCSNotifyWarState.bTargetCountry = (byte)ENMCountryID.ENM_CID_1;
+                });
+                if (state == 1)
+                {
+                    try
+                    {
+                        during();
+                    }
+                    finally
+                    {
+                        UI.DestroyUI(UIID.UIID_WarBeginNotifyUI);
+                    }
+                }
+            }
+        }
+
+        /// <summary>The war's beginning shows its notice; joining from it asks to enter the defending country's field.</summary>
+        [Fact]
+        public void WarBeginNoticeJoinsTheBattle()
+        {
+            War(() =>
+            {
+                InGame.RunUntil(() => UI.GetUI(UIID.UIID_WarBeginNotifyUI) != null);
+                Frames(2);
+                int before = InGame.Sent(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD).Count;
+                Assert.True(InGame.Click("WarBeginNotify(Clone)/EnterButton"));
+                InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD).Count > before);
+                Assert.Equal((sbyte)ENMCountryID.ENM_CID_1, InGame.Sent(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD)[before].stBody.stCSReqEnterWarBattle.bCountryID);
+                Assert.Null(UI.GetUI(UIID.UIID_WarBeginNotifyUI));
+            });
+        }
+
+        /// <summary>
+        /// The running war stands on the battle entry strip the menu bar's war button opens; its button asks, once
+        /// confirmed, to enter the field.
+        /// </summary>
+        [Fact]
+        public void BattleStripEntersTheRunningWar()
+        {
+            War(() =>
+            {
+                Assert.True(InGame.Click("Button_WarToggle"));
+                InGame.RunUntil(() => GameObject.Find("WarButton(Clone)/EnterButton") != null);
+                int before = InGame.Sent(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD).Count;
+                Assert.True(InGame.Click("WarButton(Clone)/EnterButton"));
+                InGame.RunUntil(() => GameObject.Find("MessageBox(Clone)/OKButton") != null);
+                Assert.True(InGame.Click("MessageBox(Clone)/OKButton"));
+                InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD).Count > before);
+            });
+        }
+
+        /// <summary>The war's result shows the hero's side and the enemy; leaving it claims the reward.</summary>
+        [Fact]
+        public void WarResultShowsTheSidesAndClaimsTheReward()
+        {
+            War(() =>
+            {
+                InGame.Deliver(EnmCmdID.CS_NOTIFY_WAR_RESULT, body =>
+                {
+                    body.stCSNotifyWarResult.bWinCountry = (byte)ENMCountryID.ENM_CID_1;
+                    body.stCSNotifyWarResult.bAttCountry = (byte)ENMCountryID.ENM_CID_2;
+                    body.stCSNotifyWarResult.bDefCountry = (byte)ENMCountryID.ENM_CID_1;
+                });
+                InGame.RunUntil(() => UI.GetUI(UIID.UIID_CountryWarResultUI) != null
+                    && UI.GetUI<CountryWarRewardAccount>(UIID.UIID_CountryWarResultUI).m_EnemyCountry.text == CountrySys.GetCountryNameByID(ENMCountryID.ENM_CID_2));
+                Assert.Equal(CountrySys.GetCountryNameByID(ENMCountryID.ENM_CID_1), UI.GetUI<CountryWarRewardAccount>(UIID.UIID_CountryWarResultUI).m_MyCountry.text);
+                int before = InGame.Sent(EnmCmdID.CS_REQ_WAR_AWARD).Count;
+                Assert.True(InGame.Click("GetButton"));
+                InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_WAR_AWARD).Count > before);
+            });
+        }
+        /// <summary>A uGUI click on that object, as the start's click sends one.</summary>
+        static void Press(GameObject target)
+        {
+            Assert.True(UnityEngine.EventSystems.ExecuteEvents.Execute(target, new UnityEngine.EventSystems.PointerEventData(UnityEngine.EventSystems.EventSystem.current),
+                UnityEngine.EventSystems.ExecuteEvents.pointerClickHandler));
+        }
+
+        static void EmperorStatus(EnmEmpStatus status)
+        {
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_EMPEROR_STATUS, body =>
+            {
+                body.stCSNotifyEmperorStatus.iStatus = (int)status;
+                body.stCSNotifyEmperorStatus.iAttackCountryID = (int)ENMCountryID.ENM_CID_2;
+                body.stCSNotifyEmperorStatus.iDefenceCountryID = (int)ENMCountryID.ENM_CID_1;
+            });
+        }
+
+        /// <summary>
+        /// The emperor contest's forecast puts it on the battle entry strip; its button opens the contest's notice
+        /// board, which in the king's forecast offers the way to the enroll NPC and no cancel.
+        /// </summary>
+        [Fact]
+        public void EmperorContestBoardOpensFromTheBattleStrip()
+        {
+            InGame.Enter();
+            EmperorStatus(EnmEmpStatus.ENM_EMP_STATUS_KING_FORCAST);
+            try
+            {
+                Assert.True(InGame.Click("Button_WarToggle"));
+                WarBattleBtnUI button = null;
+                InGame.RunUntil(() => (button = Array.Find(Array.ConvertAll(UnityEngine.Object.FindObjectsOfType(typeof(WarBattleBtnUI)), b => (WarBattleBtnUI)b),
+                    b => b.mStBtnStatus != null && b.mStBtnStatus.m_iWarBattleType == (int)eWarBattleType.eEmperorWar)) != null);
+                Press(button.m_btnObj);
+                InGame.RunUntil(() => UI.GetUI(UIID.UIID_EMPEROR_BOARD) != null && UI.GetUI<UIEmperorBoard>(UIID.UIID_EMPEROR_BOARD).m_InfoText.text != "");
+                UIEmperorBoard board = UI.GetUI<UIEmperorBoard>(UIID.UIID_EMPEROR_BOARD);
+                Assert.True(board.m_OKBtn.gameObject.activeSelf);
+                Assert.False(board.m_CancelBtn.gameObject.activeSelf);
+            }
+            finally
+            {
+                EmperorStatus(EnmEmpStatus.ENM_EMP_STATUS_NONE);
+                UI.DestroyUI(UIID.UIID_EMPEROR_BOARD);
+                UI.DestroyUI(UIID.UIID_WarBattleEnteryUI);
+            }
+        }
+
+        /// <summary>
+        /// When the server lets the country bid, the bid screen sends the typed price in units of 10000 silver; a price
+        /// that is no number sends nothing and the screen stays.
+        /// </summary>
+        [Fact]
+        public void EmperorBidSendsTheTypedPriceAndNotAWord()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_RES_CHECK_BID_EMPEROR, body => body.stCSResCheckBidEmperor.iResult = (int)EnmBidEmperorRes.ENMERP_RES_SUCCESS);
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_EMPEROR_BID) != null);
+            Frames(2);
+            int before = InGame.Sent(EnmCmdID.CS_REQ_BID_EMPEROR).Count;
+            Assert.True(InGame.Type("m_PriceInputField", "five"));
+            Assert.True(InGame.Click("UIEmperorWarBid(Clone)/OKButton"));
+            Frames(2);
+            Assert.NotNull(UI.GetUI(UIID.UIID_EMPEROR_BID));
+
+            Assert.True(InGame.Type("m_PriceInputField", "5"));
+            Assert.True(InGame.Click("UIEmperorWarBid(Clone)/OKButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_BID_EMPEROR).Count > before);
+            Assert.Equal(before + 1, InGame.Sent(EnmCmdID.CS_REQ_BID_EMPEROR).Count);
+            Assert.Equal(50000, InGame.Sent(EnmCmdID.CS_REQ_BID_EMPEROR)[before].stBody.stCSReqBidEmperor.iMoney);
+        }
+        /// <summary>
+        /// The city NPC's bid option asks whether the family may bid for the city (map 1); when the server lets it,
+        /// the bid screen sends the typed price in units of 10000
+        /// silver, but only within the family's fund and treasury: short of them it asks to buy fund and sends nothing.
+        /// </summary>
+        [Fact]
+        public void CityWarBidStaysWithinTheFamilysFund()
+        {
+            InGame.Enter();
+            CityWarMsgSender.RequestCheckBidCityWar(1);
+            InGame.Deliver(EnmCmdID.CS_RES_CHECK_BID_CITY_WAR, body => body.stCSResCheckBidCityWar.iWarStartTime = 0);
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_CityWarBidUI) != null);
+            int before = InGame.Sent(EnmCmdID.CS_REQ_BID_CITY_WAR).Count;
+            Assert.True(InGame.Type("BidInputField", "15"));
+            Assert.True(InGame.Click("CityWarBidUI(Clone)/OKButton"));
+            InGame.RunUntil(() => GameObject.Find("MessageBox(Clone)/OKButton") != null);
+            Assert.True(InGame.Click("MessageBox(Clone)/CancelButton"));
+            Assert.Equal(before, InGame.Sent(EnmCmdID.CS_REQ_BID_CITY_WAR).Count);
+
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_FAMILY_INFO_UPDATE, body =>
+            {
+                FamilyBaseAttrPair fund = body.stCSNotifyFamilyInfoUpdate.stBaseAttr.astAttrPair[body.stCSNotifyFamilyInfoUpdate.stBaseAttr.bAttrNum++];
+                fund.bType = (byte)ENMFamilyBaseAttr.ENM_FAMILY_BASE_ATTR_FAMILY_FUND;
+                fund.stValue.iValue = 200000;
+            });
+            Assert.True(InGame.Click("CityWarBidUI(Clone)/OKButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_BID_CITY_WAR).Count > before);
+            Assert.Equal(150000, InGame.Sent(EnmCmdID.CS_REQ_BID_CITY_WAR)[before].stBody.stCSReqBidCityWar.iMoney);
+            Assert.Equal(1, InGame.Sent(EnmCmdID.CS_REQ_BID_CITY_WAR)[before].stBody.stCSReqBidCityWar.iMapID);
+        }
+
+        /// <summary>
+        /// The emigration NPC's answer of the five countries' prices opens the emigrate screen: the hero's own country
+        /// offers no move, another asks to confirm and then sends the move to that country.
+        /// </summary>
+        [Fact]
+        public void EmigrateMovesToTheChosenCountryAndNotToItsOwn()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_COUNTRY_RES_EMIGRATE_COST, body =>
+            {
+                CSResEmigrateCost cost = body.stCSResEmigrateCost;
+                for (cost.iCountryNum = 0; cost.iCountryNum < MACROS_COMM_MACRO.MAX_COUNTRY_NUM; cost.iCountryNum++)
+                {
+                    cost.astCountryEmigrateCost[cost.iCountryNum].bCountry = (byte)(cost.iCountryNum + 1);
+                    cost.astCountryEmigrateCost[cost.iCountryNum].bCountryPowerType = 1;
+                    cost.astCountryEmigrateCost[cost.iCountryNum].bConsumeType = (byte)EnmMoneyType.ENM_MONEY_TYPE_SILVER;
+                    cost.astCountryEmigrateCost[cost.iCountryNum].iEmigrateInNumMax = 10;
+                }
+            });
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_EmigrateUI) != null && GameObject.Find("Country2/m_LimitText").GetComponent<UnityEngine.UI.Text>().text == "0/10人");
+            Assert.Null(GameObject.Find("Country1/m_SelectBtn"));
+            Assert.True(InGame.Click("Country2/m_SelectBtn"));
+            Assert.True(InGame.Click("DoEmigrateButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_COUNTRY_REQ_DO_EMIGRATE).Exists(req => req.stBody.stCSReqDoEmigrate.bDestCountryID == (byte)ENMCountryID.ENM_CID_2));
+            Assert.Null(UI.GetUI(UIID.UIID_EmigrateUI));
+        }
+
+        /// <summary>
+        /// The menu's wish button opens the king's statue, naming the country's king (the hero); the server made
+        /// the next wish free, and the wish is sent.
+        /// </summary>
+        [Fact]
+        public void StatueWishNamesTheKingAndSendsTheWish()
+        {
+            InGame.Enter();
+            Assert.True(InGame.Click("Button_Wish"));
+            Assert.True(InGame.Click("Button_King"));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_StatuaryWishUI) != null
+                && UI.GetUI<StatuaryWishMainPanel>(UIID.UIID_StatuaryWishUI).kingNameTxt.text == InGame.HeroName);
+            int before = InGame.Sent(EnmCmdID.CS_STATUARY_REQ_WISH).Count;
+            Assert.True(InGame.Click("WishButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_STATUARY_REQ_WISH).Count > before);
+            UI.DestroyUI(UIID.UIID_StatuaryWishUI);
+        }
+
+        /// <summary>
+        /// The society screen's escort tab lists the day's escort runs the server sends; a run still to come offers
+        /// the family to open it, one past does not.
+        /// </summary>
+        [Fact]
+        public void EscortTabOpensAComingRunAndNotAPastOne()
+        {
+            OpenCountryTab();
+            Assert.True(InGame.Click("EscortTab"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_GET_BIAOJU_INFO).Count > 0 && UnityEngine.Object.FindObjectOfType<EscortAgencyDetailUI>() != null);
+            InGame.Deliver(EnmCmdID.CS_BIAOJU_RES_GET_BIAOJU_INFO, body =>
+            {
+                CSResGetBiaoJuInfo runs = body.stCSResGetBiaoJuInfo;
+                runs.bListCnt = 2;
+                runs.iNowCarryTime = 43200;
+                runs.astCarryBiaoJuList[0].iCarryTime = 36000;
+                runs.astCarryBiaoJuList[1].iCarryTime = 72000;
+            });
+            InGame.RunUntil(() => GameObject.Find("RecordClone2/OpenButton") != null);
+            int before = InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_OPEN_FAMILY_BIAOJU).Count;
+            InGame.Click("RecordClone1/OpenButton");
+            Assert.True(InGame.Click("RecordClone2/OpenButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_OPEN_FAMILY_BIAOJU).Count > before);
+            Assert.Equal(before + 1, InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_OPEN_FAMILY_BIAOJU).Count);
+            Assert.Equal(72000, InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_OPEN_FAMILY_BIAOJU)[before].stBody.stCSReqOpenFamilyBiaoJu.iBiaoJuCarryTime);
+            UI.DestroyUI(UIID.UIID_SocietyMainUI);
+        }
+
+        /// <summary>
+        /// The king's escort power asks for the escort times; the server's answer opens the king's escort manager
+        /// with the time set so far, and OK sends the times set.
+        /// </summary>
+        [Fact]
+        public void KingSetsTheEscortTimes()
+        {
+            KingPower("EscortButton");
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_GET_KING_BIAOJU_TIME).Count > 0);
+            InGame.Deliver(EnmCmdID.CS_BIAOJU_RES_GET_KING_BIAOJU_TIME, body =>
+            {
+                CSResGetKingBiaoJuTime times = body.stCSResGetKingBiaoJuTime;
+                times.bCarryTimeNum = 2;
+                times.astCarryTime[0] = 36000;
+                times.astCarryTime[1] = 72000;
+                times.bKingBiaoJuTimeNum = 1;
+                times.astKingBiaoJuCarryTime[0] = 36000;
+            });
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_KingEscortAgencyManagerUI) != null && GameObject.Find("OpenTimeToggle1").GetComponent<UnityEngine.UI.Toggle>().isOn);
+            int before = InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_SET_KING_BIAOJU_TIME).Count;
+            Assert.True(InGame.Click("KingEscortAgencyManager(Clone)/OKButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_SET_KING_BIAOJU_TIME).Count > before);
+            Assert.Equal(1, InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_SET_KING_BIAOJU_TIME)[before].stBody.stCSReqSetKingBiaoJuTime.bKingBiaoJuTimeNum);
+            UI.DestroyUI(UIID.UIID_KingEscortAgencyManagerUI);
+        }
+    }
+}
+
+namespace Game.Tests
+{
+    /// <summary>The PvP jobs: the PK mode, the steal-pig notice and the Qunying battlefield's record.</summary>
+    [Collection(InGame.Collection)]
+    public class PvpTests
+    {
+        static UISys UI
+        {
+            get { return Singleton<UISys>.Instance; }
+        }
+
+        /// <summary>The head panel's PK mode opens the mode choice; the country mode is sent as chosen.</summary>
+        [Fact]
+        public void PkModeSendsTheChosenMode()
+        {
+            InGame.Enter();
+            Assert.True(InGame.Click("PKModeButton"));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_SelectPKModeUI) != null);
+            Assert.True(InGame.Click("ENM_PK_MODEL_COUNTRY"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_SWITCH_PK_MODEL).Exists(req => req.stBody.stReqSwitchPKModel.bPKModel == (byte)ENMPKModel.ENM_PK_MODEL_COUNTRY));
+            Assert.Null(UI.GetUI(UIID.UIID_SelectPKModeUI));
+        }
+
+        /// <summary>
+        /// The server's steal-fail dialog opens the steal-pig notice with its text; OK answers yes, and with "don't
+        /// show again" on, also that answer.
+        /// </summary>
+        [Fact]
+        public void StealPigNoticeShowsTheServersTextAndAnswers()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_CLIENT_DIALOG, body =>
+            {
+                body.stCSNotifyClientDialog.iDialogType = (int)ENMDialogType.ENM_DIALOG_TYPE_STEAL_FAIL;
+                body.stCSNotifyClientDialog.szNoticeContent = StringUtility.StringToUTF8Bytes("The pig got away");
+            });
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_StealPig_Notify_UI) != null
+                && UI.GetUI<UIStealPigNotify>(UIID.UIID_StealPig_Notify_UI).m_NotifyText.text == "The pig got away");
+            int before = InGame.Sent(EnmCmdID.CS_REQ_CLIENT_DIALOG_ANSWER).Count;
+            Assert.True(InGame.Click("HintToggle"));
+            Assert.True(InGame.Click("StealPigNotify(Clone)/OKButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_CLIENT_DIALOG_ANSWER).Count >= before + 2);
+            List<CSPKG> answers = InGame.Sent(EnmCmdID.CS_REQ_CLIENT_DIALOG_ANSWER).GetRange(before, 2);
+            Assert.All(answers, req => Assert.Equal((int)ENMDialogType.ENM_DIALOG_TYPE_STEAL_FAIL, req.stBody.stCSReqClientDialogAnswer.iDialogType));
+            Assert.Equal(new byte[] { 1, (byte)ENM_CLIENT_DIALOG_ANSWER.ENM_CLIENT_DIALOG_ANSWER_OP3 }, answers.ConvertAll(req => req.stBody.stCSReqClientDialogAnswer.bAnswer).ToArray());
+            Assert.Null(UI.GetUI(UIID.UIID_StealPig_Notify_UI));
+        }
+
+        /// <summary>
+        /// The activity list's Qunying record entry opens the record, which asks for the battlefield's rank board, the
+        /// players to worship, the hero's score and the week rewards; its tabs switch.
+        /// </summary>
+        [Fact]
+        public void QunyingRecordAsksForTheBoardAndSwitchesTabs()
+        {
+            InGame.Enter();
+            new QunyingRecordTask().Invole();
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_QunyingBattleRecordUI) != null);
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_QUNYING_AWARD_STATUS).Count > 0);
+            Assert.NotEmpty(InGame.Sent(EnmCmdID.CS_REQ_GET_RANK_DATA));
+            Assert.NotEmpty(InGame.Sent(EnmCmdID.CS_REQ_QUNYING_CAN_BAI_INFO));
+            Assert.NotEmpty(InGame.Sent(EnmCmdID.CS_REQ_QUNYING_SELF_SCORE_INFO));
+            QunyingBattleRecordUI record = UI.GetUI<QunyingBattleRecordUI>(UIID.UIID_QunyingBattleRecordUI);
+            Assert.True(InGame.Click("WorshipButton"));
+            Assert.False(record.m_Taps[0].activeSelf);
+            Assert.True(record.m_Taps[2].activeSelf);
+            UI.DestroyUI(UIID.UIID_QunyingBattleRecordUI);
+        }
+    }
+}
