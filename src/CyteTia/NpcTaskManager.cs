@@ -317,9 +317,8 @@ namespace CyteTia
                             tInfo.m_nTaskID = iTaskID;
                             tInfo.m_strBtnText = taskSystem.GetCompressedBinString(taskData.TaskBase.szTaskName, iTaskID);
                             tInfo.m_eTaskState = TaskActionInfo.eTaskState.Unfinished;
-                            // The task value sent with the click for each entry is 2 for in
-                            // progress (the accept state byte), 3 for acceptable, and 1 for
-                            // commit. OnShowNpcTaskPanel receives it as iTaskValue.
+                            // The task value sent with the click for each entry is the entry's
+                            // state. OnShowNpcTaskPanel receives it as iTaskValue.
                             tInfo.m_nTaskValue = (byte)ENMTaskState.ENM_TASK_STATE_ACCEPT;
                             tInfo.m_bAutoShow = (taskData.TaskBase.bAutoShowNextTalk != 0);
                             retList.Add(tInfo);
@@ -339,7 +338,7 @@ namespace CyteTia
                             tInfo.m_nTaskID = iTaskID;
                             tInfo.m_strBtnText = taskSystem.GetCompressedBinString(taskData.TaskBase.szTaskName, iTaskID);
                             tInfo.m_eTaskState = TaskActionInfo.eTaskState.Acceptable;
-                            tInfo.m_nTaskValue = 3;
+                            tInfo.m_nTaskValue = (int)TaskActionInfo.eTaskState.Acceptable;
                             tInfo.m_bAutoShow = (taskData.TaskBase.bAutoShowNextTalk != 0);
                             retList.Add(tInfo);
                         }
@@ -358,7 +357,7 @@ namespace CyteTia
                             tInfo.m_nTaskID = iTaskID;
                             tInfo.m_strBtnText = taskSystem.GetCompressedBinString(taskData.TaskBase.szTaskName, iTaskID);
                             tInfo.m_eTaskState = TaskActionInfo.eTaskState.Finished;
-                            tInfo.m_nTaskValue = 1;
+                            tInfo.m_nTaskValue = (int)TaskActionInfo.eTaskState.Finished;
                             // Commit entries always open automatically, whatever the task's
                             // bAutoShowNextTalk setting.
                             tInfo.m_bAutoShow = true;

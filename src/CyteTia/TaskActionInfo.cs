@@ -5,14 +5,15 @@ namespace CyteTia
     /// </summary>
     public class TaskActionInfo
     {
+        // A task's state as the server sends it (net.enmTaskStatus), which TaskData.TaskState holds.
         public enum eTaskState
         {
             Unknown = 0,
-            Finished,
-            Unfinished,
-            Acceptable,
-            Overdue = 4,
-            FinishCommited = 5,
+            Acceptable = 1,
+            Unfinished = 2,
+            Finished = 3,
+            FinishCommited = 4,
+            Overdue = 6,
         }
 
         /// <summary>
