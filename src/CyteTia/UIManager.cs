@@ -242,8 +242,9 @@ namespace CyteTia
         NpcType_GatherObj,
         NpcType_Normal = NpcType_NPC,
         NpcType_Collection = NpcType_GatherObj,
-        NpcType_InstMid = 3,
-        NpcType_Conv = 4,
+        // The NPCs one talks to: the hint and a tap open their talk tree.
+        NpcType_InstMid = NpcType_NPC,
+        NpcType_Conv = NpcType_NPC,
     }
 
     public enum ERecvSAInfoType
