@@ -60,6 +60,7 @@ namespace GameStart
             MapScenes.Register();
             EnterWorldViews.Register();
             MainScreenViews.Register();
+            TaskViews.Register();
             Application.RegisterLogCallback(OnLog);
         }
 

@@ -26,7 +26,6 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Others/PaddleUI_Stable", BuildPaddle);
             Engine.RegisterPrefab("UI/Prefabs/Strong/StrongIcon_Stable", BuildStrongIcon);
             Engine.RegisterPrefab("UI/Prefabs/HeadUI/HeadUI_Stable", BuildHead);
-            Engine.RegisterPrefab("UI/Prefabs/Task/TaskUI_Stable", BuildTask);
             Engine.RegisterPrefab("UI/Prefabs/FunclistNew/FunclistUI_Stable", BuildFunclist);
             Engine.RegisterPrefab("UI/Prefabs/Others/Gonglve", BuildGonglve);
             Engine.RegisterPrefab("UI/Prefabs/Map/SmallMapUI_Stable", BuildSmallMap);
@@ -37,7 +36,6 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/NPC/NPCHintUI_Stable", BuildNPCHint);
             Engine.RegisterPrefab("UI/Prefabs/Timer/SystemTime", BuildSystemTime);
             Engine.RegisterPrefab("UI/Prefabs/Hero/Hero", () => View("Hero").AddComponent<Hero>().gameObject);
-            Engine.RegisterPrefab("UI/Prefabs/NPC/NPCDialog", BuildNPCDialog);
             Engine.RegisterPrefab("UI/Prefabs/Effect/LevelUpgrade", () => View("LevelUpgrade").AddComponent<LevelUpgradeEffect>().gameObject);
             Engine.RegisterPrefab("UI/Prefabs/Gather/Gather_UI", BuildGather);
             Engine.RegisterPrefab("UI/Prefabs/Others/FightValueUp", BuildFightValueUp);
@@ -200,47 +198,6 @@ namespace GameStart
             ui.m_textMonsterHp = Label("MonsterHp", ui.m_MonsterHeadUI);
             ui.m_sliderMonsterHp = Bar("MonsterHpBar", ui.m_MonsterHeadUI);
             return go;
-        }
-
-        /// <summary>
-        /// The task and team tabs keep one on; clicking the shown one opens its window. The war tabs stand in the
-        /// task tab's place while their war is on.
-        /// </summary>
-        static GameObject BuildTask()
-        {
-            GameObject go = View("TaskUI_Stable");
-            TaskUI_Stable ui = go.AddComponent<TaskUI_Stable>();
-            ui.PanelGO = Node("Panel", go);
-            ToggleGroup tabs = Node("Tabs", ui.PanelGO).AddComponent<ToggleGroup>();
-            ui.TaskToggle = Tab("TaskToggle", tabs, true, ui.OnTaskToggleValChanged);
-            Trigger(ui.TaskToggle.gameObject, EventTriggerType.PointerClick, ui.OnTaskToggleClicked);
-            ui.CityWarToggle = Tab("CityWarToggle", tabs, false, ui.OnCityWarToggleValChanged);
-            ui.CountryWarRewardToggle = Tab("CountryWarRewardToggle", tabs, false, ui.OnCountryWarRewardToggleValChanged);
-            ui.SALeftToggle = Tab("SALeftToggle", tabs, false, ui.OnSALeftValChanged);
-            foreach (Toggle war in new Toggle[] { ui.CityWarToggle, ui.CountryWarRewardToggle, ui.SALeftToggle })
-            {
-                war.gameObject.SetActive(false);
-            }
-            ui.TeamToggle = Check("TeamToggle", tabs.gameObject, false);
-            ui.TeamToggle.group = tabs;
-            Trigger(ui.TeamToggle.gameObject, EventTriggerType.PointerClick, ui.OnTeamToggleClicked);
-            ui.TeamMemberNumText = Label("TeamMemberNum", ui.TeamToggle.gameObject);
-            ui.TaskList = Node("TaskList", ui.PanelGO);
-            ui.CityWarPanelGO = Node("CityWarPanel", ui.PanelGO, false);
-            ui.CountryWarRewardPanel = Node("CountryWarRewardPanel", ui.PanelGO, false);
-            ui.CountryWarRewardList = Node("CountryWarRewardList", ui.CountryWarRewardPanel);
-            ui.SALeftPanelGO = Node("SALeftPanel", ui.PanelGO, false);
-            ui.ShowBtn = Btn("ShowButton", go, ui.OnShowBtnClicked);
-            ui.HideBtn = Btn("HideButton", go, ui.OnHideBtnClicked);
-            return go;
-        }
-
-        static Toggle Tab(string name, ToggleGroup tabs, bool isOn, UnityEngine.Events.UnityAction<bool> onValueChanged)
-        {
-            Toggle toggle = Check(name, tabs.gameObject, isOn);
-            toggle.group = tabs;
-            UnityEventTools.AddPersistentListener(toggle.onValueChanged, onValueChanged);
-            return toggle;
         }
 
         /// <summary>
@@ -500,37 +457,6 @@ namespace GameStart
             ui.m_mllTextGo = Node("FreeFlow", go, false);
             ui.m_TimeTextHour = Label("Hour", go);
             ui.m_TimeTextMin = Label("Minute", go);
-            return go;
-        }
-
-        /// <summary>
-        /// The NPC's words (a click on them closes the dialog) and its six action buttons, numbered from 1 as the
-        /// handler takes them.
-        /// </summary>
-        static GameObject BuildNPCDialog()
-        {
-            GameObject go = View("NPCDialog");
-            NPCDialog ui = go.AddComponent<NPCDialog>();
-            ui.m_ConversationPanelGameObj = Btn("ConversationPanel", go, ui.OnClickConversationPanel).gameObject;
-            ui.m_ConversationText = Label("Text", ui.m_ConversationPanelGameObj);
-            ui.m_PortraitImage = Picture("Portrait", go);
-            ui.m_PortraitNameText = Label("PortraitName", go);
-            ui.m_TaskPanel = Node("TaskPanel", go);
-            ui.m_NpcTalkPanel = Node("NpcTalkPanel", go);
-            ui.m_ActionBtnBg = Picture("ActionButtons", ui.m_NpcTalkPanel);
-            ui.m_ActionBtnBkgTransform = ui.m_ActionBtnBg.rectTransform;
-            for (int i = 0; i < ui.m_ActionBtns.Length; i++)
-            {
-                Button button = Node("ActionButton" + (i + 1), ui.m_ActionBtnBg.gameObject).AddComponent<Button>();
-                UnityEventTools.AddIntPersistentListener(button.onClick, ui.OnClickActionBtn, i + 1);
-                ui.m_ActionBtns[i] = button;
-                ui.m_ActionBtnGameObjs[i] = button.gameObject;
-                ui.m_ActionBtnBkgs[i] = button.gameObject.AddComponent<Image>();
-                ui.m_ActionBtnIcons[i] = Picture("Icon", button.gameObject);
-                ui.m_ActionBtnTexts[i] = Label("Text", button.gameObject);
-            }
-            ui.m_ActionBtn1 = ui.m_ActionBtnGameObjs[0].GetComponent<RectTransform>();
-            ui.m_TaskAcceptBtn = Node("TaskAccept", ui.m_TaskPanel).GetComponent<RectTransform>();
             return go;
         }
 

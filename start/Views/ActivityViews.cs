@@ -1,0 +1,299 @@
+// Part of the start program (stands for the prefabs under Resources): the activity list and the screens its
+// activities open (bounty orders, weekly travel tasks, the imperial board, the quiz), built in code with blank art.
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using CyteTia;
+using static GameStart.SceneBuilder;
+using static GameStart.TaskViews;
+
+namespace GameStart
+{
+    public static class ActivityViews
+    {
+        public static void Register()
+        {
+            Engine.RegisterPrefab("UI/Prefabs/Activity/ActivityUI", BuildActivity);
+            Engine.RegisterPrefab("UI/Prefabs/Activity/ActivityTip", BuildActivityTip);
+            Engine.RegisterPrefab("UI/Prefabs/Activity/KillActivityBox", BuildKillActivityBox);
+            Engine.RegisterPrefab("UI/Prefabs/Task/TaoFaLingUI", BuildTaoFaLing);
+            Engine.RegisterPrefab("UI/Prefabs/Task/SelectTaoFaUI", BuildSelectTaoFa);
+            Engine.RegisterPrefab("UI/Prefabs/Task/TravelTaskUI", BuildTravelTask);
+            Engine.RegisterPrefab("UI/Prefabs/Task/EmperorTaskUI", BuildEmperorTask);
+            Engine.RegisterPrefab("UI/Prefabs/AnswerQuestions/AnswerQuestionsUI", BuildAnswerQuestions);
+        }
+
+        static Star5 Stars(string name, GameObject parent, int count)
+        {
+            Star5 stars = Part<Star5>(name, parent);
+            stars.m_Star = Parts<Image>("Star", stars.gameObject, count);
+            return stars;
+        }
+
+        /// <summary>
+        /// The tabs by activity type as ActivitySystem numbers them (0 activities, 1 country, 2 dungeons, 3 family),
+        /// then the found-exp tab (4) and the all tab, last, which is on when the screen opens; the all view's
+        /// reward filters; the list, one row per activity of the table (its join, tip and extra-reward buttons); the
+        /// vitality ruler with its seven gift nodes; and the no-time-limit view with its return.
+        /// </summary>
+        static GameObject BuildActivity()
+        {
+            GameObject go = View("ActivityUI");
+            ActivityUI ui = go.AddComponent<ActivityUI>();
+            ui.m_Header = Node("Header", go);
+            ui.toogleGroup = Part<ToggleGroup>("Tabs", ui.m_Header);
+            ui.toggles = new Toggle[]
+            {
+                Tab("ActivityTab", ui.toogleGroup.gameObject, false, ui.OnActivityToggleValueChanged, ui.toogleGroup),
+                Tab("CountryTab", ui.toogleGroup.gameObject, false, ui.OnCountryToggleValueChanged, ui.toogleGroup),
+                Tab("DungeonTab", ui.toogleGroup.gameObject, false, ui.OnDugeonToggleValueChanged, ui.toogleGroup),
+                Tab("FamilyTab", ui.toogleGroup.gameObject, false, ui.OnFamilyToggleValueChanged, ui.toogleGroup),
+                Tab("FindExpTab", ui.toogleGroup.gameObject, false, ui.OnFindExpToggleValueChanged, ui.toogleGroup),
+                Tab("AllTab", ui.toogleGroup.gameObject, false, ui.OnAllToggleValueChanged, ui.toogleGroup),
+            };
+            ui.m_NoTimeToggle = new Toggle[] { Tab("KillTab", ui.toogleGroup.gameObject, false, ui.OnKillActivityChanged, ui.toogleGroup) };
+            ui.m_NoTimeToggle[0].gameObject.SetActive(false);
+            ui.m_TitleRoot = Node("Title", ui.m_Header, false);
+            ui.m_SelectRoot = Node("Filters", ui.m_Header);
+            ToggleGroup filters = ui.m_SelectRoot.AddComponent<ToggleGroup>();
+            ui.m_Filters = new Toggle[]
+            {
+                Tab("FilterAll", ui.m_SelectRoot, false, ui.OnFilter_All, filters),
+                Tab("FilterExp", ui.m_SelectRoot, false, ui.OnFilter_Exp, filters),
+                Tab("FilterMoney", ui.m_SelectRoot, false, ui.OnFilter_Money, filters),
+                Tab("FilterItem", ui.m_SelectRoot, false, ui.OnFilter_Item, filters),
+            };
+            ui.m_ActivityContainer = Node("ActivityContainer", go);
+            ui.m_Scroll = Scroll<ActivityBase>("ActivityList", ui.m_ActivityContainer);
+            BuildActivityRow(ui.m_Scroll.m_ItemTemplate.GetComponent<ActivityBase>());
+            ui.m_FindExpUIObj = Node("FindExp", go, false);
+            ui.m_VitalityObj = Node("Vitality", go);
+            ui.m_Ruler = BuildVitalityRuler(ui.m_VitalityObj);
+            ui.m_BottomNotime = Node("BottomNoTime", go, false);
+            ui.m_NoTimeButton = Btn("NoTimeButton", go, ui.OnClickNoTime);
+            ui.m_ReturnButton = Btn("ReturnButton", go, ui.OnClickNoTime);
+            ui.m_ReturnButton.gameObject.SetActive(false);
+            ui.m_NoTimeTips = Label("NoTimeTips", ui.m_BottomNotime);
+            ui.m_XiaoShuangTongXue = Node("NoKillTips", go, false);
+            ui.m_TextXiaoShuangTongXue = Label("Text", ui.m_XiaoShuangTongXue);
+            Btn("CloseButton", go, ui.OnClickClose);
+            FillFields(ui);
+            return go;
+        }
+
+        /// <summary>One activity: icon, name, times, stars, rewards, the join button and, in the no-time view, finish now.</summary>
+        static void BuildActivityRow(ActivityBase row)
+        {
+            GameObject go = row.gameObject;
+            row.m_root = go;
+            Trigger(go, EventTriggerType.PointerClick, row.OnSeeTip);
+            row.m_Start = Stars("Stars", go, 5);
+            row.m_RewardBox = Parts<TelvoVex>("RewardBox", Node("Rewards", go), 4);
+            GameObject icons = Node("IconPool", go, false);
+            row.m_IconPool = new Image[0];
+            row.m_ExtraBoxSprite = new Sprite[3];
+            row.m_InvoleBtn = Btn("InvoleButton", go, row.OnClickInvole).gameObject;
+            row.m_InvoleBtnText = Label("Text", row.m_InvoleBtn);
+            row.m_ExtraRewardBtn = Btn("ExtraRewardButton", go, row.OnClickExtraReward).gameObject;
+            row.m_ExtraRewardBox = Part<Image>("Box", row.m_ExtraRewardBtn);
+            Btn("GetExtraRewardButton", row.m_ExtraRewardBtn, row.OnReqExtraReward);
+            row.m_NoTimeButton = Btn("NoTimeButton", go, row.OnClickNoTimeButton);
+            row.m_NoTimeButton.gameObject.SetActive(false);
+            row.m_FinishFlag = Node("FinishFlag", go, false);
+            row.m_ChooseEffect = Node("ChooseEffect", go, false);
+            FillFields(row);
+        }
+
+        /// <summary>The day's vitality bar and its seven gift nodes, each claiming its gift.</summary>
+        static VitalityRuler BuildVitalityRuler(GameObject parent)
+        {
+            VitalityRuler ruler = Part<VitalityRuler>("VitalityRuler", parent);
+            ruler.m_RulerRoot = Node("Root", ruler.gameObject);
+            ruler.m_Vitality = Part<Slider>("Bar", Node("BarHolder", ruler.m_RulerRoot));
+            ruler.m_DegreeRoot = Nodes("Degree", ruler.m_RulerRoot, 7);
+            ruler.m_Gift = new TelvoVex[7];
+            ruler.m_Effect = new GameObject[7];
+            ruler.m_DegreeValue = new Text[7];
+            for (int i = 0; i < 7; i++)
+            {
+                ruler.m_Gift[i] = IntBtn("Gift", ruler.m_DegreeRoot[i], ruler.OnClickGetGift, i).gameObject.AddComponent<TelvoVex>();
+                ruler.m_Effect[i] = Node("Effect", ruler.m_DegreeRoot[i], false);
+                ruler.m_DegreeValue[i] = Label("Value", ruler.m_DegreeRoot[i]);
+            }
+            FillFields(ruler);
+            return ruler;
+        }
+
+        static GameObject BuildActivityTip()
+        {
+            GameObject go = View("ActivityTip");
+            ActivityTip ui = go.AddComponent<ActivityTip>();
+            ui.m_Reward = Parts<TelvoVex>("Reward", Node("Rewards", go), 4);
+            Btn("CloseButton", go, ui.OnClickClose);
+            FillFields(ui);
+            return go;
+        }
+
+        /// <summary>Finish an activity with tokens: the token (with its owned/needed count) and the countdown on cancel.</summary>
+        static GameObject BuildKillActivityBox()
+        {
+            GameObject go = View("KillActivityBox");
+            KillActivityBox ui = go.AddComponent<KillActivityBox>();
+            ui.m_Icon = Part<TelvoVex>("Icon", go);
+            Label("TextNum", ui.m_Icon.gameObject);
+            ui.m_Cancel = Label("Text", Btn("CancelButton", go, ui.Cancel).gameObject);
+            Btn("OKButton", go, ui.OnOK);
+            FillFields(ui);
+            return go;
+        }
+
+        /// <summary>
+        /// The bounty orders: their rows (Item0, Item1 ... cloned from the hidden template under the content), the
+        /// recommended places to go with their buttons, and the note once all are done.
+        /// </summary>
+        static GameObject BuildTaoFaLing()
+        {
+            GameObject go = View("TaoFaLingUI");
+            TaoFaLingMainUI ui = go.AddComponent<TaoFaLingMainUI>();
+            GameObject list = Node("TaoFaList", go);
+            Inspector(ui, "TaoFaListGO", list);
+            GameObject content = Node("Content", list);
+            Inspector(ui, "ContentTrans", content.transform);
+            GameObject template = Node("TaoFaItem", go, false);
+            Inspector(ui, "TemplateTaoFaItem", template);
+            TaoFaLingItemUI row = template.AddComponent<TaoFaLingItemUI>();
+            Inspector(row, "FuncButton", Btn("FuncButton", template, row.OnClickFuncButton));
+            Inspector(row, "DirectlyToPurpleButton", Btn("ToPurpleButton", template, row.OnClickDirectlyToPurpleButton));
+            Inspector(row, "DirectlyFinishButton", Btn("FinishButton", template, row.OnClickDirectlyFinishButton));
+            Serialized(row);
+            GameObject recommend = Node("RecommendPanel", go);
+            Inspector(ui, "RecommendPanelGO", recommend);
+            Button[] buttons = new Button[3];
+            Text[] texts = new Text[3];
+            for (int i = 0; i < buttons.Length; i++)
+            {
+                buttons[i] = IntBtn("PosButton" + (i + 1), recommend, ui.OnClickPosBtn, i);
+                texts[i] = Label("Text", buttons[i].gameObject);
+            }
+            Inspector(ui, "arrRecommendButton", buttons);
+            Inspector(ui, "arrRecommendText", texts);
+            Inspector(ui, "GoToTaoFaButton", Btn("GoToButton", go, ui.OnClickGotoTaoFaButton));
+            Btn("CloseButton", go, ui.OnClickClosePanel);
+            Btn("HelpButton", go, ui.OnClickHelpBtn);
+            Serialized(ui);
+            return go;
+        }
+
+        /// <summary>The five colours of bounty token, purple to white, each with its count and use button.</summary>
+        static GameObject BuildSelectTaoFa()
+        {
+            GameObject go = View("SelectTaoFaUI");
+            SelectTaoFaUI ui = go.AddComponent<SelectTaoFaUI>();
+            ui.arrTaoFaInfo = new SelectTaoFaItemUI[5];
+            for (int i = 0; i < ui.arrTaoFaInfo.Length; i++)
+            {
+                SelectTaoFaItemUI item = Part<SelectTaoFaItemUI>("TaoFa" + (i + 1), go);
+                Inspector(item, "UseButton", Btn("UseButton", item.gameObject, item.OnClickUseButton));
+                Serialized(item);
+                ui.arrTaoFaInfo[i] = item;
+            }
+            Btn("CloseButton", go, ui.OnClickClosePanel);
+            return go;
+        }
+
+        /// <summary>
+        /// The week's travel task: name, goal, stars, rewards (item boxes cloned from the template), what is left,
+        /// and accept, go, quick finish and claim.
+        /// </summary>
+        static GameObject BuildTravelTask()
+        {
+            GameObject go = View("TravelTaskUI");
+            TravelTaskUI ui = go.AddComponent<TravelTaskUI>();
+            ui.starGroup = Parts<Image>("Star", Node("Stars", go), 5);
+            ui.taskRewardItemList = new TelvoVex[0];
+            ui.taskExtraRewardItemList = new TelvoVex[0];
+            ui.rewardItemPrefab = Node("RewardItem", go, false);
+            ui.rewardItemPrefab.AddComponent<TelvoVex>();
+            ui.currencyUnit = CurrencyUnit("QuickFinishCost", go);
+            ui.currencyUnitGray = CurrencyUnit("QuickFinishCostGray", go);
+            ui.currencyRewardList = new CurrencyUnit[] { CurrencyUnit("RewardMoney1", go), CurrencyUnit("RewardMoney2", go) };
+            ui.m_PlayerMoneyInfo = Part<YLMoneyItemOnTitle>("PlayerMoney", go);
+            ui.NewTaskEffect = Node("NewTaskEffect", go, false);
+            ui.acceptTaskBtn = Btn("AcceptButton", go, ui.OnClickAcceptTravelTaskBtn);
+            ui.gotoBtn = Btn("GotoButton", go, ui.OnClickGotoBtn);
+            ui.quickFinshBtn = Btn("QuickFinishButton", go, ui.OnClickQuickFinishTaskBtn);
+            ui.getRewardBtn = Btn("GetRewardButton", go, ui.OnClickGetRewardBtn);
+            Btn("CloseButton", go, ui.OnClickCloseBtn);
+            FillFields(ui);
+            return go;
+        }
+
+        static CurrencyUnit CurrencyUnit(string name, GameObject parent)
+        {
+            CurrencyUnit unit = Part<CurrencyUnit>(name, parent);
+            FillFields(unit);
+            return unit;
+        }
+
+        /// <summary>
+        /// The imperial board's task: name, colour, stars, goal, rewards; accept or upgrade it to purple, give up or
+        /// go while it is on, hand in or finish it at once when it is done.
+        /// </summary>
+        static GameObject BuildEmperorTask()
+        {
+            GameObject go = View("EmperorTaskUI");
+            EmperorTaskUI ui = go.AddComponent<EmperorTaskUI>();
+            ui.StarsGroupGO = Node("Stars", go);
+            Parts<Image>("Star", ui.StarsGroupGO, 5);
+            GameObject awards = Node("Awards", go);
+            ui.AwardIconArray = Parts<Image>("AwardIcon", awards, 2);
+            ui.AwardValueArray = Parts<Text>("AwardValue", awards, 2);
+            ui.AcceptButtonPanelGO = Node("AcceptPanel", go);
+            Btn("AcceptButton", ui.AcceptButtonPanelGO, ui.OnClickAcceptButton);
+            Btn("ToPurpleButton", ui.AcceptButtonPanelGO, ui.OnClickDirectlyToPurpleButton);
+            ui.DoingButtonPanelGO = Node("DoingPanel", go, false);
+            Btn("GiveUpButton", ui.DoingButtonPanelGO, ui.OnClickGiveUpButton);
+            Btn("GotoButton", ui.DoingButtonPanelGO, ui.OnClickGotoButton);
+            Btn("FinishButton", ui.DoingButtonPanelGO, ui.OnClickDirectlyFinishButton);
+            ui.CommitButtonPanelGO = Node("CommitPanel", go, false);
+            Btn("CommitButton", ui.CommitButtonPanelGO, ui.OnClickCommitButton);
+            Btn("CloseButton", go, ui.ClosePanel);
+            FillFields(ui);
+            return go;
+        }
+
+        /// <summary>
+        /// The quiz: the start panel and countdown, then the question with its four choices (each marking right or
+        /// wrong), the help-by-chance button, score, rewards and the end panel.
+        /// </summary>
+        static GameObject BuildAnswerQuestions()
+        {
+            GameObject go = View("AnswerQuestionsUI");
+            AnswerQuestionsUI ui = go.AddComponent<AnswerQuestionsUI>();
+            ui.m_goStartPanel = Node("StartPanel", go);
+            ui.m_goCountDown = Node("CountDown", go, false);
+            ui.m_goAnswerPanel = Node("AnswerPanel", go, false);
+            ui.m_goContent = Node("Content", ui.m_goAnswerPanel);
+            ui.m_goEndPanel = Node("EndPanel", go, false);
+            ui.m_btnChoices = new Button[4];
+            ui.m_imgRight = new Image[4];
+            ui.m_imgWrong = new Image[4];
+            for (int i = 0; i < ui.m_btnChoices.Length; i++)
+            {
+                ui.m_btnChoices[i] = IntBtn("Choice" + (i + 1), ui.m_goContent, ui.OnClickAnswer, i);
+                ui.m_btnChoices[i].gameObject.AddComponent<Image>();
+                Label("Text", ui.m_btnChoices[i].gameObject);
+                ui.m_imgRight[i] = Part<Image>("Right", ui.m_btnChoices[i].gameObject, false);
+                ui.m_imgWrong[i] = Part<Image>("Wrong", ui.m_btnChoices[i].gameObject, false);
+            }
+            ui.m_BtnHelp = Btn("HelpButton", ui.m_goAnswerPanel, ui.OnClickHelpAnswer);
+            Btn("SuiBoZhuLiuButton", ui.m_goAnswerPanel, ui.OnClickSuiBoZhuLiu);
+            GameObject extra = Node("ExtraGet", ui.m_goEndPanel);
+            ui.m_goExtraGet = Nodes("Extra", extra, 2);
+            ui.m_IconExtraGet = new TelvoVex[] { Part<TelvoVex>("Icon", ui.m_goExtraGet[0]), Part<TelvoVex>("Icon", ui.m_goExtraGet[1]) };
+            Btn("CloseButton", go, ui.OnClickClose);
+            FillFields(ui);
+            return go;
+        }
+    }
+}
