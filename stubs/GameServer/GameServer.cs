@@ -156,6 +156,7 @@ namespace GameServer
                     if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_RES_ROLE_LOGIN)
                     {
                         Write(stream, ActorProp(session));
+                        Write(stream, TaskInfo());
                     }
                 }
             }
@@ -257,6 +258,12 @@ namespace GameServer
                             names.aszFemaleList[i] = StringUtility.StringToUTF8Bytes(RandomName(ms_FemaleGivenNames));
                         }
                         return rsp;
+                    case EnmCmdID.CS_CMD_REQ_ACCEPT_TASK:
+                        // Every task may be taken: it is in progress from now on.
+                        rsp = Reply(req, EnmCmdID.CS_CMD_RES_ACCEPT_TASK);
+                        rsp.stBody.stCSResponseAcceptTask.stTaskInfo.iTaskID = req.stBody.stCSRequestAcceptTask.iTaskID;
+                        rsp.stBody.stCSResponseAcceptTask.stTaskInfo.bStatus = (byte)enmTaskStatus.TASK_STATUS_ACCEPTED;
+                        return rsp;
                     case EnmCmdID.CS_REQ_FIN_CHANGE_MAP:
                         return Reply(req, EnmCmdID.CS_RES_FIN_CHANGE_MAP);
                     case EnmCmdID.CS_REQ_CMP_TIME:
@@ -300,6 +307,19 @@ namespace GameServer
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MAXHP).llValue = FullHPAndMP;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MP).llValue = FullHPAndMP;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MAXMP).llValue = FullHPAndMP;
+            return notify;
+        }
+
+        /// <summary>
+        /// The hero's tasks (3805) as a new role has them: none taken and none done, so the first main task
+        /// waits to be taken.
+        /// </summary>
+        private static CSPKG TaskInfo()
+        {
+            CSPKG notify = new CSPKG();
+            notify.stHead.dwCmdID = (uint)EnmCmdID.CS_CMD_NOTIFY_TASK_INFO;
+            notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
+            notify.stBody.construct((long)EnmCmdID.CS_CMD_NOTIFY_TASK_INFO);
             return notify;
         }
 
