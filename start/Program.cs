@@ -60,6 +60,8 @@ namespace GameStart
             MapScenes.Register();
             EnterWorldViews.Register();
             MainScreenViews.Register();
+            CharacterViews.Register();
+            SocialViews.Register();
             TaskViews.Register();
             Application.RegisterLogCallback(OnLog);
         }

@@ -174,6 +174,7 @@ namespace GameStart
             ui.TeamToggle.group = tabs;
             Trigger(ui.TeamToggle.gameObject, EventTriggerType.PointerClick, ui.OnTeamToggleClicked);
             ui.TeamMemberNumText = Label("TeamMemberNum", ui.TeamToggle.gameObject);
+            SocialViews.AddTeamMemberPanel(ui);
 
             ui.TaskList = Node("TaskListPanel", ui.PanelGO);
             TaskListPanelUI list = ui.TaskList.AddComponent<TaskListPanelUI>();

@@ -157,6 +157,7 @@ namespace GameServer
                     {
                         Write(stream, ActorProp(session));
                         Write(stream, TaskInfo());
+                        Write(stream, MemberGifts());
                     }
                 }
             }
@@ -226,6 +227,13 @@ namespace GameServer
                         Roles(session).Add(role);
                         m_Log.WriteLine("role {0} '{1}' created for player {2}", role.ullUID, StringUtility.UTF8BytesToString(ref role.szRolename), session.m_PlayerID);
                         return rsp;
+                    case EnmCmdID.CS_REQ_DELETE_ROLE:
+                        rsp = Reply(req, EnmCmdID.CS_RES_DELETE_ROLE);
+                        rsp.stBody.stCSResDeleteRole.ullRoleID = req.stBody.stCSReqDeleteRole.ullRoleID;
+                        // 0 when the role was one of this player's and is gone.
+                        rsp.stBody.stCSResDeleteRole.iResult = Roles(session).RemoveAll(r => r.ullUID == req.stBody.stCSReqDeleteRole.ullRoleID) == 1 ? 0 : 1;
+                        m_Log.WriteLine("role {0} deleted: {1}", req.stBody.stCSReqDeleteRole.ullRoleID, rsp.stBody.stCSResDeleteRole.iResult == 0);
+                        return rsp;
                     case EnmCmdID.CS_REQ_ROLE_LOGIN:
                         role = Roles(session).Find(r => r.ullUID == req.stBody.stCSReqRoleLogin.ullRoleID);
                         if (role == null)
@@ -264,6 +272,25 @@ namespace GameServer
                         rsp.stBody.stCSResponseAcceptTask.stTaskInfo.iTaskID = req.stBody.stCSRequestAcceptTask.iTaskID;
                         rsp.stBody.stCSResponseAcceptTask.stTaskInfo.bStatus = (byte)enmTaskStatus.TASK_STATUS_ACCEPTED;
                         return rsp;
+                    case EnmCmdID.CS_REQ_SPEAK:
+                        // The only listener on the channel is the speaker: the speech comes back to it.
+                        if (session.m_Role == null)
+                        {
+                            return null;
+                        }
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_SPEAK);
+                        CSReqSpeak speak = req.stBody.stCSReqSpeak;
+                        CSNotifySpeak heard = rsp.stBody.stCSNotifySpeak;
+                        heard.dwType = speak.dwType;
+                        heard.dwColor = speak.dwColor;
+                        heard.szContent = speak.szContent;
+                        heard.szTargetName = speak.szTargetName;
+                        heard.ullTargetRoleID = speak.ullTargetRoleID;
+                        heard.ullSpeakerRoleID = session.m_Role.ullUID;
+                        heard.szSpeakerRoleName = session.m_Role.szRolename;
+                        heard.bSpeakerCountryID = session.m_Role.bCountryID;
+                        heard.bSpeakerGender = session.m_Role.bGender;
+                        return rsp;
                     case EnmCmdID.CS_REQ_FIN_CHANGE_MAP:
                         return Reply(req, EnmCmdID.CS_RES_FIN_CHANGE_MAP);
                     case EnmCmdID.CS_REQ_CMP_TIME:
@@ -283,6 +310,20 @@ namespace GameServer
         {
             return ms_Surnames[m_Random.Next(ms_Surnames.Length)] + givenNames[m_Random.Next(givenNames.Length)]
                 + givenNames[m_Random.Next(givenNames.Length)];
+        }
+
+        /// <summary>
+        /// The platform members' gifts (8531), the normal and the super one; they hold no items here.
+        /// </summary>
+        private static CSPKG MemberGifts()
+        {
+            CSPKG notify = new CSPKG();
+            notify.stHead.dwCmdID = (uint)EnmCmdID.CS_SNS_NOTIFY_JOIN_VIP_AWARD_INFO;
+            notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
+            notify.stBody.construct((long)EnmCmdID.CS_SNS_NOTIFY_JOIN_VIP_AWARD_INFO);
+            notify.stBody.stCSSnsNotifyJoinVipAwardInfo.bEntryCnt = 2;
+            notify.stBody.stCSSnsNotifyJoinVipAwardInfo.astAwardInfo[1].bIsSuper = 1;
+            return notify;
         }
 
         /// <summary>
