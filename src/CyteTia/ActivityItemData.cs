@@ -118,7 +118,7 @@ namespace CyteTia
         }
 
         /// <summary>
-        /// The join state text: from the task state for task activities, else from the logic.
+        /// The join state text: from the task state for task activities, else from the logic, else join now.
         /// </summary>
         public string GetInvoleText()
         {
@@ -143,7 +143,8 @@ namespace CyteTia
                 }
                 return "任務狀態未知";
             }
-            return Logic != null ? Logic.GetInvoleText() : string.Empty;
+            string text = Logic != null ? Logic.GetInvoleText() : string.Empty;
+            return string.IsNullOrEmpty(text) ? "立即參加" : text;
         }
 
         public static string FormatStartTime(TimeTipCfg ttc, int current)
