@@ -168,19 +168,56 @@ namespace GameStart
         /// <summary>A uGUI click on the active object of that name or path; false if nothing took it.</summary>
         public static bool Click(string name)
         {
-            return ExecuteEvents.Execute(GameObject.Find(name), new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
+            return ExecuteEvents.Execute(Find(name), new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
         }
 
         /// <summary>Fills the InputField of the active object of that name or path; false if there is none.</summary>
         public static bool Type(string name, string text)
         {
-            GameObject target = GameObject.Find(name);
+            GameObject target = Find(name);
             InputField field = target != null ? target.GetComponent<InputField>() : null;
             if (field != null)
             {
                 field.text = text;
             }
             return field != null;
+        }
+
+        /// <summary>
+        /// The active object of that name or path; "NAME#N" is the Nth (from 1) of them in the order their screens
+        /// show them, as the rows of a list share their names.
+        /// </summary>
+        public static GameObject Find(string name)
+        {
+            int hash = name.LastIndexOf('#');
+            int n;
+            if (hash < 0 || !int.TryParse(name.Substring(hash + 1), out n))
+            {
+                return GameObject.Find(name);
+            }
+            string[] parts = name.Substring(0, hash).Trim('/').Split('/');
+            List<GameObject> found = new List<GameObject>();
+            foreach (GameObject go in UnityEngine.Object.FindObjectsOfType<GameObject>())
+            {
+                Transform t = go.transform;
+                bool match = true;
+                for (int i = parts.Length - 1; i >= 0 && match; i--, t = t.parent)
+                {
+                    match = t != null && t.name == parts[i];
+                }
+                if (match)
+                {
+                    found.Add(go);
+                }
+            }
+            found.Sort((a, b) => string.CompareOrdinal(Order(a.transform), Order(b.transform)));
+            return n >= 1 && n <= found.Count ? found[n - 1] : null;
+        }
+
+        /// <summary>A key that sorts objects as the hierarchy lists them: each ancestor's sibling index from the root.</summary>
+        private static string Order(Transform t)
+        {
+            return (t.parent != null ? Order(t.parent) : string.Empty) + (char)t.GetSiblingIndex();
         }
 
         private static string Shown(Transform t, string indent)
