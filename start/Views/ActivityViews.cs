@@ -162,6 +162,7 @@ namespace GameStart
             GameObject template = Node("TaoFaItem", go, false);
             Inspector(ui, "TemplateTaoFaItem", template);
             TaoFaLingItemUI row = template.AddComponent<TaoFaLingItemUI>();
+            Inspector(row, "IconBox", Part<TelvoVex>("IconBox", template));
             Inspector(row, "FuncButton", Btn("FuncButton", template, row.OnClickFuncButton));
             Inspector(row, "DirectlyToPurpleButton", Btn("ToPurpleButton", template, row.OnClickDirectlyToPurpleButton));
             Inspector(row, "DirectlyFinishButton", Btn("FinishButton", template, row.OnClickDirectlyFinishButton));
@@ -193,7 +194,10 @@ namespace GameStart
             for (int i = 0; i < ui.arrTaoFaInfo.Length; i++)
             {
                 SelectTaoFaItemUI item = Part<SelectTaoFaItemUI>("TaoFa" + (i + 1), go);
-                Inspector(item, "UseButton", Btn("UseButton", item.gameObject, item.OnClickUseButton));
+                Inspector(item, "Item", Part<TelvoVex>("Item", item.gameObject));
+                Button use = Btn("UseButton", item.gameObject, item.OnClickUseButton);
+                use.image = use.gameObject.AddComponent<Image>();
+                Inspector(item, "UseButton", use);
                 Serialized(item);
                 ui.arrTaoFaInfo[i] = item;
             }
