@@ -184,6 +184,7 @@ namespace GameServer
                     if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_RES_ROLE_LOGIN)
                     {
                         Write(stream, ActorProp(session));
+                        Write(stream, TaskInfo());
                         Write(stream, MemberGifts());
                         // Notifications, built as replies to no request.
                         Write(stream, BenefitTabs());
@@ -297,6 +298,12 @@ namespace GameServer
                         {
                             names.aszFemaleList[i] = StringUtility.StringToUTF8Bytes(RandomName(ms_FemaleGivenNames));
                         }
+                        return rsp;
+                    case EnmCmdID.CS_CMD_REQ_ACCEPT_TASK:
+                        // Every task may be taken: it is in progress from now on.
+                        rsp = Reply(req, EnmCmdID.CS_CMD_RES_ACCEPT_TASK);
+                        rsp.stBody.stCSResponseAcceptTask.stTaskInfo.iTaskID = req.stBody.stCSRequestAcceptTask.iTaskID;
+                        rsp.stBody.stCSResponseAcceptTask.stTaskInfo.bStatus = (byte)enmTaskStatus.TASK_STATUS_ACCEPTED;
                         return rsp;
                     case EnmCmdID.CS_REQ_SPEAK:
                         // The only listener on the channel is the speaker: the speech comes back to it.
@@ -534,6 +541,19 @@ namespace GameServer
             notify.stBody.construct((long)EnmCmdID.CS_SEAL_NOTIFY_CURRENT_SEAL_INFO);
             notify.stBody.stCSNotifyCurrentLevelSealInfo.iLevel = LevelSealLevel;
             notify.stBody.stCSNotifyCurrentLevelSealInfo.bSealStatus = (byte)ELevelSealStatus.Normal;
+            return notify;
+        }
+
+        /// <summary>
+        /// The hero's tasks (3805) as a new role has them: none taken and none done, so the first main task
+        /// waits to be taken.
+        /// </summary>
+        private static CSPKG TaskInfo()
+        {
+            CSPKG notify = new CSPKG();
+            notify.stHead.dwCmdID = (uint)EnmCmdID.CS_CMD_NOTIFY_TASK_INFO;
+            notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
+            notify.stBody.construct((long)EnmCmdID.CS_CMD_NOTIFY_TASK_INFO);
             return notify;
         }
 
