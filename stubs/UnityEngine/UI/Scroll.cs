@@ -10,18 +10,24 @@ namespace UnityEngine.UI
         [Serializable]
         public class SliderEvent : UnityEvent<float> { }
 
+        [SerializeField] private float m_MinValue = 0f;
+        [SerializeField] private float m_MaxValue = 1f;
         [SerializeField] private float m_Value;
         [SerializeField] private SliderEvent m_OnValueChanged = new SliderEvent();
 
         public SliderEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
 
-        /// <summary>Kept within 0..1; a change raises onValueChanged.</summary>
+        public float minValue { get { return m_MinValue; } set { m_MinValue = value; } }
+
+        public float maxValue { get { return m_MaxValue; } set { m_MaxValue = value; } }
+
+        /// <summary>Kept within minValue..maxValue (0..1 unless set); a change raises onValueChanged.</summary>
         public float value
         {
             get { return m_Value; }
             set
             {
-                float v = Mathf.Clamp01(value);
+                float v = Mathf.Clamp(value, m_MinValue, m_MaxValue);
                 if (m_Value == v) return;
                 m_Value = v;
                 m_OnValueChanged.Invoke(v);
