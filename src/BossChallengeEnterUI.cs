@@ -59,11 +59,11 @@ public class BossChallengeEnterUI : MonoBehaviour
             DungeonManager.OnDungeonEnterCallBack += CloseUI;
             int iNormalPWorldCnt = 0;
             int iMaxPWorldCnt = 0;
-            DungeonManager.GetPWorldCntInfo((byte)CyteTia.enmDungeonType.eDungeon_BossChallenge, 0, out iNormalPWorldCnt, out iMaxPWorldCnt);
+            DungeonManager.GetPWorldCntInfo((byte)CyteTia.enmPWorldType.eDungeonBossChallenge, 0, out iNormalPWorldCnt, out iMaxPWorldCnt);
             // The remaining attempts are max minus used. A negative result is clamped to 0 further
             // down, which also disables Go.
             iRestPWorldCnt = iMaxPWorldCnt - iNormalPWorldCnt;
-            uint uiNextPWorldID = DungeonManager.GetNextPWorldID((byte)CyteTia.enmDungeonType.eDungeon_BossChallenge, 0);
+            uint uiNextPWorldID = DungeonManager.GetNextPWorldID((byte)CyteTia.enmPWorldType.eDungeonBossChallenge, 0);
             CyteTia.IDataCenter DataCenterSys = CyteTia.Framework.GameKernel.Get<CyteTia.IDataCenter>(EServiceType.DataCenter);
             if (null != DataCenterSys)
             {
@@ -78,7 +78,7 @@ public class BossChallengeEnterUI : MonoBehaviour
             }
             // This list is searched by NpcID when a boss portrait is clicked. If this service is
             // missing it stays null.
-            DungeonManager.GetAllWorldInfo((byte)CyteTia.enmDungeonType.eDungeon_BossChallenge, out m_listPworldInfo);
+            DungeonManager.GetAllWorldInfo((byte)CyteTia.enmPWorldType.eDungeonBossChallenge, out m_listPworldInfo);
         }
 
         if (null != m_kBossChallengeDungeon)

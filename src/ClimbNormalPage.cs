@@ -84,7 +84,7 @@ public class ClimbNormalPage
         CyteTia.IDungeonManager DungeonManager = CyteTia.Framework.GameKernel.Get<CyteTia.DungeonManager>(EServiceType.DungeonManager);
         if (null != DataCenterSys && null != DungeonManager)
         {
-			uint uiNextPWorldID = DungeonManager.GetNextPWorldID((byte)CyteTia.enmDungeonType.eDungeon_ClimbTower, uiCurFinishedPWorldID);
+			uint uiNextPWorldID = DungeonManager.GetNextPWorldID((byte)CyteTia.enmPWorldType.eDungeonClimbTower, uiCurFinishedPWorldID);
 			setPWorldInfo = DataCenterSys.GetTableDataEx<PWorldInfo>(uiNextPWorldID, 0);       
              curPWorldInfo = DataCenterSys.GetTableDataEx<PWorldInfo>(uiCurFinishedPWorldID, 0);
         }

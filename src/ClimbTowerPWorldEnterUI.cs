@@ -159,7 +159,7 @@ public class ClimbTowerPWorldEnterUI : MonoBehaviour {
         {
 			// The next floor is the one after the last cleared floor. An ID of 0 means there is no
 			// next floor to enter.
-			uint uiNextPWorldID = kIDungeonManager.GetNextPWorldID((int)enmDungeonType.eDungeon_ClimbTower,m_kClimbTowerDungeon.ClimbTowerInfoData.dwCurFinishedPWorldID);
+			uint uiNextPWorldID = kIDungeonManager.GetNextPWorldID((int)enmPWorldType.eDungeonClimbTower,m_kClimbTowerDungeon.ClimbTowerInfoData.dwCurFinishedPWorldID);
 			if(uiNextPWorldID!=0)
 			{
             	kIDungeonManager.EnterDungeon(uiNextPWorldID);
