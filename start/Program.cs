@@ -60,6 +60,8 @@ namespace GameStart
             MapScenes.Register();
             EnterWorldViews.Register();
             MainScreenViews.Register();
+            CharacterViews.Register();
+            SocialViews.Register();
             Application.RegisterLogCallback(OnLog);
         }
 
