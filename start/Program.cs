@@ -62,6 +62,8 @@ namespace GameStart
             MainScreenViews.Register();
             CharacterViews.Register();
             SocialViews.Register();
+            DungeonViews.Register();
+            MiscViews.Register();
             Application.RegisterLogCallback(OnLog);
         }
 
