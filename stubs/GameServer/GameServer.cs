@@ -284,6 +284,14 @@ namespace GameServer
                         heard.bSpeakerCountryID = session.m_Role.bCountryID;
                         heard.bSpeakerGender = session.m_Role.bGender;
                         return rsp;
+                    case EnmCmdID.CS_REQ_PWORLD_CNT_INFO:
+                        // No dungeon has been challenged today; the boss challenge allows three a day.
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_PWORLD_CNT_INFO);
+                        rsp.stBody.stCSNotifyPWorldCntInfo.stSpecialPWorldCntData.iFamousPWorldMaxCnt = 3;
+                        return rsp;
+                    case EnmCmdID.CS_REQ_CLIMB_TOWER_PWORLD_INFO:
+                        // No floor of the tower has been climbed.
+                        return Reply(req, EnmCmdID.CS_NOTIFY_CLIMB_TOWER_PWORLD_INFO);
                     case EnmCmdID.CS_REQ_FIN_CHANGE_MAP:
                         return Reply(req, EnmCmdID.CS_RES_FIN_CHANGE_MAP);
                     case EnmCmdID.CS_REQ_CMP_TIME:
