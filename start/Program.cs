@@ -66,6 +66,8 @@ namespace GameStart
             FamilyViews.Register();
             CountryViews.Register();
             TaskViews.Register();
+            DungeonViews.Register();
+            MiscViews.Register();
             Application.RegisterLogCallback(OnLog);
         }
 

@@ -368,6 +368,14 @@ namespace GameServer
                     case EnmCmdID.CS_REQ_GET_FAMILY_RESEARCHED_SKILL:
                         // The families kept here research no skill.
                         return Reply(req, EnmCmdID.CS_NOTIFY_FAMILY_RESEARCHED_SKILL_LIST);
+                    case EnmCmdID.CS_REQ_PWORLD_CNT_INFO:
+                        // No dungeon has been challenged today; the boss challenge allows three a day.
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_PWORLD_CNT_INFO);
+                        rsp.stBody.stCSNotifyPWorldCntInfo.stSpecialPWorldCntData.iFamousPWorldMaxCnt = 3;
+                        return rsp;
+                    case EnmCmdID.CS_REQ_CLIMB_TOWER_PWORLD_INFO:
+                        // No floor of the tower has been climbed.
+                        return Reply(req, EnmCmdID.CS_NOTIFY_CLIMB_TOWER_PWORLD_INFO);
                     case EnmCmdID.CS_REQ_FIN_CHANGE_MAP:
                         return Reply(req, EnmCmdID.CS_RES_FIN_CHANGE_MAP);
                     case EnmCmdID.CS_COUNTRY_REQ_GET_COUNTRY_INFO:
