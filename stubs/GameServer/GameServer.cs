@@ -25,6 +25,17 @@ namespace GameServer
         private const int PackageBufferLength = 65536;
         // A hero's HP and MP: nothing here fights, so they stay full at this.
         private const long FullHPAndMP = 100;
+        // Open grids of the bag (the first two pages; the third is shown locked) and of the warehouse.
+        private const int OpenBagSlots = 32;
+        private const int LockedBagSlots = 16;
+        private const int OpenBankSlots = 16;
+        // What every role carries in its bag, one stack a grid from grid 0: item number, goods (1) or
+        // equipment (2), count and colour; the item tables hold these numbers.
+        private static readonly int[][] ms_BagItems =
+        {
+            new int[] { 10001, 1, 5, 1 }, new int[] { 10002, 1, 2, 2 }, new int[] { 10002, 1, 2, 2 },
+            new int[] { 10003, 1, 3, 1 }, new int[] { 10004, 1, 1, 3 }, new int[] { 20001, 2, 1, 4 }, new int[] { 20002, 2, 1, 4 },
+        };
         private static readonly string[] ms_Surnames = { "趙", "錢", "孫", "李", "周", "吳", "鄭", "王" };
         private static readonly string[] ms_MaleGivenNames = { "雲", "飛", "龍", "武", "傑", "強", "義", "翔" };
         private static readonly string[] ms_FemaleGivenNames = { "月", "雪", "婷", "芳", "玲", "燕", "蓉", "霞" };
@@ -149,6 +160,9 @@ namespace GameServer
                     if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_RES_ROLE_LOGIN)
                     {
                         Write(stream, ActorProp(session));
+                        Write(stream, BagSlots());
+                        Write(stream, BagItems());
+                        Write(stream, BankSlots());
                     }
                 }
             }
@@ -297,6 +311,53 @@ namespace GameServer
         }
 
         /// <summary>
+        /// Which grids of the bag are locked (2410): OpenBagSlots open, then LockedBagSlots locked.
+        /// </summary>
+        private static CSPKG BagSlots()
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_BAG_SLOT_LOCK_INFO);
+            CSNotifyBagSlotLockInfo slots = notify.stBody.stCSNotifyBagSlotLockInfo;
+            slots.iBag = (short)EnmBagType.BAG_TYPE_PROP;
+            slots.iLockSlotNum = OpenBagSlots + LockedBagSlots;
+            for (int i = OpenBagSlots; i < slots.iLockSlotNum; i++)
+            {
+                slots.aiLockSlot[i] = 1;
+            }
+            return notify;
+        }
+
+        /// <summary>
+        /// How many grids of the warehouse are open (2486).
+        /// </summary>
+        private static CSPKG BankSlots()
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_BANK_SLOT_NUM);
+            notify.stBody.stCSNotifyOpenBankSlot.iTotalOpenNum = OpenBankSlots;
+            return notify;
+        }
+
+        /// <summary>
+        /// The items of the bag (2405), ms_BagItems, each with its own id.
+        /// </summary>
+        private static CSPKG BagItems()
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_CLIENT_ITEMS);
+            CSNotifyBagItemChange list = notify.stBody.stCSNotifyItems.stItemList;
+            foreach (int[] entry in ms_BagItems)
+            {
+                CSItemDetail item = list.astItemDetail[list.iNum];
+                item.wBagType = (short)EnmBagType.BAG_TYPE_PROP;
+                item.bGrid = (short)list.iNum;
+                item.stBaseAttr.dwItemNo = (uint)entry[0];
+                item.stBaseAttr.chSelectType = (sbyte)entry[1];
+                item.stBaseAttr.iCount = entry[2];
+                item.stBaseAttr.bColor = (byte)entry[3];
+                item.stBaseAttr.ullItemGID = (ulong)(++list.iNum);
+            }
+            return notify;
+        }
+
+        /// <summary>
         /// The value of the next attribute of prop, keyed by key.
         /// </summary>
         private static ActorBaseAttrValue Attr(CuttingRoleBaseInfo prop, int key)
@@ -332,6 +393,15 @@ namespace GameServer
                 }
             }
             return null;
+        }
+
+        private static CSPKG Notify(EnmCmdID cmd)
+        {
+            CSPKG notify = new CSPKG();
+            notify.stHead.dwCmdID = (uint)cmd;
+            notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
+            notify.stBody.construct((long)cmd);
+            return notify;
         }
 
         private static CSPKG Reply(CSPKG req, EnmCmdID cmd)
