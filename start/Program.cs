@@ -34,6 +34,7 @@ namespace GameStart
             Engine.RegisterScene("Login", LoginScene.Build);
             MapScenes.Register();
             EnterWorldViews.Register();
+            ItemViews.Register();
 
             GameKernel.AllSystemInitializedEvent.RegisterHandler(level => Console.WriteLine("service level " + level + " reached"));
             IApollo.Instance.GetAccountService().LoginEvent += (result, account) =>
