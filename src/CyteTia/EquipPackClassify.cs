@@ -2,7 +2,7 @@ namespace CyteTia
 {
     public enum EquipPackClassify
     {
-        EQUIP = 0,
-        EQUIPUPGRADE = 1,
+        EQUIP = 5,
+        EQUIPUPGRADE = 10,
     }
 }

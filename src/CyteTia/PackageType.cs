@@ -2,8 +2,8 @@ namespace CyteTia
 {
     public enum PackageType
     {
-        EQUIP_PROP = 0,
-        EQUIP_TRANS = 1,
-        PROP = 2,
+        EQUIP_PROP = 1,
+        EQUIP_TRANS = 8,
+        PROP = 9,
     }
 }
