@@ -4,7 +4,7 @@ using CyteTia;
 using CyteTia.Framework;
 
 public class EquipStarUILoader : MonoBehaviour {
-    public EquipUpgrade EquipmentScript;
+    public CyteTia.EquipUpgrade EquipmentScript;
     public Bag bagScirpt;
 
     private GameObject m_resUi = null;

@@ -11,7 +11,7 @@ using CyteTia.Framework;
 public class EquipUpgradeLoader : MonoBehaviour {
 
 
-    public EquipUpgrade EquipmentScript;
+    public CyteTia.EquipUpgrade EquipmentScript;
     private GameObject m_resUi;
     public Bag bagScirpt;
 

@@ -655,7 +655,7 @@ public class PropsTipsUI : MonoBehaviour
             {
                 if (null != ui)
                 {
-                    EquipUpgrade euipScirpt = ui.GetComponent<EquipUpgrade>();
+                    CyteTia.EquipUpgrade euipScirpt = ui.GetComponent<CyteTia.EquipUpgrade>();
                     if (null != euipScirpt)
                     {
                         euipScirpt.m_toggleStar.isOn = true;
@@ -686,7 +686,7 @@ public class PropsTipsUI : MonoBehaviour
     {
         if (null != ui)
         {
-            EquipUpgrade euipScirpt = ui.GetComponent<EquipUpgrade>();
+            CyteTia.EquipUpgrade euipScirpt = ui.GetComponent<CyteTia.EquipUpgrade>();
             if (null != euipScirpt)
             {
                 euipScirpt.m_toggleInlaid.isOn = true;
@@ -1152,7 +1152,7 @@ public class PropsTipsUI : MonoBehaviour
         GameObject obj = Framework.Singleton<UISys>.Instance.GetUI(CyteTia.UIID.UIID_EquipUpgrade);
         if (obj != null)
         {
-            EquipUpgrade euipScirpt = obj.GetComponent<EquipUpgrade>();
+            CyteTia.EquipUpgrade euipScirpt = obj.GetComponent<CyteTia.EquipUpgrade>();
             if (euipScirpt != null)
             {
                 if (m_enmBagType == EnmBagType.BAG_TYPE_PROP)

@@ -611,7 +611,7 @@ public class SkillTreeUI : MonoBehaviour
     {
         if (go != null)
         {
-            EquipUpgrade equipmentUI = go.GetComponent<EquipUpgrade>();
+            CyteTia.EquipUpgrade equipmentUI = go.GetComponent<CyteTia.EquipUpgrade>();
             equipmentUI.OnClickDaZhaoTab();
             DazhaoRightUI.GetInstance().ToggleMenuLevel1ByIndex(2);
         }

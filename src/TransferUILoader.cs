@@ -9,7 +9,7 @@ using CyteTia.Framework;
 /// </summary>
 public class TransferUILoader : MonoBehaviour
 {
-    public EquipUpgrade EquipmentScript;
+    public CyteTia.EquipUpgrade EquipmentScript;
     public Bag BagScript;
     public CyteTia.HeroEquip EquipScript;
     public CyteTia.RideEquip RideEquipScript;

@@ -220,7 +220,7 @@ public class AutoTransferHandler
         GameObject rootUI = CyteTia.Framework.Singleton<UISys>.Instance.GetUI(UIID.UIID_EquipUpgrade);
         if (rootUI != null)
         {
-            EquipUpgrade rootScript = rootUI.GetComponent<EquipUpgrade>();
+            CyteTia.EquipUpgrade rootScript = rootUI.GetComponent<CyteTia.EquipUpgrade>();
             if (rootScript != null)
             {
                 while (rootScript.m_kTransferUI == null)

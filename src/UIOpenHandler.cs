@@ -31,7 +31,7 @@ public class UIOpenHandler
         yield return null;
         if (go != null)
         {
-            EquipUpgrade script = go.GetComponent<EquipUpgrade>();
+            CyteTia.EquipUpgrade script = go.GetComponent<CyteTia.EquipUpgrade>();
             script.ChangeTransferTab();
         }
 
@@ -214,7 +214,7 @@ public class UIOpenHandler
         yield return null;
         if (go != null)
         {
-            EquipUpgrade script = go.GetComponent<EquipUpgrade>();
+            CyteTia.EquipUpgrade script = go.GetComponent<CyteTia.EquipUpgrade>();
             script.ChangePropRefineTab();
         }
 

@@ -10,7 +10,7 @@ namespace CyteTia
     /// Loads the right-hand panel once and swaps it with EquipUpgradeRight while this object is
     /// enabled.
     /// </summary>
-    class DazhaoUILoader : MonoBehaviour
+    public class DazhaoUILoader : MonoBehaviour
     {
         public EquipUpgrade EquipmentScript;
 
