@@ -357,6 +357,7 @@ namespace GameServer
                 item.bGrid = (short)list.iNum;
                 item.stBaseAttr.dwItemNo = (uint)entry[0];
                 item.stBaseAttr.chSelectType = (sbyte)entry[1];
+                item.stBaseAttr.stDataDetail.construct(entry[1]);
                 item.stBaseAttr.iCount = entry[2];
                 item.stBaseAttr.bColor = (byte)entry[3];
                 item.stBaseAttr.ullItemGID = (ulong)(++list.iNum);
