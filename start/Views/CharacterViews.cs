@@ -85,6 +85,7 @@ namespace GameStart
             hero.m_heroEquipPage = BuildHeroEquip(go);
             hero.m_bagObj = Node("BagPage", go);
             hero.m_objWarehouse = Node("Warehouse", go, false);
+            ItemViews.BuildBagTab(hero);
             hero.m_heroAttrInfo = BuildHeroAttrInfo(go);
             GameObject titlePage = BuildTitleView(go);
             GameObject militaryPage = BuildMilitary(go);
@@ -97,7 +98,7 @@ namespace GameStart
         }
 
         /// <summary>The worn equipment's twelve boxes (the twelfth the blood rune's), the model and fight power.</summary>
-        static GameObject BuildHeroEquip(GameObject parent)
+        public static GameObject BuildHeroEquip(GameObject parent)
         {
             GameObject go = Node("HeroEquip", parent);
             HeroEquip equip = go.AddComponent<HeroEquip>();

@@ -22,6 +22,8 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Others/ItemHCUI", BuildItemHC);
             Engine.RegisterPrefab("UI/Prefabs/Others/StoneFuseUI", BuildStoneFuse);
             Engine.RegisterPrefab("UI/Prefabs/Others/DismantleUI", BuildDismantle);
+            RegisterEquip();
+            RegisterPopups();
         }
 
         static GameObject View(string name)
@@ -76,25 +78,23 @@ namespace GameStart
         }
 
         /// <summary>
-        /// The bag tab's insides under page, the Hero screen's bag page: the bag with its classify
-        /// toggles, money, pages, mode buttons and the holders of the compose, fuse, dismantle and
-        /// split panels; beside it the sell mode's colour toggles and the warehouse holder.
+        /// The bag tab's and the warehouse's insides in the Hero screen's holders: the bag with its
+        /// classify toggles, money, pages, mode buttons and the holders of the compose, fuse,
+        /// dismantle and split panels; the sell mode's colour toggles; the warehouse's loader.
         /// </summary>
-        public static void BuildBagTab(Hero hero, GameObject page)
+        public static void BuildBagTab(Hero hero)
         {
-            hero.m_bagObj = Node("Bag", page);
-            hero.m_bagScript = BuildBag(hero.m_bagObj, hero);
+            hero.m_bagScript = BuildBag(Node("Bag", hero.m_bagObj), hero);
             // Indexed by EnmPropsClassify: all, equip, stone (none), material, fujiang.
             Toggle[] toggles = hero.m_bagScript.toggleRoot.GetComponentsInChildren<Toggle>(true);
             hero.m_classifyToggles = new Toggle[] { toggles[0], toggles[1], null, toggles[2], toggles[3] };
-            hero.m_sellBindSilverRoot = Node("SellBindSilver", page, false);
+            hero.m_sellBindSilverRoot = Node("SellBindSilver", hero.m_bagObj, false);
             hero.toggleEqupip = new Toggle[4];
             string[] colours = { "White", "Blue", "Yellow", "Green" };
             for (int i = 0; i < colours.Length; i++)
             {
                 hero.toggleEqupip[i] = Check(colours[i] + "Toggle", hero.m_sellBindSilverRoot, false);
             }
-            hero.m_objWarehouse = Node("Warehouse", page, false);
             hero.m_objWarehouse.AddComponent<WarehouseLoader>();
         }
 
