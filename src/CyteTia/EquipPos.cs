@@ -2,11 +2,11 @@ namespace CyteTia
 {
     public enum EquipPos
     {
-        EQUIP_POS_SKIN = 0,
-        EQUIP_POS_BLOOD = 1,
-        EQUIP_POS_RIDE_SADDLE = 2,
-        EQUIP_POS_RIDE_QIAN_NENG_4 = 3,
-        EQUIP_POS_RIDE_SKIN = 4,
-        EQUIP_POS_RIDE_QIAN_NENG_1 = 5,
+        EQUIP_POS_SKIN = 10,
+        EQUIP_POS_BLOOD = 11,
+        EQUIP_POS_RIDE_SADDLE = 30,
+        EQUIP_POS_RIDE_QIAN_NENG_4 = 39,
+        EQUIP_POS_RIDE_SKIN = 35,
+        EQUIP_POS_RIDE_QIAN_NENG_1 = 36,
     }
 }

@@ -2,7 +2,7 @@ namespace net
 {
 	public enum EnmEquipPos
 	{
-		EQUIP_POS_WEAPON = 0,
-		EQUIP_POS_CLOTHES = 1,
+		EQUIP_POS_WEAPON = 1,
+		EQUIP_POS_CLOTHES = 7,
 	}
 }
