@@ -68,6 +68,7 @@ namespace GameStart
             TaskViews.Register();
             DungeonViews.Register();
             MiscViews.Register();
+            ItemViews.Register();
             Application.RegisterLogCallback(OnLog);
         }
 
