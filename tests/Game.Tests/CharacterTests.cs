@@ -99,11 +99,12 @@ namespace Game.Tests
             Close(UIID.UIID_SkillUI);
         }
 
-        /// <summary>The server's first seal shows the level-seal button on the menu bar.</summary>
+        /// <summary>The server's first seal shows the level-seal button on the menu bar (once no level push hides it).</summary>
         [Fact]
         public void FirstSealFromTheServerShowsTheLevelSealButton()
         {
             InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_LEVEL_LAG_AWARD_DATA, body => { });
             InGame.Deliver(EnmCmdID.CS_SEAL_NOTIFY_FIRST_SEAL_BATTON, body => { });
             InGame.RunUntil(() => InGame.Click("Button_LevelSeal"));
         }

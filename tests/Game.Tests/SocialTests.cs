@@ -494,7 +494,7 @@ namespace Game.Tests
 
         /// <summary>
         /// The chat panel's beauty channel shows the streamer bar; its gift window lists the gift table's amounts and,
-        /// with none in the bag, asks the mall for the gift's price.
+        /// for more than the bag holds, asks the mall for the gift's price.
         /// </summary>
         [Fact]
         public void StreamerGiftWindowShowsTheGiftsAndAsksTheirPrice()
@@ -509,6 +509,7 @@ namespace Game.Tests
             Assert.Equal("(可選1,10個)", gift.m_txtNumStep.text);
             Assert.Equal("Gift 1", gift.m_FunDesc.text);
             int prices = InGame.Sent(EnmCmdID.CS_REQ_GET_MALL_ITEM_PRICE).Count;
+            Click("ZhuBoZengSong(Clone)/AddButton");
             Click("ZhuBoZengSong(Clone)/SendButton");
             Next(EnmCmdID.CS_REQ_GET_MALL_ITEM_PRICE, prices);
             Close(UIID.UIID_ZhuBoGift, UIID.UIID_ChatPanelUI);
