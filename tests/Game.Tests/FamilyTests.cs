@@ -14,7 +14,7 @@ namespace Game.Tests
     /// server's messages put on them, and the requests their actions send.
     /// </summary>
     [Collection(InGame.Collection)]
-    public class FamilyTests
+    public class FamilyTests : System.IDisposable
     {
         private const ulong FamilyGID = 77;
         private const ulong MemberID = 1001;
@@ -85,6 +85,21 @@ namespace Game.Tests
         private static void Enter()
         {
             InGame.Enter();
+            CloseScreens();
+        }
+
+        /// <summary>Each test leaves the main screen as it found it: no family screen open, the hero in no family.</summary>
+        public void Dispose()
+        {
+            if (InGame.InWorld())
+            {
+                CloseScreens();
+                LeaveFamily();
+            }
+        }
+
+        private static void CloseScreens()
+        {
             foreach (UIID id in new UIID[] { UIID.UIID_JoinFamilyUI, UIID.UIID_CreateFamilyUI, UIID.UIID_FamilyMainUI, UIID.UIID_FamilyManageFundUI,
                 UIID.UIID_FamilyTreasuryDetailUI, UIID.UIID_SetFamilyAnnouncementUI, UIID.UIID_FamilyBuilding_UI, UIID.UIID_FamilyActManagerUI,
                 UIID.UIID_FamilyStarMainUI, UIID.UIID_FamilyBattleMain, UIID.UIID_FamilyPKBeginNotify, UIID.UIID_QueryTaiChangUI,
@@ -92,6 +107,7 @@ namespace Game.Tests
             {
                 UI.DestroyUI(id, false);
             }
+            Engine.Step();
             CloseBoxes();
         }
 
@@ -311,7 +327,7 @@ namespace Game.Tests
         {
             Enter();
             JoinFamily(ENMFamilyOfficialPosition.ENM_FAMILY_POS_MASTER);
-            OpenFamily("ManageTab");
+            OpenFamily("FamilyManageToggle");
             FamilyManagePanelUI manage = Opened<FamilyManagePanelUI>(UIID.UIID_FamilyMainUI);
             InGame.RunUntil(() => GameObject.Find("MemberPage/MemberList").GetComponentsInChildren<MemberItemOnManagePanel>().Length == 2);
 
@@ -339,7 +355,7 @@ namespace Game.Tests
                 Next(EnmCmdID.CS_REQ_SET_FAMILY_RECRUIT_STAT, stats).stBody.stCSReqSetFamilyRecruitStat.bRecruitStat);
 
             int notices = InGame.Sent(EnmCmdID.CS_REQ_SET_FAMILY_ANNOUNCEMENT).Count;
-            Click("InfoTab");
+            Click("FamilyInfoToggle");
             Click("SetAnnouncementButton");
             Opened<SetFamilyAnnouncementUI>(UIID.UIID_SetFamilyAnnouncementUI);
             Assert.True(InGame.Type("AnnouncementInput", new string('x', 302)));
@@ -406,7 +422,7 @@ namespace Game.Tests
                 pair.bType = (byte)ENMFamilyBaseAttr.ENM_FAMILY_BASE_ATTR_RANK_AWARD;
                 pair.stValue.bValue = (byte)EnmFamilyActAwardStat.ENM_FAMILY_ACT_HAS_AWARD;
             });
-            FamilyMainUI main = OpenFamily("WelfareTab");
+            FamilyMainUI main = OpenFamily("FamilyWelfareToggle");
             InGame.RunUntil(() => main.WelfareGO != null);
             Engine.Step();
             FamilyWelfareItemUI[] rows = main.WelfareGO.GetComponentsInChildren<FamilyWelfareItemUI>();
@@ -443,7 +459,7 @@ namespace Game.Tests
             Enter();
             JoinFamily(ENMFamilyOfficialPosition.ENM_FAMILY_POS_MASTER);
             int asked = InGame.Sent(EnmCmdID.CS_REQ_GET_FAMILY_RESEARCHED_SKILL).Count;
-            OpenFamily("SkillTab");
+            OpenFamily("FamilySkillToggle");
             FamilySkillMainUI skills = Opened<FamilySkillMainUI>(UIID.UIID_FamilyMainUI);
             Next(EnmCmdID.CS_REQ_GET_FAMILY_RESEARCHED_SKILL, asked);
             InGame.RunUntil(() => skills.m_IconGrid.GetIconBox(1).skillNameTxt.text == "Skill 2");
@@ -466,7 +482,7 @@ namespace Game.Tests
             Enter();
             JoinFamily(ENMFamilyOfficialPosition.ENM_FAMILY_POS_MASTER);
             int infos = InGame.Sent(EnmCmdID.CS_REQ_FAMILY_ACT_INFO).Count;
-            FamilyMainUI main = OpenFamily("ActTab");
+            FamilyMainUI main = OpenFamily("FamilyActToggle");
             InGame.RunUntil(() => main.ActGO != null && main.ActGO.GetComponentsInChildren<FamilyActItemUI>().Length == 4);
             Next(EnmCmdID.CS_REQ_FAMILY_ACT_INFO, infos);
             Click("ActMgrButton");
@@ -493,7 +509,7 @@ namespace Game.Tests
             Enter();
             JoinFamily(ENMFamilyOfficialPosition.ENM_FAMILY_POS_MEMBER);
             InGame.Deliver(EnmCmdID.CS_NOTIFY_FAMILY_STAR_EQUIP_INFO, body => { });
-            FamilyMainUI main = OpenFamily("WelfareTab");
+            FamilyMainUI main = OpenFamily("FamilyWelfareToggle");
             InGame.RunUntil(() => main.WelfareGO != null);
             Click("Item3/WelfareButton");
             Opened<FamilyStarMainUI>(UIID.UIID_FamilyStarMainUI);
@@ -529,7 +545,7 @@ namespace Game.Tests
             Enter();
             JoinFamily(ENMFamilyOfficialPosition.ENM_FAMILY_POS_MASTER);
             InGame.Deliver(EnmCmdID.CS_NOTIFY_FAMILY_CUP_STATUS, body => body.stCSNotifyFamilyCupStatus.bState = (byte)EnmFamilyCupClientStatus.ENM_FAMILY_CUP_CLIENT_STATUS_ENROLL);
-            OpenFamily("BattleTab");
+            OpenFamily("FamilyBattleToggle");
             Click("Item2/BattleButton");
             FamilyBattleMain cup = Opened<FamilyBattleMain>(UIID.UIID_FamilyBattleMain);
             InGame.RunUntil(() => cup.GetComponentInChildren<FBEnrollUI>() != null);
@@ -560,7 +576,7 @@ namespace Game.Tests
         {
             Enter();
             JoinFamily(ENMFamilyOfficialPosition.ENM_FAMILY_POS_MASTER);
-            OpenFamily("BattleTab");
+            OpenFamily("FamilyBattleToggle");
             int asked = InGame.Sent(EnmCmdID.CS_REQ_GET_CUT_FLAG_MAP_INFO).Count;
             Click("Item1/BattleButton");
             QueryTaiChangUI cities = Opened<QueryTaiChangUI>(UIID.UIID_QueryTaiChangUI);
@@ -605,7 +621,7 @@ namespace Game.Tests
                 cities.astOccupyCityData[0].ullOccupyFamilyGID = FamilyGID;
                 cities.bOccupyCityNum = 1;
             });
-            OpenFamily("TaichangTab");
+            OpenFamily("FamilyTaichangToggle");
             FamilyTaiChangePanel posts = Opened<FamilyTaiChangePanel>(UIID.UIID_FamilyMainUI);
             InGame.RunUntil(() => GameObject.Find("MemberList/2") != null);
             Assert.Equal("High post", GameObject.Find("MemberList/0/Text1").GetComponent<Text>().text);
