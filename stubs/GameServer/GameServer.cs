@@ -162,6 +162,7 @@ namespace GameServer
                     {
                         Write(stream, ActorProp(session));
                         Write(stream, LevelSeal());
+                        Write(stream, FamilyCupStatus());
                     }
                 }
             }
@@ -311,6 +312,17 @@ namespace GameServer
                             brief.shTotalMemberNum = (short)MACROS_COMM_MACRO.MAX_FAMILY_MEMBER_NUM;
                         }
                         return rsp;
+                    case EnmCmdID.CS_REQ_GET_CUT_FLAG_MAP_INFO:
+                        rsp = Reply(req, EnmCmdID.CS_RSP_GET_CUT_FLAG_MAP_INFO);
+                        CSRspGetCutFlagMapInfo flags = rsp.stBody.stCSRspGetCutFlagMapInfo;
+                        // Each country's city on the one map here, where new roles start, has its flag up for any family to apply to cut.
+                        for (int country = 1; country <= MACROS_COMM_MACRO.MAX_COUNTRY_NUM; country++)
+                        {
+                            flags.astInfo[flags.wInfoNum].bCountryID = (byte)country;
+                            flags.astInfo[flags.wInfoNum].bStat = (byte)EnmCutFlagMapStat.ENM_CUT_FLAG_CAN_APPLY;
+                            flags.astInfo[flags.wInfoNum++].iMapID = m_StartPos[0];
+                        }
+                        return rsp;
                     case EnmCmdID.CS_REQ_GET_FAMILY_RESEARCHED_SKILL:
                         // The families kept here research no skill.
                         return Reply(req, EnmCmdID.CS_NOTIFY_FAMILY_RESEARCHED_SKILL_LIST);
@@ -373,6 +385,19 @@ namespace GameServer
             notify.stBody.construct((long)EnmCmdID.CS_SEAL_NOTIFY_CURRENT_SEAL_INFO);
             notify.stBody.stCSNotifyCurrentLevelSealInfo.iLevel = LevelSealLevel;
             notify.stBody.stCSNotifyCurrentLevelSealInfo.bSealStatus = (byte)ELevelSealStatus.Normal;
+            return notify;
+        }
+
+        /// <summary>
+        /// The family cup's status (11010), as a role entering the game is told it: families are applying.
+        /// </summary>
+        private static CSPKG FamilyCupStatus()
+        {
+            CSPKG notify = new CSPKG();
+            notify.stHead.dwCmdID = (uint)EnmCmdID.CS_NOTIFY_FAMILY_CUP_STATUS;
+            notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
+            notify.stBody.construct((long)EnmCmdID.CS_NOTIFY_FAMILY_CUP_STATUS);
+            notify.stBody.stCSNotifyFamilyCupStatus.bState = (byte)EnmFamilyCupClientStatus.ENM_FAMILY_CUP_CLIENT_STATUS_ENROLL;
             return notify;
         }
 
