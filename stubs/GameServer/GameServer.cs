@@ -312,6 +312,25 @@ namespace GameServer
                             brief.shTotalMemberNum = (short)MACROS_COMM_MACRO.MAX_FAMILY_MEMBER_NUM;
                         }
                         return rsp;
+                    case EnmCmdID.CS_REQ_LEAVE_FAMILY:
+                        if (session.m_Role == null)
+                        {
+                            return null;
+                        }
+                        // The role leaves the families it is in; each goes on, listed, with the members left.
+                        foreach (ClientFamilyInfo left in m_Families)
+                        {
+                            FamilyMemberList members = left.stFamilyMemberList;
+                            int at = Array.FindIndex(members.astMemberList, 0, members.wMemberNum, m => m.ullRoleID == session.m_Role.ullUID);
+                            if (at >= 0)
+                            {
+                                members.astMemberList[at] = members.astMemberList[--members.wMemberNum];
+                                members.astMemberList[members.wMemberNum] = new ClientFamilyMemberDetail();
+                            }
+                        }
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_LEAVE_FAMILY);
+                        rsp.stBody.stCSNotifyLeaveFamily.bReason = (byte)ENMLeaveFamilyReason.ENM_LEAVE_FAMILY_REASION_SELF;
+                        return rsp;
                     case EnmCmdID.CS_REQ_GET_CUT_FLAG_MAP_INFO:
                         rsp = Reply(req, EnmCmdID.CS_RSP_GET_CUT_FLAG_MAP_INFO);
                         CSRspGetCutFlagMapInfo flags = rsp.stBody.stCSRspGetCutFlagMapInfo;
