@@ -205,6 +205,7 @@ namespace GameServer
                         Write(stream, BagSlots());
                         Write(stream, BagItems());
                         Write(stream, BankSlots());
+                        Write(stream, FamilyCupStatus());
                     }
                 }
             }
@@ -377,6 +378,36 @@ namespace GameServer
                             brief.bRecruitStat = m_Families[i].bRecruitStat;
                             brief.shMemberNum = (short)m_Families[i].stFamilyMemberList.wMemberNum;
                             brief.shTotalMemberNum = (short)MACROS_COMM_MACRO.MAX_FAMILY_MEMBER_NUM;
+                        }
+                        return rsp;
+                    case EnmCmdID.CS_REQ_LEAVE_FAMILY:
+                        if (session.m_Role == null)
+                        {
+                            return null;
+                        }
+                        // The role leaves the families it is in; each goes on, listed, with the members left.
+                        foreach (ClientFamilyInfo left in m_Families)
+                        {
+                            FamilyMemberList members = left.stFamilyMemberList;
+                            int at = Array.FindIndex(members.astMemberList, 0, members.wMemberNum, m => m.ullRoleID == session.m_Role.ullUID);
+                            if (at >= 0)
+                            {
+                                members.astMemberList[at] = members.astMemberList[--members.wMemberNum];
+                                members.astMemberList[members.wMemberNum] = new ClientFamilyMemberDetail();
+                            }
+                        }
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_LEAVE_FAMILY);
+                        rsp.stBody.stCSNotifyLeaveFamily.bReason = (byte)ENMLeaveFamilyReason.ENM_LEAVE_FAMILY_REASION_SELF;
+                        return rsp;
+                    case EnmCmdID.CS_REQ_GET_CUT_FLAG_MAP_INFO:
+                        rsp = Reply(req, EnmCmdID.CS_RSP_GET_CUT_FLAG_MAP_INFO);
+                        CSRspGetCutFlagMapInfo flags = rsp.stBody.stCSRspGetCutFlagMapInfo;
+                        // Each country's city on the one map here, where new roles start, has its flag up for any family to apply to cut.
+                        for (int country = 1; country <= MACROS_COMM_MACRO.MAX_COUNTRY_NUM; country++)
+                        {
+                            flags.astInfo[flags.wInfoNum].bCountryID = (byte)country;
+                            flags.astInfo[flags.wInfoNum].bStat = (byte)EnmCutFlagMapStat.ENM_CUT_FLAG_CAN_APPLY;
+                            flags.astInfo[flags.wInfoNum++].iMapID = m_StartPos[0];
                         }
                         return rsp;
                     case EnmCmdID.CS_REQ_GET_FAMILY_RESEARCHED_SKILL:
@@ -720,6 +751,19 @@ namespace GameServer
                 item.stBaseAttr.bColor = (byte)entry[3];
                 item.stBaseAttr.ullItemGID = (ulong)(++list.iNum);
             }
+            return notify;
+        }
+
+        /// <summary>
+        /// The family cup's status (11010), as a role entering the game is told it: families are applying.
+        /// </summary>
+        private static CSPKG FamilyCupStatus()
+        {
+            CSPKG notify = new CSPKG();
+            notify.stHead.dwCmdID = (uint)EnmCmdID.CS_NOTIFY_FAMILY_CUP_STATUS;
+            notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
+            notify.stBody.construct((long)EnmCmdID.CS_NOTIFY_FAMILY_CUP_STATUS);
+            notify.stBody.stCSNotifyFamilyCupStatus.bState = (byte)EnmFamilyCupClientStatus.ENM_FAMILY_CUP_CLIENT_STATUS_ENROLL;
             return notify;
         }
 
