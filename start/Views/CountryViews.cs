@@ -37,6 +37,7 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Country/CountryTaxDivisionUI", BuildTaxDivision);
             Engine.RegisterPrefab("UI/Prefabs/Country/EmigrateUI", BuildEmigrate);
             Engine.RegisterPrefab("UI/Prefabs/Society/WorldPanel", BuildWorldPanel);
+            Engine.RegisterPrefab("UI/Prefabs/Country/SnatchBookGuideUI", BuildSnatchBookGuide);
             Engine.RegisterPrefab("UI/Prefabs/Statuary/StatuaryWish", BuildStatuaryWish);
             Engine.RegisterPrefab("UI/Prefabs/Statuary/StatuaryRespectUI", BuildStatuaryRespect);
             Engine.RegisterPrefab("UI/Prefabs/Society/EscortAgencyDetailPanel", BuildEscortAgencyDetail);
@@ -525,6 +526,24 @@ namespace GameStart
             Btn("OKButton", go, (UnityAction)Delegate.CreateDelegate(typeof(UnityAction), ui, "OnClickOKButton"));
             Btn("CloseButton", go, (UnityAction)Delegate.CreateDelegate(typeof(UnityAction), ui, "OnClickCloseButton"));
             return Done(ui);
+        }
+
+        /// <summary>The book-snatching event's monks (one a country): each a button with its head, blood bar and name.</summary>
+        static GameObject BuildSnatchBookGuide()
+        {
+            SnatchBookUI ui = Screen<SnatchBookUI>("SnatchBookGuideUI");
+            ui.m_SpriteArr = new Sprite[3];
+            ui.m_Layout = Node("Layout", ui.gameObject);
+            ui.m_MonkArr = new MonkUI[MACROS_COMM_MACRO.MAX_COUNTRY_NUM];
+            for (int i = 0; i < ui.m_MonkArr.Length; i++)
+            {
+                MonkUI monk = new MonkUI();
+                monk.m_button = Part<Button>("Monk" + (i + 1), ui.m_Layout);
+                monk.m_gameObject = monk.m_button.gameObject;
+                FillFields(monk, monk.m_gameObject);
+                ui.m_MonkArr[i] = monk;
+            }
+            return ui.gameObject;
         }
     }
 }

@@ -370,13 +370,17 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The menu's wish button opens the king's statue, naming the country's king (the hero); the server made
-        /// the next wish free, and the wish is sent.
+        /// The menu's wish button (on its page, which an event's strip may have turned away) opens the king's statue,
+        /// naming the country's king (the hero); the server made the next wish free, and the wish is sent.
         /// </summary>
         [Fact]
         public void StatueWishNamesTheKingAndSendsTheWish()
         {
             InGame.Enter();
+            while (!GameObject.Find("Button_Wish").GetComponent<UnityEngine.UI.Button>().IsInteractable())
+            {
+                Assert.True(InGame.Click("Button_SwitchFuncList"));
+            }
             Assert.True(InGame.Click("Button_Wish"));
             Assert.True(InGame.Click("Button_King"));
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_StatuaryWishUI) != null
@@ -439,6 +443,29 @@ namespace Game.Tests
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_SET_KING_BIAOJU_TIME).Count > before);
             Assert.Equal(1, InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_SET_KING_BIAOJU_TIME)[before].stBody.stCSReqSetKingBiaoJuTime.bKingBiaoJuTimeNum);
             UI.DestroyUI(UIID.UIID_KingEscortAgencyManagerUI);
+        }
+
+        /// <summary>
+        /// The book-snatching event's data opens its guide on the menu bar; the next data shows the monks' blood.
+        /// </summary>
+        [Fact]
+        public void SnatchBookGuideShowsTheMonksBlood()
+        {
+            InGame.Enter();
+            for (int i = 0; i < 2; i++)
+            {
+                InGame.Deliver(EnmCmdID.CS_NOTIFY_DUOSHU_DATA, body =>
+                {
+                    body.stCSNotifyDuoShuData.bCountryID = (byte)ENMCountryID.ENM_CID_2;
+                    body.stCSNotifyDuoShuData.iGaoSengCnt = 2;
+                    body.stCSNotifyDuoShuData.aiHpPoint[0] = 30;
+                });
+                InGame.RunUntil(() => SnatchBookUI.Instance != null);
+            }
+            Assert.Equal(0.3f, SnatchBookUI.Instance.m_MonkArr[0].m_Blood.fillAmount, 3);
+            Assert.Equal(0f, SnatchBookUI.Instance.m_MonkArr[1].m_Blood.fillAmount);
+            Assert.True(SnatchBookUI.Instance.m_Layout.activeInHierarchy);
+            SnatchBookUI.Instance.CloseSnatchBookUI();
         }
     }
 }
