@@ -2,6 +2,6 @@ namespace CyteTia
 {
     public enum Constants
     {
-        SGZ_BATTLE = 0,
+        SGZ_BATTLE = (int)eWarBattleType.eSGZ,
     }
 }
