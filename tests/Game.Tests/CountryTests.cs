@@ -289,6 +289,52 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// A SGZ city readying for battle stands on the battle entry strip; its button asks for the cities' readiness,
+        /// whose answer opens the city's bet at its level from the bet table, and the bet is sent for that city. The
+        /// top level greys the bet.
+        /// </summary>
+        [Fact]
+        public void SgzCityBetFromTheBattleStrip()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_SGZ_CITY_STATUS, body =>
+            {
+                body.stCSNotifySgzCityStatus.iCityCnt = 1;
+                body.stCSNotifySgzCityStatus.astCityStatus[0].iCityID = 1;
+                body.stCSNotifySgzCityStatus.astCityStatus[0].bStatus = 1;
+            });
+            try
+            {
+                Assert.True(InGame.Click("Button_WarToggle"));
+                WarBattleBtnUI button = null;
+                InGame.RunUntil(() => (button = Array.Find(Array.ConvertAll(UnityEngine.Object.FindObjectsOfType(typeof(WarBattleBtnUI)), b => (WarBattleBtnUI)b),
+                    b => b.mStBtnStatus != null && b.mStBtnStatus.m_iWarBattleType == (int)eWarBattleType.eSGZ + 1)) != null);
+                Press(button.m_btnObj);
+                InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_SGZ_READINESS_INFO).Count > 0);
+                InGame.Deliver(EnmCmdID.CS_RES_SGZ_READINESS_INFO, body =>
+                {
+                    body.stCSCSResSgzReadinessInfo.iCityCount = 1;
+                    body.stCSCSResSgzReadinessInfo.stCityReadinessData[0].iCityID = 1;
+                    body.stCSCSResSgzReadinessInfo.stCityReadinessData[0].iReadinessLevel = 1;
+                });
+                InGame.RunUntil(() => UI.GetUI(UIID.UIID_SGZZCbetUI) != null && UI.GetUI<SGZZCbetUI>(UIID.UIID_SGZZCbetUI).m_Attribute1.text == "Stake 1");
+                int before = InGame.Sent(EnmCmdID.CS_REQ_READINESS_SGZ_CITY).Count;
+                Assert.True(InGame.Click("BetButton"));
+                InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_READINESS_SGZ_CITY).Count > before);
+                Assert.Equal(1, InGame.Sent(EnmCmdID.CS_REQ_READINESS_SGZ_CITY)[before].stBody.stCSReqReadinessSgzCity.iCityID);
+                InGame.Deliver(EnmCmdID.CS_RES_READINESS_SGZ_CITY, body => body.stCSResReadinessSgzCity.iCurrLevel = 2);
+                Assert.True(UI.GetUI<SGZZCbetUI>(UIID.UIID_SGZZCbetUI).m_TextOver.gameObject.activeSelf);
+                Assert.False(UI.GetUI<SGZZCbetUI>(UIID.UIID_SGZZCbetUI).m_NotOver.activeSelf);
+            }
+            finally
+            {
+                InGame.Deliver(EnmCmdID.CS_NOTIFY_SGZ_CITY_STATUS, body => body.stCSNotifySgzCityStatus.iCityCnt = 0);
+                UI.DestroyUI(UIID.UIID_SGZZCbetUI);
+                UI.DestroyUI(UIID.UIID_WarBattleEnteryUI);
+            }
+        }
+
+        /// <summary>
         /// When the server lets the country bid, the bid screen sends the typed price in units of 10000 silver; a price
         /// that is no number sends nothing and the screen stays.
         /// </summary>
