@@ -38,6 +38,7 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Country/EmigrateUI", BuildEmigrate);
             Engine.RegisterPrefab("UI/Prefabs/Society/WorldPanel", BuildWorldPanel);
             Engine.RegisterPrefab("UI/Prefabs/Country/SnatchBookGuideUI", BuildSnatchBookGuide);
+            Engine.RegisterPrefab("UI/Prefabs/Others/ChangePrize", BuildChangePrize);
             Engine.RegisterPrefab("UI/Prefabs/Statuary/StatuaryWish", BuildStatuaryWish);
             Engine.RegisterPrefab("UI/Prefabs/Statuary/StatuaryRespectUI", BuildStatuaryRespect);
             Engine.RegisterPrefab("UI/Prefabs/Society/EscortAgencyDetailPanel", BuildEscortAgencyDetail);
@@ -544,6 +545,17 @@ namespace GameStart
                 ui.m_MonkArr[i] = monk;
             }
             return ui.gameObject;
+        }
+
+        /// <summary>The prize exchange's five quality icons, each with its lit frame, and the failure text.</summary>
+        static GameObject BuildChangePrize()
+        {
+            ChangePrize ui = Screen<ChangePrize>("ChangePrize");
+            ui.m_imageIcon = new Image[5];
+            ui.m_imageSel = new Image[5];
+            ui.m_textFail = Label("FailText", ui.gameObject);
+            ui.m_textFail.gameObject.SetActive(false);
+            return Done(ui);
         }
     }
 }

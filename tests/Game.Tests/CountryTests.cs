@@ -492,6 +492,31 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// Handing the chicken-feather letter in at the stall (the NPC's option with a letter in the bag) opens the prize
+        /// exchange, which asks for the exchange once its lights have run; a second ask while they run is refused and
+        /// keeps the window. The server's colour lights that prize.
+        /// </summary>
+        [Fact]
+        public void ChickenFeatherLetterExchangeLightsThePrizeTheServerSends()
+        {
+            InGame.Enter();
+            ChickenFeatherLetter.Instance.RequestChangeJimao(1);
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_ChangePrizeUI) != null);
+            ChangePrize prize = UI.GetUI<ChangePrize>(UIID.UIID_ChangePrizeUI);
+            ChickenFeatherLetter.Instance.RequestChangeJimao(1);
+            Frames(2);
+            Assert.Same(prize, UI.GetUI<ChangePrize>(UIID.UIID_ChangePrizeUI));
+            int before = InGame.Sent(EnmCmdID.CS_CMD_REQ_CHANGE_JIMAO).Count;
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_CMD_REQ_CHANGE_JIMAO).Count > before);
+            Assert.Equal(1, InGame.Sent(EnmCmdID.CS_CMD_REQ_CHANGE_JIMAO)[before].stBody.stCSReqChangeJiMao.iType);
+            InGame.Deliver(EnmCmdID.CS_CMD_RES_CHANGE_JIMAO, body => body.stCSResChangeJiMao.bJimaoColor = 3);
+            Assert.True(prize.m_imageSel[2].gameObject.activeSelf);
+            Assert.False(prize.m_imageSel[0].gameObject.activeSelf);
+            Assert.False(prize.m_textFail.gameObject.activeSelf);
+            UI.DestroyUI(UIID.UIID_ChangePrizeUI);
+        }
+
+        /// <summary>
         /// The book-snatching event's data opens its guide on the menu bar; the next data shows the monks' blood.
         /// </summary>
         [Fact]
