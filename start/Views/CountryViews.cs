@@ -39,6 +39,8 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Society/WorldPanel", BuildWorldPanel);
             Engine.RegisterPrefab("UI/Prefabs/Country/SnatchBookGuideUI", BuildSnatchBookGuide);
             Engine.RegisterPrefab("UI/Prefabs/Others/ChangePrize", BuildChangePrize);
+            Engine.RegisterPrefab("UI/Prefabs/Activity/CountryConvey", BuildCountryConvey);
+            Engine.RegisterPrefab("UI/Prefabs/Activity/CountryConveyButton", BuildCountryConveyButton);
             Engine.RegisterPrefab("UI/Prefabs/Statuary/StatuaryWish", BuildStatuaryWish);
             Engine.RegisterPrefab("UI/Prefabs/Statuary/StatuaryRespectUI", BuildStatuaryRespect);
             Engine.RegisterPrefab("UI/Prefabs/Society/EscortAgencyDetailPanel", BuildEscortAgencyDetail);
@@ -555,6 +557,56 @@ namespace GameStart
             ui.m_imageSel = new Image[5];
             ui.m_textFail = Label("FailText", ui.gameObject);
             ui.m_textFail.gameObject.SetActive(false);
+            return Done(ui);
+        }
+    
+
+        /// <summary>
+        /// The national convoy: the panel before a run (its fee, escort and join button), the finished panel (the way
+        /// to rob) and the run's reward panel.
+        /// </summary>
+        static GameObject BuildCountryConvey()
+        {
+            CountryConveyUI ui = Screen<CountryConveyUI>("CountryConvey");
+            GameObject go = ui.gameObject;
+            ui.m_PanelNotFinish = Node("PanelNotFinish", go);
+            ui.m_JoinButton = Btn("JoinButton", ui.m_PanelNotFinish, ui.OnClickJoinButton);
+            Label("Text", ui.m_JoinButton.gameObject);
+            ui.m_JoinButton.gameObject.AddComponent<Image>();
+            Btn("EscortAgencyButton", ui.m_PanelNotFinish, ui.OnClickShowEscortAgency);
+            ui.m_PanelFinish = Node("PanelFinish", go, false);
+            Btn("GotoRobButton", ui.m_PanelFinish, ui.OnClickGotoRob);
+            ui.m_PanelReward = Node("PanelReward", go, false);
+            Btn("ConfirmButton", ui.m_PanelReward, ui.OnClickConfirmReward);
+            ui.m_RewardPanel = new CountryConveyUI.RewardPanel();
+            FillFields(ui.m_RewardPanel, ui.m_PanelReward);
+            Btn("CloseButton", go, ui.OnClickCloseButton);
+            return Done(ui);
+        }
+
+        /// <summary>
+        /// The convoy's button on the main screen while a carry runs: the convoy, insure, change, follow and armed
+        /// escort skill buttons, and the car's five quality images (the class reads Image0-4 and Image1_0-4).
+        /// </summary>
+        static GameObject BuildCountryConveyButton()
+        {
+            CountryConveyButton ui = Screen<CountryConveyButton>("CountryConveyButton");
+            GameObject go = ui.gameObject;
+            ui.m_CountryConveyButton = Btn("ConveyButton", go, ui.OnClickCountryConvey).gameObject;
+            ui.m_InsureButton = Btn("InsureButton", go, ui.OnClickInsure).gameObject;
+            ui.m_ChangeButton = Btn("ChangeButton", go, ui.OnClickChangeButton).gameObject;
+            Part<Image>("Image", ui.m_ChangeButton);
+            ui.m_FollowButton = Btn("FollowButton", go, ui.OnClickFollowButton).gameObject;
+            ui.m_ArmedEscortSkillButton = Btn("ArmedEscortSkillButton", go, ui.OnClickArmedEscortSkillButton).gameObject;
+            ui.m_ColorQualityImageGroup = Node("ColorQualityImageGroup", go);
+            for (int i = 0; i < 5; i++)
+            {
+                Part<Image>("Image" + i, ui.m_ColorQualityImageGroup);
+                Part<Image>("Image1_" + i, ui.m_ColorQualityImageGroup);
+            }
+            ui.m_HPImage = Part<Image>("HPImage", go).gameObject;
+            ui.m_HurtSilverCarGuide = Node("HurtSilverCarGuide", go, false);
+            ui.m_HurtEffect = Node("HurtEffect", go, false);
             return Done(ui);
         }
     }

@@ -516,6 +516,49 @@ namespace Game.Tests
             UI.DestroyUI(UIID.UIID_ChangePrizeUI);
         }
 
+        /// <summary>The server's convoy state: the hero may join, none of today's three runs done, at that fee.</summary>
+        static void ConvoyInfo(uint fee)
+        {
+            InGame.Deliver(EnmCmdID.CS_CARRY_RES_GET_COUNTRY_CARRY_INFO, body =>
+            {
+                body.stCSResGetCountryCarryInfo.bCanJoin = 1;
+                body.stCSResGetCountryCarryInfo.iMaxApplyNumOneday = 3;
+                body.stCSResGetCountryCarryInfo.dwFeeSilver = fee;
+            });
+        }
+
+        /// <summary>
+        /// The national convoy's start puts its button on the main screen, which opens the convoy; join, once
+        /// confirmed, applies for a car when the run is free, and sends nothing when its fee is more than the hero
+        /// holds.
+        /// </summary>
+        [Fact]
+        public void ConvoyJoinsAFreeRunAndNotOneTheHeroCannotPay()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_CARRY_NOTIFY_COUNTRY_CARRY_START, body => { });
+            InGame.RunUntil(() => GameObject.Find("ConveyButton") != null);
+            ConvoyInfo(0);
+            Assert.True(InGame.Click("ConveyButton"));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_CountryConveyUI) != null && GameObject.Find("JoinButton") != null);
+            int before = InGame.Sent(EnmCmdID.CS_CARRY_REQ_APPLY_SILVERCAR).Count;
+            Assert.True(InGame.Click("JoinButton"));
+            InGame.RunUntil(() => GameObject.Find("MessageBox(Clone)/OKButton") != null);
+            Assert.True(InGame.Click("MessageBox(Clone)/OKButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_CARRY_REQ_APPLY_SILVERCAR).Count > before);
+
+            ConvoyInfo(2000);
+            Frames(2);
+            before = InGame.Sent(EnmCmdID.CS_CARRY_REQ_APPLY_SILVERCAR).Count;
+            Assert.True(InGame.Click("JoinButton"));
+            InGame.RunUntil(() => GameObject.Find("MessageBox(Clone)/OKButton") != null);
+            Assert.True(InGame.Click("MessageBox(Clone)/OKButton"));
+            Frames(2);
+            Assert.Equal(before, InGame.Sent(EnmCmdID.CS_CARRY_REQ_APPLY_SILVERCAR).Count);
+            UI.DestroyUI(UIID.UIID_CountryConveyUI);
+            InGame.Deliver(EnmCmdID.CS_CARRY_NOTIFY_COUNTRY_CARRY_STOP, body => body.stCSNotifyCountryCarryStop.bIsRemoveBatton = 1);
+        }
+
         /// <summary>
         /// The book-snatching event's data opens its guide on the menu bar; the next data shows the monks' blood.
         /// </summary>
