@@ -34,6 +34,7 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Emperor/UIEmperorCrowned", BuildEmperorCrowned);
             Engine.RegisterPrefab("UI/Prefabs/Emperor/UIEmperorSetYuXi", BuildEmperorSetYuXi);
             Engine.RegisterPrefab("UI/Prefabs/Emperor/UIEmperorBattleStatus", BuildEmperorBattleStatus);
+            Engine.RegisterPrefab("UI/Prefabs/SavageAssault/SignUpSavageAssaultWarUI", BuildSignUpSavageAssault);
         }
 
         /// <summary>
@@ -272,6 +273,52 @@ namespace GameStart
                 ui.statusUIArr[i] = Part<UIBattleStatusUnit>("Unit" + (i + 1), ui.gameObject);
                 Done(ui.statusUIArr[i]);
             }
+            return Done(ui);
+        }
+    
+
+        /// <summary>
+        /// The savage assault's stages, each a page for the king and one for the others: the kings' bid (the five
+        /// countries' kings and bids, the king's price with its steps and bid button), the sign-up (the king's target
+        /// and convene, the others' sign-up), the war's eve and the empty round.
+        /// </summary>
+        static GameObject BuildSignUpSavageAssault()
+        {
+            SignUpSavageAssaultWarUI ui = Screen<SignUpSavageAssaultWarUI>("SignUpSavageAssaultWarUI");
+            GameObject go = ui.gameObject;
+            ui.go_CountrySilver = Node("CountrySilver", go);
+            ui.m_YlMoneyItemOnTitle = Money("CountrySilverMoney", ui.go_CountrySilver);
+            ui.go_AuctionPage = Node("AuctionPage", go);
+            ui.go_AuctionPage_king = Node("AuctionKing", ui.go_AuctionPage);
+            ui.m_Input = Field("PriceInput", ui.go_AuctionPage_king).GetComponent<InputField>();
+            Btn("AddButton", ui.go_AuctionPage_king, ui.OnClickAdd);
+            Btn("SubtractButton", ui.go_AuctionPage_king, ui.OnClickSubstact);
+            Btn("BidButton", ui.go_AuctionPage_king, ui.OnKingBIDPriceBtn);
+            ui.go_AuctionPage_people = Node("AuctionPeople", ui.go_AuctionPage);
+            ui.go_SignUpPage = Node("SignUpPage", go);
+            ui.go_SignUpPage_king = Node("SignUpKing", ui.go_SignUpPage);
+            Btn("ZoneListButton", ui.go_SignUpPage_king, ui.OnKingOpenZoneListBtn);
+            ui.m_goZhaoJiBtn = Btn("ConveneButton", ui.go_SignUpPage_king, ui.OnKingClickConveneBtn).gameObject;
+            ui.go_SignUpPage_people = Node("SignUpPeople", ui.go_SignUpPage);
+            Btn("SignUpButton", ui.go_SignUpPage_people, ui.OnPeopleClickSignUpWarBtn);
+            Btn("CountryChatButton", ui.go_SignUpPage_people, ui.OpenCountryChatBtn);
+            ui.go_BeforeWarPage = Node("BeforeWarPage", go);
+            ui.go_BeforeWarPage_king = Node("BeforeWarKing", ui.go_BeforeWarPage);
+            ui.go_BeforeWarPage_people = Node("BeforeWarPeople", ui.go_BeforeWarPage);
+            ui.go_lunkong = Node("EmptyRound", go);
+            ui.m_WarStateDesc = new Text[3];
+            ui.m_KingsName = new Text[MACROS_COMM_MACRO.MAX_COUNTRY_NUM];
+            ui.m_kingHeadIcons = new Image[MACROS_COMM_MACRO.MAX_COUNTRY_NUM];
+            for (int i = 0; i < ui.m_kingHeadIcons.Length; i++)
+            {
+                ui.m_kingHeadIcons[i] = Part<Image>("Icon", Node("KingHead" + (i + 1), ui.go_AuctionPage));
+            }
+            ui.m_AuctionPriceDesc = new Text[MACROS_COMM_MACRO.MAX_COUNTRY_NUM];
+            ui.m_ChooseZone_CountrysSignUpNumbers = new Text[MACROS_COMM_MACRO.MAX_COUNTRY_NUM];
+            ui.m_ChooseZone_LeaderCountryDesc = new Text[MACROS_COMM_MACRO.MAX_COUNTRY_NUM];
+            ui.strCountryFlag = new Sprite[MACROS_COMM_MACRO.MAX_COUNTRY_NUM];
+            Btn("HelpButton", go, ui.OnClickHelpButton);
+            Btn("CloseButton", go, ui.CloseUI);
             return Done(ui);
         }
     }

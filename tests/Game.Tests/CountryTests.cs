@@ -335,6 +335,28 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The savage assault's kings' bid opens its screen on the king's bid page; a price under the floor of 100
+        /// sends nothing, one above it is sent in units of 10000 silver.
+        /// </summary>
+        [Fact]
+        public void SavageAssaultKingBidsTheTypedPriceAboveTheFloor()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_RES_NANMAN_INFO, body => body.stCSResNanmanInfo.NanManStat = (byte)EnmNanmanStat.ENM_NANMAN_STAT_KING_BID);
+            InGame.RunUntil(() => GameObject.Find("AuctionKing/BidButton") != null);
+            int before = InGame.Sent(EnmCmdID.CS_REQ_NANMAN_KING_BID).Count;
+            Assert.True(InGame.Type("PriceInput", "50"));
+            Assert.True(InGame.Click("AuctionKing/BidButton"));
+            Frames(2);
+            Assert.Equal(before, InGame.Sent(EnmCmdID.CS_REQ_NANMAN_KING_BID).Count);
+            Assert.True(InGame.Type("PriceInput", "150"));
+            Assert.True(InGame.Click("AuctionKing/BidButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_NANMAN_KING_BID).Count > before);
+            Assert.Equal(1500000, InGame.Sent(EnmCmdID.CS_REQ_NANMAN_KING_BID)[before].stBody.stCSReqNanmanKingBid.Bid);
+            UI.DestroyUI(UIID.UIID_KINGSIGNUPSAVAGEASSAULTWAR);
+        }
+
+        /// <summary>
         /// When the server lets the country bid, the bid screen sends the typed price in units of 10000 silver; a price
         /// that is no number sends nothing and the screen stays.
         /// </summary>
