@@ -35,6 +35,7 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Emperor/UIEmperorSetYuXi", BuildEmperorSetYuXi);
             Engine.RegisterPrefab("UI/Prefabs/Emperor/UIEmperorBattleStatus", BuildEmperorBattleStatus);
             Engine.RegisterPrefab("UI/Prefabs/SavageAssault/SignUpSavageAssaultWarUI", BuildSignUpSavageAssault);
+            Engine.RegisterPrefab("UI/Prefabs/SavageAssault/SA_WaittingNextWarUI", BuildSavageAssaultWaiting);
         }
 
         /// <summary>
@@ -319,6 +320,16 @@ namespace GameStart
             ui.strCountryFlag = new Sprite[MACROS_COMM_MACRO.MAX_COUNTRY_NUM];
             Btn("HelpButton", go, ui.OnClickHelpButton);
             Btn("CloseButton", go, ui.CloseUI);
+            return Done(ui);
+        }
+    
+
+        /// <summary>The wait for the next savage assault: the last winner and the next start, the shop and close.</summary>
+        static GameObject BuildSavageAssaultWaiting()
+        {
+            SA_WaittingNextWarUI ui = Screen<SA_WaittingNextWarUI>("SA_WaittingNextWarUI");
+            Btn("ShopButton", ui.gameObject, ui.OpenBagUI);
+            Btn("CloseButton", ui.gameObject, ui.CloseUI);
             return Done(ui);
         }
     }
