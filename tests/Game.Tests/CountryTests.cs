@@ -289,6 +289,74 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// A SGZ city readying for battle stands on the battle entry strip; its button asks for the cities' readiness,
+        /// whose answer opens the city's bet at its level from the bet table, and the bet is sent for that city. The
+        /// top level greys the bet.
+        /// </summary>
+        [Fact]
+        public void SgzCityBetFromTheBattleStrip()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_SGZ_CITY_STATUS, body =>
+            {
+                body.stCSNotifySgzCityStatus.iCityCnt = 1;
+                body.stCSNotifySgzCityStatus.astCityStatus[0].iCityID = 1;
+                body.stCSNotifySgzCityStatus.astCityStatus[0].bStatus = 1;
+            });
+            try
+            {
+                Assert.True(InGame.Click("Button_WarToggle"));
+                WarBattleBtnUI button = null;
+                InGame.RunUntil(() => (button = Array.Find(Array.ConvertAll(UnityEngine.Object.FindObjectsOfType(typeof(WarBattleBtnUI)), b => (WarBattleBtnUI)b),
+                    b => b.mStBtnStatus != null && b.mStBtnStatus.m_iWarBattleType == (int)eWarBattleType.eSGZ + 1)) != null);
+                Press(button.m_btnObj);
+                InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_SGZ_READINESS_INFO).Count > 0);
+                InGame.Deliver(EnmCmdID.CS_RES_SGZ_READINESS_INFO, body =>
+                {
+                    body.stCSCSResSgzReadinessInfo.iCityCount = 1;
+                    body.stCSCSResSgzReadinessInfo.stCityReadinessData[0].iCityID = 1;
+                    body.stCSCSResSgzReadinessInfo.stCityReadinessData[0].iReadinessLevel = 1;
+                });
+                InGame.RunUntil(() => UI.GetUI(UIID.UIID_SGZZCbetUI) != null && UI.GetUI<SGZZCbetUI>(UIID.UIID_SGZZCbetUI).m_Attribute1.text == "Stake 1");
+                int before = InGame.Sent(EnmCmdID.CS_REQ_READINESS_SGZ_CITY).Count;
+                Assert.True(InGame.Click("BetButton"));
+                InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_READINESS_SGZ_CITY).Count > before);
+                Assert.Equal(1, InGame.Sent(EnmCmdID.CS_REQ_READINESS_SGZ_CITY)[before].stBody.stCSReqReadinessSgzCity.iCityID);
+                InGame.Deliver(EnmCmdID.CS_RES_READINESS_SGZ_CITY, body => body.stCSResReadinessSgzCity.iCurrLevel = 2);
+                Assert.True(UI.GetUI<SGZZCbetUI>(UIID.UIID_SGZZCbetUI).m_TextOver.gameObject.activeSelf);
+                Assert.False(UI.GetUI<SGZZCbetUI>(UIID.UIID_SGZZCbetUI).m_NotOver.activeSelf);
+            }
+            finally
+            {
+                InGame.Deliver(EnmCmdID.CS_NOTIFY_SGZ_CITY_STATUS, body => body.stCSNotifySgzCityStatus.iCityCnt = 0);
+                UI.DestroyUI(UIID.UIID_SGZZCbetUI);
+                UI.DestroyUI(UIID.UIID_WarBattleEnteryUI);
+            }
+        }
+
+        /// <summary>
+        /// The savage assault's kings' bid opens its screen on the king's bid page; a price under the floor of 100
+        /// sends nothing, one above it is sent in units of 10000 silver.
+        /// </summary>
+        [Fact]
+        public void SavageAssaultKingBidsTheTypedPriceAboveTheFloor()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_RES_NANMAN_INFO, body => body.stCSResNanmanInfo.NanManStat = (byte)EnmNanmanStat.ENM_NANMAN_STAT_KING_BID);
+            InGame.RunUntil(() => GameObject.Find("AuctionKing/BidButton") != null);
+            int before = InGame.Sent(EnmCmdID.CS_REQ_NANMAN_KING_BID).Count;
+            Assert.True(InGame.Type("PriceInput", "50"));
+            Assert.True(InGame.Click("AuctionKing/BidButton"));
+            Frames(2);
+            Assert.Equal(before, InGame.Sent(EnmCmdID.CS_REQ_NANMAN_KING_BID).Count);
+            Assert.True(InGame.Type("PriceInput", "150"));
+            Assert.True(InGame.Click("AuctionKing/BidButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_NANMAN_KING_BID).Count > before);
+            Assert.Equal(1500000, InGame.Sent(EnmCmdID.CS_REQ_NANMAN_KING_BID)[before].stBody.stCSReqNanmanKingBid.Bid);
+            UI.DestroyUI(UIID.UIID_KINGSIGNUPSAVAGEASSAULTWAR);
+        }
+
+        /// <summary>
         /// When the server lets the country bid, the bid screen sends the typed price in units of 10000 silver; a price
         /// that is no number sends nothing and the screen stays.
         /// </summary>
@@ -370,13 +438,17 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The menu's wish button opens the king's statue, naming the country's king (the hero); the server made
-        /// the next wish free, and the wish is sent.
+        /// The menu's wish button (on its page, which an event's strip may have turned away) opens the king's statue,
+        /// naming the country's king (the hero); the server made the next wish free, and the wish is sent.
         /// </summary>
         [Fact]
         public void StatueWishNamesTheKingAndSendsTheWish()
         {
             InGame.Enter();
+            while (!GameObject.Find("Button_Wish").GetComponent<UnityEngine.UI.Button>().IsInteractable())
+            {
+                Assert.True(InGame.Click("Button_SwitchFuncList"));
+            }
             Assert.True(InGame.Click("Button_Wish"));
             Assert.True(InGame.Click("Button_King"));
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_StatuaryWishUI) != null
@@ -439,6 +511,97 @@ namespace Game.Tests
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_SET_KING_BIAOJU_TIME).Count > before);
             Assert.Equal(1, InGame.Sent(EnmCmdID.CS_BIAOJU_REQ_SET_KING_BIAOJU_TIME)[before].stBody.stCSReqSetKingBiaoJuTime.bKingBiaoJuTimeNum);
             UI.DestroyUI(UIID.UIID_KingEscortAgencyManagerUI);
+        }
+
+        /// <summary>
+        /// Handing the chicken-feather letter in at the stall (the NPC's option with a letter in the bag) opens the prize
+        /// exchange, which asks for the exchange once its lights have run; a second ask while they run is refused and
+        /// keeps the window. The server's colour lights that prize.
+        /// </summary>
+        [Fact]
+        public void ChickenFeatherLetterExchangeLightsThePrizeTheServerSends()
+        {
+            InGame.Enter();
+            ChickenFeatherLetter.Instance.RequestChangeJimao(1);
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_ChangePrizeUI) != null);
+            ChangePrize prize = UI.GetUI<ChangePrize>(UIID.UIID_ChangePrizeUI);
+            ChickenFeatherLetter.Instance.RequestChangeJimao(1);
+            Frames(2);
+            Assert.Same(prize, UI.GetUI<ChangePrize>(UIID.UIID_ChangePrizeUI));
+            int before = InGame.Sent(EnmCmdID.CS_CMD_REQ_CHANGE_JIMAO).Count;
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_CMD_REQ_CHANGE_JIMAO).Count > before);
+            Assert.Equal(1, InGame.Sent(EnmCmdID.CS_CMD_REQ_CHANGE_JIMAO)[before].stBody.stCSReqChangeJiMao.iType);
+            InGame.Deliver(EnmCmdID.CS_CMD_RES_CHANGE_JIMAO, body => body.stCSResChangeJiMao.bJimaoColor = 3);
+            Assert.True(prize.m_imageSel[2].gameObject.activeSelf);
+            Assert.False(prize.m_imageSel[0].gameObject.activeSelf);
+            Assert.False(prize.m_textFail.gameObject.activeSelf);
+            UI.DestroyUI(UIID.UIID_ChangePrizeUI);
+        }
+
+        /// <summary>The server's convoy state: the hero may join, none of today's three runs done, at that fee.</summary>
+        static void ConvoyInfo(uint fee)
+        {
+            InGame.Deliver(EnmCmdID.CS_CARRY_RES_GET_COUNTRY_CARRY_INFO, body =>
+            {
+                body.stCSResGetCountryCarryInfo.bCanJoin = 1;
+                body.stCSResGetCountryCarryInfo.iMaxApplyNumOneday = 3;
+                body.stCSResGetCountryCarryInfo.dwFeeSilver = fee;
+            });
+        }
+
+        /// <summary>
+        /// The national convoy's start puts its button on the main screen, which opens the convoy; join, once
+        /// confirmed, applies for a car when the run is free, and sends nothing when its fee is more than the hero
+        /// holds.
+        /// </summary>
+        [Fact]
+        public void ConvoyJoinsAFreeRunAndNotOneTheHeroCannotPay()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_CARRY_NOTIFY_COUNTRY_CARRY_START, body => { });
+            InGame.RunUntil(() => GameObject.Find("ConveyButton") != null);
+            ConvoyInfo(0);
+            Assert.True(InGame.Click("ConveyButton"));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_CountryConveyUI) != null && GameObject.Find("JoinButton") != null);
+            int before = InGame.Sent(EnmCmdID.CS_CARRY_REQ_APPLY_SILVERCAR).Count;
+            Assert.True(InGame.Click("JoinButton"));
+            InGame.RunUntil(() => GameObject.Find("MessageBox(Clone)/OKButton") != null);
+            Assert.True(InGame.Click("MessageBox(Clone)/OKButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_CARRY_REQ_APPLY_SILVERCAR).Count > before);
+
+            ConvoyInfo(2000);
+            Frames(2);
+            before = InGame.Sent(EnmCmdID.CS_CARRY_REQ_APPLY_SILVERCAR).Count;
+            Assert.True(InGame.Click("JoinButton"));
+            InGame.RunUntil(() => GameObject.Find("MessageBox(Clone)/OKButton") != null);
+            Assert.True(InGame.Click("MessageBox(Clone)/OKButton"));
+            Frames(2);
+            Assert.Equal(before, InGame.Sent(EnmCmdID.CS_CARRY_REQ_APPLY_SILVERCAR).Count);
+            UI.DestroyUI(UIID.UIID_CountryConveyUI);
+            InGame.Deliver(EnmCmdID.CS_CARRY_NOTIFY_COUNTRY_CARRY_STOP, body => body.stCSNotifyCountryCarryStop.bIsRemoveBatton = 1);
+        }
+
+        /// <summary>
+        /// The book-snatching event's data opens its guide on the menu bar; the next data shows the monks' blood.
+        /// </summary>
+        [Fact]
+        public void SnatchBookGuideShowsTheMonksBlood()
+        {
+            InGame.Enter();
+            for (int i = 0; i < 2; i++)
+            {
+                InGame.Deliver(EnmCmdID.CS_NOTIFY_DUOSHU_DATA, body =>
+                {
+                    body.stCSNotifyDuoShuData.bCountryID = (byte)ENMCountryID.ENM_CID_2;
+                    body.stCSNotifyDuoShuData.iGaoSengCnt = 2;
+                    body.stCSNotifyDuoShuData.aiHpPoint[0] = 30;
+                });
+                InGame.RunUntil(() => SnatchBookUI.Instance != null);
+            }
+            Assert.Equal(0.3f, SnatchBookUI.Instance.m_MonkArr[0].m_Blood.fillAmount, 3);
+            Assert.Equal(0f, SnatchBookUI.Instance.m_MonkArr[1].m_Blood.fillAmount);
+            Assert.True(SnatchBookUI.Instance.m_Layout.activeInHierarchy);
+            SnatchBookUI.Instance.CloseSnatchBookUI();
         }
     }
 }
