@@ -200,7 +200,7 @@ namespace CyteTia
             byte num = 0;
             // Unlike the other lookups this assumes the actor manager, hero and attributes all
             // exist and throws if any is null.
-            int iLevel = ((IActorManager)GameKernel.Get(EServiceType.ActorManager)).GetHero().Attribute.GetIntAttribute((int)eActorAttr.ACTOR_ATTR_CONFIG_ID);
+            int iLevel = ((IActorManager)GameKernel.Get(EServiceType.ActorManager)).GetHero().Attribute.GetIntAttribute((int)eActorAttr.eActorAttr_Lv);
             if (iLevel != 0)
             {
                 // The level argument is only checked for nonzero; the lookup itself uses
@@ -578,7 +578,7 @@ namespace CyteTia
             {
                 return matchLevelStage;
             }
-            heroLevel = hero.Attribute.GetIntAttribute((int)eActorAttr.ACTOR_ATTR_CONFIG_ID);
+            heroLevel = hero.Attribute.GetIntAttribute((int)eActorAttr.eActorAttr_Lv);
             if (m_travelTaskExtraAwardList == null)
             {
                 return matchLevelStage;

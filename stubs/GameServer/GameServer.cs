@@ -25,6 +25,8 @@ namespace GameServer
         private const int PackageBufferLength = 65536;
         // A hero's HP and MP: nothing here fights, so they stay full at this.
         private const long FullHPAndMP = 100;
+        // The travel task the week hands out (a task of the client's c_daily_task_baseinfo table).
+        private const int WeeklyTravelTask = 101;
         private static readonly string[] ms_Surnames = { "趙", "錢", "孫", "李", "周", "吳", "鄭", "王" };
         private static readonly string[] ms_MaleGivenNames = { "雲", "飛", "龍", "武", "傑", "強", "義", "翔" };
         private static readonly string[] ms_FemaleGivenNames = { "月", "雪", "婷", "芳", "玲", "燕", "蓉", "霞" };
@@ -271,6 +273,12 @@ namespace GameServer
                         rsp = Reply(req, EnmCmdID.CS_CMD_RES_ACCEPT_TASK);
                         rsp.stBody.stCSResponseAcceptTask.stTaskInfo.iTaskID = req.stBody.stCSRequestAcceptTask.iTaskID;
                         rsp.stBody.stCSResponseAcceptTask.stTaskInfo.bStatus = (byte)enmTaskStatus.TASK_STATUS_ACCEPTED;
+                        return rsp;
+                    case EnmCmdID.CS_CMD_REQ_GET_ZHOUYOU_TASK:
+                        // The week's travel task: the first step, task WeeklyTravelTask.
+                        rsp = Reply(req, EnmCmdID.CS_CMD_NOTIFY_ZHOUYOU_TASK);
+                        rsp.stBody.stCSNotifyGetZhouYouTask.iTaskID = WeeklyTravelTask;
+                        rsp.stBody.stCSNotifyGetZhouYouTask.bCurrStep = 1;
                         return rsp;
                     case EnmCmdID.CS_REQ_SPEAK:
                         // The only listener on the channel is the speaker: the speech comes back to it.
