@@ -1,0 +1,137 @@
+using System.Linq;
+using CyteTia;
+using CyteTia.Framework;
+using net;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The task and activity jobs from the main screen: the start map's NPCs and their talk options, the activity
+    /// list and the screens it opens, and the requests their actions send.
+    /// </summary>
+    [Collection(InGame.Collection)]
+    public class TaskTests
+    {
+        private const uint Elder = 50138;
+        private const uint Innkeeper = 50139;
+
+        private static UISys UI
+        {
+            get { return Singleton<UISys>.Instance; }
+        }
+
+        /// <summary>The screen once it is loaded and has started.</summary>
+        private static T Opened<T>(UIID id) where T : Component
+        {
+            InGame.RunUntil(() => UI.GetUI<T>(id) != null && UI.GetUI(id).activeInHierarchy);
+            Engine.Step();
+            return UI.GetUI<T>(id);
+        }
+
+        /// <summary>The next request of that command the server gets after count of them came.</summary>
+        private static CSPKG Next(EnmCmdID cmd, int count)
+        {
+            InGame.RunUntil(() => InGame.Sent(cmd).Count > count);
+            return InGame.Sent(cmd).Last();
+        }
+
+        private static void Click(string name)
+        {
+            Assert.True(InGame.Click(name), name);
+            Engine.Step();
+        }
+
+        /// <summary>
+        /// A tap on the NPC of that number: the hero walks up to it and its talk tree opens. Just after entering
+        /// the world the hero takes no tap yet, so the player taps again each second until it does.
+        /// </summary>
+        private static NPCDialog TalkTo(uint npcNo)
+        {
+            int id = GameKernel.Get<INPCManager>(EServiceType.NPCManager).GetNPCsByNumber(npcNo).First();
+            SceneActor npc = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetActorByID(id);
+            System.Diagnostics.Stopwatch watch = new System.Diagnostics.Stopwatch();
+            InGame.RunUntil(() =>
+            {
+                if (!watch.IsRunning || watch.ElapsedMilliseconds > 1000)
+                {
+                    HeroPick.GetInstance().SelectTarget(npc.gameObject, true, false);
+                    watch.Restart();
+                }
+                return UI.GetUI<NPCDialog>(UIID.UIID_NPCDialog) != null && UI.GetUI(UIID.UIID_NPCDialog).activeInHierarchy;
+            });
+            return Opened<NPCDialog>(UIID.UIID_NPCDialog);
+        }
+
+        /// <summary>Clicks the dialog's action button whose text that is.</summary>
+        private static void ClickAction(NPCDialog dialog, string text)
+        {
+            int index = System.Array.FindIndex(dialog.m_ActionBtnTexts, label => label.gameObject.activeInHierarchy && label.text == text);
+            Assert.True(index >= 0, text);
+            Click("ActionButton" + (index + 1));
+        }
+
+        /// <summary>
+        /// The elder offers his main task among his talk options; its panel accepts it with the task's id.
+        /// </summary>
+        [Fact]
+        public void ElderOffersHisTaskAndItsPanelAcceptsIt()
+        {
+            InGame.Enter();
+            NPCDialog dialog = TalkTo(Elder);
+            Assert.Equal("Welcome, traveller.", dialog.m_ConversationText.text);
+            int accepted = InGame.Sent(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK).Count;
+            ClickAction(dialog, "Task 1");
+            InGame.RunUntil(() => dialog.m_TaskPanel.activeInHierarchy);
+            Click("AcceptButton");
+            Assert.Equal(1, Next(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK, accepted).stBody.stCSRequestAcceptTask.iTaskID);
+            UI.DestroyUI(UIID.UIID_NPCDialog, false);
+        }
+
+        /// <summary>
+        /// The elder's grinding-map option asks first; OK asks the server to enter the map. The innkeeper's hot
+        /// spring asks the server for the spa.
+        /// </summary>
+        [Fact]
+        public void TalkOptionsAskBeforeTheGrindingMapAndSendTheSpaRequest()
+        {
+            InGame.Enter();
+            int entered = InGame.Sent(EnmCmdID.CS_REQ_ENTER_GUAJI_MAP).Count;
+            ClickAction(TalkTo(Elder), "Grinding map");
+            Opened<MessageBoxResponse>(UIID.UIID_MessageBox);
+            Assert.Equal(entered, InGame.Sent(EnmCmdID.CS_REQ_ENTER_GUAJI_MAP).Count);
+            Click("UIRoot_YL/MessageBoxLayer/MessageBox(Clone)/OKButton");
+            Next(EnmCmdID.CS_REQ_ENTER_GUAJI_MAP, entered);
+
+            int spa = InGame.Sent(EnmCmdID.CS_REQ_GET_SPA_INFO).Count;
+            ClickAction(TalkTo(Innkeeper), "Hot spring");
+            Next(EnmCmdID.CS_REQ_GET_SPA_INFO, spa);
+        }
+
+        /// <summary>
+        /// The activity list shows the table's activities; joining the weekly travel task asks for the week's
+        /// task, and its screen shows the task the server named and accepts it.
+        /// </summary>
+        [Fact]
+        public void ActivityListOpensTheWeeklyTravelTaskWhichAcceptsTheServersTask()
+        {
+            InGame.Enter();
+            Click("Button_Activity");
+            ActivityUI list = Opened<ActivityUI>(UIID.UIID_ACTIVITYUI);
+            InGame.RunUntil(() => list.GetComponentsInChildren<ActivityBase>().Any(row => row.m_ActivityName != null && row.m_ActivityName.text == "Bounty orders"));
+            ActivityBase travel = list.GetComponentsInChildren<ActivityBase>().First(row => row.m_ActivityName != null && row.m_ActivityName.text == "Weekly travel");
+            int asked = InGame.Sent(EnmCmdID.CS_CMD_REQ_GET_ZHOUYOU_TASK).Count;
+            travel.m_InvoleBtn.GetComponent<Button>().onClick.Invoke();
+            Next(EnmCmdID.CS_CMD_REQ_GET_ZHOUYOU_TASK, asked);
+
+            TravelTaskUI ui = Opened<TravelTaskUI>(UIID.UIID_TravelTaskUI);
+            Assert.Equal("Travel task", ui.taskName.text);
+            int accepted = InGame.Sent(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK).Count;
+            Click("AcceptButton");
+            Assert.Equal(101, Next(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK, accepted).stBody.stCSRequestAcceptTask.iTaskID);
+            Assert.Null(UI.GetUI(UIID.UIID_TravelTaskUI));
+        }
+    }
+}
