@@ -21,6 +21,35 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Task/TravelTaskUI", BuildTravelTask);
             Engine.RegisterPrefab("UI/Prefabs/Task/EmperorTaskUI", BuildEmperorTask);
             Engine.RegisterPrefab("UI/Prefabs/AnswerQuestions/AnswerQuestionsUI", BuildAnswerQuestions);
+            Engine.RegisterPrefab("UI/Prefabs/Others/HelpUI", BuildHelp);
+        }
+
+        /// <summary>
+        /// The help: the menu holds its topics (cloned from the hidden topic toggle) and under an open topic its
+        /// sections (cloned from the hidden section); the picked section's text; close.
+        /// </summary>
+        static GameObject BuildHelp()
+        {
+            GameObject go = View("HelpUI");
+            HelpUI ui = go.AddComponent<HelpUI>();
+            ui.m_MainParentGo = Node("Menu", go);
+            ui.m_MainTabModel = HelpTab("Topic", go);
+            ui.m_MainTabModel.AddComponent<Toggle>();
+            ui.m_SubTabModel = HelpTab("Section", go);
+            ui.m_LeftMenuScrollbar = Part<Scrollbar>("MenuScrollbar", go);
+            ui.m_HelpText = Label("HelpText", Node("TextView", go));
+            Btn("CloseButton", go, ui.CloseHelpUI);
+            return go;
+        }
+
+        /// <summary>A hidden menu entry to clone: its name and the mark of the picked one.</summary>
+        static GameObject HelpTab(string name, GameObject parent)
+        {
+            GameObject tab = Node(name, parent, false);
+            tab.AddComponent<CommonTab>();
+            Label("Text", tab);
+            Node("Image_Sel", tab, false);
+            return tab;
         }
 
         static Star5 Stars(string name, GameObject parent, int count)

@@ -73,6 +73,38 @@ namespace Game.Tests
             Click("ActionButton" + (index + 1));
         }
 
+        /// <summary>A menu-bar button, turning the bar's pages until the button's page shows.</summary>
+        private static void ClickMenu(string name)
+        {
+            Button button = GameObject.Find(name).GetComponent<Button>();
+            for (int page = 0; page < 4 && !button.IsInteractable(); page++)
+            {
+                Click("Button_SwitchFuncList");
+                for (int frame = 0; frame < 60 && !button.IsInteractable(); frame++)
+                {
+                    Engine.Step();
+                }
+            }
+            Click(name);
+        }
+
+        /// <summary>
+        /// The menu bar's help opens at its first section: the topics of the help table, the first topic's
+        /// sections, and that section's text.
+        /// </summary>
+        [Fact]
+        public void HelpOpensAtItsFirstSectionWithTheTablesTopics()
+        {
+            InGame.Enter();
+            ClickMenu("Button_Help");
+            HelpUI help = Opened<HelpUI>(UIID.UIID_HelpUI);
+            InGame.RunUntil(() => help.m_HelpText.text == "Tap the ground to walk.");
+            string[] menu = help.m_MainParentGo.GetComponentsInChildren<Text>().Select(label => label.text).ToArray();
+            Assert.Equal(new[] { "Basics", "Moving", "Tasks", "Battle" }, menu);
+            Click("HelpUI(Clone)/CloseButton#1");
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_HelpUI) == null, 5);
+        }
+
         /// <summary>
         /// The elder offers his main task among his talk options; its panel accepts it with the task's id.
         /// </summary>
