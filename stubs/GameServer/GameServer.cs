@@ -63,6 +63,8 @@ namespace GameServer
             new int[] { 10001, 1, 5, 1 }, new int[] { 10002, 1, 2, 2 }, new int[] { 10005, 1, 2, 2 },
             new int[] { 10003, 1, 3, 1 }, new int[] { 10004, 1, 1, 3 }, new int[] { 20001, 2, 1, 4 }, new int[] { 20002, 2, 1, 4 },
         };
+        // The travel task the week hands out (a task of the client's c_daily_task_baseinfo table).
+        private const int WeeklyTravelTask = 101;
         private static readonly string[] ms_Surnames = { "趙", "錢", "孫", "李", "周", "吳", "鄭", "王" };
         private static readonly string[] ms_MaleGivenNames = { "雲", "飛", "龍", "武", "傑", "強", "義", "翔" };
         private static readonly string[] ms_FemaleGivenNames = { "月", "雪", "婷", "芳", "玲", "燕", "蓉", "霞" };
@@ -319,6 +321,12 @@ namespace GameServer
                         rsp = Reply(req, EnmCmdID.CS_CMD_RES_ACCEPT_TASK);
                         rsp.stBody.stCSResponseAcceptTask.stTaskInfo.iTaskID = req.stBody.stCSRequestAcceptTask.iTaskID;
                         rsp.stBody.stCSResponseAcceptTask.stTaskInfo.bStatus = (byte)enmTaskStatus.TASK_STATUS_ACCEPTED;
+                        return rsp;
+                    case EnmCmdID.CS_CMD_REQ_GET_ZHOUYOU_TASK:
+                        // The week's travel task: the first step, task WeeklyTravelTask.
+                        rsp = Reply(req, EnmCmdID.CS_CMD_NOTIFY_ZHOUYOU_TASK);
+                        rsp.stBody.stCSNotifyGetZhouYouTask.iTaskID = WeeklyTravelTask;
+                        rsp.stBody.stCSNotifyGetZhouYouTask.bCurrStep = 1;
                         return rsp;
                     case EnmCmdID.CS_REQ_SPEAK:
                         // The only listener on the channel is the speaker: the speech comes back to it.
