@@ -349,13 +349,13 @@ namespace GameStart
             ui.m_MoneyNumBg = Node("MoneyNumBg", ui.m_objLuckyMoneyBtn);
             ui.m_textMoneyNum = Label("MoneyNum", ui.m_objLuckyMoneyBtn);
             ui.m_LevelSealBtn = Btn("Button_LevelSeal", grids[2], ui.OnClickDestinyEntry);
+            Btn("Button_FakeGuozhan", grids[2], ui.OnclickFakeGuozhan);
+            Btn("Button_FakeSharen", grids[2], ui.OnclickFakeSharen);
 
             Btn("Button_CityWar", grids[3], ui.OnCityWarButtonClicked);
             Btn("Button_KingDlg", grids[3], ui.OnBtnOpenKingDlg);
             Btn("Button_OfficialDlg", grids[3], ui.OnBtnOpenOfficialDlg);
             Btn("Button_EmperorWar", grids[3], ui.OnBtnEmperorWarClick);
-            Btn("Button_FakeGuozhan", grids[3], ui.OnclickFakeGuozhan);
-            Btn("Button_FakeSharen", grids[3], ui.OnclickFakeSharen);
             return go;
         }
 
