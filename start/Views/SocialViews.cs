@@ -22,8 +22,6 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Chat/ChatLinkPanel", BuildChatLink);
             Engine.RegisterPrefab("UI/Prefabs/Chat/ChatSettingUI", BuildChatSetting);
             Engine.RegisterPrefab("UI/Prefabs/SystemSetting/SelectRegion", BuildSelectRegion);
-            Engine.RegisterPrefab("UI/Prefabs/Others/SettingUI", BuildSetting);
-            Engine.RegisterPrefab("UI/Prefabs/SystemSetting/General", BuildGeneral);
             Engine.RegisterPrefab("UI/Prefabs/Friend/FriendUI", BuildFriend);
             Engine.RegisterPrefab("UI/Prefabs/Mail/MailDetailUI", BuildMailDetail);
             Engine.RegisterPrefab("UI/Prefabs/Team/TeamMainUI", BuildTeamMain);
@@ -313,39 +311,6 @@ namespace GameStart
             Btn("SaveButton", go, ui.OnClickSave);
             Btn("ResetButton", go, ui.OnClickReset);
             Btn("CloseButton", go, ui.OnClose);
-            return go;
-        }
-
-        /// <summary>
-        /// The settings screen's tabs, each loading its panel under RootPanel (the general one is General.prefab).
-        /// </summary>
-        static GameObject BuildSetting()
-        {
-            GameObject go = View("SettingUI");
-            SystemSettingUI ui = go.AddComponent<SystemSettingUI>();
-            ui.m_RootPanel = Node("RootPanel", go);
-            ToggleGroup tabs = Node("Tabs", go).AddComponent<ToggleGroup>();
-            ui.m_GeneralToggle = Tab("GeneralToggle", tabs.gameObject, ui.OnToggleGeneralChange, tabs);
-            ui.m_DrawToggle = Tab("DrawToggle", tabs.gameObject, ui.OnToggleDrawChange, tabs);
-            ui.m_AIToggle = Tab("AIToggle", tabs.gameObject, ui.OnToggleAIChange, tabs);
-            Tab("SoundToggle", tabs.gameObject, ui.OnToggleSoundChange, tabs);
-            Tab("SuggestToggle", tabs.gameObject, ui.OnToggleSuggestChange, tabs);
-            ui.m_uiSubmitBtn = Node("SubmitButton", go, false);
-            ui.m_uiSuggestBtn = Node("SuggestButton", go, false);
-            ui.m_uiFeedBackPannel = Node("FeedBackPanel", go, false);
-            Btn("SubmitButton", go, ui.SubmitSetting);
-            Btn("CloseButton", go, ui.CloseSettingUI);
-            return go;
-        }
-
-        /// <summary>The general settings panel: its display toggles, the chat region and its select button.</summary>
-        static GameObject BuildGeneral()
-        {
-            GameObject go = View("General");
-            SysGeneral ui = go.AddComponent<SysGeneral>();
-            ui.ReLoginBtn = Btn("ReLoginButton", go, ui.OnClickReLoginBtn);
-            FillFields(ui);
-            Btn("SelectRegionButton", go, ui.OnClickSelectRegion);
             return go;
         }
     }
