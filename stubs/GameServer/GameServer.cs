@@ -25,6 +25,8 @@ namespace GameServer
         private const int PackageBufferLength = 65536;
         // A hero's HP and MP: nothing here fights, so they stay full at this.
         private const long FullHPAndMP = 100;
+        // The boss the boss challenge draws: dungeon 3 of the client's pworld_Info table (a famous one).
+        private const uint FamousPWorldID = 3;
         private static readonly string[] ms_Surnames = { "趙", "錢", "孫", "李", "周", "吳", "鄭", "王" };
         private static readonly string[] ms_MaleGivenNames = { "雲", "飛", "龍", "武", "傑", "強", "義", "翔" };
         private static readonly string[] ms_FemaleGivenNames = { "月", "雪", "婷", "芳", "玲", "燕", "蓉", "霞" };
@@ -292,6 +294,13 @@ namespace GameServer
                     case EnmCmdID.CS_REQ_CLIMB_TOWER_PWORLD_INFO:
                         // No floor of the tower has been climbed.
                         return Reply(req, EnmCmdID.CS_NOTIFY_CLIMB_TOWER_PWORLD_INFO);
+                    case EnmCmdID.CS_REQ_FAMOUS_PWORLD_INFO:
+                        // No boss drawn yet today: the client asks for one.
+                        return Reply(req, EnmCmdID.CS_NOTIFY_FAMOUS_PWORLD_INFO);
+                    case EnmCmdID.CS_REQ_CHOOSE_FAMOUS_PWORLD:
+                        rsp = Reply(req, EnmCmdID.CS_RES_CHOOSE_FAMOUS_PWORLD);
+                        rsp.stBody.stCSResChooseFamousPWorld.dwPWorldID = FamousPWorldID;
+                        return rsp;
                     case EnmCmdID.CS_REQ_FIN_CHANGE_MAP:
                         return Reply(req, EnmCmdID.CS_RES_FIN_CHANGE_MAP);
                     case EnmCmdID.CS_REQ_CMP_TIME:
