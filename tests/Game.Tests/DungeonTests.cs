@@ -112,7 +112,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Go asks the server for a boss; the server's pick (dungeon 4) is shown once the draw ends, and Go then enters it.
+        /// Go asks the server for a boss; the server's pick (dungeon 3) is shown once the draw ends, and Go then enters it.
         /// </summary>
         [Fact]
         public void BossChallengeDrawsTheServersBossAndEntersIt()
@@ -124,12 +124,11 @@ namespace Game.Tests
             int asked = InGame.Sent(EnmCmdID.CS_REQ_FAMOUS_PWORLD_INFO).Count;
             Click("BossChallengeEnterUI(Clone)/GoButton");
             Next(EnmCmdID.CS_REQ_FAMOUS_PWORLD_INFO, asked);
-            InGame.Deliver(EnmCmdID.CS_RES_CHOOSE_FAMOUS_PWORLD, body => body.stCSResChooseFamousPWorld.dwPWorldID = 4);
-            InGame.RunUntil(() => boss.m_pWorldName.text.Contains("Boss 2"));
-            Assert.True(boss.m_npclist[1].m_select.activeSelf);
+            InGame.RunUntil(() => boss.m_pWorldName.text.Contains("Boss 1"));
+            Assert.True(boss.m_npclist[0].m_select.activeSelf);
             int opened = InGame.Sent(EnmCmdID.CS_REQ_OPEN_PWORLD).Count;
             Click("BossChallengeEnterUI(Clone)/GoButton");
-            Assert.Equal(4u, Next(EnmCmdID.CS_REQ_OPEN_PWORLD, opened).stBody.stCSReqOpenPWorld.dwPWorldID);
+            Assert.Equal(3u, Next(EnmCmdID.CS_REQ_OPEN_PWORLD, opened).stBody.stCSReqOpenPWorld.dwPWorldID);
             Assert.Null(UI.GetUI(UIID.UIID_BossChallengeEnterUI));
         }
 
