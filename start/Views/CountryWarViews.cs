@@ -36,6 +36,7 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Emperor/UIEmperorBattleStatus", BuildEmperorBattleStatus);
             Engine.RegisterPrefab("UI/Prefabs/SavageAssault/SignUpSavageAssaultWarUI", BuildSignUpSavageAssault);
             Engine.RegisterPrefab("UI/Prefabs/SavageAssault/SA_WaittingNextWarUI", BuildSavageAssaultWaiting);
+            Engine.RegisterPrefab("UI/Prefabs/Society/SavageAssaultRecordPanel", BuildSavageAssaultRecord);
         }
 
         /// <summary>
@@ -331,6 +332,31 @@ namespace GameStart
             Btn("ShopButton", ui.gameObject, ui.OpenBagUI);
             Btn("CloseButton", ui.gameObject, ui.CloseUI);
             return Done(ui);
+        }
+    
+
+        /// <summary>
+        /// The society screen's savage assault tab: the records of attacks and of being attacked (four column
+        /// titles, rows cloned from a template), the merit ranking and the way to the running assault.
+        /// </summary>
+        static GameObject BuildSavageAssaultRecord()
+        {
+            SavageAssaultRecordPanel ui = Screen<SavageAssaultRecordPanel>("SavageAssaultRecordPanel");
+            GameObject go = ui.gameObject;
+            for (int i = 0; i < 4; i++)
+            {
+                ui.TitleList.Add(Label("Title" + (i + 1), go));
+            }
+            ToggleGroup tabs = Part<ToggleGroup>("Tabs", go);
+            Tab("OffensiveTab", tabs, true, ui.OnTogleActiveOffensive);
+            Tab("AttackedTab", tabs, false, ui.OnTogleActiveAttacked);
+            ui.m_rowParent = Node("Rows", go).transform;
+            SavageAssaultLogItem row = Part<SavageAssaultLogItem>("Row", ui.m_rowParent.gameObject);
+            Done(row);
+            ui.m_rowTmp = row.gameObject;
+            Btn("RankButton", go, ui.OnClickSavageAssusltRank);
+            Btn("CurrentButton", go, ui.OnClickSavageAssusltCuurentUI);
+            return go;
         }
     }
 }

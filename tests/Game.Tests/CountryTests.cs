@@ -357,6 +357,32 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The society screen's savage assault tab asks for the records and lists the server's attacks, one row each;
+        /// the way to the running assault asks for its state.
+        /// </summary>
+        [Fact]
+        public void SavageAssaultTabListsTheRecordsTheServerSends()
+        {
+            OpenCountryTab();
+            int asked = InGame.Sent(EnmCmdID.CS_REQ_NANMAN_HISTORY).Count;
+            Assert.True(InGame.Click("SavageAssaultTab"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_NANMAN_HISTORY).Count > asked);
+            InGame.Deliver(EnmCmdID.CS_RES_NANMAN_HISTORY, body =>
+            {
+                body.stCSResNanManHistory.AttackCount = 2;
+                body.stCSResNanManHistory.AttackList[0].Treasure = 7;
+                body.stCSResNanManHistory.AttackList[1].Treasure = 9;
+            });
+            SavageAssaultLogItem[] rows = null;
+            InGame.RunUntil(() => (rows = Array.ConvertAll(UnityEngine.Object.FindObjectsOfType(typeof(SavageAssaultLogItem)), row => (SavageAssaultLogItem)row)).Length == 2);
+            Assert.Contains(rows, row => row.m_TreasureText.text == "9");
+            int before = InGame.Sent(EnmCmdID.CS_REQ_NANMAN_INFO).Count;
+            Assert.True(InGame.Click("CurrentButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_NANMAN_INFO).Count > before);
+            UI.DestroyUI(UIID.UIID_SocietyMainUI);
+        }
+
+        /// <summary>
         /// When the server lets the country bid, the bid screen sends the typed price in units of 10000 silver; a price
         /// that is no number sends nothing and the screen stays.
         /// </summary>
