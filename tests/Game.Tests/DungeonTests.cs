@@ -42,6 +42,17 @@ namespace Game.Tests
             Engine.Step();
         }
 
+        /// <summary>Turns the menu bar's pages until the page with that button shows.</summary>
+        private static void TurnMenuTo(string name)
+        {
+            Button button = GameObject.Find(name).GetComponent<Button>();
+            for (int page = 0; page < 4 && !button.IsInteractable(); page++)
+            {
+                Click("Button_SwitchFuncList");
+                InGame.RunUntil(() => true);
+            }
+        }
+
         private static void Close(params UIID[] ids)
         {
             foreach (UIID id in ids)
@@ -191,12 +202,7 @@ namespace Game.Tests
         {
             InGame.Enter();
             int opened = InGame.Sent(EnmCmdID.CS_REQ_OPEN_PWORLD).Count;
-            Button button = GameObject.Find("Button_FakeSharen").GetComponent<Button>();
-            for (int page = 0; page < 4 && !button.IsInteractable(); page++)
-            {
-                Click("Button_SwitchFuncList");
-                InGame.RunUntil(() => true);
-            }
+            TurnMenuTo("Button_FakeSharen");
             Click("Button_FakeSharen");
             Assert.Equal(24u, Next(EnmCmdID.CS_REQ_OPEN_PWORLD, opened).stBody.stCSReqOpenPWorld.dwPWorldID);
             InGame.Deliver(EnmCmdID.CS_RES_SETTLE_CLIENT_PWORLD_RES, body =>
@@ -209,6 +215,7 @@ namespace Game.Tests
             Assert.StartsWith("時間：", finish.time.text);
             Assert.True(finish.item1.gameObject.activeSelf);
             Close(UIID.UIID_FakeDungeonFinishUI);
+            TurnMenuTo("Button_Setting");
         }
     }
 }
