@@ -22,7 +22,7 @@ namespace UnityEngine
 
         public static void LogError(object message) { Write(LogType.Error, message, null); }
 
-        public static void LogException(Exception exception) { Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.StackTrace); }
+        public static void LogException(Exception exception) { Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.ToString()); }
 
         static void Write(LogType type, object message, string stackTrace)
         {
