@@ -40,6 +40,8 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Family/FamilyMainUI/FamilyBattlePanelUI", BuildFamilyBattlePanel);
             Engine.RegisterPrefab("UI/Prefabs/Family/FamilyMainUI/FamilyBattle", BuildFamilyBattleMain);
             Engine.RegisterPrefab("UI/Prefabs/Family/FamilyBattle/EnrollUI", BuildFamilyBattleEnroll);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyBattle/FamilyPkAwardUI", BuildFamilyPkAward);
+            Engine.RegisterPrefab("UI/Prefabs/Family/FamilyBattle/FamilyPkHistoryUI", BuildFamilyPkHistory);
             Engine.RegisterPrefab("UI/Prefabs/Family/FamilyBattle/FamilyPKBeginNotify", BuildFamilyPKBeginNotify);
             Engine.RegisterPrefab("UI/Prefabs/Family/FamilyBattle/FamilyPKScorePanel", BuildFamilyPKScorePanel);
             Engine.RegisterPrefab("UI/Prefabs/Family/FamilyBattle/FamilyPKGetSwordNotify", BuildFamilyPKGetSwordNotify);
@@ -821,6 +823,43 @@ namespace GameStart
             row.m_LeaderText = Label("Leader", row.gameObject);
             row.m_CountryText = Label("Country", row.gameObject);
             Node("Root", go);
+            return go;
+        }
+
+        /// <summary>The cup's reward tab: the group stage's and the ranks' rewards of the master and of a member.</summary>
+        static GameObject BuildFamilyPkAward()
+        {
+            GameObject go = View("FamilyPkAwardUI");
+            familyPkAward ui = go.AddComponent<familyPkAward>();
+            ui.m_groupWinMasAward = Label("GroupWinMaster", go);
+            ui.m_groupWinMemAward = Label("GroupWinMember", go);
+            ui.m_groupFaiMasAward = Label("GroupLoseMaster", go);
+            ui.m_groupFaiMemAward = Label("GroupLoseMember", go);
+            ui.m_rank1stMasAward = Label("Rank1Master", go);
+            ui.m_rank1stMemAward = Label("Rank1Member", go);
+            ui.m_rank2ndMasAward = Label("Rank2Master", go);
+            ui.m_rank2ndMemAward = Label("Rank2Member", go);
+            ui.m_rank3_4MasAward = Label("Rank3To4Master", go);
+            ui.m_rank3_4MemAward = Label("Rank3To4Member", go);
+            ui.m_rank5_8MasAward = Label("Rank5To8Master", go);
+            ui.m_rank5_8MemAward = Label("Rank5To8Member", go);
+            return go;
+        }
+
+        /// <summary>The cup's history tab: a row a past cup (cloned from the hidden template) in the grid, or the tip when none.</summary>
+        static GameObject BuildFamilyPkHistory()
+        {
+            GameObject go = View("FamilyPkHistoryUI");
+            familyPKHistoryUI ui = go.AddComponent<familyPKHistoryUI>();
+            HistoryInfoItem row = Part<HistoryInfoItem>("Template", go, false);
+            ui.m_goTemplate = row.gameObject;
+            row.m_texSession = Label("Session", row.gameObject);
+            row.m_tex1stFamilyName = Label("FirstFamily", row.gameObject);
+            row.m_tex1stMasterName = Label("FirstMaster", row.gameObject);
+            row.m_tex2ndFamilyName = Label("SecondFamily", row.gameObject);
+            row.m_tex2ndMasterName = Label("SecondMaster", row.gameObject);
+            ui.m_goGrid = Node("Grid", go);
+            ui.m_texTips = Label("Tips", go);
             return go;
         }
 

@@ -537,7 +537,8 @@ namespace Game.Tests
 
         /// <summary>
         /// While the server says the cup takes applications, the battle tab's cup opens its window on the apply stage
-        /// with the family's name, and applying sends the cup apply; the match's begin notice joins the match.
+        /// with the family's name, and applying sends the cup apply; its reward tab names the rewards of the award
+        /// tables; the match's begin notice joins the match.
         /// </summary>
         [Fact]
         public void FamilyCupAppliesTheFamilyAndJoinsItsMatch()
@@ -554,6 +555,9 @@ namespace Game.Tests
             Click("ApplyButton");
             Confirm();
             Next(EnmCmdID.CS_REQ_FAMILY_CUP_APPLY, applies);
+            Click("RewardTab");
+            InGame.RunUntil(() => GameObject.Find("FamilyPkAwardUI(Clone)/Rank1Master") != null);
+            Assert.Equal("Rank 1 award for the master", GameObject.Find("FamilyPkAwardUI(Clone)/Rank1Master").GetComponent<Text>().text);
 
             InGame.Deliver(EnmCmdID.CS_NOTIFY_FAMILY_CUP_BEGIN, body =>
             {
