@@ -27,6 +27,8 @@ namespace GameServer
         private const long FullHPAndMP = 100;
         // The travel task the week hands out (a task of the client's c_daily_task_baseinfo table).
         private const int WeeklyTravelTask = 101;
+        // The imperial board's task it hands out (c_daily_task_baseinfo too).
+        private const int BoardTask = 201;
         private static readonly string[] ms_Surnames = { "趙", "錢", "孫", "李", "周", "吳", "鄭", "王" };
         private static readonly string[] ms_MaleGivenNames = { "雲", "飛", "龍", "武", "傑", "強", "義", "翔" };
         private static readonly string[] ms_FemaleGivenNames = { "月", "雪", "婷", "芳", "玲", "燕", "蓉", "霞" };
@@ -279,6 +281,13 @@ namespace GameServer
                         rsp = Reply(req, EnmCmdID.CS_CMD_NOTIFY_ZHOUYOU_TASK);
                         rsp.stBody.stCSNotifyGetZhouYouTask.iTaskID = WeeklyTravelTask;
                         rsp.stBody.stCSNotifyGetZhouYouTask.bCurrStep = 1;
+                        return rsp;
+                    case EnmCmdID.CS_CMD_REQ_GET_HUANGBANG_TASK:
+                        // The board's first task of the day, white.
+                        rsp = Reply(req, EnmCmdID.CS_CMD_RES_GET_HUANGBANG_TASK);
+                        rsp.stBody.stCSResGetHuangBangTask.iTaskID = BoardTask;
+                        rsp.stBody.stCSResGetHuangBangTask.bColor = (byte)ENMTaskColor.ENM_TASK_COLOR_WHITE;
+                        rsp.stBody.stCSResGetHuangBangTask.bCurrStep = 1;
                         return rsp;
                     case EnmCmdID.CS_REQ_SPEAK:
                         // The only listener on the channel is the speaker: the speech comes back to it.

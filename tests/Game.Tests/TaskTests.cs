@@ -73,6 +73,39 @@ namespace Game.Tests
             Click("ActionButton" + (index + 1));
         }
 
+        /// <summary>Joins the activity of that name on the activity list.</summary>
+        private static void Join(string activity)
+        {
+            if (UI.GetUI(UIID.UIID_ACTIVITYUI) == null || !UI.GetUI(UIID.UIID_ACTIVITYUI).activeInHierarchy)
+            {
+                Click("Button_Activity");
+            }
+            ActivityUI list = Opened<ActivityUI>(UIID.UIID_ACTIVITYUI);
+            InGame.RunUntil(() => list.GetComponentsInChildren<ActivityBase>().Any(row => row.m_ActivityName != null && row.m_ActivityName.text == activity));
+            ActivityBase join = list.GetComponentsInChildren<ActivityBase>().First(row => row.m_ActivityName != null && row.m_ActivityName.text == activity);
+            join.m_InvoleBtn.GetComponent<Button>().onClick.Invoke();
+        }
+
+        /// <summary>
+        /// The imperial board from the activity list asks for the day's board task and shows the one the server
+        /// gives; accepting it sends its id.
+        /// </summary>
+        [Fact]
+        public void ImperialBoardShowsTheServersTaskAndAcceptsIt()
+        {
+            InGame.Enter();
+            int asked = InGame.Sent(EnmCmdID.CS_CMD_REQ_GET_HUANGBANG_TASK).Count;
+            Join("Imperial board");
+            Next(EnmCmdID.CS_CMD_REQ_GET_HUANGBANG_TASK, asked);
+            EmperorTaskUI board = Opened<EmperorTaskUI>(UIID.UIID_EmperorTaskUI);
+            InGame.RunUntil(() => board.TaskNameText.text == "Board task");
+            int accepted = InGame.Sent(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK).Count;
+            Click("AcceptPanel/AcceptButton#1");
+            Assert.Equal(201, Next(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK, accepted).stBody.stCSRequestAcceptTask.iTaskID);
+            UI.DestroyUI(UIID.UIID_EmperorTaskUI, false);
+            UI.DestroyUI(UIID.UIID_ACTIVITYUI, false);
+        }
+
         /// <summary>A menu-bar button, turning the bar's pages until the button's page shows.</summary>
         private static void ClickMenu(string name)
         {
@@ -143,19 +176,15 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The activity list shows the table's activities; joining the weekly travel task asks for the week's
-        /// task, and its screen shows the task the server named and accepts it.
+        /// Joining the weekly travel task on the activity list asks for the week's task; its screen shows the task
+        /// the server named and accepts it.
         /// </summary>
         [Fact]
         public void ActivityListOpensTheWeeklyTravelTaskWhichAcceptsTheServersTask()
         {
             InGame.Enter();
-            Click("Button_Activity");
-            ActivityUI list = Opened<ActivityUI>(UIID.UIID_ACTIVITYUI);
-            InGame.RunUntil(() => list.GetComponentsInChildren<ActivityBase>().Any(row => row.m_ActivityName != null && row.m_ActivityName.text == "Bounty orders"));
-            ActivityBase travel = list.GetComponentsInChildren<ActivityBase>().First(row => row.m_ActivityName != null && row.m_ActivityName.text == "Weekly travel");
             int asked = InGame.Sent(EnmCmdID.CS_CMD_REQ_GET_ZHOUYOU_TASK).Count;
-            travel.m_InvoleBtn.GetComponent<Button>().onClick.Invoke();
+            Join("Weekly travel");
             Next(EnmCmdID.CS_CMD_REQ_GET_ZHOUYOU_TASK, asked);
 
             TravelTaskUI ui = Opened<TravelTaskUI>(UIID.UIID_TravelTaskUI);
