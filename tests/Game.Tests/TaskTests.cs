@@ -87,6 +87,38 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The bounty orders from the activity list ask for the hero's orders; the orders the server sends fill a
+        /// row each, and a row's button accepts its order by its number.
+        /// </summary>
+        [Fact]
+        public void BountyOrdersShowTheServersOrdersAndAcceptOne()
+        {
+            InGame.Enter();
+            int asked = InGame.Sent(EnmCmdID.CS_CMD_REQ_TAOFA_INFO).Count;
+            Join("Bounty orders");
+            Next(EnmCmdID.CS_CMD_REQ_TAOFA_INFO, asked);
+            Opened<TaoFaLingMainUI>(UIID.UIID_TaoFaLingUI);
+            InGame.Deliver(EnmCmdID.CS_CMD_NOTIFY_TAOFA_INFO, body =>
+            {
+                body.stCSNotifyTaoFaInfo.bTaoFaNum = 2;
+                for (int i = 0; i < 2; i++)
+                {
+                    CSTaoFaInfo order = body.stCSNotifyTaoFaInfo.astTaoFaInfo[i];
+                    order.dwSeq = (uint)(7 + i);
+                    order.bLevelSeq = 1;
+                    order.bColor = (byte)(ENMTaskColor.ENM_TASK_COLOR_WHITE + i);
+                    order.bStatus = (byte)enmTaoFaStatus.TAOFA_STATUS_CAN_ACCEPT;
+                }
+            });
+            InGame.RunUntil(() => GameObject.Find("Item1") != null);
+            int accepted = InGame.Sent(EnmCmdID.CS_CMD_REQ_ACCEPT_TAOFA).Count;
+            Click("Item1/FuncButton#1");
+            Assert.Equal(8u, Next(EnmCmdID.CS_CMD_REQ_ACCEPT_TAOFA, accepted).stBody.stCSReqAcceptTaoFa.dwSeq);
+            UI.DestroyUI(UIID.UIID_TaoFaLingUI, false);
+            UI.DestroyUI(UIID.UIID_ACTIVITYUI, false);
+        }
+
+        /// <summary>
         /// The imperial board from the activity list asks for the day's board task and shows the one the server
         /// gives; accepting it sends its id.
         /// </summary>
