@@ -119,6 +119,24 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The server's notice that the quiz has begun asks the player to go; OK asks to join and opens the quiz.
+        /// </summary>
+        [Fact]
+        public void QuizBeginningAsksToGoAndOkJoinsIt()
+        {
+            InGame.Enter();
+            int joined = InGame.Sent(EnmCmdID.CS_REQ_JOIN_ANSWER).Count;
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_ANSWER_BEGIN,
+                body => body.stCSNotifyAnswerBegin.iBeginTime = (int)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+            Opened<MessageBoxResponse>(UIID.UIID_MessageBox);
+            Assert.Equal(joined, InGame.Sent(EnmCmdID.CS_REQ_JOIN_ANSWER).Count);
+            Click("UIRoot_YL/MessageBoxLayer/MessageBox(Clone)/OKButton");
+            Next(EnmCmdID.CS_REQ_JOIN_ANSWER, joined);
+            Opened<AnswerQuestionsUI>(UIID.UIID_AnswerQuestionsUI);
+            UI.DestroyUI(UIID.UIID_AnswerQuestionsUI, false);
+        }
+
+        /// <summary>
         /// The imperial board from the activity list asks for the day's board task and shows the one the server
         /// gives; accepting it sends its id.
         /// </summary>
