@@ -119,6 +119,28 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The activity list's vitality ruler shows once the server tells the day's points (50, the gift of 20
+        /// taken); a gift of the table's first seven claims the gift of its points.
+        /// </summary>
+        [Fact]
+        public void VitalityRulerClaimsTheGiftOfItsPoints()
+        {
+            InGame.Enter();
+            Click("Button_Activity");
+            Opened<ActivityUI>(UIID.UIID_ACTIVITYUI);
+            InGame.Deliver(EnmCmdID.CS_RES_GET_ACTIVITY_POINT_INFO, body =>
+            {
+                body.stCSResGetActivityPointInfo.dwActPt = 50;
+                body.stCSResGetActivityPointInfo.dwGetGiftActPt = 20;
+            });
+            Engine.Step();
+            int claimed = InGame.Sent(EnmCmdID.CS_REQ_GET_ACTIVITY_POINT_GIFT).Count;
+            Click("Degree2/Gift#1");
+            Assert.Equal(40u, Next(EnmCmdID.CS_REQ_GET_ACTIVITY_POINT_GIFT, claimed).stBody.stCSReqGetActivityPointGift.dwActPt);
+            UI.DestroyUI(UIID.UIID_ACTIVITYUI, false);
+        }
+
+        /// <summary>
         /// The server's notice that the quiz has begun asks the player to go; OK asks to join and opens the quiz.
         /// </summary>
         [Fact]
