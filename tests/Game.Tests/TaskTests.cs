@@ -73,6 +73,111 @@ namespace Game.Tests
             Click("ActionButton" + (index + 1));
         }
 
+        /// <summary>Joins the activity of that name on the activity list.</summary>
+        private static void Join(string activity)
+        {
+            if (UI.GetUI(UIID.UIID_ACTIVITYUI) == null || !UI.GetUI(UIID.UIID_ACTIVITYUI).activeInHierarchy)
+            {
+                Click("Button_Activity");
+            }
+            ActivityUI list = Opened<ActivityUI>(UIID.UIID_ACTIVITYUI);
+            InGame.RunUntil(() => list.GetComponentsInChildren<ActivityBase>().Any(row => row.m_ActivityName != null && row.m_ActivityName.text == activity));
+            ActivityBase join = list.GetComponentsInChildren<ActivityBase>().First(row => row.m_ActivityName != null && row.m_ActivityName.text == activity);
+            join.m_InvoleBtn.GetComponent<Button>().onClick.Invoke();
+        }
+
+        /// <summary>
+        /// The bounty orders from the activity list ask for the hero's orders; the orders the server sends fill a
+        /// row each, and a row's button accepts its order by its number.
+        /// </summary>
+        [Fact]
+        public void BountyOrdersShowTheServersOrdersAndAcceptOne()
+        {
+            InGame.Enter();
+            int asked = InGame.Sent(EnmCmdID.CS_CMD_REQ_TAOFA_INFO).Count;
+            Join("Bounty orders");
+            Next(EnmCmdID.CS_CMD_REQ_TAOFA_INFO, asked);
+            Opened<TaoFaLingMainUI>(UIID.UIID_TaoFaLingUI);
+            InGame.Deliver(EnmCmdID.CS_CMD_NOTIFY_TAOFA_INFO, body =>
+            {
+                body.stCSNotifyTaoFaInfo.bTaoFaNum = 2;
+                for (int i = 0; i < 2; i++)
+                {
+                    CSTaoFaInfo order = body.stCSNotifyTaoFaInfo.astTaoFaInfo[i];
+                    order.dwSeq = (uint)(7 + i);
+                    order.bLevelSeq = 1;
+                    order.bColor = (byte)(ENMTaskColor.ENM_TASK_COLOR_WHITE + i);
+                    order.bStatus = (byte)enmTaoFaStatus.TAOFA_STATUS_CAN_ACCEPT;
+                }
+            });
+            InGame.RunUntil(() => GameObject.Find("Item1") != null);
+            int accepted = InGame.Sent(EnmCmdID.CS_CMD_REQ_ACCEPT_TAOFA).Count;
+            Click("Item1/FuncButton#1");
+            Assert.Equal(8u, Next(EnmCmdID.CS_CMD_REQ_ACCEPT_TAOFA, accepted).stBody.stCSReqAcceptTaoFa.dwSeq);
+            UI.DestroyUI(UIID.UIID_TaoFaLingUI, false);
+            UI.DestroyUI(UIID.UIID_ACTIVITYUI, false);
+        }
+
+        /// <summary>
+        /// The activity list's vitality ruler shows once the server tells the day's points (50, the gift of 20
+        /// taken); a gift of the table's first seven claims the gift of its points.
+        /// </summary>
+        [Fact]
+        public void VitalityRulerClaimsTheGiftOfItsPoints()
+        {
+            InGame.Enter();
+            Click("Button_Activity");
+            Opened<ActivityUI>(UIID.UIID_ACTIVITYUI);
+            InGame.Deliver(EnmCmdID.CS_RES_GET_ACTIVITY_POINT_INFO, body =>
+            {
+                body.stCSResGetActivityPointInfo.dwActPt = 50;
+                body.stCSResGetActivityPointInfo.dwGetGiftActPt = 20;
+            });
+            Engine.Step();
+            int claimed = InGame.Sent(EnmCmdID.CS_REQ_GET_ACTIVITY_POINT_GIFT).Count;
+            Click("Degree2/Gift#1");
+            Assert.Equal(40u, Next(EnmCmdID.CS_REQ_GET_ACTIVITY_POINT_GIFT, claimed).stBody.stCSReqGetActivityPointGift.dwActPt);
+            UI.DestroyUI(UIID.UIID_ACTIVITYUI, false);
+        }
+
+        /// <summary>
+        /// The server's notice that the quiz has begun asks the player to go; OK asks to join and opens the quiz.
+        /// </summary>
+        [Fact]
+        public void QuizBeginningAsksToGoAndOkJoinsIt()
+        {
+            InGame.Enter();
+            int joined = InGame.Sent(EnmCmdID.CS_REQ_JOIN_ANSWER).Count;
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_ANSWER_BEGIN,
+                body => body.stCSNotifyAnswerBegin.iBeginTime = (int)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+            Opened<MessageBoxResponse>(UIID.UIID_MessageBox);
+            Assert.Equal(joined, InGame.Sent(EnmCmdID.CS_REQ_JOIN_ANSWER).Count);
+            Click("UIRoot_YL/MessageBoxLayer/MessageBox(Clone)/OKButton");
+            Next(EnmCmdID.CS_REQ_JOIN_ANSWER, joined);
+            Opened<AnswerQuestionsUI>(UIID.UIID_AnswerQuestionsUI);
+            UI.DestroyUI(UIID.UIID_AnswerQuestionsUI, false);
+        }
+
+        /// <summary>
+        /// The imperial board from the activity list asks for the day's board task and shows the one the server
+        /// gives; accepting it sends its id.
+        /// </summary>
+        [Fact]
+        public void ImperialBoardShowsTheServersTaskAndAcceptsIt()
+        {
+            InGame.Enter();
+            int asked = InGame.Sent(EnmCmdID.CS_CMD_REQ_GET_HUANGBANG_TASK).Count;
+            Join("Imperial board");
+            Next(EnmCmdID.CS_CMD_REQ_GET_HUANGBANG_TASK, asked);
+            EmperorTaskUI board = Opened<EmperorTaskUI>(UIID.UIID_EmperorTaskUI);
+            InGame.RunUntil(() => board.TaskNameText.text == "Board task");
+            int accepted = InGame.Sent(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK).Count;
+            Click("AcceptPanel/AcceptButton#1");
+            Assert.Equal(201, Next(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK, accepted).stBody.stCSRequestAcceptTask.iTaskID);
+            UI.DestroyUI(UIID.UIID_EmperorTaskUI, false);
+            UI.DestroyUI(UIID.UIID_ACTIVITYUI, false);
+        }
+
         /// <summary>A menu-bar button, turning the bar's pages until the button's page shows.</summary>
         private static void ClickMenu(string name)
         {
@@ -143,19 +248,15 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The activity list shows the table's activities; joining the weekly travel task asks for the week's
-        /// task, and its screen shows the task the server named and accepts it.
+        /// Joining the weekly travel task on the activity list asks for the week's task; its screen shows the task
+        /// the server named and accepts it.
         /// </summary>
         [Fact]
         public void ActivityListOpensTheWeeklyTravelTaskWhichAcceptsTheServersTask()
         {
             InGame.Enter();
-            Click("Button_Activity");
-            ActivityUI list = Opened<ActivityUI>(UIID.UIID_ACTIVITYUI);
-            InGame.RunUntil(() => list.GetComponentsInChildren<ActivityBase>().Any(row => row.m_ActivityName != null && row.m_ActivityName.text == "Bounty orders"));
-            ActivityBase travel = list.GetComponentsInChildren<ActivityBase>().First(row => row.m_ActivityName != null && row.m_ActivityName.text == "Weekly travel");
             int asked = InGame.Sent(EnmCmdID.CS_CMD_REQ_GET_ZHOUYOU_TASK).Count;
-            travel.m_InvoleBtn.GetComponent<Button>().onClick.Invoke();
+            Join("Weekly travel");
             Next(EnmCmdID.CS_CMD_REQ_GET_ZHOUYOU_TASK, asked);
 
             TravelTaskUI ui = Opened<TravelTaskUI>(UIID.UIID_TravelTaskUI);
