@@ -205,14 +205,17 @@ namespace GameStart
             return go;
         }
 
-        /// <summary>The middle button answers an OK box, OK and Cancel the others.</summary>
+        /// <summary>
+        /// The middle button answers an OK box, OK and Cancel the others; the text sits at Image/Text, where UISys
+        /// compares a new box's text with the open one's.
+        /// </summary>
         static GameObject BuildMessageBox()
         {
             GameObject go = View("MessageBox");
             MessageBoxResponse box = go.AddComponent<MessageBoxResponse>();
             box.BackPanel = Node("BackPanel", go);
             box.MessageImage = Node("MessageImage", go).AddComponent<Image>();
-            box.Text = Label("Text", go);
+            box.Text = Label("Text", Node("Image", go));
             box.ExitGameButton = Btn("MidOKButton", go, box.OnMidOKResponse).gameObject;
             box.ExitGameMessageText = Label("Text", box.ExitGameButton);
             box.OKGameButton = Btn("OKButton", go, box.OnOKResponse).gameObject;
