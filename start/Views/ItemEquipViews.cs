@@ -42,7 +42,10 @@ namespace GameStart
             return nodes;
         }
 
-        /// <summary>A material slot as EquipUpgrade.ShowMaterialIconNum fills it: its box, count, name and mark.</summary>
+        /// <summary>
+        /// A material slot as EquipUpgrade.ShowMaterialIconNum fills it and the star panel picks it: its box,
+        /// count, name, mark, and the frame and tick of the picked one.
+        /// </summary>
         static GameObject Material(string name, GameObject parent)
         {
             GameObject go = Node(name, parent);
@@ -50,6 +53,8 @@ namespace GameStart
             Label("TextNum", go);
             Label("MaterialName", go);
             Label("Flag", go);
+            Node("Kuang", go, false);
+            Node("Gou", go, false);
             return go;
         }
 
@@ -338,6 +343,7 @@ namespace GameStart
             ui.m_kMingJiangCloseBtn = Btn("CloseBtn", go, ui.OnClickMingJiangClose).gameObject;
             ui.m_btnMingJiangStart = Btn("StartBtn", go, ui.OnClickMingJiangStartBtn);
             ui.m_btnMingJiangSave = Btn("SaveBtn", go, ui.OnClickMingJiangSaveBtn);
+            ui.m_btnMingJiangRefresh = Btn("RefreshBtn", go, ui.OnClickMingJiangStartBtn);
             Btn("GetMaterialBtn", go, ui.OnClickGetMaterial);
             Btn("HelpBtn", go, ui.OnClickMingJiangHelpBtn);
             GameObject attrs = Node("Attrs", go);
@@ -364,6 +370,9 @@ namespace GameStart
                 Label("TextNum", ui.m_ParentMaterials[i]);
                 ui.m_arrTextMatName[i] = Label("Name", ui.m_ParentMaterials[i]);
                 ui.m_arrMatSelect[i] = Node("Select", ui.m_ParentMaterials[i], false);
+                EquipMJUIClickMaterial pick = ui.m_ParentMaterials[i].AddComponent<EquipMJUIClickMaterial>();
+                pick.m_kMJScript = ui;
+                pick.m_iIndex = i;
             }
             FillFields(ui);
             return go;

@@ -30,11 +30,14 @@ namespace GameServer
         private const int LockedBagSlots = 16;
         private const int OpenBankSlots = 16;
         // What every role carries in its bag, one stack a grid from grid 0: item number, goods (1) or
-        // equipment (2), count and colour; the item tables hold these numbers.
+        // equipment (2), count and colour; the item tables hold these numbers. Equipment has
+        // EquipHoles gem holes.
+        private const int EquipHoles = 2;
         private static readonly int[][] ms_BagItems =
         {
             new int[] { 10001, 1, 5, 1 }, new int[] { 10002, 1, 2, 2 }, new int[] { 10005, 1, 2, 2 },
-            new int[] { 10003, 1, 3, 1 }, new int[] { 10004, 1, 1, 3 }, new int[] { 20001, 2, 1, 4 }, new int[] { 20002, 2, 1, 4 },
+            new int[] { 10003, 1, 3, 1 }, new int[] { 10004, 1, 1, 3 }, new int[] { 20001, 2, 1, 4 }, new int[] { 20002, 2, 1, 5 },
+            new int[] { 110812, 1, 2, 1 },
         };
         private static readonly string[] ms_Surnames = { "趙", "錢", "孫", "李", "周", "吳", "鄭", "王" };
         private static readonly string[] ms_MaleGivenNames = { "雲", "飛", "龍", "武", "傑", "強", "義", "翔" };
@@ -365,6 +368,11 @@ namespace GameServer
                 item.stBaseAttr.dwItemNo = (uint)entry[0];
                 item.stBaseAttr.chSelectType = (sbyte)entry[1];
                 item.stBaseAttr.stDataDetail.construct(entry[1]);
+                if (entry[1] == (int)EnmItemType.ITEM_TYPE_EQUIP)
+                {
+                    item.stBaseAttr.stDataDetail.stEquipDataDetail.bStoneAttrExist = 1;
+                    item.stBaseAttr.stDataDetail.stEquipDataDetail.stStoneAttr.bHoleNum = EquipHoles;
+                }
                 item.stBaseAttr.iCount = entry[2];
                 item.stBaseAttr.bColor = (byte)entry[3];
                 item.stBaseAttr.ullItemGID = (ulong)(++list.iNum);
