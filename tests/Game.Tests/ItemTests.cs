@@ -19,6 +19,7 @@ namespace Game.Tests
         private static Bag OpenBag()
         {
             InGame.Enter();
+            Close(UIID.UIID_EquipUpgrade);
             Close(UIID.UIID_Hero);
             Assert.True(InGame.Click("Button_BaoGuo"));
             Hero hero = null;
@@ -59,6 +60,7 @@ namespace Game.Tests
         /// <summary>Clicks the box and waits for the item tips.</summary>
         private static PropsTipsUI Tips(TelvoVex box)
         {
+            Close(UIID.UIID_PropsTipsUI);
             ClickBox(box);
             PropsTipsUI tips = null;
             InGame.RunUntil(() => (tips = Singleton<UISys>.Instance.GetUI<PropsTipsUI>(UIID.UIID_PropsTipsUI)) != null);
@@ -135,6 +137,7 @@ namespace Game.Tests
             Assert.Equal("Item 1", compose.ItemHc.Props.PropsName);
             CSReqComposeOneGoods one = Sends(EnmCmdID.CS_REQ_COMPOSE_ONE_GOODS, () => Assert.True(InGame.Click("ComposeOneBtn"))).stCSReqComposeOneGoods;
             Assert.Equal(1u, one.dwComposeID);
+            Assert.True(InGame.Click("CancelHeChengBtn"));
         }
 
         /// <summary>Fusing in the bag: the two picked gems go to the server by their grids.</summary>
@@ -150,6 +153,7 @@ namespace Game.Tests
             CSReqFuseStone fuse = Sends(EnmCmdID.CS_REQ_FUSE_STONE, () => Assert.True(InGame.Click("FuseBtn"))).stCSReqFuseStone;
             Assert.Equal(1, fuse.stStonePos1.iSlot);
             Assert.Equal(2, fuse.stStonePos2.iSlot);
+            Assert.True(InGame.Click("CancelStoneFuseBtn"));
         }
 
         /// <summary>Dismantling in the bag: the picked equipment goes to the server by its grid.</summary>
@@ -164,6 +168,190 @@ namespace Game.Tests
             CSReqDismantleEquip dismantle = Sends(EnmCmdID.CS_REQ_DISMANTLE_EQUIP,
                 () => Assert.True(InGame.Click("DismantleUI(Clone)/DismantleBtn"))).stCSReqDismantleEquip;
             Assert.Equal(5, dismantle.stEquipPos.iSlot);
+            Assert.True(InGame.Click("CancelDismantleBtn"));
+        }
+    
+        /// <summary>A message from the server setting one of the hero's attributes.</summary>
+        private static void HeroAttr(int key, int value)
+        {
+            SceneActor hero = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR, body =>
+            {
+                body.stCSNotifyActorProp.dwPlayerID = (uint)hero.serialID;
+                ActorBaseAttrPair attr = body.stCSNotifyActorProp.stActorProp.astAttr[body.stCSNotifyActorProp.stActorProp.bTotal++];
+                attr.nType = (short)key;
+                attr.stValue.iValue = value;
+            });
+        }
+
+        /// <summary>
+        /// The warehouse opens from level 70 only (below it the bag offers recharge instead); then an item of the
+        /// bag goes in by its tips, asked of the server with the item's grid and id.
+        /// </summary>
+        [Fact]
+        public void WarehouseOpensFromLevel70AndTakesAnItem()
+        {
+            Bag bag = OpenBag();
+            Hero hero = Singleton<UISys>.Instance.GetUI<Hero>(UIID.UIID_Hero);
+            Assert.True(InGame.Click("WarehouseBtn"));
+            Assert.False(hero.m_objWarehouse.activeSelf);
+            Assert.NotNull(Singleton<UISys>.Instance.GetUI(UIID.UIID_MessageBox));
+            Close(UIID.UIID_MessageBox);
+
+            HeroAttr(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL, 70);
+            Assert.True(InGame.Click("WarehouseBtn"));
+            Warehouse warehouse = null;
+            InGame.RunUntil(() => (warehouse = hero.m_objWarehouse.GetComponentInChildren<Warehouse>()) != null);
+            Frames();
+            TelvoVex item = warehouse.m_kBagIconCellRoot.GetComponentInChildren<YLIconGrid>().GetIconBox(0);
+            Tips(item);
+            CSReqMoveItemOfBank move = Sends(EnmCmdID.CS_REQ_MOVE_ITEM_OF_BANK, () => Assert.True(InGame.Click("WarehouseInBtn"))).stCSReqMoveItemOfBank;
+            Assert.Equal((int)EnmBagType.BAG_TYPE_BANK, move.iDestBag);
+            Assert.Equal(item.Props.PropsID, move.ullItemGID);
+            HeroAttr(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL, 1);
+        }
+
+        /// <summary>A gift box's contents the server sends open the gift screen with the box's name and its items.</summary>
+        [Fact]
+        public void GiftContentsShowTheServersItems()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_GIFT_ITEM, body =>
+            {
+                body.stCSNotifyGiftItem.iItemNo = 10004;
+                body.stCSNotifyGiftItem.bItemNum = 2;
+                for (int i = 0; i < 2; i++)
+                {
+                    CSItemInfo item = body.stCSNotifyGiftItem.astGiftDetail[i].stBaseAttr;
+                    item.dwItemNo = i == 0 ? 10001u : 20001u;
+                    item.chSelectType = (sbyte)(i == 0 ? EnmItemType.ITEM_TYPE_GOODS : EnmItemType.ITEM_TYPE_EQUIP);
+                    item.stDataDetail.construct(item.chSelectType);
+                    item.iCount = 1;
+                }
+            });
+            GiftContentUI gift = null;
+            InGame.RunUntil(() => (gift = Singleton<UISys>.Instance.GetUI<GiftContentUI>(UIID.UIID_GiftContentUI)) != null);
+            Frames();
+            Assert.Equal("Gift 1", gift.m_texGiftName.text);
+            YLIconGrid page = gift.m_kIconCellRoot.GetComponentInChildren<YLIconGrid>();
+            Assert.Equal("Item 1", page.GetIconBox(0).Props.PropsName);
+            Assert.Equal("Equip 1", page.GetIconBox(1).Props.PropsName);
+            Assert.True(InGame.Click("SureBtn"));
+        }
+
+        /// <summary>An item the server adds to the bag flies to the bag button with its name.</summary>
+        [Fact]
+        public void GainedItemShowsItsName()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_BAG_ITEM_CHANGE, body =>
+            {
+                body.stCSNotifyBagItemChange.iNum = 1;
+                CSItemDetail item = body.stCSNotifyBagItemChange.astItemDetail[0];
+                item.wBagType = (short)EnmBagType.BAG_TYPE_PROP;
+                item.bGrid = 10;
+                item.stBaseAttr.dwItemNo = 10003;
+                item.stBaseAttr.chSelectType = (sbyte)EnmItemType.ITEM_TYPE_GOODS;
+                item.stBaseAttr.iCount = 1;
+            });
+            GetItemTweenUI gained = null;
+            InGame.RunUntil(() => (gained = Singleton<UISys>.Instance.GetUI<GetItemTweenUI>(UIID.UIID_GetItemTweenUI)) != null
+                && gained.m_NameText.text == "Material 1");
+        }
+    
+        /// <summary>The equipment screen opened afresh by the menu bar's button, on that tab with the bag beside it.</summary>
+        private static Bag OpenEquipment(string tab, out CyteTia.EquipUpgrade screen)
+        {
+            InGame.Enter();
+            Close(UIID.UIID_EquipUpgrade);
+            Assert.True(InGame.Click("Button_LianDing"));
+            CyteTia.EquipUpgrade ui = null;
+            InGame.RunUntil(() => (ui = Singleton<UISys>.Instance.GetUI<CyteTia.EquipUpgrade>(UIID.UIID_EquipUpgrade)) != null);
+            Frames();
+            Assert.True(InGame.Click(tab));
+            Frames();
+            Assert.True(InGame.Click("BagTab"));
+            Frames();
+            screen = ui;
+            return ui.m_objBag.GetComponent<Bag>();
+        }
+
+        /// <summary>Answers the open message box with its OK button, which closes it.</summary>
+        private static void Confirm()
+        {
+            InGame.RunUntil(() => Singleton<UISys>.Instance.GetUI(UIID.UIID_MessageBox) != null);
+            Assert.True(InGame.Click("OKButton"));
+            Frames();
+        }
+
+        /// <summary>
+        /// The star tab: the picked equipment shows the star material its table row names, and the upgrade,
+        /// confirmed, asks the server to raise the star of that equipment with that material.
+        /// </summary>
+        [Fact]
+        public void StarUpSendsTheEquipmentAndItsMaterial()
+        {
+            CyteTia.EquipUpgrade screen;
+            Bag bag = OpenEquipment("StarTab", out screen);
+            ClickBox(bag.GetIconBoxFormSlotID(0));
+            Assert.Equal("Equip 1", screen.m_kEquipStarUI.m_kStarMainIconBox.Props.PropsName);
+            CSReqEquipAddStar star = Sends(EnmCmdID.CS_REQ_EQUIP_ADDSTAR, () => { Assert.True(InGame.Click("UpgradeStarBtn")); Confirm(); }).stCSReqEquipAddStar;
+            Assert.Equal(5, star.stEquipPos.iSlot);
+            Assert.Equal(10003u, star.dwStoneID);
+        }
+
+        /// <summary>The refine tab: refining the picked equipment with the first material asks the server for it.</summary>
+        [Fact]
+        public void RefineSendsTheEquipmentAndMaterial()
+        {
+            CyteTia.EquipUpgrade screen;
+            Bag bag = OpenEquipment("PropRefineTab", out screen);
+            ClickBox(bag.GetIconBoxFormSlotID(0));
+            CSReqEquipRefineRefresh refine = Sends(EnmCmdID.CS_REQ_EQUIP_REFINE_REFRESH, () => { Assert.True(InGame.Click("RefineBtn")); Confirm(); }).stCSReqEquipRefineRefresh;
+            Assert.Equal(5, refine.stEquipPos.iSlot);
+            Assert.Equal(10003, refine.iMaterialItemNo);
+        }
+
+        /// <summary>
+        /// The mingjiang tab: with the first material picked, rolling asks the server for new attributes of the
+        /// equipment; its "get material" button lists where the material comes from.
+        /// </summary>
+        [Fact]
+        public void MingJiangRollsWithThePickedMaterialAndShowsItsSources()
+        {
+            CyteTia.EquipUpgrade screen;
+            Bag bag = OpenEquipment("MingJiangTab", out screen);
+            ClickBox(bag.GetIconBoxFormSlotID(0));
+            Assert.True(InGame.Click("Material1"));
+            CSReqRefreshMingJiang roll = Sends(EnmCmdID.CS_REQ_REFRESH_MINGJIANG, () => Assert.True(InGame.Click("RefreshBtn"))).stCSReqRefreshMingJiang;
+            Assert.Equal(5, roll.stEquipPos.iSlot);
+            Assert.Equal(110812u, roll.dwMaterialItemNo);
+
+            Assert.True(InGame.Click("GetMaterialBtn"));
+            AchieveChannelUI sources = null;
+            InGame.RunUntil(() => (sources = Singleton<UISys>.Instance.GetUI<AchieveChannelUI>(UIID.UIID_AchieveChannel)) != null);
+            Assert.Equal("Mingjiang Material 1", sources.m_ItemName.text);
+            Assert.Equal(new[] { "Exchange", "Ranking list" }, sources.m_ChannelRoot.GetComponentsInChildren<UnityEngine.UI.Text>().Select(t => t.text));
+            Close(UIID.UIID_AchieveChannel);
+        }
+
+        /// <summary>
+        /// The level-up tab takes purple equipment only: a lower colour is refused with a message; the purple one
+        /// is asked of the server to level up.
+        /// </summary>
+        [Fact]
+        public void LevelUpTakesPurpleEquipmentOnly()
+        {
+            CyteTia.EquipUpgrade screen;
+            Bag bag = OpenEquipment("EquipUpgradeTab", out screen);
+            ClickBox(bag.GetIconBoxFormSlotID(0));
+            Assert.NotNull(Singleton<UISys>.Instance.GetUI(UIID.UIID_MessageBox));
+            Assert.Null(screen.m_kEquipUpgradeUI.m_kMainIconBox.Props);
+            Close(UIID.UIID_MessageBox);
+
+            ClickBox(bag.GetIconBoxFormSlotID(1));
+            CSReqEquipUpgrade up = Sends(EnmCmdID.CS_REQ_EQUIP_UPGRADE, () => { Assert.True(InGame.Click("UpgradeBtn")); Confirm(); Confirm(); }).stCSReqEquipUpgrade;
+            Assert.Equal(6, up.stEquipPos.iSlot);
         }
     }
 }
