@@ -237,6 +237,12 @@ namespace GameStart
             ui.m_gemIconBoxs = Parts<TelvoVex>("Gem", holes, 4);
             ui.m_gemCloseBtns = Nodes("GemClose", holes, 4);
             ui.m_gemToggles = Parts<Toggle>("HoleToggle", holes, 4);
+            ToggleGroup holeGroup = holes.AddComponent<ToggleGroup>();
+            foreach (Toggle hole in ui.m_gemToggles)
+            {
+                hole.group = holeGroup;
+                UnityEventTools.AddPersistentListener(hole.onValueChanged, ui.OnToggleValueChange);
+            }
             ui.m_IconBgs = Nodes("IconBg", holes, 4);
             ui.m_gemHoleQuality = Parts<Text>("HoleQuality", holes, 4);
             ui.m_redPointsParent = Nodes("RedPoint", holes, 4);
@@ -244,11 +250,21 @@ namespace GameStart
             Label("Text", ui.m_btn.gameObject);
             Btn("DefaultGemsBtn", go, ui.OnClickDefaultGems);
             Btn("HelpBtn", go, ui.OnHelpBtnClick);
-            ui.m_objTmpGem = Node("TmpGem", go, false);
-            ui.m_objTmpGem.AddComponent<TelvoVex>();
-            ui.m_objGrayTmpGem = Node("GrayTmpGem", go, false);
-            ui.m_objGrayTmpGem.AddComponent<TelvoVex>();
+            ui.m_gridRecomedGems = Node("RecomedGems", go);
+            ui.m_objTmpGem = GemTemplate("TmpGem", go, ui);
+            ui.m_objGrayTmpGem = GemTemplate("GrayTmpGem", go, ui);
             FillFields(ui);
+            return go;
+        }
+
+        /// <summary>A recommended gem as EquipInlaidUI clones and fills it: its toggle, box, attributes and quality.</summary>
+        static GameObject GemTemplate(string name, GameObject parent, EquipInlaidUI ui)
+        {
+            GameObject go = Node(name, parent, false);
+            UnityEventTools.AddPersistentListener(Check("Toggle", go, false).onValueChanged, ui.OnRecomedGemsValueChange);
+            Box("IconBox", go);
+            Label("Info", go);
+            Label("GemQualityText", go);
             return go;
         }
 
