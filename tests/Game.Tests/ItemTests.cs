@@ -353,5 +353,21 @@ namespace Game.Tests
             CSReqEquipUpgrade up = Sends(EnmCmdID.CS_REQ_EQUIP_UPGRADE, () => { Assert.True(InGame.Click("UpgradeBtn")); Confirm(); Confirm(); }).stCSReqEquipUpgrade;
             Assert.Equal(6, up.stEquipPos.iSlot);
         }
+
+        /// <summary>
+        /// The inlay tab: the picked equipment's first hole takes the gem of that hole from the bag, asked of the
+        /// server with the equipment, the hole and the gem's grid.
+        /// </summary>
+        [Fact]
+        public void InlaySendsTheEquipmentHoleAndGem()
+        {
+            CyteTia.EquipUpgrade screen;
+            Bag bag = OpenEquipment("InlaidTab", out screen);
+            ClickBox(bag.GetIconBoxFormSlotID(0));
+            CSReqInlaidStone inlay = Sends(EnmCmdID.CS_REQ_INLAID_STONE, () => Assert.True(InGame.Click("InlaidBtn"))).stCSReqInlaidStone;
+            Assert.Equal(5, inlay.stEquipPos.iSlot);
+            Assert.Equal(0, inlay.bHoleNo);
+            Assert.Equal(1, inlay.stStonePos.iSlot);
+        }
     }
 }
