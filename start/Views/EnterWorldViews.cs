@@ -205,7 +205,10 @@ namespace GameStart
             return go;
         }
 
-        /// <summary>The middle button answers an OK box, OK and Cancel the others.</summary>
+        /// <summary>
+        /// The middle button answers an OK box, OK and Cancel the others; the text sits at Image/Text, where UISys
+        /// compares a new box's text with the open one's.
+        /// </summary>
         static GameObject BuildMessageBox()
         {
             GameObject go = View("MessageBox");

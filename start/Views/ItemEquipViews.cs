@@ -42,7 +42,10 @@ namespace GameStart
             return nodes;
         }
 
-        /// <summary>A material slot as EquipUpgrade.ShowMaterialIconNum fills it: its box, count, name and mark.</summary>
+        /// <summary>
+        /// A material slot as EquipUpgrade.ShowMaterialIconNum fills it and the star panel picks it: its box,
+        /// count, name, mark, and the frame and tick of the picked one.
+        /// </summary>
         static GameObject Material(string name, GameObject parent)
         {
             GameObject go = Node(name, parent);
@@ -50,6 +53,8 @@ namespace GameStart
             Label("TextNum", go);
             Label("MaterialName", go);
             Label("Flag", go);
+            Node("Kuang", go, false);
+            Node("Gou", go, false);
             return go;
         }
 
@@ -232,6 +237,12 @@ namespace GameStart
             ui.m_gemIconBoxs = Parts<TelvoVex>("Gem", holes, 4);
             ui.m_gemCloseBtns = Nodes("GemClose", holes, 4);
             ui.m_gemToggles = Parts<Toggle>("HoleToggle", holes, 4);
+            ToggleGroup holeGroup = holes.AddComponent<ToggleGroup>();
+            foreach (Toggle hole in ui.m_gemToggles)
+            {
+                hole.group = holeGroup;
+                UnityEventTools.AddPersistentListener(hole.onValueChanged, ui.OnToggleValueChange);
+            }
             ui.m_IconBgs = Nodes("IconBg", holes, 4);
             ui.m_gemHoleQuality = Parts<Text>("HoleQuality", holes, 4);
             ui.m_redPointsParent = Nodes("RedPoint", holes, 4);
@@ -239,11 +250,21 @@ namespace GameStart
             Label("Text", ui.m_btn.gameObject);
             Btn("DefaultGemsBtn", go, ui.OnClickDefaultGems);
             Btn("HelpBtn", go, ui.OnHelpBtnClick);
-            ui.m_objTmpGem = Node("TmpGem", go, false);
-            ui.m_objTmpGem.AddComponent<TelvoVex>();
-            ui.m_objGrayTmpGem = Node("GrayTmpGem", go, false);
-            ui.m_objGrayTmpGem.AddComponent<TelvoVex>();
+            ui.m_gridRecomedGems = Node("RecomedGems", go);
+            ui.m_objTmpGem = GemTemplate("TmpGem", go, ui);
+            ui.m_objGrayTmpGem = GemTemplate("GrayTmpGem", go, ui);
             FillFields(ui);
+            return go;
+        }
+
+        /// <summary>A recommended gem as EquipInlaidUI clones and fills it: its toggle, box, attributes and quality.</summary>
+        static GameObject GemTemplate(string name, GameObject parent, EquipInlaidUI ui)
+        {
+            GameObject go = Node(name, parent, false);
+            UnityEventTools.AddPersistentListener(Check("Toggle", go, false).onValueChanged, ui.OnRecomedGemsValueChange);
+            Box("IconBox", go);
+            Label("Info", go);
+            Label("GemQualityText", go);
             return go;
         }
 
@@ -338,6 +359,7 @@ namespace GameStart
             ui.m_kMingJiangCloseBtn = Btn("CloseBtn", go, ui.OnClickMingJiangClose).gameObject;
             ui.m_btnMingJiangStart = Btn("StartBtn", go, ui.OnClickMingJiangStartBtn);
             ui.m_btnMingJiangSave = Btn("SaveBtn", go, ui.OnClickMingJiangSaveBtn);
+            ui.m_btnMingJiangRefresh = Btn("RefreshBtn", go, ui.OnClickMingJiangStartBtn);
             Btn("GetMaterialBtn", go, ui.OnClickGetMaterial);
             Btn("HelpBtn", go, ui.OnClickMingJiangHelpBtn);
             GameObject attrs = Node("Attrs", go);
@@ -364,6 +386,9 @@ namespace GameStart
                 Label("TextNum", ui.m_ParentMaterials[i]);
                 ui.m_arrTextMatName[i] = Label("Name", ui.m_ParentMaterials[i]);
                 ui.m_arrMatSelect[i] = Node("Select", ui.m_ParentMaterials[i], false);
+                EquipMJUIClickMaterial pick = ui.m_ParentMaterials[i].AddComponent<EquipMJUIClickMaterial>();
+                pick.m_kMJScript = ui;
+                pick.m_iIndex = i;
             }
             FillFields(ui);
             return go;

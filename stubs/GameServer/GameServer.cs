@@ -57,11 +57,14 @@ namespace GameServer
         private const int LockedBagSlots = 16;
         private const int OpenBankSlots = 16;
         // What every role carries in its bag, one stack a grid from grid 0: item number, goods (1) or
-        // equipment (2), count and colour; the item tables hold these numbers.
+        // equipment (2), count and colour; the item tables hold these numbers. Equipment has
+        // EquipHoles gem holes.
+        private const int EquipHoles = 2;
         private static readonly int[][] ms_BagItems =
         {
             new int[] { 10001, 1, 5, 1 }, new int[] { 10002, 1, 2, 2 }, new int[] { 10005, 1, 2, 2 },
-            new int[] { 10003, 1, 3, 1 }, new int[] { 10004, 1, 1, 3 }, new int[] { 20001, 2, 1, 4 }, new int[] { 20002, 2, 1, 4 },
+            new int[] { 10003, 1, 3, 1 }, new int[] { 10004, 1, 1, 3 }, new int[] { 20001, 2, 1, 4 }, new int[] { 20002, 2, 1, 5 },
+            new int[] { 110812, 1, 2, 1 },
         };
         // The travel task the week hands out (a task of the client's c_daily_task_baseinfo table).
         private const int WeeklyTravelTask = 101;
@@ -773,6 +776,11 @@ namespace GameServer
                 item.stBaseAttr.dwItemNo = (uint)entry[0];
                 item.stBaseAttr.chSelectType = (sbyte)entry[1];
                 item.stBaseAttr.stDataDetail.construct(entry[1]);
+                if (entry[1] == (int)EnmItemType.ITEM_TYPE_EQUIP)
+                {
+                    item.stBaseAttr.stDataDetail.stEquipDataDetail.bStoneAttrExist = 1;
+                    item.stBaseAttr.stDataDetail.stEquipDataDetail.stStoneAttr.bHoleNum = EquipHoles;
+                }
                 item.stBaseAttr.iCount = entry[2];
                 item.stBaseAttr.bColor = (byte)entry[3];
                 item.stBaseAttr.ullItemGID = (ulong)(++list.iNum);
