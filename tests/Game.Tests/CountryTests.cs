@@ -595,7 +595,7 @@ namespace Game.Tests
             Assert.True(InGame.Click("MessageBox(Clone)/OKButton"));
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_CARRY_REQ_APPLY_SILVERCAR).Count > before);
 
-            ConvoyInfo(2000);
+            ConvoyInfo(2000000);
             Frames(2);
             before = InGame.Sent(EnmCmdID.CS_CARRY_REQ_APPLY_SILVERCAR).Count;
             Assert.True(InGame.Click("JoinButton"));

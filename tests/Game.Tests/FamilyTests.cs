@@ -308,6 +308,8 @@ namespace Game.Tests
         {
             Enter();
             JoinFamily(ENMFamilyOfficialPosition.ENM_FAMILY_POS_MASTER);
+            // A king is asked about his crown first: the country the server tells of now has no officials.
+            InGame.Deliver(EnmCmdID.CS_COUNTRY_RES_GET_COUNTRY_INFO, body => body.stResGetCountryInfo.stCountryData.bCountryID = 1);
             OpenFamily();
             int leaves = InGame.Sent(EnmCmdID.CS_REQ_LEAVE_FAMILY).Count;
             Click("LeaveFamilyButton");
@@ -369,7 +371,8 @@ namespace Game.Tests
 
         /// <summary>
         /// The treasury button opens the fund window: buying puts ten thousand a unit into the treasury, and the
-        /// server's buy records open the detail list; giving goods the hero does not hold sends nothing.
+        /// server's buy records open the detail list; giving goods sends the first of the donation table's goods, which
+        /// the bag holds.
         /// </summary>
         [Fact]
         public void FundWindowBuysFundAndListsTheBuyRecords()
@@ -406,8 +409,7 @@ namespace Game.Tests
             Opened<DonateFamilyItemUI>(UIID.UIID_FamilyManageFundUI);
             int gifts = InGame.Sent(EnmCmdID.CS_REQ_USE_FAMILY_GOODS).Count;
             Click("DonateButton");
-            InGame.RunUntil(() => true);
-            Assert.Equal(gifts, InGame.Sent(EnmCmdID.CS_REQ_USE_FAMILY_GOODS).Count);
+            Assert.Equal(20001u, Next(EnmCmdID.CS_REQ_USE_FAMILY_GOODS, gifts).stBody.stCSReqUseFamilyGoods.dwGoodsID);
         }
 
         /// <summary>The welfare tab lists the table's five benefits; when the server has said the rank award is due, its button claims it.</summary>
