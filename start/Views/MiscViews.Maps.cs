@@ -68,7 +68,56 @@ namespace GameStart
             ui.m_textTitle = Label("Title", go);
             ui.m_GoHeroPos = Node("HeroPos", go);
             ui.m_textHeroPos = Label("Text", ui.m_GoHeroPos);
+            BuildMapCmd(ui);
             return go;
+        }
+
+        /// <summary>
+        /// The map's war command part (Zhihui, hidden until the map opens in a war): the info and command toggles, the
+        /// attack, gather and defence markers and toggles, the select-all toggle, the family grid with its hidden row
+        /// and the member grid with its hidden row; the map's picture takes the clicks that place an order.
+        /// </summary>
+        static void BuildMapCmd(Map map)
+        {
+            map.CmdPanelGo = Node("Zhihui", map.gameObject, false);
+            MapCmd cmd = map.CmdPanelGo.AddComponent<MapCmd>();
+            cmd.m_MapComponent = map;
+            map.m_imageSmallMap.gameObject.AddComponent<Map_MiniMap>().m_ScriptMapCmd = cmd;
+            cmd.m_imgAttackCmd = Picture("AttackFlag", map.CmdPanelGo, false);
+            cmd.m_imgGatherCmd = Picture("GatherFlag", map.CmdPanelGo, false);
+            cmd.m_imgDefenceCmd = Picture("DefenceFlag", map.CmdPanelGo, false);
+            cmd.m_CmdToggleGroup = Node("ToggleGroup", map.CmdPanelGo);
+            ToggleGroup group = cmd.m_CmdToggleGroup.AddComponent<ToggleGroup>();
+            cmd.m_InfoToggle = Check("InfoToggle", cmd.m_CmdToggleGroup, false);
+            cmd.m_InfoToggle.group = group;
+            UnityEventTools.AddVoidPersistentListener(cmd.m_InfoToggle.onValueChanged, cmd.OnInfoToggleChanged);
+            cmd.m_CmdToggle = Check("CmdToggle", cmd.m_CmdToggleGroup, false);
+            cmd.m_CmdToggle.group = group;
+            UnityEventTools.AddVoidPersistentListener(cmd.m_CmdToggle.onValueChanged, cmd.OnCmdToggleChanged);
+            cmd.m_DescText = Label("DescText", map.CmdPanelGo);
+
+            cmd.m_GoCmdPanel = Node("CmdPanel", map.CmdPanelGo, false);
+            cmd.m_AttackToggle = Tab("AttackToggle", cmd.m_GoCmdPanel, cmd.OnAttackToggleValChanged);
+            cmd.m_GatherToggle = Tab("GatherToggle", cmd.m_GoCmdPanel, cmd.OnGatherToggleValChanged);
+            cmd.m_DefenseToggle = Tab("DefenseToggle", cmd.m_GoCmdPanel, cmd.OnDefenseToggleValChanged);
+            cmd.m_QJTJToggle = Tab("AllToggle", cmd.m_GoCmdPanel, cmd.OnQJTJToggleValChanged);
+            cmd.m_FamilyListGO = Node("FamilyList", cmd.m_GoCmdPanel, false);
+            cmd.m_CmdPanelMemberTitle = Node("Title", cmd.m_FamilyListGO);
+            cmd.m_CmdPanelMemListGridGo = Node("Grid", cmd.m_FamilyListGO);
+            cmd.m_CmdPanelFamilyMemberGo = Tab("FamilyItem", cmd.m_FamilyListGO, cmd.OnFamilyToggleValChanged).gameObject;
+            cmd.m_CmdPanelFamilyMemberGo.SetActive(false);
+            WarBattleCmdFamilyInfo family = cmd.m_CmdPanelFamilyMemberGo.AddComponent<WarBattleCmdFamilyInfo>();
+            family.FamilyName = Label("Name", cmd.m_CmdPanelFamilyMemberGo);
+            family.FamilyNum = Label("Num", cmd.m_CmdPanelFamilyMemberGo);
+            family.FamilyStrengh = Label("Strength", cmd.m_CmdPanelFamilyMemberGo);
+            cmd.m_MemberListGO = Node("MemberList", cmd.m_GoCmdPanel, false);
+            cmd.m_CmdPanelFamilyListGridGo = Node("Grid", cmd.m_MemberListGO);
+            cmd.m_MemberItemGO = Tab("MemberItem", cmd.m_CmdPanelFamilyListGridGo, cmd.OnMemberToggleValChanged).gameObject;
+            cmd.m_MemberItemGO.SetActive(false);
+            WarBattleCmdMemberInfo member = cmd.m_MemberItemGO.AddComponent<WarBattleCmdMemberInfo>();
+            member.NameText = Label("Name", cmd.m_MemberItemGO);
+            member.PosText = Label("Pos", cmd.m_MemberItemGO);
+            member.PowerText = Label("Power", cmd.m_MemberItemGO);
         }
 
         /// <summary>A go-home or transfer button: its scroll count and cool-down mask.</summary>
