@@ -436,6 +436,56 @@ namespace Game.Tests
             Assert.Equal(1, InGame.Sent(EnmCmdID.CS_REQ_BID_CITY_WAR)[before].stBody.stCSReqBidCityWar.iMapID);
         }
 
+        /// <summary>The server moves the hero on the scene it stands on into that dungeon (0: out of any).</summary>
+        static void ChangeDungeon(uint dungeon)
+        {
+            ISceneMgr scene = GameKernel.Get<ISceneMgr>(EServiceType.SceneMgr);
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_CHANGE_MAP, body =>
+            {
+                body.stCSNotifyChangeMap.dwMapStaticID = (uint)scene.GetCurrentSceneID();
+                body.stCSNotifyChangeMap.iCountryID = scene.GetSceneCountryID();
+                body.stCSNotifyChangeMap.dwPWorldID = dungeon;
+            });
+        }
+
+        /// <summary>
+        /// In the city war's dungeon, once the server makes the hero a commander, the map opens in command mode: it
+        /// asks for the war's members and lists those the server sends, all picked for the order.
+        /// </summary>
+        [Fact]
+        public void CityWarCommanderMapListsTheMembersForTheOrder()
+        {
+            InGame.Enter();
+            ChangeDungeon(CityWarMgr.CITY_WAR_DUNGEON_ID);
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_CITY_WAR_START, body => body.stCSNotifyCityWarStart.iMapID = 1);
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_COMMAND_STATE, body => body.stCSNotifyCommandState.bState = 1);
+            try
+            {
+                int asked = InGame.Sent(EnmCmdID.CS_REQ_CW_MEMBER_LIST).Count;
+                Assert.True(InGame.Click("Image_BG"));
+                InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_CW_MEMBER_LIST).Count > asked);
+                MapCmd cmd = MapCmd.GetCmdUI();
+                Assert.True(cmd.IsSettingCmd());
+                InGame.Deliver(EnmCmdID.CS_RES_CW_MEMBER_LIST, body =>
+                {
+                    body.CSResCWMemberList.bCnt = 1;
+                    body.CSResCWMemberList.stCWPointInfo[0].ullRoleID = 7;
+                    body.CSResCWMemberList.stCWPointInfo[0].szRoleName = StringUtility.StringToUTF8Bytes("Member 1");
+                });
+                Transform row = cmd.m_MemberItemGO.transform.parent.Find("MemberItem0");
+                Assert.Equal("Member 1", row.GetComponent<WarBattleCmdMemberInfo>().NameText.text);
+                Assert.True(row.GetComponent<UnityEngine.UI.Toggle>().isOn);
+                Assert.True(cmd.m_QJTJToggle.isOn);
+            }
+            finally
+            {
+                UI.DestroyUI(UIID.UIID_MapUI);
+                InGame.Deliver(EnmCmdID.CS_NOTIFY_COMMAND_STATE, body => body.stCSNotifyCommandState.bState = 2);
+                InGame.Deliver(EnmCmdID.CS_NOTIFY_CITY_WAR_END, body => { });
+                ChangeDungeon(0);
+            }
+        }
+
         /// <summary>
         /// The emigration NPC's answer of the five countries' prices opens the emigrate screen: the hero's own country
         /// offers no move, another asks to confirm and then sends the move to that country.
