@@ -463,6 +463,13 @@ namespace GameServer
                             state.astWarCountryState[state.bCountryNum].bCountryID = (byte)(state.bCountryNum + 1);
                         }
                         return rsp;
+                    case EnmCmdID.CS_REQ_NANMAN_INFO:
+                        // No savage assault is on: the next begins a day from now.
+                        rsp = Reply(req, EnmCmdID.CS_RES_NANMAN_INFO);
+                        rsp.stBody.stCSResNanmanInfo.NanManStat = (byte)EnmNanmanStat.ENM_NANMAN_STAT_CLOSE;
+                        rsp.stBody.stCSResNanmanInfo.NanmanInfo.NanmanInfoClose = new NanmanInfoClose();
+                        rsp.stBody.stCSResNanmanInfo.NanmanInfo.NanmanInfoClose.NextNanmanStartTime = (int)DateTimeOffset.UtcNow.AddDays(1).ToUnixTimeSeconds();
+                        return rsp;
                     case EnmCmdID.CS_REQ_CMP_TIME:
                         rsp = Reply(req, EnmCmdID.CS_RES_CMP_TIME);
                         DateTimeOffset now = DateTimeOffset.UtcNow;

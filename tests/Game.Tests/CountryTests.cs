@@ -358,7 +358,7 @@ namespace Game.Tests
 
         /// <summary>
         /// The society screen's savage assault tab asks for the records and lists the server's attacks, one row each;
-        /// the way to the running assault asks for its state.
+        /// the way to the running assault asks for its state, and with none on, the wait shows the next one's start.
         /// </summary>
         [Fact]
         public void SavageAssaultTabListsTheRecordsTheServerSends()
@@ -379,6 +379,9 @@ namespace Game.Tests
             int before = InGame.Sent(EnmCmdID.CS_REQ_NANMAN_INFO).Count;
             Assert.True(InGame.Click("CurrentButton"));
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_NANMAN_INFO).Count > before);
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_SAVAGE_WAITTINGNEXTWARUI) != null
+                && UI.GetUI<SA_WaittingNextWarUI>(UIID.UIID_SAVAGE_WAITTINGNEXTWARUI).txt_NextwarTime.text != "");
+            UI.DestroyUI(UIID.UIID_SAVAGE_WAITTINGNEXTWARUI);
             UI.DestroyUI(UIID.UIID_SocietyMainUI);
         }
 
