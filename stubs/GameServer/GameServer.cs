@@ -210,6 +210,7 @@ namespace GameServer
                         Write(stream, BenefitTabs());
                         Write(stream, TreasureBag(Reply(new CSPKG(), EnmCmdID.CS_RES_OPEN_TJBD_EXCHANGE_TAG)));
                         Write(stream, LevelSeal());
+                        Write(stream, Notify(EnmCmdID.CS_SEAL_NOTIFY_FIRST_SEAL_BATTON));
                         Write(stream, StatuaryWish());
                         Write(stream, BagSlots());
                         Write(stream, BagItems());
@@ -555,6 +556,8 @@ namespace GameServer
                         return rsp;
                     case EnmCmdID.CS_REQ_OPEN_TJBD_EXCHANGE_TAG:
                         return TreasureBag(Reply(req, EnmCmdID.CS_RES_OPEN_TJBD_EXCHANGE_TAG));
+                    case EnmCmdID.CS_SEAL_REQ_CURRENT_SEAL_INFO:
+                        return LevelSeal();
                 }
                 return req.stHead.dwCliSeq != 0 ? EmptyReply(req) : null;
             }
@@ -613,7 +616,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The world's level seal (8002), as a role entering the game is told it: the seal stands at LevelSeal.
+        /// The world's level seal (8002), as a role entering the game or asking for it is told it: the seal
+        /// stands at LevelSeal.
         /// </summary>
         private static CSPKG LevelSeal()
         {
@@ -622,7 +626,7 @@ namespace GameServer
             notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
             notify.stBody.construct((long)EnmCmdID.CS_SEAL_NOTIFY_CURRENT_SEAL_INFO);
             notify.stBody.stCSNotifyCurrentLevelSealInfo.iLevel = LevelSealLevel;
-            notify.stBody.stCSNotifyCurrentLevelSealInfo.bSealStatus = (byte)ELevelSealStatus.Normal;
+            notify.stBody.stCSNotifyCurrentLevelSealInfo.bSealStatus = (byte)ELevelSealStatus.Sealed;
             return notify;
         }
 

@@ -99,14 +99,25 @@ namespace Game.Tests
             Close(UIID.UIID_SkillUI);
         }
 
-        /// <summary>The server's first seal shows the level-seal button on the menu bar (once no level push hides it).</summary>
+        /// <summary>
+        /// The server's first seal shows the level-seal button on the menu bar (once no level push hides it); the
+        /// button asks for the current seal, and the tips show the level the server says the world is sealed at.
+        /// </summary>
         [Fact]
-        public void FirstSealFromTheServerShowsTheLevelSealButton()
+        public void LevelSealButtonShowsTheServersSealInItsTips()
         {
             InGame.Enter();
             InGame.Deliver(EnmCmdID.CS_NOTIFY_LEVEL_LAG_AWARD_DATA, body => { });
             InGame.Deliver(EnmCmdID.CS_SEAL_NOTIFY_FIRST_SEAL_BATTON, body => { });
-            InGame.RunUntil(() => InGame.Click("Button_LevelSeal"));
+            InGame.RunUntil(() => GameObject.Find("Button_LevelSeal") != null);
+            while (!GameObject.Find("Button_LevelSeal").GetComponentInParent<CanvasGroup>().interactable)
+            {
+                Assert.True(InGame.Click("Button_SwitchFuncList"));
+            }
+            DestinyTips tips = Open<DestinyTips>("Button_LevelSeal", UIID.UIID_DestinyTipsUI);
+            InGame.RunUntil(() => tips.sealedLevelTxt.text == "Sealed at level 60");
+            Assert.True(tips.sealedInfoRoot.activeSelf);
+            Close(UIID.UIID_DestinyTipsUI);
         }
 
         /// <summary>The server's revive offer opens the revive screen; its revive-in-place choice sends the revive request.</summary>
