@@ -31,6 +31,31 @@ namespace Game.Tests
             InGame.RunUntil(() => UI.GetUI(id) == null);
         }
 
+        /// <summary>Turns the menu bar's pages until the one holding that button takes clicks.</summary>
+        private static void ShowMenuPage(string button)
+        {
+            InGame.RunUntil(() => GameObject.Find(button) != null);
+            while (!GameObject.Find(button).GetComponentInParent<CanvasGroup>().interactable)
+            {
+                Assert.True(InGame.Click("Button_SwitchFuncList"));
+            }
+        }
+
+        /// <summary>A rename card (the item the rename screen asks for) of that count in the bag's grid 30, as the server puts it.</summary>
+        private static void RenameCard(int count)
+        {
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_BAG_ITEM_CHANGE, body =>
+            {
+                body.stCSNotifyBagItemChange.iNum = 1;
+                CSItemDetail item = body.stCSNotifyBagItemChange.astItemDetail[0];
+                item.wBagType = (short)EnmBagType.BAG_TYPE_PROP;
+                item.bGrid = 30;
+                item.stBaseAttr.dwItemNo = 110881;
+                item.stBaseAttr.chSelectType = (sbyte)EnmItemType.ITEM_TYPE_GOODS;
+                item.stBaseAttr.iCount = count;
+            });
+        }
+
         /// <summary>
         /// The hero's head opens the character screen: the worn equipment's boxes beside the bag; the attribute
         /// tab asks for the stored double exp, and with no free points its confirm button stays hidden and no
@@ -109,15 +134,36 @@ namespace Game.Tests
             InGame.Enter();
             InGame.Deliver(EnmCmdID.CS_NOTIFY_LEVEL_LAG_AWARD_DATA, body => { });
             InGame.Deliver(EnmCmdID.CS_SEAL_NOTIFY_FIRST_SEAL_BATTON, body => { });
-            InGame.RunUntil(() => GameObject.Find("Button_LevelSeal") != null);
-            while (!GameObject.Find("Button_LevelSeal").GetComponentInParent<CanvasGroup>().interactable)
-            {
-                Assert.True(InGame.Click("Button_SwitchFuncList"));
-            }
+            ShowMenuPage("Button_LevelSeal");
             DestinyTips tips = Open<DestinyTips>("Button_LevelSeal", UIID.UIID_DestinyTipsUI);
             InGame.RunUntil(() => tips.sealedLevelTxt.text == "Sealed at level 60");
             Assert.True(tips.sealedInfoRoot.activeSelf);
             Close(UIID.UIID_DestinyTipsUI);
+        }
+
+        /// <summary>
+        /// The settings' rename button opens the rename screen; without a rename card its rename sends nothing,
+        /// with the server's card in the bag it sends the name typed.
+        /// </summary>
+        [Fact]
+        public void RenameSendsTheNameTypedOnlyWithARenameCard()
+        {
+            InGame.Enter();
+            ShowMenuPage("Button_Setting");
+            Assert.True(InGame.Click("Button_Setting"));
+            InGame.RunUntil(() => InGame.Click("GeneralToggle"));
+            Open<ReNameUI>("ReNameButton", UIID.UIID_ReName);
+            Assert.True(InGame.Type("InputRename", "New Name"));
+            Assert.True(InGame.Click("ReqRenameBtn"));
+            Assert.Empty(InGame.Sent(EnmCmdID.CS_REQ_CHG_ROLE_NAME));
+
+            RenameCard(1);
+            Assert.True(InGame.Click("ReqRenameBtn"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_CHG_ROLE_NAME).Count == 1);
+            Assert.Equal("New Name", StringUtility.UTF8BytesToString(ref InGame.Sent(EnmCmdID.CS_REQ_CHG_ROLE_NAME)[0].stBody.stCSReqChgRoleName.szRoleName));
+            RenameCard(0);
+            Close(UIID.UIID_ReName);
+            Close(UIID.UIID_SystemSettingUI);
         }
 
         /// <summary>The server's revive offer opens the revive screen; its revive-in-place choice sends the revive request.</summary>
