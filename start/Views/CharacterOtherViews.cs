@@ -133,6 +133,8 @@ namespace GameStart
             ui.m_MaterialTab = Node("MaterialTab", go, false);
             ui.m_ScrollUpgrade = Scroll("ScrollUpgrade", ui.m_StrongTab, typeof(UpPowerItem));
             ui.m_ScrollMaterial = Scroll("ScrollMaterial", ui.m_MaterialTab, typeof(GetMaterialItem));
+            UpPowerItem upgrade = ui.m_ScrollUpgrade.m_ItemTemplate.GetComponent<UpPowerItem>();
+            Btn("UpgradeBtn", upgrade.gameObject, upgrade.OnClickUpgrade);
             GameObject tabs = Node("Tabs", go);
             ToggleGroup group = tabs.AddComponent<ToggleGroup>();
             ui.m_TabList = new StrongTab[4];
@@ -156,18 +158,19 @@ namespace GameStart
             return go;
         }
 
-        /// <summary>A scroll list whose template item carries the row class.</summary>
+        /// <summary>A scroll list whose template item carries the row class (height 100 in a view 600 high: six rows show).</summary>
         static DynamicScrollContent Scroll(string name, GameObject parent, System.Type itemClass)
         {
             GameObject go = Node(name, parent);
             DynamicScrollContent scroll = go.AddComponent<DynamicScrollContent>();
             scroll.m_ScrollRect = go.AddComponent<ScrollRect>();
             scroll.m_ViewPortRectTrans = Node("ViewPort", go).GetComponent<RectTransform>();
+            scroll.m_ViewPortRectTrans.sizeDelta = new Vector2(600f, 600f);
             scroll.m_ContentRoot = Node("Content", scroll.m_ViewPortRectTrans.gameObject).GetComponent<RectTransform>();
             scroll.m_ContentRoot.gameObject.AddComponent<VerticalLayoutGroup>();
             scroll.m_ScrollRect.content = scroll.m_ContentRoot;
             scroll.m_ItemTemplate = Node("Item", scroll.m_ContentRoot.gameObject);
-            scroll.m_ItemTemplate.AddComponent<LayoutElement>();
+            scroll.m_ItemTemplate.AddComponent<LayoutElement>().preferredHeight = 100f;
             FillFields(scroll.m_ItemTemplate.AddComponent(itemClass));
             return scroll;
         }

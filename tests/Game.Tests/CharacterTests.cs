@@ -166,6 +166,24 @@ namespace Game.Tests
             Close(UIID.UIID_SystemSettingUI);
         }
 
+        /// <summary>
+        /// The grow-stronger icon opens the window listing the table's upgrades of the first kind by name; an
+        /// upgrade's button jumps to its screen, strengthening to the equipment screen.
+        /// </summary>
+        [Fact]
+        public void GrowStrongerListsTheUpgradesAndJumpsToTheEquipmentScreen()
+        {
+            InGame.Enter();
+            StrongWindow strong = Open<StrongWindow>("StrongIconButton", UIID.UIID_StrongWindow);
+            UpPowerItem[] items = null;
+            InGame.RunUntil(() => (items = strong.m_ScrollUpgrade.m_ContentRoot.GetComponentsInChildren<UpPowerItem>()).Length == 2);
+            Assert.Equal(new[] { "Strengthen", "Stars" }, System.Array.ConvertAll(items, item => item.m_ItemName.text));
+            Assert.True(InGame.Click(items[0].name + "/UpgradeBtn"));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_EquipUpgrade) != null);
+            Close(UIID.UIID_EquipUpgrade);
+            Close(UIID.UIID_StrongWindow);
+        }
+
         /// <summary>The server's revive offer opens the revive screen; its revive-in-place choice sends the revive request.</summary>
         [Fact]
         public void ReviveOfferOpensTheScreenAndItsChoiceIsSent()
