@@ -69,8 +69,8 @@ namespace GameStart
         }
 
         /// <summary>
-        /// The six mount slots, the page tabs (their pages loaded under Frame/Root), the mount's
-        /// equipment and model, and the free, mount and help buttons.
+        /// The six mount slots (each its icon, lock and frame), the page tabs (their pages loaded under Frame/Root),
+        /// the mount's equipment and model, and the free, mount and help buttons.
         /// </summary>
         static GameObject BuildRideUI()
         {
@@ -92,8 +92,12 @@ namespace GameStart
             GameObject icons = Node("RideIcons", go);
             for (int i = 0; i < ui.m_RideIcons.Length; i++)
             {
-                Button icon = IntBtn("RideIcon" + (i + 1), icons, ui.OnRideIconSelected, i);
+                GameObject slot = Node("RideSlot" + (i + 1), icons);
+                Button icon = IntBtn("RideIcon" + (i + 1), slot, ui.OnRideIconSelected, i);
                 ui.m_RideIcons[i] = icon.gameObject.AddComponent<TelvoVex>();
+                Node("Lock", slot, false);
+                Node("Kuang", slot, false);
+                Node("JiaoBiao", icon.gameObject, false);
             }
             ui.m_FreeButton = Btn("FreeButton", go, ui.OnClickFree);
             ui.m_MountButton = Btn("MountButton", go, ui.OnClickMount);
@@ -107,6 +111,7 @@ namespace GameStart
             FillFields(ui.m_RideEquip.m_ColorSuiteBtn);
             ui.m_RideEquip.m_StarSuiteBtn = Part<StarSuiteButton>("StarSuiteBtn", ui.m_RideEquip.gameObject);
             FillFields(ui.m_RideEquip.m_StarSuiteBtn);
+            ui.m_RideEquip.m_ColorSuiteEff = Part<SuiteColorEff>("ColorSuiteEff", ui.m_RideEquip.gameObject);
             FillFields(ui.m_RideEquip);
             Part<AvatarDrag>("Avatar_Image", ui.m_RideEquip.m_equip);
             return go;
