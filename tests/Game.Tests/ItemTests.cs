@@ -369,5 +369,85 @@ namespace Game.Tests
             Assert.Equal(0, inlay.bHoleNo);
             Assert.Equal(1, inlay.stStonePos.iSlot);
         }
+
+        /// <summary>The server's change of one grid of the bag: that equipment with a gem in its first hole, or none.</summary>
+        private static void GemmedEquip(int grid, int count)
+        {
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_BAG_ITEM_CHANGE, body =>
+            {
+                body.stCSNotifyBagItemChange.iNum = 1;
+                CSItemDetail item = body.stCSNotifyBagItemChange.astItemDetail[0];
+                item.wBagType = (short)EnmBagType.BAG_TYPE_PROP;
+                item.bGrid = (short)grid;
+                item.stBaseAttr.dwItemNo = 20001;
+                item.stBaseAttr.chSelectType = (sbyte)EnmItemType.ITEM_TYPE_EQUIP;
+                item.stBaseAttr.stDataDetail.construct((long)EnmItemType.ITEM_TYPE_EQUIP);
+                CSEquipStoneAttr stones = item.stBaseAttr.stDataDetail.stEquipDataDetail.stStoneAttr;
+                item.stBaseAttr.stDataDetail.stEquipDataDetail.bStoneAttrExist = 1;
+                stones.bHoleNum = 2;
+                stones.bStoneNum = 1;
+                stones.astStone[0].dwItemNo = 10002;
+                item.stBaseAttr.iCount = count;
+                item.stBaseAttr.bColor = 4;
+                item.stBaseAttr.ullItemGID = 100;
+            });
+        }
+
+        /// <summary>
+        /// The transfer tab takes as source only equipment with what its switched-on toggles move: with the star
+        /// toggle off, the gemmed equipment is picked as source, the equipment without gems as target, and the
+        /// transfer asks the server to move the gems from the one grid to the other.
+        /// </summary>
+        [Fact]
+        public void TransferMovesTheGemsOfThePickedEquipment()
+        {
+            InGame.Enter();
+            GemmedEquip(20, 1);
+            CyteTia.EquipUpgrade screen;
+            Bag bag = OpenEquipment("TransferTab", out screen);
+            InGame.RunUntil(() => screen.m_kTransferUI != null);
+            Frames();
+            Assert.True(InGame.Click("TransferStarToggle"));
+            Frames();
+            TelvoVex source = Enumerable.Range(0, bag.GetTotalIconBoxInBag()).Select(bag.GetIconBoxFormSlotID).First(box => box.SlotIndex == 20);
+            ClickBox(source);
+            Assert.Equal(100ul, screen.m_kTransferUI.SrcEquip.Props.PropsID);
+            ClickBox(bag.GetIconBoxFormSlotID(0));
+            CSReqMoveStar move = Sends(EnmCmdID.CS_REQ_MOVE_STAR, () => Assert.True(InGame.Click("TransferBtn"))).stCSReqMoveStar;
+            Assert.Equal(20, move.stSrcEquipPos.iSlot);
+            Assert.Equal(5, move.stDestEquipPos.iSlot);
+            Assert.Equal(0, move.bMoveStar);
+            Assert.Equal(1, move.bMoveStone);
+            Close(UIID.UIID_EquipUpgrade);
+            GemmedEquip(20, 0);
+        }
+
+        /// <summary>
+        /// An item the server drops for the hero lies on the ground for the pickup interval, then is picked up by
+        /// itself: the server is asked for that drop's item.
+        /// </summary>
+        [Fact]
+        public void DroppedItemIsPickedUp()
+        {
+            InGame.Enter();
+            SceneActor hero = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
+            int before = InGame.Sent(EnmCmdID.CS_REQ_PICKUP_ITEM).Count;
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_ITEM_DROP_INFO, body =>
+            {
+                CSNotifyItemDropInfo drop = body.stCSNotifyItemDropInfo;
+                drop.iDropID = 7;
+                drop.bDispType = 1;
+                drop.bDropNum = 1;
+                drop.astDropList[0].iIndex = 2;
+                drop.astDropList[0].iPlayerID = hero.serialID;
+                drop.astDropList[0].bDropType = (byte)EnmDropType.ITEM_DROP_TYPE_ITEM;
+                drop.astDropList[0].stDropInfo.stItemDrop.iItemNO = 10001;
+            });
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_PICKUP_ITEM).Count > before);
+            CSReqPickUpItem pick = InGame.Sent(EnmCmdID.CS_REQ_PICKUP_ITEM).Last().stBody.stCSReqPickUpItem;
+            Assert.Equal(1, pick.bPickNum);
+            Assert.Equal(7, pick.astPickItems[0].iDropID);
+            Assert.Equal(2, pick.astPickItems[0].bIndex);
+        }
     }
 }
