@@ -115,9 +115,9 @@ namespace GameStart
             equip.m_addBloodWen = Btn("AddBloodWen", go, equip.OnClickAddBlood).gameObject;
             equip.m_addBloodWenTips = Btn("AddBloodWenTips", go, equip.OnClickBloodWenTip).gameObject;
             Btn("FashionBtn", go, equip.OnFashionClick);
-            equip.m_ColorSuiteBtn = Part<ColorSuiteButton>("ColorSuiteBtn", go);
+            equip.m_ColorSuiteBtn = Btn("ColorSuiteBtn", go, equip.OnColorSuiteBtnClick).gameObject.AddComponent<ColorSuiteButton>();
             FillFields(equip.m_ColorSuiteBtn);
-            equip.m_StarSuiteBtn = Part<StarSuiteButton>("StarSuiteBtn", go);
+            equip.m_StarSuiteBtn = Btn("StarSuiteBtn", go, equip.OnStarSuiteBtnClick).gameObject.AddComponent<StarSuiteButton>();
             FillFields(equip.m_StarSuiteBtn);
             FillFields(equip);
             return go;

@@ -173,7 +173,7 @@ namespace GameStart
             return go;
         }
 
-        /// <summary>A set's bonuses: the title and one line cloned from the template per bonus.</summary>
+        /// <summary>A set's bonuses: the title and the first line, the template of the lines cloned after it.</summary>
         static GameObject BuildSuiteTips()
         {
             GameObject go = View("SuiteAddonTipsUI");
@@ -181,8 +181,7 @@ namespace GameStart
             Btn("Background", go, ui.OnBackgroundClick);
             ui.m_TitleText = Label("Title", go);
             ui.m_ContentRootTrans = Node("Content", go).transform;
-            ui.m_TextItem = Label("TextItem", go).gameObject;
-            ui.m_TextItem.SetActive(false);
+            ui.m_TextItem = Label("TextItem", ui.m_ContentRootTrans.gameObject).gameObject;
             return go;
         }
 

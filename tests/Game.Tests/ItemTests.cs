@@ -208,6 +208,8 @@ namespace Game.Tests
             CSReqMoveItemOfBank move = Sends(EnmCmdID.CS_REQ_MOVE_ITEM_OF_BANK, () => Assert.True(InGame.Click("WarehouseInBtn"))).stCSReqMoveItemOfBank;
             Assert.Equal((int)EnmBagType.BAG_TYPE_BANK, move.iDestBag);
             Assert.Equal(item.Props.PropsID, move.ullItemGID);
+            Close(UIID.UIID_PropsTipsUI);
+            Assert.True(InGame.Click("BackBtn"));
             HeroAttr(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL, 1);
         }
 
@@ -448,6 +450,35 @@ namespace Game.Tests
             Assert.Equal(1, pick.bPickNum);
             Assert.Equal(7, pick.astPickItems[0].iDropID);
             Assert.Equal(2, pick.astPickItems[0].bIndex);
+        }
+
+        /// <summary>The server's list of the hero's equipment suites.</summary>
+        private static void Suites(params int[] ids)
+        {
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_EQUIP_SUITE_INFO, body =>
+            {
+                body.stCSNotifyEquipSuiteInfo.bSuiteNum = (byte)ids.Length;
+                ids.CopyTo(body.stCSNotifyEquipSuiteInfo.aiSuiteID, 0);
+            });
+        }
+
+        /// <summary>
+        /// The hero's colour suite button shows the bonuses of the colour suite the server names, and the suite after it.
+        /// </summary>
+        [Fact]
+        public void ColourSuiteShowsTheHerosSuiteAndTheNext()
+        {
+            OpenBag();
+            Suites(1);
+            Close(UIID.UIID_EQUIP_SUITE_TIP);
+            Assert.True(InGame.Click("ColorSuiteBtn"));
+            UIEquipSuiteTips tips = null;
+            InGame.RunUntil(() => (tips = Singleton<UISys>.Instance.GetUI<UIEquipSuiteTips>(UIID.UIID_EQUIP_SUITE_TIP)) != null);
+            string[] lines = tips.m_ContentRootTrans.GetComponentsInChildren<UnityEngine.UI.Text>().Select(t => t.text).ToArray();
+            Assert.Contains(lines, line => line.Contains("Colour Suite 1"));
+            Assert.Contains(lines, line => line.Contains("Colour Suite 2"));
+            Close(UIID.UIID_EQUIP_SUITE_TIP);
+            Suites();
         }
     }
 }
