@@ -20,6 +20,7 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Others/PropRefineUI", BuildPropRefine);
             Engine.RegisterPrefab("UI/Prefabs/Equip/EquipMJUI", BuildEquipMJ);
             Engine.RegisterPrefab("UI/Prefabs/Equip/EquipEquipUpUI", BuildEquipEquipUp);
+            Engine.RegisterPrefab("UI/Prefabs/Others/DazhaoUIRight", BuildDazhaoRight);
         }
 
         static T[] Parts<T>(string name, GameObject parent, int count) where T : Component
@@ -413,6 +414,69 @@ namespace GameStart
             ui.m_CheckMark = Btn("CheckMark", go, ui.OnClickCheckMark).gameObject;
             Btn("HelpBtn", go, ui.OnClickHelpBtn);
             ui.MaterialCanvasGroup = Node("MaterialGroup", go).AddComponent<CanvasGroup>();
+            FillFields(ui);
+            return go;
+        }
+
+        /// <summary>
+        /// The forge tab's right side: the exchange menus in three levels cloned from their hidden templates (level 1
+        /// under the first parent, levels 2 and 3 under the second), the recipes cloned from the hidden recipe under
+        /// the item parent, the picked recipe's equipment, attributes, three materials with their counts, the price
+        /// and the forge button.
+        /// </summary>
+        static GameObject BuildDazhaoRight()
+        {
+            GameObject go = View("DazhaoUIRight");
+            DazhaoRightUI ui = go.AddComponent<DazhaoRightUI>();
+            ui.m_ParentLst = new Transform[] { Node("Menu1", go).transform, Node("Menu2", go).transform };
+            UnityAction<bool>[] levels = { ui.OnToggleValueChangeLevel1, ui.OnToggleValueChangeLevel2, ui.OnToggleValueChangeLevel3 };
+            ToggleGroup[] groups = { ui.m_ParentLst[0].gameObject.AddComponent<ToggleGroup>(), ui.m_ParentLst[1].gameObject.AddComponent<ToggleGroup>(), Node("Menu3Group", go).AddComponent<ToggleGroup>() };
+            ui.m_TmpToggles = new GameObject[levels.Length];
+            for (int i = 0; i < levels.Length; i++)
+            {
+                Toggle toggle = Check("MenuLevel" + (i + 1), go, false);
+                toggle.gameObject.SetActive(false);
+                toggle.group = groups[i];
+                UnityEventTools.AddPersistentListener(toggle.onValueChanged, levels[i]);
+                toggle.gameObject.AddComponent<ExchangeHelper>();
+                Label("Label", toggle.gameObject);
+                ui.m_TmpToggles[i] = toggle.gameObject;
+            }
+            ui.m_itemsScroll = Node("Items", go).AddComponent<ScrollRect>();
+            ui.m_ItemParent = Node("Content", ui.m_itemsScroll.gameObject).transform;
+            ui.m_TmpItem = Node("DazhaoItem", go, false);
+            DazhaoItem item = ui.m_TmpItem.AddComponent<DazhaoItem>();
+            item.ToggleComponent = ui.m_TmpItem.AddComponent<Toggle>();
+            item.ToggleComponent.group = ui.m_ItemParent.gameObject.AddComponent<ToggleGroup>();
+            UnityEventTools.AddPersistentListener(item.ToggleComponent.onValueChanged, item.OnToggleValueChange);
+            item.m_dstIconBox = Box("DstIcon", ui.m_TmpItem);
+            FillFields(item);
+            ui.m_DazhaoIconBox = Box("DazhaoIcon", go);
+            GameObject attrs = Node("Attrs", go);
+            ui.m_AttrHorizonGroup = Nodes("Attr", attrs, 4);
+            ui.m_AttrIds = new Text[4];
+            ui.m_AttrVars = new Text[4];
+            for (int i = 0; i < ui.m_AttrIds.Length; i++)
+            {
+                ui.m_AttrIds[i] = Label("Name", ui.m_AttrHorizonGroup[i]);
+                ui.m_AttrVars[i] = Label("Value", ui.m_AttrHorizonGroup[i]);
+            }
+            GameObject[] materials = Nodes("Material", go, 3);
+            ui.m_Materials = new TelvoVex[3];
+            ui.m_MaterialNumText = new Text[3];
+            for (int i = 0; i < materials.Length; i++)
+            {
+                ui.m_Materials[i] = Box("Icon", materials[i]);
+                ui.m_MaterialNumText[i] = Label("Num", materials[i]);
+            }
+            ui.m_MoneyParent = Node("Money", go);
+            ui.m_MoneyImg = Img("MoneyImg", ui.m_MoneyParent);
+            ui.m_MoneyText = Label("MoneyText", ui.m_MoneyParent);
+            ui.m_DazhaoButton = Btn("DazhaoBtn", go, ui.OnClickDazhao);
+            ui.m_FilterParent = Node("Filter", go);
+            ui.m_FilterToggle = Check("FilterToggle", ui.m_FilterParent, false);
+            UnityEventTools.AddPersistentListener(ui.m_FilterToggle.onValueChanged, ui.OnFilterToggleValueChange);
+            Btn("HelpBtn", go, ui.OnClickHelpBtn);
             FillFields(ui);
             return go;
         }

@@ -480,5 +480,44 @@ namespace Game.Tests
             Close(UIID.UIID_EQUIP_SUITE_TIP);
             Suites();
         }
+
+        /// <summary>
+        /// The forge tab asks the server for the recipes of the first exchange menus and shows the ones it sends;
+        /// forging the picked recipe, confirmed, asks the server to exchange it.
+        /// </summary>
+        [Fact]
+        public void ForgeListsTheServersRecipesAndForgesThePickedOne()
+        {
+            InGame.Enter();
+            Close(UIID.UIID_EquipUpgrade);
+            Assert.True(InGame.Click("Button_LianDing"));
+            CyteTia.EquipUpgrade screen = null;
+            InGame.RunUntil(() => (screen = Singleton<UISys>.Instance.GetUI<CyteTia.EquipUpgrade>(UIID.UIID_EquipUpgrade)) != null);
+            Frames();
+            CSReqOpenExchangeTag tag = Sends(EnmCmdID.CS_REQ_OPEN_EXCHANGE_TAG, () => Assert.True(InGame.Click("DaZhaoTab"))).stCSReqOpenExchangeTag;
+            Assert.Equal(new int[] { 1000, 2000, 3000 }, new int[] { tag.iMainTag, tag.iClassifyTag, tag.iSubTag });
+            DazhaoRightUI forge = screen.m_objRightEquipDazhao.GetComponentInChildren<DazhaoRightUI>();
+            InGame.RunUntil(() => forge.m_ItemParent.childCount > 0);
+            InGame.Deliver(EnmCmdID.CS_RES_OPEN_EXCHANGE_TAG, body =>
+            {
+                ExchangeInfo offer = body.stCSResOpenExchangeTag.astExcInfo[body.stCSResOpenExchangeTag.bCnt++];
+                offer.iSubTag = 3000;
+                offer.iSeq = 1;
+                offer.dwItemNo = 10002;
+                offer.iNum = 1;
+                offer.dwItemNo1 = 10003;
+                offer.dwItemCount1 = 2;
+                offer.bMoneyType = (byte)EnmMoneyType.ENM_MONEY_TYPE_GOLD;
+                offer.dwMoneyCount = 10;
+            });
+            Frames();
+            DazhaoItem recipe = forge.m_ItemParent.GetComponentInChildren<DazhaoItem>();
+            Assert.Equal("Gem 1", recipe.m_dstName.text);
+            Assert.True(ExecuteEvents.Execute(recipe.gameObject, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler));
+            Frames();
+            CSReqExchangeItem exchange = Sends(EnmCmdID.CS_REQ_EXCHANGE_ITEM, () => { Assert.True(InGame.Click("DazhaoBtn")); Confirm(); }).stCSReqExchangeItem;
+            Assert.Equal(new int[] { 3000, 1, 1 }, new int[] { exchange.iSubTag, exchange.iSeq, exchange.iNum });
+            Close(UIID.UIID_EquipUpgrade);
+        }
     }
 }
