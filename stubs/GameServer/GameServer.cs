@@ -44,7 +44,7 @@ namespace GameServer
         // in silver.
         private static readonly int[][] ms_Consignments = { new int[] { 10001, 5, 100 }, new int[] { 10002, 2, 300 } };
         // The exchange shop's offers, for the sub tag asked (the exchange table's 3000 and 3001): sub tag, order,
-        // the item given, and the material taken with its count.
+        // the item given, and the material taken with its count; no money besides (none of bound silver).
         private static readonly int[][] ms_Exchanges = { new int[] { 3000, 1, 10002, 10003, 2 }, new int[] { 3001, 2, 10001, 10003, 1 } };
         // The treasure-bag exchange (welfare tab 9): order, the item taken and its count, the item given.
         private static readonly int[][] ms_TreasureBagExchanges = { new int[] { 1, 10003, 1, 10001 }, new int[] { 2, 10003, 2, 10002 } };
@@ -550,6 +550,7 @@ namespace GameServer
                             offer.dwItemNo = (uint)entry[2];
                             offer.dwItemNo1 = (uint)entry[3];
                             offer.dwItemCount1 = (uint)entry[4];
+                            offer.bMoneyType = (byte)EnmMoneyType.ENM_MONEY_TYPE_BIND_SILVER;
                             offer.iNum = 1;
                         }
                         return rsp;
