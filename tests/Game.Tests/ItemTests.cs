@@ -208,6 +208,8 @@ namespace Game.Tests
             CSReqMoveItemOfBank move = Sends(EnmCmdID.CS_REQ_MOVE_ITEM_OF_BANK, () => Assert.True(InGame.Click("WarehouseInBtn"))).stCSReqMoveItemOfBank;
             Assert.Equal((int)EnmBagType.BAG_TYPE_BANK, move.iDestBag);
             Assert.Equal(item.Props.PropsID, move.ullItemGID);
+            Close(UIID.UIID_PropsTipsUI);
+            Assert.True(InGame.Click("BackBtn"));
             HeroAttr(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL, 1);
         }
 
@@ -368,6 +370,154 @@ namespace Game.Tests
             Assert.Equal(5, inlay.stEquipPos.iSlot);
             Assert.Equal(0, inlay.bHoleNo);
             Assert.Equal(1, inlay.stStonePos.iSlot);
+        }
+
+        /// <summary>The server's change of one grid of the bag: that equipment with a gem in its first hole, or none.</summary>
+        private static void GemmedEquip(int grid, int count)
+        {
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_BAG_ITEM_CHANGE, body =>
+            {
+                body.stCSNotifyBagItemChange.iNum = 1;
+                CSItemDetail item = body.stCSNotifyBagItemChange.astItemDetail[0];
+                item.wBagType = (short)EnmBagType.BAG_TYPE_PROP;
+                item.bGrid = (short)grid;
+                item.stBaseAttr.dwItemNo = 20001;
+                item.stBaseAttr.chSelectType = (sbyte)EnmItemType.ITEM_TYPE_EQUIP;
+                item.stBaseAttr.stDataDetail.construct((long)EnmItemType.ITEM_TYPE_EQUIP);
+                CSEquipStoneAttr stones = item.stBaseAttr.stDataDetail.stEquipDataDetail.stStoneAttr;
+                item.stBaseAttr.stDataDetail.stEquipDataDetail.bStoneAttrExist = 1;
+                stones.bHoleNum = 2;
+                stones.bStoneNum = 1;
+                stones.astStone[0].dwItemNo = 10002;
+                item.stBaseAttr.iCount = count;
+                item.stBaseAttr.bColor = 4;
+                item.stBaseAttr.ullItemGID = 100;
+            });
+        }
+
+        /// <summary>
+        /// The transfer tab takes as source only equipment with what its switched-on toggles move: with the star
+        /// toggle off, the gemmed equipment is picked as source, the equipment without gems as target, and the
+        /// transfer asks the server to move the gems from the one grid to the other.
+        /// </summary>
+        [Fact]
+        public void TransferMovesTheGemsOfThePickedEquipment()
+        {
+            InGame.Enter();
+            GemmedEquip(20, 1);
+            CyteTia.EquipUpgrade screen;
+            Bag bag = OpenEquipment("TransferTab", out screen);
+            InGame.RunUntil(() => screen.m_kTransferUI != null);
+            Frames();
+            Assert.True(InGame.Click("TransferStarToggle"));
+            Frames();
+            TelvoVex source = Enumerable.Range(0, bag.GetTotalIconBoxInBag()).Select(bag.GetIconBoxFormSlotID).First(box => box.SlotIndex == 20);
+            ClickBox(source);
+            Assert.Equal(100ul, screen.m_kTransferUI.SrcEquip.Props.PropsID);
+            ClickBox(bag.GetIconBoxFormSlotID(0));
+            CSReqMoveStar move = Sends(EnmCmdID.CS_REQ_MOVE_STAR, () => Assert.True(InGame.Click("TransferBtn"))).stCSReqMoveStar;
+            Assert.Equal(20, move.stSrcEquipPos.iSlot);
+            Assert.Equal(5, move.stDestEquipPos.iSlot);
+            Assert.Equal(0, move.bMoveStar);
+            Assert.Equal(1, move.bMoveStone);
+            Close(UIID.UIID_EquipUpgrade);
+            GemmedEquip(20, 0);
+        }
+
+        /// <summary>
+        /// An item the server drops for the hero lies on the ground for the pickup interval, then is picked up by
+        /// itself: the server is asked for that drop's item.
+        /// </summary>
+        [Fact]
+        public void DroppedItemIsPickedUp()
+        {
+            InGame.Enter();
+            SceneActor hero = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
+            int before = InGame.Sent(EnmCmdID.CS_REQ_PICKUP_ITEM).Count;
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_ITEM_DROP_INFO, body =>
+            {
+                CSNotifyItemDropInfo drop = body.stCSNotifyItemDropInfo;
+                drop.iDropID = 7;
+                drop.bDispType = 1;
+                drop.bDropNum = 1;
+                drop.astDropList[0].iIndex = 2;
+                drop.astDropList[0].iPlayerID = hero.serialID;
+                drop.astDropList[0].bDropType = (byte)EnmDropType.ITEM_DROP_TYPE_ITEM;
+                drop.astDropList[0].stDropInfo.stItemDrop.iItemNO = 10001;
+            });
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_PICKUP_ITEM).Count > before);
+            CSReqPickUpItem pick = InGame.Sent(EnmCmdID.CS_REQ_PICKUP_ITEM).Last().stBody.stCSReqPickUpItem;
+            Assert.Equal(1, pick.bPickNum);
+            Assert.Equal(7, pick.astPickItems[0].iDropID);
+            Assert.Equal(2, pick.astPickItems[0].bIndex);
+        }
+
+        /// <summary>The server's list of the hero's equipment suites.</summary>
+        private static void Suites(params int[] ids)
+        {
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_EQUIP_SUITE_INFO, body =>
+            {
+                body.stCSNotifyEquipSuiteInfo.bSuiteNum = (byte)ids.Length;
+                ids.CopyTo(body.stCSNotifyEquipSuiteInfo.aiSuiteID, 0);
+            });
+        }
+
+        /// <summary>
+        /// The hero's colour suite button shows the bonuses of the colour suite the server names, and the suite after it.
+        /// </summary>
+        [Fact]
+        public void ColourSuiteShowsTheHerosSuiteAndTheNext()
+        {
+            OpenBag();
+            Suites(1);
+            Close(UIID.UIID_EQUIP_SUITE_TIP);
+            Assert.True(InGame.Click("ColorSuiteBtn"));
+            UIEquipSuiteTips tips = null;
+            InGame.RunUntil(() => (tips = Singleton<UISys>.Instance.GetUI<UIEquipSuiteTips>(UIID.UIID_EQUIP_SUITE_TIP)) != null);
+            string[] lines = tips.m_ContentRootTrans.GetComponentsInChildren<UnityEngine.UI.Text>().Select(t => t.text).ToArray();
+            Assert.Contains(lines, line => line.Contains("Colour Suite 1"));
+            Assert.Contains(lines, line => line.Contains("Colour Suite 2"));
+            Close(UIID.UIID_EQUIP_SUITE_TIP);
+            Suites();
+        }
+
+        /// <summary>
+        /// The forge tab asks the server for the recipes of the first exchange menus and shows the ones it sends;
+        /// forging the picked recipe, confirmed, asks the server to exchange it.
+        /// </summary>
+        [Fact]
+        public void ForgeListsTheServersRecipesAndForgesThePickedOne()
+        {
+            InGame.Enter();
+            Close(UIID.UIID_EquipUpgrade);
+            Assert.True(InGame.Click("Button_LianDing"));
+            CyteTia.EquipUpgrade screen = null;
+            InGame.RunUntil(() => (screen = Singleton<UISys>.Instance.GetUI<CyteTia.EquipUpgrade>(UIID.UIID_EquipUpgrade)) != null);
+            Frames();
+            CSReqOpenExchangeTag tag = Sends(EnmCmdID.CS_REQ_OPEN_EXCHANGE_TAG, () => Assert.True(InGame.Click("DaZhaoTab"))).stCSReqOpenExchangeTag;
+            Assert.Equal(new int[] { 1000, 2000, 3000 }, new int[] { tag.iMainTag, tag.iClassifyTag, tag.iSubTag });
+            DazhaoRightUI forge = screen.m_objRightEquipDazhao.GetComponentInChildren<DazhaoRightUI>();
+            InGame.RunUntil(() => forge.m_ItemParent.childCount > 0);
+            InGame.Deliver(EnmCmdID.CS_RES_OPEN_EXCHANGE_TAG, body =>
+            {
+                ExchangeInfo offer = body.stCSResOpenExchangeTag.astExcInfo[body.stCSResOpenExchangeTag.bCnt++];
+                offer.iSubTag = 3000;
+                offer.iSeq = 1;
+                offer.dwItemNo = 10002;
+                offer.iNum = 1;
+                offer.dwItemNo1 = 10003;
+                offer.dwItemCount1 = 2;
+                offer.bMoneyType = (byte)EnmMoneyType.ENM_MONEY_TYPE_GOLD;
+                offer.dwMoneyCount = 10;
+            });
+            Frames();
+            DazhaoItem recipe = forge.m_ItemParent.GetComponentInChildren<DazhaoItem>();
+            Assert.Equal("Gem 1", recipe.m_dstName.text);
+            Assert.True(ExecuteEvents.Execute(recipe.gameObject, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler));
+            Frames();
+            CSReqExchangeItem exchange = Sends(EnmCmdID.CS_REQ_EXCHANGE_ITEM, () => { Assert.True(InGame.Click("DazhaoBtn")); Confirm(); }).stCSReqExchangeItem;
+            Assert.Equal(new int[] { 3000, 1, 1 }, new int[] { exchange.iSubTag, exchange.iSeq, exchange.iNum });
+            Close(UIID.UIID_EquipUpgrade);
         }
     }
 }
