@@ -224,7 +224,32 @@ namespace Game.Tests
             InGame.RunUntil(() => dialog.m_TaskPanel.activeInHierarchy);
             Click("AcceptButton");
             Assert.Equal(1, Next(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK, accepted).stBody.stCSRequestAcceptTask.iTaskID);
-            UI.DestroyUI(UIID.UIID_NPCDialog, false);
+            // The server's answer closes the dialog, showing its talk panel again for the next talk.
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_NPCDialog) == null);
+        }
+
+        /// <summary>
+        /// Once the server tells that the elder's task is done, talking to him opens its panel at once (a task to
+        /// hand in is shown without the list when it is his only one); the panel hands it in with the task's id.
+        /// </summary>
+        [Fact]
+        public void ElderListsHisDoneTaskAndItsPanelHandsItIn()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_CMD_UPDATE_TASK_INFO, body =>
+            {
+                body.stCSUpdateTaskInfo.shTaskNum = 1;
+                body.stCSUpdateTaskInfo.astInfoList[0].iTaskID = 1;
+                body.stCSUpdateTaskInfo.astInfoList[0].bStatus = (byte)enmTaskStatus.TASK_STATUS_WAIT_COMMIT;
+            });
+            NPCDialog dialog = TalkTo(Elder);
+            InGame.RunUntil(() => dialog.m_TaskPanel.activeInHierarchy);
+            int committed = InGame.Sent(EnmCmdID.CS_CMD_REQ_COMMIT_TASK).Count;
+            Click("CommitButton");
+            Assert.Equal(1, Next(EnmCmdID.CS_CMD_REQ_COMMIT_TASK, committed).stBody.stCSRequestCommitTask.iTaskID);
+            Click("ConversationPanel");
+            // The hero's tasks as at login again.
+            InGame.Deliver(EnmCmdID.CS_CMD_NOTIFY_TASK_INFO, body => { });
         }
 
         /// <summary>
