@@ -17,6 +17,7 @@ namespace Game.Tests
     {
         private const uint Elder = 50138;
         private const uint Innkeeper = 50139;
+        private const uint Herb = 60001;
 
         private static UISys UI
         {
@@ -250,6 +251,32 @@ namespace Game.Tests
             Click("ConversationPanel");
             // The hero's tasks as at login again.
             InGame.Deliver(EnmCmdID.CS_CMD_NOTIFY_TASK_INFO, body => { });
+        }
+
+        /// <summary>
+        /// The herb the server brings into sight (a gather object takes gathering under a server id alone): a tap
+        /// opens its talk tree, whose gather option asks the server to gather it by its id.
+        /// </summary>
+        [Fact]
+        public void HerbInSightOpensItsTalkTreeWhoseOptionGathersIt()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_NPC_ENTER_MAP, body =>
+            {
+                body.stCSNotifyNpcEnterMap.m_bNpcNum = 1;
+                MonsterNPCEnterMapInfo herb = body.stCSNotifyNpcEnterMap.m_stNpcEnterMapInfo[0];
+                herb.m_unMonsterNPCID = 7;
+                herb.m_unMonsterNPCNO = Herb;
+                herb.m_stMonsterNpcMovePath.stPosition.x = -300;
+            });
+            int gathered = InGame.Sent(EnmCmdID.CS_CMD_REQ_GATHER_OBJ).Count;
+            ClickAction(TalkTo(Herb), "Gather");
+            Assert.Equal(7u, Next(EnmCmdID.CS_CMD_REQ_GATHER_OBJ, gathered).stBody.stCSReqGatherObj.m_unGatherObjID);
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_NPC_LEAVE_MAP, body =>
+            {
+                body.stCSNotifyNpcLeaveMap.m_bNpcNum = 1;
+                body.stCSNotifyNpcLeaveMap.m_aiNpcID[0] = 7;
+            });
         }
 
         /// <summary>
