@@ -22,6 +22,32 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Task/EmperorTaskUI", BuildEmperorTask);
             Engine.RegisterPrefab("UI/Prefabs/AnswerQuestions/AnswerQuestionsUI", BuildAnswerQuestions);
             Engine.RegisterPrefab("UI/Prefabs/Others/HelpUI", BuildHelp);
+            Engine.RegisterPrefab("UI/Prefabs/Reward/LoginRewardUI", BuildLoginReward);
+        }
+
+        /// <summary>
+        /// The beginner login rewards: today's reward (or tomorrow's) with its claim button, the big reward of a
+        /// later day with its greyed button, and close.
+        /// </summary>
+        static GameObject BuildLoginReward()
+        {
+            GameObject go = View("LoginRewardUI");
+            LoginRewardUI ui = go.AddComponent<LoginRewardUI>();
+            ui.getNowObj = Node("GetNow", go);
+            ui.getNowIcon = Part<TelvoVex>("IconBox", ui.getNowObj);
+            ui.getNowItemName = Label("ItemName", ui.getNowObj);
+            ui.getNowTips = Label("Tips", ui.getNowObj);
+            ui.getNowBtn = Btn("GetNowButton", ui.getNowObj, ui.OnClickGetRewardNow).gameObject;
+            ui.getNowButtonText = Label("Text", ui.getNowBtn);
+            ui.getLaterObj = Node("GetLater", go);
+            ui.getLaterIcon = Part<TelvoVex>("IconBox", ui.getLaterObj);
+            ui.getLaterItemName = Label("ItemName", ui.getLaterObj);
+            ui.getLaterTips = Label("Tips", ui.getLaterObj);
+            ui.getLaterBtn = Node("GetLaterButton", ui.getLaterObj);
+            ui.getLaterBtn.AddComponent<Button>();
+            ui.getLaterButtonText = Label("Text", ui.getLaterBtn);
+            Btn("CloseButton", go, ui.OnClickClose);
+            return go;
         }
 
         /// <summary>

@@ -215,6 +215,7 @@ namespace GameServer
                         Write(stream, BagItems());
                         Write(stream, BankSlots());
                         Write(stream, FamilyCupStatus());
+                        Write(stream, BeginnerSignin());
                     }
                 }
             }
@@ -636,6 +637,25 @@ namespace GameServer
             notify.stHead.dwCmdID = (uint)EnmCmdID.CS_CMD_NOTIFY_TASK_INFO;
             notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
             notify.stBody.construct((long)EnmCmdID.CS_CMD_NOTIFY_TASK_INFO);
+            return notify;
+        }
+
+        /// <summary>
+        /// A new role's beginner login rewards (8421): day 1's reward today (the bag's first goods), a big one on day 7.
+        /// </summary>
+        private static CSPKG BeginnerSignin()
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_BEGINNER_SIGNIN_INFO);
+            CSNotifyBeginnerSigninInfo info = notify.stBody.stCSNotifyBeginnerSigninInfo;
+            info.iCurrDay = 1;
+            info.iTodayAwardCnt = 1;
+            info.astTodayAward[0].iItemNo = ms_BagItems[0][0];
+            info.astTodayAward[0].iItemNum = 1;
+            info.astTodayAward[0].iDay = 1;
+            info.bHaveBigAward = 1;
+            info.stBigAward.iItemNo = ms_BagItems[1][0];
+            info.stBigAward.iItemNum = 1;
+            info.stBigAward.iDay = 7;
             return notify;
         }
 

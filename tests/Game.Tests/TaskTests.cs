@@ -280,6 +280,41 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The beginner login rewards from the menu bar's events show today's reward of the server's notice and the
+        /// big one's days to go; claiming sends the day of today's reward.
+        /// </summary>
+        [Fact]
+        public void LoginRewardsShowTheServersRewardsAndClaimTodays()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_BEGINNER_SIGNIN_INFO, body =>
+            {
+                CSNotifyBeginnerSigninInfo info = body.stCSNotifyBeginnerSigninInfo;
+                info.iCurrDay = 2;
+                info.iTodayAwardCnt = 1;
+                info.astTodayAward[0].iItemNo = 10001;
+                info.astTodayAward[0].iItemNum = 1;
+                info.astTodayAward[0].iDay = 2;
+                info.bHaveBigAward = 1;
+                info.stBigAward.iItemNo = 10002;
+                info.stBigAward.iItemNum = 1;
+                info.stBigAward.iDay = 7;
+            });
+            ClickMenu("Button_HuoDong");
+            InGame.RunUntil(() => GameObject.Find("Button4") != null, 5);
+            Click("Button4");
+            LoginRewardUI ui = Opened<LoginRewardUI>(UIID.UIID_LoginRewardUI);
+            Assert.Equal(GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys).BuildGameProps(10001).PropsName, ui.getNowItemName.text);
+            Assert.Contains("5", ui.getLaterTips.text);
+            int claimed = InGame.Sent(EnmCmdID.CS_REQ_BEGINNER_SIGNIN_AWARD).Count;
+            Click("GetNowButton");
+            Assert.Equal(2, Next(EnmCmdID.CS_REQ_BEGINNER_SIGNIN_AWARD, claimed).stBody.stCSReqBeginnerSigninAward.iDay);
+            Click("LoginRewardUI(Clone)/CloseButton");
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_LoginRewardUI) == null, 5);
+            Click("Button_HuoDong");
+        }
+
+        /// <summary>
         /// The elder's grinding-map option asks first; OK asks the server to enter the map. The innkeeper's hot
         /// spring asks the server for the spa.
         /// </summary>
