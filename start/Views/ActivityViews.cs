@@ -23,6 +23,45 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/AnswerQuestions/AnswerQuestionsUI", BuildAnswerQuestions);
             Engine.RegisterPrefab("UI/Prefabs/Others/HelpUI", BuildHelp);
             Engine.RegisterPrefab("UI/Prefabs/Reward/LoginRewardUI", BuildLoginReward);
+            Engine.RegisterPrefab("UI/Prefabs/QiTianLe/QiTianLePanel", BuildQiTianLe);
+        }
+
+        /// <summary>
+        /// The seven-day event: its dates, the final rewards with the score's progress and the time left, the seven
+        /// day tabs named by their opening day (1 to 7) as the panel reads them, the hidden activity-type tab and
+        /// activity row it clones into their groups, the day's activity list, help, claim and close.
+        /// </summary>
+        static GameObject BuildQiTianLe()
+        {
+            GameObject go = View("QiTianLePanel");
+            QiTianLeCtrl ui = go.AddComponent<QiTianLeCtrl>();
+            ui.activityStartTime = Label("StartTime", go);
+            ui.activityEndTime = Label("EndTime", go);
+            GameObject total = Node("TotalAward", go);
+            ui.totalAwardIcons = new System.Collections.Generic.List<TelvoVex>(Parts<TelvoVex>("IconBox", total, 3));
+            ui.totalAwardName = Label("AwardName", total);
+            ui.totalAwardName2 = Label("AwardName2", total);
+            ui.totalAvailable = Label("Available", total);
+            ui.totalProgress2 = Label("Progress", total);
+            ui.progressSld = Part<Slider>("ProgressSlider", total);
+            ui.leftTime = Label("LeftTime", total);
+            ui.questionBtn = Btn("QuestionButton", go, ui.OnQuestionBtn).gameObject;
+            ui.getTotalAwardBtn = Btn("GetTotalAwardButton", total, ui.OnGetTotalAwardBtn).gameObject;
+            ui.dayTabGroup = Node("DayTabs", go);
+            ToggleGroup days = ui.dayTabGroup.AddComponent<ToggleGroup>();
+            for (int day = 1; day <= 7; day++)
+            {
+                Check(day.ToString(), ui.dayTabGroup, false).group = days;
+            }
+            ui.activityTabGroup = Part<GridLayoutGroup>("ActivityTabs", go);
+            ui.activityTabItem = Node("ActivityTab", go, false);
+            ui.activityTabItem.AddComponent<Toggle>();
+            Label("Text", ui.activityTabItem);
+            ui.activityGroup = Node("Activities", go);
+            ui.activityItem = Node("Activity", go, false);
+            ui.activityScroll = Scroll<QiTianLeActivityItem>("ActivityScroll", go);
+            Btn("CloseButton", go, ui.OnCloseBtn);
+            return go;
         }
 
         /// <summary>

@@ -315,6 +315,35 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The seven-day event from the menu bar's events asks for the event; the server's answer shows its score
+        /// against the total.
+        /// </summary>
+        [Fact]
+        public void SevenDayEventAsksForTheEventAndShowsTheServersScore()
+        {
+            InGame.Enter();
+            int asked = InGame.Sent(EnmCmdID.CS_REQ_GET_QI_TIAN_LE_ACT_INFO).Count;
+            ClickMenu("Button_HuoDong");
+            InGame.RunUntil(() => GameObject.Find("Button6") != null, 5);
+            Click("Button6");
+            QiTianLeCtrl ui = Opened<QiTianLeCtrl>(UIID.UIID_QiTianLePanel);
+            Next(EnmCmdID.CS_REQ_GET_QI_TIAN_LE_ACT_INFO, asked);
+            int now = (int)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            InGame.Deliver(EnmCmdID.CS_RSP_GET_QI_TIAN_LE_ACT_INFO, body =>
+            {
+                body.stCSRspGetQiTianLeActInfo.iActStartTime = now;
+                body.stCSRspGetQiTianLeActInfo.iActEndTime = now + 7 * 86400;
+                body.stCSRspGetQiTianLeActInfo.iFinalAwardTime = now + 7 * 86400;
+                body.stCSRspGetQiTianLeActInfo.wCurScore = 30;
+                body.stCSRspGetQiTianLeActInfo.wTotalScore = 120;
+            });
+            Assert.Equal("30/120", ui.totalProgress2.text);
+            Click("QiTianLePanel(Clone)/CloseButton");
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_QiTianLePanel) == null, 5);
+            Click("Button_HuoDong");
+        }
+
+        /// <summary>
         /// The elder's grinding-map option asks first; OK asks the server to enter the map. The innkeeper's hot
         /// spring asks the server for the spa.
         /// </summary>
