@@ -17,6 +17,7 @@ namespace Game.Tests
     {
         private const uint Elder = 50138;
         private const uint Innkeeper = 50139;
+        private const uint Herb = 60001;
 
         private static UISys UI
         {
@@ -224,7 +225,122 @@ namespace Game.Tests
             InGame.RunUntil(() => dialog.m_TaskPanel.activeInHierarchy);
             Click("AcceptButton");
             Assert.Equal(1, Next(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK, accepted).stBody.stCSRequestAcceptTask.iTaskID);
-            UI.DestroyUI(UIID.UIID_NPCDialog, false);
+            // The server's answer closes the dialog, showing its talk panel again for the next talk.
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_NPCDialog) == null);
+        }
+
+        /// <summary>
+        /// Once the server tells that the elder's task is done, talking to him opens its panel at once (a task to
+        /// hand in is shown without the list when it is his only one); the panel hands it in with the task's id.
+        /// </summary>
+        [Fact]
+        public void ElderListsHisDoneTaskAndItsPanelHandsItIn()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_CMD_UPDATE_TASK_INFO, body =>
+            {
+                body.stCSUpdateTaskInfo.shTaskNum = 1;
+                body.stCSUpdateTaskInfo.astInfoList[0].iTaskID = 1;
+                body.stCSUpdateTaskInfo.astInfoList[0].bStatus = (byte)enmTaskStatus.TASK_STATUS_WAIT_COMMIT;
+            });
+            NPCDialog dialog = TalkTo(Elder);
+            InGame.RunUntil(() => dialog.m_TaskPanel.activeInHierarchy);
+            int committed = InGame.Sent(EnmCmdID.CS_CMD_REQ_COMMIT_TASK).Count;
+            Click("CommitButton");
+            Assert.Equal(1, Next(EnmCmdID.CS_CMD_REQ_COMMIT_TASK, committed).stBody.stCSRequestCommitTask.iTaskID);
+            Click("ConversationPanel");
+            // The hero's tasks as at login again.
+            InGame.Deliver(EnmCmdID.CS_CMD_NOTIFY_TASK_INFO, body => { });
+        }
+
+        /// <summary>
+        /// The herb the server brings into sight (a gather object takes gathering under a server id alone): a tap
+        /// opens its talk tree, whose gather option asks the server to gather it by its id.
+        /// </summary>
+        [Fact]
+        public void HerbInSightOpensItsTalkTreeWhoseOptionGathersIt()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_NPC_ENTER_MAP, body =>
+            {
+                body.stCSNotifyNpcEnterMap.m_bNpcNum = 1;
+                MonsterNPCEnterMapInfo herb = body.stCSNotifyNpcEnterMap.m_stNpcEnterMapInfo[0];
+                herb.m_unMonsterNPCID = 7;
+                herb.m_unMonsterNPCNO = Herb;
+                herb.m_stMonsterNpcMovePath.stPosition.x = -300;
+            });
+            int gathered = InGame.Sent(EnmCmdID.CS_CMD_REQ_GATHER_OBJ).Count;
+            ClickAction(TalkTo(Herb), "Gather");
+            Assert.Equal(7u, Next(EnmCmdID.CS_CMD_REQ_GATHER_OBJ, gathered).stBody.stCSReqGatherObj.m_unGatherObjID);
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_NPC_LEAVE_MAP, body =>
+            {
+                body.stCSNotifyNpcLeaveMap.m_bNpcNum = 1;
+                body.stCSNotifyNpcLeaveMap.m_aiNpcID[0] = 7;
+            });
+        }
+
+        /// <summary>
+        /// The beginner login rewards from the menu bar's events show today's reward of the server's notice and the
+        /// big one's days to go; claiming sends the day of today's reward.
+        /// </summary>
+        [Fact]
+        public void LoginRewardsShowTheServersRewardsAndClaimTodays()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_BEGINNER_SIGNIN_INFO, body =>
+            {
+                CSNotifyBeginnerSigninInfo info = body.stCSNotifyBeginnerSigninInfo;
+                info.iCurrDay = 2;
+                info.iTodayAwardCnt = 1;
+                info.astTodayAward[0].iItemNo = 10001;
+                info.astTodayAward[0].iItemNum = 1;
+                info.astTodayAward[0].iDay = 2;
+                info.bHaveBigAward = 1;
+                info.stBigAward.iItemNo = 10002;
+                info.stBigAward.iItemNum = 1;
+                info.stBigAward.iDay = 7;
+            });
+            ClickMenu("Button_HuoDong");
+            InGame.RunUntil(() => GameObject.Find("Button4") != null, 5);
+            Click("Button4");
+            LoginRewardUI ui = Opened<LoginRewardUI>(UIID.UIID_LoginRewardUI);
+            Assert.Equal(GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys).BuildGameProps(10001).PropsName, ui.getNowItemName.text);
+            Assert.Contains("5", ui.getLaterTips.text);
+            int claimed = InGame.Sent(EnmCmdID.CS_REQ_BEGINNER_SIGNIN_AWARD).Count;
+            Click("GetNowButton");
+            Assert.Equal(2, Next(EnmCmdID.CS_REQ_BEGINNER_SIGNIN_AWARD, claimed).stBody.stCSReqBeginnerSigninAward.iDay);
+            Click("LoginRewardUI(Clone)/CloseButton");
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_LoginRewardUI) == null, 5);
+            Click("Button_HuoDong");
+        }
+
+        /// <summary>
+        /// The seven-day event from the menu bar's events asks for the event; the server's answer shows its score
+        /// against the total.
+        /// </summary>
+        [Fact]
+        public void SevenDayEventAsksForTheEventAndShowsTheServersScore()
+        {
+            InGame.Enter();
+            int asked = InGame.Sent(EnmCmdID.CS_REQ_GET_QI_TIAN_LE_ACT_INFO).Count;
+            ClickMenu("Button_HuoDong");
+            InGame.RunUntil(() => GameObject.Find("Button6") != null, 5);
+            Click("Button6");
+            QiTianLeCtrl ui = Opened<QiTianLeCtrl>(UIID.UIID_QiTianLePanel);
+            Next(EnmCmdID.CS_REQ_GET_QI_TIAN_LE_ACT_INFO, asked);
+            int now = (int)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            InGame.Deliver(EnmCmdID.CS_RSP_GET_QI_TIAN_LE_ACT_INFO, body =>
+            {
+                body.stCSRspGetQiTianLeActInfo.iActStartTime = now;
+                body.stCSRspGetQiTianLeActInfo.iActEndTime = now + 7 * 86400;
+                body.stCSRspGetQiTianLeActInfo.iFinalAwardTime = now + 7 * 86400;
+                body.stCSRspGetQiTianLeActInfo.wCurScore = 30;
+                body.stCSRspGetQiTianLeActInfo.wTotalScore = 120;
+            });
+            Assert.Equal("30/120", ui.totalProgress2.text);
+            Click("QiTianLePanel(Clone)/CloseButton");
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_QiTianLePanel) == null, 5);
+            Click("Button_HuoDong");
         }
 
         /// <summary>
