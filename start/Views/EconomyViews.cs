@@ -441,7 +441,8 @@ namespace GameStart
         /// <summary>
         /// The welfare panel: one tab a type the server lists (clones of the hidden template, named by the code
         /// after their type), and the page of each type, of which the treasure-bag exchange's (type 9) is built:
-        /// its title, dates and one row an exchange the server sends, cloned from the hidden row.
+        /// its title, dates and one row an exchange the server sends, cloned from the hidden row; and the level
+        /// seal's (type 6) under the shared poster: its award icons, cloned from the hidden item, and claim button.
         /// </summary>
         static GameObject BuildFuliPanel()
         {
@@ -473,6 +474,13 @@ namespace GameStart
             FillFields(item);
             FillFields(tjbd);
             Btn("DetailButton", page, tjbd.OnClickDetail);
+            ui.m_TexPoster = Label("Poster", go);
+            GameObject seal = ui.m_goFuliPanels[(int)pelnelix.BenefitTabType.BENEFIT_TYPE_LEVEL_SEAL - 1] = Node("LevelSealPanel", ui.m_fuliContent, false);
+            ui.m_goLevelSealAwardList = Node("AwardList", seal);
+            ui.m_goLevelSealItem = Node("AwardItem", seal, false);
+            Icon("icon", ui.m_goLevelSealItem);
+            ui.m_btnLevelSealFuli = Btn("GetButton", seal, ui.OnClickGetLevelSealFuli);
+            ui.m_texLevelSealFuli = Label("Text", ui.m_btnLevelSealFuli.gameObject);
             ui.m_texSubscribe = Label("Text", Btn("SubscribeButton", go, ui.OnClickSubcribe).gameObject);
             Btn("CloseButton", go, ui.OnClickClose);
             return go;
