@@ -208,6 +208,7 @@ namespace GameServer
                         Write(stream, MemberGifts());
                         // Notifications, built as replies to no request.
                         Write(stream, BenefitTabs());
+                        Write(stream, BenefitAwards());
                         Write(stream, TreasureBag(Reply(new CSPKG(), EnmCmdID.CS_RES_OPEN_TJBD_EXCHANGE_TAG)));
                         Write(stream, LevelSeal());
                         Write(stream, Notify(EnmCmdID.CS_SEAL_NOTIFY_FIRST_SEAL_BATTON));
@@ -694,13 +695,34 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The welfare panel's tabs (8402): the treasure-bag exchange's alone.
+        /// The welfare panel's tabs (8402): the treasure-bag exchange's and the level seal's.
         /// </summary>
         private static CSPKG BenefitTabs()
         {
             CSPKG notify = Reply(new CSPKG(), EnmCmdID.CS_BENEFIT_NOTIFY_TAB_LIST);
-            notify.stBody.stCSNotifyBenefitTabList.iTabCnt = 1;
+            notify.stBody.stCSNotifyBenefitTabList.iTabCnt = 2;
             notify.stBody.stCSNotifyBenefitTabList.abTabTypeList[0] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_TJBD_ACT;
+            notify.stBody.stCSNotifyBenefitTabList.abTabTypeList[1] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_LEVEL_SEAL;
+            return notify;
+        }
+
+        /// <summary>
+        /// The welfare awards (8406), all of them: the level seal's at the seal's level, due, item 10001 and the
+        /// benefit table's gift 2.
+        /// </summary>
+        private static CSPKG BenefitAwards()
+        {
+            CSPKG notify = Reply(new CSPKG(), EnmCmdID.CS_BENEFIT_NOTIFY_TAB_DATA);
+            CSResGetBenefitData data = notify.stBody.stCSResGetBenefitData;
+            data.bFullFlag = 1;
+            CSOneBenefitAward seal = data.astAwardEntry[data.iAwardEntryCnt++];
+            seal.bAwardType = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_LEVEL_SEAL;
+            seal.stKey.iLevelSealGrade = LevelSealLevel;
+            seal.bStatus = 1;
+            seal.bSendType = 1;
+            seal.iAwardItemNo = 10001;
+            seal.nAwardItemCnt = 1;
+            seal.iGiftShowID = 2;
             return notify;
         }
 

@@ -382,5 +382,53 @@ namespace Game.Tests
             Assert.Equal(101, Next(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK, accepted).stBody.stCSRequestAcceptTask.iTaskID);
             Assert.Null(UI.GetUI(UIID.UIID_TravelTaskUI));
         }
+
+        /// <summary>
+        /// The welfare panel's level-seal tab, when the server lists it, shows the seal's award and the gift of the
+        /// benefit table under the poster of its grade; its button claims the award.
+        /// </summary>
+        [Fact]
+        public void WelfareLevelSealTabShowsTheServersAwardAndClaimsIt()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_LIST, body =>
+            {
+                body.stCSNotifyBenefitTabList.iTabCnt = 2;
+                body.stCSNotifyBenefitTabList.abTabTypeList[0] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_TJBD_ACT;
+                body.stCSNotifyBenefitTabList.abTabTypeList[1] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_LEVEL_SEAL;
+            });
+            InGame.Deliver(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_DATA, body =>
+            {
+                CSResGetBenefitData data = body.stCSResGetBenefitData;
+                data.bFullFlag = 1;
+                CSOneBenefitAward seal = data.astAwardEntry[data.iAwardEntryCnt++];
+                seal.bAwardType = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_LEVEL_SEAL;
+                seal.bStatus = 1;
+                seal.bSendType = (byte)CommonBool.COMMON_BOOL_YES;
+                seal.iAwardItemNo = 10001;
+                seal.nAwardItemCnt = 1;
+                seal.iGiftShowID = 2;
+                seal.stKey.iLevelSealGrade = 40;
+            });
+            ClickMenu("Button_Fuli");
+            InGame.RunUntil(() => InGame.Click("FuliPanel(Clone)/Tabs/6"));
+            FuliPanel ui = UI.GetUI<FuliPanel>(UIID.UIID_FuliPanel);
+            Assert.Contains("40", ui.m_TexPoster.text);
+            Assert.Equal(3, ui.m_goLevelSealAwardList.transform.childCount);
+            Assert.Equal(2, ui.m_goLevelSealAwardList.transform.GetChild(2).GetComponentInChildren<TelvoVex>().Props.Count);
+
+            int claimed = InGame.Sent(EnmCmdID.CS_BENEFIT_REQ_GET_AWARD).Count;
+            Click("FuliPanel(Clone)/Content/LevelSealPanel/GetButton");
+            CSReqGetBenefitAward request = Next(EnmCmdID.CS_BENEFIT_REQ_GET_AWARD, claimed).stBody.stCSReqGetBenefitAward;
+            Assert.Equal((byte)pelnelix.BenefitTabType.BENEFIT_TYPE_LEVEL_SEAL, request.bAwardType);
+            Assert.Equal(40, request.stKey.iLevelSealGrade);
+            Click("FuliPanel(Clone)/CloseButton");
+            InGame.Deliver(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_DATA, body => body.stCSResGetBenefitData.bFullFlag = 1);
+            InGame.Deliver(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_LIST, body =>
+            {
+                body.stCSNotifyBenefitTabList.iTabCnt = 1;
+                body.stCSNotifyBenefitTabList.abTabTypeList[0] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_TJBD_ACT;
+            });
+        }
     }
 }
