@@ -113,7 +113,7 @@ namespace GameStart
             FillFields(ui.m_RideEquip.m_StarSuiteBtn);
             ui.m_RideEquip.m_ColorSuiteEff = Part<SuiteColorEff>("ColorSuiteEff", ui.m_RideEquip.gameObject);
             FillFields(ui.m_RideEquip);
-            Part<AvatarDrag>("Avatar_Image", ui.m_RideEquip.m_equip);
+            ui.m_RideEquip.m_RideAvatarDrag = Part<AvatarDrag>("Avatar_Image", ui.m_RideEquip.m_equip);
             return go;
         }
 
@@ -134,6 +134,7 @@ namespace GameStart
             TelvoVex[] skills = Boxes("SkillIcons", go, 10);
             for (int i = 0; i < skills.Length; i++)
             {
+                Node("Lock", skills[i].gameObject, false);
                 UnityEventTools.AddIntPersistentListener(skills[i].gameObject.AddComponent<Button>().onClick,
                     (UnityAction<int>)Delegate.CreateDelegate(typeof(UnityAction<int>), panel, "OnClickSkill"), i);
             }
@@ -151,8 +152,11 @@ namespace GameStart
             GameObject go = View("Ride_Forge");
             Component panel = SubPanel(go);
             Set(panel, "m_ForgeBTN", Call("ForgeBTN", go, panel, "OnClickForge").gameObject);
+            Label("Text", go.transform.Find("ForgeBTN").gameObject);
             Set(panel, "m_SaveBTN", Call("SaveBTN", go, panel, "OnClickSave").gameObject);
+            Label("Text", go.transform.Find("SaveBTN").gameObject);
             Set(panel, "m_RideSelectBTN", Call("RideSelectBTN", go, panel, "OnEatRideOpen").gameObject.AddComponent<TelvoVex>());
+            Node("Image", go.transform.Find("RideSelectBTN").gameObject);
             Set(panel, "m_DaweiWanSelectBTN", Call("DaweiWanSelectBTN", go, panel, "OnCheckDaWeiWan").gameObject.AddComponent<TelvoVex>());
             GameObject eat = Node("EathorsePanel", go, false);
             Set(panel, "m_EathorsePanel", eat);
@@ -171,6 +175,7 @@ namespace GameStart
             TelvoVex[] skills = Boxes("SkillIcons", go, 10);
             for (int i = 0; i < skills.Length; i++)
             {
+                Node("Lock", skills[i].gameObject, false);
                 UnityEventTools.AddIntPersistentListener(skills[i].gameObject.AddComponent<Button>().onClick,
                     (UnityAction<int>)Delegate.CreateDelegate(typeof(UnityAction<int>), panel, "OnClickSkill"), i);
             }
@@ -264,11 +269,16 @@ namespace GameStart
             GameObject icons = Node("RideIcons", go);
             ui.m_RideIcons = new TelvoVex[RideUI.m_nMaxRideSlots];
             ui.m_RideIconStandbyTexts = new Text[ui.m_RideIcons.Length];
+            ui.m_JiaoBiao = new GameObject[ui.m_RideIcons.Length];
             for (int i = 0; i < ui.m_RideIcons.Length; i++)
             {
-                Button icon = IntBtn("RideIcon" + (i + 1), icons, ui.OnRideIconSelected, i);
+                GameObject slot = Node("RideSlot" + (i + 1), icons);
+                Button icon = IntBtn("RideIcon" + (i + 1), slot, ui.OnRideIconSelected, i);
                 ui.m_RideIcons[i] = icon.gameObject.AddComponent<TelvoVex>();
                 ui.m_RideIconStandbyTexts[i] = Label("Standby", icon.gameObject);
+                Node("Kuang", slot, false);
+                Part<Image>("G", icon.gameObject, false);
+                ui.m_JiaoBiao[i] = Node("JiaoBiao", icon.gameObject, false);
             }
             ui.m_GrowthStarImages = Images("GrowthStars", go, (int)RideUI.m_nMaxGrowthStars);
             ui.m_Selected = Btn("Selected", go, ui.OnSeeSelectedTips).gameObject.AddComponent<TelvoVex>();
@@ -282,11 +292,9 @@ namespace GameStart
             ui.RemoveRideBtn = Btn("RemoveRideBtn", go, ui.OnClickRemoveRide).gameObject;
             Btn("CloseBtn", go, ui.OnClickClose);
             Btn("HelpBtn", go, ui.OnHelp);
-            ui.m_JiaoBiao = new GameObject[2];
             ui.m_HeartEffect = new GameObject[2];
             for (int i = 0; i < 2; i++)
             {
-                ui.m_JiaoBiao[i] = Node("JiaoBiao" + (i + 1), go, false);
                 ui.m_HeartEffect[i] = Node("HeartEffect" + (i + 1), go, false);
             }
             ui.m_AnglePos = new Vector3[2];

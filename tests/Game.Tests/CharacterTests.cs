@@ -265,6 +265,38 @@ namespace Game.Tests
             Close(UIID.UIID_RideUI);
         }
 
+        /// <summary>Three first-generation mounts of the mount table's kinds 1 and 2, the first of them ridden.</summary>
+        private static void ThreeMounts()
+        {
+            InGame.Deliver(EnmCmdID.CS_SYNC_RIDE_INFO, body =>
+            {
+                body.stCSSyncRideInfo.bType = (byte)ENMSyncRideType.ENM_SYNC_RIDE_COVER_TYPE;
+                body.stCSSyncRideInfo.ullMajorRide = 1;
+                body.stCSSyncRideInfo.bRideCnt = 3;
+                for (int i = 0; i < 3; i++)
+                {
+                    body.stCSSyncRideInfo.stRideInfo[i].ullRideGID = (ulong)(i + 1);
+                    body.stCSSyncRideInfo.stRideInfo[i].iRideID = (ushort)(i % 2 + 1);
+                    body.stCSSyncRideInfo.stRideInfo[i].bGeneration = 1;
+                }
+            });
+        }
+
+        /// <summary>The forge tab asks the server for the refine values of the mount picked in the list.</summary>
+        [Fact]
+        public void ForgeTabAsksForThePickedMountsRefineValues()
+        {
+            InGame.Enter();
+            ThreeMounts();
+            Open<RideUI>("Button_Ride", UIID.UIID_RideUI);
+            Assert.True(InGame.Click("RideIcon2"));
+            int asked = InGame.Sent(EnmCmdID.CS_REQ_REFINE_INFO).Count;
+            Assert.True(InGame.Click("Ride_ForgeTab"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_REFINE_INFO).Count > asked);
+            Assert.Equal(2ul, InGame.Sent(EnmCmdID.CS_REQ_REFINE_INFO)[asked].stBody.stCSReqRefineInfo.ullRideGID);
+            Close(UIID.UIID_RideUI);
+        }
+
         /// <summary>The auto-battle button on the menu bar turns the hero's auto combat on, and again off.</summary>
         [Fact]
         public void AutoBattleButtonTurnsAutoCombatOnAndOff()
