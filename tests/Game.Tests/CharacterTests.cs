@@ -295,6 +295,7 @@ namespace Game.Tests
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_REFINE_INFO).Count > asked);
             Assert.Equal(2ul, InGame.Sent(EnmCmdID.CS_REQ_REFINE_INFO)[asked].stBody.stCSReqRefineInfo.ullRideGID);
             Close(UIID.UIID_RideUI);
+            InGame.Deliver(EnmCmdID.CS_SYNC_RIDE_INFO, body => body.stCSSyncRideInfo.bType = (byte)ENMSyncRideType.ENM_SYNC_RIDE_COVER_TYPE);
         }
 
         /// <summary>The auto-battle button on the menu bar turns the hero's auto combat on, and again off.</summary>
