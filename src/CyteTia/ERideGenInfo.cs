@@ -2,7 +2,7 @@ namespace CyteTia
 {
     public enum ERideGenInfo
     {
-        ERIDE_GEN_FIRST = 0,
-        ERIDE_GEN_SEC = 1,
+        ERIDE_GEN_FIRST = 1,
+        ERIDE_GEN_SEC = 2,
     }
 }

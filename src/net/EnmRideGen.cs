@@ -2,6 +2,6 @@ namespace net
 {
 	public enum EnmRideGen
 	{
-		Enm_Ride_Gen_1 = 0,
+		Enm_Ride_Gen_1 = 1,
 	}
 }
