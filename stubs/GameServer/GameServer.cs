@@ -209,7 +209,7 @@ namespace GameServer
                         // Notifications, built as replies to no request.
                         Write(stream, BenefitTabs());
                         Write(stream, BenefitAwards());
-                        Write(stream, TreasureBag(Reply(new CSPKG(), EnmCmdID.CS_RES_OPEN_TJBD_EXCHANGE_TAG)));
+                        Write(stream, TreasureBag(Notify(EnmCmdID.CS_RES_OPEN_TJBD_EXCHANGE_TAG)));
                         Write(stream, LevelSeal());
                         Write(stream, Notify(EnmCmdID.CS_SEAL_NOTIFY_FIRST_SEAL_BATTON));
                         Write(stream, StatuaryWish());
@@ -584,10 +584,7 @@ namespace GameServer
         /// </summary>
         private static CSPKG MemberGifts()
         {
-            CSPKG notify = new CSPKG();
-            notify.stHead.dwCmdID = (uint)EnmCmdID.CS_SNS_NOTIFY_JOIN_VIP_AWARD_INFO;
-            notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
-            notify.stBody.construct((long)EnmCmdID.CS_SNS_NOTIFY_JOIN_VIP_AWARD_INFO);
+            CSPKG notify = Notify(EnmCmdID.CS_SNS_NOTIFY_JOIN_VIP_AWARD_INFO);
             notify.stBody.stCSSnsNotifyJoinVipAwardInfo.bEntryCnt = 2;
             notify.stBody.stCSSnsNotifyJoinVipAwardInfo.astAwardInfo[1].bIsSuper = 1;
             return notify;
@@ -599,10 +596,7 @@ namespace GameServer
         /// </summary>
         private static CSPKG ActorProp(Session session)
         {
-            CSPKG notify = new CSPKG();
-            notify.stHead.dwCmdID = (uint)EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR;
-            notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
-            notify.stBody.construct((long)EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR);
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR);
             notify.stBody.stCSNotifyActorProp.dwPlayerID = (uint)session.m_PlayerID;
             CuttingRoleBaseInfo prop = notify.stBody.stCSNotifyActorProp.stActorProp;
             RoleListBriefData role = session.m_Role;
@@ -631,10 +625,7 @@ namespace GameServer
         /// </summary>
         private static CSPKG LevelSeal()
         {
-            CSPKG notify = new CSPKG();
-            notify.stHead.dwCmdID = (uint)EnmCmdID.CS_SEAL_NOTIFY_CURRENT_SEAL_INFO;
-            notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
-            notify.stBody.construct((long)EnmCmdID.CS_SEAL_NOTIFY_CURRENT_SEAL_INFO);
+            CSPKG notify = Notify(EnmCmdID.CS_SEAL_NOTIFY_CURRENT_SEAL_INFO);
             notify.stBody.stCSNotifyCurrentLevelSealInfo.iLevel = LevelSealLevel;
             notify.stBody.stCSNotifyCurrentLevelSealInfo.bSealStatus = (byte)ELevelSealStatus.Sealed;
             return notify;
@@ -646,10 +637,7 @@ namespace GameServer
         /// </summary>
         private static CSPKG TaskInfo()
         {
-            CSPKG notify = new CSPKG();
-            notify.stHead.dwCmdID = (uint)EnmCmdID.CS_CMD_NOTIFY_TASK_INFO;
-            notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
-            notify.stBody.construct((long)EnmCmdID.CS_CMD_NOTIFY_TASK_INFO);
+            CSPKG notify = Notify(EnmCmdID.CS_CMD_NOTIFY_TASK_INFO);
             return notify;
         }
 
@@ -699,7 +687,7 @@ namespace GameServer
         /// </summary>
         private static CSPKG BenefitTabs()
         {
-            CSPKG notify = Reply(new CSPKG(), EnmCmdID.CS_BENEFIT_NOTIFY_TAB_LIST);
+            CSPKG notify = Notify(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_LIST);
             notify.stBody.stCSNotifyBenefitTabList.iTabCnt = 2;
             notify.stBody.stCSNotifyBenefitTabList.abTabTypeList[0] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_TJBD_ACT;
             notify.stBody.stCSNotifyBenefitTabList.abTabTypeList[1] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_LEVEL_SEAL;
@@ -712,7 +700,7 @@ namespace GameServer
         /// </summary>
         private static CSPKG BenefitAwards()
         {
-            CSPKG notify = Reply(new CSPKG(), EnmCmdID.CS_BENEFIT_NOTIFY_TAB_DATA);
+            CSPKG notify = Notify(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_DATA);
             CSResGetBenefitData data = notify.stBody.stCSResGetBenefitData;
             data.bFullFlag = 1;
             CSOneBenefitAward seal = data.astAwardEntry[data.iAwardEntryCnt++];
@@ -773,10 +761,7 @@ namespace GameServer
         /// </summary>
         private static CSPKG StatuaryWish()
         {
-            CSPKG notify = new CSPKG();
-            notify.stHead.dwCmdID = (uint)EnmCmdID.CS_STATUARY_RES_NOTIFY_WISH_CONSUME_MONEY;
-            notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
-            notify.stBody.construct((long)EnmCmdID.CS_STATUARY_RES_NOTIFY_WISH_CONSUME_MONEY);
+            CSPKG notify = Notify(EnmCmdID.CS_STATUARY_RES_NOTIFY_WISH_CONSUME_MONEY);
             CSNoitfyStatuaryWishConsumeMoney wish = notify.stBody.stCSNoitfyStatuaryWishConsumeMoney;
             wish.bIsNextWishFree = 1;
             wish.bConsumeType = (byte)EnmMoneyType.ENM_MONEY_TYPE_SILVER;
@@ -847,10 +832,7 @@ namespace GameServer
         /// </summary>
         private static CSPKG FamilyCupStatus()
         {
-            CSPKG notify = new CSPKG();
-            notify.stHead.dwCmdID = (uint)EnmCmdID.CS_NOTIFY_FAMILY_CUP_STATUS;
-            notify.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
-            notify.stBody.construct((long)EnmCmdID.CS_NOTIFY_FAMILY_CUP_STATUS);
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_FAMILY_CUP_STATUS);
             notify.stBody.stCSNotifyFamilyCupStatus.bState = (byte)EnmFamilyCupClientStatus.ENM_FAMILY_CUP_CLIENT_STATUS_ENROLL;
             return notify;
         }
@@ -904,11 +886,8 @@ namespace GameServer
 
         private static CSPKG Reply(CSPKG req, EnmCmdID cmd)
         {
-            CSPKG rsp = new CSPKG();
-            rsp.stHead.dwCmdID = (uint)cmd;
-            rsp.stHead.wVersion = (ushort)CSPKG.CURRVERSION;
+            CSPKG rsp = Notify(cmd);
             rsp.stHead.dwCliSeq = req.stHead.dwCliSeq;
-            rsp.stBody.construct((long)cmd);
             return rsp;
         }
 
