@@ -219,6 +219,11 @@ namespace GameServer
                         Write(stream, FamilyCupStatus());
                         Write(stream, BeginnerSignin());
                     }
+                    if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_NOTIFY_JOIN_FAMILY)
+                    {
+                        Write(stream, HeldCity(session, rsp.stBody.stCSNotifyJoinFamily.stFamilyInfo));
+                        Write(stream, FundShareDue());
+                    }
                 }
             }
             catch (IOException)
@@ -384,8 +389,19 @@ namespace GameServer
                         family.stSelfData.bGender = session.m_Role.bGender;
                         family.stSelfData.bOfficialPos = (byte)ENMFamilyOfficialPosition.ENM_FAMILY_POS_MASTER;
                         family.stFamilyMemberList.astMemberList[family.stFamilyMemberList.wMemberNum++] = family.stSelfData;
+                        // Nobody else plays here: the new family ranked first yesterday, its rank award is due, and it holds
+                        // its country's city on the map where new roles start.
+                        family.bRankAward = (byte)EnmFamilyActAwardStat.ENM_FAMILY_ACT_HAS_AWARD;
+                        family.iOccupyMapID = m_StartPos[0];
                         m_Families.Add(family);
                         m_Log.WriteLine("family {0} '{1}' created by role {2}", family.ullFamilyGID, StringUtility.UTF8BytesToString(ref family.szName), session.m_Role.ullUID);
+                        return rsp;
+                    case EnmCmdID.CS_REQ_FAMILY_RANK_AWARD:
+                        // The award is claimed.
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_FAMILY_INFO_UPDATE);
+                        FamilyBaseAttrPair claimed = rsp.stBody.stCSNotifyFamilyInfoUpdate.stBaseAttr.astAttrPair[rsp.stBody.stCSNotifyFamilyInfoUpdate.stBaseAttr.bAttrNum++];
+                        claimed.bType = (byte)ENMFamilyBaseAttr.ENM_FAMILY_BASE_ATTR_RANK_AWARD;
+                        claimed.stValue.bValue = (byte)EnmFamilyActAwardStat.ENM_FAMILY_ACT_GET_AWARD;
                         return rsp;
                     case EnmCmdID.CS_REQ_GET_FAMILY_LIST:
                         rsp = Reply(req, EnmCmdID.CS_RES_GET_FAMILY_LIST);
@@ -834,6 +850,35 @@ namespace GameServer
         {
             CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_FAMILY_CUP_STATUS);
             notify.stBody.stCSNotifyFamilyCupStatus.bState = (byte)EnmFamilyCupClientStatus.ENM_FAMILY_CUP_CLIENT_STATUS_ENROLL;
+            return notify;
+        }
+
+        /// <summary>
+        /// The cities of the role's country (1525): the one its family holds.
+        /// </summary>
+        private static CSPKG HeldCity(Session session, ClientFamilyInfo family)
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_COUNTRY_NOTIFY_UPDATE_CITY_DATA);
+            CountryCityDataForClient cities = notify.stBody.stNotifyUpdateCityData.stCountryCityData;
+            cities.bCountryID = session.m_Role.bCountryID;
+            OccupyCityData city = cities.astOccupyCityData[cities.bOccupyCityNum++];
+            city.iMapID = family.iOccupyMapID;
+            city.ullOccupyFamilyGID = family.ullFamilyGID;
+            city.szOccupyFamilyName = family.szName;
+            city.ullMasterRoleID = family.ullMasterRoleID;
+            city.szMasterRoleName = family.szMasterRoleName;
+            return notify;
+        }
+
+        /// <summary>
+        /// The family's change (3003) that its share of the fund, from the city it holds, is due.
+        /// </summary>
+        private static CSPKG FundShareDue()
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_FAMILY_INFO_UPDATE);
+            FamilyBaseAttrPair due = notify.stBody.stCSNotifyFamilyInfoUpdate.stBaseAttr.astAttrPair[notify.stBody.stCSNotifyFamilyInfoUpdate.stBaseAttr.bAttrNum++];
+            due.bType = (byte)ENMFamilyBaseAttr.ENM_FAMILY_BASE_ATTR_ALLOCFUND_AWARD;
+            due.stValue.bValue = (byte)EnmFamilyActAwardStat.ENM_FAMILY_ACT_HAS_AWARD;
             return notify;
         }
 

@@ -412,17 +412,23 @@ namespace Game.Tests
             Assert.Equal(20001u, Next(EnmCmdID.CS_REQ_USE_FAMILY_GOODS, gifts).stBody.stCSReqUseFamilyGoods.dwGoodsID);
         }
 
-        /// <summary>The welfare tab lists the table's five benefits; when the server has said the rank award is due, its button claims it.</summary>
+        /// <summary>
+        /// The welfare tab lists the table's five benefits; when the server has said the rank award and the fund share
+        /// are due, their buttons claim them.
+        /// </summary>
         [Fact]
-        public void WelfareListsTheBenefitsAndClaimsTheRankAward()
+        public void WelfareListsTheBenefitsAndClaimsTheRankAwardAndFundShare()
         {
             Enter();
             JoinFamily(ENMFamilyOfficialPosition.ENM_FAMILY_POS_MEMBER);
             InGame.Deliver(EnmCmdID.CS_NOTIFY_FAMILY_INFO_UPDATE, body =>
             {
-                FamilyBaseAttrPair pair = body.stCSNotifyFamilyInfoUpdate.stBaseAttr.astAttrPair[body.stCSNotifyFamilyInfoUpdate.stBaseAttr.bAttrNum++];
-                pair.bType = (byte)ENMFamilyBaseAttr.ENM_FAMILY_BASE_ATTR_RANK_AWARD;
-                pair.stValue.bValue = (byte)EnmFamilyActAwardStat.ENM_FAMILY_ACT_HAS_AWARD;
+                foreach (ENMFamilyBaseAttr award in new ENMFamilyBaseAttr[] { ENMFamilyBaseAttr.ENM_FAMILY_BASE_ATTR_RANK_AWARD, ENMFamilyBaseAttr.ENM_FAMILY_BASE_ATTR_ALLOCFUND_AWARD })
+                {
+                    FamilyBaseAttrPair pair = body.stCSNotifyFamilyInfoUpdate.stBaseAttr.astAttrPair[body.stCSNotifyFamilyInfoUpdate.stBaseAttr.bAttrNum++];
+                    pair.bType = (byte)award;
+                    pair.stValue.bValue = (byte)EnmFamilyActAwardStat.ENM_FAMILY_ACT_HAS_AWARD;
+                }
             });
             FamilyMainUI main = OpenFamily("FamilyWelfareToggle");
             InGame.RunUntil(() => main.WelfareGO != null);
@@ -433,6 +439,9 @@ namespace Game.Tests
             int claims = InGame.Sent(EnmCmdID.CS_REQ_FAMILY_RANK_AWARD).Count;
             Click("Item1/WelfareButton");
             Next(EnmCmdID.CS_REQ_FAMILY_RANK_AWARD, claims);
+            int shares = InGame.Sent(EnmCmdID.CS_REQ_GET_FAMILY_TREASURY_ASSIGN_INFO).Count;
+            Click("Item2/WelfareButton");
+            Next(EnmCmdID.CS_REQ_GET_FAMILY_TREASURY_ASSIGN_INFO, shares);
         }
 
         /// <summary>The info panel's manor button opens the buildings; the master upgrades the one picked.</summary>
