@@ -72,6 +72,13 @@ namespace GameServer
         private const uint FamousPWorldID = 3;
         // The imperial board's task it hands out (c_daily_task_baseinfo too).
         private const int BoardTask = 201;
+        // The SGZ city (1 of the client's battle strip table) readying for its battle, at the first bet level
+        // (c_sgz_bet_conf.bin).
+        private const int SgzCity = 1;
+        private const int SgzReadinessLevel = 1;
+        // Moving to another country costs EmigrateSilver silver; a country takes EmigrateInMax movers a day.
+        private const int EmigrateSilver = 500;
+        private const int EmigrateInMax = 10;
         private static readonly string[] ms_Surnames = { "趙", "錢", "孫", "李", "周", "吳", "鄭", "王" };
         private static readonly string[] ms_MaleGivenNames = { "雲", "飛", "龍", "武", "傑", "強", "義", "翔" };
         private static readonly string[] ms_FemaleGivenNames = { "月", "雪", "婷", "芳", "玲", "燕", "蓉", "霞" };
@@ -217,6 +224,7 @@ namespace GameServer
                         Write(stream, BagItems());
                         Write(stream, BankSlots());
                         Write(stream, FamilyCupStatus());
+                        Write(stream, SgzCityStatus());
                         Write(stream, BeginnerSignin());
                     }
                 }
@@ -568,6 +576,26 @@ namespace GameServer
                         return TreasureBag(Reply(req, EnmCmdID.CS_RES_OPEN_TJBD_EXCHANGE_TAG));
                     case EnmCmdID.CS_SEAL_REQ_CURRENT_SEAL_INFO:
                         return LevelSeal();
+                    case EnmCmdID.CS_COUNTRY_REQ_EMIGRATE_COST:
+                        // Every country, the role's own too, at one price; nobody has moved today.
+                        rsp = Reply(req, EnmCmdID.CS_COUNTRY_RES_EMIGRATE_COST);
+                        CSResEmigrateCost cost = rsp.stBody.stCSResEmigrateCost;
+                        for (cost.iCountryNum = 0; cost.iCountryNum < MACROS_COMM_MACRO.MAX_COUNTRY_NUM; cost.iCountryNum++)
+                        {
+                            CountryEmigrateCost country = cost.astCountryEmigrateCost[cost.iCountryNum];
+                            country.bCountry = (byte)(cost.iCountryNum + 1);
+                            country.bCountryPowerType = 1;
+                            country.bConsumeType = (byte)EnmMoneyType.ENM_MONEY_TYPE_SILVER;
+                            country.iConsumeNum = EmigrateSilver;
+                            country.iEmigrateInNumMax = EmigrateInMax;
+                        }
+                        return rsp;
+                    case EnmCmdID.CS_REQ_SGZ_READINESS_INFO:
+                        rsp = Reply(req, EnmCmdID.CS_RES_SGZ_READINESS_INFO);
+                        rsp.stBody.stCSCSResSgzReadinessInfo.iCityCount = 1;
+                        rsp.stBody.stCSCSResSgzReadinessInfo.stCityReadinessData[0].iCityID = SgzCity;
+                        rsp.stBody.stCSCSResSgzReadinessInfo.stCityReadinessData[0].iReadinessLevel = SgzReadinessLevel;
+                        return rsp;
                 }
                 return req.stHead.dwCliSeq != 0 ? EmptyReply(req) : null;
             }
@@ -834,6 +862,18 @@ namespace GameServer
         {
             CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_FAMILY_CUP_STATUS);
             notify.stBody.stCSNotifyFamilyCupStatus.bState = (byte)EnmFamilyCupClientStatus.ENM_FAMILY_CUP_CLIENT_STATUS_ENROLL;
+            return notify;
+        }
+
+        /// <summary>
+        /// The SGZ cities' status (15325), as a role entering the game is told it: SgzCity readies for its battle.
+        /// </summary>
+        private static CSPKG SgzCityStatus()
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_SGZ_CITY_STATUS);
+            notify.stBody.stCSNotifySgzCityStatus.iCityCnt = 1;
+            notify.stBody.stCSNotifySgzCityStatus.astCityStatus[0].iCityID = SgzCity;
+            notify.stBody.stCSNotifySgzCityStatus.astCityStatus[0].bStatus = 1;
             return notify;
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using CyteTia;
 using CyteTia.Framework;
 using net;
@@ -289,9 +290,9 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A SGZ city readying for battle stands on the battle entry strip; its button asks for the cities' readiness,
-        /// whose answer opens the city's bet at its level from the bet table, and the bet is sent for that city. The
-        /// top level greys the bet.
+        /// A SGZ city readying for battle (as the server tells an entering role) stands on the battle entry strip; its
+        /// button asks for the cities' readiness, whose answer opens the city's bet at its level from the bet table,
+        /// and the bet is sent for that city. The top level greys the bet.
         /// </summary>
         [Fact]
         public void SgzCityBetFromTheBattleStrip()
@@ -328,7 +329,6 @@ namespace Game.Tests
             }
             finally
             {
-                InGame.Deliver(EnmCmdID.CS_NOTIFY_SGZ_CITY_STATUS, body => body.stCSNotifySgzCityStatus.iCityCnt = 0);
                 UI.DestroyUI(UIID.UIID_SGZZCbetUI);
                 UI.DestroyUI(UIID.UIID_WarBattleEnteryUI);
             }
@@ -490,25 +490,31 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The emigration NPC's answer of the five countries' prices opens the emigrate screen: the hero's own country
-        /// offers no move, another asks to confirm and then sends the move to that country.
+        /// The registrar's emigration option asks the server for the five countries' prices, whose answer opens the
+        /// emigrate screen at the stand-in's price: the hero's own country offers no move, another asks to confirm and
+        /// then sends the move to that country.
         /// </summary>
         [Fact]
         public void EmigrateMovesToTheChosenCountryAndNotToItsOwn()
         {
             InGame.Enter();
-            InGame.Deliver(EnmCmdID.CS_COUNTRY_RES_EMIGRATE_COST, body =>
+            int id = GameKernel.Get<INPCManager>(EServiceType.NPCManager).GetNPCsByNumber(50160).First();
+            SceneActor registrar = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetActorByID(id);
+            // The hero takes no tap just after entering the world: the player taps again each second until it does.
+            NPCDialog dialog = null;
+            System.Diagnostics.Stopwatch watch = new System.Diagnostics.Stopwatch();
+            InGame.RunUntil(() =>
             {
-                CSResEmigrateCost cost = body.stCSResEmigrateCost;
-                for (cost.iCountryNum = 0; cost.iCountryNum < MACROS_COMM_MACRO.MAX_COUNTRY_NUM; cost.iCountryNum++)
+                if (!watch.IsRunning || watch.ElapsedMilliseconds > 1000)
                 {
-                    cost.astCountryEmigrateCost[cost.iCountryNum].bCountry = (byte)(cost.iCountryNum + 1);
-                    cost.astCountryEmigrateCost[cost.iCountryNum].bCountryPowerType = 1;
-                    cost.astCountryEmigrateCost[cost.iCountryNum].bConsumeType = (byte)EnmMoneyType.ENM_MONEY_TYPE_SILVER;
-                    cost.astCountryEmigrateCost[cost.iCountryNum].iEmigrateInNumMax = 10;
+                    HeroPick.GetInstance().SelectTarget(registrar.gameObject, true, false);
+                    watch.Restart();
                 }
+                return (dialog = UI.GetUI<NPCDialog>(UIID.UIID_NPCDialog)) != null && dialog.gameObject.activeInHierarchy;
             });
+            Press(dialog.m_ActionBtnGameObjs[Array.FindIndex(dialog.m_ActionBtnTexts, label => label.text == "Emigrate")]);
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_EmigrateUI) != null && GameObject.Find("Country2/m_LimitText").GetComponent<UnityEngine.UI.Text>().text == "0/10人");
+            Assert.Equal("500", GameObject.Find("Country2/m_SelectText").GetComponent<UnityEngine.UI.Text>().text);
             Assert.Null(GameObject.Find("Country1/m_SelectBtn"));
             Assert.True(InGame.Click("Country2/m_SelectBtn"));
             Assert.True(InGame.Click("DoEmigrateButton"));
