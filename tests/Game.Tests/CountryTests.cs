@@ -214,9 +214,11 @@ namespace Game.Tests
             War(() =>
             {
                 Assert.True(InGame.Click("Button_WarToggle"));
-                InGame.RunUntil(() => GameObject.Find("WarButton(Clone)/EnterButton") != null);
+                WarBattleBtnUI button = null;
+                InGame.RunUntil(() => (button = Array.Find(Array.ConvertAll(UnityEngine.Object.FindObjectsOfType(typeof(WarBattleBtnUI)), b => (WarBattleBtnUI)b),
+                    b => b.mStBtnStatus != null && b.mStBtnStatus.m_iWarBattleType == (int)eWarBattleType.eCountryWar)) != null);
                 int before = InGame.Sent(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD).Count;
-                Assert.True(InGame.Click("WarButton(Clone)/EnterButton"));
+                Press(button.m_btnObj);
                 InGame.RunUntil(() => GameObject.Find("MessageBox(Clone)/OKButton") != null);
                 Assert.True(InGame.Click("MessageBox(Clone)/OKButton"));
                 InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD).Count > before);
