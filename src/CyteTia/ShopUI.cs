@@ -86,6 +86,10 @@ namespace CyteTia
                     m_Tabs[i].m_iCategoryID = lstCategory[i];
                 }
             }
+            foreach (SpecialPage page in m_dicSpecialPage.Values)
+            {
+                page.gameObject.SetActive(false);
+            }
             _SyncAccountBalance();
         }
 

@@ -144,25 +144,72 @@ namespace GameStart
             }
             ui.m_MoneyTypes = new EnmMoneyType[] { EnmMoneyType.ENM_MONEY_TYPE_GOLD, EnmMoneyType.ENM_MONEY_TYPE_BIND_GOLD };
             ui.m_MoneyTexts = new Text[] { Label("Gold", go), Label("BindGold", go) };
-            ui.m_CommonPage = Node("CommonPage", go).AddComponent<ShopCommonPage>();
-            ui.m_CommonPage.m_CommonYLScrollView = Node("Scroll", ui.m_CommonPage.gameObject).AddComponent<YLScrollView>();
-            ui.m_CommonPage.m_LocateMark = Node("LocateMark", ui.m_CommonPage.gameObject, false);
-            ui.m_CommonPage.m_Items = new ShopCommonItem[8];
-            for (int i = 0; i < ui.m_CommonPage.m_Items.Length; i++)
+            ui.m_CommonPage = CommonPage(Node("CommonPage", go), null);
+            if (dataSource == ShopType.eMall)
             {
-                GameObject cell = Node("Item" + (i + 1), ui.m_CommonPage.m_CommonYLScrollView.gameObject, false);
-                ShopCommonItem item = ui.m_CommonPage.m_Items[i] = cell.AddComponent<ShopCommonItem>();
-                item.m_Icon = Icon("Icon", cell);
-                item.m_Discount = Label("Discount", Node("DiscountTag", cell));
-                item.m_FlagPool = new Sprite[6];
-                FillFields(item);
-                Btn("BuyButton", cell, item.OnClickPurchaseButton);
+                BuildFashionPage(ui);
             }
             return go;
         }
 
+        /// <summary>
+        /// A page of eight goods cells, hidden until a page fills them; a cell's BuyButton opens the buy dialog, and
+        /// where the page takes a receiver, its TryOnButton passes the goods to it.
+        /// </summary>
+        static ShopCommonPage CommonPage(GameObject go, GameObject receiver)
+        {
+            ShopCommonPage page = go.AddComponent<ShopCommonPage>();
+            page.m_CommonYLScrollView = Node("Scroll", go).AddComponent<YLScrollView>();
+            page.m_LocateMark = Node("LocateMark", go, false);
+            page.m_Items = new ShopCommonItem[8];
+            for (int i = 0; i < page.m_Items.Length; i++)
+            {
+                GameObject cell = Node("Item" + (i + 1), page.m_CommonYLScrollView.gameObject, false);
+                ShopCommonItem item = page.m_Items[i] = cell.AddComponent<ShopCommonItem>();
+                item.m_Icon = Icon("Icon", cell);
+                item.m_Discount = Label("Discount", Node("DiscountTag", cell));
+                item.m_FlagPool = new Sprite[6];
+                if (receiver != null)
+                {
+                    item.m_MsgRcv = receiver;
+                    Btn("TryOnButton", cell, item.OnClickItem);
+                }
+                FillFields(item);
+                Btn("BuyButton", cell, item.OnClickPurchaseButton);
+            }
+            return page;
+        }
+
+        /// <summary>
+        /// The mall's special page of category 230 (FashionPage, which registers itself with the mall as it wakes and
+        /// shows when its tab is picked): a tab a child category of 230 in the table (two slots, a spare one hidden;
+        /// the page turns them on and off itself),
+        /// its own page of goods whose TryOnButton dresses the preview, the ride and hero previews (their cameras,
+        /// drag areas and images; the models are the hero's skeletons and mounts).
+        /// </summary>
+        static void BuildFashionPage(ShopUI shop)
+        {
+            FashionPage page = Node("FashionPage", shop.gameObject).AddComponent<FashionPage>();
+            page.m_MainUI = shop;
+            page.m_DataSource = ShopType.eMall;
+            GameObject tabs = Node("FashionTabs", page.gameObject);
+            UnityAction<bool>[] clicks = { page.OnClickTab1, page.OnClickTab2 };
+            page.m_ShopUITab = new ShopTabIndex[clicks.Length];
+            for (int i = 0; i < clicks.Length; i++)
+            {
+                Toggle tab = Check("FashionTab" + (i + 1), tabs, false);
+                UnityEventTools.AddPersistentListener<bool>(tab.onValueChanged, clicks[i]);
+                page.m_ShopUITab[i] = tab.gameObject.AddComponent<ShopTabIndex>();
+                page.m_ShopUITab[i].m_TableName = Label("Name", tab.gameObject);
+            }
+            page.m_CommonPage = CommonPage(Node("FashionGoods", page.gameObject), page.gameObject);
+            page.m_RideAvatarDrag = Node("RideAvatar", page.gameObject).AddComponent<AvatarDrag>();
+            page.m_ActorAvatarDrag = Node("ActorAvatar", page.gameObject).AddComponent<AvatarDrag>();
+            FillFields(page);
+        }
+
         /// <summary>The categories of the shop table each shop loads, in the table's order (ShopID 0: the mall, 1: the small shop).</summary>
-        static readonly int[] MallCategories = { 220, 240 };
+        static readonly int[] MallCategories = { 220, 240, 230 };
         static readonly int[] SmallShopCategories = { 1, 2 };
 
         /// <summary>The count starts at 1; the field's edits, the add, less and max buttons change it, Buy checks the money and sends.</summary>

@@ -36,6 +36,12 @@ namespace GameServer
         {
             new int[] { 1, 10001, (int)EnmMoneyType.ENM_MONEY_TYPE_BIND_GOLD, 10 }, new int[] { 2, 10004, (int)EnmMoneyType.ENM_MONEY_TYPE_GOLD, 20000 },
         };
+        // The mall's fashion page, its ride outfits (tab 0 of the shop table, under 230): the two outfits for gold.
+        private const int FashionTab = 0;
+        private static readonly int[][] ms_FashionGoods =
+        {
+            new int[] { 3, 20003, (int)EnmMoneyType.ENM_MONEY_TYPE_GOLD, 100 }, new int[] { 4, 20004, (int)EnmMoneyType.ENM_MONEY_TYPE_GOLD, 200 },
+        };
         private static readonly int[][] ms_SmallShopGoods =
         {
             new int[] { 11, 10001, (int)EnmMoneyType.ENM_MONEY_TYPE_BIND_SILVER, 100 }, new int[] { 12, 10003, (int)EnmMoneyType.ENM_MONEY_TYPE_BIND_SILVER, 200 },
@@ -483,8 +489,9 @@ namespace GameServer
                         return rsp;
                     case EnmCmdID.CS_REQ_OPEN_MALL:
                         rsp = Reply(req, EnmCmdID.CS_RES_OPEN_MALL);
-                        rsp.stBody.stCSResOpenMall.iTabCnt = 1;
+                        rsp.stBody.stCSResOpenMall.iTabCnt = 2;
                         ShopPage(rsp.stBody.stCSResOpenMall.astTabItemArr[0], MallTab, ms_MallGoods);
+                        ShopPage(rsp.stBody.stCSResOpenMall.astTabItemArr[1], FashionTab, ms_FashionGoods);
                         return rsp;
                     case EnmCmdID.CS_REQ_OPEN_SHOP:
                         rsp = Reply(req, EnmCmdID.CS_RES_OPEN_SHOP);

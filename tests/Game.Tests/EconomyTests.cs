@@ -54,11 +54,12 @@ namespace Game.Tests
             return InGame.Sent(cmd)[before];
         }
 
-        /// <summary>The mall, once it has started: its balance line shows the hero's gold.</summary>
+        /// <summary>The mall, once it has started: its fashion page has hidden and its balance line shows the hero's gold.</summary>
         private static ShopUI OpenMall()
         {
             ClickMenu("Button_Mall");
-            InGame.RunUntil(() => UI.GetUI(UIID.UIID_ShopUI) != null && UI.GetUI<ShopUI>(UIID.UIID_ShopUI).m_MoneyTexts[0].text.Length > 0);
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_ShopUI) != null && UI.GetUI<ShopUI>(UIID.UIID_ShopUI).m_MoneyTexts[0].text.Length > 0
+                && !UI.GetUI<ShopUI>(UIID.UIID_ShopUI).GetComponentInChildren<FashionPage>(true).gameObject.activeSelf);
             return UI.GetUI<ShopUI>(UIID.UIID_ShopUI);
         }
 
@@ -104,6 +105,41 @@ namespace Game.Tests
             Assert.True(InGame.Click("ShopBuyUI(Clone)/BuyButton"));
             CSReqMallBuy buy = Next(EnmCmdID.CS_REQ_MALL_BUY, before).stBody.stCSReqMallBuy;
             Assert.Equal(new int[] { 41, 10002, 2 }, new int[] { buy.iProductID, buy.iItemID, buy.iBuyCnt });
+            Close(UIID.UIID_ShopUI);
+        }
+
+        /// <summary>
+        /// The mall's fashion tab shows the fashion page with the ride outfits the server sent for its child category;
+        /// trying an outfit on dresses a new ride preview, and its buy sends that outfit.
+        /// </summary>
+        [Fact]
+        public void FashionPageTriesOnAndBuysTheServersRideOutfit()
+        {
+            InGame.Enter();
+            ShopUI mall = OpenMall();
+            FashionPage fashion = mall.GetComponentInChildren<FashionPage>(true);
+            Assert.True(InGame.Click("ShopUI(Clone)/Tabs/Tab3"));
+            Assert.True(fashion.gameObject.activeSelf && !mall.m_CommonPage.gameObject.activeSelf);
+            Assert.Equal("Ride outfits", fashion.m_ShopUITab[0].TableName);
+            InGame.Deliver(EnmCmdID.CS_RES_OPEN_MALL, body =>
+            {
+                body.stCSResOpenMall.iTabCnt = 1;
+                Page(body.stCSResOpenMall.astTabItemArr[0], (int)ShopCategory.eRide, new int[] { 43, 20004, (int)EnmMoneyType.ENM_MONEY_TYPE_GOLD, 200 });
+            });
+            Assert.True(InGame.Click("ShopUI(Clone)/Tabs/Tab3"));
+            Assert.Equal("Ride Outfit 2", fashion.m_CommonPage.m_Items[0].m_ItemName.text);
+            InGame.RunUntil(() => fashion.m_RideAvatarDrag.m_kTarget != null);
+
+            GameObject ride = fashion.m_RideAvatarDrag.m_kTarget;
+            Assert.True(InGame.Click("FashionPage/FashionGoods/Scroll/Item1/TryOnButton"));
+            InGame.RunUntil(() => fashion.m_RideAvatarDrag.m_kTarget != ride);
+            Assert.Equal(fashion.m_RideAvatarCamera.transform, fashion.m_RideAvatarDrag.m_kTarget.transform.parent);
+
+            int before = InGame.Sent(EnmCmdID.CS_REQ_MALL_BUY).Count;
+            Assert.True(InGame.Click("FashionPage/FashionGoods/Scroll/Item1/BuyButton"));
+            InGame.RunUntil(() => InGame.Click("ShopBuyUI(Clone)/BuyButton"));
+            CSReqMallBuy buy = Next(EnmCmdID.CS_REQ_MALL_BUY, before).stBody.stCSReqMallBuy;
+            Assert.Equal(new int[] { 43, 20004, 1 }, new int[] { buy.iProductID, buy.iItemID, buy.iBuyCnt });
             Close(UIID.UIID_ShopUI);
         }
 
