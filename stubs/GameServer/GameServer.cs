@@ -88,6 +88,7 @@ namespace GameServer
         {
             public int m_PlayerID;
             public RoleListBriefData m_Role;
+            public bool m_Dropped;
         }
 
         /// <summary>Each request as it was decoded, on the connection's thread (for tests in the same process).</summary>
@@ -224,6 +225,12 @@ namespace GameServer
                         Write(stream, BankSlots());
                         Write(stream, FamilyCupStatus());
                         Write(stream, BeginnerSignin());
+                    }
+                    if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_RES_FIN_CHANGE_MAP && !session.m_Dropped)
+                    {
+                        // The first map the role has loaded, where it entered: one drop for it beside it.
+                        session.m_Dropped = true;
+                        Write(stream, Drop(session));
                     }
                 }
             }
@@ -687,6 +694,24 @@ namespace GameServer
                 item.bBriefInfoType = (byte)EnmMallBriefInfoType.ENM_INFO_STR;
                 item.stBriefInfo.szText = StringUtility.StringToUTF8Bytes("Goods " + goods[i][0]);
             }
+        }
+
+        /// <summary>
+        /// A drop (2412) of Item 1 for the session's player, one unit beside where a role enters.
+        /// </summary>
+        private CSPKG Drop(Session session)
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_ITEM_DROP_INFO);
+            CSNotifyItemDropInfo drop = notify.stBody.stCSNotifyItemDropInfo;
+            drop.iDropID = 1;
+            drop.bDispType = 1;
+            drop.stPosInfo.x = m_StartPos[1] + 100;
+            drop.stPosInfo.z = m_StartPos[2];
+            drop.bDropNum = 1;
+            drop.astDropList[0].iPlayerID = session.m_PlayerID;
+            drop.astDropList[0].bDropType = (byte)EnmDropType.ITEM_DROP_TYPE_ITEM;
+            drop.astDropList[0].stDropInfo.stItemDrop.iItemNO = 10001;
+            return notify;
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using CyteTia;
 using CyteTia.Framework;
@@ -445,10 +446,11 @@ namespace Game.Tests
                 drop.astDropList[0].bDropType = (byte)EnmDropType.ITEM_DROP_TYPE_ITEM;
                 drop.astDropList[0].stDropInfo.stItemDrop.iItemNO = 10001;
             });
-            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_PICKUP_ITEM).Count > before);
-            CSReqPickUpItem pick = InGame.Sent(EnmCmdID.CS_REQ_PICKUP_ITEM).Last().stBody.stCSReqPickUpItem;
+            // The drop the stand-in gives a role entering the world may be picked up meanwhile.
+            Func<CSPKG, bool> ours = p => p.stBody.stCSReqPickUpItem.astPickItems[0].iDropID == 7;
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_PICKUP_ITEM).Skip(before).Any(ours));
+            CSReqPickUpItem pick = InGame.Sent(EnmCmdID.CS_REQ_PICKUP_ITEM).Skip(before).First(ours).stBody.stCSReqPickUpItem;
             Assert.Equal(1, pick.bPickNum);
-            Assert.Equal(7, pick.astPickItems[0].iDropID);
             Assert.Equal(2, pick.astPickItems[0].bIndex);
         }
 
