@@ -121,7 +121,7 @@ namespace GameStart
         /// <summary>
         /// A shop window over the shop of that type: one tab a category of the shop table (a click shows that
         /// category's first page; the tabs follow the table's order of the categories), the balance of gold and
-        /// bind gold, and the common page of eight goods cells, hidden until a page fills them.
+        /// bind gold, the common page of eight goods cells, hidden until a page fills them, and the mall's fashion page.
         /// </summary>
         static GameObject BuildShop<T>(string name, ShopType dataSource) where T : ShopUI
         {
@@ -183,9 +183,8 @@ namespace GameStart
         /// <summary>
         /// The mall's special page of category 230 (FashionPage, which registers itself with the mall as it wakes and
         /// shows when its tab is picked): a tab a child category of 230 in the table (two slots, a spare one hidden;
-        /// the page turns them on and off itself),
-        /// its own page of goods whose TryOnButton dresses the preview, the ride and hero previews (their cameras,
-        /// drag areas and images; the models are the hero's skeletons and mounts).
+        /// the page turns them on and off itself), its own page of goods whose TryOnButton dresses the preview, the
+        /// ride and hero previews (their cameras, drag areas and images; the models are the hero's skeletons and mounts).
         /// </summary>
         static void BuildFashionPage(ShopUI shop)
         {
