@@ -36,6 +36,12 @@ namespace GameServer
         {
             new int[] { 1, 10001, (int)EnmMoneyType.ENM_MONEY_TYPE_BIND_GOLD, 10 }, new int[] { 2, 10004, (int)EnmMoneyType.ENM_MONEY_TYPE_GOLD, 20000 },
         };
+        // The mall's fashion page, its ride outfits (tab 0 of the shop table, under 230): the two outfits for gold.
+        private const int FashionTab = 0;
+        private static readonly int[][] ms_FashionGoods =
+        {
+            new int[] { 3, 20003, (int)EnmMoneyType.ENM_MONEY_TYPE_GOLD, 100 }, new int[] { 4, 20004, (int)EnmMoneyType.ENM_MONEY_TYPE_GOLD, 200 },
+        };
         private static readonly int[][] ms_SmallShopGoods =
         {
             new int[] { 11, 10001, (int)EnmMoneyType.ENM_MONEY_TYPE_BIND_SILVER, 100 }, new int[] { 12, 10003, (int)EnmMoneyType.ENM_MONEY_TYPE_BIND_SILVER, 200 },
@@ -89,6 +95,7 @@ namespace GameServer
         {
             public int m_PlayerID;
             public RoleListBriefData m_Role;
+            public bool m_Dropped;
         }
 
         /// <summary>Each request as it was decoded, on the connection's thread (for tests in the same process).</summary>
@@ -231,6 +238,12 @@ namespace GameServer
                     {
                         Write(stream, HeldCity(session, rsp.stBody.stCSNotifyJoinFamily.stFamilyInfo));
                         Write(stream, FundShareDue());
+                    }
+                    if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_RES_FIN_CHANGE_MAP && !session.m_Dropped)
+                    {
+                        // The first map the role has loaded, where it entered: one drop for it beside it.
+                        session.m_Dropped = true;
+                        Write(stream, Drop(session));
                     }
                 }
             }
@@ -507,8 +520,9 @@ namespace GameServer
                         return rsp;
                     case EnmCmdID.CS_REQ_OPEN_MALL:
                         rsp = Reply(req, EnmCmdID.CS_RES_OPEN_MALL);
-                        rsp.stBody.stCSResOpenMall.iTabCnt = 1;
+                        rsp.stBody.stCSResOpenMall.iTabCnt = 2;
                         ShopPage(rsp.stBody.stCSResOpenMall.astTabItemArr[0], MallTab, ms_MallGoods);
+                        ShopPage(rsp.stBody.stCSResOpenMall.astTabItemArr[1], FashionTab, ms_FashionGoods);
                         return rsp;
                     case EnmCmdID.CS_REQ_OPEN_SHOP:
                         rsp = Reply(req, EnmCmdID.CS_RES_OPEN_SHOP);
@@ -724,6 +738,24 @@ namespace GameServer
                 item.bBriefInfoType = (byte)EnmMallBriefInfoType.ENM_INFO_STR;
                 item.stBriefInfo.szText = StringUtility.StringToUTF8Bytes("Goods " + goods[i][0]);
             }
+        }
+
+        /// <summary>
+        /// A drop (2412) of Item 1 for the session's player, one unit beside where a role enters.
+        /// </summary>
+        private CSPKG Drop(Session session)
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_ITEM_DROP_INFO);
+            CSNotifyItemDropInfo drop = notify.stBody.stCSNotifyItemDropInfo;
+            drop.iDropID = 1;
+            drop.bDispType = 1;
+            drop.stPosInfo.x = m_StartPos[1] + 100;
+            drop.stPosInfo.z = m_StartPos[2];
+            drop.bDropNum = 1;
+            drop.astDropList[0].iPlayerID = session.m_PlayerID;
+            drop.astDropList[0].bDropType = (byte)EnmDropType.ITEM_DROP_TYPE_ITEM;
+            drop.astDropList[0].stDropInfo.stItemDrop.iItemNO = 10001;
+            return notify;
         }
 
         /// <summary>
