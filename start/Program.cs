@@ -66,6 +66,7 @@ namespace GameStart
             FamilyViews.Register();
             CountryViews.Register();
             TaskViews.Register();
+            ActivityStoryViews.Register();
             DungeonViews.Register();
             MiscViews.Register();
             ItemViews.Register();

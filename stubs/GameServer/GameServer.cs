@@ -332,6 +332,16 @@ namespace GameServer
                         rsp.stBody.stCSResponseAcceptTask.stTaskInfo.iTaskID = req.stBody.stCSRequestAcceptTask.iTaskID;
                         rsp.stBody.stCSResponseAcceptTask.stTaskInfo.bStatus = (byte)enmTaskStatus.TASK_STATUS_ACCEPTED;
                         return rsp;
+                    case EnmCmdID.CS_REQ_PLAY_STORY:
+                        // A story starts when the role asks: the notice that it starts (its end is only logged).
+                        if (req.stBody.stCSReqPlayStory.bPlayState != (byte)enmPlayState.START)
+                        {
+                            return null;
+                        }
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_PLAY_STORY);
+                        rsp.stBody.stCSNotifyPlayStory.bPlayState = (byte)enmPlayState.START;
+                        rsp.stBody.stCSNotifyPlayStory.iStoryID = req.stBody.stCSReqPlayStory.iStoryID;
+                        return rsp;
                     case EnmCmdID.CS_CMD_REQ_GET_ZHOUYOU_TASK:
                         // The week's travel task: the first step, task WeeklyTravelTask.
                         rsp = Reply(req, EnmCmdID.CS_CMD_NOTIFY_ZHOUYOU_TASK);

@@ -1,0 +1,93 @@
+// Part of the start program (stands for the prefabs under Resources): the story screens (the story's cover with its
+// skip button, its dialog and the speaker's portrait) and the elder's story with the control track that drives it,
+// built in code with blank art.
+using UnityEngine;
+using UnityEngine.UI;
+using CyteTia;
+using static GameStart.SceneBuilder;
+using static GameStart.TaskViews;
+
+namespace GameStart
+{
+    public static class ActivityStoryViews
+    {
+        public static void Register()
+        {
+            Engine.RegisterPrefab("UI/Prefabs/Story/ScreenCover", BuildScreenCover);
+            Engine.RegisterPrefab("UI/Prefabs/Story/StoryChaDialog", BuildStoryChaDialog);
+            Engine.RegisterPrefab("UI/Prefabs/Story/Portrait/Elder", () => View("Elder").AddComponent<Image>().gameObject);
+            // The elder's story (c_storyconf.bin's story 1) and the control prefab StorySys hangs under it by the
+            // story's path with "ctrl_" before its name.
+            Engine.RegisterPrefab("Story/ElderStory", () => new GameObject("ElderStory"));
+            Engine.RegisterPrefab("Story/ctrl_ElderStory", BuildElderStoryControl);
+        }
+
+        /// <summary>
+        /// The bars that close in on the screen while a story plays: the lower one holds the skip button; the story's
+        /// name, the scene's lines and the QTE parts its code sets.
+        /// </summary>
+        static GameObject BuildScreenCover()
+        {
+            GameObject go = View("ScreenCover");
+            SceenCover cover = go.AddComponent<SceenCover>();
+            FillFields(cover);
+            cover.m_TimeAni = 0.5f;
+            cover.m_LstSceneDesc = new System.Collections.Generic.List<Text> { Label("SceneDesc1", go), Label("SceneDesc2", go) };
+            Btn("SkipButton", cover.m_ButtonCover, cover.OnClickSkipStory);
+            return go;
+        }
+
+        /// <summary>A line of the story: the speaker's portrait, name and words.</summary>
+        static GameObject BuildStoryChaDialog()
+        {
+            GameObject go = View("StoryChaDialog");
+            FillFields(go.AddComponent<StoryChaDialog>());
+            return go;
+        }
+
+        /// <summary>
+        /// The story's control: StoryControlScript with its track, whose events open the cover, say the two lines of
+        /// c_storydialogconf.bin and end the story.
+        /// </summary>
+        static GameObject BuildElderStoryControl()
+        {
+            GameObject go = new GameObject("ctrl_ElderStory");
+            go.AddComponent<StoryControlScript>();
+            StoryTrack track = go.AddComponent<StoryTrack>();
+            track.m_Times = new float[] { 0f, 0f, 0.2f, 1.5f, 8f };
+            track.m_Events = new string[] { "OnStartStory", "LoadStoryScreenCover", "LoadStoryDialog", "LoadStoryDialog", "OnEndStory" };
+            track.m_Arguments = new int[] { 0, 0, 1, 2, 0 };
+            return go;
+        }
+    }
+
+    /// <summary>
+    /// Stands for a story's animation clip: an animation is engine content, so this track plays only the clip's
+    /// events, each sent to its object at its time (an argument of 0 is none).
+    /// </summary>
+    public class StoryTrack : MonoBehaviour
+    {
+        public float[] m_Times;
+        public string[] m_Events;
+        public int[] m_Arguments;
+        private float m_Elapsed;
+        private int m_Next;
+
+        void Update()
+        {
+            m_Elapsed += Time.deltaTime;
+            while (m_Next < m_Times.Length && m_Times[m_Next] <= m_Elapsed)
+            {
+                int i = m_Next++;
+                if (m_Arguments[i] != 0)
+                {
+                    gameObject.SendMessage(m_Events[i], m_Arguments[i]);
+                }
+                else
+                {
+                    gameObject.SendMessage(m_Events[i]);
+                }
+            }
+        }
+    }
+}
