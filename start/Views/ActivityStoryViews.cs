@@ -1,6 +1,6 @@
 // Part of the start program (stands for the prefabs under Resources): the story screens (the story's cover with its
-// skip button, its dialog and the speaker's portrait) and the elder's story with the control track that drives it,
-// built in code with blank art.
+// skip button, its dialog and the speaker's portrait), the elder's story with the control track that drives it, the
+// "new function" popup and the unlock triggers of the menu's entries, built in code with blank art.
 using UnityEngine;
 using UnityEngine.UI;
 using CyteTia;
@@ -20,6 +20,32 @@ namespace GameStart
             // story's path with "ctrl_" before its name.
             Engine.RegisterPrefab("Story/ElderStory", () => new GameObject("ElderStory"));
             Engine.RegisterPrefab("Story/ctrl_ElderStory", BuildElderStoryControl);
+            Engine.RegisterPrefab("UI/Prefabs/Funclist/FunctionUnlockUI", BuildFunctionUnlock);
+        }
+
+        /// <summary>
+        /// A menu entry that shows once the function of that id in guide/function_unlock.bytes is open: its trigger
+        /// hides it until then and flies its icon in when it opens.
+        /// </summary>
+        public static void Unlocks(GameObject entry, int cfgId)
+        {
+            FunctionUnlockTrigger trigger = entry.AddComponent<FunctionUnlockTrigger>();
+            trigger.CfgId = cfgId;
+            trigger.FunctionEntry = entry;
+            trigger.IconImage = entry.AddComponent<Image>();
+        }
+
+        /// <summary>
+        /// The "new function" popup: the function's icon, name and words over a dimmed screen, whose click flies the
+        /// icon to its entry at once.
+        /// </summary>
+        static GameObject BuildFunctionUnlock()
+        {
+            GameObject go = View("FunctionUnlockUI");
+            FunctionUnlockUI ui = go.AddComponent<FunctionUnlockUI>();
+            ui.ClickMaskGroup = Btn("ClickMask", go, ui.OnBgClick).gameObject.AddComponent<CanvasGroup>();
+            FillFields(ui);
+            return go;
         }
 
         /// <summary>

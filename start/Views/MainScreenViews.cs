@@ -267,9 +267,9 @@ namespace GameStart
             Btn("Button_Mall", grids[1], ui.OnClickMall);
             Btn("Button_ShopCenter", grids[1], ui.OnClickShopCenter);
             Btn("Button_RankingList", grids[1], ui.OnClickRankingList);
-            Btn("Button_TaskMain", grids[1], ui.OnClickOpenTaskMainUIPanel);
+            ActivityStoryViews.Unlocks(Btn("Button_TaskMain", grids[1], ui.OnClickOpenTaskMainUIPanel).gameObject, 2);
             Btn("Button_Setting", grids[1], ui.OnClickSetting);
-            Btn("Button_Help", grids[1], ui.OnClickHelpBtn);
+            ActivityStoryViews.Unlocks(Btn("Button_Help", grids[1], ui.OnClickHelpBtn).gameObject, 1);
             ui.m_btnWish = Btn("Button_Wish", grids[1], ui.OnClickWish).gameObject;
             ui.m_SubWishBtnParent = Node("SubWish", grids[1], false);
             ui.m_king = Btn("Button_King", ui.m_SubWishBtnParent, ui.OnClickKing).gameObject;

@@ -56,5 +56,49 @@ namespace Game.Tests
             Assert.Equal(new[] { (byte)enmPlayState.OVER, 1 }, new[] { over.bPlayState, over.iStoryID });
             InGame.RunUntil(() => SceenCover.GetCurScreenCover() == null, 10);
         }
+
+        /// <summary>
+        /// The menu's task list entry opens from level 80: hidden till then, it shows once the server tells the hero's
+        /// new level, after the "new function" popup with its name, whose click flies its icon to it.
+        /// </summary>
+        [Fact]
+        public void ReachingItsLevelOpensTheTaskListEntryAfterTheNewFunctionPopup()
+        {
+            InGame.Enter();
+            FunclistUI_Stable menu = Singleton<UISys>.Instance.GetUI<FunclistUI_Stable>(UIID.UIID_FuncListUI);
+            GameObject entry = menu.m_pages[1].transform.Find("GridLayout/Button_TaskMain").gameObject;
+            InGame.RunUntil(() => !entry.activeSelf, 5);
+            // The popup waits for the main screen: the buy-exp offer of the way in is closed first.
+            bool offered = InGame.Click("BuyExpUI(Clone)/CloseButton");
+            HeroLevel(80);
+            FunctionUnlockUI popup = null;
+            InGame.RunUntil(() => (popup = Singleton<UISys>.Instance.GetUI<FunctionUnlockUI>(UIID.UIID_FunctionUnlock)) != null && popup.FuncName.text == "Task list");
+            Assert.Equal("Task list is open.", popup.FuncDes.text);
+            Assert.True(InGame.Click("ClickMask"));
+            InGame.RunUntil(() => entry.activeSelf && Singleton<UISys>.Instance.GetUI(UIID.UIID_FunctionUnlock) == null, 5);
+            HeroLevel(1);
+            if (offered)
+            {
+                // The offer back as the way in left it, the server's answer to its asking in.
+                int asked = InGame.Sent(EnmCmdID.CS_REQ_BUY_EXP_GET_DATA).Count;
+                Singleton<UISys>.Instance.ReqLoadUI(UIID.UIID_BuyExpUI);
+                InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_BUY_EXP_GET_DATA).Count > asked);
+                System.Diagnostics.Stopwatch answered = System.Diagnostics.Stopwatch.StartNew();
+                InGame.RunUntil(() => answered.ElapsedMilliseconds > 500);
+            }
+        }
+
+        /// <summary>The server's notice of the hero's new level.</summary>
+        private static void HeroLevel(int level)
+        {
+            SceneActor hero = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR, body =>
+            {
+                body.stCSNotifyActorProp.dwPlayerID = (uint)hero.serialID;
+                ActorBaseAttrPair attr = body.stCSNotifyActorProp.stActorProp.astAttr[body.stCSNotifyActorProp.stActorProp.bTotal++];
+                attr.nType = (short)MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL;
+                attr.stValue.iValue = level;
+            });
+        }
     }
 }
