@@ -8,8 +8,8 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// The story and tutorial jobs: what plays by itself on the way (a story at a task's step, a guide, a function
-    /// unlocked) and the requests it sends the server.
+    /// The story and tutorial jobs: what plays by itself on the way (a story at a task's step, a function unlocked)
+    /// and the requests it sends the server.
     /// </summary>
     [Collection(InGame.Collection)]
     public class StoryTests
