@@ -106,7 +106,7 @@ namespace GameStart
             Btn("HelpBtn", go, ui.OnHelp);
             ui.EquipRoot = Node("EquipRoot", go);
             ui.m_RideEquip = Part<RideEquip>("RideEquip", ui.EquipRoot);
-            ui.m_RideEquip.m_IconBoxs = Boxes("IconBoxs", ui.m_RideEquip.gameObject, 4);
+            ui.m_RideEquip.m_IconBoxs = Boxes("IconBoxs", ui.m_RideEquip.gameObject, 6);
             ui.m_RideEquip.m_ColorSuiteBtn = Part<ColorSuiteButton>("ColorSuiteBtn", ui.m_RideEquip.gameObject);
             FillFields(ui.m_RideEquip.m_ColorSuiteBtn);
             ui.m_RideEquip.m_StarSuiteBtn = Part<StarSuiteButton>("StarSuiteBtn", ui.m_RideEquip.gameObject);

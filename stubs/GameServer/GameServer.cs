@@ -56,6 +56,9 @@ namespace GameServer
         private const int OpenBagSlots = 32;
         private const int LockedBagSlots = 16;
         private const int OpenBankSlots = 16;
+        // The mounts every role keeps (kinds of the client's c_ride_info table, first generation, the kind that
+        // breeds), the first one ridden.
+        private static readonly ushort[] ms_Rides = { 1, 2, 1 };
         // What every role carries in its bag, one stack a grid from grid 0: item number, goods (1) or
         // equipment (2), count and colour; the item tables hold these numbers. Equipment has
         // EquipHoles gem holes.
@@ -216,6 +219,7 @@ namespace GameServer
                         Write(stream, BagSlots());
                         Write(stream, BagItems());
                         Write(stream, BankSlots());
+                        Write(stream, Rides());
                         Write(stream, FamilyCupStatus());
                         Write(stream, BeginnerSignin());
                     }
@@ -776,6 +780,26 @@ namespace GameServer
         {
             CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_BANK_SLOT_NUM);
             notify.stBody.stCSNotifyOpenBankSlot.iTotalOpenNum = OpenBankSlots;
+            return notify;
+        }
+
+        /// <summary>
+        /// The role's mounts (6001), ms_Rides, each with its own id from 1; the first is the one ridden.
+        /// </summary>
+        private static CSPKG Rides()
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_SYNC_RIDE_INFO);
+            CSSyncRideInfo rides = notify.stBody.stCSSyncRideInfo;
+            rides.bType = (byte)ENMSyncRideType.ENM_SYNC_RIDE_COVER_TYPE;
+            rides.ullMajorRide = 1;
+            foreach (ushort kind in ms_Rides)
+            {
+                net.RideInfo ride = rides.stRideInfo[rides.bRideCnt];
+                ride.ullRideGID = (ulong)(++rides.bRideCnt);
+                ride.szRideName = StringUtility.StringToUTF8Bytes("Mount " + rides.bRideCnt);
+                ride.iRideID = kind;
+                ride.bGeneration = 1;
+            }
             return notify;
         }
 

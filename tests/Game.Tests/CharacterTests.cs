@@ -245,19 +245,13 @@ namespace Game.Tests
         public void MountScreenOpensOnceTheServerSentMounts()
         {
             InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_SYNC_RIDE_INFO, body => body.stCSSyncRideInfo.bType = (byte)ENMSyncRideType.ENM_SYNC_RIDE_COVER_TYPE);
             InGame.RunUntil(() => InGame.Click("Button_Ride"));
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_MessageBox) != null);
             Assert.Null(UI.GetUI(UIID.UIID_RideUI));
             Close(UIID.UIID_MessageBox);
 
-            InGame.Deliver(EnmCmdID.CS_SYNC_RIDE_INFO, body =>
-            {
-                body.stCSSyncRideInfo.bType = (byte)ENMSyncRideType.ENM_SYNC_RIDE_COVER_TYPE;
-                body.stCSSyncRideInfo.ullMajorRide = 1;
-                body.stCSSyncRideInfo.bRideCnt = 2;
-                body.stCSSyncRideInfo.stRideInfo[0].ullRideGID = 1;
-                body.stCSSyncRideInfo.stRideInfo[1].ullRideGID = 2;
-            });
+            ThreeMounts();
             int asked = InGame.Sent(EnmCmdID.CS_REQ_RIDE_GLOBAL_INFO).Count;
             RideUI ride = Open<RideUI>("Button_Ride", UIID.UIID_RideUI);
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_RIDE_GLOBAL_INFO).Count > asked);
@@ -265,7 +259,10 @@ namespace Game.Tests
             Close(UIID.UIID_RideUI);
         }
 
-        /// <summary>Three first-generation mounts of the mount table's kinds 1 and 2, the first of them ridden.</summary>
+        /// <summary>
+        /// The mounts the server stand-in gives every role: three first-generation mounts of the mount table's kinds
+        /// 1 and 2, the first of them ridden.
+        /// </summary>
         private static void ThreeMounts()
         {
             InGame.Deliver(EnmCmdID.CS_SYNC_RIDE_INFO, body =>
@@ -295,7 +292,26 @@ namespace Game.Tests
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_REFINE_INFO).Count > asked);
             Assert.Equal(2ul, InGame.Sent(EnmCmdID.CS_REQ_REFINE_INFO)[asked].stBody.stCSReqRefineInfo.ullRideGID);
             Close(UIID.UIID_RideUI);
-            InGame.Deliver(EnmCmdID.CS_SYNC_RIDE_INFO, body => body.stCSSyncRideInfo.bType = (byte)ENMSyncRideType.ENM_SYNC_RIDE_COVER_TYPE);
+        }
+
+        /// <summary>
+        /// The attribute page's breed button opens breeding on the first mount not ridden, and its breed button asks
+        /// the server to breed that mount.
+        /// </summary>
+        [Fact]
+        public void BreedingAsksToBreedTheChosenMount()
+        {
+            InGame.Enter();
+            ShowMenuPage("Button_Ride");
+            Open<RideUI>("Button_Ride", UIID.UIID_RideUI);
+            Open<BreedUI>("BreedButton", UIID.UIID_BreedUI);
+            InGame.RunUntil(() => GameObject.Find("RideUI(Clone)") == null);
+            int asked = InGame.Sent(EnmCmdID.CS_REQ_BREED_HORSE).Count;
+            Assert.True(InGame.Click("BreedButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_BREED_HORSE).Count > asked);
+            Assert.Equal(2ul, InGame.Sent(EnmCmdID.CS_REQ_BREED_HORSE)[asked].stBody.stCSReqBreedHorse.ullRideGID);
+            Close(UIID.UIID_BreedUI);
+            ThreeMounts();
         }
 
         /// <summary>The auto-battle button on the menu bar turns the hero's auto combat on, and again off.</summary>
