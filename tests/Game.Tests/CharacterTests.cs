@@ -326,5 +326,37 @@ namespace Game.Tests
             Assert.True(InGame.Click("Button_Guaji"));
             InGame.RunUntil(() => ai.IsAutoCombatEnabled() == before);
         }
+
+        /// <summary>The server's change of the hero's transformation, as it tells the hero's attributes.</summary>
+        private static void Transform(int transId)
+        {
+            SceneActor hero = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR, body =>
+            {
+                CuttingRoleBaseInfo prop = body.stCSNotifyActorProp.stActorProp;
+                body.stCSNotifyActorProp.dwPlayerID = (uint)hero.serialID;
+                prop.astAttr[0].nType = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_TRANS_ID;
+                prop.astAttr[0].stValue.iValue = transId;
+                prop.bTotal = 1;
+            });
+        }
+
+        /// <summary>
+        /// A transformation of the table that may be cancelled shows the menu bar's cancel button in the mount
+        /// button's place; confirmed, it asks the server to cancel that transformation.
+        /// </summary>
+        [Fact]
+        public void CancellingTheTransformationAsksTheServer()
+        {
+            InGame.Enter();
+            Transform(1);
+            InGame.RunUntil(() => InGame.Click("Button_CancelTrans"));
+            Assert.Null(GameObject.Find("OnRide"));
+            InGame.RunUntil(() => InGame.Click("MessageBox(Clone)/OKButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_HERO_CANCEL_TRANSFORM).Count == 1);
+            Assert.Equal(1, InGame.Sent(EnmCmdID.CS_REQ_HERO_CANCEL_TRANSFORM)[0].stBody.stCSReqHeroCancelTransform.iTransID);
+            Transform(0);
+            InGame.RunUntil(() => GameObject.Find("OnRide") != null);
+        }
     }
 }
