@@ -228,8 +228,8 @@ namespace GameStart
         }
 
         /// <summary>
-        /// The blood-rune page: the base and foster tabs, the runes of the chosen level (a toggle each),
-        /// the chosen rune's attributes and foster bars, and the exchange and foster buttons.
+        /// The blood-rune page: the level list, the base and foster tabs, the runes of the chosen level (a toggle the code
+        /// sets and a button each), the chosen rune's attributes and foster bars, and the exchange and foster buttons.
         /// </summary>
         static GameObject BuildBloodWen()
         {
@@ -242,9 +242,12 @@ namespace GameStart
             ui.toggle_base.group = group;
             ui.toggle_foster.group = group;
             UnityEventTools.AddPersistentListener<bool>(ui.toggle_base.onValueChanged, ui.OnMainTabChanged);
-            ui.m_btnOnce = Btn("FosterOnceBtn", go, ui.OnClickFosterOnce).gameObject;
-            ui.m_btnFifth = Btn("FosterFifthBtn", go, ui.OnClickFosterFifth).gameObject;
-            ui.m_btnDown = Btn("ExchangeBtn", go, ui.OnClickExchange).gameObject;
+            ui.m_melbeRex = CountryViews.Combo("LevelCombo", go);
+            ui.m_goFosterDown = Node("m_goFosterDown", go);
+            ui.m_btnOnce = Btn("FosterOnceBtn", ui.m_goFosterDown, ui.OnClickFosterOnce).gameObject;
+            ui.m_btnFifth = Btn("FosterFifthBtn", ui.m_goFosterDown, ui.OnClickFosterFifth).gameObject;
+            ui.m_goBaseDown = Node("m_goBaseDown", go);
+            ui.m_btnDown = Btn("ExchangeBtn", ui.m_goBaseDown, ui.OnClickExchange).gameObject;
             Btn("HelpBtn", go, ui.OnClickBloodWenHelpBtn);
             ui.attrs_base_name = new Text[3];
             ui.attrs_value_base = new Text[3];
@@ -267,7 +270,7 @@ namespace GameStart
                 BloodWenItem item = Part<BloodWenItem>("Item" + (i + 1), items);
                 item.m_toggle = item.gameObject.AddComponent<Toggle>();
                 item.m_toggle.group = itemGroup;
-                UnityEventTools.AddIntPersistentListener(item.m_toggle.onValueChanged, ui.OnClickBloodWenItem, i);
+                UnityEventTools.AddIntPersistentListener(item.gameObject.AddComponent<Button>().onClick, ui.OnClickBloodWenItem, i);
                 item.Icon = Part<TelvoVex>("Icon", item.gameObject);
                 FillFields(item);
                 ui.bloodWenItems[i] = item;

@@ -358,5 +358,27 @@ namespace Game.Tests
             Transform(0);
             InGame.RunUntil(() => GameObject.Find("OnRide") != null);
         }
+
+        /// <summary>
+        /// The blood-rune page lists the table's runes of the hero's level; its exchange asks the server for the rune
+        /// picked, and the server's exchange reply shows the exchange's effect.
+        /// </summary>
+        [Fact]
+        public void BloodRunePageExchangesThePickedRune()
+        {
+            InGame.Enter();
+            SkillUI skill = Open<SkillUI>("Button_JiNeng", UIID.UIID_SkillUI);
+            InGame.RunUntil(() => InGame.Click("BloodTab"));
+            BloodWen blood = null;
+            InGame.RunUntil(() => (blood = skill.m_bloodPageObj.GetComponentInChildren<BloodWen>()) != null && blood.bloodWenItems[1].ItemID == 20006);
+            int asked = InGame.Sent(EnmCmdID.CS_REQ_EXCHANGE_XUEWEN).Count;
+            Assert.True(InGame.Click("Items/Item2"));
+            Assert.True(InGame.Click("ExchangeBtn"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_EXCHANGE_XUEWEN).Count > asked);
+            Assert.Equal(20006, InGame.Sent(EnmCmdID.CS_REQ_EXCHANGE_XUEWEN)[asked].stBody.stCSReqExchangeXueWen.iItemNo);
+            InGame.Deliver(EnmCmdID.CS_RES_EXCHANGE_XUEWEN, body => { });
+            Assert.True(blood.go_duihuang.activeSelf);
+            Close(UIID.UIID_SkillUI);
+        }
     }
 }
