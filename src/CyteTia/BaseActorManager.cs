@@ -1304,6 +1304,7 @@ namespace CyteTia
                 actor.equipJobDisplayActor.Attribute.SetByteAttribute((int)ActorAttributeExtend.Gender, (byte)nGenderType);
                 actor.equipJobDisplayActor.Attribute.SetIntAttribute((int)ActorAttributeExtend.WeaponRId, nItemWeaponID);
                 actor.equipJobDisplayActor.Attribute.SetIntAttribute((int)ActorAttributeExtend.FashionID, nFashionID);
+                actor.equipJobDisplayActor.SetPlayerSkeleton();
 
                 actor.equipJobDisplayActor.position = new Vector3((float)(102.6), 0, -(float)(2.1));
                 actor.equipJobDisplayActor.scale = 1.2f;

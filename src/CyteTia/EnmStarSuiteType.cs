@@ -2,7 +2,7 @@ namespace CyteTia
 {
     public enum EnmStarSuiteType
     {
-        SunMaxCount = 0,
-        MoonMaxCount = 1,
+        SunMaxCount = 9,
+        MoonMaxCount = 3,
     }
 }

@@ -1,7 +1,9 @@
+using System.Linq;
 using CyteTia;
 using CyteTia.Framework;
 using net;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
@@ -379,6 +381,38 @@ namespace Game.Tests
             InGame.Deliver(EnmCmdID.CS_RES_EXCHANGE_XUEWEN, body => { });
             Assert.True(blood.go_duihuang.activeSelf);
             Close(UIID.UIID_SkillUI);
+        }
+
+        /// <summary>
+        /// The innkeeper's class-preview option opens the class preview on one of the table's weapon classes; the
+        /// fan's toggle shows the fan class, and the select button closes the preview.
+        /// </summary>
+        [Fact]
+        public void InnkeepersOptionPreviewsTheClasses()
+        {
+            InGame.Enter();
+            int id = GameKernel.Get<INPCManager>(EServiceType.NPCManager).GetNPCsByNumber(50139).First();
+            SceneActor innkeeper = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetActorByID(id);
+            System.Diagnostics.Stopwatch tapped = new System.Diagnostics.Stopwatch();
+            InGame.RunUntil(() =>
+            {
+                // The hero takes a tap once a second until it walks up and talks.
+                if (!tapped.IsRunning || tapped.ElapsedMilliseconds > 1000)
+                {
+                    HeroPick.GetInstance().SelectTarget(innkeeper.gameObject, true, false);
+                    tapped.Restart();
+                }
+                return UI.GetUI(UIID.UIID_NPCDialog) != null && UI.GetUI(UIID.UIID_NPCDialog).activeInHierarchy;
+            });
+            NPCDialog dialog = UI.GetUI<NPCDialog>(UIID.UIID_NPCDialog);
+            int option = System.Array.FindIndex(dialog.m_ActionBtnTexts, label => label.gameObject.activeInHierarchy && label.text == "Class preview");
+            EquipJobDisplayUI preview = Open<EquipJobDisplayUI>("ActionButton" + (option + 1), UIID.UIID_EquipJobDisplay);
+            Assert.Contains(preview.m_EquipJobNameText.text, new[] { "Longsword", "Fan", "Broadsword", "Bow", "Spear" });
+            InGame.RunUntil(() => preview.m_JobToggleGroup.GetComponentsInChildren<Toggle>().Any(toggle => toggle.isOn));
+            Assert.True(InGame.Click("FanToggle"));
+            Assert.Equal("Fan", preview.m_EquipJobNameText.text);
+            Assert.True(InGame.Click("SelectButton"));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_EquipJobDisplay) == null);
         }
     }
 }
