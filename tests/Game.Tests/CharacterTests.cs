@@ -369,6 +369,20 @@ namespace Game.Tests
         public void BloodRunePageExchangesThePickedRune()
         {
             InGame.Enter();
+            // The exchange's materials, Item 1 and Material 1, where the stand-in puts them (grids 0 and 3).
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_BAG_ITEM_CHANGE, body =>
+            {
+                body.stCSNotifyBagItemChange.iNum = 2;
+                for (int i = 0; i < 2; i++)
+                {
+                    CSItemDetail item = body.stCSNotifyBagItemChange.astItemDetail[i];
+                    item.wBagType = (short)EnmBagType.BAG_TYPE_PROP;
+                    item.bGrid = (short)(3 * i);
+                    item.stBaseAttr.dwItemNo = i == 0 ? 10001u : 10003u;
+                    item.stBaseAttr.chSelectType = (sbyte)EnmItemType.ITEM_TYPE_GOODS;
+                    item.stBaseAttr.iCount = 3;
+                }
+            });
             SkillUI skill = Open<SkillUI>("Button_JiNeng", UIID.UIID_SkillUI);
             InGame.RunUntil(() => InGame.Click("BloodTab"));
             BloodWen blood = null;
