@@ -1,7 +1,9 @@
+using System.Linq;
 using CyteTia;
 using CyteTia.Framework;
 using net;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
@@ -245,19 +247,13 @@ namespace Game.Tests
         public void MountScreenOpensOnceTheServerSentMounts()
         {
             InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_SYNC_RIDE_INFO, body => body.stCSSyncRideInfo.bType = (byte)ENMSyncRideType.ENM_SYNC_RIDE_COVER_TYPE);
             InGame.RunUntil(() => InGame.Click("Button_Ride"));
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_MessageBox) != null);
             Assert.Null(UI.GetUI(UIID.UIID_RideUI));
             Close(UIID.UIID_MessageBox);
 
-            InGame.Deliver(EnmCmdID.CS_SYNC_RIDE_INFO, body =>
-            {
-                body.stCSSyncRideInfo.bType = (byte)ENMSyncRideType.ENM_SYNC_RIDE_COVER_TYPE;
-                body.stCSSyncRideInfo.ullMajorRide = 1;
-                body.stCSSyncRideInfo.bRideCnt = 2;
-                body.stCSSyncRideInfo.stRideInfo[0].ullRideGID = 1;
-                body.stCSSyncRideInfo.stRideInfo[1].ullRideGID = 2;
-            });
+            ThreeMounts();
             int asked = InGame.Sent(EnmCmdID.CS_REQ_RIDE_GLOBAL_INFO).Count;
             RideUI ride = Open<RideUI>("Button_Ride", UIID.UIID_RideUI);
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_RIDE_GLOBAL_INFO).Count > asked);
@@ -265,7 +261,10 @@ namespace Game.Tests
             Close(UIID.UIID_RideUI);
         }
 
-        /// <summary>Three first-generation mounts of the mount table's kinds 1 and 2, the first of them ridden.</summary>
+        /// <summary>
+        /// The mounts the server stand-in gives every role: three first-generation mounts of the mount table's kinds
+        /// 1 and 2, the first of them ridden.
+        /// </summary>
         private static void ThreeMounts()
         {
             InGame.Deliver(EnmCmdID.CS_SYNC_RIDE_INFO, body =>
@@ -295,7 +294,26 @@ namespace Game.Tests
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_REFINE_INFO).Count > asked);
             Assert.Equal(2ul, InGame.Sent(EnmCmdID.CS_REQ_REFINE_INFO)[asked].stBody.stCSReqRefineInfo.ullRideGID);
             Close(UIID.UIID_RideUI);
-            InGame.Deliver(EnmCmdID.CS_SYNC_RIDE_INFO, body => body.stCSSyncRideInfo.bType = (byte)ENMSyncRideType.ENM_SYNC_RIDE_COVER_TYPE);
+        }
+
+        /// <summary>
+        /// The attribute page's breed button opens breeding on the first mount not ridden, and its breed button asks
+        /// the server to breed that mount.
+        /// </summary>
+        [Fact]
+        public void BreedingAsksToBreedTheChosenMount()
+        {
+            InGame.Enter();
+            ShowMenuPage("Button_Ride");
+            Open<RideUI>("Button_Ride", UIID.UIID_RideUI);
+            Open<BreedUI>("BreedButton", UIID.UIID_BreedUI);
+            InGame.RunUntil(() => GameObject.Find("RideUI(Clone)") == null);
+            int asked = InGame.Sent(EnmCmdID.CS_REQ_BREED_HORSE).Count;
+            Assert.True(InGame.Click("BreedButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_BREED_HORSE).Count > asked);
+            Assert.Equal(2ul, InGame.Sent(EnmCmdID.CS_REQ_BREED_HORSE)[asked].stBody.stCSReqBreedHorse.ullRideGID);
+            Close(UIID.UIID_BreedUI);
+            ThreeMounts();
         }
 
         /// <summary>The auto-battle button on the menu bar turns the hero's auto combat on, and again off.</summary>
@@ -309,6 +327,106 @@ namespace Game.Tests
             InGame.RunUntil(() => ai.IsAutoCombatEnabled() != before);
             Assert.True(InGame.Click("Button_Guaji"));
             InGame.RunUntil(() => ai.IsAutoCombatEnabled() == before);
+        }
+
+        /// <summary>The server's change of the hero's transformation, as it tells the hero's attributes.</summary>
+        private static void Transform(int transId)
+        {
+            SceneActor hero = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR, body =>
+            {
+                CuttingRoleBaseInfo prop = body.stCSNotifyActorProp.stActorProp;
+                body.stCSNotifyActorProp.dwPlayerID = (uint)hero.serialID;
+                prop.astAttr[0].nType = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_TRANS_ID;
+                prop.astAttr[0].stValue.iValue = transId;
+                prop.bTotal = 1;
+            });
+        }
+
+        /// <summary>
+        /// A transformation of the table that may be cancelled shows the menu bar's cancel button in the mount
+        /// button's place; confirmed, it asks the server to cancel that transformation.
+        /// </summary>
+        [Fact]
+        public void CancellingTheTransformationAsksTheServer()
+        {
+            InGame.Enter();
+            Transform(1);
+            InGame.RunUntil(() => InGame.Click("Button_CancelTrans"));
+            Assert.Null(GameObject.Find("OnRide"));
+            InGame.RunUntil(() => InGame.Click("MessageBox(Clone)/OKButton"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_HERO_CANCEL_TRANSFORM).Count == 1);
+            Assert.Equal(1, InGame.Sent(EnmCmdID.CS_REQ_HERO_CANCEL_TRANSFORM)[0].stBody.stCSReqHeroCancelTransform.iTransID);
+            Transform(0);
+            InGame.RunUntil(() => GameObject.Find("OnRide") != null);
+        }
+
+        /// <summary>
+        /// The blood-rune page lists the table's runes of the hero's level; its exchange asks the server for the rune
+        /// picked, and the server's exchange reply shows the exchange's effect.
+        /// </summary>
+        [Fact]
+        public void BloodRunePageExchangesThePickedRune()
+        {
+            InGame.Enter();
+            // The exchange's materials, Item 1 and Material 1, where the stand-in puts them (grids 0 and 3).
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_BAG_ITEM_CHANGE, body =>
+            {
+                body.stCSNotifyBagItemChange.iNum = 2;
+                for (int i = 0; i < 2; i++)
+                {
+                    CSItemDetail item = body.stCSNotifyBagItemChange.astItemDetail[i];
+                    item.wBagType = (short)EnmBagType.BAG_TYPE_PROP;
+                    item.bGrid = (short)(3 * i);
+                    item.stBaseAttr.dwItemNo = i == 0 ? 10001u : 10003u;
+                    item.stBaseAttr.chSelectType = (sbyte)EnmItemType.ITEM_TYPE_GOODS;
+                    item.stBaseAttr.iCount = 3;
+                }
+            });
+            SkillUI skill = Open<SkillUI>("Button_JiNeng", UIID.UIID_SkillUI);
+            InGame.RunUntil(() => InGame.Click("BloodTab"));
+            BloodWen blood = null;
+            InGame.RunUntil(() => (blood = skill.m_bloodPageObj.GetComponentInChildren<BloodWen>()) != null && blood.bloodWenItems[1].ItemID == 20006);
+            int asked = InGame.Sent(EnmCmdID.CS_REQ_EXCHANGE_XUEWEN).Count;
+            Assert.True(InGame.Click("Items/Item2"));
+            Assert.True(InGame.Click("ExchangeBtn"));
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_EXCHANGE_XUEWEN).Count > asked);
+            Assert.Equal(20006, InGame.Sent(EnmCmdID.CS_REQ_EXCHANGE_XUEWEN)[asked].stBody.stCSReqExchangeXueWen.iItemNo);
+            InGame.Deliver(EnmCmdID.CS_RES_EXCHANGE_XUEWEN, body => { });
+            Assert.True(blood.go_duihuang.activeSelf);
+            Close(UIID.UIID_SkillUI);
+        }
+
+        /// <summary>
+        /// The innkeeper's class-preview option opens the class preview on one of the table's weapon classes; the
+        /// fan's toggle shows the fan class, and the select button closes the preview.
+        /// </summary>
+        [Fact]
+        public void InnkeepersOptionPreviewsTheClasses()
+        {
+            InGame.Enter();
+            int id = GameKernel.Get<INPCManager>(EServiceType.NPCManager).GetNPCsByNumber(50139).First();
+            SceneActor innkeeper = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetActorByID(id);
+            System.Diagnostics.Stopwatch tapped = new System.Diagnostics.Stopwatch();
+            InGame.RunUntil(() =>
+            {
+                // The hero takes a tap once a second until it walks up and talks.
+                if (!tapped.IsRunning || tapped.ElapsedMilliseconds > 1000)
+                {
+                    HeroPick.GetInstance().SelectTarget(innkeeper.gameObject, true, false);
+                    tapped.Restart();
+                }
+                return UI.GetUI(UIID.UIID_NPCDialog) != null && UI.GetUI(UIID.UIID_NPCDialog).activeInHierarchy;
+            });
+            NPCDialog dialog = UI.GetUI<NPCDialog>(UIID.UIID_NPCDialog);
+            int option = System.Array.FindIndex(dialog.m_ActionBtnTexts, label => label.gameObject.activeInHierarchy && label.text == "Class preview");
+            EquipJobDisplayUI preview = Open<EquipJobDisplayUI>("ActionButton" + (option + 1), UIID.UIID_EquipJobDisplay);
+            Assert.Contains(preview.m_EquipJobNameText.text, new[] { "Longsword", "Fan", "Broadsword", "Bow", "Spear" });
+            InGame.RunUntil(() => preview.m_JobToggleGroup.GetComponentsInChildren<Toggle>().Any(toggle => toggle.isOn));
+            Assert.True(InGame.Click("FanToggle"));
+            Assert.Equal("Fan", preview.m_EquipJobNameText.text);
+            Assert.True(InGame.Click("SelectButton"));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_EquipJobDisplay) == null);
         }
     }
 }
