@@ -65,6 +65,75 @@ namespace GameStart
         }
 
         /// <summary>
+        /// The welfare panel's pages of the types before the level seal, in the slot of their type less one: the
+        /// sign-in's seven days and the every-day award (each day's icon claims its day), and the online-time,
+        /// level, family and country-war pages. The online, level and family pages list their awards as rows cloned
+        /// from their hidden row (the panel's OnlineLevelFamilyFuli), each with its condition, item or gift icons
+        /// and claim button. The survey (type 7) has no page.
+        /// </summary>
+        public static void AddWelfarePages(FuliPanel ui, GameObject go)
+        {
+            GameObject sign = ui.m_goFuliPanels[0] = Node("SignInPanel", ui.m_fuliContent, false);
+            SignFuli signIn = sign.AddComponent<SignFuli>();
+            signIn.m_goDays = new GameObject[8];
+            signIn.m_YLIcons = new TelvoVex[8];
+            for (int i = 0; i < signIn.m_goDays.Length; i++)
+            {
+                int day = i < 7 ? i + 1 : 99;
+                signIn.m_goDays[i] = Node("Day" + day, sign);
+                signIn.m_YLIcons[i] = IntBtn("icon", signIn.m_goDays[i], signIn.OnSignButtonClick, day).gameObject.AddComponent<TelvoVex>();
+                Node("selectBg", signIn.m_goDays[i], false);
+                Label("dayNum", signIn.m_goDays[i]);
+            }
+            signIn.m_goEffect = Node("Effect", sign, false);
+            FillFields(signIn);
+            ui.m_YlSpecialIcon = Part<TelvoVex>("SpecialIcon", go);
+            OnlineLevelFamilyFuli lists = go.AddComponent<OnlineLevelFamilyFuli>();
+            lists.m_goThreeTypeList = new GameObject[3];
+            lists.m_goThreeTypeInstance = new GameObject[3];
+            string[] names = { "Online", "Level", "Family" };
+            for (int i = 0; i < names.Length; i++)
+            {
+                GameObject page = ui.m_goFuliPanels[i + 1] = Node(names[i] + "Panel", ui.m_fuliContent, false);
+                lists.m_goThreeTypeList[i] = Node("List", page);
+                lists.m_goThreeTypeInstance[i] = WelfareRow(page);
+            }
+            Label("leftTime", lists.m_goThreeTypeInstance[0]);
+            ui.m_texOnlineOpenTip = Label("OpenTip", ui.m_goFuliPanels[1]);
+            ui.m_texOnlineLevelTip = Label("LevelTip", ui.m_goFuliPanels[1]);
+            ui.m_texFamilyFuliTip = Label("Tip", ui.m_goFuliPanels[3]);
+            GameObject war = ui.m_goFuliPanels[4] = Node("CountryWarPanel", ui.m_fuliContent, false);
+            ui.m_goRealCountryWarItem = Node("RealAward", war, false);
+            Icon("icon", ui.m_goRealCountryWarItem);
+            ui.m_goCountryWarAwardList = Node("AwardList", war);
+            ui.m_goCountryWarItem = Node("AwardItem", war, false);
+            Icon("icon", ui.m_goCountryWarItem);
+            ui.m_btnWarFuli = Btn("GetButton", war, ui.OnClickGetCountryWarFuli);
+            ui.m_texWarFuli = Label("Text", ui.m_btnWarFuli.gameObject);
+            Btn("JoinButton", war, ui.OnClickJoinCountyWar);
+        }
+
+        /// <summary>One award of a welfare list: its condition, item icon or gift icons, and claim button.</summary>
+        static GameObject WelfareRow(GameObject page)
+        {
+            GameObject go = Node("Row", page, false);
+            OneFuliItem row = go.AddComponent<OneFuliItem>();
+            row.m_YLIcon = Icon("Icon", go);
+            row.m_goAwardList = Node("AwardList", go);
+            row.m_goAwardItem = Node("AwardItem", go, false);
+            Icon("icon", row.m_goAwardItem);
+            row.m_texCondition = Label("Condition", go);
+            row.m_btnGetAward = Btn("GetButton", go, row.OnClickGetAward);
+            row.m_texBtn = Label("Text", row.m_btnGetAward.gameObject);
+            return go;
+        }
+
+        static TelvoVex Icon(string name, GameObject parent)
+        {
+            return Part<TelvoVex>(name, parent);
+        }
+
+        /// <summary>
         /// The beginner login rewards: today's reward (or tomorrow's) with its claim button, the big reward of a
         /// later day with its greyed button, and close.
         /// </summary>

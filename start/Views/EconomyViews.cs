@@ -481,6 +481,7 @@ namespace GameStart
             Icon("icon", ui.m_goLevelSealItem);
             ui.m_btnLevelSealFuli = Btn("GetButton", seal, ui.OnClickGetLevelSealFuli);
             ui.m_texLevelSealFuli = Label("Text", ui.m_btnLevelSealFuli.gameObject);
+            ActivityViews.AddWelfarePages(ui, go);
             ui.m_texSubscribe = Label("Text", Btn("SubscribeButton", go, ui.OnClickSubcribe).gameObject);
             Btn("CloseButton", go, ui.OnClickClose);
             return go;

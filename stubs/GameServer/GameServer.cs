@@ -568,6 +568,20 @@ namespace GameServer
                         return TreasureBag(Reply(req, EnmCmdID.CS_RES_OPEN_TJBD_EXCHANGE_TAG));
                     case EnmCmdID.CS_SEAL_REQ_CURRENT_SEAL_INFO:
                         return LevelSeal();
+                    case EnmCmdID.CS_BENEFIT_REQ_GET_AWARD:
+                        // The welfare award of that type and key, claimed.
+                        rsp = Reply(req, EnmCmdID.CS_BENEFIT_RES_GET_AWARD);
+                        CSReqGetBenefitAward claim = req.stBody.stCSReqGetBenefitAward;
+                        CSResGetBenefitData awards = BenefitAwards().stBody.stCSResGetBenefitData;
+                        int claimed = Array.FindIndex(awards.astAwardEntry, 0, awards.iAwardEntryCnt,
+                            a => a.bAwardType == claim.bAwardType && BenefitKey(a.bAwardType, a.stKey) == BenefitKey(claim.bAwardType, claim.stKey));
+                        rsp.stBody.stCSResGetBenefitAward.iResult = claimed < 0 ? 1 : 0;
+                        if (claimed >= 0)
+                        {
+                            rsp.stBody.stCSResGetBenefitAward.stAwardEntry = awards.astAwardEntry[claimed];
+                            rsp.stBody.stCSResGetBenefitAward.stAwardEntry.bStatus = (byte)ENM_DAYSIGN_STATUS.DAYSIGN_SUCCEED;
+                        }
+                        return rsp;
                 }
                 return req.stHead.dwCliSeq != 0 ? EmptyReply(req) : null;
             }
@@ -683,26 +697,62 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The welfare panel's tabs (8402): the treasure-bag exchange's and the level seal's.
+        /// The welfare panel's tabs (8402): the daily sign-in's (the first, shown on opening), the online time's,
+        /// the level's, the treasure-bag exchange's and the level seal's.
         /// </summary>
         private static CSPKG BenefitTabs()
         {
             CSPKG notify = Notify(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_LIST);
-            notify.stBody.stCSNotifyBenefitTabList.iTabCnt = 2;
-            notify.stBody.stCSNotifyBenefitTabList.abTabTypeList[0] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_TJBD_ACT;
-            notify.stBody.stCSNotifyBenefitTabList.abTabTypeList[1] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_LEVEL_SEAL;
+            CSNotifyBenefitTabList tabs = notify.stBody.stCSNotifyBenefitTabList;
+            tabs.abTabTypeList[tabs.iTabCnt++] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_DAILY_SIGNIN;
+            tabs.abTabTypeList[tabs.iTabCnt++] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_ONLINE_TIME;
+            tabs.abTabTypeList[tabs.iTabCnt++] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_REACH_LEVEL;
+            tabs.abTabTypeList[tabs.iTabCnt++] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_TJBD_ACT;
+            tabs.abTabTypeList[tabs.iTabCnt++] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_LEVEL_SEAL;
             return notify;
         }
 
         /// <summary>
-        /// The welfare awards (8406), all of them: the level seal's at the seal's level, due, item 10001 and the
-        /// benefit table's gift 2.
+        /// The welfare awards (8406), all of them: the week's sign-in, item 10001 a day (today's, the first, due)
+        /// and item 10002 every day; the online time's gift 2 after 30 minutes of the week's activity; the level's
+        /// item 10001 at level 1 (due) and gift 2 at level 10; the level seal's at the seal's level, due, item 10001
+        /// and gift 2.
         /// </summary>
         private static CSPKG BenefitAwards()
         {
             CSPKG notify = Notify(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_DATA);
             CSResGetBenefitData data = notify.stBody.stCSResGetBenefitData;
             data.bFullFlag = 1;
+            for (short day = 1; day <= 8; day++)
+            {
+                CSOneBenefitAward sign = data.astAwardEntry[data.iAwardEntryCnt++];
+                sign.bAwardType = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_DAILY_SIGNIN;
+                sign.stKey.construct(sign.bAwardType);
+                sign.stKey.stSignIn.iDay = day == 8 ? (short)99 : day;
+                sign.bStatus = (byte)(day == 1 ? ENM_DAYSIGN_STATUS.DAYSIGN_ISOK : ENM_DAYSIGN_STATUS.DAYSIGN_NOT);
+                sign.bSendType = (byte)ENM_VIPENT_TYPE.VIPENT_ITEM;
+                sign.iAwardItemNo = day == 8 ? 10002 : 10001;
+                sign.nAwardItemCnt = 1;
+            }
+            data.bIsExtraDataExist = 1;
+            data.stExtraData.stOnlineExtra.dwActBeginTime = (uint)DateTimeOffset.UtcNow.AddDays(-1).ToUnixTimeSeconds();
+            data.stExtraData.stOnlineExtra.dwActEndTime = (uint)DateTimeOffset.UtcNow.AddDays(6).ToUnixTimeSeconds();
+            data.stExtraData.stOnlineExtra.iNeedLevel = 1;
+            CSOneBenefitAward online = data.astAwardEntry[data.iAwardEntryCnt++];
+            online.bAwardType = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_ONLINE_TIME;
+            online.stKey.iOnlineTimeGrade = 30;
+            online.iGiftShowID = 2;
+            for (int level = 1; level <= 10; level += 9)
+            {
+                CSOneBenefitAward reach = data.astAwardEntry[data.iAwardEntryCnt++];
+                reach.bAwardType = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_REACH_LEVEL;
+                reach.stKey.iRoleLevelGrade = level;
+                reach.bStatus = (byte)(level == 1 ? 1 : 0);
+                reach.bSendType = (byte)(level == 1 ? 1 : 0);
+                reach.iAwardItemNo = 10001;
+                reach.nAwardItemCnt = 1;
+                reach.iGiftShowID = 2;
+            }
             CSOneBenefitAward seal = data.astAwardEntry[data.iAwardEntryCnt++];
             seal.bAwardType = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_LEVEL_SEAL;
             seal.stKey.iLevelSealGrade = LevelSealLevel;
@@ -712,6 +762,21 @@ namespace GameServer
             seal.nAwardItemCnt = 1;
             seal.iGiftShowID = 2;
             return notify;
+        }
+
+        /// <summary>The key of a welfare award of that type: its day, minutes, level or the seal's level.</summary>
+        private static int BenefitKey(byte type, AwardKeyInfo key)
+        {
+            switch ((pelnelix.BenefitTabType)type)
+            {
+                case pelnelix.BenefitTabType.BENEFIT_TYPE_DAILY_SIGNIN:
+                    return key.stSignIn.iDay;
+                case pelnelix.BenefitTabType.BENEFIT_TYPE_ONLINE_TIME:
+                    return key.iOnlineTimeGrade;
+                case pelnelix.BenefitTabType.BENEFIT_TYPE_REACH_LEVEL:
+                    return key.iRoleLevelGrade;
+            }
+            return key.iLevelSealGrade;
         }
 
         /// <summary>

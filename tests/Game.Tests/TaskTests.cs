@@ -430,5 +430,61 @@ namespace Game.Tests
                 body.stCSNotifyBenefitTabList.abTabTypeList[0] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_TJBD_ACT;
             });
         }
+
+        /// <summary>
+        /// The welfare panel opens at the first tab the server lists, the daily sign-in, with the server's days;
+        /// today's icon claims its day and the server's answer marks it taken. The level tab lists the award that
+        /// is due before the one not reached, and a row claims its level's award.
+        /// </summary>
+        [Fact]
+        public void WelfareSignInClaimsTodayAndTheLevelTabListsTheAwardDueFirst()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_LIST, body =>
+            {
+                body.stCSNotifyBenefitTabList.iTabCnt = 2;
+                body.stCSNotifyBenefitTabList.abTabTypeList[0] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_DAILY_SIGNIN;
+                body.stCSNotifyBenefitTabList.abTabTypeList[1] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_REACH_LEVEL;
+            });
+            InGame.Deliver(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_DATA, body =>
+            {
+                CSResGetBenefitData data = body.stCSResGetBenefitData;
+                data.bFullFlag = 1;
+                foreach (short day in new short[] { 1, 2, 99 })
+                {
+                    CSOneBenefitAward sign = data.astAwardEntry[data.iAwardEntryCnt++];
+                    sign.bAwardType = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_DAILY_SIGNIN;
+                    sign.stKey.construct(sign.bAwardType);
+                    sign.stKey.stSignIn.iDay = day;
+                    sign.bStatus = (byte)(day == 1 ? ENM_DAYSIGN_STATUS.DAYSIGN_ISOK : ENM_DAYSIGN_STATUS.DAYSIGN_NOT);
+                    sign.iAwardItemNo = 10001;
+                    sign.nAwardItemCnt = 1;
+                }
+                foreach (int level in new[] { 10, 1 })
+                {
+                    CSOneBenefitAward reach = data.astAwardEntry[data.iAwardEntryCnt++];
+                    reach.bAwardType = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_REACH_LEVEL;
+                    reach.stKey.iRoleLevelGrade = level;
+                    reach.bStatus = (byte)(level == 1 ? 1 : 0);
+                    reach.iGiftShowID = 2;
+                }
+            });
+            ClickMenu("Button_Fuli");
+            Opened<FuliPanel>(UIID.UIID_FuliPanel);
+            InGame.RunUntil(() => GameObject.Find("SignInPanel/Day1/icon") != null);
+            Assert.True(GameObject.Find("SignInPanel/Day1/icon").GetComponent<Button>().interactable);
+            Assert.False(GameObject.Find("SignInPanel/Day2/icon").GetComponent<Button>().interactable);
+            int claimed = InGame.Sent(EnmCmdID.CS_BENEFIT_REQ_GET_AWARD).Count;
+            Click("SignInPanel/Day1/icon");
+            Assert.Equal(1, Next(EnmCmdID.CS_BENEFIT_REQ_GET_AWARD, claimed).stBody.stCSReqGetBenefitAward.stKey.stSignIn.iDay);
+            InGame.RunUntil(() => GameObject.Find("SignInPanel/Day1/selectBg") != null);
+
+            Click("FuliPanel(Clone)/Tabs/3");
+            InGame.RunUntil(() => GameObject.Find("LevelPanel/List") != null && GameObject.Find("LevelPanel/List").transform.childCount == 2);
+            Click("LevelPanel/List/Row(Clone)/GetButton#1");
+            Assert.Equal(1, Next(EnmCmdID.CS_BENEFIT_REQ_GET_AWARD, claimed + 1).stBody.stCSReqGetBenefitAward.stKey.iRoleLevelGrade);
+            Click("FuliPanel(Clone)/CloseButton");
+            InGame.Deliver(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_DATA, body => body.stCSResGetBenefitData.bFullFlag = 1);
+        }
     }
 }
