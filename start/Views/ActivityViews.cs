@@ -87,6 +87,11 @@ namespace GameStart
             }
             signIn.m_goEffect = Node("Effect", sign, false);
             FillFields(signIn);
+            foreach (GameObject platform in new GameObject[] { signIn.m_objWXCenter, signIn.m_objQQCenter, signIn.m_objQQvipQQCenter,
+                signIn.m_objQQvip, signIn.m_objQQSvipQQCenter, signIn.m_objQQSvip })
+            {
+                platform.SetActive(false);
+            }
             ui.m_YlSpecialIcon = Part<TelvoVex>("SpecialIcon", go);
             OnlineLevelFamilyFuli lists = go.AddComponent<OnlineLevelFamilyFuli>();
             lists.m_goThreeTypeList = new GameObject[3];

@@ -72,6 +72,11 @@ namespace GameServer
         private const uint FamousPWorldID = 3;
         // The imperial board's task it hands out (c_daily_task_baseinfo too).
         private const int BoardTask = 201;
+        // The herb to gather on the start map (the NPC tables' gather object 60001) under its server id, beside the start.
+        private const uint Herb = 60001;
+        private const uint HerbID = 500001;
+        private const int HerbX = -300;
+        private const uint GatherMilliseconds = 3000;
         private static readonly string[] ms_Surnames = { "趙", "錢", "孫", "李", "周", "吳", "鄭", "王" };
         private static readonly string[] ms_MaleGivenNames = { "雲", "飛", "龍", "武", "傑", "強", "義", "翔" };
         private static readonly string[] ms_FemaleGivenNames = { "月", "雪", "婷", "芳", "玲", "燕", "蓉", "霞" };
@@ -218,6 +223,34 @@ namespace GameServer
                         Write(stream, BankSlots());
                         Write(stream, FamilyCupStatus());
                         Write(stream, BeginnerSignin());
+                        Write(stream, HerbInSight());
+                    }
+                    if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_CMD_RES_ACCEPT_TASK)
+                    {
+                        // The tasks are talk tasks: taken, each is done and waits to be handed in.
+                        Write(stream, TaskDone(rsp.stBody.stCSResponseAcceptTask.stTaskInfo.iTaskID));
+                    }
+                    if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_CMD_NOTIFY_GATHER_OBJ)
+                    {
+                        // The gather ends after its time: gathered, the herb goes.
+                        CSPKG finished = Notify(EnmCmdID.CS_CMD_NOTIFY_FINISHED_GATHER_OBJ);
+                        finished.stBody.stCSNotifyFinishedGatherObj.m_unPlayerID = rsp.stBody.stCSNotifyPlayerGatherObj.m_unPlayerID;
+                        CSPKG gone = Notify(EnmCmdID.CS_CMD_NOTIFY_GATHER_OBJ_DIE);
+                        gone.stBody.stCSNotifyGatherObjDie.m_unGatherObjID = rsp.stBody.stCSNotifyPlayerGatherObj.m_unGatherObjID;
+                        System.Threading.Tasks.Task.Delay((int)GatherMilliseconds).ContinueWith(delay =>
+                        {
+                            try
+                            {
+                                Write(stream, finished);
+                                Write(stream, gone);
+                            }
+                            catch (IOException)
+                            {
+                            }
+                            catch (ObjectDisposedException)
+                            {
+                            }
+                        });
                     }
                 }
             }
@@ -331,6 +364,18 @@ namespace GameServer
                         rsp = Reply(req, EnmCmdID.CS_CMD_RES_ACCEPT_TASK);
                         rsp.stBody.stCSResponseAcceptTask.stTaskInfo.iTaskID = req.stBody.stCSRequestAcceptTask.iTaskID;
                         rsp.stBody.stCSResponseAcceptTask.stTaskInfo.bStatus = (byte)enmTaskStatus.TASK_STATUS_ACCEPTED;
+                        return rsp;
+                    case EnmCmdID.CS_CMD_REQ_COMMIT_TASK:
+                        // A done task is handed in.
+                        rsp = Reply(req, EnmCmdID.CS_CMD_RES_COMMIT_TASK);
+                        rsp.stBody.stCSResponseCommitTask.iTaskID = req.stBody.stCSRequestCommitTask.iTaskID;
+                        return rsp;
+                    case EnmCmdID.CS_CMD_REQ_GATHER_OBJ:
+                        // The hero gathers the object for GatherMilliseconds.
+                        rsp = Reply(req, EnmCmdID.CS_CMD_NOTIFY_GATHER_OBJ);
+                        rsp.stBody.stCSNotifyPlayerGatherObj.m_unPlayerID = req.stBody.stCSReqGatherObj.m_unPlayerID;
+                        rsp.stBody.stCSNotifyPlayerGatherObj.m_unGatherObjID = req.stBody.stCSReqGatherObj.m_unGatherObjID;
+                        rsp.stBody.stCSNotifyPlayerGatherObj.m_unGatherTimeMs = GatherMilliseconds;
                         return rsp;
                     case EnmCmdID.CS_CMD_REQ_GET_ZHOUYOU_TASK:
                         // The week's travel task: the first step, task WeeklyTravelTask.
@@ -655,6 +700,28 @@ namespace GameServer
             return notify;
         }
 
+        /// <summary>That task done (3806): it waits to be handed in.</summary>
+        private static CSPKG TaskDone(int taskID)
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_CMD_UPDATE_TASK_INFO);
+            notify.stBody.stCSUpdateTaskInfo.shTaskNum = 1;
+            notify.stBody.stCSUpdateTaskInfo.astInfoList[0].iTaskID = taskID;
+            notify.stBody.stCSUpdateTaskInfo.astInfoList[0].bStatus = (byte)enmTaskStatus.TASK_STATUS_WAIT_COMMIT;
+            return notify;
+        }
+
+        /// <summary>The herb to gather coming into sight (1250), HerbID at HerbX.</summary>
+        private static CSPKG HerbInSight()
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_NPC_ENTER_MAP);
+            notify.stBody.stCSNotifyNpcEnterMap.m_bNpcNum = 1;
+            MonsterNPCEnterMapInfo herb = notify.stBody.stCSNotifyNpcEnterMap.m_stNpcEnterMapInfo[0];
+            herb.m_unMonsterNPCID = HerbID;
+            herb.m_unMonsterNPCNO = Herb;
+            herb.m_stMonsterNpcMovePath.stPosition.x = HerbX;
+            return notify;
+        }
+
         /// <summary>
         /// A new role's beginner login rewards (8421): day 1's reward today (the bag's first goods), a big one on day 7.
         /// </summary>
@@ -969,7 +1036,11 @@ namespace GameServer
             }
             int len = writer.getUsedSize();
             byte[] packet = Apollo.ApolloConnector.Frame(writer.getBeginPtr(), len);
-            stream.Write(packet, 0, packet.Length);
+            // A gather's end is written from another thread.
+            lock (stream)
+            {
+                stream.Write(packet, 0, packet.Length);
+            }
         }
 
         private static string CmdName(uint cmdID)

@@ -212,10 +212,13 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The elder offers his main task among his talk options; its panel accepts it with the task's id.
+        /// The elder offers his main task among his talk options; its panel accepts it with the task's id. The
+        /// server tells it done, so talking to him again opens its panel at once (a task to hand in is shown
+        /// without the list when it is his only one), which hands it in; the server's answer makes the next main
+        /// task the current one.
         /// </summary>
         [Fact]
-        public void ElderOffersHisTaskAndItsPanelAcceptsIt()
+        public void ElderTaskIsAcceptedThenHandedInOnceTheServerTellsItDone()
         {
             InGame.Enter();
             NPCDialog dialog = TalkTo(Elder);
@@ -227,56 +230,43 @@ namespace Game.Tests
             Assert.Equal(1, Next(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK, accepted).stBody.stCSRequestAcceptTask.iTaskID);
             // The server's answer closes the dialog, showing its talk panel again for the next talk.
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_NPCDialog) == null);
-        }
+            TaskSystem tasks = (TaskSystem)GameKernel.Get<ITaskSystem>(EServiceType.TaskSystem);
+            InGame.RunUntil(() => tasks.curMainTaskData.TaskState == (int)enmTaskStatus.TASK_STATUS_WAIT_COMMIT);
 
-        /// <summary>
-        /// Once the server tells that the elder's task is done, talking to him opens its panel at once (a task to
-        /// hand in is shown without the list when it is his only one); the panel hands it in with the task's id.
-        /// </summary>
-        [Fact]
-        public void ElderListsHisDoneTaskAndItsPanelHandsItIn()
-        {
-            InGame.Enter();
-            InGame.Deliver(EnmCmdID.CS_CMD_UPDATE_TASK_INFO, body =>
-            {
-                body.stCSUpdateTaskInfo.shTaskNum = 1;
-                body.stCSUpdateTaskInfo.astInfoList[0].iTaskID = 1;
-                body.stCSUpdateTaskInfo.astInfoList[0].bStatus = (byte)enmTaskStatus.TASK_STATUS_WAIT_COMMIT;
-            });
-            NPCDialog dialog = TalkTo(Elder);
+            dialog = TalkTo(Elder);
             InGame.RunUntil(() => dialog.m_TaskPanel.activeInHierarchy);
             int committed = InGame.Sent(EnmCmdID.CS_CMD_REQ_COMMIT_TASK).Count;
             Click("CommitButton");
             Assert.Equal(1, Next(EnmCmdID.CS_CMD_REQ_COMMIT_TASK, committed).stBody.stCSRequestCommitTask.iTaskID);
-            Click("ConversationPanel");
+            InGame.RunUntil(() => tasks.curMainTaskData.TaskBase.iTaskID == 2);
+            if (UI.GetUI(UIID.UIID_NPCDialog) != null)
+            {
+                Click("ConversationPanel");
+            }
             // The hero's tasks as at login again.
             InGame.Deliver(EnmCmdID.CS_CMD_NOTIFY_TASK_INFO, body => { });
         }
 
         /// <summary>
-        /// The herb the server brings into sight (a gather object takes gathering under a server id alone): a tap
-        /// opens its talk tree, whose gather option asks the server to gather it by its id.
+        /// The herb the server brings into sight at entering (a gather object takes gathering under a server id
+        /// alone): a tap opens its talk tree, whose gather option asks the server to gather it by its id; the
+        /// server's gathering and its end take the herb away.
         /// </summary>
         [Fact]
         public void HerbInSightOpensItsTalkTreeWhoseOptionGathersIt()
         {
             InGame.Enter();
-            InGame.Deliver(EnmCmdID.CS_NOTIFY_NPC_ENTER_MAP, body =>
-            {
-                body.stCSNotifyNpcEnterMap.m_bNpcNum = 1;
-                MonsterNPCEnterMapInfo herb = body.stCSNotifyNpcEnterMap.m_stNpcEnterMapInfo[0];
-                herb.m_unMonsterNPCID = 7;
-                herb.m_unMonsterNPCNO = Herb;
-                herb.m_stMonsterNpcMovePath.stPosition.x = -300;
-            });
+            INPCManager npcs = GameKernel.Get<INPCManager>(EServiceType.NPCManager);
+            InGame.RunUntil(() => npcs.GetNPCsByNumber(Herb).Count > 0);
+            int id = npcs.GetNPCsByNumber(Herb).First();
             int gathered = InGame.Sent(EnmCmdID.CS_CMD_REQ_GATHER_OBJ).Count;
             ClickAction(TalkTo(Herb), "Gather");
-            Assert.Equal(7u, Next(EnmCmdID.CS_CMD_REQ_GATHER_OBJ, gathered).stBody.stCSReqGatherObj.m_unGatherObjID);
-            InGame.Deliver(EnmCmdID.CS_NOTIFY_NPC_LEAVE_MAP, body =>
+            Assert.Equal((uint)id, Next(EnmCmdID.CS_CMD_REQ_GATHER_OBJ, gathered).stBody.stCSReqGatherObj.m_unGatherObjID);
+            InGame.RunUntil(() => GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetActorByID(id) == null);
+            if (UI.GetUI(UIID.UIID_NPCDialog) != null)
             {
-                body.stCSNotifyNpcLeaveMap.m_bNpcNum = 1;
-                body.stCSNotifyNpcLeaveMap.m_aiNpcID[0] = 7;
-            });
+                Click("ConversationPanel");
+            }
         }
 
         /// <summary>
@@ -361,6 +351,10 @@ namespace Game.Tests
             int spa = InGame.Sent(EnmCmdID.CS_REQ_GET_SPA_INFO).Count;
             ClickAction(TalkTo(Innkeeper), "Hot spring");
             Next(EnmCmdID.CS_REQ_GET_SPA_INFO, spa);
+            if (UI.GetUI(UIID.UIID_NPCDialog) != null)
+            {
+                Click("ConversationPanel");
+            }
         }
 
         /// <summary>
