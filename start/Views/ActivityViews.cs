@@ -24,6 +24,7 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Others/HelpUI", BuildHelp);
             Engine.RegisterPrefab("UI/Prefabs/Reward/LoginRewardUI", BuildLoginReward);
             Engine.RegisterPrefab("UI/Prefabs/QiTianLe/QiTianLePanel", BuildQiTianLe);
+            Engine.RegisterPrefab("UI/Prefabs/BackFlow/BackFlowNewUI", BuildBackFlow);
         }
 
         /// <summary>
@@ -61,6 +62,46 @@ namespace GameStart
             ui.activityItem = Node("Activity", go, false);
             ui.activityScroll = Scroll<QiTianLeActivityItem>("ActivityScroll", go);
             Btn("CloseButton", go, ui.OnCloseBtn);
+            return go;
+        }
+
+        /// <summary>
+        /// The returning player's events: the time left, a tab an event by its number (1 to 6, each with its selected
+        /// and plain name, shown for the events the server opened) and the daily gifts' page (event 3): a week's gift
+        /// icons with their claim buttons (wired by the page itself) and its tip; close.
+        /// </summary>
+        static GameObject BuildBackFlow()
+        {
+            GameObject go = View("BackFlowNewUI");
+            BackFlowMainNewUI ui = go.AddComponent<BackFlowMainNewUI>();
+            ui.m_texLeftTime = Label("LeftTime", go);
+            GameObject tabs = Node("Tabs", go);
+            ToggleGroup group = tabs.AddComponent<ToggleGroup>();
+            ui.m_objActTypeTabs = new GameObject[(int)net.EnmBackflowActNo.ENM_BACKFLOW_ACT_INVALID];
+            ui.m_ActTypeCtrls = new BackFlowActCtrl[ui.m_objActTypeTabs.Length];
+            for (int act = 1; act < ui.m_objActTypeTabs.Length; act++)
+            {
+                Toggle tab = Check("Tab" + act, tabs, false);
+                tab.group = group;
+                Label("Text_Sel", tab.gameObject);
+                Label("Text_Nor", tab.gameObject);
+                ui.m_objActTypeTabs[act] = tab.gameObject;
+            }
+            GameObject page = Node("DailyAwardPanel", go, false);
+            DailyAwardCtrl daily = page.AddComponent<DailyAwardCtrl>();
+            daily.actType = net.EnmBackflowActNo.ENM_BACKFLOW_ACT_DAILY_AWARD;
+            daily.awardIcons = new TelvoVex[7];
+            daily.getBtns = new Button[daily.awardIcons.Length];
+            for (int i = 0; i < daily.awardIcons.Length; i++)
+            {
+                GameObject gift = Node("Gift" + (i + 1), page);
+                daily.awardIcons[i] = Icon("Icon", gift);
+                daily.getBtns[i] = Part<Button>("GetButton", gift);
+                Label("Text", daily.getBtns[i].gameObject);
+            }
+            daily.tipText = Label("Tip", page);
+            ui.m_ActTypeCtrls[(int)daily.actType] = daily;
+            Btn("CloseButton", go, ui.OnClickClose);
             return go;
         }
 

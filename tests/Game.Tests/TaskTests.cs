@@ -480,5 +480,45 @@ namespace Game.Tests
             Click("FuliPanel(Clone)/CloseButton");
             InGame.Deliver(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_DATA, body => body.stCSResGetBenefitData.bFullFlag = 1);
         }
+
+        /// <summary>
+        /// The server's notice of a returning player's events opens them from the menu bar's events at the first
+        /// the server opened, the daily gifts: the finished gift's button claims it by its number, and a gift not
+        /// yet finished has none.
+        /// </summary>
+        [Fact]
+        public void ReturningPlayerDailyGiftsClaimTheFinishedGift()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_BACKFLOW_ACT_INFO, body =>
+            {
+                CSNotifyBackflowActInfo info = body.stCSNotifyBackflowActInfo;
+                info.iActLeftTime = 86400;
+                info.bActCnt = 1;
+                info.astActList[0].bActNo = (byte)EnmBackflowActNo.ENM_BACKFLOW_ACT_DAILY_AWARD;
+                // Open: any status but inactive (0).
+                info.astActList[0].bActStatus = 1;
+                info.stDailyAwardAct.bItemCnt = 2;
+                for (int i = 0; i < 2; i++)
+                {
+                    info.stDailyAwardAct.astDailyAwardItemList[i].iSeq = i + 1;
+                    info.stDailyAwardAct.astDailyAwardItemList[i].bIsFinished = (byte)(i == 0 ? 1 : 0);
+                }
+            });
+            ClickMenu("Button_HuoDong");
+            InGame.RunUntil(() => GameObject.Find("Button_BackFlow") != null, 5);
+            Click("Button_BackFlow");
+            Opened<BackFlowMainNewUI>(UIID.UIID_BackFlowMainUI);
+            InGame.RunUntil(() => GameObject.Find("Gift1/GetButton") != null, 5);
+            Assert.Null(GameObject.Find("Gift2/GetButton"));
+            int claimed = InGame.Sent(EnmCmdID.CS_REQ_GET_BACKFLOW_ACT_AWARD).Count;
+            Click("Gift1/GetButton");
+            CSReqGetBackflowActAward request = Next(EnmCmdID.CS_REQ_GET_BACKFLOW_ACT_AWARD, claimed).stBody.stCSReqGetBackflowActAward;
+            Assert.Equal((byte)EnmBackflowActNo.ENM_BACKFLOW_ACT_DAILY_AWARD, request.bActNo);
+            Assert.Equal(1, request.iActParam);
+            Click("BackFlowNewUI(Clone)/CloseButton");
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_BackFlowMainUI) == null, 5);
+            Click("Button_HuoDong");
+        }
     }
 }
