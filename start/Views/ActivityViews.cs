@@ -24,6 +24,7 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Others/HelpUI", BuildHelp);
             Engine.RegisterPrefab("UI/Prefabs/Reward/LoginRewardUI", BuildLoginReward);
             Engine.RegisterPrefab("UI/Prefabs/QiTianLe/QiTianLePanel", BuildQiTianLe);
+            Engine.RegisterPrefab("UI/Prefabs/BackFlow/BackFlowNewUI", BuildBackFlow);
         }
 
         /// <summary>
@@ -62,6 +63,120 @@ namespace GameStart
             ui.activityScroll = Scroll<QiTianLeActivityItem>("ActivityScroll", go);
             Btn("CloseButton", go, ui.OnCloseBtn);
             return go;
+        }
+
+        /// <summary>
+        /// The returning player's events: the time left, a tab an event by its number (1 to 6, each with its selected
+        /// and plain name, shown for the events the server opened) and the daily gifts' page (event 3): a week's gift
+        /// icons with their claim buttons (wired by the page itself) and its tip; close.
+        /// </summary>
+        static GameObject BuildBackFlow()
+        {
+            GameObject go = View("BackFlowNewUI");
+            BackFlowMainNewUI ui = go.AddComponent<BackFlowMainNewUI>();
+            ui.m_texLeftTime = Label("LeftTime", go);
+            GameObject tabs = Node("Tabs", go);
+            ToggleGroup group = tabs.AddComponent<ToggleGroup>();
+            ui.m_objActTypeTabs = new GameObject[(int)net.EnmBackflowActNo.ENM_BACKFLOW_ACT_INVALID];
+            ui.m_ActTypeCtrls = new BackFlowActCtrl[ui.m_objActTypeTabs.Length];
+            for (int act = 1; act < ui.m_objActTypeTabs.Length; act++)
+            {
+                Toggle tab = Check("Tab" + act, tabs, false);
+                tab.group = group;
+                Label("Text_Sel", tab.gameObject);
+                Label("Text_Nor", tab.gameObject);
+                ui.m_objActTypeTabs[act] = tab.gameObject;
+            }
+            GameObject page = Node("DailyAwardPanel", go, false);
+            DailyAwardCtrl daily = page.AddComponent<DailyAwardCtrl>();
+            daily.actType = net.EnmBackflowActNo.ENM_BACKFLOW_ACT_DAILY_AWARD;
+            daily.awardIcons = new TelvoVex[7];
+            daily.getBtns = new Button[daily.awardIcons.Length];
+            for (int i = 0; i < daily.awardIcons.Length; i++)
+            {
+                GameObject gift = Node("Gift" + (i + 1), page);
+                daily.awardIcons[i] = Icon("Icon", gift);
+                daily.getBtns[i] = Part<Button>("GetButton", gift);
+                Label("Text", daily.getBtns[i].gameObject);
+            }
+            daily.tipText = Label("Tip", page);
+            ui.m_ActTypeCtrls[(int)daily.actType] = daily;
+            Btn("CloseButton", go, ui.OnClickClose);
+            return go;
+        }
+
+        /// <summary>
+        /// The welfare panel's pages of the types before the level seal, in the slot of their type less one: the
+        /// sign-in's seven days and the every-day award (each day's icon claims its day), and the online-time,
+        /// level, family and country-war pages. The online, level and family pages list their awards as rows cloned
+        /// from their hidden row (the panel's OnlineLevelFamilyFuli), each with its condition, item or gift icons
+        /// and claim button. The survey (type 7) has no page.
+        /// </summary>
+        public static void AddWelfarePages(FuliPanel ui, GameObject go)
+        {
+            GameObject sign = ui.m_goFuliPanels[0] = Node("SignInPanel", ui.m_fuliContent, false);
+            SignFuli signIn = sign.AddComponent<SignFuli>();
+            signIn.m_goDays = new GameObject[8];
+            signIn.m_YLIcons = new TelvoVex[8];
+            for (int i = 0; i < signIn.m_goDays.Length; i++)
+            {
+                int day = i < 7 ? i + 1 : 99;
+                signIn.m_goDays[i] = Node("Day" + day, sign);
+                signIn.m_YLIcons[i] = IntBtn("icon", signIn.m_goDays[i], signIn.OnSignButtonClick, day).gameObject.AddComponent<TelvoVex>();
+                Node("selectBg", signIn.m_goDays[i], false);
+                Label("dayNum", signIn.m_goDays[i]);
+            }
+            signIn.m_goEffect = Node("Effect", sign, false);
+            FillFields(signIn);
+            foreach (GameObject platform in new GameObject[] { signIn.m_objWXCenter, signIn.m_objQQCenter, signIn.m_objQQvipQQCenter,
+                signIn.m_objQQvip, signIn.m_objQQSvipQQCenter, signIn.m_objQQSvip })
+            {
+                platform.SetActive(false);
+            }
+            ui.m_YlSpecialIcon = Part<TelvoVex>("SpecialIcon", go);
+            OnlineLevelFamilyFuli lists = go.AddComponent<OnlineLevelFamilyFuli>();
+            lists.m_goThreeTypeList = new GameObject[3];
+            lists.m_goThreeTypeInstance = new GameObject[3];
+            string[] names = { "Online", "Level", "Family" };
+            for (int i = 0; i < names.Length; i++)
+            {
+                GameObject page = ui.m_goFuliPanels[i + 1] = Node(names[i] + "Panel", ui.m_fuliContent, false);
+                lists.m_goThreeTypeList[i] = Node("List", page);
+                lists.m_goThreeTypeInstance[i] = WelfareRow(page);
+            }
+            Label("leftTime", lists.m_goThreeTypeInstance[0]);
+            ui.m_texOnlineOpenTip = Label("OpenTip", ui.m_goFuliPanels[1]);
+            ui.m_texOnlineLevelTip = Label("LevelTip", ui.m_goFuliPanels[1]);
+            ui.m_texFamilyFuliTip = Label("Tip", ui.m_goFuliPanels[3]);
+            GameObject war = ui.m_goFuliPanels[4] = Node("CountryWarPanel", ui.m_fuliContent, false);
+            ui.m_goRealCountryWarItem = Node("RealAward", war, false);
+            Icon("icon", ui.m_goRealCountryWarItem);
+            ui.m_goCountryWarAwardList = Node("AwardList", war);
+            ui.m_goCountryWarItem = Node("AwardItem", war, false);
+            Icon("icon", ui.m_goCountryWarItem);
+            ui.m_btnWarFuli = Btn("GetButton", war, ui.OnClickGetCountryWarFuli);
+            ui.m_texWarFuli = Label("Text", ui.m_btnWarFuli.gameObject);
+            Btn("JoinButton", war, ui.OnClickJoinCountyWar);
+        }
+
+        /// <summary>One award of a welfare list: its condition, item icon or gift icons, and claim button.</summary>
+        static GameObject WelfareRow(GameObject page)
+        {
+            GameObject go = Node("Row", page, false);
+            OneFuliItem row = go.AddComponent<OneFuliItem>();
+            row.m_YLIcon = Icon("Icon", go);
+            row.m_goAwardList = Node("AwardList", go);
+            row.m_goAwardItem = Node("AwardItem", go, false);
+            Icon("icon", row.m_goAwardItem);
+            row.m_texCondition = Label("Condition", go);
+            row.m_btnGetAward = Btn("GetButton", go, row.OnClickGetAward);
+            row.m_texBtn = Label("Text", row.m_btnGetAward.gameObject);
+            return go;
+        }
+
+        static TelvoVex Icon(string name, GameObject parent)
+        {
+            return Part<TelvoVex>(name, parent);
         }
 
         /// <summary>

@@ -88,6 +88,11 @@ namespace GameServer
         // Moving to another country costs EmigrateSilver silver; a country takes EmigrateInMax movers a day.
         private const int EmigrateSilver = 500;
         private const int EmigrateInMax = 10;
+        // The herb to gather on the start map (the NPC tables' gather object 60001) under its server id, beside the start.
+        private const uint Herb = 60001;
+        private const uint HerbID = 500001;
+        private const int HerbX = -300;
+        private const uint GatherMilliseconds = 3000;
         private static readonly string[] ms_Surnames = { "趙", "錢", "孫", "李", "周", "吳", "鄭", "王" };
         private static readonly string[] ms_MaleGivenNames = { "雲", "飛", "龍", "武", "傑", "強", "義", "翔" };
         private static readonly string[] ms_FemaleGivenNames = { "月", "雪", "婷", "芳", "玲", "燕", "蓉", "霞" };
@@ -237,6 +242,34 @@ namespace GameServer
                         Write(stream, FamilyCupStatus());
                         Write(stream, SgzCityStatus());
                         Write(stream, BeginnerSignin());
+                        Write(stream, HerbInSight());
+                    }
+                    if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_CMD_RES_ACCEPT_TASK)
+                    {
+                        // The tasks are talk tasks: taken, each is done and waits to be handed in.
+                        Write(stream, TaskDone(rsp.stBody.stCSResponseAcceptTask.stTaskInfo.iTaskID));
+                    }
+                    if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_CMD_NOTIFY_GATHER_OBJ)
+                    {
+                        // The gather ends after its time: gathered, the herb goes.
+                        CSPKG finished = Notify(EnmCmdID.CS_CMD_NOTIFY_FINISHED_GATHER_OBJ);
+                        finished.stBody.stCSNotifyFinishedGatherObj.m_unPlayerID = rsp.stBody.stCSNotifyPlayerGatherObj.m_unPlayerID;
+                        CSPKG gone = Notify(EnmCmdID.CS_CMD_NOTIFY_GATHER_OBJ_DIE);
+                        gone.stBody.stCSNotifyGatherObjDie.m_unGatherObjID = rsp.stBody.stCSNotifyPlayerGatherObj.m_unGatherObjID;
+                        System.Threading.Tasks.Task.Delay((int)GatherMilliseconds).ContinueWith(delay =>
+                        {
+                            try
+                            {
+                                Write(stream, finished);
+                                Write(stream, gone);
+                            }
+                            catch (IOException)
+                            {
+                            }
+                            catch (ObjectDisposedException)
+                            {
+                            }
+                        });
                     }
                     if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_NOTIFY_JOIN_FAMILY)
                     {
@@ -371,6 +404,18 @@ namespace GameServer
                         rsp = Reply(req, EnmCmdID.CS_NOTIFY_PLAY_STORY);
                         rsp.stBody.stCSNotifyPlayStory.bPlayState = (byte)enmPlayState.START;
                         rsp.stBody.stCSNotifyPlayStory.iStoryID = req.stBody.stCSReqPlayStory.iStoryID;
+                        return rsp;
+                    case EnmCmdID.CS_CMD_REQ_COMMIT_TASK:
+                        // A done task is handed in.
+                        rsp = Reply(req, EnmCmdID.CS_CMD_RES_COMMIT_TASK);
+                        rsp.stBody.stCSResponseCommitTask.iTaskID = req.stBody.stCSRequestCommitTask.iTaskID;
+                        return rsp;
+                    case EnmCmdID.CS_CMD_REQ_GATHER_OBJ:
+                        // The hero gathers the object for GatherMilliseconds.
+                        rsp = Reply(req, EnmCmdID.CS_CMD_NOTIFY_GATHER_OBJ);
+                        rsp.stBody.stCSNotifyPlayerGatherObj.m_unPlayerID = req.stBody.stCSReqGatherObj.m_unPlayerID;
+                        rsp.stBody.stCSNotifyPlayerGatherObj.m_unGatherObjID = req.stBody.stCSReqGatherObj.m_unGatherObjID;
+                        rsp.stBody.stCSNotifyPlayerGatherObj.m_unGatherTimeMs = GatherMilliseconds;
                         return rsp;
                     case EnmCmdID.CS_CMD_REQ_GET_ZHOUYOU_TASK:
                         // The week's travel task: the first step, task WeeklyTravelTask.
@@ -640,6 +685,20 @@ namespace GameServer
                         rsp.stBody.stCSCSResSgzReadinessInfo.stCityReadinessData[0].iCityID = SgzCity;
                         rsp.stBody.stCSCSResSgzReadinessInfo.stCityReadinessData[0].iReadinessLevel = SgzReadinessLevel;
                         return rsp;
+                    case EnmCmdID.CS_BENEFIT_REQ_GET_AWARD:
+                        // The welfare award of that type and key, claimed.
+                        rsp = Reply(req, EnmCmdID.CS_BENEFIT_RES_GET_AWARD);
+                        CSReqGetBenefitAward claim = req.stBody.stCSReqGetBenefitAward;
+                        CSResGetBenefitData awards = BenefitAwards().stBody.stCSResGetBenefitData;
+                        int claimed = Array.FindIndex(awards.astAwardEntry, 0, awards.iAwardEntryCnt,
+                            a => a.bAwardType == claim.bAwardType && BenefitKey(a.bAwardType, a.stKey) == BenefitKey(claim.bAwardType, claim.stKey));
+                        rsp.stBody.stCSResGetBenefitAward.iResult = claimed < 0 ? 1 : 0;
+                        if (claimed >= 0)
+                        {
+                            rsp.stBody.stCSResGetBenefitAward.stAwardEntry = awards.astAwardEntry[claimed];
+                            rsp.stBody.stCSResGetBenefitAward.stAwardEntry.bStatus = (byte)ENM_DAYSIGN_STATUS.DAYSIGN_SUCCEED;
+                        }
+                        return rsp;
                 }
                 return req.stHead.dwCliSeq != 0 ? EmptyReply(req) : null;
             }
@@ -713,6 +772,28 @@ namespace GameServer
             return notify;
         }
 
+        /// <summary>That task done (3806): it waits to be handed in.</summary>
+        private static CSPKG TaskDone(int taskID)
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_CMD_UPDATE_TASK_INFO);
+            notify.stBody.stCSUpdateTaskInfo.shTaskNum = 1;
+            notify.stBody.stCSUpdateTaskInfo.astInfoList[0].iTaskID = taskID;
+            notify.stBody.stCSUpdateTaskInfo.astInfoList[0].bStatus = (byte)enmTaskStatus.TASK_STATUS_WAIT_COMMIT;
+            return notify;
+        }
+
+        /// <summary>The herb to gather coming into sight (1250), HerbID at HerbX.</summary>
+        private static CSPKG HerbInSight()
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_NPC_ENTER_MAP);
+            notify.stBody.stCSNotifyNpcEnterMap.m_bNpcNum = 1;
+            MonsterNPCEnterMapInfo herb = notify.stBody.stCSNotifyNpcEnterMap.m_stNpcEnterMapInfo[0];
+            herb.m_unMonsterNPCID = HerbID;
+            herb.m_unMonsterNPCNO = Herb;
+            herb.m_stMonsterNpcMovePath.stPosition.x = HerbX;
+            return notify;
+        }
+
         /// <summary>
         /// A new role's beginner login rewards (8421): day 1's reward today (the bag's first goods), a big one on day 7.
         /// </summary>
@@ -773,26 +854,62 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The welfare panel's tabs (8402): the treasure-bag exchange's and the level seal's.
+        /// The welfare panel's tabs (8402): the daily sign-in's (the first, shown on opening), the online time's,
+        /// the level's, the treasure-bag exchange's and the level seal's.
         /// </summary>
         private static CSPKG BenefitTabs()
         {
             CSPKG notify = Notify(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_LIST);
-            notify.stBody.stCSNotifyBenefitTabList.iTabCnt = 2;
-            notify.stBody.stCSNotifyBenefitTabList.abTabTypeList[0] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_TJBD_ACT;
-            notify.stBody.stCSNotifyBenefitTabList.abTabTypeList[1] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_LEVEL_SEAL;
+            CSNotifyBenefitTabList tabs = notify.stBody.stCSNotifyBenefitTabList;
+            tabs.abTabTypeList[tabs.iTabCnt++] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_DAILY_SIGNIN;
+            tabs.abTabTypeList[tabs.iTabCnt++] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_ONLINE_TIME;
+            tabs.abTabTypeList[tabs.iTabCnt++] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_REACH_LEVEL;
+            tabs.abTabTypeList[tabs.iTabCnt++] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_TJBD_ACT;
+            tabs.abTabTypeList[tabs.iTabCnt++] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_LEVEL_SEAL;
             return notify;
         }
 
         /// <summary>
-        /// The welfare awards (8406), all of them: the level seal's at the seal's level, due, item 10001 and the
-        /// benefit table's gift 2.
+        /// The welfare awards (8406), all of them: the week's sign-in, item 10001 a day (today's, the first, due)
+        /// and item 10002 every day; the online time's gift 2 after 30 minutes of the week's activity; the level's
+        /// item 10001 at level 1 (due) and gift 2 at level 10; the level seal's at the seal's level, due, item 10001
+        /// and gift 2.
         /// </summary>
         private static CSPKG BenefitAwards()
         {
             CSPKG notify = Notify(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_DATA);
             CSResGetBenefitData data = notify.stBody.stCSResGetBenefitData;
             data.bFullFlag = 1;
+            for (short day = 1; day <= 8; day++)
+            {
+                CSOneBenefitAward sign = data.astAwardEntry[data.iAwardEntryCnt++];
+                sign.bAwardType = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_DAILY_SIGNIN;
+                sign.stKey.construct(sign.bAwardType);
+                sign.stKey.stSignIn.iDay = day == 8 ? (short)99 : day;
+                sign.bStatus = (byte)(day == 1 ? ENM_DAYSIGN_STATUS.DAYSIGN_ISOK : ENM_DAYSIGN_STATUS.DAYSIGN_NOT);
+                sign.bSendType = (byte)ENM_VIPENT_TYPE.VIPENT_ITEM;
+                sign.iAwardItemNo = day == 8 ? 10002 : 10001;
+                sign.nAwardItemCnt = 1;
+            }
+            data.bIsExtraDataExist = 1;
+            data.stExtraData.stOnlineExtra.dwActBeginTime = (uint)DateTimeOffset.UtcNow.AddDays(-1).ToUnixTimeSeconds();
+            data.stExtraData.stOnlineExtra.dwActEndTime = (uint)DateTimeOffset.UtcNow.AddDays(6).ToUnixTimeSeconds();
+            data.stExtraData.stOnlineExtra.iNeedLevel = 1;
+            CSOneBenefitAward online = data.astAwardEntry[data.iAwardEntryCnt++];
+            online.bAwardType = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_ONLINE_TIME;
+            online.stKey.iOnlineTimeGrade = 30;
+            online.iGiftShowID = 2;
+            for (int level = 1; level <= 10; level += 9)
+            {
+                CSOneBenefitAward reach = data.astAwardEntry[data.iAwardEntryCnt++];
+                reach.bAwardType = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_REACH_LEVEL;
+                reach.stKey.iRoleLevelGrade = level;
+                reach.bStatus = (byte)(level == 1 ? 1 : 0);
+                reach.bSendType = (byte)(level == 1 ? 1 : 0);
+                reach.iAwardItemNo = 10001;
+                reach.nAwardItemCnt = 1;
+                reach.iGiftShowID = 2;
+            }
             CSOneBenefitAward seal = data.astAwardEntry[data.iAwardEntryCnt++];
             seal.bAwardType = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_LEVEL_SEAL;
             seal.stKey.iLevelSealGrade = LevelSealLevel;
@@ -802,6 +919,21 @@ namespace GameServer
             seal.nAwardItemCnt = 1;
             seal.iGiftShowID = 2;
             return notify;
+        }
+
+        /// <summary>The key of a welfare award of that type: its day, minutes, level or the seal's level.</summary>
+        private static int BenefitKey(byte type, AwardKeyInfo key)
+        {
+            switch ((pelnelix.BenefitTabType)type)
+            {
+                case pelnelix.BenefitTabType.BENEFIT_TYPE_DAILY_SIGNIN:
+                    return key.stSignIn.iDay;
+                case pelnelix.BenefitTabType.BENEFIT_TYPE_ONLINE_TIME:
+                    return key.iOnlineTimeGrade;
+                case pelnelix.BenefitTabType.BENEFIT_TYPE_REACH_LEVEL:
+                    return key.iRoleLevelGrade;
+            }
+            return key.iLevelSealGrade;
         }
 
         /// <summary>
@@ -1055,7 +1187,11 @@ namespace GameServer
             }
             int len = writer.getUsedSize();
             byte[] packet = Apollo.ApolloConnector.Frame(writer.getBeginPtr(), len);
-            stream.Write(packet, 0, packet.Length);
+            // A gather's end is written from another thread.
+            lock (stream)
+            {
+                stream.Write(packet, 0, packet.Length);
+            }
         }
 
         private static string CmdName(uint cmdID)

@@ -212,10 +212,13 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The elder offers his main task among his talk options; its panel accepts it with the task's id.
+        /// The elder offers his main task among his talk options; its panel accepts it with the task's id. The
+        /// server tells it done, so talking to him again opens its panel at once (a task to hand in is shown
+        /// without the list when it is his only one), which hands it in; the server's answer makes the next main
+        /// task the current one.
         /// </summary>
         [Fact]
-        public void ElderOffersHisTaskAndItsPanelAcceptsIt()
+        public void ElderTaskIsAcceptedThenHandedInOnceTheServerTellsItDone()
         {
             InGame.Enter();
             NPCDialog dialog = TalkTo(Elder);
@@ -227,56 +230,43 @@ namespace Game.Tests
             Assert.Equal(1, Next(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK, accepted).stBody.stCSRequestAcceptTask.iTaskID);
             // The server's answer closes the dialog, showing its talk panel again for the next talk.
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_NPCDialog) == null);
-        }
+            TaskSystem tasks = (TaskSystem)GameKernel.Get<ITaskSystem>(EServiceType.TaskSystem);
+            InGame.RunUntil(() => tasks.curMainTaskData.TaskState == (int)enmTaskStatus.TASK_STATUS_WAIT_COMMIT);
 
-        /// <summary>
-        /// Once the server tells that the elder's task is done, talking to him opens its panel at once (a task to
-        /// hand in is shown without the list when it is his only one); the panel hands it in with the task's id.
-        /// </summary>
-        [Fact]
-        public void ElderListsHisDoneTaskAndItsPanelHandsItIn()
-        {
-            InGame.Enter();
-            InGame.Deliver(EnmCmdID.CS_CMD_UPDATE_TASK_INFO, body =>
-            {
-                body.stCSUpdateTaskInfo.shTaskNum = 1;
-                body.stCSUpdateTaskInfo.astInfoList[0].iTaskID = 1;
-                body.stCSUpdateTaskInfo.astInfoList[0].bStatus = (byte)enmTaskStatus.TASK_STATUS_WAIT_COMMIT;
-            });
-            NPCDialog dialog = TalkTo(Elder);
+            dialog = TalkTo(Elder);
             InGame.RunUntil(() => dialog.m_TaskPanel.activeInHierarchy);
             int committed = InGame.Sent(EnmCmdID.CS_CMD_REQ_COMMIT_TASK).Count;
             Click("CommitButton");
             Assert.Equal(1, Next(EnmCmdID.CS_CMD_REQ_COMMIT_TASK, committed).stBody.stCSRequestCommitTask.iTaskID);
-            Click("ConversationPanel");
+            InGame.RunUntil(() => tasks.curMainTaskData.TaskBase.iTaskID == 2);
+            if (UI.GetUI(UIID.UIID_NPCDialog) != null)
+            {
+                Click("ConversationPanel");
+            }
             // The hero's tasks as at login again.
             InGame.Deliver(EnmCmdID.CS_CMD_NOTIFY_TASK_INFO, body => { });
         }
 
         /// <summary>
-        /// The herb the server brings into sight (a gather object takes gathering under a server id alone): a tap
-        /// opens its talk tree, whose gather option asks the server to gather it by its id.
+        /// The herb the server brings into sight at entering (a gather object takes gathering under a server id
+        /// alone): a tap opens its talk tree, whose gather option asks the server to gather it by its id; the
+        /// server's gathering and its end take the herb away.
         /// </summary>
         [Fact]
         public void HerbInSightOpensItsTalkTreeWhoseOptionGathersIt()
         {
             InGame.Enter();
-            InGame.Deliver(EnmCmdID.CS_NOTIFY_NPC_ENTER_MAP, body =>
-            {
-                body.stCSNotifyNpcEnterMap.m_bNpcNum = 1;
-                MonsterNPCEnterMapInfo herb = body.stCSNotifyNpcEnterMap.m_stNpcEnterMapInfo[0];
-                herb.m_unMonsterNPCID = 7;
-                herb.m_unMonsterNPCNO = Herb;
-                herb.m_stMonsterNpcMovePath.stPosition.x = -300;
-            });
+            INPCManager npcs = GameKernel.Get<INPCManager>(EServiceType.NPCManager);
+            InGame.RunUntil(() => npcs.GetNPCsByNumber(Herb).Count > 0);
+            int id = npcs.GetNPCsByNumber(Herb).First();
             int gathered = InGame.Sent(EnmCmdID.CS_CMD_REQ_GATHER_OBJ).Count;
             ClickAction(TalkTo(Herb), "Gather");
-            Assert.Equal(7u, Next(EnmCmdID.CS_CMD_REQ_GATHER_OBJ, gathered).stBody.stCSReqGatherObj.m_unGatherObjID);
-            InGame.Deliver(EnmCmdID.CS_NOTIFY_NPC_LEAVE_MAP, body =>
+            Assert.Equal((uint)id, Next(EnmCmdID.CS_CMD_REQ_GATHER_OBJ, gathered).stBody.stCSReqGatherObj.m_unGatherObjID);
+            InGame.RunUntil(() => GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetActorByID(id) == null);
+            if (UI.GetUI(UIID.UIID_NPCDialog) != null)
             {
-                body.stCSNotifyNpcLeaveMap.m_bNpcNum = 1;
-                body.stCSNotifyNpcLeaveMap.m_aiNpcID[0] = 7;
-            });
+                Click("ConversationPanel");
+            }
         }
 
         /// <summary>
@@ -361,6 +351,10 @@ namespace Game.Tests
             int spa = InGame.Sent(EnmCmdID.CS_REQ_GET_SPA_INFO).Count;
             ClickAction(TalkTo(Innkeeper), "Hot spring");
             Next(EnmCmdID.CS_REQ_GET_SPA_INFO, spa);
+            if (UI.GetUI(UIID.UIID_NPCDialog) != null)
+            {
+                Click("ConversationPanel");
+            }
         }
 
         /// <summary>
@@ -429,6 +423,102 @@ namespace Game.Tests
                 body.stCSNotifyBenefitTabList.iTabCnt = 1;
                 body.stCSNotifyBenefitTabList.abTabTypeList[0] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_TJBD_ACT;
             });
+        }
+
+        /// <summary>
+        /// The welfare panel opens at the first tab the server lists, the daily sign-in, with the server's days;
+        /// today's icon claims its day and the server's answer marks it taken. The level tab lists the award that
+        /// is due before the one not reached, and a row claims its level's award.
+        /// </summary>
+        [Fact]
+        public void WelfareSignInClaimsTodayAndTheLevelTabListsTheAwardDueFirst()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_LIST, body =>
+            {
+                body.stCSNotifyBenefitTabList.iTabCnt = 2;
+                body.stCSNotifyBenefitTabList.abTabTypeList[0] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_DAILY_SIGNIN;
+                body.stCSNotifyBenefitTabList.abTabTypeList[1] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_REACH_LEVEL;
+            });
+            InGame.Deliver(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_DATA, body =>
+            {
+                CSResGetBenefitData data = body.stCSResGetBenefitData;
+                data.bFullFlag = 1;
+                foreach (short day in new short[] { 1, 2, 99 })
+                {
+                    CSOneBenefitAward sign = data.astAwardEntry[data.iAwardEntryCnt++];
+                    sign.bAwardType = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_DAILY_SIGNIN;
+                    sign.stKey.construct(sign.bAwardType);
+                    sign.stKey.stSignIn.iDay = day;
+                    sign.bStatus = (byte)(day == 1 ? ENM_DAYSIGN_STATUS.DAYSIGN_ISOK : ENM_DAYSIGN_STATUS.DAYSIGN_NOT);
+                    sign.iAwardItemNo = 10001;
+                    sign.nAwardItemCnt = 1;
+                }
+                foreach (int level in new[] { 10, 1 })
+                {
+                    CSOneBenefitAward reach = data.astAwardEntry[data.iAwardEntryCnt++];
+                    reach.bAwardType = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_REACH_LEVEL;
+                    reach.stKey.iRoleLevelGrade = level;
+                    reach.bStatus = (byte)(level == 1 ? 1 : 0);
+                    reach.iGiftShowID = 2;
+                }
+            });
+            ClickMenu("Button_Fuli");
+            Opened<FuliPanel>(UIID.UIID_FuliPanel);
+            InGame.RunUntil(() => GameObject.Find("SignInPanel/Day1/icon") != null);
+            Assert.True(GameObject.Find("SignInPanel/Day1/icon").GetComponent<Button>().interactable);
+            Assert.False(GameObject.Find("SignInPanel/Day2/icon").GetComponent<Button>().interactable);
+            int claimed = InGame.Sent(EnmCmdID.CS_BENEFIT_REQ_GET_AWARD).Count;
+            Click("SignInPanel/Day1/icon");
+            Assert.Equal(1, Next(EnmCmdID.CS_BENEFIT_REQ_GET_AWARD, claimed).stBody.stCSReqGetBenefitAward.stKey.stSignIn.iDay);
+            InGame.RunUntil(() => GameObject.Find("SignInPanel/Day1/selectBg") != null);
+
+            Click("FuliPanel(Clone)/Tabs/3");
+            InGame.RunUntil(() => GameObject.Find("LevelPanel/List") != null && GameObject.Find("LevelPanel/List").transform.childCount == 2);
+            Click("LevelPanel/List/Row(Clone)/GetButton#1");
+            Assert.Equal(1, Next(EnmCmdID.CS_BENEFIT_REQ_GET_AWARD, claimed + 1).stBody.stCSReqGetBenefitAward.stKey.iRoleLevelGrade);
+            Click("FuliPanel(Clone)/CloseButton");
+            InGame.Deliver(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_DATA, body => body.stCSResGetBenefitData.bFullFlag = 1);
+        }
+
+        /// <summary>
+        /// The server's notice of a returning player's events opens them from the menu bar's events at the first
+        /// the server opened, the daily gifts: the finished gift's button claims it by its number, and a gift not
+        /// yet finished has none.
+        /// </summary>
+        [Fact]
+        public void ReturningPlayerDailyGiftsClaimTheFinishedGift()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_BACKFLOW_ACT_INFO, body =>
+            {
+                CSNotifyBackflowActInfo info = body.stCSNotifyBackflowActInfo;
+                info.iActLeftTime = 86400;
+                info.bActCnt = 1;
+                info.astActList[0].bActNo = (byte)EnmBackflowActNo.ENM_BACKFLOW_ACT_DAILY_AWARD;
+                // Open: any status but inactive (0).
+                info.astActList[0].bActStatus = 1;
+                info.stDailyAwardAct.bItemCnt = 2;
+                for (int i = 0; i < 2; i++)
+                {
+                    info.stDailyAwardAct.astDailyAwardItemList[i].iSeq = i + 1;
+                    info.stDailyAwardAct.astDailyAwardItemList[i].bIsFinished = (byte)(i == 0 ? 1 : 0);
+                }
+            });
+            ClickMenu("Button_HuoDong");
+            InGame.RunUntil(() => GameObject.Find("Button_BackFlow") != null, 5);
+            Click("Button_BackFlow");
+            Opened<BackFlowMainNewUI>(UIID.UIID_BackFlowMainUI);
+            InGame.RunUntil(() => GameObject.Find("Gift1/GetButton") != null, 5);
+            Assert.Null(GameObject.Find("Gift2/GetButton"));
+            int claimed = InGame.Sent(EnmCmdID.CS_REQ_GET_BACKFLOW_ACT_AWARD).Count;
+            Click("Gift1/GetButton");
+            CSReqGetBackflowActAward request = Next(EnmCmdID.CS_REQ_GET_BACKFLOW_ACT_AWARD, claimed).stBody.stCSReqGetBackflowActAward;
+            Assert.Equal((byte)EnmBackflowActNo.ENM_BACKFLOW_ACT_DAILY_AWARD, request.bActNo);
+            Assert.Equal(1, request.iActParam);
+            Click("BackFlowNewUI(Clone)/CloseButton");
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_BackFlowMainUI) == null, 5);
+            Click("Button_HuoDong");
         }
     }
 }
