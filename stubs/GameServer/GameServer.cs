@@ -690,12 +690,12 @@ namespace GameServer
                         rsp = Reply(req, EnmCmdID.CS_BENEFIT_RES_GET_AWARD);
                         CSReqGetBenefitAward claim = req.stBody.stCSReqGetBenefitAward;
                         CSResGetBenefitData awards = BenefitAwards().stBody.stCSResGetBenefitData;
-                        int claimed = Array.FindIndex(awards.astAwardEntry, 0, awards.iAwardEntryCnt,
+                        int claimedAt = Array.FindIndex(awards.astAwardEntry, 0, awards.iAwardEntryCnt,
                             a => a.bAwardType == claim.bAwardType && BenefitKey(a.bAwardType, a.stKey) == BenefitKey(claim.bAwardType, claim.stKey));
-                        rsp.stBody.stCSResGetBenefitAward.iResult = claimed < 0 ? 1 : 0;
-                        if (claimed >= 0)
+                        rsp.stBody.stCSResGetBenefitAward.iResult = claimedAt < 0 ? 1 : 0;
+                        if (claimedAt >= 0)
                         {
-                            rsp.stBody.stCSResGetBenefitAward.stAwardEntry = awards.astAwardEntry[claimed];
+                            rsp.stBody.stCSResGetBenefitAward.stAwardEntry = awards.astAwardEntry[claimedAt];
                             rsp.stBody.stCSResGetBenefitAward.stAwardEntry.bStatus = (byte)ENM_DAYSIGN_STATUS.DAYSIGN_SUCCEED;
                         }
                         return rsp;
