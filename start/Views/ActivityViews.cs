@@ -25,6 +25,64 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Reward/LoginRewardUI", BuildLoginReward);
             Engine.RegisterPrefab("UI/Prefabs/QiTianLe/QiTianLePanel", BuildQiTianLe);
             Engine.RegisterPrefab("UI/Prefabs/BackFlow/BackFlowNewUI", BuildBackFlow);
+            Engine.RegisterPrefab("UI/Prefabs/Others/ActControlPanelUI", BuildActControl);
+            Engine.RegisterPrefab("UI/Prefabs/Others/gameTargetPanel", BuildGameTarget);
+            Engine.RegisterPrefab("UI/Prefabs/HeFu/HeFuPanel", BuildHeFu);
+        }
+
+        /// <summary>
+        /// The welfare panel's activities page: the hidden activity node it clones into its layout for each
+        /// activity the server lists (background, icon, title, detail, countdown, highlight; a tap opens the
+        /// activity's screen), and one blank background and icon for the table's first art of each.
+        /// </summary>
+        static GameObject BuildActControl()
+        {
+            GameObject go = View("ActControlPanelUI");
+            ActControlPanelUI ui = go.AddComponent<ActControlPanelUI>();
+            ui.m_BgImageSprite = new Sprite[1];
+            ui.m_IconImageSprite = new Sprite[1];
+            ui.m_NodeTemplate = Node("Node", go, false);
+            ui.m_NodeTemplate.AddComponent<Button>();
+            Part<Image>("BgImage", ui.m_NodeTemplate);
+            Part<Image>("IconImage", ui.m_NodeTemplate);
+            Label("TitleText", ui.m_NodeTemplate);
+            Label("DetailText", ui.m_NodeTemplate);
+            Label("TimerText", ui.m_NodeTemplate);
+            Node("Effect", ui.m_NodeTemplate, false);
+            FillFields(ui);
+            return go;
+        }
+
+        /// <summary>The welfare panel's game-target page: its content is Lua's, so the page is a plain holder.</summary>
+        static GameObject BuildGameTarget()
+        {
+            return View("gameTargetPanel");
+        }
+
+        /// <summary>
+        /// The server-merge rewards: the servers to merge and the time left before it, or the text after it, the
+        /// award list (each award's icon and name), the count claimed, the claim, rules and close buttons.
+        /// </summary>
+        static GameObject BuildHeFu()
+        {
+            GameObject go = View("HeFuPanel");
+            HeFu ui = go.AddComponent<HeFu>();
+            GameObject awards = Node("AwardList", go);
+            ui.mAwardlst = awards.AddComponent<TELVETROContentSelfAdapt>();
+            ui.mAwardlst.m_contents = Node("Content", awards).GetComponent<RectTransform>();
+            ui.mAwardTemplate = Node("AwardItem", go, false);
+            Icon("props", ui.mAwardTemplate);
+            Label("name", ui.mAwardTemplate);
+            ui.mBeforeHeFuRootObj = Node("BeforeHeFu", go);
+            ui.mBeforeHeFu_TimeLeft = Label("TimeLeft", ui.mBeforeHeFuRootObj);
+            ui.mBeforeHeFu_Svr1 = Label("Server1", ui.mBeforeHeFuRootObj);
+            ui.mBeforeHeFu_Svr2 = Label("Server2", ui.mBeforeHeFuRootObj);
+            ui.mAfterHeFuRootObj = Node("AfterHeFu", go, false);
+            ui.mBtnGetAwardOjb = Btn("GetAwardButton", go, ui.OnClickGetAward).gameObject;
+            Btn("RulesButton", go, ui.OnClickShowHeFuRules);
+            Btn("CloseButton", go, ui.OnClickCloseDlg);
+            FillFields(ui);
+            return go;
         }
 
         /// <summary>
