@@ -699,6 +699,37 @@ namespace GameServer
                             rsp.stBody.stCSResGetBenefitAward.stAwardEntry.bStatus = (byte)ENM_DAYSIGN_STATUS.DAYSIGN_SUCCEED;
                         }
                         return rsp;
+                    case EnmCmdID.CS_REQ_OPERATION_ACT_BRIEF_INFO:
+                        // The welfare panel's newest activities (page 1): the activity-control table's 2 (no end) and 3
+                        // (ending in a day); the other pages list none.
+                        rsp = Reply(req, EnmCmdID.CS_RES_OPERATION_ACT_BRIEF_INFO);
+                        CSResOperationActBriefInfo acts = rsp.stBody.stCSResOperationActBriefInfo;
+                        acts.bPageType = req.stBody.stCSReqOperationActBriefInfo.bPageType;
+                        for (int act = 2; acts.bPageType == 1 && act <= 3; act++)
+                        {
+                            acts.astOperationActBriefInfo[acts.nActTypeCount].iActType = act;
+                            acts.astOperationActBriefInfo[acts.nActTypeCount++].iLeftTime = act == 3 ? 86400 : 0;
+                        }
+                        return rsp;
+                    case EnmCmdID.CS_REQ_OPEN_HEFU_PANEL:
+                        // The servers are merged (2); items 10001 and 10002 to be had once, not yet claimed.
+                        rsp = Reply(req, EnmCmdID.CS_RES_OPEN_HEFU_PANEL);
+                        CSResOpenHefuPanel merge = rsp.stBody.stCSResOpenHefuPanel;
+                        merge.bActType = 2;
+                        merge.iActEndTm = (int)DateTimeOffset.UtcNow.AddDays(7).ToUnixTimeSeconds();
+                        merge.iMaxGetItemCnt = 1;
+                        for (merge.iItemCnt = 0; merge.iItemCnt < 2; merge.iItemCnt++)
+                        {
+                            merge.astItemInfo[merge.iItemCnt].ItemNo = (uint)(10001 + merge.iItemCnt);
+                            merge.astItemInfo[merge.iItemCnt].ItemCount = 1;
+                        }
+                        return rsp;
+                    case EnmCmdID.CS_REQ_GET_HEFU_AWARD:
+                        // The merge's award, claimed: its one claim used.
+                        rsp = Reply(req, EnmCmdID.CS_RES_GET_HEFU_AWARD);
+                        rsp.stBody.stCSResGetHefuAward.iHaveGetItemCnt = 1;
+                        rsp.stBody.stCSResGetHefuAward.iMaxGetItemCnt = 1;
+                        return rsp;
                 }
                 return req.stHead.dwCliSeq != 0 ? EmptyReply(req) : null;
             }
@@ -855,7 +886,7 @@ namespace GameServer
 
         /// <summary>
         /// The welfare panel's tabs (8402): the daily sign-in's (the first, shown on opening), the online time's,
-        /// the level's, the treasure-bag exchange's and the level seal's.
+        /// the level's, the treasure-bag exchange's, the level seal's and the newest activities'.
         /// </summary>
         private static CSPKG BenefitTabs()
         {
@@ -866,6 +897,7 @@ namespace GameServer
             tabs.abTabTypeList[tabs.iTabCnt++] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_REACH_LEVEL;
             tabs.abTabTypeList[tabs.iTabCnt++] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_TJBD_ACT;
             tabs.abTabTypeList[tabs.iTabCnt++] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_LEVEL_SEAL;
+            tabs.abTabTypeList[tabs.iTabCnt++] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_NEWEST;
             return notify;
         }
 
