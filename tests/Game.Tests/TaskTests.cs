@@ -482,6 +482,60 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The welfare panel's newest activities tab lists the server's activities from the activity-control table;
+        /// the server-merge row opens its rewards, which show the server's count claimed, and the claim asks for
+        /// the merge's award of the type the server gave.
+        /// </summary>
+        [Fact]
+        public void ActivitiesPageOpensTheServerMergeRewardsWhichClaimTheAward()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_LIST, body =>
+            {
+                body.stCSNotifyBenefitTabList.iTabCnt = 1;
+                body.stCSNotifyBenefitTabList.abTabTypeList[0] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_NEWEST;
+            });
+            ClickMenu("Button_Fuli");
+            InGame.RunUntil(() => InGame.Click("FuliPanel(Clone)/Tabs/12"));
+            InGame.RunUntil(() => GameObject.Find("ActControlPanelUI(Clone)") != null);
+            Engine.Step();
+            InGame.Deliver(EnmCmdID.CS_RES_OPERATION_ACT_BRIEF_INFO, body =>
+            {
+                body.stCSResOperationActBriefInfo.bPageType = 1;
+                body.stCSResOperationActBriefInfo.nActTypeCount = 1;
+                body.stCSResOperationActBriefInfo.astOperationActBriefInfo[0].iActType = 2;
+            });
+            Assert.Equal("Server merge rewards", GameObject.Find("nodeClone2/TitleText").GetComponent<Text>().text);
+            int opened = InGame.Sent(EnmCmdID.CS_REQ_OPEN_HEFU_PANEL).Count;
+            Click("nodeClone2");
+            HeFu ui = Opened<HeFu>(UIID.UIID_HeFuPanel);
+            Next(EnmCmdID.CS_REQ_OPEN_HEFU_PANEL, opened);
+            InGame.Deliver(EnmCmdID.CS_RES_OPEN_HEFU_PANEL, body =>
+            {
+                body.stCSResOpenHefuPanel.bActType = 2;
+                body.stCSResOpenHefuPanel.iMaxGetItemCnt = 1;
+            });
+            Assert.Equal("0/1", ui.mCntLeft.text);
+            Assert.True(ui.mAfterHeFuRootObj.activeSelf);
+            int claimed = InGame.Sent(EnmCmdID.CS_REQ_GET_HEFU_AWARD).Count;
+            Click("HeFuPanel(Clone)/GetAwardButton");
+            Assert.Equal(2, Next(EnmCmdID.CS_REQ_GET_HEFU_AWARD, claimed).stBody.stCSReqGetHefuAward.bActType);
+            InGame.Deliver(EnmCmdID.CS_RES_GET_HEFU_AWARD, body =>
+            {
+                body.stCSResGetHefuAward.iHaveGetItemCnt = 1;
+                body.stCSResGetHefuAward.iMaxGetItemCnt = 1;
+            });
+            Assert.Equal("1/1", ui.mCntLeft.text);
+            Click("HeFuPanel(Clone)/CloseButton");
+            Click("FuliPanel(Clone)/CloseButton");
+            InGame.Deliver(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_LIST, body =>
+            {
+                body.stCSNotifyBenefitTabList.iTabCnt = 1;
+                body.stCSNotifyBenefitTabList.abTabTypeList[0] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_TJBD_ACT;
+            });
+        }
+
+        /// <summary>
         /// The server's notice of a returning player's events opens them from the menu bar's events at the first
         /// the server opened, the daily gifts: the finished gift's button claims it by its number, and a gift not
         /// yet finished has none.
