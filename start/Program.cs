@@ -67,6 +67,7 @@ namespace GameStart
             CountryViews.Register();
             TaskViews.Register();
             ActivityStoryViews.Register();
+            ActivityRestViews.Register();
             DungeonViews.Register();
             MiscViews.Register();
             ItemViews.Register();

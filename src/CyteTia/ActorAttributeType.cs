@@ -3,6 +3,6 @@ namespace CyteTia
     public enum ActorAttributeType
     {
         eHeroCountry = net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY,
-        eAA_ShowAddExpModeFlag = 1206,
+        eAA_ShowAddExpModeFlag = 999,
     }
 }

@@ -276,6 +276,11 @@ namespace GameServer
                         Write(stream, HeldCity(session, rsp.stBody.stCSNotifyJoinFamily.stFamilyInfo));
                         Write(stream, FundShareDue());
                     }
+                    if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_NOTIFY_CHANGE_MAP && rsp.stBody.stCSNotifyChangeMap.dwMapStaticID == m_StartPos[0])
+                    {
+                        // Back on the start map from rest: the herb is in sight again.
+                        Write(stream, HerbInSight());
+                    }
                     if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_RES_FIN_CHANGE_MAP && !session.m_Dropped)
                     {
                         // The first map the role has loaded, where it entered: one drop for it beside it.
@@ -551,6 +556,21 @@ namespace GameServer
                         return rsp;
                     case EnmCmdID.CS_REQ_FIN_CHANGE_MAP:
                         return Reply(req, EnmCmdID.CS_RES_FIN_CHANGE_MAP);
+                    case EnmCmdID.CS_REQ_ENTER_REST_MODE:
+                    case EnmCmdID.CS_REQ_EXIT_REST_MODE:
+                        // The role rests on the client's rest map, and leaves it for the start map; where it stands
+                        // is not kept, so both are at the start position.
+                        if (session.m_Role == null)
+                        {
+                            return null;
+                        }
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_CHANGE_MAP);
+                        CSNotifyChangeMap moved = rsp.stBody.stCSNotifyChangeMap;
+                        moved.dwMapStaticID = (uint)((EnmCmdID)req.stHead.dwCmdID == EnmCmdID.CS_REQ_ENTER_REST_MODE ? RestModSys.m_iRestMapID : m_StartPos[0]);
+                        moved.nPosition.x = m_StartPos[1];
+                        moved.nPosition.z = m_StartPos[2];
+                        moved.iCountryID = session.m_Role.bCountryID;
+                        return rsp;
                     case EnmCmdID.CS_COUNTRY_REQ_GET_COUNTRY_INFO:
                         return Country(req, session);
                     case EnmCmdID.CS_REQ_WAR_COUNTRY_STATE:
@@ -747,6 +767,8 @@ namespace GameServer
                 Attr(prop, money).llValue = Money;
             }
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_SILVER).llValue = Silver;
+            // Every role may rest (the small map's rest button).
+            Attr(prop, (int)ActorAttributeType.eAA_ShowAddExpModeFlag).llValue = 1;
             return notify;
         }
 
