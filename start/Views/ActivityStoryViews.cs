@@ -1,6 +1,7 @@
 // Part of the start program (stands for the prefabs under Resources): the story screens (the story's cover with its
 // skip button, its dialog and the speaker's portrait), the elder's story with the control track that drives it, the
-// "new function" popup and the unlock triggers of the menu's entries, built in code with blank art.
+// "new function" popup and the unlock triggers of the menu's entries, the guide's mask, hint and light and the carrier
+// pigeon's guide, built in code with blank art.
 using UnityEngine;
 using UnityEngine.UI;
 using CyteTia;
@@ -21,6 +22,12 @@ namespace GameStart
             Engine.RegisterPrefab("Story/ElderStory", () => new GameObject("ElderStory"));
             Engine.RegisterPrefab("Story/ctrl_ElderStory", BuildElderStoryControl);
             Engine.RegisterPrefab("UI/Prefabs/Funclist/FunctionUnlockUI", BuildFunctionUnlock);
+            // The guide's parts: the mask of a forced step, and the hint and light that guide/new_guide_path.bin names
+            // by their widget types (12, a small hint right of the button; 101, a plain light).
+            Engine.RegisterPrefab("UI/Prefabs/Guide/GuideMask", BuildGuideMask);
+            Engine.RegisterPrefab("UI/Prefabs/Guide/GuideSmallRight", BuildGuideHint);
+            Engine.RegisterPrefab("UI/Prefabs/Guide/GuideHighLight", () => View("GuideHighLight").AddComponent<Image>().gameObject);
+            Engine.RegisterPrefab("UI/Prefabs/Guide/FlyBirdGuide", BuildFlyBirdGuide);
         }
 
         /// <summary>
@@ -33,6 +40,49 @@ namespace GameStart
             trigger.CfgId = cfgId;
             trigger.FunctionEntry = entry;
             trigger.IconImage = entry.AddComponent<Image>();
+            // The help entry is the one the guide of the main screen's system functions points at (guide/new_guide.bin).
+            if (cfgId == 1)
+            {
+                entry.AddComponent<NewGuideTrigger>().TriggerID = GuideTriggerID.Main_XiTong;
+            }
+        }
+
+        /// <summary>
+        /// The mask of a forced guide step: the lit button is moved over it; a click on the mask shows its words a
+        /// while, and its finish button shows when the step takes too long.
+        /// </summary>
+        static GameObject BuildGuideMask()
+        {
+            GameObject go = View("GuideMask");
+            GuideMaskUI ui = go.AddComponent<GuideMaskUI>();
+            Btn("Mask", go, ui.OnMaskClick);
+            ui.TextGroup = Node("TextGroup", go).AddComponent<CanvasGroup>();
+            ui.TextGroup.alpha = 0f;
+            Label("Text", ui.TextGroup.gameObject).text = "Click the lit button.";
+            ui.FinishBtn = Btn("FinishBtn", go, ui.OnFinishClick).gameObject;
+            return go;
+        }
+
+        /// <summary>A guide step's hint beside the lit button: its words and the arrow, whose click ends a timed step.</summary>
+        static GameObject BuildGuideHint()
+        {
+            GameObject go = View("GuideSmallRight");
+            NewGuideUI ui = go.AddComponent<NewGuideUI>();
+            ui.Orientation = NewGuideUI.WidgetOrientation.Right;
+            ui.TextArea = Btn("TextArea", go, ui.OnClick).transform;
+            ui.Des = Label("Des", ui.TextArea.gameObject);
+            Node("Arrow", ui.TextArea.gameObject);
+            return go;
+        }
+
+        /// <summary>The carrier pigeon's guide: the hand that runs along the command bar.</summary>
+        static GameObject BuildFlyBirdGuide()
+        {
+            GameObject go = View("FlyBirdGuide");
+            FlyBirdGuideUI ui = go.AddComponent<FlyBirdGuideUI>();
+            FillFields(ui);
+            ui.ShowObject.SetActive(false);
+            return go;
         }
 
         /// <summary>

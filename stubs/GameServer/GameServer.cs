@@ -603,6 +603,9 @@ namespace GameServer
                     case EnmCmdID.CS_REQ_RECEIVE_LEVEL_LAG_AWARD:
                         // The first gift was the only one to be had: a claim ends the push.
                         return Reply(req, EnmCmdID.CS_NOTIFY_LEVEL_LAG_AWARD_DATA);
+                    case EnmCmdID.CS_REQ_GET_GUIDE_RECORD:
+                        // The guide groups the role has finished: none, a new role's.
+                        return Reply(req, EnmCmdID.CS_RES_GET_GUIDE_RECORD);
                     case EnmCmdID.CS_REQ_BUY_EXP_ICON:
                         rsp = Reply(req, EnmCmdID.CS_RES_BUY_EXP_ICON);
                         rsp.stBody.stCSResBuyExpIcon.bIsVisable = 1;

@@ -88,6 +88,41 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>
+        /// At level 75 the guide of the system functions starts: its mask lifts the help entry over itself with the
+        /// step's hint. The entry's click opens help, puts the entry back in its menu and brings the next step, a hint
+        /// beside the entry, whose click ends the guide: the server is told its group is done.
+        /// </summary>
+        [Fact]
+        public void ReachingItsLevelStartsTheHelpGuideWhoseStepsEndOnTheirClicks()
+        {
+            InGame.Enter();
+            GameObject help = GameObject.Find("GridLayout/Button_Help");
+            Transform menu = help.transform.parent;
+            int place = help.transform.GetSiblingIndex();
+            HeroLevel(75);
+            GameObject mask = null;
+            InGame.RunUntil(() => (mask = Singleton<UISys>.Instance.GetUI(UIID.UIID_NewGuideMask)) != null && help.transform.parent == mask.transform, 10);
+            NewGuideUI hint = null;
+            InGame.RunUntil(() => (hint = mask.GetComponentInChildren<NewGuideUI>()) != null && hint.Des.text == "Help is here: click it.", 10);
+            int recorded = InGame.Sent(EnmCmdID.CS_REQ_ADD_GUIDE_RECORD).Count;
+            // The mask shows a frame before the player can click it: the guide's start runs on into the next frame.
+            Engine.Step();
+            Assert.True(InGame.Click("Button_Help"));
+            InGame.RunUntil(() => Singleton<UISys>.Instance.GetUI(UIID.UIID_NewGuideMask) == null && Singleton<UISys>.Instance.GetUI(UIID.UIID_HelpUI) != null, 10);
+            Assert.Equal(new[] { menu, menu.GetChild(place) }, new[] { help.transform.parent, help.transform });
+            InGame.RunUntil(() => (hint = help.GetComponentInChildren<NewGuideUI>()) != null && hint.Des.text == "Come back here whenever you need help.", 10);
+            // The free step is recorded as it shows; its click ends the group, recorded again.
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_ADD_GUIDE_RECORD).Count > recorded, 10);
+            int shown = InGame.Sent(EnmCmdID.CS_REQ_ADD_GUIDE_RECORD).Count;
+            Assert.True(InGame.Click("Button_Help/GuideSmallRight(Clone)/TextArea"));
+            Assert.Equal(1, Next(EnmCmdID.CS_REQ_ADD_GUIDE_RECORD, shown).stBody.stCSReqAddGuideRecord.iGuideID);
+            InGame.RunUntil(() => help.GetComponentInChildren<NewGuideUI>() == null, 5);
+            Assert.True(InGame.Click("HelpUI(Clone)/CloseButton#1"));
+            InGame.RunUntil(() => Singleton<UISys>.Instance.GetUI(UIID.UIID_HelpUI) == null, 5);
+            HeroLevel(1);
+        }
+
         /// <summary>The server's notice of the hero's new level.</summary>
         private static void HeroLevel(int level)
         {
