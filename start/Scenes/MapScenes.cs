@@ -1,4 +1,4 @@
-// Part of the start program (stands for the map scene files): each map of the map table loads as an empty scene.
+// Part of the start program (stands for the map scene files): each map of the map table loads as its ground alone.
 using System.Collections.Generic;
 using UnityEngine;
 using CyteTia;
@@ -10,6 +10,7 @@ namespace GameStart
     {
         /// <summary>
         /// Scene names are the maps' szMapFileName, read as SceneMgr reads them; no table, no maps.
+        /// The ground is a flat box at height 0 on layer 9, the layer the game casts down onto.
         /// </summary>
         public static void Register()
         {
@@ -24,9 +25,18 @@ namespace GameStart
                 string name = names.GetStringByID(map.szMapFileName);
                 if (!string.IsNullOrEmpty(name))
                 {
-                    Engine.RegisterScene(name, () => { });
+                    Engine.RegisterScene(name, BuildGround);
                 }
             }
         }
+
+        static void BuildGround()
+        {
+            GameObject ground = new GameObject("Ground");
+            ground.layer = 9;
+            ground.AddComponent<BoxCollider>().size = new Vector3(GroundSize, 0f, GroundSize);
+        }
+
+        const float GroundSize = 10000f;
     }
 }

@@ -455,10 +455,11 @@ namespace Game.Tests
 
         /// <summary>
         /// In the city war's dungeon, once the server makes the hero a commander, the map opens in command mode: it
-        /// asks for the war's members and lists those the server sends, all picked for the order.
+        /// asks for the war's members and lists those the server sends, all picked for the order; an attack order
+        /// tapped on the map's ground is sent for all of them.
         /// </summary>
         [Fact]
-        public void CityWarCommanderMapListsTheMembersForTheOrder()
+        public void CityWarCommanderMapListsTheMembersAndPlacesTheOrder()
         {
             InGame.Enter();
             ChangeDungeon(CityWarMgr.CITY_WAR_DUNGEON_ID);
@@ -481,6 +482,11 @@ namespace Game.Tests
                 Assert.Equal("Member 1", row.GetComponent<WarBattleCmdMemberInfo>().NameText.text);
                 Assert.True(row.GetComponent<UnityEngine.UI.Toggle>().isOn);
                 Assert.True(cmd.m_QJTJToggle.isOn);
+                int placed = InGame.Sent(EnmCmdID.CS_REQ_ALL_CITY_WAR_CMD).Count;
+                Assert.True(InGame.Click("AttackToggle"));
+                Assert.True(InGame.Click("MapImage"));
+                InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_ALL_CITY_WAR_CMD).Count > placed);
+                Assert.Equal((sbyte)ENMWarCommandType.ENM_WAR_COMMAND_ATTACK, InGame.Sent(EnmCmdID.CS_REQ_ALL_CITY_WAR_CMD)[placed].stBody.stCSReqAllCityWarCmd.iCmdID);
             }
             finally
             {
