@@ -351,12 +351,12 @@ namespace Game.Tests
         public void CancellingTheTransformationAsksTheServer()
         {
             InGame.Enter();
-            Transform(1);
+            Transform(1001);
             InGame.RunUntil(() => InGame.Click("Button_CancelTrans"));
             Assert.Null(GameObject.Find("OnRide"));
             InGame.RunUntil(() => InGame.Click("MessageBox(Clone)/OKButton"));
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_HERO_CANCEL_TRANSFORM).Count == 1);
-            Assert.Equal(1, InGame.Sent(EnmCmdID.CS_REQ_HERO_CANCEL_TRANSFORM)[0].stBody.stCSReqHeroCancelTransform.iTransID);
+            Assert.Equal(1001, InGame.Sent(EnmCmdID.CS_REQ_HERO_CANCEL_TRANSFORM)[0].stBody.stCSReqHeroCancelTransform.iTransID);
             Transform(0);
             InGame.RunUntil(() => GameObject.Find("OnRide") != null);
         }
