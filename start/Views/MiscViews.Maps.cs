@@ -1,5 +1,5 @@
 // Part of the start program (stands for the prefabs under Resources): the big map, the world map, the carter's
-// destinations and the map name banner, built in code with blank art.
+// destinations, the map name banner and the walk target's marker effect, built in code with blank art.
 using UnityEditor.Events;
 using UnityEngine;
 using UnityEngine.UI;
@@ -16,6 +16,7 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Map/WorldMap", BuildWorldMap);
             Engine.RegisterPrefab("UI/Prefabs/Carter/CarterUI", BuildCarter);
             Engine.RegisterPrefab("UI/Prefabs/Map/MapName", BuildMapName);
+            Engine.RegisterPrefab("Effect/ui/Leida", () => new GameObject("Leida"));
         }
 
         /// <summary>
@@ -44,6 +45,7 @@ namespace GameStart
             }
             ui.m_leidaObjParent = Node("Leida", area, false);
             ui.m_effectObjLeida = ui.m_leidaObjParent.AddComponent<LightEffectControl>();
+            ui.m_effectObjLeida.EffectPath = "Resources/Effect/ui/Leida.prefab";
             ui.m_SpritesIcon = new Sprite[0];
 
             ui.m_objMapMemu = Node("Menu", go);

@@ -60,7 +60,8 @@ namespace UnityEngine
     // Walks its path in straight lines at speed; no frame loop drives it, so it catches up with the game clock whenever it is asked.
     public class NavMeshAgent : Behaviour
     {
-        NavMeshPath current = new NavMeshPath();
+        // An agent with nothing to walk has walked all of its path.
+        NavMeshPath current = new NavMeshPath { status = NavMeshPathStatus.PathComplete };
         int next = 1;
         float walkedUntil;
 
@@ -105,7 +106,7 @@ namespace UnityEngine
             return path.status != NavMeshPathStatus.PathInvalid;
         }
 
-        public void ResetPath() { current = new NavMeshPath(); next = 1; }
+        public void ResetPath() { current = new NavMeshPath { status = NavMeshPathStatus.PathComplete }; next = 1; }
 
         void Walk()
         {
