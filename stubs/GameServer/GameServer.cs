@@ -222,70 +222,7 @@ namespace GameServer
                     if (rsp != null)
                     {
                         Write(stream, rsp);
-                    }
-                    if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_RES_ROLE_LOGIN)
-                    {
-                        Write(stream, ActorProp(session));
-                        Write(stream, TaskInfo());
-                        Write(stream, MemberGifts());
-                        // Notifications, built as replies to no request.
-                        Write(stream, BenefitTabs());
-                        Write(stream, BenefitAwards());
-                        Write(stream, TreasureBag(Notify(EnmCmdID.CS_RES_OPEN_TJBD_EXCHANGE_TAG)));
-                        Write(stream, LevelSeal());
-                        Write(stream, Notify(EnmCmdID.CS_SEAL_NOTIFY_FIRST_SEAL_BATTON));
-                        Write(stream, StatuaryWish());
-                        Write(stream, BagSlots());
-                        Write(stream, BagItems());
-                        Write(stream, BankSlots());
-                        Write(stream, Rides());
-                        Write(stream, FamilyCupStatus());
-                        Write(stream, SgzCityStatus());
-                        Write(stream, BeginnerSignin());
-                        Write(stream, HerbInSight());
-                    }
-                    if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_CMD_RES_ACCEPT_TASK)
-                    {
-                        // The tasks are talk tasks: taken, each is done and waits to be handed in.
-                        Write(stream, TaskDone(rsp.stBody.stCSResponseAcceptTask.stTaskInfo.iTaskID));
-                    }
-                    if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_CMD_NOTIFY_GATHER_OBJ)
-                    {
-                        // The gather ends after its time: gathered, the herb goes.
-                        CSPKG finished = Notify(EnmCmdID.CS_CMD_NOTIFY_FINISHED_GATHER_OBJ);
-                        finished.stBody.stCSNotifyFinishedGatherObj.m_unPlayerID = rsp.stBody.stCSNotifyPlayerGatherObj.m_unPlayerID;
-                        CSPKG gone = Notify(EnmCmdID.CS_CMD_NOTIFY_GATHER_OBJ_DIE);
-                        gone.stBody.stCSNotifyGatherObjDie.m_unGatherObjID = rsp.stBody.stCSNotifyPlayerGatherObj.m_unGatherObjID;
-                        System.Threading.Tasks.Task.Delay((int)GatherMilliseconds).ContinueWith(delay =>
-                        {
-                            try
-                            {
-                                Write(stream, finished);
-                                Write(stream, gone);
-                            }
-                            catch (IOException)
-                            {
-                            }
-                            catch (ObjectDisposedException)
-                            {
-                            }
-                        });
-                    }
-                    if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_NOTIFY_JOIN_FAMILY)
-                    {
-                        Write(stream, HeldCity(session, rsp.stBody.stCSNotifyJoinFamily.stFamilyInfo));
-                        Write(stream, FundShareDue());
-                    }
-                    if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_NOTIFY_CHANGE_MAP && rsp.stBody.stCSNotifyChangeMap.dwMapStaticID == m_StartPos[0])
-                    {
-                        // Back on the start map from rest: the herb is in sight again.
-                        Write(stream, HerbInSight());
-                    }
-                    if (rsp != null && rsp.stHead.dwCmdID == (uint)EnmCmdID.CS_RES_FIN_CHANGE_MAP && !session.m_Dropped)
-                    {
-                        // The first map the role has loaded, where it entered: one drop for it beside it.
-                        session.m_Dropped = true;
-                        Write(stream, Drop(session));
+                        FollowUp(stream, rsp, session);
                     }
                 }
             }
@@ -299,6 +236,82 @@ namespace GameServer
             lock (m_Lock)
             {
                 m_Clients.Remove(client);
+            }
+        }
+
+        /// <summary>
+        /// What the server sends after some of its answers: a role entering is told its state, a taken task is done, a
+        /// gather ends after its time, a new family holds its city, the start map shows its herb again, the first map
+        /// loaded gets its drop.
+        /// </summary>
+        private void FollowUp(NetworkStream stream, CSPKG rsp, Session session)
+        {
+            switch ((EnmCmdID)rsp.stHead.dwCmdID)
+            {
+                case EnmCmdID.CS_RES_ROLE_LOGIN:
+                    Write(stream, ActorProp(session));
+                    Write(stream, TaskInfo());
+                    Write(stream, MemberGifts());
+                    // Notifications, built as replies to no request.
+                    Write(stream, BenefitTabs());
+                    Write(stream, BenefitAwards());
+                    Write(stream, TreasureBag(Notify(EnmCmdID.CS_RES_OPEN_TJBD_EXCHANGE_TAG)));
+                    Write(stream, LevelSeal());
+                    Write(stream, Notify(EnmCmdID.CS_SEAL_NOTIFY_FIRST_SEAL_BATTON));
+                    Write(stream, StatuaryWish());
+                    Write(stream, BagSlots());
+                    Write(stream, BagItems());
+                    Write(stream, BankSlots());
+                    Write(stream, Rides());
+                    Write(stream, FamilyCupStatus());
+                    Write(stream, SgzCityStatus());
+                    Write(stream, BeginnerSignin());
+                    Write(stream, HerbInSight());
+                    break;
+                case EnmCmdID.CS_CMD_RES_ACCEPT_TASK:
+                    // The tasks are talk tasks: taken, each is done and waits to be handed in.
+                    Write(stream, TaskDone(rsp.stBody.stCSResponseAcceptTask.stTaskInfo.iTaskID));
+                    break;
+                case EnmCmdID.CS_CMD_NOTIFY_GATHER_OBJ:
+                    // The gather ends after its time: gathered, the herb goes.
+                    CSPKG finished = Notify(EnmCmdID.CS_CMD_NOTIFY_FINISHED_GATHER_OBJ);
+                    finished.stBody.stCSNotifyFinishedGatherObj.m_unPlayerID = rsp.stBody.stCSNotifyPlayerGatherObj.m_unPlayerID;
+                    CSPKG gone = Notify(EnmCmdID.CS_CMD_NOTIFY_GATHER_OBJ_DIE);
+                    gone.stBody.stCSNotifyGatherObjDie.m_unGatherObjID = rsp.stBody.stCSNotifyPlayerGatherObj.m_unGatherObjID;
+                    System.Threading.Tasks.Task.Delay((int)GatherMilliseconds).ContinueWith(delay =>
+                    {
+                        try
+                        {
+                            Write(stream, finished);
+                            Write(stream, gone);
+                        }
+                        catch (IOException)
+                        {
+                        }
+                        catch (ObjectDisposedException)
+                        {
+                        }
+                    });
+                    break;
+                case EnmCmdID.CS_NOTIFY_JOIN_FAMILY:
+                    Write(stream, HeldCity(session, rsp.stBody.stCSNotifyJoinFamily.stFamilyInfo));
+                    Write(stream, FundShareDue());
+                    break;
+                case EnmCmdID.CS_NOTIFY_CHANGE_MAP:
+                    if (rsp.stBody.stCSNotifyChangeMap.dwMapStaticID == m_StartPos[0])
+                    {
+                        // Back on the start map from rest: the herb is in sight again.
+                        Write(stream, HerbInSight());
+                    }
+                    break;
+                case EnmCmdID.CS_RES_FIN_CHANGE_MAP:
+                    if (!session.m_Dropped)
+                    {
+                        // The first map the role has loaded, where it entered: one drop for it beside it.
+                        session.m_Dropped = true;
+                        Write(stream, Drop(session));
+                    }
+                    break;
             }
         }
 
@@ -483,11 +496,8 @@ namespace GameServer
                         return rsp;
                     case EnmCmdID.CS_REQ_FAMILY_RANK_AWARD:
                         // The award is claimed.
-                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_FAMILY_INFO_UPDATE);
-                        FamilyBaseAttrPair claimed = rsp.stBody.stCSNotifyFamilyInfoUpdate.stBaseAttr.astAttrPair[rsp.stBody.stCSNotifyFamilyInfoUpdate.stBaseAttr.bAttrNum++];
-                        claimed.bType = (byte)ENMFamilyBaseAttr.ENM_FAMILY_BASE_ATTR_RANK_AWARD;
-                        claimed.stValue.bValue = (byte)EnmFamilyActAwardStat.ENM_FAMILY_ACT_GET_AWARD;
-                        return rsp;
+                        return FamilyAward(Reply(req, EnmCmdID.CS_NOTIFY_FAMILY_INFO_UPDATE),
+                            ENMFamilyBaseAttr.ENM_FAMILY_BASE_ATTR_RANK_AWARD, EnmFamilyActAwardStat.ENM_FAMILY_ACT_GET_AWARD);
                     case EnmCmdID.CS_REQ_GET_FAMILY_LIST:
                         rsp = Reply(req, EnmCmdID.CS_RES_GET_FAMILY_LIST);
                         CSResGetFamilyList list = rsp.stBody.stCSResGetFamilyList;
@@ -1158,11 +1168,20 @@ namespace GameServer
         /// </summary>
         private static CSPKG FundShareDue()
         {
-            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_FAMILY_INFO_UPDATE);
-            FamilyBaseAttrPair due = notify.stBody.stCSNotifyFamilyInfoUpdate.stBaseAttr.astAttrPair[notify.stBody.stCSNotifyFamilyInfoUpdate.stBaseAttr.bAttrNum++];
-            due.bType = (byte)ENMFamilyBaseAttr.ENM_FAMILY_BASE_ATTR_ALLOCFUND_AWARD;
-            due.stValue.bValue = (byte)EnmFamilyActAwardStat.ENM_FAMILY_ACT_HAS_AWARD;
-            return notify;
+            return FamilyAward(Notify(EnmCmdID.CS_NOTIFY_FAMILY_INFO_UPDATE),
+                ENMFamilyBaseAttr.ENM_FAMILY_BASE_ATTR_ALLOCFUND_AWARD, EnmFamilyActAwardStat.ENM_FAMILY_ACT_HAS_AWARD);
+        }
+
+        /// <summary>
+        /// The family's change (3003) pkg carries: that award now in that state.
+        /// </summary>
+        private static CSPKG FamilyAward(CSPKG pkg, ENMFamilyBaseAttr award, EnmFamilyActAwardStat state)
+        {
+            FamilyBaseAttr attrs = pkg.stBody.stCSNotifyFamilyInfoUpdate.stBaseAttr;
+            FamilyBaseAttrPair pair = attrs.astAttrPair[attrs.bAttrNum++];
+            pair.bType = (byte)award;
+            pair.stValue.bValue = (byte)state;
+            return pkg;
         }
 
         /// <summary>
