@@ -29,13 +29,6 @@ namespace Game.Tests
             return UI.GetUI<T>(id);
         }
 
-        /// <summary>The next request of that command the server gets after count of them came.</summary>
-        private static CSPKG Next(EnmCmdID cmd, int count)
-        {
-            InGame.RunUntil(() => InGame.Sent(cmd).Count > count);
-            return InGame.Sent(cmd).Last();
-        }
-
         private static void Click(string name)
         {
             Assert.True(InGame.Click(name), name);
@@ -79,7 +72,7 @@ namespace Game.Tests
             Assert.Equal("3", entry.m_leftTims.text);
             int opened = InGame.Sent(EnmCmdID.CS_REQ_OPEN_PWORLD).Count;
             Click("PWorldCommonEnterUI(Clone)/EnterButton");
-            Assert.Equal(1u, Next(EnmCmdID.CS_REQ_OPEN_PWORLD, opened).stBody.stCSReqOpenPWorld.dwPWorldID);
+            Assert.Equal(1u, InGame.Next(EnmCmdID.CS_REQ_OPEN_PWORLD, opened).stBody.stCSReqOpenPWorld.dwPWorldID);
             Close(UIID.UIID_PWorldCommonEnterUI);
             Object.Destroy(task.gameObject);
 
@@ -134,12 +127,12 @@ namespace Game.Tests
             Assert.Equal("3", boss.m_pWorldLeftChallengeTimes.text);
             int asked = InGame.Sent(EnmCmdID.CS_REQ_FAMOUS_PWORLD_INFO).Count;
             Click("BossChallengeEnterUI(Clone)/GoButton");
-            Next(EnmCmdID.CS_REQ_FAMOUS_PWORLD_INFO, asked);
+            InGame.Next(EnmCmdID.CS_REQ_FAMOUS_PWORLD_INFO, asked);
             InGame.RunUntil(() => boss.m_pWorldName.text.Contains("Boss 1"));
             Assert.True(boss.m_npclist[0].m_select.activeSelf);
             int opened = InGame.Sent(EnmCmdID.CS_REQ_OPEN_PWORLD).Count;
             Click("BossChallengeEnterUI(Clone)/GoButton");
-            Assert.Equal(3u, Next(EnmCmdID.CS_REQ_OPEN_PWORLD, opened).stBody.stCSReqOpenPWorld.dwPWorldID);
+            Assert.Equal(3u, InGame.Next(EnmCmdID.CS_REQ_OPEN_PWORLD, opened).stBody.stCSReqOpenPWorld.dwPWorldID);
             Assert.Null(UI.GetUI(UIID.UIID_BossChallengeEnterUI));
         }
 
@@ -158,7 +151,7 @@ namespace Game.Tests
             Assert.Equal("Floor 2", tower.m_normalPage.m_nextLevel.text);
             int opened = InGame.Sent(EnmCmdID.CS_REQ_OPEN_PWORLD).Count;
             Click("ClimbTowerPWorldEnterUI(Clone)/NormalPage/ChallengeButton");
-            Assert.Equal(6u, Next(EnmCmdID.CS_REQ_OPEN_PWORLD, opened).stBody.stCSReqOpenPWorld.dwPWorldID);
+            Assert.Equal(6u, InGame.Next(EnmCmdID.CS_REQ_OPEN_PWORLD, opened).stBody.stCSReqOpenPWorld.dwPWorldID);
             Close(UIID.UIID_ClimbTowerEnterUI);
         }
 
@@ -174,7 +167,7 @@ namespace Game.Tests
             WorldBossTask task = new GameObject("World bosses").AddComponent<WorldBossTask>();
             task.Invole();
             Opened<UIBossInfoController>(UIID.UIID_EPIC_BOSS);
-            Next(EnmCmdID.CS_REQ_BOSS_REFRESH_INFO, asked);
+            InGame.Next(EnmCmdID.CS_REQ_BOSS_REFRESH_INFO, asked);
             InGame.Deliver(EnmCmdID.CS_RES_BOSS_REFRESH_INFO, body =>
             {
                 CSResBossRefreshInfo info = body.stCSResBossRefreshInfo;
@@ -204,7 +197,7 @@ namespace Game.Tests
             int opened = InGame.Sent(EnmCmdID.CS_REQ_OPEN_PWORLD).Count;
             TurnMenuTo("Button_FakeSharen");
             Click("Button_FakeSharen");
-            Assert.Equal(24u, Next(EnmCmdID.CS_REQ_OPEN_PWORLD, opened).stBody.stCSReqOpenPWorld.dwPWorldID);
+            Assert.Equal(24u, InGame.Next(EnmCmdID.CS_REQ_OPEN_PWORLD, opened).stBody.stCSReqOpenPWorld.dwPWorldID);
             InGame.Deliver(EnmCmdID.CS_RES_SETTLE_CLIENT_PWORLD_RES, body =>
             {
                 body.stCSResSettleClientPWorldRes.dwPWorldID = 24;

@@ -64,13 +64,6 @@ namespace Game.Tests
             return UI.GetUI(id).GetComponentInChildren<T>();
         }
 
-        /// <summary>The next request of that command the server gets after count of them came.</summary>
-        private static CSPKG Next(EnmCmdID cmd, int count)
-        {
-            InGame.RunUntil(() => InGame.Sent(cmd).Count > count);
-            return InGame.Sent(cmd).Last();
-        }
-
         private static string Text(byte[] bytes)
         {
             return StringUtility.UTF8BytesToString(ref bytes);
@@ -209,7 +202,7 @@ namespace Game.Tests
             Assert.True(InGame.Type("FamilyNameInput", "Clan"));
             Click("CreateButton1");
             Confirm();
-            CSReqCreateFamily create = Next(EnmCmdID.CS_REQ_CREATE_FAMILY, creates).stBody.stCSReqCreateFamily;
+            CSReqCreateFamily create = InGame.Next(EnmCmdID.CS_REQ_CREATE_FAMILY, creates).stBody.stCSReqCreateFamily;
             Assert.Equal("Clan", Text(create.szFamilyName));
             Assert.Equal(1, create.bLevel);
             InGame.RunUntil(() => Family.IfHasFamily() && UI.GetUI(UIID.UIID_CreateFamilyUI) == null && UI.GetUI(UIID.UIID_JoinFamilyUI) == null);
@@ -252,7 +245,7 @@ namespace Game.Tests
             int lists = InGame.Sent(EnmCmdID.CS_REQ_GET_FAMILY_LIST).Count;
             ClickFamilyButton();
             JoinFamilyUI join = Opened<JoinFamilyUI>(UIID.UIID_JoinFamilyUI);
-            Assert.Equal(0, Next(EnmCmdID.CS_REQ_GET_FAMILY_LIST, lists).stBody.stCSReqGetFamilyList.bPageNO);
+            Assert.Equal(0, InGame.Next(EnmCmdID.CS_REQ_GET_FAMILY_LIST, lists).stBody.stCSReqGetFamilyList.bPageNO);
             InGame.Deliver(EnmCmdID.CS_RES_GET_FAMILY_LIST, body =>
             {
                 CSResGetFamilyList list = body.stCSResGetFamilyList;
@@ -270,14 +263,14 @@ namespace Game.Tests
             Press(rows[1].SelfTog.gameObject);
             int joins = InGame.Sent(EnmCmdID.CS_REQ_JOIN_FAMILY).Count;
             Click("ApplyButton");
-            Assert.Equal(202ul, Next(EnmCmdID.CS_REQ_JOIN_FAMILY, joins).stBody.stCSReqJoinFamily.ullFamilyGID);
+            Assert.Equal(202ul, InGame.Next(EnmCmdID.CS_REQ_JOIN_FAMILY, joins).stBody.stCSReqJoinFamily.ullFamilyGID);
 
             int searches = InGame.Sent(EnmCmdID.CS_REQ_SEARCH_FAMILY_BY_NAME).Count;
             Click("SearchButton");
             CloseBoxes();
             Assert.True(InGame.Type("SearchNameInput", "Family"));
             Click("SearchButton");
-            Assert.Equal("Family", Text(Next(EnmCmdID.CS_REQ_SEARCH_FAMILY_BY_NAME, searches).stBody.stCSReqSearchFamilyByName.szSearchStr));
+            Assert.Equal("Family", Text(InGame.Next(EnmCmdID.CS_REQ_SEARCH_FAMILY_BY_NAME, searches).stBody.stCSReqSearchFamilyByName.szSearchStr));
             Assert.Equal(searches + 1, InGame.Sent(EnmCmdID.CS_REQ_SEARCH_FAMILY_BY_NAME).Count);
         }
 
@@ -297,7 +290,7 @@ namespace Game.Tests
             int leaves = InGame.Sent(EnmCmdID.CS_REQ_LEAVE_FAMILY).Count;
             Click("LeaveFamilyButton");
             Confirm();
-            Next(EnmCmdID.CS_REQ_LEAVE_FAMILY, leaves);
+            InGame.Next(EnmCmdID.CS_REQ_LEAVE_FAMILY, leaves);
             LeaveFamily();
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_FamilyMainUI) == null);
         }
@@ -335,7 +328,7 @@ namespace Game.Tests
 
             int lists = InGame.Sent(EnmCmdID.CS_REQ_GET_RECRUIT_LIST).Count;
             Click("ApplyListTab");
-            Assert.Equal((byte)ENMFamilyRecruitListType.ENM_RECRUIT_LIST_TYPE_APPLY, Next(EnmCmdID.CS_REQ_GET_RECRUIT_LIST, lists).stBody.stCSReqGetRecruitList.bType);
+            Assert.Equal((byte)ENMFamilyRecruitListType.ENM_RECRUIT_LIST_TYPE_APPLY, InGame.Next(EnmCmdID.CS_REQ_GET_RECRUIT_LIST, lists).stBody.stCSReqGetRecruitList.bType);
             InGame.Deliver(EnmCmdID.CS_RES_GET_RECRUIT_LIST, body =>
             {
                 body.stCSResGetRecruitList.astRecruitList[0].ullRoleID = 2001;
@@ -346,7 +339,7 @@ namespace Game.Tests
             int answers = InGame.Sent(EnmCmdID.CS_REQ_ANSWER_JOIN_FAMILY).Count;
             Click("AgreeButton");
             Confirm();
-            CSReqAnswerJoinFamily answer = Next(EnmCmdID.CS_REQ_ANSWER_JOIN_FAMILY, answers).stBody.stCSReqAnswerJoinFamily;
+            CSReqAnswerJoinFamily answer = InGame.Next(EnmCmdID.CS_REQ_ANSWER_JOIN_FAMILY, answers).stBody.stCSReqAnswerJoinFamily;
             Assert.Equal((byte)EnmAnswerJoinFamily.ENM_ANSWER_JOIN_FAMILY_ACCEPT, answer.bResult);
             Assert.Equal(2001ul, answer.ullRoleID);
 
@@ -354,7 +347,7 @@ namespace Game.Tests
             Click("RecruitStatCombo");
             Click("RecruitStatCombo/Mask/DownList/Button1");
             Assert.Equal((byte)ENMFamilyRecruitType.ENM_FAMILY_RECRUIT_TYPE_AUTO,
-                Next(EnmCmdID.CS_REQ_SET_FAMILY_RECRUIT_STAT, stats).stBody.stCSReqSetFamilyRecruitStat.bRecruitStat);
+                InGame.Next(EnmCmdID.CS_REQ_SET_FAMILY_RECRUIT_STAT, stats).stBody.stCSReqSetFamilyRecruitStat.bRecruitStat);
 
             int notices = InGame.Sent(EnmCmdID.CS_REQ_SET_FAMILY_ANNOUNCEMENT).Count;
             Click("FamilyInfoToggle");
@@ -365,7 +358,7 @@ namespace Game.Tests
             CloseBoxes();
             Assert.True(InGame.Type("AnnouncementInput", "Meet at eight"));
             Click("SetFamilyAnnouncementUI(Clone)/EnsureButton");
-            Assert.Equal("Meet at eight", Text(Next(EnmCmdID.CS_REQ_SET_FAMILY_ANNOUNCEMENT, notices).stBody.stCSReqSetFamilyAnnouncement.szAnnouncement));
+            Assert.Equal("Meet at eight", Text(InGame.Next(EnmCmdID.CS_REQ_SET_FAMILY_ANNOUNCEMENT, notices).stBody.stCSReqSetFamilyAnnouncement.szAnnouncement));
             Assert.Equal(notices + 1, InGame.Sent(EnmCmdID.CS_REQ_SET_FAMILY_ANNOUNCEMENT).Count);
         }
 
@@ -385,7 +378,7 @@ namespace Game.Tests
             int deposits = InGame.Sent(EnmCmdID.CS_REQ_DEPOSIT_FAMILY_TREASURY).Count;
             Click("BuyButton");
             Confirm();
-            Assert.Equal(10000, Next(EnmCmdID.CS_REQ_DEPOSIT_FAMILY_TREASURY, deposits).stBody.stCSReqDepositFamilyTreasury.iAmount);
+            Assert.Equal(10000, InGame.Next(EnmCmdID.CS_REQ_DEPOSIT_FAMILY_TREASURY, deposits).stBody.stCSReqDepositFamilyTreasury.iAmount);
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_FamilyManageFundUI) == null);
 
             InGame.Deliver(EnmCmdID.CS_RSP_GET_BUY_FUND_RECORD, body =>
@@ -409,7 +402,7 @@ namespace Game.Tests
             Opened<DonateFamilyItemUI>(UIID.UIID_FamilyManageFundUI);
             int gifts = InGame.Sent(EnmCmdID.CS_REQ_USE_FAMILY_GOODS).Count;
             Click("DonateButton");
-            Assert.Equal(20001u, Next(EnmCmdID.CS_REQ_USE_FAMILY_GOODS, gifts).stBody.stCSReqUseFamilyGoods.dwGoodsID);
+            Assert.Equal(20001u, InGame.Next(EnmCmdID.CS_REQ_USE_FAMILY_GOODS, gifts).stBody.stCSReqUseFamilyGoods.dwGoodsID);
         }
 
         /// <summary>
@@ -438,10 +431,10 @@ namespace Game.Tests
                 rows.Select(row => row.GetComponentsInChildren<Text>()[0].text).ToArray());
             int claims = InGame.Sent(EnmCmdID.CS_REQ_FAMILY_RANK_AWARD).Count;
             Click("Item1/WelfareButton");
-            Next(EnmCmdID.CS_REQ_FAMILY_RANK_AWARD, claims);
+            InGame.Next(EnmCmdID.CS_REQ_FAMILY_RANK_AWARD, claims);
             int shares = InGame.Sent(EnmCmdID.CS_REQ_GET_FAMILY_TREASURY_ASSIGN_INFO).Count;
             Click("Item2/WelfareButton");
-            Next(EnmCmdID.CS_REQ_GET_FAMILY_TREASURY_ASSIGN_INFO, shares);
+            InGame.Next(EnmCmdID.CS_REQ_GET_FAMILY_TREASURY_ASSIGN_INFO, shares);
         }
 
         /// <summary>The info panel's manor button opens the buildings; the master upgrades the one picked.</summary>
@@ -457,7 +450,7 @@ namespace Game.Tests
             Assert.Equal("Building 2 level 1", buildings.m_kBuildingNextLevelDesc.text);
             int upgrades = InGame.Sent(EnmCmdID.CS_REQ_FAMILY_BUILD_UPGRADE).Count;
             Click("LevelUpButton");
-            Assert.Equal(2, Next(EnmCmdID.CS_REQ_FAMILY_BUILD_UPGRADE, upgrades).stBody.stCSReqUpgradeFamilyBuild.iBuildType);
+            Assert.Equal(2, InGame.Next(EnmCmdID.CS_REQ_FAMILY_BUILD_UPGRADE, upgrades).stBody.stCSReqUpgradeFamilyBuild.iBuildType);
         }
 
         /// <summary>
@@ -472,13 +465,13 @@ namespace Game.Tests
             int asked = InGame.Sent(EnmCmdID.CS_REQ_GET_FAMILY_RESEARCHED_SKILL).Count;
             OpenFamily("FamilySkillToggle");
             FamilySkillMainUI skills = Opened<FamilySkillMainUI>(UIID.UIID_FamilyMainUI);
-            Next(EnmCmdID.CS_REQ_GET_FAMILY_RESEARCHED_SKILL, asked);
+            InGame.Next(EnmCmdID.CS_REQ_GET_FAMILY_RESEARCHED_SKILL, asked);
             InGame.RunUntil(() => skills.m_IconGrid.GetIconBox(1).skillNameTxt.text == "Skill 2");
             Assert.Equal("Skill 1", skills.m_IconGrid.GetIconBox(0).skillNameTxt.text);
             Press(skills.m_IconGrid.GetIconBox(1).researchBtn.gameObject);
             int researches = InGame.Sent(EnmCmdID.CS_REQ_RESEARCH_FAMILY_SKILL).Count;
             Click("ResearchConfirmButton");
-            CSReqResearchFamilySkill research = Next(EnmCmdID.CS_REQ_RESEARCH_FAMILY_SKILL, researches).stBody.stCSReqResearchFamilySkill;
+            CSReqResearchFamilySkill research = InGame.Next(EnmCmdID.CS_REQ_RESEARCH_FAMILY_SKILL, researches).stBody.stCSReqResearchFamilySkill;
             Assert.Equal(2, research.iSkillNo);
             Assert.Equal(1, research.iSkillLevel);
         }
@@ -495,17 +488,17 @@ namespace Game.Tests
             int infos = InGame.Sent(EnmCmdID.CS_REQ_FAMILY_ACT_INFO).Count;
             FamilyMainUI main = OpenFamily("FamilyActToggle");
             InGame.RunUntil(() => main.ActGO != null && main.ActGO.GetComponentsInChildren<FamilyActItemUI>().Length == 4);
-            Next(EnmCmdID.CS_REQ_FAMILY_ACT_INFO, infos);
+            InGame.Next(EnmCmdID.CS_REQ_FAMILY_ACT_INFO, infos);
             Click("ActMgrButton");
             Opened<FamilyTaoNiUI>(UIID.UIID_FamilyActManagerUI);
             int opens = InGame.Sent(EnmCmdID.CS_REQ_START_FAMILY_ACT_NOW).Count;
             Click("TaoNi/OpenNowButton");
             Confirm();
-            Assert.Equal((int)enmFamilyActID.TaoNi, Next(EnmCmdID.CS_REQ_START_FAMILY_ACT_NOW, opens).stBody.stCSReqStartFamilyActNow.iActID);
+            Assert.Equal((int)enmFamilyActID.TaoNi, InGame.Next(EnmCmdID.CS_REQ_START_FAMILY_ACT_NOW, opens).stBody.stCSReqStartFamilyActNow.iActID);
             int qualities = InGame.Sent(EnmCmdID.CS_REQ_MODIFY_FAMILY_ACT_QUALITY).Count;
             Click("TaoNi/QualityCombo");
             Click("TaoNi/QualityCombo/Mask/DownList/Button1");
-            CSReqModifyFamilyActQuality quality = Next(EnmCmdID.CS_REQ_MODIFY_FAMILY_ACT_QUALITY, qualities).stBody.stCSReqModifyFamilyActQuality;
+            CSReqModifyFamilyActQuality quality = InGame.Next(EnmCmdID.CS_REQ_MODIFY_FAMILY_ACT_QUALITY, qualities).stBody.stCSReqModifyFamilyActQuality;
             Assert.Equal((int)enmFamilyActID.TaoNi, quality.iActID);
             Assert.Equal((byte)EnmColorQuality.ENM_COLOR_QUALITY_BLUE, quality.bQuality);
         }
@@ -527,7 +520,7 @@ namespace Game.Tests
             int lists = InGame.Sent(EnmCmdID.CS_REQ_FAMILY_STAR_EQUIP_LIST).Count;
             Click("HelpMemTab");
             FamilyHelpMemUI help = Opened<FamilyHelpMemUI>(UIID.UIID_FamilyStarMainUI);
-            Next(EnmCmdID.CS_REQ_FAMILY_STAR_EQUIP_LIST, lists);
+            InGame.Next(EnmCmdID.CS_REQ_FAMILY_STAR_EQUIP_LIST, lists);
             InGame.Deliver(EnmCmdID.CS_RES_FAMILY_STAR_EQUIP_LIST, body =>
             {
                 CSResFamilyStarEquipList list = body.stCSResFamilyStarEquipList;
@@ -543,7 +536,7 @@ namespace Game.Tests
             Assert.Equal("Member 2", help.m_ScrollRight.m_ContentRoot.GetComponentInChildren<FamilyMemNeedHelpItem>().m_MemName.text);
             int helps = InGame.Sent(EnmCmdID.CS_REQ_HELP_FAMILY_MEMBER_STAR).Count;
             Press(left.m_HelpBtn);
-            Assert.Equal(MemberID, Next(EnmCmdID.CS_REQ_HELP_FAMILY_MEMBER_STAR, helps).stBody.stCSReqHelpFamilyMemberStar.ullOwnerRoleID);
+            Assert.Equal(MemberID, InGame.Next(EnmCmdID.CS_REQ_HELP_FAMILY_MEMBER_STAR, helps).stBody.stCSReqHelpFamilyMemberStar.ullOwnerRoleID);
         }
 
         /// <summary>
@@ -565,7 +558,7 @@ namespace Game.Tests
             int applies = InGame.Sent(EnmCmdID.CS_REQ_FAMILY_CUP_APPLY).Count;
             Click("ApplyButton");
             Confirm();
-            Next(EnmCmdID.CS_REQ_FAMILY_CUP_APPLY, applies);
+            InGame.Next(EnmCmdID.CS_REQ_FAMILY_CUP_APPLY, applies);
             Click("RewardTab");
             InGame.RunUntil(() => GameObject.Find("FamilyPkAwardUI(Clone)/Rank1Master") != null);
             Assert.Equal("Rank 1 award for the master", GameObject.Find("FamilyPkAwardUI(Clone)/Rank1Master").GetComponent<Text>().text);
@@ -579,7 +572,7 @@ namespace Game.Tests
             Opened<UIFamilyPKBeginNotify>(UIID.UIID_FamilyPKBeginNotify);
             int enters = InGame.Sent(EnmCmdID.CS_REQ_ENTER_FAMILY_CUP).Count;
             Click("JoinButton");
-            Next(EnmCmdID.CS_REQ_ENTER_FAMILY_CUP, enters);
+            InGame.Next(EnmCmdID.CS_REQ_ENTER_FAMILY_CUP, enters);
         }
 
         /// <summary>
@@ -595,7 +588,7 @@ namespace Game.Tests
             int asked = InGame.Sent(EnmCmdID.CS_REQ_GET_CUT_FLAG_MAP_INFO).Count;
             Click("Item1/BattleButton");
             QueryTaiChangUI cities = Opened<QueryTaiChangUI>(UIID.UIID_QueryTaiChangUI);
-            Next(EnmCmdID.CS_REQ_GET_CUT_FLAG_MAP_INFO, asked);
+            InGame.Next(EnmCmdID.CS_REQ_GET_CUT_FLAG_MAP_INFO, asked);
             InGame.Deliver(EnmCmdID.CS_RSP_GET_CUT_FLAG_MAP_INFO, body =>
             {
                 CSRspGetCutFlagMapInfo info = body.stCSRspGetCutFlagMapInfo;
@@ -613,7 +606,7 @@ namespace Game.Tests
             Assert.Equal("Map1", row.GetComponentsInChildren<Text>()[0].text);
             int applies = InGame.Sent(EnmCmdID.CS_REQ_APPLY_CUT_FLAG).Count;
             Press(row.transform.Find("AttackButton").gameObject);
-            CSReqApplyCutFlag apply = Next(EnmCmdID.CS_REQ_APPLY_CUT_FLAG, applies).stBody.stCSReqApplyCutFlag;
+            CSReqApplyCutFlag apply = InGame.Next(EnmCmdID.CS_REQ_APPLY_CUT_FLAG, applies).stBody.stCSReqApplyCutFlag;
             Assert.Equal(1, apply.iMapID);
             Assert.Equal(2, apply.bCountryID);
         }
@@ -646,7 +639,7 @@ namespace Game.Tests
             Assert.True(InGame.Type("NameInput", MemberName));
             int appoints = InGame.Sent(EnmCmdID.CS_REQ_APPOINT_TAICHG_FAMILY_OFFICIAL).Count;
             Click("AppointButton");
-            CSReqAppointTaiChgFamilyOfficial appoint = Next(EnmCmdID.CS_REQ_APPOINT_TAICHG_FAMILY_OFFICIAL, appoints).stBody.stCSReqAppointTaiChgFamilyOfficial;
+            CSReqAppointTaiChgFamilyOfficial appoint = InGame.Next(EnmCmdID.CS_REQ_APPOINT_TAICHG_FAMILY_OFFICIAL, appoints).stBody.stCSReqAppointTaiChgFamilyOfficial;
             Assert.Equal(1, appoint.bPos);
             Assert.Equal(MemberID, appoint.ullRoleID);
         }

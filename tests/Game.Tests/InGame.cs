@@ -141,6 +141,13 @@ namespace Game.Tests
             return new List<CSPKG>(ms_Requests).FindAll(req => req.stHead.dwCmdID == (uint)cmd);
         }
 
+        /// <summary>The next request of that command the server gets after count of them came.</summary>
+        public static CSPKG Next(EnmCmdID cmd, int count)
+        {
+            RunUntil(() => Sent(cmd).Count > count);
+            return Sent(cmd).Last();
+        }
+
         private static void Copy(string from, string to)
         {
             Directory.CreateDirectory(to);

@@ -29,13 +29,6 @@ namespace Game.Tests
             return UI.GetUI<T>(id);
         }
 
-        /// <summary>The next request of that command the server gets after count of them came.</summary>
-        private static CSPKG Next(EnmCmdID cmd, int count)
-        {
-            InGame.RunUntil(() => InGame.Sent(cmd).Count > count);
-            return InGame.Sent(cmd).Last();
-        }
-
         private static void Click(string name)
         {
             Assert.True(InGame.Click(name), name);
@@ -96,7 +89,7 @@ namespace Game.Tests
             int sent = InGame.Sent(EnmCmdID.CS_REQ_UPDATE_CLIENT_SETTING_EX).Count;
             Click("m_uiSpeedFirst");
             Click("SettingUI(Clone)/SubmitButton");
-            CSUpdateClientSettingEx update = Next(EnmCmdID.CS_REQ_UPDATE_CLIENT_SETTING_EX, sent).stBody.stCSUpdateClientSettingEx;
+            CSUpdateClientSettingEx update = InGame.Next(EnmCmdID.CS_REQ_UPDATE_CLIENT_SETTING_EX, sent).stBody.stCSUpdateClientSettingEx;
             Assert.Equal(1, update.iSettingCnt);
             Assert.Equal((int)ENMClientSettingFuncId.CLIENTSET_DRAW_FIRST, (int)update.astSettingNode[0].iFuncID);
             Assert.Equal(2, update.astSettingNode[0].iFuncValue);
@@ -120,7 +113,7 @@ namespace Game.Tests
             Assert.True(InGame.Type("m_uiSuggestInput", "Too slow"));
             Click("m_uiItemType");
             Click("SuggestButton");
-            CSReqFeedback feedback = Next(EnmCmdID.CS_REQ_FEEDBACK, sent).stBody.stCSReqFeedback;
+            CSReqFeedback feedback = InGame.Next(EnmCmdID.CS_REQ_FEEDBACK, sent).stBody.stCSReqFeedback;
             Assert.Equal("Too slow", StringUtility.UTF8BytesToString(ref feedback.szFeedback));
             Assert.Equal((byte)EnmFeedbackType.ENM_FEEDBACK_TYPE_ITEM, feedback.bFeedbackType);
             Close(UIID.UIID_SystemSettingUI);
@@ -148,7 +141,7 @@ namespace Game.Tests
             Engine.Step();
             Assert.Equal(asked, InGame.Sent(EnmCmdID.CS_REQ_GET_MALL_ITEM_PRICE).Count);
             Click("WorldMap(Clone)/Pieces/Map2");
-            Next(EnmCmdID.CS_REQ_GET_MALL_ITEM_PRICE, asked);
+            InGame.Next(EnmCmdID.CS_REQ_GET_MALL_ITEM_PRICE, asked);
             Close(UIID.UIID_WorldMapUI);
         }
 
@@ -160,7 +153,7 @@ namespace Game.Tests
             int sent = InGame.Sent(EnmCmdID.CS_REQ_CHANGE_VOICE_ROOM).Count;
             Click("RoomComboBox");
             Click("RoomComboBox/Mask/DownList/Button1");
-            Assert.Equal((byte)ENMVoiceRoomType.ENM_VOICE_ROOM_TYPE_FAMILY, Next(EnmCmdID.CS_REQ_CHANGE_VOICE_ROOM, sent).stBody.stCSReqChangeVoiceRoom.bRoomType);
+            Assert.Equal((byte)ENMVoiceRoomType.ENM_VOICE_ROOM_TYPE_FAMILY, InGame.Next(EnmCmdID.CS_REQ_CHANGE_VOICE_ROOM, sent).stBody.stCSReqChangeVoiceRoom.bRoomType);
         }
 
         /// <summary>
@@ -183,7 +176,7 @@ namespace Game.Tests
             Assert.Equal(sent, InGame.Sent(EnmCmdID.CS_REQ_SEARCH_QQMUSIC).Count);
             Assert.True(InGame.Type("SearchInput", "rain"));
             Click("MusicPlayer(Clone)/SearchButton");
-            CSReqSearchQQMusic search = Next(EnmCmdID.CS_REQ_SEARCH_QQMUSIC, sent).stBody.stCSReqSearchQQMusic;
+            CSReqSearchQQMusic search = InGame.Next(EnmCmdID.CS_REQ_SEARCH_QQMUSIC, sent).stBody.stCSReqSearchQQMusic;
             Assert.Equal("rain", StringUtility.UTF8BytesToString(ref search.szKeywords));
 
             InGame.Deliver(EnmCmdID.CS_RES_SEARCH_QQMUSIC, body =>
@@ -228,7 +221,7 @@ namespace Game.Tests
             int sent = InGame.Sent(EnmCmdID.CS_COUNTRY_REQ_GET_NO_RED_KILL_INFO).Count;
             UI.ReqLoadUI(UIID.UIID_JWWUI);
             JWWUI guard = Opened<JWWUI>(UIID.UIID_JWWUI);
-            Assert.Equal(1, Next(EnmCmdID.CS_COUNTRY_REQ_GET_NO_RED_KILL_INFO, sent).stBody.stReqGetNoRedKillInfo.iReserve);
+            Assert.Equal(1, InGame.Next(EnmCmdID.CS_COUNTRY_REQ_GET_NO_RED_KILL_INFO, sent).stBody.stReqGetNoRedKillInfo.iReserve);
             InGame.Deliver(EnmCmdID.CS_COUNTRY_RES_GET_NO_RED_KILL_INFO, body =>
             {
                 body.stResGetNoRedKillInfo.bCurrKillNum = 2;

@@ -29,13 +29,6 @@ namespace Game.Tests
             return UI.GetUI<T>(id);
         }
 
-        /// <summary>The next request of that command the server gets after count of them came.</summary>
-        private static CSPKG Next(EnmCmdID cmd, int count)
-        {
-            InGame.RunUntil(() => InGame.Sent(cmd).Count > count);
-            return InGame.Sent(cmd).Last();
-        }
-
         private static void Click(string name)
         {
             Assert.True(InGame.Click(name), name);
@@ -96,7 +89,7 @@ namespace Game.Tests
 
             Assert.True(InGame.Type("InputField", "hello all"));
             Click("SendButton");
-            CSReqSpeak speak = Next(EnmCmdID.CS_REQ_SPEAK, speeches).stBody.stCSReqSpeak;
+            CSReqSpeak speak = InGame.Next(EnmCmdID.CS_REQ_SPEAK, speeches).stBody.stCSReqSpeak;
             Assert.Equal(7u, speak.dwType);
             Assert.Equal("hello all", Text(speak.szContent));
             Assert.Equal(speeches + 1, InGame.Sent(EnmCmdID.CS_REQ_SPEAK).Count);
@@ -117,7 +110,7 @@ namespace Game.Tests
             Click("MainShowWorld");
             int updates = InGame.Sent(EnmCmdID.CS_REQ_UPDATE_CLIENT_SETTING_EX).Count;
             Click("ChatSettingUI(Clone)/CloseButton");
-            CSUpdateClientSettingEx update = Next(EnmCmdID.CS_REQ_UPDATE_CLIENT_SETTING_EX, updates).stBody.stCSUpdateClientSettingEx;
+            CSUpdateClientSettingEx update = InGame.Next(EnmCmdID.CS_REQ_UPDATE_CLIENT_SETTING_EX, updates).stBody.stCSUpdateClientSettingEx;
             ClientSettingNode world = update.astSettingNode.Take(update.iSettingCnt).Single(n => n.iFuncID == (int)EnmClientSetting.ENUM_CLIENT_SETTING_CHAT_WORLD);
             Assert.Equal(0, world.iFuncValue);
         }
@@ -141,7 +134,7 @@ namespace Game.Tests
             Click("Regions/Region(Clone)");
             int updates = InGame.Sent(EnmCmdID.CS_REQ_UPDATE_CLIENT_SETTING_EX).Count;
             Click("SaveButton");
-            CSUpdateClientSettingEx update = Next(EnmCmdID.CS_REQ_UPDATE_CLIENT_SETTING_EX, updates).stBody.stCSUpdateClientSettingEx;
+            CSUpdateClientSettingEx update = InGame.Next(EnmCmdID.CS_REQ_UPDATE_CLIENT_SETTING_EX, updates).stBody.stCSUpdateClientSettingEx;
             Assert.Equal((int)ENMClientSettingFuncId.CLIENTSET_SELECTED_CHAT_REGION, update.astSettingNode[0].iFuncID);
             Assert.Equal(1, update.astSettingNode[0].iFuncValue);
             Close(UIID.UIID_SystemSettingUI);
@@ -183,7 +176,7 @@ namespace Game.Tests
             Close(UIID.UIID_MessageBox);
             InGame.Type("SearchInput", "Zhao");
             Click("QueryButton");
-            CSPKG query = Next(EnmCmdID.CS_FRIEND_QUERY_PLAYER_INFO_BY_NAME_REQ, searches);
+            CSPKG query = InGame.Next(EnmCmdID.CS_FRIEND_QUERY_PLAYER_INFO_BY_NAME_REQ, searches);
             Assert.Equal("Zhao", Text(query.stBody.stCSFriendQueryPlayerInfoByNameReq.szSearchName));
             Assert.Equal(searches + 1, InGame.Sent(EnmCmdID.CS_FRIEND_QUERY_PLAYER_INFO_BY_NAME_REQ).Count);
             Close(UIID.UIID_FriendUI);
@@ -210,7 +203,7 @@ namespace Game.Tests
             ExecuteClick(row.transform.Find("RemoveButton").gameObject);
             Opened<Transform>(UIID.UIID_MessageBox);
             Click("MessageBox(Clone)/OKButton");
-            Assert.Equal(9101u, Next(EnmCmdID.CS_DEL_BLACK_LIST_PLAYER_REQ, removals).stBody.stCSDelBlackListPlayerReq.ullTargetRoleID);
+            Assert.Equal(9101u, InGame.Next(EnmCmdID.CS_DEL_BLACK_LIST_PLAYER_REQ, removals).stBody.stCSDelBlackListPlayerReq.ullTargetRoleID);
             Close(UIID.UIID_FriendUI);
         }
 
@@ -238,7 +231,7 @@ namespace Game.Tests
             int speeches = InGame.Sent(EnmCmdID.CS_REQ_SPEAK).Count;
             InGame.Type("PrivateChatPanel/InputField", "hi pal");
             Click("PrivateChatPanel/SendButton");
-            CSReqSpeak speak = Next(EnmCmdID.CS_REQ_SPEAK, speeches).stBody.stCSReqSpeak;
+            CSReqSpeak speak = InGame.Next(EnmCmdID.CS_REQ_SPEAK, speeches).stBody.stCSReqSpeak;
             Assert.Equal("Pal 1", Text(speak.szTargetName));
             Assert.Equal("hi pal", Text(speak.szContent));
             InGame.Deliver(EnmCmdID.CS_NOTIFY_SPEAK, body =>
@@ -277,7 +270,7 @@ namespace Game.Tests
             Assert.Equal(new[] { "Player 1", "Player 2" }, rows.Select(r => r.m_TexPlayerName.text));
             int gifts = InGame.Sent(EnmCmdID.CS_SNS_SEND_GIFT_REQ).Count;
             ExecuteClick(rows[1].m_objSendGift);
-            Assert.Equal(9302u, Next(EnmCmdID.CS_SNS_SEND_GIFT_REQ, gifts).stBody.stCSSnsSendGiftReq.ullRoleID);
+            Assert.Equal(9302u, InGame.Next(EnmCmdID.CS_SNS_SEND_GIFT_REQ, gifts).stBody.stCSSnsSendGiftReq.ullRoleID);
             Close(UIID.UIID_FriendUI);
         }
 
@@ -312,7 +305,7 @@ namespace Game.Tests
             ExecuteClick(rows[1].gameObject);
             MailDetail detail = Opened<MailDetail>(UIID.UIID_MailDetail_UI);
             Assert.Equal("Text 2", detail.m_ContentText.text);
-            Assert.Equal(9402u, Next(EnmCmdID.CS_REQ_READ_MAIL, reads).stBody.stCSReqReadMail.ullMailID);
+            Assert.Equal(9402u, InGame.Next(EnmCmdID.CS_REQ_READ_MAIL, reads).stBody.stCSReqReadMail.ullMailID);
             Close(UIID.UIID_MailDetail_UI, UIID.UIID_FriendUI);
         }
 
@@ -329,7 +322,7 @@ namespace Game.Tests
             Opened<TeamMainUI>(UIID.UIID_TeamMainUI);
             int lists = InGame.Sent(EnmCmdID.CS_TEAM_GET_RECRUIT_LIST_REQ).Count;
             Click("FindTeamToggle");
-            Next(EnmCmdID.CS_TEAM_GET_RECRUIT_LIST_REQ, lists);
+            InGame.Next(EnmCmdID.CS_TEAM_GET_RECRUIT_LIST_REQ, lists);
             InGame.Deliver(EnmCmdID.CS_TEAM_GET_RECRUIT_LIST_RES, body =>
             {
                 body.stCSTeamGetRecruitListRes.iListCnt = 2;
@@ -356,7 +349,7 @@ namespace Game.Tests
             Close(UIID.UIID_MessageBox);
             InGame.Type("DeclarationInput", "join us");
             Click("TeamRecruitUI(Clone)/RecruitButton");
-            CSTeamReleaseRecruitReq recruit = Next(EnmCmdID.CS_TEAM_RELEASE_RECRUIT_REQ, recruits).stBody.stCSTeamReleaseRecruitReq;
+            CSTeamReleaseRecruitReq recruit = InGame.Next(EnmCmdID.CS_TEAM_RELEASE_RECRUIT_REQ, recruits).stBody.stCSTeamReleaseRecruitReq;
             Assert.Equal("join us", Text(recruit.szRecruitInfo));
             Assert.Equal(1, recruit.iActID);
             Assert.Equal(recruits + 1, InGame.Sent(EnmCmdID.CS_TEAM_RELEASE_RECRUIT_REQ).Count);
@@ -385,7 +378,7 @@ namespace Game.Tests
             InGame.RunUntil(() => GameObject.Find("FollowArmyButton/Follow") != null);
             int follows = InGame.Sent(EnmCmdID.CS_REQ_FOLLOW_TEAM_ARMY).Count;
             Click("FollowArmyButton");
-            Next(EnmCmdID.CS_REQ_FOLLOW_TEAM_ARMY, follows);
+            InGame.Next(EnmCmdID.CS_REQ_FOLLOW_TEAM_ARMY, follows);
         }
 
         /// <summary>Following a player or an NPC asks the server where the target stands.</summary>
@@ -395,7 +388,7 @@ namespace Game.Tests
             InGame.Enter();
             int asks = InGame.Sent(EnmCmdID.CS_REQ_GET_FOLLOW_ACTOR_POS).Count;
             GameApi.ReqFollow(9701, (byte)EFollowType.EFOLLOWTYPE_NPCID);
-            CSReqGetFollowActorPos ask = Next(EnmCmdID.CS_REQ_GET_FOLLOW_ACTOR_POS, asks).stBody.stCSReqGetFollowActorPos;
+            CSReqGetFollowActorPos ask = InGame.Next(EnmCmdID.CS_REQ_GET_FOLLOW_ACTOR_POS, asks).stBody.stCSReqGetFollowActorPos;
             Assert.Equal(9701u, ask.ullGid);
             GameKernel.Get<IFollowSys>(EServiceType.FollowSys).CancelFollow();
         }
@@ -435,7 +428,7 @@ namespace Game.Tests
             int notices = InGame.Sent(EnmCmdID.CS_REQ_SET_JIEYI_ANNOUNCEMENT).Count;
             InGame.Type("NoticeInput", "meet at noon");
             Click("JieyiModifyNotice(Clone)/OKButton");
-            Assert.Equal("meet at noon", Text(Next(EnmCmdID.CS_REQ_SET_JIEYI_ANNOUNCEMENT, notices).stBody.stCSReqSetJieYiAnnouncement.szAnnouncement));
+            Assert.Equal("meet at noon", Text(InGame.Next(EnmCmdID.CS_REQ_SET_JIEYI_ANNOUNCEMENT, notices).stBody.stCSReqSetJieYiAnnouncement.szAnnouncement));
             Close(UIID.UIID_JieYiModifyNotice, UIID.UIID_FriendUI);
         }
 
@@ -468,7 +461,7 @@ namespace Game.Tests
             Assert.Equal(new[] { "Sender 1", "Sender 2" }, senders.Select(t => t.text));
             int opens = InGame.Sent(EnmCmdID.CS_REQ_OPEN_BONUS).Count;
             ExecuteClick(senders[0].transform.parent.Find("OpenBtn").gameObject);
-            Assert.Equal(9901u, Next(EnmCmdID.CS_REQ_OPEN_BONUS, opens).stBody.stCSReqOpenBonus.ullBonusGID);
+            Assert.Equal(9901u, InGame.Next(EnmCmdID.CS_REQ_OPEN_BONUS, opens).stBody.stCSReqOpenBonus.ullBonusGID);
             Close(UIID.UIID_GetLuckyMoneyUI, UIID.UIID_ShowLuckyMoneyUI);
         }
 
@@ -488,7 +481,7 @@ namespace Game.Tests
             Assert.NotNull(UI.GetUI(UIID.UIID_Privilege_UI));
             int claims = InGame.Sent(EnmCmdID.CS_SNS_REQ_GET_JOIN_VIP_AWARD).Count;
             Click("QQSVip/GetButton");
-            Assert.Equal(1, Next(EnmCmdID.CS_SNS_REQ_GET_JOIN_VIP_AWARD, claims).stBody.stCSSnsReqGetJoinVipAward.bIsSuper);
+            Assert.Equal(1, InGame.Next(EnmCmdID.CS_SNS_REQ_GET_JOIN_VIP_AWARD, claims).stBody.stCSSnsReqGetJoinVipAward.bIsSuper);
             Close(UIID.UIID_Privilege_UI);
         }
 
@@ -511,7 +504,7 @@ namespace Game.Tests
             int prices = InGame.Sent(EnmCmdID.CS_REQ_GET_MALL_ITEM_PRICE).Count;
             Click("ZhuBoZengSong(Clone)/AddButton");
             Click("ZhuBoZengSong(Clone)/SendButton");
-            Next(EnmCmdID.CS_REQ_GET_MALL_ITEM_PRICE, prices);
+            InGame.Next(EnmCmdID.CS_REQ_GET_MALL_ITEM_PRICE, prices);
             Close(UIID.UIID_ZhuBoGift, UIID.UIID_ChatPanelUI);
         }
 
@@ -531,7 +524,7 @@ namespace Game.Tests
             int speeches = InGame.Sent(EnmCmdID.CS_REQ_SPEAK).Count;
             InGame.Type("InputField", "hi beauty");
             Click("SendButton");
-            CSReqSpeak speak = Next(EnmCmdID.CS_REQ_SPEAK, speeches).stBody.stCSReqSpeak;
+            CSReqSpeak speak = InGame.Next(EnmCmdID.CS_REQ_SPEAK, speeches).stBody.stCSReqSpeak;
             Assert.Equal(9u, speak.dwType);
             Assert.Equal("hi beauty", Text(speak.szContent));
             Close(UIID.UIID_ChatPanelUI);
@@ -556,7 +549,7 @@ namespace Game.Tests
             Assert.Equal("5", war.m_MyRank.text);
             int reports = InGame.Sent(EnmCmdID.CS_REQ_SHARE_CLICK_OSS).Count;
             Click("ShareToFriendsButton");
-            Assert.Equal((int)pelnelix.SubFunctionTypeDef.SUB_TYPE_COUNTRY_WAR, Next(EnmCmdID.CS_REQ_SHARE_CLICK_OSS, reports).stBody.stCSReqShareClickOss.iChannel);
+            Assert.Equal((int)pelnelix.SubFunctionTypeDef.SUB_TYPE_COUNTRY_WAR, InGame.Next(EnmCmdID.CS_REQ_SHARE_CLICK_OSS, reports).stBody.stCSReqShareClickOss.iChannel);
             Close(UIID.UIID_WarShare);
         }
 
@@ -586,7 +579,7 @@ namespace Game.Tests
             Text[] boards = ranking.m_RankingTypeToggleGroup.GetComponentsInChildren<Text>(true).Where(t => t.name == "Label").ToArray();
             Assert.Contains("Board 1", boards.Select(t => t.text));
             Assert.Contains("Board 2", boards.Select(t => t.text));
-            Assert.Equal(2u, Next(EnmCmdID.CS_REQ_GET_RANK_DATA, asks).stBody.stCSReqGetRankData.dwRankType);
+            Assert.Equal(2u, InGame.Next(EnmCmdID.CS_REQ_GET_RANK_DATA, asks).stBody.stCSReqGetRankData.dwRankType);
             Close(UIID.UIID_RankingListUI);
         }
     }

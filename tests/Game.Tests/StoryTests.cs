@@ -14,13 +14,6 @@ namespace Game.Tests
     [Collection(InGame.Collection)]
     public class StoryTests
     {
-        /// <summary>The next request of that command the server gets after count of them came.</summary>
-        private static CSPKG Next(EnmCmdID cmd, int count)
-        {
-            InGame.RunUntil(() => InGame.Sent(cmd).Count > count);
-            return InGame.Sent(cmd).Last();
-        }
-
         /// <summary>The stories the client told the server so far that they are in that state.</summary>
         private static int Played(enmPlayState state)
         {
@@ -43,7 +36,7 @@ namespace Game.Tests
                 body.stCSResponseAcceptTask.stTaskInfo.iTaskID = 1;
                 body.stCSResponseAcceptTask.stTaskInfo.bStatus = (byte)enmTaskStatus.TASK_STATUS_ACCEPTED;
             });
-            CSReqPlayStory start = Next(EnmCmdID.CS_REQ_PLAY_STORY, played).stBody.stCSReqPlayStory;
+            CSReqPlayStory start = InGame.Next(EnmCmdID.CS_REQ_PLAY_STORY, played).stBody.stCSReqPlayStory;
             Assert.Equal(new[] { (byte)enmPlayState.START, 1 }, new[] { start.bPlayState, start.iStoryID });
             foreach (string line in new[] { "The road north is closed.", "Take this letter to the innkeeper." })
             {
@@ -116,7 +109,7 @@ namespace Game.Tests
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_ADD_GUIDE_RECORD).Count > recorded, 10);
             int shown = InGame.Sent(EnmCmdID.CS_REQ_ADD_GUIDE_RECORD).Count;
             Assert.True(InGame.Click("Button_Help/GuideSmallRight(Clone)/TextArea"));
-            Assert.Equal(1, Next(EnmCmdID.CS_REQ_ADD_GUIDE_RECORD, shown).stBody.stCSReqAddGuideRecord.iGuideID);
+            Assert.Equal(1, InGame.Next(EnmCmdID.CS_REQ_ADD_GUIDE_RECORD, shown).stBody.stCSReqAddGuideRecord.iGuideID);
             InGame.RunUntil(() => help.GetComponentInChildren<NewGuideUI>() == null, 5);
             Assert.True(InGame.Click("HelpUI(Clone)/CloseButton#1"));
             InGame.RunUntil(() => Singleton<UISys>.Instance.GetUI(UIID.UIID_HelpUI) == null, 5);

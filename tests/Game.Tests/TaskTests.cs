@@ -32,13 +32,6 @@ namespace Game.Tests
             return UI.GetUI<T>(id);
         }
 
-        /// <summary>The next request of that command the server gets after count of them came.</summary>
-        private static CSPKG Next(EnmCmdID cmd, int count)
-        {
-            InGame.RunUntil(() => InGame.Sent(cmd).Count > count);
-            return InGame.Sent(cmd).Last();
-        }
-
         private static void Click(string name)
         {
             Assert.True(InGame.Click(name), name);
@@ -97,7 +90,7 @@ namespace Game.Tests
             InGame.Enter();
             int asked = InGame.Sent(EnmCmdID.CS_CMD_REQ_TAOFA_INFO).Count;
             Join("Bounty orders");
-            Next(EnmCmdID.CS_CMD_REQ_TAOFA_INFO, asked);
+            InGame.Next(EnmCmdID.CS_CMD_REQ_TAOFA_INFO, asked);
             Opened<TaoFaLingMainUI>(UIID.UIID_TaoFaLingUI);
             InGame.Deliver(EnmCmdID.CS_CMD_NOTIFY_TAOFA_INFO, body =>
             {
@@ -114,7 +107,7 @@ namespace Game.Tests
             InGame.RunUntil(() => GameObject.Find("Item1") != null);
             int accepted = InGame.Sent(EnmCmdID.CS_CMD_REQ_ACCEPT_TAOFA).Count;
             Click("Item1/FuncButton#1");
-            Assert.Equal(8u, Next(EnmCmdID.CS_CMD_REQ_ACCEPT_TAOFA, accepted).stBody.stCSReqAcceptTaoFa.dwSeq);
+            Assert.Equal(8u, InGame.Next(EnmCmdID.CS_CMD_REQ_ACCEPT_TAOFA, accepted).stBody.stCSReqAcceptTaoFa.dwSeq);
             UI.DestroyUI(UIID.UIID_TaoFaLingUI, false);
             UI.DestroyUI(UIID.UIID_ACTIVITYUI, false);
         }
@@ -137,7 +130,7 @@ namespace Game.Tests
             Engine.Step();
             int claimed = InGame.Sent(EnmCmdID.CS_REQ_GET_ACTIVITY_POINT_GIFT).Count;
             Click("Degree2/Gift#1");
-            Assert.Equal(40u, Next(EnmCmdID.CS_REQ_GET_ACTIVITY_POINT_GIFT, claimed).stBody.stCSReqGetActivityPointGift.dwActPt);
+            Assert.Equal(40u, InGame.Next(EnmCmdID.CS_REQ_GET_ACTIVITY_POINT_GIFT, claimed).stBody.stCSReqGetActivityPointGift.dwActPt);
             UI.DestroyUI(UIID.UIID_ACTIVITYUI, false);
         }
 
@@ -154,7 +147,7 @@ namespace Game.Tests
             Opened<MessageBoxResponse>(UIID.UIID_MessageBox);
             Assert.Equal(joined, InGame.Sent(EnmCmdID.CS_REQ_JOIN_ANSWER).Count);
             Click("UIRoot_YL/MessageBoxLayer/MessageBox(Clone)/OKButton");
-            Next(EnmCmdID.CS_REQ_JOIN_ANSWER, joined);
+            InGame.Next(EnmCmdID.CS_REQ_JOIN_ANSWER, joined);
             Opened<AnswerQuestionsUI>(UIID.UIID_AnswerQuestionsUI);
             UI.DestroyUI(UIID.UIID_AnswerQuestionsUI, false);
         }
@@ -169,12 +162,12 @@ namespace Game.Tests
             InGame.Enter();
             int asked = InGame.Sent(EnmCmdID.CS_CMD_REQ_GET_HUANGBANG_TASK).Count;
             Join("Imperial board");
-            Next(EnmCmdID.CS_CMD_REQ_GET_HUANGBANG_TASK, asked);
+            InGame.Next(EnmCmdID.CS_CMD_REQ_GET_HUANGBANG_TASK, asked);
             EmperorTaskUI board = Opened<EmperorTaskUI>(UIID.UIID_EmperorTaskUI);
             InGame.RunUntil(() => board.TaskNameText.text == "Board task");
             int accepted = InGame.Sent(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK).Count;
             Click("AcceptPanel/AcceptButton#1");
-            Assert.Equal(201, Next(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK, accepted).stBody.stCSRequestAcceptTask.iTaskID);
+            Assert.Equal(201, InGame.Next(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK, accepted).stBody.stCSRequestAcceptTask.iTaskID);
             UI.DestroyUI(UIID.UIID_EmperorTaskUI, false);
             UI.DestroyUI(UIID.UIID_ACTIVITYUI, false);
         }
@@ -227,7 +220,7 @@ namespace Game.Tests
             ClickAction(dialog, "Task 1");
             InGame.RunUntil(() => dialog.m_TaskPanel.activeInHierarchy);
             Click("AcceptButton");
-            Assert.Equal(1, Next(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK, accepted).stBody.stCSRequestAcceptTask.iTaskID);
+            Assert.Equal(1, InGame.Next(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK, accepted).stBody.stCSRequestAcceptTask.iTaskID);
             // The server's answer closes the dialog, showing its talk panel again for the next talk.
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_NPCDialog) == null);
             TaskSystem tasks = (TaskSystem)GameKernel.Get<ITaskSystem>(EServiceType.TaskSystem);
@@ -237,7 +230,7 @@ namespace Game.Tests
             InGame.RunUntil(() => dialog.m_TaskPanel.activeInHierarchy);
             int committed = InGame.Sent(EnmCmdID.CS_CMD_REQ_COMMIT_TASK).Count;
             Click("CommitButton");
-            Assert.Equal(1, Next(EnmCmdID.CS_CMD_REQ_COMMIT_TASK, committed).stBody.stCSRequestCommitTask.iTaskID);
+            Assert.Equal(1, InGame.Next(EnmCmdID.CS_CMD_REQ_COMMIT_TASK, committed).stBody.stCSRequestCommitTask.iTaskID);
             InGame.RunUntil(() => tasks.curMainTaskData.TaskBase.iTaskID == 2);
             if (UI.GetUI(UIID.UIID_NPCDialog) != null)
             {
@@ -261,7 +254,7 @@ namespace Game.Tests
             int id = npcs.GetNPCsByNumber(Herb).First();
             int gathered = InGame.Sent(EnmCmdID.CS_CMD_REQ_GATHER_OBJ).Count;
             ClickAction(TalkTo(Herb), "Gather");
-            Assert.Equal((uint)id, Next(EnmCmdID.CS_CMD_REQ_GATHER_OBJ, gathered).stBody.stCSReqGatherObj.m_unGatherObjID);
+            Assert.Equal((uint)id, InGame.Next(EnmCmdID.CS_CMD_REQ_GATHER_OBJ, gathered).stBody.stCSReqGatherObj.m_unGatherObjID);
             InGame.RunUntil(() => GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetActorByID(id) == null);
             if (UI.GetUI(UIID.UIID_NPCDialog) != null)
             {
@@ -298,7 +291,7 @@ namespace Game.Tests
             Assert.Contains("5", ui.getLaterTips.text);
             int claimed = InGame.Sent(EnmCmdID.CS_REQ_BEGINNER_SIGNIN_AWARD).Count;
             Click("GetNowButton");
-            Assert.Equal(2, Next(EnmCmdID.CS_REQ_BEGINNER_SIGNIN_AWARD, claimed).stBody.stCSReqBeginnerSigninAward.iDay);
+            Assert.Equal(2, InGame.Next(EnmCmdID.CS_REQ_BEGINNER_SIGNIN_AWARD, claimed).stBody.stCSReqBeginnerSigninAward.iDay);
             Click("LoginRewardUI(Clone)/CloseButton");
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_LoginRewardUI) == null, 5);
             Click("Button_HuoDong");
@@ -317,7 +310,7 @@ namespace Game.Tests
             InGame.RunUntil(() => GameObject.Find("Button6") != null, 5);
             Click("Button6");
             QiTianLeCtrl ui = Opened<QiTianLeCtrl>(UIID.UIID_QiTianLePanel);
-            Next(EnmCmdID.CS_REQ_GET_QI_TIAN_LE_ACT_INFO, asked);
+            InGame.Next(EnmCmdID.CS_REQ_GET_QI_TIAN_LE_ACT_INFO, asked);
             int now = (int)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             InGame.Deliver(EnmCmdID.CS_RSP_GET_QI_TIAN_LE_ACT_INFO, body =>
             {
@@ -346,11 +339,11 @@ namespace Game.Tests
             Opened<MessageBoxResponse>(UIID.UIID_MessageBox);
             Assert.Equal(entered, InGame.Sent(EnmCmdID.CS_REQ_ENTER_GUAJI_MAP).Count);
             Click("UIRoot_YL/MessageBoxLayer/MessageBox(Clone)/OKButton");
-            Next(EnmCmdID.CS_REQ_ENTER_GUAJI_MAP, entered);
+            InGame.Next(EnmCmdID.CS_REQ_ENTER_GUAJI_MAP, entered);
 
             int spa = InGame.Sent(EnmCmdID.CS_REQ_GET_SPA_INFO).Count;
             ClickAction(TalkTo(Innkeeper), "Hot spring");
-            Next(EnmCmdID.CS_REQ_GET_SPA_INFO, spa);
+            InGame.Next(EnmCmdID.CS_REQ_GET_SPA_INFO, spa);
             if (UI.GetUI(UIID.UIID_NPCDialog) != null)
             {
                 Click("ConversationPanel");
@@ -367,13 +360,13 @@ namespace Game.Tests
             InGame.Enter();
             int asked = InGame.Sent(EnmCmdID.CS_CMD_REQ_GET_ZHOUYOU_TASK).Count;
             Join("Weekly travel");
-            Next(EnmCmdID.CS_CMD_REQ_GET_ZHOUYOU_TASK, asked);
+            InGame.Next(EnmCmdID.CS_CMD_REQ_GET_ZHOUYOU_TASK, asked);
 
             TravelTaskUI ui = Opened<TravelTaskUI>(UIID.UIID_TravelTaskUI);
             Assert.Equal("Travel task", ui.taskName.text);
             int accepted = InGame.Sent(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK).Count;
             Click("AcceptButton");
-            Assert.Equal(101, Next(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK, accepted).stBody.stCSRequestAcceptTask.iTaskID);
+            Assert.Equal(101, InGame.Next(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK, accepted).stBody.stCSRequestAcceptTask.iTaskID);
             Assert.Null(UI.GetUI(UIID.UIID_TravelTaskUI));
         }
 
@@ -413,7 +406,7 @@ namespace Game.Tests
 
             int claimed = InGame.Sent(EnmCmdID.CS_BENEFIT_REQ_GET_AWARD).Count;
             Click("FuliPanel(Clone)/Content/LevelSealPanel/GetButton");
-            CSReqGetBenefitAward request = Next(EnmCmdID.CS_BENEFIT_REQ_GET_AWARD, claimed).stBody.stCSReqGetBenefitAward;
+            CSReqGetBenefitAward request = InGame.Next(EnmCmdID.CS_BENEFIT_REQ_GET_AWARD, claimed).stBody.stCSReqGetBenefitAward;
             Assert.Equal((byte)pelnelix.BenefitTabType.BENEFIT_TYPE_LEVEL_SEAL, request.bAwardType);
             Assert.Equal(40, request.stKey.iLevelSealGrade);
             Click("FuliPanel(Clone)/CloseButton");
@@ -470,13 +463,13 @@ namespace Game.Tests
             Assert.False(GameObject.Find("SignInPanel/Day2/icon").GetComponent<Button>().interactable);
             int claimed = InGame.Sent(EnmCmdID.CS_BENEFIT_REQ_GET_AWARD).Count;
             Click("SignInPanel/Day1/icon");
-            Assert.Equal(1, Next(EnmCmdID.CS_BENEFIT_REQ_GET_AWARD, claimed).stBody.stCSReqGetBenefitAward.stKey.stSignIn.iDay);
+            Assert.Equal(1, InGame.Next(EnmCmdID.CS_BENEFIT_REQ_GET_AWARD, claimed).stBody.stCSReqGetBenefitAward.stKey.stSignIn.iDay);
             InGame.RunUntil(() => GameObject.Find("SignInPanel/Day1/selectBg") != null);
 
             Click("FuliPanel(Clone)/Tabs/3");
             InGame.RunUntil(() => GameObject.Find("LevelPanel/List") != null && GameObject.Find("LevelPanel/List").transform.childCount == 2);
             Click("LevelPanel/List/Row(Clone)/GetButton#1");
-            Assert.Equal(1, Next(EnmCmdID.CS_BENEFIT_REQ_GET_AWARD, claimed + 1).stBody.stCSReqGetBenefitAward.stKey.iRoleLevelGrade);
+            Assert.Equal(1, InGame.Next(EnmCmdID.CS_BENEFIT_REQ_GET_AWARD, claimed + 1).stBody.stCSReqGetBenefitAward.stKey.iRoleLevelGrade);
             Click("FuliPanel(Clone)/CloseButton");
             InGame.Deliver(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_DATA, body => body.stCSResGetBenefitData.bFullFlag = 1);
         }
@@ -509,7 +502,7 @@ namespace Game.Tests
             int opened = InGame.Sent(EnmCmdID.CS_REQ_OPEN_HEFU_PANEL).Count;
             Click("nodeClone2");
             HeFu ui = Opened<HeFu>(UIID.UIID_HeFuPanel);
-            Next(EnmCmdID.CS_REQ_OPEN_HEFU_PANEL, opened);
+            InGame.Next(EnmCmdID.CS_REQ_OPEN_HEFU_PANEL, opened);
             InGame.Deliver(EnmCmdID.CS_RES_OPEN_HEFU_PANEL, body =>
             {
                 body.stCSResOpenHefuPanel.bActType = 2;
@@ -519,7 +512,7 @@ namespace Game.Tests
             Assert.True(ui.mAfterHeFuRootObj.activeSelf);
             int claimed = InGame.Sent(EnmCmdID.CS_REQ_GET_HEFU_AWARD).Count;
             Click("HeFuPanel(Clone)/GetAwardButton");
-            Assert.Equal(2, Next(EnmCmdID.CS_REQ_GET_HEFU_AWARD, claimed).stBody.stCSReqGetHefuAward.bActType);
+            Assert.Equal(2, InGame.Next(EnmCmdID.CS_REQ_GET_HEFU_AWARD, claimed).stBody.stCSReqGetHefuAward.bActType);
             InGame.Deliver(EnmCmdID.CS_RES_GET_HEFU_AWARD, body =>
             {
                 body.stCSResGetHefuAward.iHaveGetItemCnt = 1;
@@ -567,7 +560,7 @@ namespace Game.Tests
             Assert.Null(GameObject.Find("Gift2/GetButton"));
             int claimed = InGame.Sent(EnmCmdID.CS_REQ_GET_BACKFLOW_ACT_AWARD).Count;
             Click("Gift1/GetButton");
-            CSReqGetBackflowActAward request = Next(EnmCmdID.CS_REQ_GET_BACKFLOW_ACT_AWARD, claimed).stBody.stCSReqGetBackflowActAward;
+            CSReqGetBackflowActAward request = InGame.Next(EnmCmdID.CS_REQ_GET_BACKFLOW_ACT_AWARD, claimed).stBody.stCSReqGetBackflowActAward;
             Assert.Equal((byte)EnmBackflowActNo.ENM_BACKFLOW_ACT_DAILY_AWARD, request.bActNo);
             Assert.Equal(1, request.iActParam);
             Click("BackFlowNewUI(Clone)/CloseButton");
