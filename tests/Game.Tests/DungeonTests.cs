@@ -5,6 +5,7 @@ using net;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static Game.Tests.Player;
 
 namespace Game.Tests
 {
@@ -18,21 +19,6 @@ namespace Game.Tests
         private static UISys UI
         {
             get { return Singleton<UISys>.Instance; }
-        }
-
-        /// <summary>The screen once it is loaded and has started.</summary>
-        private static T Opened<T>(UIID id) where T : Component
-        {
-            InGame.RunUntil(() => UI.GetUI<T>(id) != null);
-            Engine.Step();
-            Engine.Step();
-            return UI.GetUI<T>(id);
-        }
-
-        private static void Click(string name)
-        {
-            Assert.True(InGame.Click(name), name);
-            Engine.Step();
         }
 
         /// <summary>Turns the menu bar's pages until the page with that button shows.</summary>

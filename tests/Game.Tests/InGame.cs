@@ -10,6 +10,7 @@ using CyteTia.Framework;
 using GameStart;
 using net;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 using Xunit.Abstractions;
 
@@ -159,6 +160,46 @@ namespace Game.Tests
             {
                 Copy(folder, Path.Combine(to, Path.GetFileName(folder)));
             }
+        }
+    }
+
+    /// <summary>What the area tests' player does on the main screen, each step followed by the frames it takes.</summary>
+    public static class Player
+    {
+        private static UISys UI
+        {
+            get { return Singleton<UISys>.Instance; }
+        }
+
+        /// <summary>The screen once it is loaded, shown and has started.</summary>
+        public static T Opened<T>(UIID id) where T : Component
+        {
+            InGame.RunUntil(() => UI.GetUI<T>(id) != null && UI.GetUI(id).activeInHierarchy);
+            Engine.Step();
+            Engine.Step();
+            return UI.GetUI<T>(id);
+        }
+
+        /// <summary>A click that must find its object, and the frame that runs it.</summary>
+        public static void Click(string name)
+        {
+            Assert.True(InGame.Click(name), name);
+            Engine.Step();
+        }
+
+        /// <summary>A menu-bar button, turning the bar's pages until the button's page shows.</summary>
+        public static void ClickMenu(string name)
+        {
+            Button button = GameObject.Find(name).GetComponent<Button>();
+            for (int page = 0; page < 4 && !button.IsInteractable(); page++)
+            {
+                Click("Button_SwitchFuncList");
+                for (int frame = 0; frame < 60 && !button.IsInteractable(); frame++)
+                {
+                    Engine.Step();
+                }
+            }
+            Click(name);
         }
     }
 

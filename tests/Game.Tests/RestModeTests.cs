@@ -4,6 +4,7 @@ using CyteTia.Framework;
 using net;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Player;
 
 namespace Game.Tests
 {
@@ -11,12 +12,6 @@ namespace Game.Tests
     [Collection(InGame.Collection)]
     public class RestModeTests
     {
-        private static void Click(string name)
-        {
-            Assert.True(InGame.Click(name), name);
-            Engine.Step();
-        }
-
         /// <summary>
         /// The rest button, once confirmed, fills its bar and asks the server to rest; the server moves the hero to
         /// the rest map, where the rest screen lists the rest table's two events. Its return asks to leave, and the

@@ -5,6 +5,7 @@ using net;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static Game.Tests.Player;
 
 namespace Game.Tests
 {
@@ -18,36 +19,6 @@ namespace Game.Tests
         private static UISys UI
         {
             get { return Singleton<UISys>.Instance; }
-        }
-
-        /// <summary>The screen once it is loaded and has started.</summary>
-        private static T Opened<T>(UIID id) where T : Component
-        {
-            InGame.RunUntil(() => UI.GetUI<T>(id) != null);
-            Engine.Step();
-            Engine.Step();
-            return UI.GetUI<T>(id);
-        }
-
-        private static void Click(string name)
-        {
-            Assert.True(InGame.Click(name), name);
-            Engine.Step();
-        }
-
-        /// <summary>A menu-bar button, turning the bar's pages until the button's page shows.</summary>
-        private static void ClickMenu(string name)
-        {
-            Button button = GameObject.Find(name).GetComponent<Button>();
-            for (int page = 0; page < 4 && !button.IsInteractable(); page++)
-            {
-                Click("Button_SwitchFuncList");
-                for (int frame = 0; frame < 60 && !button.IsInteractable(); frame++)
-                {
-                    Engine.Step();
-                }
-            }
-            Click(name);
         }
 
         private static void Close(params UIID[] ids)
