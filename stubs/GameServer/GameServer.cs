@@ -272,6 +272,13 @@ namespace GameServer
                     // The tasks are talk tasks: taken, each is done and waits to be handed in.
                     Write(stream, TaskDone(rsp.stBody.stCSResponseAcceptTask.stTaskInfo.iTaskID));
                     break;
+                case EnmCmdID.CS_CMD_RES_COMMIT_TASK:
+                    // A handed-in task's exp raises the role a level: the hero's new level (1034).
+                    CSPKG levelUp = Notify(EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR);
+                    levelUp.stBody.stCSNotifyActorProp.dwPlayerID = (uint)session.m_PlayerID;
+                    Attr(levelUp.stBody.stCSNotifyActorProp.stActorProp, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL).iValue = ++session.m_Role.iLevel;
+                    Write(stream, levelUp);
+                    break;
                 case EnmCmdID.CS_CMD_NOTIFY_GATHER_OBJ:
                     // The gather ends after its time: gathered, the herb goes.
                     CSPKG finished = Notify(EnmCmdID.CS_CMD_NOTIFY_FINISHED_GATHER_OBJ);
