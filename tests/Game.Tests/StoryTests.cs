@@ -8,8 +8,8 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// The story and tutorial jobs: what plays by itself on the way (a story at a task's step, a function unlocked)
-    /// and the requests it sends the server.
+    /// The story job: what plays by itself on the way (a story at a task's step) and the requests it sends the
+    /// server. What the elder's task handed in opens (a function unlocked, a guide) is TaskTests' hand-in's.
     /// </summary>
     [Collection(InGame.Collection)]
     public class StoryTests
@@ -48,85 +48,6 @@ namespace Game.Tests
             CSReqPlayStory over = InGame.Sent(EnmCmdID.CS_REQ_PLAY_STORY).Last().stBody.stCSReqPlayStory;
             Assert.Equal(new[] { (byte)enmPlayState.OVER, 1 }, new[] { over.bPlayState, over.iStoryID });
             InGame.RunUntil(() => SceenCover.GetCurScreenCover() == null, 10);
-        }
-
-        /// <summary>
-        /// The menu's task list entry opens from level 80: hidden till then, it shows once the server tells the hero's
-        /// new level, after the "new function" popup with its name, whose click flies its icon to it.
-        /// </summary>
-        [Fact]
-        public void ReachingItsLevelOpensTheTaskListEntryAfterTheNewFunctionPopup()
-        {
-            InGame.Enter();
-            FunclistUI_Stable menu = Singleton<UISys>.Instance.GetUI<FunclistUI_Stable>(UIID.UIID_FuncListUI);
-            GameObject entry = menu.m_pages[1].transform.Find("GridLayout/Button_TaskMain").gameObject;
-            InGame.RunUntil(() => !entry.activeSelf, 5);
-            // The popup waits for the main screen: the buy-exp offer of the way in is closed first.
-            bool offered = InGame.Click("BuyExpUI(Clone)/CloseButton");
-            HeroLevel(80);
-            FunctionUnlockUI popup = null;
-            InGame.RunUntil(() => (popup = Singleton<UISys>.Instance.GetUI<FunctionUnlockUI>(UIID.UIID_FunctionUnlock)) != null && popup.FuncName.text == "Task list");
-            Assert.Equal("Task list is open.", popup.FuncDes.text);
-            Assert.True(InGame.Click("ClickMask"));
-            InGame.RunUntil(() => entry.activeSelf && Singleton<UISys>.Instance.GetUI(UIID.UIID_FunctionUnlock) == null, 5);
-            HeroLevel(1);
-            if (offered)
-            {
-                // The offer back as the way in left it, the server's answer to its asking in.
-                int asked = InGame.Sent(EnmCmdID.CS_REQ_BUY_EXP_GET_DATA).Count;
-                Singleton<UISys>.Instance.ReqLoadUI(UIID.UIID_BuyExpUI);
-                InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_BUY_EXP_GET_DATA).Count > asked);
-                System.Diagnostics.Stopwatch answered = System.Diagnostics.Stopwatch.StartNew();
-                InGame.RunUntil(() => answered.ElapsedMilliseconds > 500);
-            }
-        }
-
-        /// <summary>
-        /// At level 75 the guide of the system functions starts: its mask lifts the help entry over itself with the
-        /// step's hint. The entry's click opens help, puts the entry back in its menu and brings the next step, a hint
-        /// beside the entry, whose click ends the guide: the server is told its group is done.
-        /// </summary>
-        [Fact]
-        public void ReachingItsLevelStartsTheHelpGuideWhoseStepsEndOnTheirClicks()
-        {
-            InGame.Enter();
-            GameObject help = GameObject.Find("GridLayout/Button_Help");
-            Transform menu = help.transform.parent;
-            int place = help.transform.GetSiblingIndex();
-            HeroLevel(75);
-            GameObject mask = null;
-            InGame.RunUntil(() => (mask = Singleton<UISys>.Instance.GetUI(UIID.UIID_NewGuideMask)) != null && help.transform.parent == mask.transform, 10);
-            NewGuideUI hint = null;
-            InGame.RunUntil(() => (hint = mask.GetComponentInChildren<NewGuideUI>()) != null && hint.Des.text == "Help is here: click it.", 10);
-            int recorded = InGame.Sent(EnmCmdID.CS_REQ_ADD_GUIDE_RECORD).Count;
-            // The mask shows a frame before the player can click it: the guide's start runs on into the next frame.
-            Engine.Step();
-            Assert.True(InGame.Click("Button_Help"));
-            InGame.RunUntil(() => Singleton<UISys>.Instance.GetUI(UIID.UIID_NewGuideMask) == null && Singleton<UISys>.Instance.GetUI(UIID.UIID_HelpUI) != null, 10);
-            Assert.Equal(new[] { menu, menu.GetChild(place) }, new[] { help.transform.parent, help.transform });
-            InGame.RunUntil(() => (hint = help.GetComponentInChildren<NewGuideUI>()) != null && hint.Des.text == "Come back here whenever you need help.", 10);
-            // The free step is recorded as it shows; its click ends the group, recorded again.
-            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_ADD_GUIDE_RECORD).Count > recorded, 10);
-            int shown = InGame.Sent(EnmCmdID.CS_REQ_ADD_GUIDE_RECORD).Count;
-            Assert.True(InGame.Click("Button_Help/GuideSmallRight(Clone)/TextArea"));
-            Assert.Equal(1, InGame.Next(EnmCmdID.CS_REQ_ADD_GUIDE_RECORD, shown).stBody.stCSReqAddGuideRecord.iGuideID);
-            InGame.RunUntil(() => help.GetComponentInChildren<NewGuideUI>() == null, 5);
-            Assert.True(InGame.Click("HelpUI(Clone)/CloseButton#1"));
-            InGame.RunUntil(() => Singleton<UISys>.Instance.GetUI(UIID.UIID_HelpUI) == null, 5);
-            HeroLevel(1);
-        }
-
-        /// <summary>The server's notice of the hero's new level.</summary>
-        private static void HeroLevel(int level)
-        {
-            SceneActor hero = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
-            InGame.Deliver(EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR, body =>
-            {
-                body.stCSNotifyActorProp.dwPlayerID = (uint)hero.serialID;
-                ActorBaseAttrPair attr = body.stCSNotifyActorProp.stActorProp.astAttr[body.stCSNotifyActorProp.stActorProp.bTotal++];
-                attr.nType = (short)MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL;
-                attr.stValue.iValue = level;
-            });
         }
     }
 }

@@ -208,12 +208,24 @@ namespace Game.Tests
         /// The elder offers his main task among his talk options; its panel accepts it with the task's id. The
         /// server tells it done, so talking to him again opens its panel at once (a task to hand in is shown
         /// without the list when it is his only one), which hands it in; the server's answer makes the next main
-        /// task the current one.
+        /// task the current one, and its exp raises the hero to level 2, at which the menu's task list entry opens
+        /// after the "new function" popup (whose click flies its icon to it) and the guide of the system functions
+        /// starts: its mask lifts the help entry over itself with the step's hint. The entry's click opens help,
+        /// puts the entry back in its menu and brings the next step, a hint beside the entry, whose click ends the
+        /// guide: the server is told its group is done. (Both start once a game: this is the one hand-in.)
         /// </summary>
         [Fact]
         public void ElderTaskIsAcceptedThenHandedInOnceTheServerTellsItDone()
         {
             InGame.Enter();
+            FunclistUI_Stable menu = UI.GetUI<FunclistUI_Stable>(UIID.UIID_FuncListUI);
+            GameObject entry = menu.m_pages[1].transform.Find("GridLayout/Button_TaskMain").gameObject;
+            GameObject help = GameObject.Find("GridLayout/Button_Help");
+            Transform helpMenu = help.transform.parent;
+            int place = help.transform.GetSiblingIndex();
+            InGame.RunUntil(() => !entry.activeSelf, 5);
+            // The popup waits for the main screen: the buy-exp offer of the way in is closed first.
+            bool offered = InGame.Click("BuyExpUI(Clone)/CloseButton");
             NPCDialog dialog = TalkTo(Elder);
             Assert.Equal("Welcome, traveller.", dialog.m_ConversationText.text);
             int accepted = InGame.Sent(EnmCmdID.CS_CMD_REQ_ACCEPT_TASK).Count;
@@ -236,8 +248,50 @@ namespace Game.Tests
             {
                 Click("ConversationPanel");
             }
-            // The hero's tasks as at login again.
+            FunctionUnlockUI popup = null;
+            InGame.RunUntil(() => (popup = UI.GetUI<FunctionUnlockUI>(UIID.UIID_FunctionUnlock)) != null && popup.FuncName.text == "Task list");
+            Assert.Equal("Task list is open.", popup.FuncDes.text);
+            Assert.True(InGame.Click("ClickMask"));
+            InGame.RunUntil(() => entry.activeSelf && UI.GetUI(UIID.UIID_FunctionUnlock) == null, 5);
+
+            GameObject mask = null;
+            InGame.RunUntil(() => (mask = UI.GetUI(UIID.UIID_NewGuideMask)) != null && help.transform.parent == mask.transform, 10);
+            NewGuideUI hint = null;
+            InGame.RunUntil(() => (hint = mask.GetComponentInChildren<NewGuideUI>()) != null && hint.Des.text == "Help is here: click it.", 10);
+            int recorded = InGame.Sent(EnmCmdID.CS_REQ_ADD_GUIDE_RECORD).Count;
+            // The mask shows a frame before the player can click it: the guide's start runs on into the next frame.
+            Engine.Step();
+            Click("Button_Help");
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_NewGuideMask) == null && UI.GetUI(UIID.UIID_HelpUI) != null, 10);
+            Assert.Equal(new[] { helpMenu, helpMenu.GetChild(place) }, new[] { help.transform.parent, help.transform });
+            InGame.RunUntil(() => (hint = help.GetComponentInChildren<NewGuideUI>()) != null && hint.Des.text == "Come back here whenever you need help.", 10);
+            // The free step is recorded as it shows; its click ends the group, recorded again.
+            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_ADD_GUIDE_RECORD).Count > recorded, 10);
+            int shown = InGame.Sent(EnmCmdID.CS_REQ_ADD_GUIDE_RECORD).Count;
+            Click("Button_Help/GuideSmallRight(Clone)/TextArea");
+            Assert.Equal(1, InGame.Next(EnmCmdID.CS_REQ_ADD_GUIDE_RECORD, shown).stBody.stCSReqAddGuideRecord.iGuideID);
+            InGame.RunUntil(() => help.GetComponentInChildren<NewGuideUI>() == null, 5);
+            Click("HelpUI(Clone)/CloseButton#1");
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_HelpUI) == null, 5);
+
+            // The hero's level and tasks as at login again, and the buy-exp offer back, the server's answer to its asking in.
+            SceneActor hero = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR, body =>
+            {
+                body.stCSNotifyActorProp.dwPlayerID = (uint)hero.serialID;
+                ActorBaseAttrPair attr = body.stCSNotifyActorProp.stActorProp.astAttr[body.stCSNotifyActorProp.stActorProp.bTotal++];
+                attr.nType = (short)MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL;
+                attr.stValue.iValue = 1;
+            });
             InGame.Deliver(EnmCmdID.CS_CMD_NOTIFY_TASK_INFO, body => { });
+            if (offered)
+            {
+                int asked = InGame.Sent(EnmCmdID.CS_REQ_BUY_EXP_GET_DATA).Count;
+                UI.ReqLoadUI(UIID.UIID_BuyExpUI);
+                InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_BUY_EXP_GET_DATA).Count > asked);
+                System.Diagnostics.Stopwatch answered = System.Diagnostics.Stopwatch.StartNew();
+                InGame.RunUntil(() => answered.ElapsedMilliseconds > 500);
+            }
         }
 
         /// <summary>
