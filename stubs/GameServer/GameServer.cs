@@ -252,6 +252,7 @@ namespace GameServer
                     Write(stream, ActorProp(session));
                     Write(stream, TaskInfo());
                     Write(stream, MemberGifts());
+                    Write(stream, BonusConf());
                     // Notifications, built as replies to no request.
                     Write(stream, BenefitTabs());
                     Write(stream, BenefitAwards());
@@ -467,6 +468,9 @@ namespace GameServer
                         heard.bSpeakerCountryID = session.m_Role.bCountryID;
                         heard.bSpeakerGender = session.m_Role.bGender;
                         return rsp;
+                    case EnmCmdID.CS_REQ_SEND_BONUS:
+                        // The lucky money is sent (result 0); no one is there to open it.
+                        return Reply(req, EnmCmdID.CS_RSP_SEND_BONUS);
                     case EnmCmdID.CS_REQ_CREATE_FAMILY:
                         if (session.m_Role == null)
                         {
@@ -782,6 +786,26 @@ namespace GameServer
             CSPKG notify = Notify(EnmCmdID.CS_SNS_NOTIFY_JOIN_VIP_AWARD_INFO);
             notify.stBody.stCSSnsNotifyJoinVipAwardInfo.bEntryCnt = 2;
             notify.stBody.stCSSnsNotifyJoinVipAwardInfo.astAwardInfo[1].bIsSuper = 1;
+            return notify;
+        }
+
+        /// <summary>
+        /// The lucky money's rules (9419): 5 to 20 shares, 1 to 50 (ten thousands of silver) for the family, the country
+        /// or the ally, from level 1, a fee of 2% and 100 silver.
+        /// </summary>
+        private static CSPKG BonusConf()
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_BONUS_CONF);
+            CSNotifyBonusConf conf = notify.stBody.stCSNotifyBonusConf;
+            conf.fFeePercent = 0.02f;
+            conf.iFeeBase = 100;
+            conf.iMinPortionNum = 5;
+            conf.iMaxPortionNum = 20;
+            conf.iMinFamilySilverBonusValue = 10000;
+            conf.iMinCountrySilverBonusValue = 10000;
+            conf.iMinAllySilverBonusValue = 10000;
+            conf.iMaxSilverBonusValue = 500000;
+            conf.iMinLevel = 1;
             return notify;
         }
 
