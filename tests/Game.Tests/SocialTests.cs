@@ -465,6 +465,81 @@ namespace Game.Tests
             Close(UIID.UIID_GetLuckyMoneyUI, UIID.UIID_ShowLuckyMoneyUI);
         }
 
+        /// <summary>
+        /// The chat link panel's lucky-money button opens the send screen on the country channel, under the rules the
+        /// server sent at login; raising the amount by one step sends that much silver to the country.
+        /// </summary>
+        [Fact]
+        public void LuckyMoneySendsTheRaisedAmountToTheCountry()
+        {
+            InGame.Enter();
+            Close(UIID.UIID_ChatPanelUI, UIID.UIID_ChatLinkPanel, UIID.UIID_SetLuckyMoneyUI);
+            Click("OpenChatPanelButton");
+            Opened<ChatPanelUI>(UIID.UIID_ChatPanelUI);
+            Click("CountryToggle");
+            Click("LinkButton");
+            Opened<ChatLinkPanel>(UIID.UIID_ChatLinkPanel);
+            Click("BonusButton");
+            Opened<SetLuckyMoneyUI>(UIID.UIID_SetLuckyMoneyUI);
+            Click("AddMoneyButton");
+            int sends = InGame.Sent(EnmCmdID.CS_REQ_SEND_BONUS).Count;
+            Click("SetLuckyMoneyUI(Clone)/SendButton");
+            CSReqSendBonus send = InGame.Next(EnmCmdID.CS_REQ_SEND_BONUS, sends).stBody.stCSReqSendBonus;
+            Assert.Equal(2, send.bRangeType);
+            Assert.Equal(20000, send.iBonusValue);
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_SetLuckyMoneyUI) == null);
+            Close(UIID.UIID_ChatLinkPanel, UIID.UIID_ChatPanelUI);
+        }
+
+        /// <summary>
+        /// With the partner in sight, the server's notice of the partner's proposal to the hero opens the engagement
+        /// screen with both names; the hero's ready button there tells the server the hero is ready.
+        /// </summary>
+        [Fact]
+        public void EngagementOpensOnTheAnswerWithBothNamesAndSendsReady()
+        {
+            InGame.Enter();
+            Close(UIID.UIID_EngageUI);
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_HERO_ENTER_MAP, body =>
+            {
+                body.stCSNotifyHeroEnterMap.bPlayerNum = 1;
+                HeroEnterMapInfo partner = body.stCSNotifyHeroEnterMap.astHeroEnterMapInfo[0];
+                partner.iGameID = 9950;
+                CuttingRoleBaseInfo attrs = partner.stHeroAttrInfo;
+                attrs.astAttr[0].nType = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID;
+                attrs.astAttr[0].stValue.ullValue = 9951;
+                attrs.astAttr[1].nType = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME;
+                attrs.astAttr[1].stValue.sValue = Bytes("Partner");
+                attrs.astAttr[2].nType = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_CHARACTER_TYPE;
+                attrs.astAttr[2].stValue.iValue = 1;
+                attrs.bTotal = 3;
+            });
+            try
+            {
+                InGame.Deliver(EnmCmdID.CS_NOTIFY_ANSWER_ENGAGE, body =>
+                {
+                    body.stCSNotifyAnswerEngage.bIsMeInviter = 0;
+                    body.stCSNotifyAnswerEngage.ullOtherRoleID = 9951;
+                });
+                EngageUI engage = Opened<EngageUI>(UIID.UIID_EngageUI);
+                Assert.Equal("Partner", engage.SrcNameText.text);
+                Assert.Equal(InGame.HeroName, engage.DstNameText.text);
+                int readies = InGame.Sent(EnmCmdID.CS_REQ_CONFIRM_ENGAGE_READY).Count;
+                Click("ReadyEngageButton");
+                Assert.Equal((byte)EnmEngageConfirmReadyOpType.ENM_ENGAGE_CONFIRM_READY,
+                    InGame.Next(EnmCmdID.CS_REQ_CONFIRM_ENGAGE_READY, readies).stBody.stCSReqConfirmEngageReady.bOpType);
+            }
+            finally
+            {
+                Close(UIID.UIID_EngageUI);
+                InGame.Deliver(EnmCmdID.CS_NOTIFY_ACTOR_LEAVE_MAP, body =>
+                {
+                    body.stCSNotifyActorLeaveMap.bActorNum = 1;
+                    body.stCSNotifyActorLeaveMap.aiActor[0] = 9950;
+                });
+            }
+        }
+
         /// <summary>With the member gifts the server describes, the privilege screen stays open and claims the super gift.</summary>
         [Fact]
         public void PrivilegesClaimTheMemberGift()
