@@ -27,6 +27,8 @@ namespace GameServer
         private const long FullHPAndMP = 100;
         // What a role has of gold, bind gold and bind silver: nothing here spends it.
         private const long Money = 10000;
+        // A hero's move speed, in hundredths of a unit a second: the 5.8 the client walks at without a hero.
+        private const int MoveSpeed = 580;
         // What the mall (its bind-gold tab 220) and the small shop (its tab 1) sell, tab numbers of the shop table:
         // product number, item number, money type and price a product; the mall's second costs more gold than a
         // role has.
@@ -805,6 +807,7 @@ namespace GameServer
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MAXHP).llValue = FullHPAndMP;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MP).llValue = FullHPAndMP;
             Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MAXMP).llValue = FullHPAndMP;
+            Attr(prop, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_SPEED).iValue = MoveSpeed;
             foreach (int money in new int[] { MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_GOLD, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_BIND_GOLD,
                 MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_SILVER, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_BIND_SILVER })
             {
