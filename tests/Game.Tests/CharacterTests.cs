@@ -428,5 +428,25 @@ namespace Game.Tests
             Assert.True(InGame.Click("SelectButton"));
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_EquipJobDisplay) == null);
         }
+
+        /// <summary>
+        /// An auto-path to the registrar, who stands five units west of the hero's start: the hero asks to move,
+        /// walks there and his dialog opens; then it walks back to its start.
+        /// </summary>
+        [Fact]
+        public void AutoPathWalksTheHeroToTheNpcAndOpensItsDialog()
+        {
+            InGame.Enter();
+            IAutoFindPathSys paths = GameKernel.Get<IAutoFindPathSys>(EServiceType.AutoFindPathSys);
+            SceneActor hero = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
+            int moves = InGame.Sent(EnmCmdID.CS_REQ_MOVE_HERO).Count;
+            paths.AutoFindNpcAndOpenNPCDialogSimple(50160);
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_NPCDialog) != null && UI.GetUI(UIID.UIID_NPCDialog).activeInHierarchy, 20);
+            Assert.True(hero.position.x < -1.5f);
+            InGame.Next(EnmCmdID.CS_REQ_MOVE_HERO, moves);
+            Close(UIID.UIID_NPCDialog);
+            paths.AutoFindPath(0, 0, 1, eCountryType.AllCountry, null, null, null, 0f);
+            InGame.RunUntil(() => !paths.IsFindingPath(), 20);
+        }
     }
 }
