@@ -28,7 +28,7 @@ namespace CyteTia
 		{
 			// BAG_TYPE_CURR_BANK_GOLD gets its own warehouse instance separate from the bank;
 			// types without an entry stay null and are skipped everywhere.
-			m_kBackPackArr[(int)EnmBagType.BAG_TYPE_BODY] = new PackBody();
+			m_kBackPackArr[(int)EnmBagType.BAG_TYPE_EQUIP] = new PackBody();
 			m_kBackPackArr[(int)EnmBagType.BAG_TYPE_PROP] = new PackBag();
 			m_kBackPackArr[(int)EnmBagType.BAG_TYPE_RIDE] = new PackRide();
 			m_kBackPackArr[(int)EnmBagType.BAG_TYPE_BANK] = new PackWarehouse();
