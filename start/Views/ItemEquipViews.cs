@@ -101,6 +101,11 @@ namespace GameStart
 
             ui.m_objHero = Node("HeroPanel", go, false);
             HeroEquip heroEquip = CharacterViews.BuildHeroEquip(ui.m_objHero).GetComponent<HeroEquip>();
+            // The worn equipment is picked for the tabs as the bag's is (the click HeroEquip gives its boxes back).
+            foreach (TelvoVex box in heroEquip.m_IconBoxs)
+            {
+                box.m_eClickEventType = EnmuIconClickEventType.IconClick_EquipUpgrade;
+            }
             ui.m_objBag = Node("BagPanel", go);
             Bag bag = BuildBag(ui.m_objBag, null);
             ui.m_objRide = Node("RidePanel", go, false);
