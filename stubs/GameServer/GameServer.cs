@@ -75,6 +75,14 @@ namespace GameServer
             new int[] { 10003, 1, 3, 1 }, new int[] { 10004, 1, 1, 3 }, new int[] { 20001, 2, 1, 4 }, new int[] { 20002, 2, 1, 5 },
             new int[] { 110812, 1, 2, 1 },
         };
+        // What every role wears, each in the grid of its wear position (the equipment table's): item number, wear
+        // position, colour, stars and the gem inlaid, with the hole (from 0) it fills; the two pieces make colour suite
+        // WornSuite (of the client's c_equip_suite table).
+        private static readonly int[][] ms_WornItems = { new int[] { 20001, 4, 4, 1, 10002, 0 }, new int[] { 20002, 5, 5, 1, 10005, 1 } };
+        private const int WornSuite = 1;
+        // The transformation a role enters the world in until it cancels it (1001 of the client's
+        // trans/c_trans_data table, one that may be cancelled).
+        private const int Transformation = 1001;
         // The travel task the week hands out (a task of the client's c_daily_task_baseinfo table).
         private const int WeeklyTravelTask = 101;
         // The boss the boss challenge draws: dungeon 3 of the client's pworld_Info table (a famous one).
@@ -117,6 +125,8 @@ namespace GameServer
         private readonly Dictionary<string, int> m_Players = new Dictionary<string, int>();
         private readonly Dictionary<int, List<RoleListBriefData>> m_Roles = new Dictionary<int, List<RoleListBriefData>>();
         private readonly List<ClientFamilyInfo> m_Families = new List<ClientFamilyInfo>();
+        // The roles that have cancelled their transformation.
+        private readonly HashSet<ulong> m_Untransformed = new HashSet<ulong>();
         private ulong m_LastRoleID;
         private readonly Random m_Random = new Random();
 
@@ -242,7 +252,7 @@ namespace GameServer
         /// <summary>
         /// What the server sends after some of its answers: a role entering is told its state, a taken task is done, a
         /// gather ends after its time, a new family holds its city, the start map shows its herb again, the first map
-        /// loaded gets its drop.
+        /// loaded gets its drop and the hero's suites.
         /// </summary>
         private void FollowUp(NetworkStream stream, CSPKG rsp, Session session)
         {
@@ -250,6 +260,10 @@ namespace GameServer
             {
                 case EnmCmdID.CS_RES_ROLE_LOGIN:
                     Write(stream, ActorProp(session));
+                    if (!m_Untransformed.Contains(session.m_Role.ullUID))
+                    {
+                        Write(stream, Transform(Notify(EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR), session, Transformation));
+                    }
                     Write(stream, TaskInfo());
                     Write(stream, MemberGifts());
                     // Notifications, built as replies to no request.
@@ -307,9 +321,11 @@ namespace GameServer
                 case EnmCmdID.CS_RES_FIN_CHANGE_MAP:
                     if (!session.m_Dropped)
                     {
-                        // The first map the role has loaded, where it entered: one drop for it beside it.
+                        // The first map the role has loaded, where it entered: one drop for it beside it; the hero, now on
+                        // the map, is told its suites.
                         session.m_Dropped = true;
                         Write(stream, Drop(session));
+                        Write(stream, EquipSuites());
                     }
                     break;
             }
@@ -744,6 +760,14 @@ namespace GameServer
                             acts.astOperationActBriefInfo[acts.nActTypeCount++].iLeftTime = act == 3 ? 86400 : 0;
                         }
                         return rsp;
+                    case EnmCmdID.CS_REQ_HERO_CANCEL_TRANSFORM:
+                        // The transformation ends; the role enters untransformed from now on.
+                        if (session.m_Role == null)
+                        {
+                            return null;
+                        }
+                        m_Untransformed.Add(session.m_Role.ullUID);
+                        return Transform(Reply(req, EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR), session, 0);
                     case EnmCmdID.CS_REQ_OPEN_HEFU_PANEL:
                         // The servers are merged (2); items 10001 and 10002 to be had once, not yet claimed.
                         rsp = Reply(req, EnmCmdID.CS_RES_OPEN_HEFU_PANEL);
@@ -1110,7 +1134,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The items of the bag (2405), ms_BagItems, each with its own id.
+        /// The items of the bag (2405), ms_BagItems, and the worn equipment, ms_WornItems, each with its own id.
         /// </summary>
         private static CSPKG BagItems()
         {
@@ -1133,7 +1157,48 @@ namespace GameServer
                 item.stBaseAttr.bColor = (byte)entry[3];
                 item.stBaseAttr.ullItemGID = (ulong)(++list.iNum);
             }
+            foreach (int[] entry in ms_WornItems)
+            {
+                CSItemDetail item = list.astItemDetail[list.iNum];
+                item.wBagType = (short)EnmBagType.BAG_TYPE_EQUIP;
+                item.bGrid = (short)entry[1];
+                item.stBaseAttr.dwItemNo = (uint)entry[0];
+                item.stBaseAttr.chSelectType = (sbyte)EnmItemType.ITEM_TYPE_EQUIP;
+                item.stBaseAttr.stDataDetail.construct((long)EnmItemType.ITEM_TYPE_EQUIP);
+                CSEquipDetail equip = item.stBaseAttr.stDataDetail.stEquipDataDetail;
+                equip.bAddStarAttrExist = 1;
+                equip.stAddStarAttr.bCurrStar = (byte)entry[3];
+                equip.bStoneAttrExist = 1;
+                equip.stStoneAttr.bHoleNum = EquipHoles;
+                equip.stStoneAttr.bStoneNum = 1;
+                equip.stStoneAttr.astStone[0].dwItemNo = (uint)entry[4];
+                equip.stStoneAttr.astStone[0].bHoleNo = (byte)entry[5];
+                item.stBaseAttr.iCount = 1;
+                item.stBaseAttr.bColor = (byte)entry[2];
+                item.stBaseAttr.ullItemGID = (ulong)(++list.iNum);
+            }
             return notify;
+        }
+
+        /// <summary>
+        /// The hero's equipment suites (2432): WornSuite, which its worn pieces make.
+        /// </summary>
+        private static CSPKG EquipSuites()
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_EQUIP_SUITE_INFO);
+            CSNotifyEquipSuiteInfo suites = notify.stBody.stCSNotifyEquipSuiteInfo;
+            suites.aiSuiteID[suites.bSuiteNum++] = WornSuite;
+            return notify;
+        }
+
+        /// <summary>
+        /// pkg carrying the hero's transformation (1034, its attribute ACTOR_BASE_ATTR_INT_TRANS_ID): transID, or 0 for none.
+        /// </summary>
+        private static CSPKG Transform(CSPKG pkg, Session session, int transID)
+        {
+            pkg.stBody.stCSNotifyActorProp.dwPlayerID = (uint)session.m_PlayerID;
+            Attr(pkg.stBody.stCSNotifyActorProp.stActorProp, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_TRANS_ID).iValue = transID;
+            return pkg;
         }
 
         /// <summary>
