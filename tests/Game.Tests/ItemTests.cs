@@ -11,7 +11,8 @@ namespace Game.Tests
 {
     /// <summary>
     /// The items and equipment jobs, on the bag the game-server stand-in gives a new role: grid 0 Item 1 (5), 1 Gem 1
-    /// (2), 2 Gem 2 (2), 3 Material 1 (3), 4 Gift 1, 5 Equip 1, 6 Equip 2.
+    /// (2), 2 Gem 2 (2), 3 Material 1 (3), 4 Gift 1, 5 Equip 1, 6 Equip 2; worn, Equip 1 and 2 (grids 4 and 5), each of
+    /// star 1 with a gem.
     /// </summary>
     [Collection(InGame.Collection)]
     public class ItemTests
@@ -423,6 +424,29 @@ namespace Game.Tests
             Assert.Equal(1, move.bMoveStone);
             Close(UIID.UIID_EquipUpgrade);
             GemmedEquip(20, 0);
+        }
+
+        /// <summary>
+        /// The worn equipment the server lists is picked on the hero's tab: the worn Equip 1 as source, the bag's as
+        /// target; the transfer, its material confirmed, asks the server to move its star and gem from the worn grid.
+        /// </summary>
+        [Fact]
+        public void TransferMovesTheStarAndGemOfTheWornEquipment()
+        {
+            CyteTia.EquipUpgrade screen;
+            Bag bag = OpenEquipment("TransferTab", out screen);
+            Assert.True(InGame.Click("HeroTab"));
+            Frames();
+            Assert.True(InGame.Click("HeroPanel/HeroEquip/IconBoxs/IconBox5"));
+            Assert.True(InGame.Click("BagTab"));
+            Frames();
+            ClickBox(bag.GetIconBoxFormSlotID(0));
+            CSReqMoveStar move = Sends(EnmCmdID.CS_REQ_MOVE_STAR, () => { Assert.True(InGame.Click("TransferBtn")); Confirm(); }).stCSReqMoveStar;
+            Assert.Equal((int)EnmBagType.BAG_TYPE_EQUIP, move.stSrcEquipPos.iBag);
+            Assert.Equal(4, move.stSrcEquipPos.iSlot);
+            Assert.Equal(5, move.stDestEquipPos.iSlot);
+            Assert.Equal(new byte[] { 1, 1 }, new byte[] { move.bMoveStar, move.bMoveStone });
+            Close(UIID.UIID_EquipUpgrade);
         }
 
         /// <summary>
