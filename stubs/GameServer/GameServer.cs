@@ -74,6 +74,8 @@ namespace GameServer
             new int[] { 10001, 1, 5, 1 }, new int[] { 10002, 1, 2, 2 }, new int[] { 10005, 1, 2, 2 },
             new int[] { 10003, 1, 3, 1 }, new int[] { 10004, 1, 1, 3 }, new int[] { 20001, 2, 1, 4 }, new int[] { 20002, 2, 1, 5 },
             new int[] { 110812, 1, 2, 1 },
+            // A rename card (the item the rename screen asks for).
+            new int[] { 110881, 1, 1, 1 },
         };
         // The travel task the week hands out (a task of the client's c_daily_task_baseinfo table).
         private const int WeeklyTravelTask = 101;
@@ -242,7 +244,7 @@ namespace GameServer
         /// <summary>
         /// What the server sends after some of its answers: a role entering is told its state, a taken task is done, a
         /// gather ends after its time, a new family holds its city, the start map shows its herb again, the first map
-        /// loaded gets its drop.
+        /// loaded gets its drop, a renamed hero is told its new name.
         /// </summary>
         private void FollowUp(NetworkStream stream, CSPKG rsp, Session session)
         {
@@ -300,6 +302,14 @@ namespace GameServer
                         {
                         }
                     });
+                    break;
+                case EnmCmdID.CS_RES_CHG_ROLE_NAME:
+                    // The hero's new name (1034).
+                    CSPKG renamed = Notify(EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR);
+                    renamed.stBody.stCSNotifyActorProp.dwPlayerID = (uint)session.m_PlayerID;
+                    Attr(renamed.stBody.stCSNotifyActorProp.stActorProp, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME).sValue =
+                        StringUtility.StringToUTF8Bytes(StringUtility.UTF8BytesToString(ref session.m_Role.szRolename));
+                    Write(stream, renamed);
                     break;
                 case EnmCmdID.CS_NOTIFY_JOIN_FAMILY:
                     Write(stream, HeldCity(session, rsp.stBody.stCSNotifyJoinFamily.stFamilyInfo));
@@ -415,6 +425,11 @@ namespace GameServer
                             names.aszFemaleList[i] = StringUtility.StringToUTF8Bytes(RandomName(ms_FemaleGivenNames));
                         }
                         return rsp;
+                    case EnmCmdID.CS_REQ_CHG_ROLE_NAME:
+                        // The role takes the name asked, in the role list too; the answer has no fields, the new name follows it.
+                        session.m_Role.szRolename = req.stBody.stCSReqChgRoleName.szRoleName;
+                        m_Log.WriteLine("role {0} renamed '{1}'", session.m_Role.ullUID, StringUtility.UTF8BytesToString(ref session.m_Role.szRolename));
+                        return Reply(req, EnmCmdID.CS_RES_CHG_ROLE_NAME);
                     case EnmCmdID.CS_CMD_REQ_ACCEPT_TASK:
                         // Every task may be taken: it is in progress from now on.
                         rsp = Reply(req, EnmCmdID.CS_CMD_RES_ACCEPT_TASK);

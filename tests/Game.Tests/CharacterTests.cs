@@ -43,15 +43,15 @@ namespace Game.Tests
             }
         }
 
-        /// <summary>A rename card (the item the rename screen asks for) of that count in the bag's grid 30, as the server puts it.</summary>
-        private static void RenameCard(int count)
+        /// <summary>A rename card (the item the rename screen asks for) of that count in the bag's grid, as the server puts it.</summary>
+        private static void RenameCard(short grid, int count)
         {
             InGame.Deliver(EnmCmdID.CS_NOTIFY_BAG_ITEM_CHANGE, body =>
             {
                 body.stCSNotifyBagItemChange.iNum = 1;
                 CSItemDetail item = body.stCSNotifyBagItemChange.astItemDetail[0];
                 item.wBagType = (short)EnmBagType.BAG_TYPE_PROP;
-                item.bGrid = 30;
+                item.bGrid = grid;
                 item.stBaseAttr.dwItemNo = 110881;
                 item.stBaseAttr.chSelectType = (sbyte)EnmItemType.ITEM_TYPE_GOODS;
                 item.stBaseAttr.iCount = count;
@@ -144,8 +144,9 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The settings' rename button opens the rename screen; without a rename card its rename sends nothing,
-        /// with the server's card in the bag it sends the name typed.
+        /// The settings' rename button opens the rename screen; without a rename card its rename sends nothing, with
+        /// the card the server gives every role it sends the name typed, and the server's new name shows on the head
+        /// and closes the screen. The name is then changed back.
         /// </summary>
         [Fact]
         public void RenameSendsTheNameTypedOnlyWithARenameCard()
@@ -155,16 +156,22 @@ namespace Game.Tests
             Assert.True(InGame.Click("Button_Setting"));
             InGame.RunUntil(() => InGame.Click("GeneralToggle"));
             Open<ReNameUI>("ReNameButton", UIID.UIID_ReName);
+            int sent = InGame.Sent(EnmCmdID.CS_REQ_CHG_ROLE_NAME).Count;
+            short grid = (short)GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys).GetPack<PackBag>(EnmBagType.BAG_TYPE_PROP).GetPropsSlotByClientConfigID(110881);
+            RenameCard(grid, 0);
             Assert.True(InGame.Type("InputRename", "New Name"));
             Assert.True(InGame.Click("ReqRenameBtn"));
-            Assert.Empty(InGame.Sent(EnmCmdID.CS_REQ_CHG_ROLE_NAME));
+            Assert.Equal(sent, InGame.Sent(EnmCmdID.CS_REQ_CHG_ROLE_NAME).Count);
 
-            RenameCard(1);
+            RenameCard(grid, 1);
             Assert.True(InGame.Click("ReqRenameBtn"));
-            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_CHG_ROLE_NAME).Count == 1);
-            Assert.Equal("New Name", StringUtility.UTF8BytesToString(ref InGame.Sent(EnmCmdID.CS_REQ_CHG_ROLE_NAME)[0].stBody.stCSReqChgRoleName.szRoleName));
-            RenameCard(0);
-            Close(UIID.UIID_ReName);
+            Assert.Equal("New Name", StringUtility.UTF8BytesToString(ref InGame.Next(EnmCmdID.CS_REQ_CHG_ROLE_NAME, sent).stBody.stCSReqChgRoleName.szRoleName));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_ReName) == null && UI.GetUI<HeadUI>(UIID.UIID_HeadUI).m_textPlayerName.text == "New Name");
+
+            ReNameUI.OpenRename();
+            InGame.RunUntil(() => InGame.Type("InputRename", InGame.HeroName));
+            Assert.True(InGame.Click("ReqRenameBtn"));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_ReName) == null && UI.GetUI<HeadUI>(UIID.UIID_HeadUI).m_textPlayerName.text == InGame.HeroName);
             Close(UIID.UIID_SystemSettingUI);
         }
 
