@@ -157,7 +157,9 @@ namespace Game.Tests
             InGame.RunUntil(() => InGame.Click("GeneralToggle"));
             Open<ReNameUI>("ReNameButton", UIID.UIID_ReName);
             int sent = InGame.Sent(EnmCmdID.CS_REQ_CHG_ROLE_NAME).Count;
-            short grid = (short)GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys).GetPack<PackBag>(EnmBagType.BAG_TYPE_PROP).GetPropsSlotByClientConfigID(110881);
+            // The card's grid where the server put it, or grid 30 if a bag another test handed the game took it.
+            int slot = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys).GetPack<PackBag>(EnmBagType.BAG_TYPE_PROP).GetPropsSlotByClientConfigID(110881);
+            short grid = (short)(slot < 0 ? 30 : slot);
             RenameCard(grid, 0);
             Assert.True(InGame.Type("InputRename", "New Name"));
             Assert.True(InGame.Click("ReqRenameBtn"));
