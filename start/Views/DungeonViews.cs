@@ -256,7 +256,7 @@ namespace GameStart
 
         /// <summary>
         /// The world bosses: one row per boss the server reports, the first the template row and the others its
-        /// clones beside it, each with the find-path button a click on the row shows.
+        /// clones beside it, each with its find-path button (greyed on a boss still to come).
         /// </summary>
         static GameObject BuildEpicBoss()
         {
@@ -267,7 +267,6 @@ namespace GameStart
             UIBossRowInfo row = ui.m_bossRowInfoTemplate.AddComponent<UIBossRowInfo>();
             UnityEventTools.AddPersistentListener(ui.m_bossRowInfoTemplate.AddComponent<Button>().onClick, row.OnRowClick);
             row.m_findPathBtnGo = Btn("FindPathButton", ui.m_bossRowInfoTemplate, row.OnBtnFindPathClick).gameObject;
-            row.m_findPathBtnGo.SetActive(false);
             FillFields(row);
             Btn("CloseButton", go, ui.OnCloseBtnClick);
             return go;

@@ -81,6 +81,10 @@ namespace GameServer
         private const int WeeklyTravelTask = 101;
         // The boss the boss challenge draws: dungeon 3 of the client's pworld_Info table (a famous one).
         private const uint FamousPWorldID = 3;
+        // The world bosses the boss list shows, all up at full health: bosses of the client's NPC table at their
+        // monster areas of the big map (c_bigmap_info.bin) on map 1, in the country new roles are in (ENM_CID_1):
+        // NPC number, x and z (world units × 100).
+        private static readonly int[][] ms_WorldBosses = { new int[] { 20001, -500, 500 }, new int[] { 20002, 500, 500 } };
         // The imperial board's task it hands out (c_daily_task_baseinfo too).
         private const int BoardTask = 201;
         // The SGZ city (1 of the client's battle strip table) readying for its battle, at the first bet level
@@ -430,6 +434,21 @@ namespace GameServer
                         session.m_Role.szRolename = req.stBody.stCSReqChgRoleName.szRoleName;
                         m_Log.WriteLine("role {0} renamed '{1}'", session.m_Role.ullUID, StringUtility.UTF8BytesToString(ref session.m_Role.szRolename));
                         return Reply(req, EnmCmdID.CS_RES_CHG_ROLE_NAME);
+                    case EnmCmdID.CS_REQ_BOSS_REFRESH_INFO:
+                        rsp = Reply(req, EnmCmdID.CS_RES_BOSS_REFRESH_INFO);
+                        CSResBossRefreshInfo bosses = rsp.stBody.stCSResBossRefreshInfo;
+                        foreach (int[] entry in ms_WorldBosses)
+                        {
+                            CSBossRefreshInfo boss = bosses.m_stBossRefreshInfo[bosses.m_iCount++];
+                            boss.m_bIsWorldBoss = 1;
+                            boss.m_bCountryID = (byte)ENMCountryID.ENM_CID_1;
+                            boss.m_iMapStaticID = 1;
+                            boss.m_nPosition.x = entry[1];
+                            boss.m_nPosition.z = entry[2];
+                            boss.m_dwNpcNO = (uint)entry[0];
+                            boss.m_dwRemainBloodPercent = 100;
+                        }
+                        return rsp;
                     case EnmCmdID.CS_CMD_REQ_ACCEPT_TASK:
                         // Every task may be taken: it is in progress from now on.
                         rsp = Reply(req, EnmCmdID.CS_CMD_RES_ACCEPT_TASK);

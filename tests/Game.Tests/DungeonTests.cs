@@ -143,7 +143,8 @@ namespace Game.Tests
 
         /// <summary>
         /// The world boss entry of the day's list asks the server for the bosses and lists the two it reports by their
-        /// NPC names; the one still to come shows no health.
+        /// NPC names, up at full health; a row's find-path button walks the hero to its boss. A boss still to come
+        /// shows no health.
         /// </summary>
         [Fact]
         public void WorldBossListShowsTheServersBosses()
@@ -152,22 +153,29 @@ namespace Game.Tests
             int asked = InGame.Sent(EnmCmdID.CS_REQ_BOSS_REFRESH_INFO).Count;
             WorldBossTask task = new GameObject("World bosses").AddComponent<WorldBossTask>();
             task.Invole();
-            Opened<UIBossInfoController>(UIID.UIID_EPIC_BOSS);
+            UIBossInfoController list = Opened<UIBossInfoController>(UIID.UIID_EPIC_BOSS);
             InGame.Next(EnmCmdID.CS_REQ_BOSS_REFRESH_INFO, asked);
+            InGame.RunUntil(() => list.GetComponentsInChildren<UIBossRowInfo>().Length == 2);
+            UIBossRowInfo[] rows = list.GetComponentsInChildren<UIBossRowInfo>();
+            Assert.Equal(new string[] { "Boss 1", "Boss 2" }, rows.Select(row => row.m_nameText.text).ToArray());
+            Assert.Equal(new string[] { "100%", "100%" }, rows.Select(row => row.m_hpText.text).ToArray());
+            int moves = InGame.Sent(EnmCmdID.CS_REQ_MOVE_HERO).Count;
+            Click("BossRow/FindPathButton");
+            InGame.Next(EnmCmdID.CS_REQ_MOVE_HERO, moves);
+            GameKernel.Get<IAutoFindPathSys>(EServiceType.AutoFindPathSys).Cancel();
+            Assert.Null(UI.GetUI(UIID.UIID_EPIC_BOSS));
+
+            UI.ReqLoadUI(UIID.UIID_EPIC_BOSS);
+            list = Opened<UIBossInfoController>(UIID.UIID_EPIC_BOSS);
             InGame.Deliver(EnmCmdID.CS_RES_BOSS_REFRESH_INFO, body =>
             {
                 CSResBossRefreshInfo info = body.stCSResBossRefreshInfo;
-                info.m_iCount = 2;
-                info.m_stBossRefreshInfo[0].m_dwNpcNO = 20001;
+                info.m_iCount = 1;
+                info.m_stBossRefreshInfo[0].m_dwNpcNO = 20002;
                 info.m_stBossRefreshInfo[0].m_iMapStaticID = 1;
-                info.m_stBossRefreshInfo[0].m_dwRemainBloodPercent = 80;
-                info.m_stBossRefreshInfo[1].m_dwNpcNO = 20002;
-                info.m_stBossRefreshInfo[1].m_iMapStaticID = 1;
-                info.m_stBossRefreshInfo[1].m_dwRefreshTime = 1;
+                info.m_stBossRefreshInfo[0].m_dwRefreshTime = 1;
             });
-            UIBossRowInfo[] rows = UI.GetUI(UIID.UIID_EPIC_BOSS).GetComponentsInChildren<UIBossRowInfo>();
-            Assert.Equal(new string[] { "Boss 1", "Boss 2" }, rows.Select(row => row.m_nameText.text).ToArray());
-            Assert.Equal(new string[] { "80%", "--" }, rows.Select(row => row.m_hpText.text).ToArray());
+            Assert.Equal("--", list.GetComponentInChildren<UIBossRowInfo>().m_hpText.text);
             Close(UIID.UIID_EPIC_BOSS, UIID.UIID_ACTIVITYUI);
             Object.Destroy(task.gameObject);
         }
