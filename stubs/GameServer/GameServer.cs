@@ -76,6 +76,8 @@ namespace GameServer
             new int[] { 10001, 1, 5, 1 }, new int[] { 10002, 1, 2, 2 }, new int[] { 10005, 1, 2, 2 },
             new int[] { 10003, 1, 3, 1 }, new int[] { 10004, 1, 1, 3 }, new int[] { 20001, 2, 1, 4 }, new int[] { 20002, 2, 1, 5 },
             new int[] { 110812, 1, 2, 1 },
+            // A rename card (the item the rename screen asks for).
+            new int[] { 110881, 1, 1, 1 },
         };
         // What every role wears, each in the grid of its wear position (the equipment table's): item number, wear
         // position, colour, stars and the gem inlaid, with the hole (from 0) it fills; the two pieces make colour suite
@@ -89,6 +91,10 @@ namespace GameServer
         private const int WeeklyTravelTask = 101;
         // The boss the boss challenge draws: dungeon 3 of the client's pworld_Info table (a famous one).
         private const uint FamousPWorldID = 3;
+        // The world bosses the boss list shows, all up at full health: bosses of the client's NPC table at their
+        // monster areas of the big map (c_bigmap_info.bin) on map 1, in the country new roles are in (ENM_CID_1):
+        // NPC number, x and z (world units × 100).
+        private static readonly int[][] ms_WorldBosses = { new int[] { 20001, -500, 500 }, new int[] { 20002, 500, 500 } };
         // The imperial board's task it hands out (c_daily_task_baseinfo too).
         private const int BoardTask = 201;
         // The SGZ city (1 of the client's battle strip table) readying for its battle, at the first bet level
@@ -254,7 +260,7 @@ namespace GameServer
         /// <summary>
         /// What the server sends after some of its answers: a role entering is told its state, a taken task is done, a
         /// gather ends after its time, a new family holds its city, the start map shows its herb again, the first map
-        /// loaded gets its drop and the hero's suites.
+        /// loaded gets its drop and the hero's suites, a renamed hero is told its new name.
         /// </summary>
         private void FollowUp(NetworkStream stream, CSPKG rsp, Session session)
         {
@@ -316,6 +322,14 @@ namespace GameServer
                         {
                         }
                     });
+                    break;
+                case EnmCmdID.CS_RES_CHG_ROLE_NAME:
+                    // The hero's new name (1034).
+                    CSPKG renamed = Notify(EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR);
+                    renamed.stBody.stCSNotifyActorProp.dwPlayerID = (uint)session.m_PlayerID;
+                    Attr(renamed.stBody.stCSNotifyActorProp.stActorProp, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME).sValue =
+                        StringUtility.StringToUTF8Bytes(StringUtility.UTF8BytesToString(ref session.m_Role.szRolename));
+                    Write(stream, renamed);
                     break;
                 case EnmCmdID.CS_NOTIFY_JOIN_FAMILY:
                     Write(stream, HeldCity(session, rsp.stBody.stCSNotifyJoinFamily.stFamilyInfo));
@@ -431,6 +445,26 @@ namespace GameServer
                         for (int i = 0; i < names.iFemaleNameCnt; i++)
                         {
                             names.aszFemaleList[i] = StringUtility.StringToUTF8Bytes(RandomName(ms_FemaleGivenNames));
+                        }
+                        return rsp;
+                    case EnmCmdID.CS_REQ_CHG_ROLE_NAME:
+                        // The role takes the name asked, in the role list too; the answer has no fields, the new name follows it.
+                        session.m_Role.szRolename = req.stBody.stCSReqChgRoleName.szRoleName;
+                        m_Log.WriteLine("role {0} renamed '{1}'", session.m_Role.ullUID, StringUtility.UTF8BytesToString(ref session.m_Role.szRolename));
+                        return Reply(req, EnmCmdID.CS_RES_CHG_ROLE_NAME);
+                    case EnmCmdID.CS_REQ_BOSS_REFRESH_INFO:
+                        rsp = Reply(req, EnmCmdID.CS_RES_BOSS_REFRESH_INFO);
+                        CSResBossRefreshInfo bosses = rsp.stBody.stCSResBossRefreshInfo;
+                        foreach (int[] entry in ms_WorldBosses)
+                        {
+                            CSBossRefreshInfo boss = bosses.m_stBossRefreshInfo[bosses.m_iCount++];
+                            boss.m_bIsWorldBoss = 1;
+                            boss.m_bCountryID = (byte)ENMCountryID.ENM_CID_1;
+                            boss.m_iMapStaticID = 1;
+                            boss.m_nPosition.x = entry[1];
+                            boss.m_nPosition.z = entry[2];
+                            boss.m_dwNpcNO = (uint)entry[0];
+                            boss.m_dwRemainBloodPercent = 100;
                         }
                         return rsp;
                     case EnmCmdID.CS_CMD_REQ_ACCEPT_TASK:
