@@ -118,6 +118,8 @@ namespace CyteTia
             // The bypass flag is cleared so a pooled or reused actor does not keep skipping
             // checks.
             this.bIgnoreCheckValid = false;
+            // A reused actor initializes its components again, which registers the delegates afresh.
+            this._dictDelegate.Clear();
             base.Reset();
         }
 

@@ -1,5 +1,5 @@
-// Part of the start program (stands for the prefabs under Resources): revive, rename, another player's view, the
-// grow-stronger guide, fight popups, the class preview and the title pop-ups, built in code with blank art.
+// Part of the start program (stands for the prefabs under Resources): revive, rename, another player's view and head
+// menu, the grow-stronger guide, fight popups, the class preview and the title pop-ups, built in code with blank art.
 using UnityEditor.Events;
 using UnityEngine;
 using UnityEngine.UI;
@@ -23,6 +23,53 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Equip/EquipJobDisplay", BuildEquipJobDisplay);
             Engine.RegisterPrefab("UI/Prefabs/Title/ActivateTitleUI", BuildActivateTitle);
             Engine.RegisterPrefab("UI/Prefabs/Title/TitlePropertyUI", BuildTitleProperty);
+            Engine.RegisterPrefab("UI/Prefabs/HeadUI/HeadUI", BuildHeadMenu);
+        }
+
+        /// <summary>
+        /// Another player's head menu: the name, level and portrait the server tells, the row its buttons are cloned
+        /// into, and each button (hidden, cloned into the row as the player's relation allows) with its handler.
+        /// </summary>
+        static GameObject BuildHeadMenu()
+        {
+            GameObject go = View("HeadUI");
+            HeadUIMenu ui = go.AddComponent<HeadUIMenu>();
+            ui.Name = Label("Name", go);
+            ui.Level = Label("Level", go);
+            ui.Gender = Node("Gender", go).AddComponent<Image>();
+            ui.RectBkgImg = Node("BkgImg", go).GetComponent<RectTransform>();
+            ui.BtnMenu = Node("BtnMenu", go);
+            ui.BtnWatch = Btn("WatchButton", go, ui.OnClickSeePlayer).gameObject;
+            ui.BtnTeam = Btn("TeamButton", go, ui.OnClickTeam).gameObject;
+            ui.BtnAddFriend = Btn("AddFriendButton", go, ui.OnClickAddFriend).gameObject;
+            ui.BtnDelFriend = Btn("DelFriendButton", go, ui.OnClickDelFriend).gameObject;
+            ui.BtnBlackList = Btn("BlackListButton", go, ui.OnClickBlackList).gameObject;
+            ui.BtnChat = Btn("ChatButton", go, ui.OnClickChat).gameObject;
+            ui.BtnInviteFamily = Btn("InviteFamilyButton", go, ui.OnClickInviteFamily).gameObject;
+            ui.BtnJoinFamily = Btn("JoinFamilyButton", go, ui.OnClickJoinFamily).gameObject;
+            ui.BtnFlower = Btn("FlowerButton", go, ui.OnClickFlower).gameObject;
+            ui.BtnJubao = Btn("JubaoButton", go, ui.OnClickJubao).gameObject;
+            ui.BtnBreed = Btn("BreedButton", go, ui.OnclickBreed).gameObject;
+            ui.BtnTeamTransLeader = Btn("TeamTransLeaderButton", go, ui.OnClickTeamTransLeader).gameObject;
+            ui.BtnTeamKick = Btn("TeamKickButton", go, ui.OnClickTeamKick).gameObject;
+            ui.BtnFamilyAppoint = Btn("FamilyAppointButton", go, ui.OnClickFamilyAppointButton).gameObject;
+            ui.BtnFamilyTransferMaster = Btn("FamilyTransferMasterButton", go, ui.OnClickFamilyTransMasterBtn).gameObject;
+            ui.BtnFamilyKick = Btn("FamilyKickButton", go, ui.OnClickFamilyKickButton).gameObject;
+            ui.BtnBanSpeak = Btn("BanSpeakButton", go, ui.OnClickBanSpeak).gameObject;
+            ui.BtnCopyName = Btn("CopyNameButton", go, ui.OnClickCopyName).gameObject;
+            ui.BtnEngage = Btn("EngageButton", go, ui.OnClickEngage).gameObject;
+            ui.BtnCancelEngage = Btn("CancelEngageButton", go, ui.OnClickDisEngage).gameObject;
+            ui.BtnJieYiChangeNick = Btn("JieYiChangeNickButton", go, ui.OnClickJieYiChangeNick).gameObject;
+            ui.BtnJieYiSetLaoEr = Btn("JieYiSetLaoErButton", go, ui.OnClickJieYiSetLaoEr).gameObject;
+            ui.BtnJieYiRemoveLaoEr = Btn("JieYiRemoveLaoErButton", go, ui.OnClickJieYiRemoveLaoEr).gameObject;
+            ui.BtnJieYiSetBoss = Btn("JieYiSetBossButton", go, ui.OnClickJieYiSetBoss).gameObject;
+            ui.BtnJieYiRemove = Btn("JieYiRemoveButton", go, ui.OnClickJieYiRemove).gameObject;
+            foreach (Button button in go.GetComponentsInChildren<Button>(true))
+            {
+                button.gameObject.SetActive(false);
+            }
+            Btn("CloseButton", go, ui.OnClose);
+            return go;
         }
 
         /// <summary>

@@ -104,6 +104,10 @@ namespace GameServer
             public int m_PlayerID;
             public RoleListBriefData m_Role;
             public bool m_Dropped;
+            // The connection, the map its role stands on and whether the role is in sight there (it has loaded it).
+            public NetworkStream m_Stream;
+            public int m_MapID;
+            public bool m_InSight;
         }
 
         /// <summary>Each request as it was decoded, on the connection's thread (for tests in the same process).</summary>
@@ -117,6 +121,7 @@ namespace GameServer
         private readonly Dictionary<string, int> m_Players = new Dictionary<string, int>();
         private readonly Dictionary<int, List<RoleListBriefData>> m_Roles = new Dictionary<int, List<RoleListBriefData>>();
         private readonly List<ClientFamilyInfo> m_Families = new List<ClientFamilyInfo>();
+        private readonly List<Session> m_Sessions = new List<Session>();
         private ulong m_LastRoleID;
         private readonly Random m_Random = new Random();
 
@@ -205,6 +210,11 @@ namespace GameServer
             try
             {
                 NetworkStream stream = client.GetStream();
+                session.m_Stream = stream;
+                lock (m_Lock)
+                {
+                    m_Sessions.Add(session);
+                }
                 byte[] data;
                 while ((data = Apollo.ApolloConnector.ReadPacket(stream)) != null)
                 {
@@ -233,9 +243,11 @@ namespace GameServer
             {
             }
             client.Close();
+            Leave(session);
             lock (m_Lock)
             {
                 m_Clients.Remove(client);
+                m_Sessions.Remove(session);
             }
         }
 
@@ -249,6 +261,8 @@ namespace GameServer
             switch ((EnmCmdID)rsp.stHead.dwCmdID)
             {
                 case EnmCmdID.CS_RES_ROLE_LOGIN:
+                    Leave(session);
+                    session.m_MapID = rsp.stBody.stCSResRoleLogin.iMapStaticID;
                     Write(stream, ActorProp(session));
                     Write(stream, TaskInfo());
                     Write(stream, MemberGifts());
@@ -306,6 +320,8 @@ namespace GameServer
                     Write(stream, FundShareDue());
                     break;
                 case EnmCmdID.CS_NOTIFY_CHANGE_MAP:
+                    Leave(session);
+                    session.m_MapID = (int)rsp.stBody.stCSNotifyChangeMap.dwMapStaticID;
                     if (rsp.stBody.stCSNotifyChangeMap.dwMapStaticID == m_StartPos[0])
                     {
                         // Back on the start map from rest: the herb is in sight again.
@@ -313,6 +329,7 @@ namespace GameServer
                     }
                     break;
                 case EnmCmdID.CS_RES_FIN_CHANGE_MAP:
+                    Appear(session);
                     if (!session.m_Dropped)
                     {
                         // The first map the role has loaded, where it entered: one drop for it beside it.
@@ -768,6 +785,10 @@ namespace GameServer
                             merge.astItemInfo[merge.iItemCnt].ItemCount = 1;
                         }
                         return rsp;
+                    case EnmCmdID.CS_REQ_LOOK_OTHER_PLAYER:
+                        return LookOtherPlayer(req);
+                    case EnmCmdID.CS_REQ_INVITE_ENGAGE:
+                        return InviteEngage(req, session);
                     case EnmCmdID.CS_REQ_GET_HEFU_AWARD:
                         // The merge's award, claimed: its one claim used.
                         rsp = Reply(req, EnmCmdID.CS_RES_GET_HEFU_AWARD);
@@ -777,6 +798,131 @@ namespace GameServer
                 }
                 return req.stHead.dwCliSeq != 0 ? EmptyReply(req) : null;
             }
+        }
+
+        /// <summary>
+        /// The role of session, having loaded its map, comes into sight of the roles of the other sessions on that
+        /// map (1105), and they into its sight; each at the start position, where every role stands here.
+        /// </summary>
+        private void Appear(Session session)
+        {
+            List<Session> others;
+            lock (m_Lock)
+            {
+                session.m_InSight = true;
+                others = m_Sessions.FindAll(other => other != session && other.m_InSight && other.m_MapID == session.m_MapID);
+            }
+            foreach (Session other in others)
+            {
+                Write(session.m_Stream, HeroInSight(other));
+                Write(other.m_Stream, HeroInSight(session));
+            }
+        }
+
+        /// <summary>The role of session leaves the sight of the other sessions' roles on its map (1106).</summary>
+        private void Leave(Session session)
+        {
+            List<Session> others;
+            lock (m_Lock)
+            {
+                others = m_Sessions.FindAll(other => other != session && other.m_InSight && other.m_MapID == session.m_MapID);
+                if (!session.m_InSight)
+                {
+                    return;
+                }
+                session.m_InSight = false;
+            }
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_ACTOR_LEAVE_MAP);
+            notify.stBody.stCSNotifyActorLeaveMap.bActorNum = 1;
+            notify.stBody.stCSNotifyActorLeaveMap.aiActor[0] = session.m_PlayerID;
+            foreach (Session other in others)
+            {
+                try
+                {
+                    Write(other.m_Stream, notify);
+                }
+                catch (IOException)
+                {
+                }
+                catch (ObjectDisposedException)
+                {
+                }
+            }
+        }
+
+        /// <summary>
+        /// The role of session as others see it come into sight (1105): its actor is its player id, as its own
+        /// client knows its hero, with the attributes the hero is told (1034), at the start position.
+        /// </summary>
+        private CSPKG HeroInSight(Session session)
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_HERO_ENTER_MAP);
+            notify.stBody.stCSNotifyHeroEnterMap.bPlayerNum = 1;
+            HeroEnterMapInfo hero = notify.stBody.stCSNotifyHeroEnterMap.astHeroEnterMapInfo[0];
+            hero.iGameID = session.m_PlayerID;
+            hero.stHeroAttrInfo = ActorProp(session).stBody.stCSNotifyActorProp.stActorProp;
+            hero.m_stMovePath.stPosition.x = m_StartPos[1];
+            hero.m_stMovePath.stPosition.z = m_StartPos[2];
+            return notify;
+        }
+
+        /// <summary>
+        /// Another player's data (2417, or its part for the head menu, 2455): that role's name, level, class, gender
+        /// and country as the server keeps them; no answer for a role it does not keep.
+        /// </summary>
+        private CSPKG LookOtherPlayer(CSPKG req)
+        {
+            CSReqLookOtherPlayer look = req.stBody.stCSReqLookOtherPlayer;
+            RoleListBriefData role = null;
+            foreach (List<RoleListBriefData> roles in m_Roles.Values)
+            {
+                role = role ?? roles.Find(r => r.ullUID == look.ullRoleID);
+            }
+            if (role == null)
+            {
+                return null;
+            }
+            CSPKG rsp;
+            if (look.bLookType == (byte)ENMLookOtherPlayerType.ENM_LOOK_OTHER_PALYER_TYPE_PART_INFO)
+            {
+                rsp = Reply(req, EnmCmdID.CS_RES_LOOK_OTHER_PLAYER_PART_INFO);
+                CSResLookOtherPlayerPartInfo part = rsp.stBody.stCSResLookOtherPlayerPartInfo;
+                part.szRolename = role.szRolename;
+                part.bLevel = (byte)role.iLevel;
+                part.iCharacterType = role.iCharacterType;
+                part.bGender = role.bGender;
+                part.bCountryID = role.bCountryID;
+                return rsp;
+            }
+            rsp = Reply(req, EnmCmdID.CS_RES_LOOK_OTHER_PLAYER);
+            CSResLookOtherPlayer other = rsp.stBody.stCSResLookOtherPlayer;
+            other.ullRoleID = role.ullUID;
+            other.szRolename = role.szRolename;
+            other.bLevel = (byte)role.iLevel;
+            other.iCharacterType = role.iCharacterType;
+            other.bGender = role.bGender;
+            other.bCountryID = role.bCountryID;
+            return rsp;
+        }
+
+        /// <summary>
+        /// A proposal to a role in a session (9911): both are told of it (9916), the proposer as the inviter, and
+        /// each opens the engagement; no answer when that role is not in the game.
+        /// </summary>
+        private CSPKG InviteEngage(CSPKG req, Session session)
+        {
+            Session other = m_Sessions.Find(s => s.m_Role != null && s.m_Role.ullUID == req.stBody.stCSReqInviteEngage.ullOtherRoleID);
+            if (other == null || session.m_Role == null)
+            {
+                return null;
+            }
+            CSPKG invited = Notify(EnmCmdID.CS_NOTIFY_ANSWER_ENGAGE);
+            invited.stBody.stCSNotifyAnswerEngage.ullOtherRoleID = session.m_Role.ullUID;
+            Write(other.m_Stream, invited);
+            CSPKG rsp = Reply(req, EnmCmdID.CS_NOTIFY_ANSWER_ENGAGE);
+            rsp.stBody.stCSNotifyAnswerEngage.bIsMeInviter = 1;
+            rsp.stBody.stCSNotifyAnswerEngage.ullOtherRoleID = other.m_Role.ullUID;
+            return rsp;
         }
 
         private string RandomName(string[] givenNames)

@@ -217,6 +217,53 @@ namespace Game.Tests
             Close(UIID.UIID_WatchOtherPlayerUI);
         }
 
+        /// <summary>
+        /// Another player coming into sight, picked as a tap on it picks it, shows its head; a tap on the head opens
+        /// its head menu, which asks the server for its part of the player's data, and the menu's view button asks for
+        /// all of it.
+        /// </summary>
+        [Fact]
+        public void TappingAnotherPlayersHeadOpensItsMenuWhoseViewAsksForItsData()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_HERO_ENTER_MAP, body =>
+            {
+                body.stCSNotifyHeroEnterMap.bPlayerNum = 1;
+                HeroEnterMapInfo other = body.stCSNotifyHeroEnterMap.astHeroEnterMapInfo[0];
+                other.iGameID = 9960;
+                other.stHeroAttrInfo.astAttr[0].nType = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID;
+                other.stHeroAttrInfo.astAttr[0].stValue.ullValue = 9961;
+                other.stHeroAttrInfo.astAttr[1].nType = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_CHARACTER_TYPE;
+                other.stHeroAttrInfo.astAttr[1].stValue.iValue = 1;
+                other.stHeroAttrInfo.bTotal = 2;
+            });
+            try
+            {
+                SceneActor actor = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetActorByID(9960);
+                InGame.RunUntil(() => actor.gameObject != null);
+                HeroPick.GetInstance().SelectTarget(actor.gameObject, true, true);
+                int looks = InGame.Sent(EnmCmdID.CS_REQ_LOOK_OTHER_PLAYER).Count;
+                Assert.True(InGame.Click("EnemyHead"));
+                CSReqLookOtherPlayer part = InGame.Next(EnmCmdID.CS_REQ_LOOK_OTHER_PLAYER, looks).stBody.stCSReqLookOtherPlayer;
+                Assert.Equal((byte)ENMLookOtherPlayerType.ENM_LOOK_OTHER_PALYER_TYPE_PART_INFO, part.bLookType);
+                Assert.Equal(9961UL, part.ullRoleID);
+                InGame.Deliver(EnmCmdID.CS_RES_LOOK_OTHER_PLAYER_PART_INFO, body => body.stCSResLookOtherPlayerPartInfo.szRolename = StringUtility.StringToUTF8Bytes("Other"));
+                InGame.RunUntil(() => InGame.Click("WatchButton(Clone)"));
+                Assert.Equal((byte)ENMLookOtherPlayerType.ENM_LOOK_OTHER_PALYER_TYPE_ALL,
+                    InGame.Next(EnmCmdID.CS_REQ_LOOK_OTHER_PLAYER, looks + 1).stBody.stCSReqLookOtherPlayer.bLookType);
+            }
+            finally
+            {
+                HeroPick.GetInstance().UnSelect();
+                InGame.Deliver(EnmCmdID.CS_NOTIFY_ACTOR_LEAVE_MAP, body =>
+                {
+                    body.stCSNotifyActorLeaveMap.bActorNum = 1;
+                    body.stCSNotifyActorLeaveMap.aiActor[0] = 9960;
+                });
+                Close(UIID.UIID_HEADINTERACTIONUI);
+            }
+        }
+
         /// <summary>A combo count from the server opens the combo popup.</summary>
         [Fact]
         public void ComboKillFromTheServerShowsTheCount()
