@@ -1,4 +1,6 @@
 // Stand-in for the Apollo SDK's connector: a TCP connection to tcp://host:port carrying each packet behind a 4-byte big-endian length.
+// Its first packet on each connection is the signed-in account's open id (UTF-8, empty if none), as the real connector
+// authenticates the account when it connects; the game's own packets follow.
 using System;
 using System.Collections.Concurrent;
 using System.Net.Sockets;
@@ -178,6 +180,9 @@ namespace Apollo
                     if (ok)
                     {
                         NetworkStream stream = client.GetStream();
+                        ApolloAccountInfo account = ApolloAccountService.Instance.Account;
+                        byte[] openId = System.Text.Encoding.UTF8.GetBytes(account == null || account.OpenId == null ? string.Empty : account.OpenId);
+                        stream.Write(Frame(openId, openId.Length), 0, openId.Length + 4);
                         m_Stream = stream;
                         Thread reader = new Thread(() => ReadLoop(stream));
                         reader.IsBackground = true;

@@ -1,4 +1,6 @@
 // Stand-in for the game's account and game server: a plain loopback server answering the sign-in, role and enter-game requests.
+// The first packet of each connection is the client's account (its open id, UTF-8, which the connector stand-in sends on
+// connect); players are keyed by it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,7 +16,7 @@ namespace GameServer
     /// <summary>
     /// Speaks the framing of the connector replacement (each packet a 4-byte big-endian length, then
     /// a TDR-packed CSPKG) and decodes and encodes with the game's own net classes. Accounts are
-    /// told apart by the sign-in's device id; their roles are kept in memory until the server stops.
+    /// told apart by the open id of the connection's first packet; their roles are kept in memory until the server stops.
     /// Every request is logged; a reply echoes the request's dwCliSeq.
     /// </summary>
     public class Server
@@ -118,6 +120,8 @@ namespace GameServer
         private class Session
         {
             public int m_PlayerID;
+            // The account's open id, the connection's first packet.
+            public string m_Account;
             public RoleListBriefData m_Role;
             public bool m_Dropped;
             // The connection, the map its role stands on and whether the role is in sight there (it has loaded it).
@@ -233,7 +237,9 @@ namespace GameServer
                 {
                     m_Sessions.Add(session);
                 }
-                byte[] data;
+                byte[] data = Apollo.ApolloConnector.ReadPacket(stream);
+                session.m_Account = data == null ? null : System.Text.Encoding.UTF8.GetString(data);
+                m_Log.WriteLine("account {0}", session.m_Account);
                 while ((data = Apollo.ApolloConnector.ReadPacket(stream)) != null)
                 {
                     int len = data.Length;
@@ -387,11 +393,10 @@ namespace GameServer
                         rsp.stBody.stCSRspAccountInfo.szTversion = StringUtility.StringToUTF8Bytes(string.Empty);
                         return rsp;
                     case EnmCmdID.CS_REQ_ACC_LOGIN:
-                        string device = StringUtility.UTF8BytesToString(ref req.stBody.stCSReqAccLogin.szDeviceID);
-                        if (!m_Players.TryGetValue(device, out session.m_PlayerID))
+                        if (!m_Players.TryGetValue(session.m_Account, out session.m_PlayerID))
                         {
                             session.m_PlayerID = m_Players.Count + 1;
-                            m_Players[device] = session.m_PlayerID;
+                            m_Players[session.m_Account] = session.m_PlayerID;
                             m_Roles[session.m_PlayerID] = new List<RoleListBriefData>();
                         }
                         rsp = Reply(req, EnmCmdID.CS_RES_ACC_LOGIN);

@@ -71,6 +71,8 @@ namespace Game.Tests
                 // The packets that went out, in order, until the like request.
                 NetworkStream stream = listener.AcceptTcpClient().GetStream();
                 stream.ReadTimeout = 5000;
+                // The connector's first packet, the account.
+                Apollo.ApolloConnector.ReadPacket(stream);
                 CSPKG sent = new CSPKG();
                 do
                 {
