@@ -167,9 +167,13 @@ namespace GameStart
             {
                 done = Type(parts[1], parts[2]);
             }
+            else if (parts.Length == 2 && parts[0] == "tap")
+            {
+                done = Tap(parts[1]);
+            }
             if (!done && line.Length > 0)
             {
-                Console.WriteLine("? " + line + "  (click NAME | type NAME TEXT | quit)");
+                Console.WriteLine("? " + line + "  (click NAME | type NAME TEXT | tap NAME | quit)");
             }
         }
 
@@ -189,6 +193,25 @@ namespace GameStart
                 field.text = text;
             }
             return field != null;
+        }
+
+        /// <summary>
+        /// A tap on the screen where the main camera sees the active scene object of that name or path: a touch down
+        /// there in the next frame and up in the one after; false if there is no such object or camera.
+        /// </summary>
+        public static bool Tap(string name)
+        {
+            GameObject target = Find(name);
+            if (target == null || Camera.main == null)
+            {
+                return false;
+            }
+            Vector3 point = Camera.main.WorldToScreenPoint(target.transform.position);
+            Touch touch = new Touch { position = new Vector2(point.x, point.y), phase = TouchPhase.Began };
+            Engine.EnqueueTouches(touch);
+            touch.phase = TouchPhase.Ended;
+            Engine.EnqueueTouches(touch);
+            return true;
         }
 
         /// <summary>

@@ -81,12 +81,13 @@ namespace GameStart
         }
 
         /// <summary>
-        /// A hero skeleton: BaseActorManager initialises its PlayerPort, turns its collider on and
-        /// keeps track of its body.
+        /// A hero skeleton, on the layer a tap picks actors on: BaseActorManager initialises its PlayerPort, turns its
+        /// collider on and keeps track of its body.
         /// </summary>
         static GameObject BuildHero()
         {
             GameObject go = new GameObject("Hero");
+            go.layer = LayerMask.NameToLayer("ActorStage");
             go.AddComponent<PlayerPort>();
             go.AddComponent<CapsuleCollider>();
             new GameObject("Body").transform.SetParent(go.transform, false);
@@ -97,6 +98,7 @@ namespace GameStart
         static GameObject BuildRide()
         {
             GameObject go = new GameObject("Ride");
+            go.layer = LayerMask.NameToLayer("ActorStage");
             go.AddComponent<PlayerPort>();
             go.AddComponent<CapsuleCollider>();
             new GameObject("RideBody").transform.SetParent(go.transform, false);
