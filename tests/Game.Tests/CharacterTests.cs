@@ -227,7 +227,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Another player coming into sight, picked as a tap on it picks it, shows its head; a tap on the head opens
+        /// Another player coming into sight beside the hero, picked by the start's tap on it, shows its head; a tap on the head opens
         /// its head menu, which asks the server for its part of the player's data, and the menu's view button asks for
         /// all of it.
         /// </summary>
@@ -240,19 +240,22 @@ namespace Game.Tests
                 body.stCSNotifyHeroEnterMap.bPlayerNum = 1;
                 HeroEnterMapInfo other = body.stCSNotifyHeroEnterMap.astHeroEnterMapInfo[0];
                 other.iGameID = 9960;
+                other.m_stMovePath.stPosition.x = -200;
                 other.stHeroAttrInfo.astAttr[0].nType = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID;
                 other.stHeroAttrInfo.astAttr[0].stValue.ullValue = 9961;
                 other.stHeroAttrInfo.astAttr[1].nType = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_CHARACTER_TYPE;
                 other.stHeroAttrInfo.astAttr[1].stValue.iValue = 1;
-                other.stHeroAttrInfo.bTotal = 2;
+                other.stHeroAttrInfo.astAttr[2].nType = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME;
+                other.stHeroAttrInfo.astAttr[2].stValue.sValue = StringUtility.StringToUTF8Bytes("Other");
+                other.stHeroAttrInfo.bTotal = 3;
             });
             try
             {
                 SceneActor actor = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetActorByID(9960);
-                InGame.RunUntil(() => actor.gameObject != null);
-                HeroPick.GetInstance().SelectTarget(actor.gameObject, true, true);
+                InGame.RunUntil(() => actor.gameObject != null && actor.gameObject.activeInHierarchy);
+                Assert.True(GameStart.Program.Tap("Other"));
                 int looks = InGame.Sent(EnmCmdID.CS_REQ_LOOK_OTHER_PLAYER).Count;
-                Assert.True(InGame.Click("EnemyHead"));
+                InGame.RunUntil(() => InGame.Click("EnemyHead"));
                 CSReqLookOtherPlayer part = InGame.Next(EnmCmdID.CS_REQ_LOOK_OTHER_PLAYER, looks).stBody.stCSReqLookOtherPlayer;
                 Assert.Equal((byte)ENMLookOtherPlayerType.ENM_LOOK_OTHER_PALYER_TYPE_PART_INFO, part.bLookType);
                 Assert.Equal(9961UL, part.ullRoleID);
