@@ -2,8 +2,8 @@ namespace CyteTia
 {
     public enum RankScopeType
     {
-        RankScopeCountryAndWorld = 0,
-        RankScopeWorld = 1,
-        RankScopeCountry = 2,
+        RankScopeCountryAndWorld = 3,
+        RankScopeWorld = 2,
+        RankScopeCountry = 1,
     }
 }
