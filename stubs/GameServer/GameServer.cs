@@ -268,6 +268,12 @@ namespace GameServer
                     Write(stream, SgzCityStatus());
                     Write(stream, BeginnerSignin());
                     Write(stream, HerbInSight());
+                    lock (m_Lock)
+                    {
+                        Write(stream, RankDesc(Notify(EnmCmdID.CS_RES_GET_RANK_DESC), session));
+                        Relations(stream, session);
+                    }
+                    Write(stream, BonusNum(session));
                     break;
                 case EnmCmdID.CS_CMD_RES_ACCEPT_TASK:
                     // The tasks are talk tasks: taken, each is done and waits to be handed in.
@@ -311,6 +317,11 @@ namespace GameServer
                         // Back on the start map from rest: the herb is in sight again.
                         Write(stream, HerbInSight());
                     }
+                    break;
+                case EnmCmdID.CS_RSP_SEND_BONUS:
+                case EnmCmdID.CS_RSP_OPEN_BONUS:
+                    // The envelopes the role has yet to open, now.
+                    Write(stream, BonusNum(session));
                     break;
                 case EnmCmdID.CS_RES_FIN_CHANGE_MAP:
                     if (!session.m_Dropped)
@@ -476,7 +487,8 @@ namespace GameServer
                         heard.bSpeakerGender = session.m_Role.bGender;
                         return rsp;
                     case EnmCmdID.CS_REQ_SEND_BONUS:
-                        // The lucky money is sent (result 0); no one is there to open it.
+                        // The lucky money is sent (result 0) and kept for the roles of the sender's country to open.
+                        KeepBonus(req.stBody.stCSReqSendBonus, session);
                         return Reply(req, EnmCmdID.CS_RSP_SEND_BONUS);
                     case EnmCmdID.CS_REQ_CREATE_FAMILY:
                         if (session.m_Role == null)
@@ -773,6 +785,140 @@ namespace GameServer
                         rsp = Reply(req, EnmCmdID.CS_RES_GET_HEFU_AWARD);
                         rsp.stBody.stCSResGetHefuAward.iHaveGetItemCnt = 1;
                         rsp.stBody.stCSResGetHefuAward.iMaxGetItemCnt = 1;
+                        return rsp;
+                    case EnmCmdID.CS_REQ_GET_RANK_DESC:
+                        return RankDesc(Reply(req, EnmCmdID.CS_RES_GET_RANK_DESC), session);
+                    case EnmCmdID.CS_REQ_GET_RANK_DATA:
+                        return RankData(req, session);
+                    case EnmCmdID.CS_FRIEND_QUERY_PLAYER_INFO_BY_NAME_REQ:
+                        // The roles kept whose names hold the name searched, the searcher's own aside.
+                        rsp = Reply(req, EnmCmdID.CS_FRIEND_QUERY_PLAYER_INFO_BY_NAME_RES);
+                        CSFriendQueryPlayerInfoByNameRes found = rsp.stBody.stCSFriendQueryPlayerInfoByNameRes;
+                        string searched = StringUtility.UTF8BytesToString(ref req.stBody.stCSFriendQueryPlayerInfoByNameReq.szSearchName);
+                        foreach (RoleListBriefData kept in Ranked(session, MACROS_COMM_MACRO.ENM_RANK_SCOPE_WORLD))
+                        {
+                            if (kept != session.m_Role && found.iCnt < found.astSearchList.Length && StringUtility.UTF8BytesToString(ref kept.szRolename).Contains(searched))
+                            {
+                                CSSearchFriendInfo one = found.astSearchList[found.iCnt++];
+                                one.ullRoleID = kept.ullUID;
+                                one.szName = kept.szRolename;
+                                one.iLevel = (short)kept.iLevel;
+                                one.bGender = kept.bGender;
+                                one.bCountryID = kept.bCountryID;
+                                one.iCharacterType = kept.iCharacterType;
+                            }
+                        }
+                        return rsp;
+                    case EnmCmdID.CS_ADD_FRIEND_REQ:
+                        // The role asked for is the asker's friend from now on.
+                        role = RoleByID(req.stBody.stCSAddFriendReq.ullTargetRoleID);
+                        if (session.m_Role == null || role == null)
+                        {
+                            return null;
+                        }
+                        Relate(m_Friends, session, role.ullUID, true);
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_ADD_FRIEND);
+                        Friend(rsp.stBody.stCSNotifyAddFriend.stCSOneFriendInfo, role);
+                        return rsp;
+                    case EnmCmdID.CS_DEL_FRIEND_REQ:
+                        if (session.m_Role == null)
+                        {
+                            return null;
+                        }
+                        Relate(m_Friends, session, req.stBody.stCSDelFriendReq.ullTargetRoleID, false);
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_DEL_FRIEND);
+                        rsp.stBody.stCSNotifyDelFriend.ullTargetRoleID = req.stBody.stCSDelFriendReq.ullTargetRoleID;
+                        return rsp;
+                    case EnmCmdID.CS_ADD_BLACK_LIST_PLAYER_REQ:
+                        // The role asked for is on the asker's black list from now on.
+                        role = RoleByID(req.stBody.stCSAddBlackListPlayerReq.ullTargetRoleID);
+                        if (session.m_Role == null || role == null)
+                        {
+                            return null;
+                        }
+                        Relate(m_Blacks, session, role.ullUID, true);
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_ADD_BLACK_LIST_PLAYER);
+                        Black(rsp.stBody.stCSNotifyAddBlackListPlayer.stCSOneBlackPlayerInfo, role);
+                        return rsp;
+                    case EnmCmdID.CS_DEL_BLACK_LIST_PLAYER_REQ:
+                        if (session.m_Role == null)
+                        {
+                            return null;
+                        }
+                        Relate(m_Blacks, session, req.stBody.stCSDelBlackListPlayerReq.ullTargetRoleID, false);
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_DEL_BLACK_LIST_PLAYER);
+                        rsp.stBody.stCSNotifyDelBlackListPlayer.ullTargetRoleID = req.stBody.stCSDelBlackListPlayerReq.ullTargetRoleID;
+                        return rsp;
+                    case EnmCmdID.CS_REQ_GET_BONUS_LIST:
+                        // The envelopes others of the asker's country sent, those it has not opened or those it has, as asked.
+                        rsp = Reply(req, EnmCmdID.CS_RSP_GET_BONUS_LIST);
+                        CSRspGetBonusList envelopes = rsp.stBody.stCSRspGetBonusList;
+                        envelopes.bPageNO = req.stBody.stCSReqGetBonusList.bPageNO;
+                        foreach (Bonus bonus in CountryBonuses(session))
+                        {
+                            byte stat = (byte)(bonus.m_Openers.Contains(session.m_Role.ullUID) ? EnmBonusStat.ENM_BONUS_STAT_OPENED : EnmBonusStat.ENM_BONUS_STAT_NOT_OPEN);
+                            if (bonus.m_SenderID != session.m_Role.ullUID && stat == req.stBody.stCSReqGetBonusList.bBonusStat && envelopes.bBonusNum < envelopes.astBonusInfo.Length)
+                            {
+                                BonusListNode node = envelopes.astBonusInfo[envelopes.bBonusNum++];
+                                node.ullBonusGID = bonus.m_Info.ullBonusGID;
+                                node.bBonusStat = stat;
+                                node.bRangeType = bonus.m_RangeType;
+                                node.szSenderRoleName = bonus.m_Info.szSenderRoleName;
+                            }
+                        }
+                        return rsp;
+                    case EnmCmdID.CS_REQ_OPEN_BONUS:
+                        // An even share of what is left, once a role other than the sender; none when the shares are gone.
+                        Bonus opened = CountryBonuses(session).Find(b => b.m_Info.ullBonusGID == req.stBody.stCSReqOpenBonus.ullBonusGID);
+                        if (opened == null)
+                        {
+                            return null;
+                        }
+                        rsp = Reply(req, EnmCmdID.CS_RSP_OPEN_BONUS);
+                        CSRspOpenBonus share = rsp.stBody.stCSRspOpenBonus;
+                        share.bRangeType = opened.m_RangeType;
+                        share.bReceiveSucc = 1;
+                        if (opened.m_SenderID != session.m_Role.ullUID && !opened.m_Openers.Contains(session.m_Role.ullUID) && opened.m_Info.wReceiveNum < opened.m_Info.wPortionNum)
+                        {
+                            share.bReceiveSucc = 0;
+                            share.iReceiveValue = (opened.m_Info.iBonusValue - opened.m_Info.iReceiveValue) / (opened.m_Info.wPortionNum - opened.m_Info.wReceiveNum++);
+                            opened.m_Info.iReceiveValue += share.iReceiveValue;
+                            opened.m_Openers.Add(session.m_Role.ullUID);
+                            if (opened.m_Info.wReceiveNum == opened.m_Info.wPortionNum)
+                            {
+                                opened.m_Info.bBonusStat = (byte)EnmBonusStat.ENM_BONUS_STAT_OPENED;
+                            }
+                        }
+                        share.stBonusInfo = opened.m_Info;
+                        return rsp;
+                    case EnmCmdID.CS_TEAM_RELEASE_RECRUIT_REQ:
+                        // The role leads a team that recruits for that activity with that declaration, in place of its last.
+                        if (session.m_Role == null)
+                        {
+                            return null;
+                        }
+                        m_Recruits.RemoveAll(r => r.ullLeaderRoleID == session.m_Role.ullUID);
+                        CSRecruitTeamNode recruit = new CSRecruitTeamNode();
+                        recruit.ullTeamID = session.m_Role.ullUID;
+                        recruit.ullLeaderRoleID = session.m_Role.ullUID;
+                        recruit.szLeaderRoleName = session.m_Role.szRolename;
+                        recruit.iLeaderLevel = session.m_Role.iLevel;
+                        recruit.iMemberCnt = 1;
+                        recruit.iActID = req.stBody.stCSTeamReleaseRecruitReq.iActID;
+                        recruit.szRecruitInfo = req.stBody.stCSTeamReleaseRecruitReq.szRecruitInfo;
+                        m_Recruits.Add(recruit);
+                        return null;
+                    case EnmCmdID.CS_TEAM_GET_RECRUIT_LIST_REQ:
+                        // The teams recruiting for the activity asked (0: any).
+                        rsp = Reply(req, EnmCmdID.CS_TEAM_GET_RECRUIT_LIST_RES);
+                        CSTeamGetRecruitListRes teams = rsp.stBody.stCSTeamGetRecruitListRes;
+                        foreach (CSRecruitTeamNode team in m_Recruits)
+                        {
+                            if ((req.stBody.stCSTeamGetRecruitListReq.iActID == 0 || team.iActID == req.stBody.stCSTeamGetRecruitListReq.iActID) && teams.iListCnt < teams.astRecruitList.Length)
+                            {
+                                teams.astRecruitList[teams.iListCnt++] = team;
+                            }
+                        }
                         return rsp;
                 }
                 return req.stHead.dwCliSeq != 0 ? EmptyReply(req) : null;
@@ -1235,6 +1381,196 @@ namespace GameServer
             ActorBaseAttrPair pair = prop.astAttr[prop.bTotal++];
             pair.nType = (short)key;
             return pair.stValue;
+        }
+
+        /// <summary>
+        /// The one ranking kept here (5706), the roles by level (ENM_RANK_TYPE_REAL_TIME_ROLE_LEVEL) in the asker's
+        /// country, with as many rows as there are roles in the country and in the world.
+        /// </summary>
+        private CSPKG RankDesc(CSPKG pkg, Session session)
+        {
+            CSResGetRankDesc descs = pkg.stBody.stCSResGetRankDesc;
+            RankDesc desc = descs.astRankDescList[descs.nCnt++];
+            desc.dwRankType = MACROS_COMM_MACRO.ENM_RANK_TYPE_REAL_TIME_ROLE_LEVEL;
+            desc.szRankName = StringUtility.StringToUTF8Bytes("Level");
+            desc.szClassName = StringUtility.StringToUTF8Bytes("Roles");
+            desc.szRankTips = StringUtility.StringToUTF8Bytes(string.Empty);
+            desc.bRankScope = MACROS_COMM_MACRO.ENM_RANK_SCOPE_COUNTRY;
+            desc.aRecordNumList[0] = (uint)Ranked(session, MACROS_COMM_MACRO.ENM_RANK_SCOPE_COUNTRY).Count;
+            desc.aRecordNumList[1] = (uint)Ranked(session, MACROS_COMM_MACRO.ENM_RANK_SCOPE_WORLD).Count;
+            return pkg;
+        }
+
+        /// <summary>
+        /// The rows asked of a ranking (5708): the roles kept, of the asker's country or of the world, by level, each
+        /// its name and level.
+        /// </summary>
+        private CSPKG RankData(CSPKG req, Session session)
+        {
+            CSReqGetRankData ask = req.stBody.stCSReqGetRankData;
+            CSPKG rsp = Reply(req, EnmCmdID.CS_RES_GET_RANK_DATA);
+            CSResGetRankData data = rsp.stBody.stCSResGetRankData;
+            data.dwRankType = ask.dwRankType;
+            data.bRankScope = ask.bRankScope;
+            data.nStartIdx = ask.nStartIdx;
+            data.bTitleCnt = 2;
+            data.aszTitleList[0] = StringUtility.StringToUTF8Bytes("Name");
+            data.aszValueType[0] = MACROS_COMM_MACRO.ENM_RANK_VALUE_TYPE_BRIEFROLE;
+            data.aszTitleList[1] = StringUtility.StringToUTF8Bytes("Level");
+            data.aszValueType[1] = MACROS_COMM_MACRO.ENM_RANK_VALUE_TYPE_NUM;
+            List<RoleListBriefData> ranked = Ranked(session, ask.bRankScope);
+            for (int i = ask.nStartIdx; i < ranked.Count && data.nRankDataNum < ask.nNum && data.nRankDataNum < data.astRankDataList.Length; i++)
+            {
+                RankData row = data.astRankDataList[data.nRankDataNum++];
+                row.bCnt = 2;
+                row.astRankValueList[0].bType = MACROS_COMM_MACRO.ENM_RANK_VALUE_TYPE_BRIEFROLE;
+                row.astRankValueList[0].stValue.construct(MACROS_COMM_MACRO.ENM_RANK_VALUE_TYPE_BRIEFROLE);
+                row.astRankValueList[0].stValue.brValue.ullRoleID = ranked[i].ullUID;
+                row.astRankValueList[0].stValue.brValue.szRoleName = ranked[i].szRolename;
+                row.astRankValueList[1].bType = MACROS_COMM_MACRO.ENM_RANK_VALUE_TYPE_NUM;
+                row.astRankValueList[1].stValue.ullValue = (ulong)ranked[i].iLevel;
+                if (session.m_Role != null && ranked[i].ullUID == session.m_Role.ullUID)
+                {
+                    data.nCurrRank = (ushort)(i + 1);
+                }
+            }
+            return rsp;
+        }
+
+        // The teams recruiting, one a leading role.
+        private readonly List<CSRecruitTeamNode> m_Recruits = new List<CSRecruitTeamNode>();
+
+        /// <summary>A lucky-money envelope kept: what it shows, its range, its sender and the sender's country, and who has opened it.</summary>
+        private class Bonus
+        {
+            public BonusDisplayInfo m_Info = new BonusDisplayInfo();
+            public byte m_RangeType;
+            public ulong m_SenderID;
+            public byte m_CountryID;
+            public List<ulong> m_Openers = new List<ulong>();
+        }
+
+        private readonly List<Bonus> m_Bonuses = new List<Bonus>();
+
+        private void KeepBonus(CSReqSendBonus send, Session session)
+        {
+            if (session.m_Role == null)
+            {
+                return;
+            }
+            Bonus bonus = new Bonus();
+            bonus.m_Info.ullBonusGID = (ulong)m_Bonuses.Count + 1;
+            bonus.m_Info.bBonusStat = (byte)EnmBonusStat.ENM_BONUS_STAT_NOT_OPEN;
+            bonus.m_Info.szSenderRoleName = session.m_Role.szRolename;
+            bonus.m_Info.iBonusValue = send.iBonusValue;
+            bonus.m_Info.wPortionNum = send.wBonusPortionNum;
+            bonus.m_Info.szBonusDescription = send.szBonusDescription;
+            bonus.m_RangeType = send.bRangeType;
+            bonus.m_SenderID = session.m_Role.ullUID;
+            bonus.m_CountryID = session.m_Role.bCountryID;
+            m_Bonuses.Add(bonus);
+            m_Log.WriteLine("lucky money {0} of {1} in {2} shares kept for country {3}", bonus.m_Info.ullBonusGID, send.iBonusValue, send.wBonusPortionNum, bonus.m_CountryID);
+        }
+
+        /// <summary>The envelopes kept for the session's country.</summary>
+        private List<Bonus> CountryBonuses(Session session)
+        {
+            return m_Bonuses.FindAll(b => session.m_Role != null && b.m_CountryID == session.m_Role.bCountryID);
+        }
+
+        /// <summary>How many envelopes others of its country sent the session's role has yet to open (9420).</summary>
+        private CSPKG BonusNum(Session session)
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_MY_BONUS_NUM);
+            lock (m_Lock)
+            {
+                notify.stBody.stCSNotifyMyBonusNum.iNum = CountryBonuses(session).FindAll(b => b.m_SenderID != session.m_Role.ullUID && !b.m_Openers.Contains(session.m_Role.ullUID)).Count;
+            }
+            return notify;
+        }
+
+        // Whom each role (by id) keeps as friends and on its black list, by role id.
+        private readonly Dictionary<ulong, List<ulong>> m_Friends = new Dictionary<ulong, List<ulong>>();
+        private readonly Dictionary<ulong, List<ulong>> m_Blacks = new Dictionary<ulong, List<ulong>>();
+
+        /// <summary>The roles the session's role keeps in relations, after adding or removing that one.</summary>
+        private List<ulong> Relate(Dictionary<ulong, List<ulong>> relations, Session session, ulong roleID, bool add)
+        {
+            List<ulong> related;
+            if (!relations.TryGetValue(session.m_Role.ullUID, out related))
+            {
+                related = relations[session.m_Role.ullUID] = new List<ulong>();
+            }
+            related.Remove(roleID);
+            if (add)
+            {
+                related.Add(roleID);
+            }
+            return related;
+        }
+
+        /// <summary>The role's friends (7613) and black list (7614), as a role entering the game is told them.</summary>
+        private void Relations(NetworkStream stream, Session session)
+        {
+            CSPKG friends = Notify(EnmCmdID.CS_NOTIFY_FRIEND_LIST_INFO);
+            CSNotifyFriendListInfo friendList = friends.stBody.stCSNotifyFriendListInfo;
+            foreach (RoleListBriefData role in Relate(m_Friends, session, 0, false).ConvertAll(RoleByID).FindAll(r => r != null))
+            {
+                Friend(friendList.astFriendInfo[friendList.iFriendCnt++], role);
+            }
+            Write(stream, friends);
+            CSPKG blacks = Notify(EnmCmdID.CS_NOTIFY_BLACK_PLAYER_INFO);
+            CSNotifyBlackPlayerInfo blackList = blacks.stBody.stCSNotifyBlackPlayerInfo;
+            foreach (RoleListBriefData role in Relate(m_Blacks, session, 0, false).ConvertAll(RoleByID).FindAll(r => r != null))
+            {
+                Black(blackList.astBlackPlayerInfo[blackList.iBlackPlayerCnt++], role);
+            }
+            Write(stream, blacks);
+        }
+
+        private static void Friend(CSOneFriendInfo friend, RoleListBriefData role)
+        {
+            friend.ullRoleID = role.ullUID;
+            friend.szName = role.szRolename;
+            friend.iLevel = (short)role.iLevel;
+            friend.bGender = role.bGender;
+            friend.bCountryID = role.bCountryID;
+            friend.iCharacterType = role.iCharacterType;
+        }
+
+        private static void Black(CSOneBlackPlayerInfo black, RoleListBriefData role)
+        {
+            black.ullRoleID = role.ullUID;
+            black.szRoleName = role.szRolename;
+            black.iLevel = (short)role.iLevel;
+            black.bGender = role.bGender;
+            black.bCountryID = role.bCountryID;
+            black.iCharacterType = role.iCharacterType;
+        }
+
+        private RoleListBriefData RoleByID(ulong roleID)
+        {
+            foreach (List<RoleListBriefData> roles in m_Roles.Values)
+            {
+                RoleListBriefData role = roles.Find(r => r.ullUID == roleID);
+                if (role != null)
+                {
+                    return role;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>The roles kept, of the session's country (scope 1) or all, the highest level first.</summary>
+        private List<RoleListBriefData> Ranked(Session session, int scope)
+        {
+            List<RoleListBriefData> ranked = new List<RoleListBriefData>();
+            foreach (List<RoleListBriefData> roles in m_Roles.Values)
+            {
+                ranked.AddRange(roles.FindAll(r => scope != MACROS_COMM_MACRO.ENM_RANK_SCOPE_COUNTRY || (session.m_Role != null && r.bCountryID == session.m_Role.bCountryID)));
+            }
+            ranked.Sort((a, b) => b.iLevel.CompareTo(a.iLevel));
+            return ranked;
         }
 
         private List<RoleListBriefData> Roles(Session session)

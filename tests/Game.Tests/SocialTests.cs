@@ -628,5 +628,19 @@ namespace Game.Tests
             Assert.Equal(2u, InGame.Next(EnmCmdID.CS_REQ_GET_RANK_DATA, asks).stBody.stCSReqGetRankData.dwRankType);
             Close(UIID.UIID_RankingListUI);
         }
+
+        /// <summary>
+        /// From the start the rankings show the stand-in's level board: the roles it keeps, the hero's row among them.
+        /// </summary>
+        [Fact]
+        public void RankingsShowTheRolesTheServerKeeps()
+        {
+            InGame.Enter();
+            Close(UIID.UIID_RankingListUI);
+            ClickMenu("Button_RankingList");
+            RankingListUI ranking = Opened<RankingListUI>(UIID.UIID_RankingListUI);
+            InGame.RunUntil(() => ranking.m_RankingRecordGroup.GetComponentsInChildren<Text>().Any(t => t.name == "RoleName" && t.text == InGame.HeroName));
+            Close(UIID.UIID_RankingListUI);
+        }
     }
 }
