@@ -328,6 +328,32 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The stand-in lists the teams its roles recruit for: the hero's recruit from the task panel is in the team
+        /// hall's find-team list.
+        /// </summary>
+        [Fact]
+        public void TeamHallListsTheHerosRecruitFromTheServer()
+        {
+            InGame.Enter();
+            Close(UIID.UIID_TeamMainUI, UIID.UIID_TeamRecruitUI, UIID.UIID_MessageBox);
+            InGame.RunUntil(() => InGame.Click("TeamToggle") && UI.GetUI(UIID.UIID_TeamMainUI) != null);
+            Close(UIID.UIID_TeamMainUI);
+            Click("CreateTeamButton");
+            Opened<Transform>(UIID.UIID_TeamRecruitUI);
+            int recruits = InGame.Sent(EnmCmdID.CS_TEAM_RELEASE_RECRUIT_REQ).Count;
+            InGame.Type("DeclarationInput", "all welcome");
+            Click("TeamRecruitUI(Clone)/RecruitButton");
+            InGame.Next(EnmCmdID.CS_TEAM_RELEASE_RECRUIT_REQ, recruits);
+            Close(UIID.UIID_TeamMainUI, UIID.UIID_TeamRecruitUI);
+            InGame.RunUntil(() => InGame.Click("TeamToggle") && UI.GetUI(UIID.UIID_TeamMainUI) != null);
+            Opened<TeamMainUI>(UIID.UIID_TeamMainUI);
+            Click("FindTeamToggle");
+            InGame.RunUntil(() => GameObject.Find("RecruitingTeamList/List").GetComponentsInChildren<YLScrollItem>()
+                .Any(row => row.ParasText[0].text == InGame.HeroName + "的隊伍" && row.ParasText[4].text == "all welcome"));
+            Close(UIID.UIID_TeamMainUI);
+        }
+
+        /// <summary>
         /// In a team the server forms with another leader, the task panel's follow button asks to follow the leader.
         /// </summary>
         [Fact]
