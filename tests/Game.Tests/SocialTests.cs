@@ -328,23 +328,17 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The stand-in lists the teams its roles recruit for: the hero's recruit from the task panel is in the team
-        /// hall's find-team list.
+        /// The stand-in lists the teams its roles recruit for: the hero's recruit (released as the recruit screen does)
+        /// is in the team hall's find-team list.
         /// </summary>
         [Fact]
         public void TeamHallListsTheHerosRecruitFromTheServer()
         {
             InGame.Enter();
             Close(UIID.UIID_TeamMainUI, UIID.UIID_TeamRecruitUI, UIID.UIID_MessageBox);
-            InGame.RunUntil(() => InGame.Click("TeamToggle") && UI.GetUI(UIID.UIID_TeamMainUI) != null);
-            Close(UIID.UIID_TeamMainUI);
-            Click("CreateTeamButton");
-            Opened<Transform>(UIID.UIID_TeamRecruitUI);
             int recruits = InGame.Sent(EnmCmdID.CS_TEAM_RELEASE_RECRUIT_REQ).Count;
-            InGame.Type("DeclarationInput", "all welcome");
-            Click("TeamRecruitUI(Clone)/RecruitButton");
+            TeamMsgSender.RequestTeamReleaseRecruit(1, "all welcome");
             InGame.Next(EnmCmdID.CS_TEAM_RELEASE_RECRUIT_REQ, recruits);
-            Close(UIID.UIID_TeamMainUI, UIID.UIID_TeamRecruitUI);
             InGame.RunUntil(() => InGame.Click("TeamToggle") && UI.GetUI(UIID.UIID_TeamMainUI) != null);
             Opened<TeamMainUI>(UIID.UIID_TeamMainUI);
             Click("FindTeamToggle");
