@@ -328,6 +328,26 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The stand-in lists the teams its roles recruit for: the hero's recruit (released as the recruit screen does)
+        /// is in the team hall's find-team list.
+        /// </summary>
+        [Fact]
+        public void TeamHallListsTheHerosRecruitFromTheServer()
+        {
+            InGame.Enter();
+            Close(UIID.UIID_TeamMainUI, UIID.UIID_TeamRecruitUI, UIID.UIID_MessageBox);
+            int recruits = InGame.Sent(EnmCmdID.CS_TEAM_RELEASE_RECRUIT_REQ).Count;
+            TeamMsgSender.RequestTeamReleaseRecruit(1, "all welcome");
+            InGame.Next(EnmCmdID.CS_TEAM_RELEASE_RECRUIT_REQ, recruits);
+            InGame.RunUntil(() => InGame.Click("TeamToggle") && UI.GetUI(UIID.UIID_TeamMainUI) != null);
+            Opened<TeamMainUI>(UIID.UIID_TeamMainUI);
+            Click("FindTeamToggle");
+            InGame.RunUntil(() => GameObject.Find("RecruitingTeamList/List").GetComponentsInChildren<YLScrollItem>()
+                .Any(row => row.ParasText[0].text == InGame.HeroName + "的隊伍" && row.ParasText[4].text == "all welcome"));
+            Close(UIID.UIID_TeamMainUI);
+        }
+
+        /// <summary>
         /// In a team the server forms with another leader, the task panel's follow button asks to follow the leader.
         /// </summary>
         [Fact]
@@ -626,6 +646,20 @@ namespace Game.Tests
             Assert.Contains("Board 1", boards.Select(t => t.text));
             Assert.Contains("Board 2", boards.Select(t => t.text));
             Assert.Equal(2u, InGame.Next(EnmCmdID.CS_REQ_GET_RANK_DATA, asks).stBody.stCSReqGetRankData.dwRankType);
+            Close(UIID.UIID_RankingListUI);
+        }
+
+        /// <summary>
+        /// From the start the rankings show the stand-in's level board: the roles it keeps, the hero's row among them.
+        /// </summary>
+        [Fact]
+        public void RankingsShowTheRolesTheServerKeeps()
+        {
+            InGame.Enter();
+            Close(UIID.UIID_RankingListUI);
+            ClickMenu("Button_RankingList");
+            RankingListUI ranking = Opened<RankingListUI>(UIID.UIID_RankingListUI);
+            InGame.RunUntil(() => ranking.m_RankingRecordGroup.GetComponentsInChildren<Text>().Any(t => t.name == "RoleName" && t.text == InGame.HeroName));
             Close(UIID.UIID_RankingListUI);
         }
     }
