@@ -78,6 +78,8 @@ namespace GameServer
             new int[] { 110812, 1, 2, 1 },
             // A rename card (the item the rename screen asks for).
             new int[] { 110881, 1, 1, 1 },
+            // A white chicken-feather letter (the first the stall keeper takes).
+            new int[] { 110033, 1, 1, 1 },
         };
         // What every role wears, each in the grid of its wear position (the equipment table's): item number, wear
         // position, colour, stars and the gem inlaid, with the hole (from 0) it fills; the two pieces make colour suite
@@ -854,6 +856,13 @@ namespace GameServer
                         rsp = Reply(req, EnmCmdID.CS_RES_GET_HEFU_AWARD);
                         rsp.stBody.stCSResGetHefuAward.iHaveGetItemCnt = 1;
                         rsp.stBody.stCSResGetHefuAward.iMaxGetItemCnt = 1;
+                        return rsp;
+                    case EnmCmdID.CS_CMD_REQ_CHANGE_JIMAO:
+                        // The letter the role carries is white: handed in (1) or exchanged (2), it is taken as white; the
+                        // stand-in counts none of the day's changes.
+                        rsp = Reply(req, EnmCmdID.CS_CMD_RES_CHANGE_JIMAO);
+                        rsp.stBody.stCSResChangeJiMao.iType = req.stBody.stCSReqChangeJiMao.iType;
+                        rsp.stBody.stCSResChangeJiMao.bJimaoColor = (byte)EnmColorQuality.ENM_COLOR_QUALITY_WHITE;
                         return rsp;
                 }
                 return req.stHead.dwCliSeq != 0 ? EmptyReply(req) : null;
