@@ -106,6 +106,8 @@ namespace GameServer
         // Moving to another country costs EmigrateSilver silver; a country takes EmigrateInMax movers a day.
         private const int EmigrateSilver = 500;
         private const int EmigrateInMax = 10;
+        // A new family's fund, in silver.
+        private const int FamilyFund = 100000;
         // The herb to gather on the start map (the NPC tables' gather object 60001) under its server id, beside the start.
         private const uint Herb = 60001;
         private const uint HerbID = 500001;
@@ -573,6 +575,8 @@ namespace GameServer
                         // its country's city on the map where new roles start.
                         family.bRankAward = (byte)EnmFamilyActAwardStat.ENM_FAMILY_ACT_HAS_AWARD;
                         family.iOccupyMapID = m_StartPos[0];
+                        // Its fund covers the least bid for a city (CityWarBidUI's, 10 units of 10000 silver).
+                        family.iFamilyFund = FamilyFund;
                         m_Families.Add(family);
                         m_Log.WriteLine("family {0} '{1}' created by role {2}", family.ullFamilyGID, StringUtility.UTF8BytesToString(ref family.szName), session.m_Role.ullUID);
                         return rsp;
@@ -863,6 +867,11 @@ namespace GameServer
                         rsp = Reply(req, EnmCmdID.CS_CMD_RES_CHANGE_JIMAO);
                         rsp.stBody.stCSResChangeJiMao.iType = req.stBody.stCSReqChangeJiMao.iType;
                         rsp.stBody.stCSResChangeJiMao.bJimaoColor = (byte)EnmColorQuality.ENM_COLOR_QUALITY_WHITE;
+                        return rsp;
+                    case EnmCmdID.CS_REQ_CHECK_BID_CITY_WAR:
+                        // The city asked about takes bids for its war, a day from now.
+                        rsp = Reply(req, EnmCmdID.CS_RES_CHECK_BID_CITY_WAR);
+                        rsp.stBody.stCSResCheckBidCityWar.iWarStartTime = (int)DateTimeOffset.UtcNow.AddDays(1).ToUnixTimeSeconds();
                         return rsp;
                 }
                 return req.stHead.dwCliSeq != 0 ? EmptyReply(req) : null;
