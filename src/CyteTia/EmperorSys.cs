@@ -800,7 +800,7 @@ namespace CyteTia
         /// </summary>
         private void _OnTalkActionEnrollClick(NPCActor npcActor, uint nEventID1, string strEventValue1, uint nEventID2, string strEventValue2, uint nEventID3, string strEventValue3, uint nEventID4, string strEventValue4)
         {
-            if (nEventID1 == (uint)net.ENMDialogType.ENM_DIALOG_TYPE_JOIN_EMPEROR_WAR_IN_ASSIGN_TIME)
+            if (nEventID1 == (uint)eTalkEventType.EmperorWarEnroll)
             {//报名参加洛阳太守
                 if (npcActor != null)
                 {

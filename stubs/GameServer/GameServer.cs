@@ -108,6 +108,8 @@ namespace GameServer
         private const int EmigrateInMax = 10;
         // A new family's fund, in silver.
         private const int FamilyFund = 100000;
+        // The least bid for the emperor contest, in silver.
+        private const int EmperorMinBid = 100000;
         // The herb to gather on the start map (the NPC tables' gather object 60001) under its server id, beside the start.
         private const uint Herb = 60001;
         private const uint HerbID = 500001;
@@ -872,6 +874,13 @@ namespace GameServer
                         // The city asked about takes bids for its war, a day from now.
                         rsp = Reply(req, EnmCmdID.CS_RES_CHECK_BID_CITY_WAR);
                         rsp.stBody.stCSResCheckBidCityWar.iWarStartTime = (int)DateTimeOffset.UtcNow.AddDays(1).ToUnixTimeSeconds();
+                        return rsp;
+                    case EnmCmdID.CS_REQ_CHECK_BID_EMPEROR:
+                        // The role's country may bid for the emperor contest, held a day from now, from EmperorMinBid silver.
+                        rsp = Reply(req, EnmCmdID.CS_RES_CHECK_BID_EMPEROR);
+                        rsp.stBody.stCSResCheckBidEmperor.iResult = (int)EnmBidEmperorRes.ENMERP_RES_SUCCESS;
+                        rsp.stBody.stCSResCheckBidEmperor.iBattleStartTime = (int)DateTimeOffset.UtcNow.AddDays(1).ToUnixTimeSeconds();
+                        rsp.stBody.stCSResCheckBidEmperor.iMinFund = EmperorMinBid;
                         return rsp;
                 }
                 return req.stHead.dwCliSeq != 0 ? EmptyReply(req) : null;
