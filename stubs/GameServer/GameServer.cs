@@ -80,6 +80,8 @@ namespace GameServer
             new int[] { 110812, 1, 2, 1 },
             // A rename card (the item the rename screen asks for).
             new int[] { 110881, 1, 1, 1 },
+            // A white chicken-feather letter (the first the stall keeper takes).
+            new int[] { 110033, 1, 1, 1 },
         };
         // What every role wears, each in the grid of its wear position (the equipment table's): item number, wear
         // position, colour, stars and the gem inlaid, with the hole (from 0) it fills; the two pieces make colour suite
@@ -106,6 +108,10 @@ namespace GameServer
         // Moving to another country costs EmigrateSilver silver; a country takes EmigrateInMax movers a day.
         private const int EmigrateSilver = 500;
         private const int EmigrateInMax = 10;
+        // A new family's fund, in silver.
+        private const int FamilyFund = 100000;
+        // The least bid for the emperor contest, in silver.
+        private const int EmperorMinBid = 100000;
         // The herb to gather on the start map (the NPC tables' gather object 60001) under its server id, beside the start.
         private const uint Herb = 60001;
         private const uint HerbID = 500001;
@@ -588,6 +594,8 @@ namespace GameServer
                         // its country's city on the map where new roles start.
                         family.bRankAward = (byte)EnmFamilyActAwardStat.ENM_FAMILY_ACT_HAS_AWARD;
                         family.iOccupyMapID = m_StartPos[0];
+                        // Its fund covers the least bid for a city (CityWarBidUI's, 10 units of 10000 silver).
+                        family.iFamilyFund = FamilyFund;
                         m_Families.Add(family);
                         m_Log.WriteLine("family {0} '{1}' created by role {2}", family.ullFamilyGID, StringUtility.UTF8BytesToString(ref family.szName), session.m_Role.ullUID);
                         return rsp;
@@ -1005,6 +1013,25 @@ namespace GameServer
                                 teams.astRecruitList[teams.iListCnt++] = team;
                             }
                         }
+                        return rsp;
+                    case EnmCmdID.CS_CMD_REQ_CHANGE_JIMAO:
+                        // The letter the role carries is white: handed in (1) or exchanged (2), it is taken as white; the
+                        // stand-in counts none of the day's changes.
+                        rsp = Reply(req, EnmCmdID.CS_CMD_RES_CHANGE_JIMAO);
+                        rsp.stBody.stCSResChangeJiMao.iType = req.stBody.stCSReqChangeJiMao.iType;
+                        rsp.stBody.stCSResChangeJiMao.bJimaoColor = (byte)EnmColorQuality.ENM_COLOR_QUALITY_WHITE;
+                        return rsp;
+                    case EnmCmdID.CS_REQ_CHECK_BID_CITY_WAR:
+                        // The city asked about takes bids for its war, a day from now.
+                        rsp = Reply(req, EnmCmdID.CS_RES_CHECK_BID_CITY_WAR);
+                        rsp.stBody.stCSResCheckBidCityWar.iWarStartTime = (int)DateTimeOffset.UtcNow.AddDays(1).ToUnixTimeSeconds();
+                        return rsp;
+                    case EnmCmdID.CS_REQ_CHECK_BID_EMPEROR:
+                        // The role's country may bid for the emperor contest, held a day from now, from EmperorMinBid silver.
+                        rsp = Reply(req, EnmCmdID.CS_RES_CHECK_BID_EMPEROR);
+                        rsp.stBody.stCSResCheckBidEmperor.iResult = (int)EnmBidEmperorRes.ENMERP_RES_SUCCESS;
+                        rsp.stBody.stCSResCheckBidEmperor.iBattleStartTime = (int)DateTimeOffset.UtcNow.AddDays(1).ToUnixTimeSeconds();
+                        rsp.stBody.stCSResCheckBidEmperor.iMinFund = EmperorMinBid;
                         return rsp;
                 }
                 return req.stHead.dwCliSeq != 0 ? EmptyReply(req) : null;
