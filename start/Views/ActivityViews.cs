@@ -168,7 +168,7 @@ namespace GameStart
         /// sign-in's seven days and the every-day award (each day's icon claims its day), and the online-time,
         /// level, family and country-war pages. The online, level and family pages list their awards as rows cloned
         /// from their hidden row (the panel's OnlineLevelFamilyFuli), each with its condition, item or gift icons
-        /// and claim button. The survey (type 7) has no page.
+        /// and claim button. The survey (type 7) has no page. Then the fund page (type 69).
         /// </summary>
         public static void AddWelfarePages(FuliPanel ui, GameObject go)
         {
@@ -215,6 +215,44 @@ namespace GameStart
             ui.m_btnWarFuli = Btn("GetButton", war, ui.OnClickGetCountryWarFuli);
             ui.m_texWarFuli = Label("Text", ui.m_btnWarFuli.gameObject);
             Btn("JoinButton", war, ui.OnClickJoinCountyWar);
+            System.Array.Resize(ref ui.m_goFuliPanels, (int)pelnelix.BenefitTabType.BENEFIT_TYPE_FUND);
+            ui.m_goFuliPanels[ui.m_goFuliPanels.Length - 1] = PCUserFuliPage(ui.m_fuliContent);
+        }
+
+        /// <summary>
+        /// The welfare panel's fund page (type 69, the slot of its type less one; its tab's dot is PCUserFuliSystem's):
+        /// the PC account rewards. Not bound: the text and the bind button; bound: the bind award's gold, the bound
+        /// account, its claim button, and the awards the server lists, a row each (name, condition, item, claim).
+        /// </summary>
+        static GameObject PCUserFuliPage(GameObject parent)
+        {
+            GameObject page = Node("PCUserFuliPanel", parent, false);
+            PCUserFuliUI ui = page.AddComponent<PCUserFuliUI>();
+            ui.m_NoBind = Node("NoBind", page);
+            ui.m_NoBindDescText = Label("Desc", ui.m_NoBind);
+            Btn("BindButton", ui.m_NoBind, ui.OnClickBindPcAccount);
+            ui.m_HasBind = Node("HasBind", page);
+            ui.m_BindAwardMoney = Label("AwardMoney", ui.m_HasBind);
+            ui.m_BindQQ = Label("BindQQ", ui.m_HasBind);
+            ui.m_GetBtn = Btn("GetButton", ui.m_HasBind, ui.OnGetBindMoney);
+            ui.m_GetBtnText = Label("Text", ui.m_GetBtn.gameObject);
+            GameObject list = Node("AwardList", ui.m_HasBind);
+            ui.m_ScrollAward = list.AddComponent<DynamicScrollContent>();
+            ui.m_ScrollAward.m_ScrollRect = list.AddComponent<ScrollRect>();
+            ui.m_ScrollAward.m_ViewPortRectTrans = Node("ViewPort", list).GetComponent<RectTransform>();
+            ui.m_ScrollAward.m_ViewPortRectTrans.sizeDelta = new Vector2(600f, 600f);
+            ui.m_ScrollAward.m_ContentRoot = Node("Content", ui.m_ScrollAward.m_ViewPortRectTrans.gameObject).GetComponent<RectTransform>();
+            ui.m_ScrollAward.m_ContentRoot.gameObject.AddComponent<VerticalLayoutGroup>();
+            ui.m_ScrollAward.m_ScrollRect.content = ui.m_ScrollAward.m_ContentRoot;
+            GameObject row = ui.m_ScrollAward.m_ItemTemplate = Node("Award", ui.m_ScrollAward.m_ContentRoot.gameObject);
+            row.AddComponent<LayoutElement>().preferredHeight = 100f;
+            PcUserFuliItem award = row.AddComponent<PcUserFuliItem>();
+            award.m_texName = Label("Name", row);
+            award.m_Condition = Label("Condition", row);
+            award.m_AwardItems = new TelvoVex[] { Icon("Icon", row) };
+            award.m_BtnGet = Btn("GetButton", row, award.OnClickGet);
+            award.m_BtnText = Label("Text", award.m_BtnGet.gameObject);
+            return page;
         }
 
         /// <summary>One award of a welfare list: its condition, item icon or gift icons, and claim button.</summary>

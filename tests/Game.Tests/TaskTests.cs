@@ -555,6 +555,49 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The welfare panel's fund tab shows the PC account rewards of a bound account: the bind award's gold and
+        /// the awards of the server's list by their table rows; the bind award's button claims it.
+        /// </summary>
+        [Fact]
+        public void WelfareFundTabShowsThePCAccountRewardsAndClaimsTheBindAward()
+        {
+            InGame.Enter();
+            InGame.Deliver(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_LIST, body =>
+            {
+                body.stCSNotifyBenefitTabList.iTabCnt = 1;
+                body.stCSNotifyBenefitTabList.abTabTypeList[0] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_FUND;
+            });
+            // The bind state asks for the awards again: its answer comes before the awards below.
+            CSResGetXGameBenefitStat asked = PCUserFuliSystem.Instance.m_AllStateInfo;
+            InGame.Deliver(EnmCmdID.CS_RES_GET_XGAME_BIND_STAT, body => body.stCSResGetXGameBindStat.bBindStat = 1);
+            InGame.RunUntil(() => PCUserFuliSystem.Instance.m_AllStateInfo != asked);
+            InGame.Deliver(EnmCmdID.CS_RES_GET_XGAME_BENEFIT_STAT, body =>
+            {
+                CSResGetXGameBenefitStat awards = body.stCSResGetXGameBenefitStat;
+                awards.llReturnBindGold = 500;
+                for (byte act = 1; act <= 2; act++)
+                {
+                    awards.astBenefitStat[awards.bActNum++].bActNo = act;
+                }
+            });
+            ClickMenu("Button_Fuli");
+            InGame.RunUntil(() => InGame.Click("FuliPanel(Clone)/Tabs/69"));
+            PCUserFuliUI page = UI.GetUI(UIID.UIID_FuliPanel).GetComponentInChildren<PCUserFuliUI>();
+            InGame.RunUntil(() => page.m_BindAwardMoney.text == "500", 5);
+            Assert.False(page.m_NoBind.activeSelf);
+            Assert.Equal(new[] { "Award 2" }, page.GetComponentsInChildren<PcUserFuliItem>().Select(row => row.m_texName.text));
+            int claimed = InGame.Sent(EnmCmdID.CS_REQ_GET_XGAME_BENEFIT_AWARD).Count;
+            Click("PCUserFuliPanel/HasBind/GetButton");
+            Assert.Equal(1, InGame.Next(EnmCmdID.CS_REQ_GET_XGAME_BENEFIT_AWARD, claimed).stBody.stCSReqGetXGameBenefitAward.bActNo);
+            Click("FuliPanel(Clone)/CloseButton");
+            InGame.Deliver(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_LIST, body =>
+            {
+                body.stCSNotifyBenefitTabList.iTabCnt = 1;
+                body.stCSNotifyBenefitTabList.abTabTypeList[0] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_TJBD_ACT;
+            });
+        }
+
+        /// <summary>
         /// The server's notice of a returning player's events opens them from the menu bar's events at the first
         /// the server opened, the daily gifts: the finished gift's button claims it by its number, and a gift not
         /// yet finished has none.
