@@ -60,6 +60,9 @@ namespace GameServer
         private const long Silver = 1000000;
         // The world's level seal: the level roles may reach until it breaks.
         private const int LevelSealLevel = 60;
+        // The PC account's bind award in bind gold, and its award (act) not yet reached; those before it are due.
+        private const long PCBindGold = 100;
+        private const byte PCAwardNotReached = 3;
         // Open grids of the bag (the first two pages; the third is shown locked) and of the warehouse.
         private const int OpenBagSlots = 32;
         private const int LockedBagSlots = 16;
@@ -124,6 +127,8 @@ namespace GameServer
             public NetworkStream m_Stream;
             public int m_MapID;
             public bool m_InSight;
+            // The role logs in again (its second or later login here): a returning role.
+            public bool m_Returning;
         }
 
         /// <summary>Each request as it was decoded, on the connection's thread (for tests in the same process).</summary>
@@ -139,6 +144,11 @@ namespace GameServer
         private readonly List<ClientFamilyInfo> m_Families = new List<ClientFamilyInfo>();
         // The roles that have cancelled their transformation.
         private readonly HashSet<ulong> m_Untransformed = new HashSet<ulong>();
+        // The PC account awards each role has claimed (role, award).
+        private readonly HashSet<Tuple<ulong, byte>> m_PCAwardsClaimed = new HashSet<Tuple<ulong, byte>>();
+        // The roles that have logged in; one logging in again is a returning role. The returning gifts each has claimed.
+        private readonly HashSet<ulong> m_LoggedIn = new HashSet<ulong>();
+        private readonly HashSet<Tuple<ulong, int>> m_ReturnGiftsClaimed = new HashSet<Tuple<ulong, int>>();
         private readonly List<Session> m_Sessions = new List<Session>();
         private ulong m_LastRoleID;
         private readonly Random m_Random = new Random();
@@ -304,8 +314,26 @@ namespace GameServer
                     Write(stream, SgzCityStatus());
                     Write(stream, BeginnerSignin());
                     Write(stream, HerbInSight());
+                    if (session.m_Returning)
+                    {
+                        // A returning role's events (8441): the daily gifts.
+                        CSPKG events = Notify(EnmCmdID.CS_NOTIFY_BACKFLOW_ACT_INFO);
+                        ReturnGifts(events.stBody.stCSNotifyBackflowActInfo, session);
+                        Write(stream, events);
+                    }
                     break;
-                case EnmCmdID.CS_CMD_RES_ACCEPT_TASK:
+                case EnmCmdID.CS_RES_GET_BACKFLOW_ACT_AWARD:
+                    // The daily gifts again (14303), the one claimed now claimed.
+                    if (rsp.stBody.stCSResGetBackflowActAward.iResult != 0)
+                    {
+                        break;
+                    }
+                    CSPKG gifts = Notify(EnmCmdID.CS_NOTIFY_BACKFLOW_ACT_INFO_UPDATE);
+                    gifts.stBody.stCSNotifyBackflowActInfoUpdate.bActNo = (byte)EnmBackflowActNo.ENM_BACKFLOW_ACT_DAILY_AWARD;
+                    ReturnGifts(gifts.stBody.stCSNotifyBackflowActInfoUpdate.stActInfo, session);
+                    gifts.stBody.stCSNotifyBackflowActInfoUpdate.stActAttr = gifts.stBody.stCSNotifyBackflowActInfoUpdate.stActInfo.astActList[0];
+                    Write(stream, gifts);
+                    break;
                     // The tasks are talk tasks: taken, each is done and waits to be handed in.
                     Write(stream, TaskDone(rsp.stBody.stCSResponseAcceptTask.stTaskInfo.iTaskID));
                     break;
@@ -344,6 +372,10 @@ namespace GameServer
                     Attr(renamed.stBody.stCSNotifyActorProp.stActorProp, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME).sValue =
                         StringUtility.StringToUTF8Bytes(StringUtility.UTF8BytesToString(ref session.m_Role.szRolename));
                     Write(stream, renamed);
+                    break;
+                case EnmCmdID.CS_RES_GET_XGAME_BENEFIT_AWARD:
+                    // The PC account awards again, the one claimed now claimed.
+                    Write(stream, PCAwards(Notify(EnmCmdID.CS_RES_GET_XGAME_BENEFIT_STAT), session));
                     break;
                 case EnmCmdID.CS_NOTIFY_JOIN_FAMILY:
                     Write(stream, HeldCity(session, rsp.stBody.stCSNotifyJoinFamily.stFamilyInfo));
@@ -447,6 +479,7 @@ namespace GameServer
                         rsp.stBody.stCSResRoleLogin.iCurrCountryID = role.bCountryID;
                         rsp.stBody.stCSResRoleLogin.dwPWorldID = 0;
                         session.m_Role = role;
+                        session.m_Returning = !m_LoggedIn.Add(role.ullUID);
                         return rsp;
                     case EnmCmdID.CS_REQ_GET_RANDOM_NAME:
                         rsp = Reply(req, EnmCmdID.CS_RES_GET_RANDOM_NAME);
@@ -849,6 +882,35 @@ namespace GameServer
                         return LookOtherPlayer(req);
                     case EnmCmdID.CS_REQ_INVITE_ENGAGE:
                         return InviteEngage(req, session);
+                    case EnmCmdID.CS_REQ_GET_XGAME_BIND_STAT:
+                        // Every account counts as bound to a PC account.
+                        rsp = Reply(req, EnmCmdID.CS_RES_GET_XGAME_BIND_STAT);
+                        rsp.stBody.stCSResGetXGameBindStat.bBindStat = 1;
+                        return rsp;
+                    case EnmCmdID.CS_REQ_GET_XGAME_BENEFIT_STAT:
+                        return PCAwards(Reply(req, EnmCmdID.CS_RES_GET_XGAME_BENEFIT_STAT), session);
+                    case EnmCmdID.CS_REQ_GET_XGAME_BENEFIT_AWARD:
+                        // A due PC account award, claimed.
+                        byte pcAward = req.stBody.stCSReqGetXGameBenefitAward.bActNo;
+                        if (session.m_Role != null && pcAward < PCAwardNotReached)
+                        {
+                            m_PCAwardsClaimed.Add(Tuple.Create(session.m_Role.ullUID, pcAward));
+                        }
+                        return Reply(req, EnmCmdID.CS_RES_GET_XGAME_BENEFIT_AWARD);
+                    case EnmCmdID.CS_REQ_GET_BACKFLOW_ACT_AWARD:
+                        // A finished daily gift of a returning role, claimed.
+                        CSReqGetBackflowActAward returnGift = req.stBody.stCSReqGetBackflowActAward;
+                        rsp = Reply(req, EnmCmdID.CS_RES_GET_BACKFLOW_ACT_AWARD);
+                        rsp.stBody.stCSResGetBackflowActAward.bActNo = returnGift.bActNo;
+                        rsp.stBody.stCSResGetBackflowActAward.iActParam = returnGift.iActParam;
+                        bool finished = session.m_Returning && returnGift.bActNo == (byte)EnmBackflowActNo.ENM_BACKFLOW_ACT_DAILY_AWARD
+                            && returnGift.iActParam == 1;
+                        rsp.stBody.stCSResGetBackflowActAward.iResult = finished ? 0 : 1;
+                        if (finished)
+                        {
+                            m_ReturnGiftsClaimed.Add(Tuple.Create(session.m_Role.ullUID, returnGift.iActParam));
+                        }
+                        return rsp;
                     case EnmCmdID.CS_REQ_GET_HEFU_AWARD:
                         // The merge's award, claimed: its one claim used.
                         rsp = Reply(req, EnmCmdID.CS_RES_GET_HEFU_AWARD);
@@ -1159,7 +1221,8 @@ namespace GameServer
 
         /// <summary>
         /// The welfare panel's tabs (8402): the daily sign-in's (the first, shown on opening), the online time's,
-        /// the level's, the treasure-bag exchange's, the level seal's and the newest activities'.
+        /// the level's, the treasure-bag exchange's, the level seal's, the newest activities' and the fund's (the PC
+        /// account rewards).
         /// </summary>
         private static CSPKG BenefitTabs()
         {
@@ -1171,6 +1234,7 @@ namespace GameServer
             tabs.abTabTypeList[tabs.iTabCnt++] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_TJBD_ACT;
             tabs.abTabTypeList[tabs.iTabCnt++] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_LEVEL_SEAL;
             tabs.abTabTypeList[tabs.iTabCnt++] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_NEWEST;
+            tabs.abTabTypeList[tabs.iTabCnt++] = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_FUND;
             return notify;
         }
 
@@ -1224,6 +1288,45 @@ namespace GameServer
             seal.nAwardItemCnt = 1;
             seal.iGiftShowID = 2;
             return notify;
+        }
+
+        /// <summary>
+        /// The PC account awards of the role of session (9323): the bind award (act 1, PCBindGold bind gold) and act 2
+        /// of the client's c_PCUserBene table due (state 0) unless claimed (1), act 3 not reached (2); the bound
+        /// account is the player's id.
+        /// </summary>
+        private CSPKG PCAwards(CSPKG rsp, Session session)
+        {
+            CSResGetXGameBenefitStat awards = rsp.stBody.stCSResGetXGameBenefitStat;
+            awards.llReturnBindGold = PCBindGold;
+            awards.ullBindQQ = (ulong)session.m_PlayerID;
+            for (byte act = 1; act <= PCAwardNotReached; act++)
+            {
+                XGameBenefitStat award = awards.astBenefitStat[awards.bActNum++];
+                award.bActNo = act;
+                award.bGetStat = (byte)(act == PCAwardNotReached ? 2
+                    : session.m_Role != null && m_PCAwardsClaimed.Contains(Tuple.Create(session.m_Role.ullUID, act)) ? 1 : 0);
+            }
+            return rsp;
+        }
+
+        /// <summary>
+        /// A returning role's events: for a week, the daily gifts (open), gifts 1 and 2 of the client's
+        /// c_backflow_daily_award_conf table, the first finished (claimed once the role has claimed it), the second not.
+        /// </summary>
+        private void ReturnGifts(CSNotifyBackflowActInfo info, Session session)
+        {
+            info.iActLeftTime = 7 * 86400;
+            info.bActCnt = 1;
+            info.astActList[0].bActNo = (byte)EnmBackflowActNo.ENM_BACKFLOW_ACT_DAILY_AWARD;
+            info.astActList[0].bActStatus = 1;
+            for (int gift = 1; gift <= 2; gift++)
+            {
+                BackflowDailyAwardItem item = info.stDailyAwardAct.astDailyAwardItemList[info.stDailyAwardAct.bItemCnt++];
+                item.iSeq = gift;
+                item.bIsFinished = (byte)(gift == 1 ? 1 : 0);
+                item.bIsAwarded = (byte)(m_ReturnGiftsClaimed.Contains(Tuple.Create(session.m_Role.ullUID, gift)) ? 1 : 0);
+            }
         }
 
         /// <summary>The key of a welfare award of that type: its day, minutes, level or the seal's level.</summary>
