@@ -108,6 +108,9 @@ namespace GameServer
         // Moving to another country costs EmigrateSilver silver; a country takes EmigrateInMax movers a day.
         private const int EmigrateSilver = 500;
         private const int EmigrateInMax = 10;
+        // The national convoy: a role may run ConvoyRunsADay silver cars a day, each for ConvoyFeeSilver silver.
+        private const int ConvoyRunsADay = 3;
+        private const uint ConvoyFeeSilver = 1000;
         // A new family's fund, in silver.
         private const int FamilyFund = 100000;
         // The least bid for the emperor contest, in silver.
@@ -546,6 +549,13 @@ namespace GameServer
                         rsp.stBody.stCSResGetHuangBangTask.iTaskID = BoardTask;
                         rsp.stBody.stCSResGetHuangBangTask.bColor = (byte)ENMTaskColor.ENM_TASK_COLOR_WHITE;
                         rsp.stBody.stCSResGetHuangBangTask.bCurrStep = 1;
+                        return rsp;
+                    case EnmCmdID.CS_CARRY_REQ_GET_COUNTRY_CARRY_INFO:
+                        // The convoy is open to every role, none of today's runs done (the applying is only logged).
+                        rsp = Reply(req, EnmCmdID.CS_CARRY_RES_GET_COUNTRY_CARRY_INFO);
+                        rsp.stBody.stCSResGetCountryCarryInfo.bCanJoin = 1;
+                        rsp.stBody.stCSResGetCountryCarryInfo.iMaxApplyNumOneday = ConvoyRunsADay;
+                        rsp.stBody.stCSResGetCountryCarryInfo.dwFeeSilver = ConvoyFeeSilver;
                         return rsp;
                     case EnmCmdID.CS_REQ_SPEAK:
                         // The only listener on the channel is the speaker: the speech comes back to it.
