@@ -665,13 +665,18 @@ namespace Game.Tests
 
         /// <summary>
         /// The national convoy's start puts its button on the main screen, which opens the convoy; join, once
-        /// confirmed, applies for a car when the run is free, and sends nothing when its fee is more than the hero
-        /// holds.
+        /// confirmed, applies for a car when the run is free (or at the stand-in's fee), and sends nothing when its
+        /// fee is more than the hero holds.
         /// </summary>
         [Fact]
         public void ConvoyJoinsAFreeRunAndNotOneTheHeroCannotPay()
         {
             InGame.Enter();
+            // The stand-in answers each info request of the game's; the test's own state goes in once all are in.
+            int answers = 0;
+            int asked = InGame.Sent(EnmCmdID.CS_CARRY_REQ_GET_COUNTRY_CARRY_INFO).Count;
+            MsgProcessCallback counted = (result, msg) => answers++;
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_CARRY_RES_GET_COUNTRY_CARRY_INFO, counted);
             InGame.Deliver(EnmCmdID.CS_CARRY_NOTIFY_COUNTRY_CARRY_START, body => { });
             InGame.RunUntil(() => GameObject.Find("ConveyButton") != null);
             ConvoyInfo(0);
@@ -683,6 +688,7 @@ namespace Game.Tests
             Assert.True(InGame.Click("MessageBox(Clone)/OKButton"));
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_CARRY_REQ_APPLY_SILVERCAR).Count > before);
 
+            InGame.RunUntil(() => answers - 1 >= InGame.Sent(EnmCmdID.CS_CARRY_REQ_GET_COUNTRY_CARRY_INFO).Count - asked);
             ConvoyInfo(2000000);
             Frames(2);
             before = InGame.Sent(EnmCmdID.CS_CARRY_REQ_APPLY_SILVERCAR).Count;
@@ -692,6 +698,7 @@ namespace Game.Tests
             Frames(2);
             Assert.Equal(before, InGame.Sent(EnmCmdID.CS_CARRY_REQ_APPLY_SILVERCAR).Count);
             UI.DestroyUI(UIID.UIID_CountryConveyUI);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_CARRY_RES_GET_COUNTRY_CARRY_INFO, counted);
             InGame.Deliver(EnmCmdID.CS_CARRY_NOTIFY_COUNTRY_CARRY_STOP, body => body.stCSNotifyCountryCarryStop.bIsRemoveBatton = 1);
         }
 
