@@ -309,7 +309,9 @@ namespace GameServer
                     Write(stream, ActorProp(session));
                     if (!m_Untransformed.Contains(session.m_Role.ullUID))
                     {
-                        Write(stream, Transform(Notify(EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR), session, Transformation));
+                        CSPKG transformed = Notify(EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR);
+                        HeroAttr(transformed, session, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_TRANS_ID).iValue = Transformation;
+                        Write(stream, transformed);
                     }
                     Write(stream, TaskInfo());
                     Write(stream, MemberGifts());
@@ -362,8 +364,7 @@ namespace GameServer
                 case EnmCmdID.CS_CMD_RES_COMMIT_TASK:
                     // A handed-in task's exp raises the role a level: the hero's new level (1034).
                     CSPKG levelUp = Notify(EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR);
-                    levelUp.stBody.stCSNotifyActorProp.dwPlayerID = (uint)session.m_PlayerID;
-                    Attr(levelUp.stBody.stCSNotifyActorProp.stActorProp, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL).iValue = ++session.m_Role.iLevel;
+                    HeroAttr(levelUp, session, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL).iValue = ++session.m_Role.iLevel;
                     Write(stream, levelUp);
                     break;
                 case EnmCmdID.CS_CMD_NOTIFY_GATHER_OBJ:
@@ -372,26 +373,12 @@ namespace GameServer
                     finished.stBody.stCSNotifyFinishedGatherObj.m_unPlayerID = rsp.stBody.stCSNotifyPlayerGatherObj.m_unPlayerID;
                     CSPKG gone = Notify(EnmCmdID.CS_CMD_NOTIFY_GATHER_OBJ_DIE);
                     gone.stBody.stCSNotifyGatherObjDie.m_unGatherObjID = rsp.stBody.stCSNotifyPlayerGatherObj.m_unGatherObjID;
-                    System.Threading.Tasks.Task.Delay((int)GatherMilliseconds).ContinueWith(delay =>
-                    {
-                        try
-                        {
-                            Write(stream, finished);
-                            Write(stream, gone);
-                        }
-                        catch (IOException)
-                        {
-                        }
-                        catch (ObjectDisposedException)
-                        {
-                        }
-                    });
+                    System.Threading.Tasks.Task.Delay((int)GatherMilliseconds).ContinueWith(delay => WriteIfOpen(stream, finished, gone));
                     break;
                 case EnmCmdID.CS_RES_CHG_ROLE_NAME:
                     // The hero's new name (1034).
                     CSPKG renamed = Notify(EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR);
-                    renamed.stBody.stCSNotifyActorProp.dwPlayerID = (uint)session.m_PlayerID;
-                    Attr(renamed.stBody.stCSNotifyActorProp.stActorProp, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME).sValue =
+                    HeroAttr(renamed, session, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME).sValue =
                         StringUtility.StringToUTF8Bytes(StringUtility.UTF8BytesToString(ref session.m_Role.szRolename));
                     Write(stream, renamed);
                     break;
@@ -900,7 +887,9 @@ namespace GameServer
                             return null;
                         }
                         m_Untransformed.Add(session.m_Role.ullUID);
-                        return Transform(Reply(req, EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR), session, 0);
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_PROPERTY_ACTOR);
+                        HeroAttr(rsp, session, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_TRANS_ID).iValue = 0;
+                        return rsp;
                     case EnmCmdID.CS_REQ_OPEN_HEFU_PANEL:
                         // The servers are merged (2); items 10001 and 10002 to be had once, not yet claimed.
                         rsp = Reply(req, EnmCmdID.CS_RES_OPEN_HEFU_PANEL);
@@ -1121,7 +1110,7 @@ namespace GameServer
             lock (m_Lock)
             {
                 session.m_InSight = true;
-                others = m_Sessions.FindAll(other => other != session && other.m_InSight && other.m_MapID == session.m_MapID);
+                others = OthersInSight(session);
             }
             foreach (Session other in others)
             {
@@ -1136,11 +1125,11 @@ namespace GameServer
             List<Session> others;
             lock (m_Lock)
             {
-                others = m_Sessions.FindAll(other => other != session && other.m_InSight && other.m_MapID == session.m_MapID);
                 if (!session.m_InSight)
                 {
                     return;
                 }
+                others = OthersInSight(session);
                 session.m_InSight = false;
             }
             CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_ACTOR_LEAVE_MAP);
@@ -1148,16 +1137,31 @@ namespace GameServer
             notify.stBody.stCSNotifyActorLeaveMap.aiActor[0] = session.m_PlayerID;
             foreach (Session other in others)
             {
-                try
+                WriteIfOpen(other.m_Stream, notify);
+            }
+        }
+
+        /// <summary>The sessions other than session whose roles are in sight on its map (under m_Lock).</summary>
+        private List<Session> OthersInSight(Session session)
+        {
+            return m_Sessions.FindAll(other => other != session && other.m_InSight && other.m_MapID == session.m_MapID);
+        }
+
+        /// <summary>Writes the packets to a connection that may have closed meanwhile; a closed one takes none.</summary>
+        private void WriteIfOpen(NetworkStream stream, params CSPKG[] packets)
+        {
+            try
+            {
+                foreach (CSPKG packet in packets)
                 {
-                    Write(other.m_Stream, notify);
+                    Write(stream, packet);
                 }
-                catch (IOException)
-                {
-                }
-                catch (ObjectDisposedException)
-                {
-                }
+            }
+            catch (IOException)
+            {
+            }
+            catch (ObjectDisposedException)
+            {
             }
         }
 
@@ -1184,11 +1188,7 @@ namespace GameServer
         private CSPKG LookOtherPlayer(CSPKG req)
         {
             CSReqLookOtherPlayer look = req.stBody.stCSReqLookOtherPlayer;
-            RoleListBriefData role = null;
-            foreach (List<RoleListBriefData> roles in m_Roles.Values)
-            {
-                role = role ?? roles.Find(r => r.ullUID == look.ullRoleID);
-            }
+            RoleListBriefData role = RoleByID(look.ullRoleID);
             if (role == null)
             {
                 return null;
@@ -1698,16 +1698,6 @@ namespace GameServer
         }
 
         /// <summary>
-        /// pkg carrying the hero's transformation (1034, its attribute ACTOR_BASE_ATTR_INT_TRANS_ID): transID, or 0 for none.
-        /// </summary>
-        private static CSPKG Transform(CSPKG pkg, Session session, int transID)
-        {
-            pkg.stBody.stCSNotifyActorProp.dwPlayerID = (uint)session.m_PlayerID;
-            Attr(pkg.stBody.stCSNotifyActorProp.stActorProp, MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_TRANS_ID).iValue = transID;
-            return pkg;
-        }
-
-        /// <summary>
         /// The family cup's status (11010), as a role entering the game is told it: families are applying.
         /// </summary>
         private static CSPKG FamilyCupStatus()
@@ -1765,6 +1755,15 @@ namespace GameServer
             notify.stBody.stCSNotifySgzCityStatus.astCityStatus[0].iCityID = SgzCity;
             notify.stBody.stCSNotifySgzCityStatus.astCityStatus[0].bStatus = 1;
             return notify;
+        }
+
+        /// <summary>
+        /// The value of the next attribute of pkg, the hero's change (1034) of the role of session, keyed by key.
+        /// </summary>
+        private static ActorBaseAttrValue HeroAttr(CSPKG pkg, Session session, int key)
+        {
+            pkg.stBody.stCSNotifyActorProp.dwPlayerID = (uint)session.m_PlayerID;
+            return Attr(pkg.stBody.stCSNotifyActorProp.stActorProp, key);
         }
 
         /// <summary>
