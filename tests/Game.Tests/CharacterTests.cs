@@ -5,6 +5,7 @@ using net;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static Game.Tests.Player;
 
 namespace Game.Tests
 {
@@ -464,20 +465,7 @@ namespace Game.Tests
         public void InnkeepersOptionPreviewsTheClasses()
         {
             InGame.Enter();
-            int id = GameKernel.Get<INPCManager>(EServiceType.NPCManager).GetNPCsByNumber(50139).First();
-            SceneActor innkeeper = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetActorByID(id);
-            System.Diagnostics.Stopwatch tapped = new System.Diagnostics.Stopwatch();
-            InGame.RunUntil(() =>
-            {
-                // The hero takes a tap once a second until it walks up and talks.
-                if (!tapped.IsRunning || tapped.ElapsedMilliseconds > 1000)
-                {
-                    HeroPick.GetInstance().SelectTarget(innkeeper.gameObject, true, false);
-                    tapped.Restart();
-                }
-                return UI.GetUI(UIID.UIID_NPCDialog) != null && UI.GetUI(UIID.UIID_NPCDialog).activeInHierarchy;
-            });
-            NPCDialog dialog = UI.GetUI<NPCDialog>(UIID.UIID_NPCDialog);
+            NPCDialog dialog = TalkTo(50139);
             int option = System.Array.FindIndex(dialog.m_ActionBtnTexts, label => label.gameObject.activeInHierarchy && label.text == "Class preview");
             EquipJobDisplayUI preview = Open<EquipJobDisplayUI>("ActionButton" + (option + 1), UIID.UIID_EquipJobDisplay);
             Assert.Contains(preview.m_EquipJobNameText.text, new[] { "Longsword", "Fan", "Broadsword", "Bow", "Spear" });

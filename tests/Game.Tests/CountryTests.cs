@@ -6,6 +6,7 @@ using CyteTia.Framework;
 using net;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Player;
 
 namespace Game.Tests
 {
@@ -497,27 +498,6 @@ namespace Game.Tests
             }
         }
 
-        /// <summary>The hero walks to the start map's NPC of that number and picks the option of that label.</summary>
-        static void TalkTo(uint npcNo, string option)
-        {
-            InGame.Enter();
-            int id = GameKernel.Get<INPCManager>(EServiceType.NPCManager).GetNPCsByNumber(npcNo).First();
-            SceneActor npc = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetActorByID(id);
-            // The hero takes no tap just after entering the world: the player taps again each second until it does.
-            NPCDialog dialog = null;
-            System.Diagnostics.Stopwatch watch = new System.Diagnostics.Stopwatch();
-            InGame.RunUntil(() =>
-            {
-                if (!watch.IsRunning || watch.ElapsedMilliseconds > 1000)
-                {
-                    HeroPick.GetInstance().SelectTarget(npc.gameObject, true, false);
-                    watch.Restart();
-                }
-                return (dialog = UI.GetUI<NPCDialog>(UIID.UIID_NPCDialog)) != null && dialog.gameObject.activeInHierarchy;
-            });
-            Press(dialog.m_ActionBtnGameObjs[Array.FindIndex(dialog.m_ActionBtnTexts, label => label.text == option)]);
-        }
-
         /// <summary>
         /// The governor's enrollment asks the server whether the hero's country may bid for the emperor contest; the
         /// stand-in lets it, which opens the bid screen.
@@ -526,7 +506,8 @@ namespace Game.Tests
         public void EmperorEnrollAtTheGovernorOpensTheBid()
         {
             int before = InGame.Sent(EnmCmdID.CS_REQ_CHECK_BID_EMPEROR).Count;
-            TalkTo(EmperorSys.NPCNO_LUO_YANG_TAI_SHOU, "Enroll in the contest");
+            InGame.Enter();
+            ClickAction(TalkTo(EmperorSys.NPCNO_LUO_YANG_TAI_SHOU), "Enroll in the contest");
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_EMPEROR_BID) != null);
             Assert.Equal(before + 1, InGame.Sent(EnmCmdID.CS_REQ_CHECK_BID_EMPEROR).Count);
             UI.DestroyUI(UIID.UIID_EMPEROR_BID);
@@ -541,7 +522,8 @@ namespace Game.Tests
         [Fact]
         public void EmigrateMovesToTheChosenCountryAndNotToItsOwn()
         {
-            TalkTo(50160, "Emigrate");
+            InGame.Enter();
+            ClickAction(TalkTo(50160), "Emigrate");
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_EmigrateUI) != null && GameObject.Find("Country2/m_LimitText").GetComponent<UnityEngine.UI.Text>().text == "0/10人");
             Assert.Equal("500", GameObject.Find("Country2/m_SelectText").GetComponent<UnityEngine.UI.Text>().text);
             Assert.Null(GameObject.Find("Country1/m_SelectBtn"));

@@ -201,6 +201,35 @@ namespace Game.Tests
             }
             Click(name);
         }
+
+        /// <summary>
+        /// A tap on the NPC of that number: the hero walks up to it and its talk tree opens. Just after entering
+        /// the world the hero takes no tap yet, so the player taps again each second until it does.
+        /// </summary>
+        public static NPCDialog TalkTo(uint npcNo)
+        {
+            int id = GameKernel.Get<INPCManager>(EServiceType.NPCManager).GetNPCsByNumber(npcNo).First();
+            SceneActor npc = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetActorByID(id);
+            Stopwatch watch = new Stopwatch();
+            InGame.RunUntil(() =>
+            {
+                if (!watch.IsRunning || watch.ElapsedMilliseconds > 1000)
+                {
+                    HeroPick.GetInstance().SelectTarget(npc.gameObject, true, false);
+                    watch.Restart();
+                }
+                return UI.GetUI<NPCDialog>(UIID.UIID_NPCDialog) != null && UI.GetUI(UIID.UIID_NPCDialog).activeInHierarchy;
+            });
+            return Opened<NPCDialog>(UIID.UIID_NPCDialog);
+        }
+
+        /// <summary>Clicks the dialog's action button whose text that is.</summary>
+        public static void ClickAction(NPCDialog dialog, string text)
+        {
+            int index = Array.FindIndex(dialog.m_ActionBtnTexts, label => label.gameObject.activeInHierarchy && label.text == text);
+            Assert.True(index >= 0, text);
+            Click("ActionButton" + (index + 1));
+        }
     }
 
     /// <summary>
