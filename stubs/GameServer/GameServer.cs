@@ -118,6 +118,8 @@ namespace GameServer
         private const int FamilyFund = 100000;
         // The least bid for the emperor contest, in silver.
         private const int EmperorMinBid = 100000;
+        // A declared war lasts WarSeconds; then the defender, whom nobody has taken anything from, wins.
+        private const int WarSeconds = 20;
         // The herb to gather on the start map (the NPC tables' gather object 60001) under its server id, beside the start.
         private const uint Herb = 60001;
         private const uint HerbID = 500001;
@@ -155,6 +157,8 @@ namespace GameServer
         private readonly Dictionary<string, int> m_Players = new Dictionary<string, int>();
         private readonly Dictionary<int, List<RoleListBriefData>> m_Roles = new Dictionary<int, List<RoleListBriefData>>();
         private readonly List<ClientFamilyInfo> m_Families = new List<ClientFamilyInfo>();
+        // The war on (its attacker, defender and start), none when null.
+        private SimpleWarInfo m_War;
         // The roles that have cancelled their transformation.
         private readonly HashSet<ulong> m_Untransformed = new HashSet<ulong>();
         // The PC account awards each role has claimed (role, award).
@@ -385,6 +389,14 @@ namespace GameServer
                 case EnmCmdID.CS_RES_GET_XGAME_BENEFIT_AWARD:
                     // The PC account awards again, the one claimed now claimed.
                     Write(stream, PCAwards(Notify(EnmCmdID.CS_RES_GET_XGAME_BENEFIT_STAT), session));
+                    break;
+                case EnmCmdID.CS_RES_LAUNCH_WAR:
+                    if (rsp.stBody.stCSResLaunchWar.iResult == 0)
+                    {
+                        // The war begins; after WarSeconds it ends, the defender holding.
+                        TellWar(1);
+                        System.Threading.Tasks.Task.Delay(WarSeconds * 1000).ContinueWith(delay => TellWar(2));
+                    }
                     break;
                 case EnmCmdID.CS_NOTIFY_JOIN_FAMILY:
                     Write(stream, HeldCity(session, rsp.stBody.stCSNotifyJoinFamily.stFamilyInfo));
@@ -720,13 +732,38 @@ namespace GameServer
                     case EnmCmdID.CS_COUNTRY_REQ_GET_COUNTRY_INFO:
                         return Country(req, session);
                     case EnmCmdID.CS_REQ_WAR_COUNTRY_STATE:
-                        // No war is on or planned: every country may be attacked.
+                        // With no war on every country may be attacked (0); with one on, to the asker's country its
+                        // enemy shows the war declared (2) and the others that the country has one (5), and to
+                        // another country the war's two sides show that they are at war (3).
                         rsp = Reply(req, EnmCmdID.CS_RES_WAR_COUNTRY_STATE);
                         CSResWarCountryState state = rsp.stBody.stCSResWarCountryState;
                         for (state.bCountryNum = 0; state.bCountryNum < MACROS_COMM_MACRO.MAX_COUNTRY_NUM; state.bCountryNum++)
                         {
-                            state.astWarCountryState[state.bCountryNum].bCountryID = (byte)(state.bCountryNum + 1);
+                            WarCountryState countryState = state.astWarCountryState[state.bCountryNum];
+                            countryState.bCountryID = (byte)(state.bCountryNum + 1);
+                            if (m_War != null && session.m_Role != null)
+                            {
+                                bool atWar = InWar(session.m_Role.bCountryID);
+                                countryState.bCountryState = (byte)(InWar(countryState.bCountryID) ? (atWar ? 2 : 3) : (atWar ? 5 : 0));
+                                countryState.iParamTime = m_War.iStartTime;
+                                countryState.iAttackCountry = m_War.bAttack;
+                                countryState.iDefenceCountry = m_War.bDefence;
+                            }
                         }
+                        return rsp;
+                    case EnmCmdID.CS_REQ_LAUNCH_WAR:
+                        // The stand-in's calendar: the declared war begins at once (FollowUp tells the roles); a war
+                        // on leaves no room for a second.
+                        rsp = Reply(req, EnmCmdID.CS_RES_LAUNCH_WAR);
+                        if (session.m_Role == null || m_War != null)
+                        {
+                            rsp.stBody.stCSResLaunchWar.iResult = 1;
+                            return rsp;
+                        }
+                        m_War = new SimpleWarInfo();
+                        m_War.bAttack = (sbyte)session.m_Role.bCountryID;
+                        m_War.bDefence = (sbyte)req.stBody.stCSReqLaunchWar.bTargetCountry;
+                        m_War.iStartTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
                         return rsp;
                     case EnmCmdID.CS_REQ_NANMAN_INFO:
                         // No savage assault is on: the next begins a day from now.
@@ -1637,6 +1674,53 @@ namespace GameServer
                 king.ullRoleID = session.m_Role.ullUID;
             }
             return rsp;
+        }
+
+        /// <summary>Whether the country is a side of the war on (under m_Lock).</summary>
+        private bool InWar(int country)
+        {
+            return m_War != null && (country == m_War.bAttack || country == m_War.bDefence);
+        }
+
+        /// <summary>
+        /// The war on begins (state 1) or ends (2, the war then over): the roles of its two countries are told its
+        /// result at its end (4008, the defender winning), the wars on (4086) and its state (4057); the other roles in
+        /// the game, the wars on.
+        /// </summary>
+        private void TellWar(sbyte state)
+        {
+            List<CSPKG> told = new List<CSPKG>();
+            CSPKG wars = Notify(EnmCmdID.CS_RES_ALL_WAR_STATE);
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_WAR_STATE);
+            List<Session> roles;
+            List<Session> sides;
+            lock (m_Lock)
+            {
+                notify.stBody.stCSNotifyWarState.iState = state;
+                notify.stBody.stCSNotifyWarState.bAttackCountry = (byte)m_War.bAttack;
+                notify.stBody.stCSNotifyWarState.bTargetCountry = (byte)m_War.bDefence;
+                roles = m_Sessions.FindAll(s => s.m_Role != null);
+                sides = roles.FindAll(s => InWar(s.m_Role.bCountryID));
+                if (state == 1)
+                {
+                    wars.stBody.CSResAllWarState.stSimpleWarInfo[wars.stBody.CSResAllWarState.iCnt++] = m_War;
+                }
+                else
+                {
+                    CSPKG result = Notify(EnmCmdID.CS_NOTIFY_WAR_RESULT);
+                    result.stBody.stCSNotifyWarResult.bWinCountry = (byte)m_War.bDefence;
+                    result.stBody.stCSNotifyWarResult.bAttCountry = (byte)m_War.bAttack;
+                    result.stBody.stCSNotifyWarResult.bDefCountry = (byte)m_War.bDefence;
+                    told.Add(result);
+                    m_War = null;
+                }
+            }
+            told.Add(wars);
+            told.Add(notify);
+            foreach (Session role in roles)
+            {
+                WriteIfOpen(role.m_Stream, sides.Contains(role) ? told.ToArray() : new CSPKG[] { wars });
+            }
         }
 
         /// <summary>

@@ -138,11 +138,12 @@ namespace Game.Tests
             UI.DestroyUI(UIID.UIID_AllyUI);
         }
         /// <summary>
-        /// The king's war power asks the server for the countries' war states (the stand-in: no war anywhere); the
-        /// war screen lists the four other countries, and declaring on the first sends its id once confirmed.
+        /// The king's war power lists the four other countries; declaring on the first, once confirmed, begins the war
+        /// at once (the stand-in's calendar): its notice joins the defender's field, the battle strip's running war
+        /// asks to enter it, and at the war's end its result shows the sides and leaving it claims the reward.
         /// </summary>
         [Fact]
-        public void KingDeclaresWarOnTheCountryOfTheRow()
+        public void DeclaredWarBeginsJoinsAndEndsWithItsResult()
         {
             KingPower("WarButton");
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_CountryUI) != null
@@ -150,102 +151,32 @@ namespace Game.Tests
             Assert.True(InGame.Click("Country1/WarButton"));
             InGame.RunUntil(() => GameObject.Find("MessageBox(Clone)/OKButton") != null);
             Assert.True(InGame.Click("MessageBox(Clone)/OKButton"));
-            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_LAUNCH_WAR).Exists(req => req.stBody.stCSReqLaunchWar.bTargetCountry == (byte)ENMCountryID.ENM_CID_2));
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_WarBeginNotifyUI) != null);
             UI.DestroyUI(UIID.UIID_CountryUI);
+            Frames(2);
+            int before = InGame.Sent(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD).Count;
+            Assert.True(InGame.Click("WarBeginNotify(Clone)/EnterButton"));
+            Assert.Equal((sbyte)ENMCountryID.ENM_CID_2, InGame.Next(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD, before).stBody.stCSReqEnterWarBattle.bCountryID);
+            Assert.Null(UI.GetUI(UIID.UIID_WarBeginNotifyUI));
+
+            Assert.True(InGame.Click("Button_WarToggle"));
+            WarBattleBtnUI button = null;
+            InGame.RunUntil(() => (button = Array.Find(Array.ConvertAll(UnityEngine.Object.FindObjectsOfType(typeof(WarBattleBtnUI)), b => (WarBattleBtnUI)b),
+                b => b.mStBtnStatus != null && b.mStBtnStatus.m_iWarBattleType == (int)eWarBattleType.eCountryWar)) != null);
+            Press(button.m_btnObj);
+            InGame.RunUntil(() => GameObject.Find("MessageBox(Clone)/OKButton") != null);
+            Assert.True(InGame.Click("MessageBox(Clone)/OKButton"));
+            InGame.Next(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD, before + 1);
+            UI.DestroyUI(UIID.UIID_WarBattleEnteryUI);
+
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_CountryWarResultUI) != null
+                && UI.GetUI<CountryWarRewardAccount>(UIID.UIID_CountryWarResultUI).m_EnemyCountry.text == CountrySys.GetCountryNameByID(ENMCountryID.ENM_CID_2));
+            Assert.Equal(CountrySys.GetCountryNameByID(ENMCountryID.ENM_CID_1), UI.GetUI<CountryWarRewardAccount>(UIID.UIID_CountryWarResultUI).m_MyCountry.text);
+            before = InGame.Sent(EnmCmdID.CS_REQ_WAR_AWARD).Count;
+            Assert.True(InGame.Click("GetButton"));
+            InGame.Next(EnmCmdID.CS_REQ_WAR_AWARD, before);
         }
 
-        /// <summary>
-        /// Country 2 attacks the hero's country (1): the server lists the war among all wars and its war state begins
-        /// it (state 1); the test runs, and the war ends (state 2, no war listed) for the next test.
-        /// </summary>
-        static void War(Action during)
-        {
-            InGame.Enter();
-            foreach (sbyte state in new sbyte[] { 1, 2 })
-            {
-                InGame.Deliver(EnmCmdID.CS_RES_ALL_WAR_STATE, body =>
-                {
-                    body.CSResAllWarState.iCnt = 2 - state;
-                    body.CSResAllWarState.stSimpleWarInfo[0].bAttack = (sbyte)ENMCountryID.ENM_CID_2;
-                    body.CSResAllWarState.stSimpleWarInfo[0].bDefence = (sbyte)ENMCountryID.ENM_CID_1;
-                });
-                InGame.Deliver(EnmCmdID.CS_NOTIFY_WAR_STATE, body =>
-                {
-                    body.stCSNotifyWarState.iState = state;
-                    body.stCSNotifyWarState.bAttackCountry = (byte)ENMCountryID.ENM_CID_2;
-                    body.stCSNotifyWarState.bTargetCountry = (byte)ENMCountryID.ENM_CID_1;
-                });
-                if (state == 1)
-                {
-                    try
-                    {
-                        during();
-                    }
-                    finally
-                    {
-                        UI.DestroyUI(UIID.UIID_WarBeginNotifyUI);
-                    }
-                }
-            }
-        }
-
-        /// <summary>The war's beginning shows its notice; joining from it asks to enter the defending country's field.</summary>
-        [Fact]
-        public void WarBeginNoticeJoinsTheBattle()
-        {
-            War(() =>
-            {
-                InGame.RunUntil(() => UI.GetUI(UIID.UIID_WarBeginNotifyUI) != null);
-                Frames(2);
-                int before = InGame.Sent(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD).Count;
-                Assert.True(InGame.Click("WarBeginNotify(Clone)/EnterButton"));
-                InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD).Count > before);
-                Assert.Equal((sbyte)ENMCountryID.ENM_CID_1, InGame.Sent(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD)[before].stBody.stCSReqEnterWarBattle.bCountryID);
-                Assert.Null(UI.GetUI(UIID.UIID_WarBeginNotifyUI));
-            });
-        }
-
-        /// <summary>
-        /// The running war stands on the battle entry strip the menu bar's war button opens; its button asks, once
-        /// confirmed, to enter the field.
-        /// </summary>
-        [Fact]
-        public void BattleStripEntersTheRunningWar()
-        {
-            War(() =>
-            {
-                Assert.True(InGame.Click("Button_WarToggle"));
-                WarBattleBtnUI button = null;
-                InGame.RunUntil(() => (button = Array.Find(Array.ConvertAll(UnityEngine.Object.FindObjectsOfType(typeof(WarBattleBtnUI)), b => (WarBattleBtnUI)b),
-                    b => b.mStBtnStatus != null && b.mStBtnStatus.m_iWarBattleType == (int)eWarBattleType.eCountryWar)) != null);
-                int before = InGame.Sent(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD).Count;
-                Press(button.m_btnObj);
-                InGame.RunUntil(() => GameObject.Find("MessageBox(Clone)/OKButton") != null);
-                Assert.True(InGame.Click("MessageBox(Clone)/OKButton"));
-                InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD).Count > before);
-            });
-        }
-
-        /// <summary>The war's result shows the hero's side and the enemy; leaving it claims the reward.</summary>
-        [Fact]
-        public void WarResultShowsTheSidesAndClaimsTheReward()
-        {
-            War(() =>
-            {
-                InGame.Deliver(EnmCmdID.CS_NOTIFY_WAR_RESULT, body =>
-                {
-                    body.stCSNotifyWarResult.bWinCountry = (byte)ENMCountryID.ENM_CID_1;
-                    body.stCSNotifyWarResult.bAttCountry = (byte)ENMCountryID.ENM_CID_2;
-                    body.stCSNotifyWarResult.bDefCountry = (byte)ENMCountryID.ENM_CID_1;
-                });
-                InGame.RunUntil(() => UI.GetUI(UIID.UIID_CountryWarResultUI) != null
-                    && UI.GetUI<CountryWarRewardAccount>(UIID.UIID_CountryWarResultUI).m_EnemyCountry.text == CountrySys.GetCountryNameByID(ENMCountryID.ENM_CID_2));
-                Assert.Equal(CountrySys.GetCountryNameByID(ENMCountryID.ENM_CID_1), UI.GetUI<CountryWarRewardAccount>(UIID.UIID_CountryWarResultUI).m_MyCountry.text);
-                int before = InGame.Sent(EnmCmdID.CS_REQ_WAR_AWARD).Count;
-                Assert.True(InGame.Click("GetButton"));
-                InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_WAR_AWARD).Count > before);
-            });
-        }
         /// <summary>A uGUI click on that object, as the start's click sends one.</summary>
         static void Press(GameObject target)
         {
