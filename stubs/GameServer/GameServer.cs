@@ -118,6 +118,8 @@ namespace GameServer
         private const int FamilyFund = 100000;
         // The least bid for the emperor contest, in silver.
         private const int EmperorMinBid = 100000;
+        // The emperor contest a bid begins lasts this long, then ends with the bidding country's role crowned.
+        private const int EmperorContestSeconds = 20;
         // The herb to gather on the start map (the NPC tables' gather object 60001) under its server id, beside the start.
         private const uint Herb = 60001;
         private const uint HerbID = 500001;
@@ -164,6 +166,8 @@ namespace GameServer
         private readonly HashSet<Tuple<ulong, int>> m_ReturnGiftsClaimed = new HashSet<Tuple<ulong, int>>();
         private readonly List<Session> m_Sessions = new List<Session>();
         private ulong m_LastRoleID;
+        // The country whose bid began the running emperor contest (0: none runs).
+        private int m_EmperorAttacker;
         private readonly Random m_Random = new Random();
 
         /// <summary>
@@ -403,6 +407,28 @@ namespace GameServer
                 case EnmCmdID.CS_RSP_OPEN_BONUS:
                     // The envelopes the role has yet to open, now.
                     Write(stream, BonusNum(session));
+                    break;
+                case EnmCmdID.CS_NOTIFY_EMPEROR_STATUS:
+                    // The contest's start reaches the other roles in the world too; after EmperorContestSeconds it ends, the
+                    // bidding country winning against the neutral city, the bidder crowned, and every role is told.
+                    CSPKG ended;
+                    lock (m_Lock)
+                    {
+                        ended = EmperorStatus(EnmEmpStatus.ENM_EMP_STATUS_END);
+                        m_Sessions.FindAll(other => other != session && other.m_Role != null).ForEach(other => WriteIfOpen(other.m_Stream, rsp));
+                    }
+                    ended.stBody.stCSNotifyEmperorStatus.iWinCountryID = ended.stBody.stCSNotifyEmperorStatus.iAttackCountryID;
+                    ended.stBody.stCSNotifyEmperorStatus.bEmperorWin = 1;
+                    ended.stBody.stCSNotifyEmperorStatus.szEmperorName = session.m_Role.szRolename;
+                    ended.stBody.stCSNotifyEmperorStatus.iBattleLastTime = EmperorContestSeconds;
+                    System.Threading.Tasks.Task.Delay(EmperorContestSeconds * 1000).ContinueWith(delay =>
+                    {
+                        lock (m_Lock)
+                        {
+                            m_EmperorAttacker = 0;
+                            m_Sessions.FindAll(other => other.m_Role != null).ForEach(other => WriteIfOpen(other.m_Stream, ended));
+                        }
+                    });
                     break;
                 case EnmCmdID.CS_RES_FIN_CHANGE_MAP:
                     Appear(session);
@@ -1095,6 +1121,29 @@ namespace GameServer
                         rsp.stBody.stCSResCheckBidEmperor.iBattleStartTime = (int)DateTimeOffset.UtcNow.AddDays(1).ToUnixTimeSeconds();
                         rsp.stBody.stCSResCheckBidEmperor.iMinFund = EmperorMinBid;
                         return rsp;
+                    case EnmCmdID.CS_REQ_BID_EMPEROR:
+                        // The stand-in's calendar: the bidding closes and the contest begins at once, the bid's country
+                        // attacking the imperial city, which the neutral side holds while no emperor does; one runs at a time.
+                        if (m_EmperorAttacker != 0)
+                        {
+                            return null;
+                        }
+                        m_EmperorAttacker = req.stBody.stCSReqBidEmperor.iCountryID;
+                        return EmperorStatus(EnmEmpStatus.ENM_EMP_STATUS_START);
+                    case EnmCmdID.CS_REQ_EMP_ENTER_BATTLE:
+                        // The role enters the running contest's battle (its map is not here): the dragon balls' stage,
+                        // the three at full health.
+                        if (m_EmperorAttacker == 0)
+                        {
+                            return null;
+                        }
+                        rsp = Notify(EnmCmdID.CS_NOTIFY_EMP_BATTLE_STATUS);
+                        rsp.stBody.stCSNotifyEmpBattleStatus.cStage = (sbyte)EnmEmpBatStage.ENM_EMP_BAT_STAGE_LONGZHU;
+                        for (; rsp.stBody.stCSNotifyEmpBattleStatus.cNpcCnt < 3; rsp.stBody.stCSNotifyEmpBattleStatus.cNpcCnt++)
+                        {
+                            rsp.stBody.stCSNotifyEmpBattleStatus.astNpcList[rsp.stBody.stCSNotifyEmpBattleStatus.cNpcCnt].cHPPercent = 100;
+                        }
+                        return rsp;
                 }
                 return req.stHead.dwCliSeq != 0 ? EmptyReply(req) : null;
             }
@@ -1754,6 +1803,21 @@ namespace GameServer
             notify.stBody.stCSNotifySgzCityStatus.iCityCnt = 1;
             notify.stBody.stCSNotifySgzCityStatus.astCityStatus[0].iCityID = SgzCity;
             notify.stBody.stCSNotifySgzCityStatus.astCityStatus[0].bStatus = 1;
+            return notify;
+        }
+
+        /// <summary>
+        /// The emperor contest's status (6204) in that state: the country whose bid began it attacks the imperial city,
+        /// held by the neutral side, from now for EmperorContestSeconds.
+        /// </summary>
+        private CSPKG EmperorStatus(EnmEmpStatus status)
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_EMPEROR_STATUS);
+            notify.stBody.stCSNotifyEmperorStatus.iStatus = (int)status;
+            notify.stBody.stCSNotifyEmperorStatus.iAttackCountryID = m_EmperorAttacker;
+            notify.stBody.stCSNotifyEmperorStatus.iDefenceCountryID = (int)ENMCountryID.ENM_CID_ZHONGLIQU;
+            notify.stBody.stCSNotifyEmperorStatus.iBattleStartTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            notify.stBody.stCSNotifyEmperorStatus.iBattleEndTime = notify.stBody.stCSNotifyEmperorStatus.iBattleStartTime + EmperorContestSeconds;
             return notify;
         }
 

@@ -253,45 +253,6 @@ namespace Game.Tests
                 UnityEngine.EventSystems.ExecuteEvents.pointerClickHandler));
         }
 
-        static void EmperorStatus(EnmEmpStatus status)
-        {
-            InGame.Deliver(EnmCmdID.CS_NOTIFY_EMPEROR_STATUS, body =>
-            {
-                body.stCSNotifyEmperorStatus.iStatus = (int)status;
-                body.stCSNotifyEmperorStatus.iAttackCountryID = (int)ENMCountryID.ENM_CID_2;
-                body.stCSNotifyEmperorStatus.iDefenceCountryID = (int)ENMCountryID.ENM_CID_1;
-            });
-        }
-
-        /// <summary>
-        /// The emperor contest's forecast puts it on the battle entry strip; its button opens the contest's notice
-        /// board, which in the king's forecast offers the way to the enroll NPC and no cancel.
-        /// </summary>
-        [Fact]
-        public void EmperorContestBoardOpensFromTheBattleStrip()
-        {
-            InGame.Enter();
-            EmperorStatus(EnmEmpStatus.ENM_EMP_STATUS_KING_FORCAST);
-            try
-            {
-                Assert.True(InGame.Click("Button_WarToggle"));
-                WarBattleBtnUI button = null;
-                InGame.RunUntil(() => (button = Array.Find(Array.ConvertAll(UnityEngine.Object.FindObjectsOfType(typeof(WarBattleBtnUI)), b => (WarBattleBtnUI)b),
-                    b => b.mStBtnStatus != null && b.mStBtnStatus.m_iWarBattleType == (int)eWarBattleType.eEmperorWar)) != null);
-                Press(button.m_btnObj);
-                InGame.RunUntil(() => UI.GetUI(UIID.UIID_EMPEROR_BOARD) != null && UI.GetUI<UIEmperorBoard>(UIID.UIID_EMPEROR_BOARD).m_InfoText.text != "");
-                UIEmperorBoard board = UI.GetUI<UIEmperorBoard>(UIID.UIID_EMPEROR_BOARD);
-                Assert.True(board.m_OKBtn.gameObject.activeSelf);
-                Assert.False(board.m_CancelBtn.gameObject.activeSelf);
-            }
-            finally
-            {
-                EmperorStatus(EnmEmpStatus.ENM_EMP_STATUS_NONE);
-                UI.DestroyUI(UIID.UIID_EMPEROR_BOARD);
-                UI.DestroyUI(UIID.UIID_WarBattleEnteryUI);
-            }
-        }
-
         /// <summary>
         /// A SGZ city readying for battle (as the server tells an entering role) stands on the battle entry strip; its
         /// button asks for the cities' readiness, whose answer opens the city's bet at its level from the bet table,
@@ -389,29 +350,6 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// When the server lets the country bid, the bid screen sends the typed price in units of 10000 silver; a price
-        /// that is no number sends nothing and the screen stays.
-        /// </summary>
-        [Fact]
-        public void EmperorBidSendsTheTypedPriceAndNotAWord()
-        {
-            InGame.Enter();
-            InGame.Deliver(EnmCmdID.CS_RES_CHECK_BID_EMPEROR, body => body.stCSResCheckBidEmperor.iResult = (int)EnmBidEmperorRes.ENMERP_RES_SUCCESS);
-            InGame.RunUntil(() => UI.GetUI(UIID.UIID_EMPEROR_BID) != null);
-            Frames(2);
-            int before = InGame.Sent(EnmCmdID.CS_REQ_BID_EMPEROR).Count;
-            Assert.True(InGame.Type("m_PriceInputField", "five"));
-            Assert.True(InGame.Click("UIEmperorWarBid(Clone)/OKButton"));
-            Frames(2);
-            Assert.NotNull(UI.GetUI(UIID.UIID_EMPEROR_BID));
-
-            Assert.True(InGame.Type("m_PriceInputField", "5"));
-            Assert.True(InGame.Click("UIEmperorWarBid(Clone)/OKButton"));
-            InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_BID_EMPEROR).Count > before);
-            Assert.Equal(before + 1, InGame.Sent(EnmCmdID.CS_REQ_BID_EMPEROR).Count);
-            Assert.Equal(50000, InGame.Sent(EnmCmdID.CS_REQ_BID_EMPEROR)[before].stBody.stCSReqBidEmperor.iMoney);
-        }
-        /// <summary>
         /// The city NPC's bid option asks whether the family may bid for the city (map 1); when the server lets it,
         /// the bid screen sends the typed price in units of 10000
         /// silver, but only within the family's fund and treasury: short of them it asks to buy fund and sends nothing.
@@ -500,18 +438,46 @@ namespace Game.Tests
 
         /// <summary>
         /// The governor's enrollment asks the server whether the hero's country may bid for the emperor contest; the
-        /// stand-in lets it, which opens the bid screen.
+        /// stand-in lets it, and the bid screen sends the typed price in units of 10000 silver (a price that is no
+        /// number sends nothing). The stand-in begins the contest at once: its button on the battle entry strip opens
+        /// the board, whose OK enters the battle, shown by its status, until the contest ends in the crowning.
         /// </summary>
         [Fact]
-        public void EmperorEnrollAtTheGovernorOpensTheBid()
+        public void EmperorContestFromTheGovernorsBidToTheCrowning()
         {
             int before = InGame.Sent(EnmCmdID.CS_REQ_CHECK_BID_EMPEROR).Count;
             InGame.Enter();
             ClickAction(TalkTo(EmperorSys.NPCNO_LUO_YANG_TAI_SHOU), "Enroll in the contest");
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_EMPEROR_BID) != null);
             Assert.Equal(before + 1, InGame.Sent(EnmCmdID.CS_REQ_CHECK_BID_EMPEROR).Count);
-            UI.DestroyUI(UIID.UIID_EMPEROR_BID);
             UI.GetUI<NPCDialog>(UIID.UIID_NPCDialog).CloseDlg();
+            Frames(2);
+            int bids = InGame.Sent(EnmCmdID.CS_REQ_BID_EMPEROR).Count;
+            Assert.True(InGame.Type("m_PriceInputField", "five"));
+            Assert.True(InGame.Click("UIEmperorWarBid(Clone)/OKButton"));
+            Frames(2);
+            Assert.NotNull(UI.GetUI(UIID.UIID_EMPEROR_BID));
+            Assert.True(InGame.Type("m_PriceInputField", "5"));
+            Assert.True(InGame.Click("UIEmperorWarBid(Clone)/OKButton"));
+            Assert.Equal(50000, InGame.Next(EnmCmdID.CS_REQ_BID_EMPEROR, bids).stBody.stCSReqBidEmperor.iMoney);
+
+            Assert.True(InGame.Click("Button_WarToggle"));
+            WarBattleBtnUI button = null;
+            InGame.RunUntil(() => (button = Array.Find(Array.ConvertAll(UnityEngine.Object.FindObjectsOfType(typeof(WarBattleBtnUI)), b => (WarBattleBtnUI)b),
+                b => b.mStBtnStatus != null && b.mStBtnStatus.m_iWarBattleType == (int)eWarBattleType.eEmperorWar)) != null);
+            Press(button.m_btnObj);
+            UIEmperorBoard board = Opened<UIEmperorBoard>(UIID.UIID_EMPEROR_BOARD);
+            Assert.True(board.m_CancelBtn.gameObject.activeSelf);
+            int entries = InGame.Sent(EnmCmdID.CS_REQ_EMP_ENTER_BATTLE).Count;
+            Assert.True(InGame.Click("UIEmperorBoard(Clone)/OKButton"));
+            InGame.Next(EnmCmdID.CS_REQ_EMP_ENTER_BATTLE, entries);
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_EMPEROR_BATTLE_STATUS) != null);
+
+            UIEmperorCrowned crowned = Opened<UIEmperorCrowned>(UIID.UIID_EMPEROR_CROWNED);
+            Assert.Contains(InGame.HeroName, crowned.m_CrownInfo.text);
+            Assert.Null(UI.GetUI(UIID.UIID_EMPEROR_BATTLE_STATUS));
+            UI.DestroyUI(UIID.UIID_EMPEROR_CROWNED);
+            UI.DestroyUI(UIID.UIID_WarBattleEnteryUI);
         }
 
         /// <summary>
