@@ -119,7 +119,7 @@ namespace GameServer
         // The least bid for the emperor contest, in silver.
         private const int EmperorMinBid = 100000;
         // The emperor contest a bid begins lasts this long, then ends with the bidding country's role crowned.
-        private const int EmperorContestSeconds = 20;
+        private const int EmperorContestSeconds = 15;
         // The herb to gather on the start map (the NPC tables' gather object 60001) under its server id, beside the start.
         private const uint Herb = 60001;
         private const uint HerbID = 500001;
@@ -301,7 +301,8 @@ namespace GameServer
         /// <summary>
         /// What the server sends after some of its answers: a role entering is told its state, a taken task is done, a
         /// gather ends after its time, a new family holds its city, the start map shows its herb again, the first map
-        /// loaded gets its drop and the hero's suites, a renamed hero is told its new name.
+        /// loaded gets its drop and the hero's suites, a renamed hero is told its new name, the emperor contest a bid begins
+        /// reaches every role and ends after its time.
         /// </summary>
         private void FollowUp(NetworkStream stream, CSPKG rsp, Session session)
         {
