@@ -114,6 +114,11 @@ namespace GameServer
         // The national convoy: a role may run ConvoyRunsADay silver cars a day, each for ConvoyFeeSilver silver.
         private const int ConvoyRunsADay = 3;
         private const uint ConvoyFeeSilver = 1000;
+        // The book-snatching at the role's country's temple runs SnatchBookSeconds from the role's asking; the monks'
+        // blood (full) is sent at its start and again SnatchBookBloodMilliseconds later.
+        private const int SnatchBookSeconds = 10;
+        private const int SnatchBookBloodMilliseconds = 1000;
+        private const int FullMonkBlood = 100;
         // A new family's fund, in silver.
         private const int FamilyFund = 100000;
         // The least bid for the emperor contest, in silver.
@@ -122,6 +127,11 @@ namespace GameServer
         private const uint Herb = 60001;
         private const uint HerbID = 500001;
         private const int HerbX = -300;
+        // The pig to steal (the NPC tables' gather object 60002) under its server id, beside the governor.
+        private const uint Pig = 60002;
+        private const uint PigID = 500002;
+        private const int PigX = 600;
+        private const int PigZ = -500;
         private const uint GatherMilliseconds = 3000;
         private static readonly string[] ms_Surnames = { "趙", "錢", "孫", "李", "周", "吳", "鄭", "王" };
         private static readonly string[] ms_MaleGivenNames = { "雲", "飛", "龍", "武", "傑", "強", "義", "翔" };
@@ -142,6 +152,8 @@ namespace GameServer
             public bool m_InSight;
             // The role logs in again (its second or later login here): a returning role.
             public bool m_Returning;
+            // The book-snatchings the role has asked about; only the last runs on.
+            public int m_SnatchBookRuns;
         }
 
         /// <summary>Each request as it was decoded, on the connection's thread (for tests in the same process).</summary>
@@ -297,7 +309,8 @@ namespace GameServer
         /// <summary>
         /// What the server sends after some of its answers: a role entering is told its state, a taken task is done, a
         /// gather ends after its time, a new family holds its city, the start map shows its herb again, the first map
-        /// loaded gets its drop and the hero's suites, a renamed hero is told its new name.
+        /// loaded gets its drop and the hero's suites, a renamed hero is told its new name, the book-snatching asked about
+        /// begins, a steal of the pig fails.
         /// </summary>
         private void FollowUp(NetworkStream stream, CSPKG rsp, Session session)
         {
@@ -331,6 +344,7 @@ namespace GameServer
                     Write(stream, SgzCityStatus());
                     Write(stream, BeginnerSignin());
                     Write(stream, HerbInSight());
+                    Write(stream, PigInSight());
                     lock (m_Lock)
                     {
                         Write(stream, RankDesc(Notify(EnmCmdID.CS_RES_GET_RANK_DESC), session));
@@ -371,6 +385,17 @@ namespace GameServer
                     // The gather ends after its time: gathered, the herb goes.
                     CSPKG finished = Notify(EnmCmdID.CS_CMD_NOTIFY_FINISHED_GATHER_OBJ);
                     finished.stBody.stCSNotifyFinishedGatherObj.m_unPlayerID = rsp.stBody.stCSNotifyPlayerGatherObj.m_unPlayerID;
+                    if (rsp.stBody.stCSNotifyPlayerGatherObj.m_unGatherObjID == PigID)
+                    {
+                        // The stand-in's calendar holds no steal-pig event whose pig a role could carry off: the steal
+                        // fails at the gather's end, told in the steal-fail dialog (2902), and the pig stays.
+                        finished.stBody.stCSNotifyFinishedGatherObj.m_shResult = 1;
+                        CSPKG failed = Notify(EnmCmdID.CS_NOTIFY_CLIENT_DIALOG);
+                        failed.stBody.stCSNotifyClientDialog.iDialogType = (int)ENMDialogType.ENM_DIALOG_TYPE_STEAL_FAIL;
+                        failed.stBody.stCSNotifyClientDialog.szNoticeContent = StringUtility.StringToUTF8Bytes("The pig got away");
+                        System.Threading.Tasks.Task.Delay((int)GatherMilliseconds).ContinueWith(delay => WriteIfOpen(stream, finished, failed));
+                        break;
+                    }
                     CSPKG gone = Notify(EnmCmdID.CS_CMD_NOTIFY_GATHER_OBJ_DIE);
                     gone.stBody.stCSNotifyGatherObjDie.m_unGatherObjID = rsp.stBody.stCSNotifyPlayerGatherObj.m_unGatherObjID;
                     System.Threading.Tasks.Task.Delay((int)GatherMilliseconds).ContinueWith(delay => WriteIfOpen(stream, finished, gone));
@@ -395,9 +420,38 @@ namespace GameServer
                     session.m_MapID = (int)rsp.stBody.stCSNotifyChangeMap.dwMapStaticID;
                     if (rsp.stBody.stCSNotifyChangeMap.dwMapStaticID == m_StartPos[0])
                     {
-                        // Back on the start map from rest: the herb is in sight again.
+                        // Back on the start map from rest: the herb and the pig are in sight again.
                         Write(stream, HerbInSight());
+                        Write(stream, PigInSight());
                     }
+                    break;
+                case EnmCmdID.CS_RES_GET_DUOSHU_COUNTRY_INFO:
+                    // The stand-in's calendar: the book-snatching the role asks about begins at once (asked again, anew):
+                    // the monks' blood (6720) now and again, its end (6722) after SnatchBookSeconds.
+                    int run = ++session.m_SnatchBookRuns;
+                    CSPKG blood = Notify(EnmCmdID.CS_NOTIFY_DUOSHU_DATA);
+                    blood.stBody.stCSNotifyDuoShuData.bCountryID = session.m_Role.bCountryID;
+                    blood.stBody.stCSNotifyDuoShuData.iGaoSengCnt = blood.stBody.stCSNotifyDuoShuData.aiHpPoint.Length;
+                    for (int i = 0; i < blood.stBody.stCSNotifyDuoShuData.iGaoSengCnt; i++)
+                    {
+                        blood.stBody.stCSNotifyDuoShuData.aiHpPoint[i] = FullMonkBlood;
+                    }
+                    Write(stream, blood);
+                    CSPKG over = Notify(EnmCmdID.CS_NOTIFY_DUOSHU_OVER);
+                    System.Threading.Tasks.Task.Delay(SnatchBookBloodMilliseconds).ContinueWith(delay =>
+                    {
+                        if (session.m_SnatchBookRuns == run)
+                        {
+                            WriteIfOpen(stream, blood);
+                        }
+                    });
+                    System.Threading.Tasks.Task.Delay(SnatchBookSeconds * 1000).ContinueWith(delay =>
+                    {
+                        if (session.m_SnatchBookRuns == run)
+                        {
+                            WriteIfOpen(stream, over);
+                        }
+                    });
                     break;
                 case EnmCmdID.CS_RSP_SEND_BONUS:
                 case EnmCmdID.CS_RSP_OPEN_BONUS:
@@ -577,6 +631,20 @@ namespace GameServer
                         rsp.stBody.stCSResGetCountryCarryInfo.bCanJoin = 1;
                         rsp.stBody.stCSResGetCountryCarryInfo.iMaxApplyNumOneday = ConvoyRunsADay;
                         rsp.stBody.stCSResGetCountryCarryInfo.dwFeeSilver = ConvoyFeeSilver;
+                        return rsp;
+                    case EnmCmdID.CS_REQ_GET_DUOSHU_COUNTRY_INFO:
+                        // The book-snatching raids the role's country's temple from now (the calendar's follow-up begins
+                        // it) for SnatchBookSeconds; the times are the day's, as the client reads them.
+                        if (session.m_Role == null)
+                        {
+                            return null;
+                        }
+                        rsp = Reply(req, EnmCmdID.CS_RES_GET_DUOSHU_COUNTRY_INFO);
+                        DateTime start = DateTime.Now;
+                        rsp.stBody.stResGetDuoShuCountryInfo.szStartTime = StringUtility.StringToUTF8Bytes(start.ToString("HH:mm:ss"));
+                        rsp.stBody.stResGetDuoShuCountryInfo.szEndTime = StringUtility.StringToUTF8Bytes(start.AddSeconds(SnatchBookSeconds).ToString("HH:mm:ss"));
+                        rsp.stBody.stResGetDuoShuCountryInfo.bCountryNum = 1;
+                        rsp.stBody.stResGetDuoShuCountryInfo.astCountryID[0] = session.m_Role.bCountryID;
                         return rsp;
                     case EnmCmdID.CS_REQ_SPEAK:
                         // The only listener on the channel is the speaker: the speech comes back to it.
@@ -1349,6 +1417,19 @@ namespace GameServer
             return notify;
         }
 
+        /// <summary>The pig to steal on the start map, in sight of the role entering it (1250).</summary>
+        private static CSPKG PigInSight()
+        {
+            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_NPC_ENTER_MAP);
+            notify.stBody.stCSNotifyNpcEnterMap.m_bNpcNum = 1;
+            MonsterNPCEnterMapInfo pig = notify.stBody.stCSNotifyNpcEnterMap.m_stNpcEnterMapInfo[0];
+            pig.m_unMonsterNPCID = PigID;
+            pig.m_unMonsterNPCNO = Pig;
+            pig.m_stMonsterNpcMovePath.stPosition.x = PigX;
+            pig.m_stMonsterNpcMovePath.stPosition.z = PigZ;
+            return notify;
+        }
+
         /// <summary>
         /// A new role's beginner login rewards (8421): day 1's reward today (the bag's first goods), a big one on day 7.
         /// </summary>
@@ -2023,7 +2104,7 @@ namespace GameServer
             }
             int len = writer.getUsedSize();
             byte[] packet = Apollo.ApolloConnector.Frame(writer.getBeginPtr(), len);
-            // A gather's end is written from another thread.
+            // A gather's end and the book-snatching's later notices are written from another thread.
             lock (stream)
             {
                 stream.Write(packet, 0, packet.Length);

@@ -685,26 +685,25 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The book-snatching event's data opens its guide on the menu bar; the next data shows the monks' blood.
+        /// The day's list's country tab asks for the book-snatching (6710), which the stand-in begins at once: the monks'
+        /// blood opens its guide on the menu bar, the monks named and whole, and its end closes it.
         /// </summary>
         [Fact]
-        public void SnatchBookGuideShowsTheMonksBlood()
+        public void SnatchBookGuideShowsTheStandInsMonksUntilItEnds()
         {
             InGame.Enter();
-            for (int i = 0; i < 2; i++)
-            {
-                InGame.Deliver(EnmCmdID.CS_NOTIFY_DUOSHU_DATA, body =>
-                {
-                    body.stCSNotifyDuoShuData.bCountryID = (byte)ENMCountryID.ENM_CID_2;
-                    body.stCSNotifyDuoShuData.iGaoSengCnt = 2;
-                    body.stCSNotifyDuoShuData.aiHpPoint[0] = 30;
-                });
-                InGame.RunUntil(() => SnatchBookUI.Instance != null);
-            }
-            Assert.Equal(0.3f, SnatchBookUI.Instance.m_MonkArr[0].m_Blood.fillAmount, 3);
-            Assert.Equal(0f, SnatchBookUI.Instance.m_MonkArr[1].m_Blood.fillAmount);
-            Assert.True(SnatchBookUI.Instance.m_Layout.activeInHierarchy);
-            SnatchBookUI.Instance.CloseSnatchBookUI();
+            int asked = InGame.Sent(EnmCmdID.CS_REQ_GET_DUOSHU_COUNTRY_INFO).Count;
+            Click("Button_Activity");
+            Opened<ActivityUI>(UIID.UIID_ACTIVITYUI);
+            Click("CountryTab");
+            InGame.Next(EnmCmdID.CS_REQ_GET_DUOSHU_COUNTRY_INFO, asked);
+            UI.DestroyUI(UIID.UIID_ACTIVITYUI, false);
+            SnatchBookUI guide = null;
+            InGame.RunUntil(() => (guide = UI.GetUI<SnatchBookUI>(UIID.UIID_SnatchBookGuideUI)) != null && SnatchBookUI.m_SnatchBookGuideOpen);
+            Assert.True(guide.m_Layout.activeInHierarchy);
+            Assert.Equal("Monk 1", guide.m_MonkArr[0].m_Name.text);
+            Assert.Equal(1f, guide.m_MonkArr[3].m_Blood.fillAmount);
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_SnatchBookGuideUI) == null);
         }
     }
 }
@@ -715,6 +714,9 @@ namespace Game.Tests
     [Collection(InGame.Collection)]
     public class PvpTests
     {
+        // The pig to steal beside the governor, the stand-in's gather object.
+        private const uint Pig = 60002;
+
         static UISys UI
         {
             get { return Singleton<UISys>.Instance; }
@@ -733,21 +735,19 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The server's steal-fail dialog opens the steal-pig notice with its text; OK answers yes, and with "don't
-        /// show again" on, also that answer.
+        /// Stealing the pig beside the governor (its talk tree's gather) fails at the stand-in, whose steal-fail dialog
+        /// opens the steal-pig notice with its text; OK answers yes, and with "don't show again" on, also that answer.
         /// </summary>
         [Fact]
-        public void StealPigNoticeShowsTheServersTextAndAnswers()
+        public void StolenPigGetsAwayWithTheStandInsNoticeWhichAnswers()
         {
             InGame.Enter();
-            InGame.Deliver(EnmCmdID.CS_NOTIFY_CLIENT_DIALOG, body =>
-            {
-                body.stCSNotifyClientDialog.iDialogType = (int)ENMDialogType.ENM_DIALOG_TYPE_STEAL_FAIL;
-                body.stCSNotifyClientDialog.szNoticeContent = StringUtility.StringToUTF8Bytes("The pig got away");
-            });
-            InGame.RunUntil(() => UI.GetUI(UIID.UIID_StealPig_Notify_UI) != null
-                && UI.GetUI<UIStealPigNotify>(UIID.UIID_StealPig_Notify_UI).m_NotifyText.text == "The pig got away");
+            INPCManager npcs = GameKernel.Get<INPCManager>(EServiceType.NPCManager);
+            InGame.RunUntil(() => npcs.GetNPCsByNumber(Pig).Count > 0);
             int before = InGame.Sent(EnmCmdID.CS_REQ_CLIENT_DIALOG_ANSWER).Count;
+            ClickAction(TalkTo(Pig), "Gather");
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_StealPig_Notify_UI) != null && UI.GetUI(UIID.UIID_StealPig_Notify_UI).activeInHierarchy);
+            Assert.Equal("The pig got away", UI.GetUI<UIStealPigNotify>(UIID.UIID_StealPig_Notify_UI).m_NotifyText.text);
             Assert.True(InGame.Click("HintToggle"));
             Assert.True(InGame.Click("StealPigNotify(Clone)/OKButton"));
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_CLIENT_DIALOG_ANSWER).Count >= before + 2);
@@ -755,6 +755,10 @@ namespace Game.Tests
             Assert.All(answers, req => Assert.Equal((int)ENMDialogType.ENM_DIALOG_TYPE_STEAL_FAIL, req.stBody.stCSReqClientDialogAnswer.iDialogType));
             Assert.Equal(new byte[] { 1, (byte)ENM_CLIENT_DIALOG_ANSWER.ENM_CLIENT_DIALOG_ANSWER_OP3 }, answers.ConvertAll(req => req.stBody.stCSReqClientDialogAnswer.bAnswer).ToArray());
             Assert.Null(UI.GetUI(UIID.UIID_StealPig_Notify_UI));
+            if (UI.GetUI(UIID.UIID_NPCDialog) != null)
+            {
+                Click("ConversationPanel");
+            }
         }
 
         /// <summary>
