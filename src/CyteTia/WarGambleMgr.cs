@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using CyteTia.Framework;
 using net;
+using UnityEngine;
 
 namespace CyteTia
 {
@@ -144,6 +145,18 @@ namespace CyteTia
                 {
                     warGambleUI.UpdateUI();
                 }
+                else
+                {
+                    // A war's bet asked for opens its betting screen.
+                    foreach (KeyValuePair<eWarGambleType, List<ulong>> ids in dicWarGambleType2IDList)
+                    {
+                        if (ids.Value.Contains(ullWarGambleID))
+                        {
+                            uiSys.ReqLoadUI(UIID.UIID_WarGambleUI, _OnWarGambleUILoaded, new KeyValuePair<eWarGambleType, ulong>(ids.Key, ullWarGambleID));
+                            break;
+                        }
+                    }
+                }
                 GamblePanelUI gamblePanelUI = uiSys.GetUI<GamblePanelUI>(UIID.UIID_GamblePanelUI);
                 if (gamblePanelUI != null)
                 {
@@ -155,6 +168,21 @@ namespace CyteTia
             {
                 familyPKSys.onGetBettingInfo.Invoke();
             }
+        }
+
+        /// <summary>
+        /// The betting screen takes its war kind and bet before it starts; a city war's shows the start of its forecast.
+        /// </summary>
+        private void _OnWarGambleUILoaded(object para, GameObject go)
+        {
+            if (go == null)
+            {
+                return;
+            }
+            KeyValuePair<eWarGambleType, ulong> bet = (KeyValuePair<eWarGambleType, ulong>)para;
+            ICityWarMgr cityWarMgr = GameKernel.Get<ICityWarMgr>(EServiceType.CityWarMgr);
+            CityWarForecastInfo forecast = cityWarMgr == null ? null : cityWarMgr.GetCityWarForecastInfoByWarGambleID(bet.Value);
+            go.GetComponent<WarGambleUI>().InitType(bet.Key, bet.Value, forecast == null ? 0 : forecast.iStartWarTime);
         }
 
         /// <summary>

@@ -174,17 +174,28 @@ namespace GameStart
             return go;
         }
 
-        /// <summary>The two sides of a bet with their support, the back (TouKao) and like buttons of each.</summary>
+        /// <summary>
+        /// The war's title and start, the two sides of a bet with their names and support, the back (TouKao) and like
+        /// buttons of each.
+        /// </summary>
         static GameObject BuildWarGamble()
         {
             WarGambleUI ui = Screen<WarGambleUI>("WarGambleUI");
             GameObject go = ui.gameObject;
+            Inspector(ui, "TitleText", Label("Title", go));
+            Inspector(ui, "TimeText", Label("Time", go));
             Button[] touKao = new Button[2];
+            Text[] names = new Text[2];
+            Text[] voteRates = new Text[2];
             for (int side = 0; side < 2; side++)
             {
+                names[side] = Label("Name" + (side + 1), go);
+                voteRates[side] = Label("VoteRate" + (side + 1), go);
                 touKao[side] = IntBtn("TouKaoButton" + (side + 1), go, ui.OnClickTouKaoBtn, side);
                 IntBtn("DianZanButton" + (side + 1), go, ui.OnClickDianZanBtn, side);
             }
+            Inspector(ui, "NameText", names);
+            Inspector(ui, "VoteRateText", voteRates);
             Inspector(ui, "TouKaoBtn", touKao);
             Inspector(ui, "StrategyBtn", Btn("StrategyButton", go, ui.OnClickStrategyBtn));
             Inspector(ui, "QuizBtn", Btn("QuizButton", go, ui.OnClickQuizBtn));
@@ -193,14 +204,20 @@ namespace GameStart
             return Done(ui);
         }
 
-        /// <summary>A like paid in either of the bet's two moneys.</summary>
+        /// <summary>A like paid in either of the bet's two moneys, with its cost and the likes left.</summary>
         static GameObject BuildGamblePanel()
         {
             GamblePanelUI ui = Screen<GamblePanelUI>("GamblePanelUI");
+            Text[] costs = new Text[2];
+            Text[] counts = new Text[2];
             for (int i = 0; i < 2; i++)
             {
-                IntBtn("DianZanButton" + (i + 1), ui.gameObject, ui.OnClickRealDianZanBtn, i);
+                Button like = IntBtn("DianZanButton" + (i + 1), ui.gameObject, ui.OnClickRealDianZanBtn, i);
+                costs[i] = Label("Cost", like.gameObject);
+                counts[i] = Label("Count", like.gameObject);
             }
+            Inspector(ui, "DianZanCostText", costs);
+            Inspector(ui, "DianZanCountText", counts);
             Btn("CloseButton", ui.gameObject, ui.OnClickClosePanel);
             return Done(ui);
         }
