@@ -116,6 +116,14 @@ namespace GameServer
         private const uint ConvoyFeeSilver = 1000;
         // A new family's fund, in silver.
         private const int FamilyFund = 100000;
+        // The city war a bid the family's fund covers brings: its bets are open CityWarBetMilliseconds, then the war runs
+        // CityWarMilliseconds. A like on either side costs money of a type (money type, cost, likes a day).
+        private const int CityWarBetMilliseconds = 8000;
+        private const int CityWarMilliseconds = 12000;
+        private static readonly int[][] ms_CityWarLikes =
+        {
+            new int[] { (int)EnmMoneyType.ENM_MONEY_TYPE_BIND_SILVER, 1000, 10 }, new int[] { (int)EnmMoneyType.ENM_MONEY_TYPE_GOLD, 10, 10 },
+        };
         // The least bid for the emperor contest, in silver.
         private const int EmperorMinBid = 100000;
         // The herb to gather on the start map (the NPC tables' gather object 60001) under its server id, beside the start.
@@ -142,6 +150,8 @@ namespace GameServer
             public bool m_InSight;
             // The role logs in again (its second or later login here): a returning role.
             public bool m_Returning;
+            // The role stands in its city war's field.
+            public bool m_InCityWarField;
         }
 
         /// <summary>Each request as it was decoded, on the connection's thread (for tests in the same process).</summary>
@@ -155,6 +165,8 @@ namespace GameServer
         private readonly Dictionary<string, int> m_Players = new Dictionary<string, int>();
         private readonly Dictionary<int, List<RoleListBriefData>> m_Roles = new Dictionary<int, List<RoleListBriefData>>();
         private readonly List<ClientFamilyInfo> m_Families = new List<ClientFamilyInfo>();
+        // The city wars bid for, by their bet id: who attacks and who holds the city.
+        private readonly Dictionary<ulong, CSForecastCityWar> m_CityWars = new Dictionary<ulong, CSForecastCityWar>();
         // The roles that have cancelled their transformation.
         private readonly HashSet<ulong> m_Untransformed = new HashSet<ulong>();
         // The PC account awards each role has claimed (role, award).
@@ -389,6 +401,9 @@ namespace GameServer
                 case EnmCmdID.CS_NOTIFY_JOIN_FAMILY:
                     Write(stream, HeldCity(session, rsp.stBody.stCSNotifyJoinFamily.stFamilyInfo));
                     Write(stream, FundShareDue());
+                    break;
+                case EnmCmdID.CS_FORECAST_CITY_WAR:
+                    CityWar(stream, rsp.stBody.stCSForecastCityWar, session);
                     break;
                 case EnmCmdID.CS_NOTIFY_CHANGE_MAP:
                     Leave(session);
@@ -1088,6 +1103,79 @@ namespace GameServer
                         rsp = Reply(req, EnmCmdID.CS_RES_CHECK_BID_CITY_WAR);
                         rsp.stBody.stCSResCheckBidCityWar.iWarStartTime = (int)DateTimeOffset.UtcNow.AddDays(1).ToUnixTimeSeconds();
                         return rsp;
+                    case EnmCmdID.CS_REQ_BID_CITY_WAR:
+                        // The stand-in's calendar: the bidding closes at once. A bid the fund of the family the role joined
+                        // last covers makes that family the attacker of the family holding the city (the first kept); the
+                        // bets open (3432) and the war follows (FollowUp).
+                        ClientFamilyInfo bidder = session.m_Role == null ? null : m_Families.FindLast(f => Array.FindIndex(f.stFamilyMemberList.astMemberList, 0,
+                            f.stFamilyMemberList.wMemberNum, m => m.ullRoleID == session.m_Role.ullUID) >= 0);
+                        if (bidder == null || req.stBody.stCSReqBidCityWar.iMoney > bidder.iFamilyFund)
+                        {
+                            return null;
+                        }
+                        ClientFamilyInfo holder = m_Families.Find(f => f.iOccupyMapID == req.stBody.stCSReqBidCityWar.iMapID) ?? new ClientFamilyInfo();
+                        rsp = Notify(EnmCmdID.CS_FORECAST_CITY_WAR);
+                        CSForecastCityWar forecast = rsp.stBody.stCSForecastCityWar;
+                        forecast.iCountryID = session.m_Role.bCountryID;
+                        forecast.iCityID = req.stBody.stCSReqBidCityWar.iMapID;
+                        forecast.iWarStartTime = (int)DateTimeOffset.UtcNow.AddMilliseconds(CityWarBetMilliseconds).ToUnixTimeSeconds();
+                        forecast.ullAttackFamilyGID = bidder.ullFamilyGID;
+                        forecast.szAttackFamilyName = bidder.szName;
+                        forecast.ullDefenceFamilyGID = holder.ullFamilyGID;
+                        forecast.szDefenceFamilyName = holder.szName;
+                        forecast.ullBetID = (ulong)m_CityWars.Count + 1;
+                        m_CityWars[forecast.ullBetID] = forecast;
+                        return rsp;
+                    case EnmCmdID.CS_BETTING_REQ_BETTING_INFO:
+                        // A city war's bet: its attacker and the city's holder, with even support, each liked in the moneys
+                        // of ms_CityWarLikes; another bet has no sides.
+                        rsp = Reply(req, EnmCmdID.CS_BETTING_RES_BETTING_INFO);
+                        CSForecastCityWar bet;
+                        if (m_CityWars.TryGetValue(req.stBody.stCSReqBettingInfo.ullBettingID, out bet))
+                        {
+                            for (int side = 0; side < 2; side++)
+                            {
+                                BettingCampInfoForClient camp = rsp.stBody.stCSResBettingInfo.astBettingCampInfo[side];
+                                camp.ullCampID = side == 0 ? bet.ullAttackFamilyGID : bet.ullDefenceFamilyGID;
+                                camp.szCampName = side == 0 ? bet.szAttackFamilyName : bet.szDefenceFamilyName;
+                                camp.iSuportNum = 50;
+                                for (int money = 0; money < ms_CityWarLikes.Length; money++)
+                                {
+                                    camp.astBettingMoneyInfo[money].bMoneyType = (byte)ms_CityWarLikes[money][0];
+                                    camp.astBettingMoneyInfo[money].iDoLikeCostMoney = ms_CityWarLikes[money][1];
+                                    camp.astBettingMoneyInfo[money].iDoLikeLimit = ms_CityWarLikes[money][2];
+                                }
+                            }
+                        }
+                        return rsp;
+                    case EnmCmdID.CS_BETTING_REQ_DO_PALYER_LIKE:
+                        // The like is taken; the client asks for the bet again.
+                        return Reply(req, EnmCmdID.CS_BETTING_RES_DO_PALYER_LIKE);
+                    case EnmCmdID.CS_REQ_ENTER_CITY_WAR:
+                        // The role enters the war's field: the city's map in the city war's dungeon, at the start position.
+                        if (session.m_Role == null)
+                        {
+                            return null;
+                        }
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_CHANGE_MAP);
+                        CSNotifyChangeMap field = rsp.stBody.stCSNotifyChangeMap;
+                        field.dwMapStaticID = (uint)req.stBody.stCSReqEnterCityWar.iMapID;
+                        field.dwPWorldID = CityWarMgr.CITY_WAR_DUNGEON_ID;
+                        field.nPosition.x = m_StartPos[1];
+                        field.nPosition.z = m_StartPos[2];
+                        field.iCountryID = session.m_Role.bCountryID;
+                        session.m_InCityWarField = true;
+                        return rsp;
+                    case EnmCmdID.CS_REQ_CW_MEMBER_LIST:
+                        // The members in the war's field: the role alone, as nobody else plays here.
+                        rsp = Reply(req, EnmCmdID.CS_RES_CW_MEMBER_LIST);
+                        if (session.m_Role != null)
+                        {
+                            rsp.stBody.CSResCWMemberList.bCnt = 1;
+                            rsp.stBody.CSResCWMemberList.stCWPointInfo[0].ullRoleID = session.m_Role.ullUID;
+                            rsp.stBody.CSResCWMemberList.stCWPointInfo[0].szRoleName = session.m_Role.szRolename;
+                        }
+                        return rsp;
                     case EnmCmdID.CS_REQ_CHECK_BID_EMPEROR:
                         // The role's country may bid for the emperor contest, held a day from now, from EmperorMinBid silver.
                         rsp = Reply(req, EnmCmdID.CS_RES_CHECK_BID_EMPEROR);
@@ -1722,6 +1810,48 @@ namespace GameServer
             city.ullMasterRoleID = family.ullMasterRoleID;
             city.szMasterRoleName = family.szMasterRoleName;
             return notify;
+        }
+
+        /// <summary>
+        /// The stand-in's calendar for the city war of forecast, run at once: CityWarBetMilliseconds after the forecast the
+        /// bets close and the war begins (3433, 3401), the bidder commanding its family (4048); CityWarMilliseconds later it
+        /// ends, the holder keeping the city (3424), the command is taken back (4048) and a role in the field leaves it (1104).
+        /// </summary>
+        private void CityWar(NetworkStream stream, CSForecastCityWar forecast, Session session)
+        {
+            CSPKG betsClosed = Notify(EnmCmdID.CS_END_FORECAST_CITY_WAR);
+            betsClosed.stBody.stCSEndForecastCityWar.ullBetID = forecast.ullBetID;
+            betsClosed.stBody.stCSEndForecastCityWar.iMapID = forecast.iCityID;
+            CSPKG start = Notify(EnmCmdID.CS_NOTIFY_CITY_WAR_START);
+            start.stBody.stCSNotifyCityWarStart.iMapID = forecast.iCityID;
+            start.stBody.stCSNotifyCityWarStart.iLeftTime = CityWarMilliseconds / 1000;
+            start.stBody.stCSNotifyCityWarStart.szAttackFamilyName = forecast.szAttackFamilyName;
+            start.stBody.stCSNotifyCityWarStart.szDefenceFamilyName = forecast.szDefenceFamilyName;
+            CSPKG commanding = Notify(EnmCmdID.CS_NOTIFY_COMMAND_STATE);
+            commanding.stBody.stCSNotifyCommandState.bState = 1;
+            CSPKG end = Notify(EnmCmdID.CS_NOTIFY_CITY_WAR_END);
+            end.stBody.stCSNotifyCityWarEnd.iMapID = forecast.iCityID;
+            end.stBody.stCSNotifyCityWarEnd.ullWinFamilyID = forecast.ullDefenceFamilyGID;
+            CSPKG dismissed = Notify(EnmCmdID.CS_NOTIFY_COMMAND_STATE);
+            dismissed.stBody.stCSNotifyCommandState.bState = 2;
+            CSPKG left = Notify(EnmCmdID.CS_NOTIFY_CHANGE_MAP);
+            left.stBody.stCSNotifyChangeMap.dwMapStaticID = (uint)forecast.iCityID;
+            left.stBody.stCSNotifyChangeMap.nPosition.x = m_StartPos[1];
+            left.stBody.stCSNotifyChangeMap.nPosition.z = m_StartPos[2];
+            left.stBody.stCSNotifyChangeMap.iCountryID = forecast.iCountryID;
+            System.Threading.Tasks.Task.Delay(CityWarBetMilliseconds).ContinueWith(begun =>
+            {
+                WriteIfOpen(stream, betsClosed, start, commanding);
+                System.Threading.Tasks.Task.Delay(CityWarMilliseconds).ContinueWith(ended =>
+                {
+                    WriteIfOpen(stream, end, dismissed);
+                    if (session.m_InCityWarField)
+                    {
+                        session.m_InCityWarField = false;
+                        WriteIfOpen(stream, left);
+                    }
+                });
+            });
         }
 
         /// <summary>
