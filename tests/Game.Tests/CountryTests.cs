@@ -442,59 +442,116 @@ namespace Game.Tests
             Assert.Equal(1, InGame.Sent(EnmCmdID.CS_REQ_BID_CITY_WAR)[before].stBody.stCSReqBidCityWar.iMapID);
         }
 
-        /// <summary>The server moves the hero on the scene it stands on into that dungeon (0: out of any).</summary>
-        static void ChangeDungeon(uint dungeon)
+        static ICityWarMgr CityWar
         {
-            ISceneMgr scene = GameKernel.Get<ISceneMgr>(EServiceType.SceneMgr);
-            InGame.Deliver(EnmCmdID.CS_NOTIFY_CHANGE_MAP, body =>
-            {
-                body.stCSNotifyChangeMap.dwMapStaticID = (uint)scene.GetCurrentSceneID();
-                body.stCSNotifyChangeMap.iCountryID = scene.GetSceneCountryID();
-                body.stCSNotifyChangeMap.dwPWorldID = dungeon;
-            });
+            get { return GameKernel.Get<ICityWarMgr>(EServiceType.CityWarMgr); }
         }
 
         /// <summary>
-        /// In the city war's dungeon, once the server makes the hero a commander, the map opens in command mode: it
-        /// asks for the war's members and lists those the server sends, all picked for the order; an attack order
-        /// tapped on the map's ground is sent for all of them.
+        /// The hero creates a family, which, new, holds the start map's city, and bids the least price for the city at
+        /// the registrar: the stand-in closes the bidding at once with the city war's forecast.
+        /// </summary>
+        static void BidForTheCity()
+        {
+            InGame.Enter();
+            FamilyMsgSender.RequestCreateFamily("Bidders", 1);
+            InGame.RunUntil(() => Singleton<FamilySys>.Instance.familyData.szFamilyName == "Bidders" && UI.GetUI(UIID.UIID_MessageBox) != null);
+            UI.DestroyUI(UIID.UIID_MessageBox);
+            ClickAction(TalkTo(50160), "Bid for the city");
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_CityWarBidUI) != null);
+            Assert.True(InGame.Type("BidInputField", "10"));
+            Assert.True(InGame.Click("CityWarBidUI(Clone)/OKButton"));
+            InGame.RunUntil(() => GameObject.Find("MessageBox(Clone)/OKButton") != null);
+            Assert.True(InGame.Click("MessageBox(Clone)/OKButton"));
+            int start = 0, city = 0;
+            InGame.RunUntil(() => CityWar.IsMyFamilyBiding(ref start, ref city));
+            Assert.Equal(1, city);
+        }
+
+        /// <summary>
+        /// The rest of the stand-in's city war: its start, whose call to the field is declined unless the test has
+        /// entered, then its end, which takes the hero out of the field; the hero leaves the family.
+        /// </summary>
+        static void EndCityWar()
+        {
+            InGame.RunUntil(() => CityWar.bIsInCityWar);
+            InGame.RunUntil(() =>
+            {
+                UI.DestroyUI(UIID.UIID_MessageBox);
+                return !CityWar.bIsInCityWar && GameKernel.Get<IDungeonManager>(EServiceType.DungeonManager).GetDungeonID() == 0;
+            });
+            FamilyMsgSender.RequestLeaveFamily();
+            InGame.RunUntil(() => !Singleton<FamilySys>.Instance.IfHasFamily());
+            UI.DestroyUI(UIID.UIID_MessageBox);
+        }
+
+        /// <summary>
+        /// Once the bidding closes, the city's war stands on the battle entry strip; its button asks for the bet, whose
+        /// answer opens the betting screen with the bidders against the city's holder, and a like on the attackers in
+        /// the first money sends the bet for their family.
+        /// </summary>
+        [Fact]
+        public void CityWarBetFromTheBattleStripOnceTheBiddingCloses()
+        {
+            BidForTheCity();
+            try
+            {
+                Assert.True(InGame.Click("Button_WarToggle"));
+                WarBattleBtnUI button = null;
+                InGame.RunUntil(() => (button = Array.Find(Array.ConvertAll(UnityEngine.Object.FindObjectsOfType(typeof(WarBattleBtnUI)), b => (WarBattleBtnUI)b),
+                    b => b.mStBtnStatus != null && b.mStBtnStatus.m_iWarBattleType == (int)eWarBattleType.eManorWar)) != null);
+                Press(button.m_btnObj);
+                InGame.RunUntil(() => GameObject.Find("WarGambleUI(Clone)/Name1") != null && GameObject.Find("WarGambleUI(Clone)/Name1").GetComponent<UnityEngine.UI.Text>().text == "Bidders");
+                Assert.True(InGame.Click("DianZanButton1"));
+                InGame.RunUntil(() => GameObject.Find("GamblePanelUI(Clone)/DianZanButton1") != null);
+                int before = InGame.Sent(EnmCmdID.CS_BETTING_REQ_DO_PALYER_LIKE).Count;
+                Assert.True(InGame.Click("GamblePanelUI(Clone)/DianZanButton1"));
+                CSReqDoPlayerLike like = InGame.Next(EnmCmdID.CS_BETTING_REQ_DO_PALYER_LIKE, before).stBody.stCSReqDoPlayerLike;
+                Assert.Equal(Singleton<FamilySys>.Instance.familyGID, like.ullCampID);
+                Assert.Equal((byte)EnmMoneyType.ENM_MONEY_TYPE_BIND_SILVER, like.bMoneyType);
+            }
+            finally
+            {
+                UI.DestroyUI(UIID.UIID_GamblePanelUI);
+                UI.DestroyUI(UIID.UIID_WarGambleUI);
+                UI.DestroyUI(UIID.UIID_WarBattleEnteryUI);
+                EndCityWar();
+            }
+        }
+
+        /// <summary>
+        /// When the city war begins the hero, its family's commander, is called to the field; there the map opens in
+        /// command mode, lists the members in the field the stand-in sends (the hero), all picked for the order, and an
+        /// attack order tapped on the map's ground is sent for all of them.
         /// </summary>
         [Fact]
         public void CityWarCommanderMapListsTheMembersAndPlacesTheOrder()
         {
-            InGame.Enter();
-            ChangeDungeon(CityWarMgr.CITY_WAR_DUNGEON_ID);
-            InGame.Deliver(EnmCmdID.CS_NOTIFY_CITY_WAR_START, body => body.stCSNotifyCityWarStart.iMapID = 1);
-            InGame.Deliver(EnmCmdID.CS_NOTIFY_COMMAND_STATE, body => body.stCSNotifyCommandState.bState = 1);
+            BidForTheCity();
             try
             {
+                InGame.RunUntil(() => CityWar.bIsInCityWar && GameObject.Find("MessageBox(Clone)/OKButton") != null);
+                Assert.True(InGame.Click("MessageBox(Clone)/OKButton"));
+                InGame.RunUntil(() => CityWar.isInCityWarMap);
                 int asked = InGame.Sent(EnmCmdID.CS_REQ_CW_MEMBER_LIST).Count;
                 Assert.True(InGame.Click("Image_BG"));
                 InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_CW_MEMBER_LIST).Count > asked);
                 MapCmd cmd = MapCmd.GetCmdUI();
                 Assert.True(cmd.IsSettingCmd());
-                InGame.Deliver(EnmCmdID.CS_RES_CW_MEMBER_LIST, body =>
-                {
-                    body.CSResCWMemberList.bCnt = 1;
-                    body.CSResCWMemberList.stCWPointInfo[0].ullRoleID = 7;
-                    body.CSResCWMemberList.stCWPointInfo[0].szRoleName = StringUtility.StringToUTF8Bytes("Member 1");
-                });
-                Transform row = cmd.m_MemberItemGO.transform.parent.Find("MemberItem0");
-                Assert.Equal("Member 1", row.GetComponent<WarBattleCmdMemberInfo>().NameText.text);
+                Transform row = null;
+                InGame.RunUntil(() => (row = cmd.m_MemberItemGO.transform.parent.Find("MemberItem0")) != null);
+                Assert.Equal(InGame.HeroName, row.GetComponent<WarBattleCmdMemberInfo>().NameText.text);
                 Assert.True(row.GetComponent<UnityEngine.UI.Toggle>().isOn);
                 Assert.True(cmd.m_QJTJToggle.isOn);
                 int placed = InGame.Sent(EnmCmdID.CS_REQ_ALL_CITY_WAR_CMD).Count;
                 Assert.True(InGame.Click("AttackToggle"));
                 Assert.True(InGame.Click("MapImage"));
-                InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_ALL_CITY_WAR_CMD).Count > placed);
-                Assert.Equal((sbyte)ENMWarCommandType.ENM_WAR_COMMAND_ATTACK, InGame.Sent(EnmCmdID.CS_REQ_ALL_CITY_WAR_CMD)[placed].stBody.stCSReqAllCityWarCmd.iCmdID);
+                Assert.Equal((sbyte)ENMWarCommandType.ENM_WAR_COMMAND_ATTACK, InGame.Next(EnmCmdID.CS_REQ_ALL_CITY_WAR_CMD, placed).stBody.stCSReqAllCityWarCmd.iCmdID);
             }
             finally
             {
                 UI.DestroyUI(UIID.UIID_MapUI);
-                InGame.Deliver(EnmCmdID.CS_NOTIFY_COMMAND_STATE, body => body.stCSNotifyCommandState.bState = 2);
-                InGame.Deliver(EnmCmdID.CS_NOTIFY_CITY_WAR_END, body => { });
-                ChangeDungeon(0);
+                EndCityWar();
             }
         }
 
