@@ -478,7 +478,7 @@ namespace Game.Tests
             InGame.RunUntil(() =>
             {
                 UI.DestroyUI(UIID.UIID_MessageBox);
-                return !CityWar.bIsInCityWar && GameKernel.Get<IDungeonManager>(EServiceType.DungeonManager).GetDungeonID() == 0;
+                return !CityWar.bIsInCityWar && !CityWar.isInCityWarMap;
             });
             FamilyMsgSender.RequestLeaveFamily();
             InGame.RunUntil(() => !Singleton<FamilySys>.Instance.IfHasFamily());

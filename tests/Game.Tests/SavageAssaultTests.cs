@@ -11,6 +11,9 @@ namespace Game.Tests
     {
         public void Dispose()
         {
+            // The test initializes the system itself, which the kernel's shutdown does not undo; the war betting the
+            // system starts is process-wide and would stay started on this kernel's network.
+            ((IInitializeable)GameKernel.Get(EServiceType.SavageAssault)).UnInitialize();
             GameKernel.Shutdown();
         }
 
