@@ -370,6 +370,8 @@ namespace GameStart
             };
             ui.m_ActivityContainer = Node("ActivityContainer", go);
             ui.m_Scroll = Scroll<ActivityBase>("ActivityList", ui.m_ActivityContainer);
+            // Tall enough for every row of the day's list, which the start cannot scroll.
+            ui.m_Scroll.m_ViewPortRectTrans.sizeDelta = new Vector2(600f, 900f);
             BuildActivityRow(ui.m_Scroll.m_ItemTemplate.GetComponent<ActivityBase>());
             ui.m_FindExpUIObj = Node("FindExp", go, false);
             ui.m_VitalityObj = Node("Vitality", go);

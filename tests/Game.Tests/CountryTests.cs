@@ -723,7 +723,11 @@ namespace Game.Tests
         public void QunyingRecordAsksForTheBoardAndSwitchesTabs()
         {
             InGame.Enter();
-            new QunyingRecordTask().Invole();
+            Click("Button_Activity");
+            ActivityUI list = Opened<ActivityUI>(UIID.UIID_ACTIVITYUI);
+            ActivityBase row = null;
+            InGame.RunUntil(() => (row = list.GetComponentsInChildren<ActivityBase>().FirstOrDefault(r => r.m_ActivityName != null && r.m_ActivityName.text == "Qunying battlefield")) != null);
+            row.m_InvoleBtn.GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_QunyingBattleRecordUI) != null);
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_QUNYING_AWARD_STATUS).Count > 0);
             Assert.NotEmpty(InGame.Sent(EnmCmdID.CS_REQ_GET_RANK_DATA));
@@ -734,6 +738,7 @@ namespace Game.Tests
             Assert.False(record.m_Taps[0].activeSelf);
             Assert.True(record.m_Taps[2].activeSelf);
             UI.DestroyUI(UIID.UIID_QunyingBattleRecordUI);
+            UI.DestroyUI(UIID.UIID_ACTIVITYUI, false);
         }
     }
 }
