@@ -21,7 +21,10 @@ namespace GameStart
             apollo.AddComponent<ApolloManager>();
             scene.Root("GameAppInstaller").AddComponent<GameAppInstaller>();
             GameObject dataConf = scene.Root("DataConfCenter");
-            dataConf.AddComponent<DataConfCenter>().m_CustomDataConfLst = new List<DataConfCenter.DataRow>();
+            // The designers' values: the level from which a role attends the country war (CountrySys 0).
+            DataConfCenter.DataRow countryWar = new DataConfCenter.DataRow { m_SysType = EServiceType.CountrySys };
+            countryWar.m_lstIntData = new List<DataConfCenter.DataItemInt> { new DataConfCenter.DataItemInt { value = 1 } };
+            dataConf.AddComponent<DataConfCenter>().m_CustomDataConfLst = new List<DataConfCenter.DataRow> { countryWar };
 
             GameObject camera = scene.Root("UICamera");
             camera.AddComponent<Camera>();

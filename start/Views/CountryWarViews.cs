@@ -1,5 +1,5 @@
 // Part of the start program (stands for the prefabs under Resources): the war screens (the society screen's war tab,
-// declaring war, the war notices and results, the battle entry strip, betting, the city war bid and the emperor
+// declaring war, the war notices, field guide and results, the battle entry strip, betting, the city war bid and the emperor
 // contest), built in code with blank art.
 using UnityEditor.Events;
 using UnityEngine;
@@ -21,6 +21,7 @@ namespace GameStart
             Engine.RegisterPrefab("UI/Prefabs/Country/WarBeginNotify", BuildWarBeginNotify);
             Engine.RegisterPrefab("UI/Prefabs/Country/CountryWarRewardAccount", BuildWarResult);
             Engine.RegisterPrefab("UI/Prefabs/Country/MainBattleFiledSetUI", BuildMainBattleFieldSet);
+            Engine.RegisterPrefab("UI/Prefabs/Country/WarBattleGuide", BuildWarBattleGuide);
             Engine.RegisterPrefab("UI/Prefabs/Country/LauchWarNotify", () => Notice(Screen<LauchWarNotifyUI>("LauchWarNotify")));
             Engine.RegisterPrefab("UI/Prefabs/Country/WarEndNotifyUI", () => Notice(Screen<WarEndNotifyUI>("WarEndNotifyUI")));
             Engine.RegisterPrefab("UI/Prefabs/Country/NPCKillNotify", () => Notice(Screen<NPCKillNotify>("NPCKillNotify")));
@@ -144,6 +145,46 @@ namespace GameStart
             }
             Btn("CloseButton", ui.gameObject, ui.OnBtnCloseDlg);
             return ui.gameObject;
+        }
+
+        /// <summary>
+        /// The country war's field on the menu bar: the four inner-city bosses, the centre beast and the three generals,
+        /// each a button (its EnmMonsterType) walking to it, with its HP bar and, but the centre's, whose it is.
+        /// </summary>
+        static GameObject BuildWarBattleGuide()
+        {
+            WarBattleGuide ui = Screen<WarBattleGuide>("WarBattleGuide");
+            ui.CountryWarPanel = Node("CountryWarPanel", ui.gameObject);
+            ui.m_BtnCountryWarMonster = new GameObject[4];
+            ui.m_ImgCountryWarMonsterHP = new GameObject[4];
+            ui.m_TextCountryWarMonster = new Text[4];
+            for (int i = 0; i < 4; i++)
+            {
+                ui.m_BtnCountryWarMonster[i] = WarMonster("Monster" + (i + 1), ui, (int)EnmMonsterType.Monster_QL + i, out ui.m_ImgCountryWarMonsterHP[i]);
+                ui.m_TextCountryWarMonster[i] = Label("Text", ui.m_BtnCountryWarMonster[i]);
+            }
+            ui.m_BtnCountryWarCenterMonster = WarMonster("CenterMonster", ui, (int)EnmMonsterType.Monster_Center, out ui.m_ImgCountryWarCenterMonsterHP);
+            ui.m_BtnCountryWarJiangjun = new GameObject[3];
+            ui.m_ImgCountryWarJiangjunHP = new GameObject[3];
+            ui.m_TextCountryWarJiangjun = new Text[3];
+            for (int i = 0; i < 3; i++)
+            {
+                ui.m_BtnCountryWarJiangjun[i] = WarMonster("General" + (i + 1), ui, (int)EnmMonsterType.Monster_Jinjia + i, out ui.m_ImgCountryWarJiangjunHP[i]);
+                ui.m_TextCountryWarJiangjun[i] = Label("Text", ui.m_BtnCountryWarJiangjun[i]);
+            }
+            ui.m_SpriteCountryWarMonsterBlue = ui.m_SpriteCountryWarMonsterRed = ui.m_SpriteCountryWarMonsterGrey = new Sprite[4];
+            ui.m_SpriteCountryWarJiangjunBlue = ui.m_SpriteCountryWarJiangjunRed = ui.m_SpriteCountryWarJiangjunGrey = new Sprite[3];
+            ui.m_GoTransferPoint = new GameObject[4];
+            return Done(ui);
+        }
+
+        /// <summary>A boss of the field's guide: its button walking to it and its HP bar.</summary>
+        static GameObject WarMonster(string name, WarBattleGuide ui, int type, out GameObject hp)
+        {
+            Button button = IntBtn(name, ui.CountryWarPanel, ui.FindNpcPathGuide, type);
+            button.gameObject.AddComponent<Image>();
+            hp = Part<Image>("HP", button.gameObject).gameObject;
+            return button.gameObject;
         }
 
         /// <summary>A server dialog: its texts and the OK button.</summary>

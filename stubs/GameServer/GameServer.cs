@@ -133,6 +133,10 @@ namespace GameServer
         private const int EmperorMinBid = 100000;
         // A declared war lasts WarSeconds; then the defender, whom nobody has taken anything from, wins.
         private const int WarSeconds = 20;
+        // The country war's field: the dungeon CountryWar.InCountryWarField takes for it, on the start map of the
+        // defender's country; the four bosses of its inner city (CountryWarDataManager's EnmCountryWarMonsterNo).
+        private const uint WarFieldDungeonID = 2;
+        private static readonly int[] ms_WarFieldBosses = { 10002, 10001, 10003, 10004 };
         // The emperor contest a bid begins lasts this long, then ends with the bidding country's role crowned.
         private const int EmperorContestSeconds = 15;
         // The herb to gather on the start map (the NPC tables' gather object 60001) under its server id, beside the start.
@@ -168,6 +172,8 @@ namespace GameServer
             public int m_SnatchBookRuns;
             // The role stands in its city war's field.
             public bool m_InCityWarField;
+            // The role stands in its country war's field.
+            public bool m_InWarField;
         }
 
         /// <summary>Each request as it was decoded, on the connection's thread (for tests in the same process).</summary>
@@ -513,6 +519,10 @@ namespace GameServer
                     break;
                 case EnmCmdID.CS_RES_FIN_CHANGE_MAP:
                     Appear(session);
+                    if (session.m_InWarField)
+                    {
+                        Write(stream, WarBattle());
+                    }
                     if (!session.m_Dropped)
                     {
                         // The first map the role has loaded, where it entered: one drop for it beside it; the hero, now on
@@ -873,6 +883,22 @@ namespace GameServer
                         m_War.bAttack = (sbyte)session.m_Role.bCountryID;
                         m_War.bDefence = (sbyte)req.stBody.stCSReqLaunchWar.bTargetCountry;
                         m_War.iStartTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                        return rsp;
+                    case EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD:
+                        // A role of a country at war enters its field, at the start position (its battle follows once
+                        // the role has loaded it, FollowUp); another role, or one in the field, stays.
+                        if (session.m_Role == null || !InWar(session.m_Role.bCountryID) || session.m_InWarField)
+                        {
+                            return null;
+                        }
+                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_CHANGE_MAP);
+                        CSNotifyChangeMap warField = rsp.stBody.stCSNotifyChangeMap;
+                        warField.dwMapStaticID = (uint)m_StartPos[0];
+                        warField.dwPWorldID = WarFieldDungeonID;
+                        warField.nPosition.x = m_StartPos[1];
+                        warField.nPosition.z = m_StartPos[2];
+                        warField.iCountryID = m_War.bDefence;
+                        session.m_InWarField = true;
                         return rsp;
                     case EnmCmdID.CS_REQ_NANMAN_INFO:
                         // No savage assault is on: the next begins a day from now.
@@ -1902,8 +1928,8 @@ namespace GameServer
 
         /// <summary>
         /// The war on begins (state 1) or ends (2, the war then over): the roles of its two countries are told its
-        /// result at its end (4008, the defender winning), the wars on (4086) and its state (4057); the other roles in
-        /// the game, the wars on.
+        /// result at its end (4008, the defender winning), the wars on (4086) and its state (4057), a role in its field
+        /// first taken out of it (1102); the other roles in the game, the wars on.
         /// </summary>
         private void TellWar(sbyte state)
         {
@@ -1937,8 +1963,32 @@ namespace GameServer
             told.Add(notify);
             foreach (Session role in roles)
             {
+                if (state == 2 && role.m_InWarField)
+                {
+                    // Out of the field, back home.
+                    role.m_InWarField = false;
+                    CSPKG left = Notify(EnmCmdID.CS_NOTIFY_CHANGE_MAP);
+                    left.stBody.stCSNotifyChangeMap.dwMapStaticID = (uint)m_StartPos[0];
+                    left.stBody.stCSNotifyChangeMap.nPosition.x = m_StartPos[1];
+                    left.stBody.stCSNotifyChangeMap.nPosition.z = m_StartPos[2];
+                    left.stBody.stCSNotifyChangeMap.iCountryID = role.m_Role.bCountryID;
+                    WriteIfOpen(role.m_Stream, left);
+                }
                 WriteIfOpen(role.m_Stream, sides.Contains(role) ? told.ToArray() : new CSPKG[] { wars });
             }
+        }
+
+        /// <summary>The battle in the war's field (4061): the defender (camp 2) holds its four bosses, whole.</summary>
+        private static CSPKG WarBattle()
+        {
+            CSPKG battle = Notify(EnmCmdID.CS_RES_CUR_BATTLE_INFO);
+            for (int i = 0; i < ms_WarFieldBosses.Length; i++)
+            {
+                battle.stBody.stCSResCurBattleInfo.stWarBoss[i].iNpcNO = ms_WarFieldBosses[i];
+                battle.stBody.stCSResCurBattleInfo.stWarBoss[i].bCamp = 2;
+                battle.stBody.stCSResCurBattleInfo.stWarBoss[i].iBloodRatio = 100;
+            }
+            return battle;
         }
 
         /// <summary>

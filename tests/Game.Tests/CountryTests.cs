@@ -139,8 +139,10 @@ namespace Game.Tests
         }
         /// <summary>
         /// The king's war power lists the four other countries; declaring on the first, once confirmed, begins the war
-        /// at once (the stand-in's calendar): its notice joins the defender's field, the battle strip's running war
-        /// asks to enter it, and at the war's end its result shows the sides and leaving it claims the reward.
+        /// at once (the stand-in's calendar): the battle strip's running war and its notice ask to enter the defender's
+        /// field, where the stand-in moves the hero; there the guide shows the inner city's bosses the defender holds,
+        /// and the first's button walks the hero to it. At the war's end the hero is home again, its result shows the
+        /// sides and leaving it claims the reward.
         /// </summary>
         [Fact]
         public void DeclaredWarBeginsJoinsAndEndsWithItsResult()
@@ -155,10 +157,6 @@ namespace Game.Tests
             UI.DestroyUI(UIID.UIID_CountryUI);
             Frames(2);
             int before = InGame.Sent(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD).Count;
-            Assert.True(InGame.Click("WarBeginNotify(Clone)/EnterButton"));
-            Assert.Equal((sbyte)ENMCountryID.ENM_CID_2, InGame.Next(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD, before).stBody.stCSReqEnterWarBattle.bCountryID);
-            Assert.Null(UI.GetUI(UIID.UIID_WarBeginNotifyUI));
-
             Assert.True(InGame.Click("Button_WarToggle"));
             WarBattleBtnUI button = null;
             InGame.RunUntil(() => (button = Array.Find(Array.ConvertAll(UnityEngine.Object.FindObjectsOfType(typeof(WarBattleBtnUI)), b => (WarBattleBtnUI)b),
@@ -166,11 +164,23 @@ namespace Game.Tests
             Press(button.m_btnObj);
             InGame.RunUntil(() => GameObject.Find("MessageBox(Clone)/OKButton") != null);
             Assert.True(InGame.Click("MessageBox(Clone)/OKButton"));
-            InGame.Next(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD, before + 1);
+            InGame.Next(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD, before);
             UI.DestroyUI(UIID.UIID_WarBattleEnteryUI);
+            Assert.True(InGame.Click("WarBeginNotify(Clone)/EnterButton"));
+            Assert.Equal((sbyte)ENMCountryID.ENM_CID_2, InGame.Next(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD, before + 1).stBody.stCSReqEnterWarBattle.bCountryID);
+            Assert.Null(UI.GetUI(UIID.UIID_WarBeginNotifyUI));
+
+            CountryWar war = GameKernel.Get<ICountrySys>(EServiceType.CountrySys).GetCountryWar();
+            InGame.RunUntil(() => war.InCountryWarField() && UI.GetUI(UIID.UIID_WarBattleGuide) != null
+                && UI.GetUI<WarBattleGuide>(UIID.UIID_WarBattleGuide).m_BtnCountryWarMonster[0].activeSelf);
+            Assert.Equal("敵", UI.GetUI<WarBattleGuide>(UIID.UIID_WarBattleGuide).m_TextCountryWarMonster[0].text);
+            int moves = InGame.Sent(EnmCmdID.CS_REQ_MOVE_HERO).Count;
+            Assert.True(InGame.Click("WarBattleGuide(Clone)/CountryWarPanel/Monster1"));
+            InGame.Next(EnmCmdID.CS_REQ_MOVE_HERO, moves);
 
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_CountryWarResultUI) != null
                 && UI.GetUI<CountryWarRewardAccount>(UIID.UIID_CountryWarResultUI).m_EnemyCountry.text == CountrySys.GetCountryNameByID(ENMCountryID.ENM_CID_2));
+            InGame.RunUntil(() => GameKernel.Get<IDungeonManager>(EServiceType.DungeonManager).GetDungeonID() == 0 && UI.GetUI(UIID.UIID_WarBattleGuide) == null);
             Assert.Equal(CountrySys.GetCountryNameByID(ENMCountryID.ENM_CID_1), UI.GetUI<CountryWarRewardAccount>(UIID.UIID_CountryWarResultUI).m_MyCountry.text);
             before = InGame.Sent(EnmCmdID.CS_REQ_WAR_AWARD).Count;
             Assert.True(InGame.Click("GetButton"));
