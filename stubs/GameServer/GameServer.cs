@@ -369,8 +369,7 @@ namespace GameServer
                     Write(stream, FamilyCupStatus());
                     Write(stream, SgzCityStatus());
                     Write(stream, BeginnerSignin());
-                    Write(stream, HerbInSight());
-                    Write(stream, PigInSight());
+                    Write(stream, GatherObjectsInSight());
                     lock (m_Lock)
                     {
                         Write(stream, RankDesc(Notify(EnmCmdID.CS_RES_GET_RANK_DESC), session));
@@ -458,8 +457,7 @@ namespace GameServer
                     if (rsp.stBody.stCSNotifyChangeMap.dwMapStaticID == m_StartPos[0])
                     {
                         // Back on the start map from rest: the herb and the pig are in sight again.
-                        Write(stream, HerbInSight());
-                        Write(stream, PigInSight());
+                        Write(stream, GatherObjectsInSight());
                     }
                     break;
                 case EnmCmdID.CS_RES_GET_DUOSHU_COUNTRY_INFO:
@@ -841,13 +839,8 @@ namespace GameServer
                         {
                             return null;
                         }
-                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_CHANGE_MAP);
-                        CSNotifyChangeMap moved = rsp.stBody.stCSNotifyChangeMap;
-                        moved.dwMapStaticID = (uint)((EnmCmdID)req.stHead.dwCmdID == EnmCmdID.CS_REQ_ENTER_REST_MODE ? RestModSys.m_iRestMapID : m_StartPos[0]);
-                        moved.nPosition.x = m_StartPos[1];
-                        moved.nPosition.z = m_StartPos[2];
-                        moved.iCountryID = session.m_Role.bCountryID;
-                        return rsp;
+                        return MovedToStart(Reply(req, EnmCmdID.CS_NOTIFY_CHANGE_MAP),
+                            (uint)((EnmCmdID)req.stHead.dwCmdID == EnmCmdID.CS_REQ_ENTER_REST_MODE ? RestModSys.m_iRestMapID : m_StartPos[0]), session.m_Role.bCountryID);
                     case EnmCmdID.CS_COUNTRY_REQ_GET_COUNTRY_INFO:
                         return Country(req, session);
                     case EnmCmdID.CS_REQ_WAR_COUNTRY_STATE:
@@ -891,15 +884,8 @@ namespace GameServer
                         {
                             return null;
                         }
-                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_CHANGE_MAP);
-                        CSNotifyChangeMap warField = rsp.stBody.stCSNotifyChangeMap;
-                        warField.dwMapStaticID = (uint)m_StartPos[0];
-                        warField.dwPWorldID = WarFieldDungeonID;
-                        warField.nPosition.x = m_StartPos[1];
-                        warField.nPosition.z = m_StartPos[2];
-                        warField.iCountryID = m_War.bDefence;
                         session.m_InWarField = true;
-                        return rsp;
+                        return MovedToStart(Reply(req, EnmCmdID.CS_NOTIFY_CHANGE_MAP), (uint)m_StartPos[0], m_War.bDefence, WarFieldDungeonID);
                     case EnmCmdID.CS_REQ_NANMAN_INFO:
                         // No savage assault is on: the next begins a day from now.
                         rsp = Reply(req, EnmCmdID.CS_RES_NANMAN_INFO);
@@ -1314,15 +1300,9 @@ namespace GameServer
                         {
                             return null;
                         }
-                        rsp = Reply(req, EnmCmdID.CS_NOTIFY_CHANGE_MAP);
-                        CSNotifyChangeMap field = rsp.stBody.stCSNotifyChangeMap;
-                        field.dwMapStaticID = (uint)req.stBody.stCSReqEnterCityWar.iMapID;
-                        field.dwPWorldID = CityWarMgr.CITY_WAR_DUNGEON_ID;
-                        field.nPosition.x = m_StartPos[1];
-                        field.nPosition.z = m_StartPos[2];
-                        field.iCountryID = session.m_Role.bCountryID;
                         session.m_InCityWarField = true;
-                        return rsp;
+                        return MovedToStart(Reply(req, EnmCmdID.CS_NOTIFY_CHANGE_MAP), (uint)req.stBody.stCSReqEnterCityWar.iMapID,
+                            session.m_Role.bCountryID, CityWarMgr.CITY_WAR_DUNGEON_ID);
                     case EnmCmdID.CS_REQ_CW_MEMBER_LIST:
                         // The members in the war's field: the role alone, as nobody else plays here.
                         rsp = Reply(req, EnmCmdID.CS_RES_CW_MEMBER_LIST);
@@ -1605,24 +1585,19 @@ namespace GameServer
             return notify;
         }
 
-        /// <summary>The herb to gather coming into sight (1250), HerbID at HerbX.</summary>
-        private static CSPKG HerbInSight()
+        /// <summary>
+        /// The start map's things to gather, in sight of the role entering it (1250): the herb beside the start and the
+        /// pig to steal beside the governor.
+        /// </summary>
+        private static CSPKG GatherObjectsInSight()
         {
             CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_NPC_ENTER_MAP);
-            notify.stBody.stCSNotifyNpcEnterMap.m_bNpcNum = 1;
-            MonsterNPCEnterMapInfo herb = notify.stBody.stCSNotifyNpcEnterMap.m_stNpcEnterMapInfo[0];
+            CSNotifyNpcEnterMap sight = notify.stBody.stCSNotifyNpcEnterMap;
+            MonsterNPCEnterMapInfo herb = sight.m_stNpcEnterMapInfo[sight.m_bNpcNum++];
             herb.m_unMonsterNPCID = HerbID;
             herb.m_unMonsterNPCNO = Herb;
             herb.m_stMonsterNpcMovePath.stPosition.x = HerbX;
-            return notify;
-        }
-
-        /// <summary>The pig to steal on the start map, in sight of the role entering it (1250).</summary>
-        private static CSPKG PigInSight()
-        {
-            CSPKG notify = Notify(EnmCmdID.CS_NOTIFY_NPC_ENTER_MAP);
-            notify.stBody.stCSNotifyNpcEnterMap.m_bNpcNum = 1;
-            MonsterNPCEnterMapInfo pig = notify.stBody.stCSNotifyNpcEnterMap.m_stNpcEnterMapInfo[0];
+            MonsterNPCEnterMapInfo pig = sight.m_stNpcEnterMapInfo[sight.m_bNpcNum++];
             pig.m_unMonsterNPCID = PigID;
             pig.m_unMonsterNPCNO = Pig;
             pig.m_stMonsterNpcMovePath.stPosition.x = PigX;
@@ -1920,6 +1895,21 @@ namespace GameServer
             return rsp;
         }
 
+        /// <summary>
+        /// The move (1102) that pkg carries: onto the map, in the dungeon (0: none), at the start position, on the
+        /// country's side; where a role stands is not kept, so every move lands there.
+        /// </summary>
+        private CSPKG MovedToStart(CSPKG pkg, uint map, int country, uint dungeon = 0)
+        {
+            CSNotifyChangeMap moved = pkg.stBody.stCSNotifyChangeMap;
+            moved.dwMapStaticID = map;
+            moved.dwPWorldID = dungeon;
+            moved.nPosition.x = m_StartPos[1];
+            moved.nPosition.z = m_StartPos[2];
+            moved.iCountryID = country;
+            return pkg;
+        }
+
         /// <summary>Whether the country is a side of the war on (under m_Lock).</summary>
         private bool InWar(int country)
         {
@@ -1967,12 +1957,7 @@ namespace GameServer
                 {
                     // Out of the field, back home.
                     role.m_InWarField = false;
-                    CSPKG left = Notify(EnmCmdID.CS_NOTIFY_CHANGE_MAP);
-                    left.stBody.stCSNotifyChangeMap.dwMapStaticID = (uint)m_StartPos[0];
-                    left.stBody.stCSNotifyChangeMap.nPosition.x = m_StartPos[1];
-                    left.stBody.stCSNotifyChangeMap.nPosition.z = m_StartPos[2];
-                    left.stBody.stCSNotifyChangeMap.iCountryID = role.m_Role.bCountryID;
-                    WriteIfOpen(role.m_Stream, left);
+                    WriteIfOpen(role.m_Stream, MovedToStart(Notify(EnmCmdID.CS_NOTIFY_CHANGE_MAP), (uint)m_StartPos[0], role.m_Role.bCountryID));
                 }
                 WriteIfOpen(role.m_Stream, sides.Contains(role) ? told.ToArray() : new CSPKG[] { wars });
             }
@@ -2098,11 +2083,7 @@ namespace GameServer
             end.stBody.stCSNotifyCityWarEnd.ullWinFamilyID = forecast.ullDefenceFamilyGID;
             CSPKG dismissed = Notify(EnmCmdID.CS_NOTIFY_COMMAND_STATE);
             dismissed.stBody.stCSNotifyCommandState.bState = 2;
-            CSPKG left = Notify(EnmCmdID.CS_NOTIFY_CHANGE_MAP);
-            left.stBody.stCSNotifyChangeMap.dwMapStaticID = (uint)forecast.iCityID;
-            left.stBody.stCSNotifyChangeMap.nPosition.x = m_StartPos[1];
-            left.stBody.stCSNotifyChangeMap.nPosition.z = m_StartPos[2];
-            left.stBody.stCSNotifyChangeMap.iCountryID = forecast.iCountryID;
+            CSPKG left = MovedToStart(Notify(EnmCmdID.CS_NOTIFY_CHANGE_MAP), (uint)forecast.iCityID, forecast.iCountryID);
             System.Threading.Tasks.Task.Delay(CityWarBetMilliseconds).ContinueWith(begun =>
             {
                 WriteIfOpen(stream, betsClosed, start, commanding);

@@ -157,11 +157,7 @@ namespace Game.Tests
             UI.DestroyUI(UIID.UIID_CountryUI);
             Frames(2);
             int before = InGame.Sent(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD).Count;
-            Assert.True(InGame.Click("Button_WarToggle"));
-            WarBattleBtnUI button = null;
-            InGame.RunUntil(() => (button = Array.Find(Array.ConvertAll(UnityEngine.Object.FindObjectsOfType(typeof(WarBattleBtnUI)), b => (WarBattleBtnUI)b),
-                b => b.mStBtnStatus != null && b.mStBtnStatus.m_iWarBattleType == (int)eWarBattleType.eCountryWar)) != null);
-            Press(button.m_btnObj);
+            PressOnTheStrip((int)eWarBattleType.eCountryWar);
             InGame.RunUntil(() => GameObject.Find("MessageBox(Clone)/OKButton") != null);
             Assert.True(InGame.Click("MessageBox(Clone)/OKButton"));
             InGame.Next(EnmCmdID.CS_REQ_ENTER_WAR_BATTLE_FIELD, before);
@@ -194,6 +190,16 @@ namespace Game.Tests
                 UnityEngine.EventSystems.ExecuteEvents.pointerClickHandler));
         }
 
+        /// <summary>Opens the battle entry strip and presses the button of the battle of that type once it stands there.</summary>
+        static void PressOnTheStrip(int type)
+        {
+            Assert.True(InGame.Click("Button_WarToggle"));
+            WarBattleBtnUI button = null;
+            InGame.RunUntil(() => (button = Array.Find(Array.ConvertAll(UnityEngine.Object.FindObjectsOfType(typeof(WarBattleBtnUI)), b => (WarBattleBtnUI)b),
+                b => b.mStBtnStatus != null && b.mStBtnStatus.m_iWarBattleType == type)) != null);
+            Press(button.m_btnObj);
+        }
+
         /// <summary>
         /// A SGZ city readying for battle (as the server tells an entering role) stands on the battle entry strip; its
         /// button asks for the cities' readiness, whose answer opens the city's bet at its level from the bet table,
@@ -211,11 +217,7 @@ namespace Game.Tests
             });
             try
             {
-                Assert.True(InGame.Click("Button_WarToggle"));
-                WarBattleBtnUI button = null;
-                InGame.RunUntil(() => (button = Array.Find(Array.ConvertAll(UnityEngine.Object.FindObjectsOfType(typeof(WarBattleBtnUI)), b => (WarBattleBtnUI)b),
-                    b => b.mStBtnStatus != null && b.mStBtnStatus.m_iWarBattleType == (int)eWarBattleType.eSGZ + 1)) != null);
-                Press(button.m_btnObj);
+                PressOnTheStrip((int)eWarBattleType.eSGZ + 1);
                 InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_SGZ_READINESS_INFO).Count > 0);
                 InGame.Deliver(EnmCmdID.CS_RES_SGZ_READINESS_INFO, body =>
                 {
@@ -375,11 +377,7 @@ namespace Game.Tests
             BidForTheCity();
             try
             {
-                Assert.True(InGame.Click("Button_WarToggle"));
-                WarBattleBtnUI button = null;
-                InGame.RunUntil(() => (button = Array.Find(Array.ConvertAll(UnityEngine.Object.FindObjectsOfType(typeof(WarBattleBtnUI)), b => (WarBattleBtnUI)b),
-                    b => b.mStBtnStatus != null && b.mStBtnStatus.m_iWarBattleType == (int)eWarBattleType.eManorWar)) != null);
-                Press(button.m_btnObj);
+                PressOnTheStrip((int)eWarBattleType.eManorWar);
                 InGame.RunUntil(() => GameObject.Find("WarGambleUI(Clone)/Name1") != null && GameObject.Find("WarGambleUI(Clone)/Name1").GetComponent<UnityEngine.UI.Text>().text == "Bidders");
                 Assert.True(InGame.Click("DianZanButton1"));
                 InGame.RunUntil(() => GameObject.Find("GamblePanelUI(Clone)/DianZanButton1") != null);
@@ -459,11 +457,7 @@ namespace Game.Tests
             Assert.True(InGame.Click("UIEmperorWarBid(Clone)/OKButton"));
             Assert.Equal(50000, InGame.Next(EnmCmdID.CS_REQ_BID_EMPEROR, bids).stBody.stCSReqBidEmperor.iMoney);
 
-            Assert.True(InGame.Click("Button_WarToggle"));
-            WarBattleBtnUI button = null;
-            InGame.RunUntil(() => (button = Array.Find(Array.ConvertAll(UnityEngine.Object.FindObjectsOfType(typeof(WarBattleBtnUI)), b => (WarBattleBtnUI)b),
-                b => b.mStBtnStatus != null && b.mStBtnStatus.m_iWarBattleType == (int)eWarBattleType.eEmperorWar)) != null);
-            Press(button.m_btnObj);
+            PressOnTheStrip((int)eWarBattleType.eEmperorWar);
             UIEmperorBoard board = Opened<UIEmperorBoard>(UIID.UIID_EMPEROR_BOARD);
             Assert.True(board.m_CancelBtn.gameObject.activeSelf);
             int entries = InGame.Sent(EnmCmdID.CS_REQ_EMP_ENTER_BATTLE).Count;
@@ -733,11 +727,7 @@ namespace Game.Tests
         public void QunyingRecordAsksForTheBoardAndSwitchesTabs()
         {
             InGame.Enter();
-            Click("Button_Activity");
-            ActivityUI list = Opened<ActivityUI>(UIID.UIID_ACTIVITYUI);
-            ActivityBase row = null;
-            InGame.RunUntil(() => (row = list.GetComponentsInChildren<ActivityBase>().FirstOrDefault(r => r.m_ActivityName != null && r.m_ActivityName.text == "Qunying battlefield")) != null);
-            row.m_InvoleBtn.GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+            Join("Qunying battlefield");
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_QunyingBattleRecordUI) != null);
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_QUNYING_AWARD_STATUS).Count > 0);
             Assert.NotEmpty(InGame.Sent(EnmCmdID.CS_REQ_GET_RANK_DATA));

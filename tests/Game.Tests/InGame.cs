@@ -187,6 +187,19 @@ namespace Game.Tests
             Engine.Step();
         }
 
+        /// <summary>Joins the activity of that name on the activity list.</summary>
+        public static void Join(string activity)
+        {
+            if (UI.GetUI(UIID.UIID_ACTIVITYUI) == null || !UI.GetUI(UIID.UIID_ACTIVITYUI).activeInHierarchy)
+            {
+                Click("Button_Activity");
+            }
+            ActivityUI list = Opened<ActivityUI>(UIID.UIID_ACTIVITYUI);
+            InGame.RunUntil(() => list.GetComponentsInChildren<ActivityBase>().Any(row => row.m_ActivityName != null && row.m_ActivityName.text == activity));
+            ActivityBase join = list.GetComponentsInChildren<ActivityBase>().First(row => row.m_ActivityName != null && row.m_ActivityName.text == activity);
+            join.m_InvoleBtn.GetComponent<Button>().onClick.Invoke();
+        }
+
         /// <summary>A menu-bar button, turning the bar's pages until the button's page shows.</summary>
         public static void ClickMenu(string name)
         {

@@ -25,19 +25,6 @@ namespace Game.Tests
             get { return Singleton<UISys>.Instance; }
         }
 
-        /// <summary>Joins the activity of that name on the activity list.</summary>
-        private static void Join(string activity)
-        {
-            if (UI.GetUI(UIID.UIID_ACTIVITYUI) == null || !UI.GetUI(UIID.UIID_ACTIVITYUI).activeInHierarchy)
-            {
-                Click("Button_Activity");
-            }
-            ActivityUI list = Opened<ActivityUI>(UIID.UIID_ACTIVITYUI);
-            InGame.RunUntil(() => list.GetComponentsInChildren<ActivityBase>().Any(row => row.m_ActivityName != null && row.m_ActivityName.text == activity));
-            ActivityBase join = list.GetComponentsInChildren<ActivityBase>().First(row => row.m_ActivityName != null && row.m_ActivityName.text == activity);
-            join.m_InvoleBtn.GetComponent<Button>().onClick.Invoke();
-        }
-
         /// <summary>
         /// The bounty orders from the activity list ask for the hero's orders; the orders the server sends fill a
         /// row each, and a row's button accepts its order by its number.
