@@ -297,10 +297,10 @@ public class ActControlPanelUI : MonoBehaviour
 	{
 		for (int i = 0; i < m_listTimer.Count; i++) {
 			TimerClock timer = m_listTimer [i];
-			// Stops at the first expired timer, so timers after it in the list are not updated
-			// this tick.
+			// Skips an expired timer, so timers after it in the list are still updated this
+			// tick.
 			if (timer.leftTime <= 0) {
-				break;
+				continue;
 			}
 			timer.timerText.text = TextUtility.GetTimeString ((int)timer.leftTime);
 			timer.leftTime -= m_updateTimerGap;
