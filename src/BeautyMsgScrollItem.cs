@@ -85,6 +85,11 @@ public class BeautyMsgScrollItem : DynamicScrollItem
             if(contentTextWidth <= MAX_CONTENT_TEXT_WIDTH)
             {
                 m_ContentSizeFilter.horizontalFit = ContentSizeFitter.FitMode.PreferredSize;
+
+                m_ContentRootRect.sizeDelta = new Vector2(contentTextWidth + m_ContentTextPadding, m_ContentRootRect.sizeDelta.y);
+                m_ContentRootRect.anchoredPosition3D = m_OriginContentRootAnchoredPos;
+                m_MsgResRect.anchoredPosition3D = m_ResMsgRectAnchoredPos;
+                m_ItemLayoutElement.preferredHeight = m_LayoutElementPreferredHeight;
             }
             else
             {
