@@ -422,6 +422,7 @@ public class BloodWen : MonoBehaviour
             GameProps bw = GetMyBloodWen();
             if (bw != null)
             {
+                curColIndex = 0;
                 if (lstItemByLevel != null)
                     for (int i = 0; i < lstItemByLevel.Count; i++)
                     {
