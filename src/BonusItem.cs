@@ -78,10 +78,9 @@ public class BonusItem : MonoBehaviour
 
         public void UpdateBonusItem(EnmChatChannelType eChannelType)
         {
-            if (NameText != null)
+            if (NameText != null && kInfo != null)
             {
-                // kInfo is read here before the null check below, so it must already be set when
-                // this runs.
+                // kInfo is read here before the null check below, so it is checked here as well.
                 NameText.color = kInfo.Color;
                 NameText.text = GenerateTextHead(kInfo, eChannelType);
             }
