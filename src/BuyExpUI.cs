@@ -434,6 +434,7 @@ public class BuyExpUI : MonoBehaviour
             {
                 goldValue.GetComponent<Text>().text = sumGold.ToString();
                 Button m_btnCharge = btnCharge.GetComponent<Button>();
+                m_btnCharge.onClick.RemoveAllListeners();
                 m_btnCharge.onClick.AddListener(() =>
                 {
                     Singleton<MoneyManager>.Instance.CheckMoneyIsEnough(net.EnmMoneyType.ENM_MONEY_TYPE_BIND_GOLD, sumGold, () =>
@@ -458,6 +459,7 @@ public class BuyExpUI : MonoBehaviour
         if (btnFree != null)
         {
             Button m_btnFree = btnFree.GetComponent<Button>();
+            m_btnFree.onClick.RemoveAllListeners();
             m_btnFree.onClick.AddListener(() =>
             {
                 net.CSPKG stMsg = ProtocolUtility.BuildCSMsg(3830, 0);
