@@ -122,7 +122,7 @@ public class CGManager
         }
     }
 
-	int m_iLastMainCameraCullingMask;
+	int m_iLastMainCameraCullingMask = int.MaxValue;
 	void DisableRenderMainCamera()
 	{
 		// Skipped when the mask is already 0, so a repeated call does not overwrite the saved mask
@@ -137,6 +137,7 @@ public class CGManager
 	{
 		if (Camera.main != null && m_iLastMainCameraCullingMask != int.MaxValue) {
 			Camera.main.cullingMask = m_iLastMainCameraCullingMask;
+			m_iLastMainCameraCullingMask = int.MaxValue;
 		}
 	}
 }
