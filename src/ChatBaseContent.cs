@@ -203,7 +203,7 @@ public class ChatBaseContent : MonoBehaviour
 		if (CurDate >= ChatTimeStampDate)
 		{
 			DateTime tDateTimeStart = new DateTime(1970, 1, 1, 0, 0, 0);
-			DateTime StartDate = tDateTimeStart.ToLocalTime();
+			DateTime StartDate = tDateTimeStart;
 			TimeSpan PreServerDateSpan = CurDate - StartDate;
 			TimeSpan ChatTimeStampDateSpan = ChatTimeStampDate - StartDate;
 			// For example, day counts of 20000 and 19999 give 1, which becomes the yesterday
