@@ -183,8 +183,8 @@ public class ChatPropsLink : MonoBehaviour {
             int iNumFind2 = pack.GetPackSize();
             for (int iSlotIndex = 0; iSlotIndex < iNumFind2; iSlotIndex++)
             {
-                // This pass clears from the write cursor onward, so boxes left over from an
-                // earlier, longer list are emptied too.
+                // This pass clears from the write cursor onward. Boxes left over from an earlier,
+                // longer list are emptied after the loop.
                 TelvoVex iconBox = GetIconBoxFormSlotID(iValidIconBoxIndex);
                 if (iconBox == null)
                 {
@@ -206,6 +206,16 @@ public class ChatPropsLink : MonoBehaviour {
                     }
                 }
             }//for
+
+            for (int iBoxIndex = iValidIconBoxIndex; iBoxIndex < iNumSlot; iBoxIndex++)
+            {
+                TelvoVex iconBoxRest = GetIconBoxFormSlotID(iBoxIndex);
+                if (iconBoxRest == null)
+                {
+                    break;
+                }
+                iconBoxRest.Clear(false);
+            }
         }
         else
         {
