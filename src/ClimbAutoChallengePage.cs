@@ -46,18 +46,21 @@ using CyteTia;
 		}
 
         /// <summary>
-        /// Destroy is deferred to the end of the frame, so childCount stays the same during this
-        /// loop and every child is visited.
+        /// Destroy is deferred to the end of the frame, so each child is detached first and the
+        /// loop runs backwards to visit every child while childCount shrinks.
         /// </summary>
         private void ClearAwardItem()
         {
 			if (m_awardGroup != null)
 			{
-				for (int i = 0; i < m_awardGroup.transform.childCount; i++)
+				for (int i = m_awardGroup.transform.childCount - 1; i >= 0; i--)
 				{
 					Transform t = m_awardGroup.transform.GetChild(i);
 					if (t != null)
-					    GameObject.Destroy(t.gameObject);	
+					{
+					    t.SetParent(null, false);
+					    GameObject.Destroy(t.gameObject);
+					}
 				}		
 			}
 		}
