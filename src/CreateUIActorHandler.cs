@@ -41,6 +41,7 @@ public class CreateUIActorHandler
         if (m_ActorInstance != null && actorManager != null)
         {
             actorManager.DestroySimpleActorInstance(m_ActorInstance, null, null);
+            m_ActorInstance = null;
         }
 	    // Reset so that the next InitAvatar call loads a fresh model instead of reusing the
 	    // destroyed one.
@@ -97,7 +98,10 @@ public class CreateUIActorHandler
         {
             IGamePropsSys gamePropSys = (IGamePropsSys)CyteTia.Framework.GameKernel.Get(EServiceType.GamePropsSys);
             props = gamePropSys.GetPropsEquipBaseAttrByItemID((uint)iWeaponNO);
-            eWeaponJob = (eEuipJob)props.Job;
+            if (props != null)
+            {
+                eWeaponJob = (eEuipJob)props.Job;
+            }
         }
 
         // The skeleton depends on the weapon's job and on gender. With no weapon (0 or less), the
@@ -124,9 +128,19 @@ public class CreateUIActorHandler
                 UIPlayerPort.ChangeWeaponPrefab(0, iWeaponNO, null, null);
 
                 // 衣服
-                int clothesNO = heroPlayerPort.Attribute.GetIntAttribute((int)HeroAttribute.HA_ItemID_CLOTHES);
-                int characterType = heroPlayerPort.Attribute.GetIntAttribute((int)HeroAttribute.HA_Player_FrameID);
+                int clothesNO = iClothesNO;
+                int characterType = iCharacterType;
                 UIPlayerPort.ChangeClothPrefab(clothesNO, characterType, bGender, null, null, null);
+
+                IEquipSuiteSys equipSys = ((IEquipSuiteSys)CyteTia.Framework.GameKernel.Get(EServiceType.EquipSuiteSys));
+                if (equipSys != null)
+                {
+                    if (m_StarSuiteEffectContext != null)
+                    {
+                        m_StarSuiteEffectContext.UnExecuteEffect();
+                    }
+                    m_StarSuiteEffectContext = equipSys.PlayOtherActorSuiteEffectInUI(m_ActorInstance.m_GameObject, eWeaponJob, iStarSuiteID, bGender);
+                }
 
             }
 
