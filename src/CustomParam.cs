@@ -8,9 +8,9 @@ public class CustomParam : MonoBehaviour
     // Use this for initialization
     void Start ()
     {
-        // Start resets both values, replacing whatever was set in the inspector.
-        m_iParam = 0;
-        m_strParam = string.Empty;
+        // Start keeps the values set in the inspector; a missing string becomes empty.
+        if (m_strParam == null)
+            m_strParam = string.Empty;
     }
 	
 	// Update is called once per frame
