@@ -98,7 +98,7 @@ namespace CyteTia
             // here rather than in SetContent so m_Logic is already the newly bound logic.
             if(!m_bCheckAsynRefresh)
             {
-                if(m_Logic.AsynRefresh)
+                if(m_Logic != null && m_Logic.AsynRefresh)
                 {
                     // Only async logics raise m_EventDataReady. Init and OnDestroy remove the
                     // handler, so a rebind never leaves a stale subscription on the old logic.
@@ -179,6 +179,10 @@ namespace CyteTia
             m_InvoleBtn.GetComponent<Button>().interactable = true;
             UI_Utl.SetButtonGrey(m_InvoleBtn.gameObject, false);
             m_bCheckAsynRefresh = false;
+
+            StopCoroutine("TimeLeftCountdown");
+            StopCoroutine("EnableBtnWhenTimeUp");
+            StopCoroutine("TimeCountdown");
 
             if (m_Logic != null)
             {
