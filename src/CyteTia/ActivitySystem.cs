@@ -113,6 +113,8 @@ namespace CyteTia
         public void UnInitialize()
         {
             m_ActivitystatusInfoList.Clear();
+            m_ItemData.Clear();
+            m_ItemDataKillLst.Clear();
             ((IBaseProtocalSys)GameKernel.Get(EServiceType.BaseProtocalSys)).m_RoleLoginEventHandler -= new System.Action(OnRoleLoginDelegateHandler);
             m_eServiceState = eServiceState.Shutdown;
 
