@@ -556,7 +556,7 @@ namespace CyteTia
 
             if (m_FillEndEvent != null)
             {
-                m_FillEndEvent(m_CurrentType);
+                m_FillEndEvent(iTabIndex);
             }
             
         }
@@ -749,6 +749,9 @@ namespace CyteTia
         public void OnActitityKillListUpdate()        
         {
             if(!Init())
+                return;
+
+            if(m_NoTimeState == -1)
                 return;
 
             IActivitySystem pActSys = (IActivitySystem)GameKernel.Get(EServiceType.ActivitySystem);
