@@ -133,8 +133,8 @@ namespace CyteTia
             gamePropsSys = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
             shopSys = GameKernel.Get<IShopSys>(EServiceType.ShopSystem);
             packBag = gamePropsSys.GetPack<PackBag>(EnmBagType.BAG_TYPE_PROP);
-            // The popup generator is only looked up once, here. _OnResponseAddHp uses it without a
-            // null check, so a heal notify with no "CombatPopup" object would throw.
+            // The popup generator is only looked up once, here. _OnResponseAddHp shows no heal
+            // number when there is no "CombatPopup" object.
             var go = GameObject.Find("CombatPopup");
             if (go != null)
             {
@@ -431,7 +431,8 @@ namespace CyteTia
             Vector3 showpos3 =hero.gameObject.transform.position + new Vector3(0, 3, 0);
             Int32 instanceID = hero.gameObject.GetInstanceID();
             Color mycolor = Color.green;
-            m_CombatPopupGenerator.CreateCombatPopup(true, instanceID, showpos3, CombatPopupGenerator.CombatPopupType.Heal, cp.iHP, mycolor);
+            if (m_CombatPopupGenerator != null)
+                m_CombatPopupGenerator.CreateCombatPopup(true, instanceID, showpos3, CombatPopupGenerator.CombatPopupType.Heal, cp.iHP, mycolor);
         }
 
         
@@ -521,9 +522,10 @@ namespace CyteTia
                 m_dicCtrlAct[t_index] = t_show;
 
                 Transform t_act = t_instance.m_HuoDongPoint.transform.Find("Button" + t_index);
+                if (t_act == null) continue;
                 t_act.gameObject.SetActive(t_show);
                 // iSortIndex is 1-based here; an entry with iSortIndex 3 becomes sibling index 2.
-                // Find returns null when no such child exists, and the line above then throws.
+                // Find returns null when no such child exists, and that entry is then skipped.
                 t_act.SetSiblingIndex(t_order - 1);
                 
             }
