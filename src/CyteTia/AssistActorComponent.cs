@@ -388,7 +388,7 @@ namespace CyteTia
                 AssistSkillData asd = m_AssistSkillDataList[slot];
                 // Ready only when strictly more than coldDown seconds have passed since the last
                 // successful cast.
-                if (Time.time - asd.m_LastCastTime > asd.m_Sd.coldDown)
+                if (asd.m_Sd != null && Time.time - asd.m_LastCastTime > asd.m_Sd.coldDown)
                 {
                     return false;
                 }
