@@ -245,7 +245,7 @@ namespace CyteTia
             if (m_PathPointList.Count == 1)
             {
                 ShowAutoFindPathNamelabel(false);
-				if(m_Actor !=null && m_Actor.playerController.isMoving)
+				if(m_Actor !=null && m_Actor.playerController != null && m_Actor.playerController.isMoving)
 					m_Actor.playerController.StopMove(true);
             }
             PathPoint pathPoint = Peek();
