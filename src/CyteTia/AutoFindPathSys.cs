@@ -137,6 +137,8 @@ namespace CyteTia
 					m_TmpAutoFindPathInfo.ExecuteFinishedCallback();
 					if (m_TmpAutoFindPathInfo.HasReachDestination())
 					{
+						m_TmpAutoFindPathInfo.m_Actor.ActorInSightEvent.UnregisterHandler(_OnActorInsight);
+						m_TmpAutoFindPathInfo.m_Actor.ActorOutSightEvent.UnregisterHandler(_OnActorOutsight);
 						OnAutoPathStateChanged(m_TmpAutoFindPathInfo.m_Actor, false);
 						m_TmpAutoFindPathInfo.ShowAutoFindPathNamelabel(false);
 						m_AutoFindPathInfoList.Remove(m_TmpAutoFindPathInfo);
@@ -159,6 +161,9 @@ namespace CyteTia
 						}
 						// A failing entry is dropped after its failure callback, so a new
 						// StartFindPath is needed to try again.
+						m_TmpAutoFindPathInfo.m_Actor.ActorInSightEvent.UnregisterHandler(_OnActorInsight);
+						m_TmpAutoFindPathInfo.m_Actor.ActorOutSightEvent.UnregisterHandler(_OnActorOutsight);
+						OnAutoPathStateChanged(m_TmpAutoFindPathInfo.m_Actor, false);
 						m_AutoFindPathInfoList.Remove(m_TmpAutoFindPathInfo);
 						m_TmpAutoFindPathInfo.ShowAutoFindPathNamelabel(false);
 					}
@@ -744,6 +749,9 @@ namespace CyteTia
 						if (!info.hasPathPoint && info.destination.m_MapId == preSceneId && info.destination.m_CountryType == path.m_CountryType)
 						{
 							info.ShowAutoFindPathNamelabel(false);
+							info.m_Actor.ActorInSightEvent.UnregisterHandler(_OnActorInsight);
+							info.m_Actor.ActorOutSightEvent.UnregisterHandler(_OnActorOutsight);
+							OnAutoPathStateChanged(info.m_Actor, false);
 							m_AutoFindPathInfoList.Remove(info);
 							needBreak = true;
 						}
@@ -908,7 +916,10 @@ namespace CyteTia
 				autoFindPathInfo.m_Paused = false;
 				ComputePath(autoFindPathInfo);
 
-				OnAutoPathStateChanged(autoFindPathInfo.m_Actor, true);
+				if (m_AutoFindPathInfoList.Contains(autoFindPathInfo))
+				{
+					OnAutoPathStateChanged(autoFindPathInfo.m_Actor, true);
+				}
 
 			}
 		}
