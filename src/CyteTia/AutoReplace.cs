@@ -11,9 +11,20 @@ namespace CyteTia
         public AutoReplace m_PreviousNode;//上一层级，可为空
         public AutoReplace m_NextNode;//下一层级，可为空
         private Vector3 m_OriPosition;
+        private bool m_HasOriPosition;
         void Start()
         {
-            m_OriPosition = transform.localPosition;
+            m_OriPosition = GetOriPosition();
+        }
+
+        private Vector3 GetOriPosition()
+        {
+            if (!m_HasOriPosition)
+            {
+                m_OriPosition = transform.localPosition;
+                m_HasOriPosition = true;
+            }
+            return m_OriPosition;
         }
         void OnEnable()
         {
@@ -56,10 +67,11 @@ namespace CyteTia
         /// </summary>
         private Vector3 SetPos(AutoReplace ar)
         {
+            Vector3 oriPos = ar.GetOriPosition();
             if (ar.m_PreviousNode == null)
             {
-                // m_OriPosition is set in Start, so before Start has run it is still Vector3.zero.
-                return ar.m_OriPosition;
+                // m_OriPosition is recorded the first time the node is visited, before it is moved.
+                return oriPos;
             }
 
             AutoReplace top = ar.m_PreviousNode;
@@ -67,7 +79,7 @@ namespace CyteTia
             if (top.gameObject.activeInHierarchy)
             {
                 top.transform.localPosition = topPos;
-                return ar.transform.localPosition;
+                return oriPos;
             }
             else
             {
