@@ -626,7 +626,7 @@ namespace CyteTia
 				if (namelabelMgr != null)
 				{
 					namelabelMgr.StartToCreateNameLabel(actor);
-					if (bShowByDefault)
+					if (!bShowByDefault)
 					{
                         namelabelMgr.SetNameLableActive(actor, false);
 					}
@@ -1066,12 +1066,12 @@ namespace CyteTia
             // 场景切换和玩家登出（DropHero）的时候需要释放所有的Player类型的Actor对象。
             // 玩家登录（OnHeroLogin）的时候需要重置hero.exist，ResetHeroPlayer内部会用到这个标记，清空hero的状态以及家族美女actor以及小伙伴actor的标记。
             List<SceneActor> typedActorList = mTypedActors[(int)actorToDestroy.type];
-            // Removes only the first match, searching from the end. Serial ids are expected to be
-            // unique within a type list.
+            // Removes only this actor instance, searching from the end. Another actor with the
+            // same serial id is left in the list.
             for (int i = typedActorList.Count - 1; i >= 0; --i)
             {
                 SceneActor actor = typedActorList[i];
-                if (actorToDestroy.serialID == actor.serialID)
+                if (actorToDestroy == actor)
                 {
                     typedActorList.RemoveAt(i);
                     break;
@@ -1424,7 +1424,10 @@ namespace CyteTia
                 actor.equipJobDisplayActor = null;
 
                 // 销毁相关的星级套装特效和变量
-                m_EquipJobDisplayStarSuiteEffectContext.UnExecuteEffect();
+                if (m_EquipJobDisplayStarSuiteEffectContext != null)
+                {
+                    m_EquipJobDisplayStarSuiteEffectContext.UnExecuteEffect();
+                }
                 m_EquipJobDisplayStarSuiteEffectContext = null;
             }
         }
