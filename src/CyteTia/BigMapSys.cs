@@ -297,7 +297,7 @@ namespace CyteTia
 
         public string GetBigMapStringTable(int iStringID)
         {
-            return m_bigMapStringTable.GetStringByID(iStringID);
+            return m_bigMapStringTable != null ? m_bigMapStringTable.GetStringByID(iStringID) : null;
         }
 
 
