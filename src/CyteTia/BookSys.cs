@@ -161,9 +161,8 @@ namespace CyteTia
         }
 
         /// <summary>
-        /// Walks ids 3005 to 3011, skipping 3006, and only reads the one equal to the current task
-        /// id. The ally and self task ids lie outside this range, so for them this always reports
-        /// not accepted.
+        /// Walks ids 3005 to the ally task id, skipping 3006, and only reads the one equal to the
+        /// current task id. Ids outside this range always report not accepted.
         /// </summary>
         public SNATCH_BOOK_STATUS GetSnatchBookTaskStatus()
         {
@@ -171,7 +170,7 @@ namespace CyteTia
             if (taskSystem == null) return SNATCH_BOOK_STATUS.SNATCH_BOOK_UPACCEPT;
 
             TaskData taskData = null;
-            for(int taskId = 3005; taskId < 3012; ++taskId)
+            for(int taskId = 3005; taskId <= SNATCH_ALLY_BOOK_TASK; ++taskId)
             {
                 if (taskId == 3006)
                     continue;
