@@ -178,7 +178,7 @@ namespace CyteTia
                         AchieveChannelSys.CallAchieveChannelAction((int)EnmAchieveChannel.EnmAchieveChannel_Mall, (int)EnmGamePropsType.EnmGamePropsTypeRare, 110493, (int)EnmMallPropsType.EnmMallPropsTypeExcellent);
                         break;
                     case 110494:
-                        AchieveChannelSys.CallAchieveChannelAction((int)EnmAchieveChannel.EnmAchieveChannel_Mall, (int)EnmGamePropsType.EnmGamePropsTypeRare, 110492, (int)EnmMallPropsType.EnmMallPropsTypeFamous);
+                        AchieveChannelSys.CallAchieveChannelAction((int)EnmAchieveChannel.EnmAchieveChannel_Mall, (int)EnmGamePropsType.EnmGamePropsTypeRare, 110494, (int)EnmMallPropsType.EnmMallPropsTypeFamous);
                         break;
                 }
                 return;
