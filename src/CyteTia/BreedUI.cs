@@ -419,6 +419,7 @@ namespace CyteTia
             if (null == pClientGoodsBaseInfo)
             {
                 Debug.Error("找不到道具：" + iItemId);
+                m_BreedItemId = 0;
                 m_BreedItem.Clear();
                 m_RemoveCryBtn.SetActive(false);
                 return;
@@ -1152,8 +1153,9 @@ namespace CyteTia
 
         protected void _UpdateSelection()
         {
-            // Only the upper bound is checked; an index of -1 still reaches the array accesses
-            // below and throws.
+            // A negative index means no ride is selected, so there is nothing to show.
+            if (m_nSelectedIndex < 0)
+                return;
             if (m_nSelectedIndex >= m_nMaxRideSlots)
             {
                 Debug.Error("坐騎數大於 " + m_nMaxRideSlots);
