@@ -110,11 +110,12 @@ namespace CyteTia
                     tipsInfoWrapper.tipsNum++;
                 }
 
-                // Dictionary.Add throws on a duplicate key after this log, so a duplicate NPC
-                // number stops the rest of the file from loading.
+                // A duplicate NPC number is logged and skipped, so the first row for that NPC is
+                // kept and the rest of the file still loads.
                 if (this.clientBubbleTipsInfo.ContainsKey(tipsInfo.NpcNO))
                 {
                     Debug.Error("BubbleTipsSys load bin file error: duplication npc NO: " + tipsInfo.NpcNO);
+                    continue;
                 }
 
                 this.clientBubbleTipsInfo.Add(tipsInfo.NpcNO, tipsInfoWrapper);
