@@ -310,8 +310,16 @@ namespace CyteTia
             List<string> listtipParam = GetBuffAddonTipParamList(buffId, level);
 
             // The format's placeholders index into the addon values; a placeholder beyond the list
-            // count makes string.Format throw.
-            string buffTip = string.Format(tipFormat, listtipParam.ToArray());
+            // count makes string.Format throw, and the unformatted tip is then used.
+            string buffTip;
+            try
+            {
+                buffTip = string.Format(tipFormat, listtipParam.ToArray());
+            }
+            catch (System.FormatException)
+            {
+                buffTip = tipFormat;
+            }
             string buffIconName = mBuffDataBinStringTable.GetStringByID(buffData.iconId);
             Buff buff = new Buff((int)buffSvrId, buffId, buffData, buffState, buffName, buffTip, buffIconName, rTime);
 
