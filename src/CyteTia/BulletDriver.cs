@@ -153,6 +153,7 @@ namespace CyteTia
                 m_TargetCurPos = targetActor.position;
                 m_Destination = Vector3.zero;
 
+                m_HitTargetDummyPoint = null;
                 PlayerPort port = targetActor.GetComponent<PlayerPort>();
                 if (port != null)
                 {
