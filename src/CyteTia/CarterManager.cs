@@ -259,10 +259,10 @@ namespace CyteTia
                         // action.
                         if (talk.uiEvent1 == (byte)eTalkEventType.Carter)
                         {
-                            // The result is used without a null check, so an NPC with a carter
-                            // talk event but no bin rows would throw here.
+                            // A null result, for an NPC with a carter talk event but no bin
+                            // rows, is skipped.
                             List<CarterData> caterDataList = FindCarterData(info.NpcNO);
-                            for (int k = 0; k < caterDataList.Count; ++ k)
+                            for (int k = 0; caterDataList != null && k < caterDataList.Count; ++ k)
                             {
                                 CarterData caterData = caterDataList[k];
                                 if (caterData.iTargetMapID == dstMapId)
