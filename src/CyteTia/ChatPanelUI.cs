@@ -1289,12 +1289,12 @@ namespace CyteTia
         }
 
         /// <summary>
-        /// Input of 261 characters or more is dropped. This matches the highest characterLimit that
+        /// Input longer than 261 characters is dropped. This matches the highest characterLimit that
         /// Start sets.
         /// </summary>
         private void Send()
         {
-            if (!string.IsNullOrEmpty(this.m_inputField.text) && (this.m_inputField.text.Length < 261))
+            if (!string.IsNullOrEmpty(this.m_inputField.text) && (this.m_inputField.text.Length <= 261))
             {
                 if ((this.iLinkEnd == -1) || (this.enmLinkType == EnmChatContentLinkType.eChatContentLinkType_None))
                 {
