@@ -428,11 +428,10 @@ namespace CyteTia
                 m_OnWarBtnStatusChanged(warBtnStatus);
             }
 
-            // The forecast-start event passes the type of the war in progress, which stays None
-            // until a war starts, not the type of the forecast just received.
+            // The forecast-start event passes the type of the forecast just received.
             if (onCityWarForecastStart != null)
             {
-                onCityWarForecastStart(m_eCityWarType);
+                onCityWarForecastStart(info.eType);
             }
         }
 
