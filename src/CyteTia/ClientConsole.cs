@@ -10,6 +10,7 @@ namespace CyteTia
     {
 		protected Framework.eServiceState	m_eServiceState;
         protected Dictionary<string, CmdCallback> m_DictCmdCallbacks = new Dictionary<string, CmdCallback>();
+        private GameObject m_oIconBgContainer;
 
         public delegate string CmdCallback(string[] args);
         
@@ -341,9 +342,11 @@ namespace CyteTia
             }
 
             // The icon pool object lives outside the UI registry, so it is toggled separately.
-            // GameObject.Find only returns active objects, so once hidden it cannot be found again
-            // to be shown.
-            GameObject oIconBgContainer = GameObject.Find("TelvoVexPool");
+            // GameObject.Find only returns active objects, so the found object is kept so it can
+            // be shown again after being hidden.
+            if (m_oIconBgContainer == null)
+                m_oIconBgContainer = GameObject.Find("TelvoVexPool");
+            GameObject oIconBgContainer = m_oIconBgContainer;
             if (oIconBgContainer != null)
                 oIconBgContainer.SetActive(bActive);
 
