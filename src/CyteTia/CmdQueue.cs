@@ -230,8 +230,9 @@ namespace CyteTia
                     logicEventHandlerAbort( this.m_OwnerActor, processingCmd );
                 }
             }
-            // inStateCmd is left as it is, so a later action end while it is still set pops
-            // whatever is queued by then.
+            // inStateCmd is reset so the next queued command starts; an action end that comes while
+            // no command waits on one is ignored.
+            inStateCmd = false;
             cmds.Clear();
             cmdNames.Clear();
         }
