@@ -128,7 +128,7 @@ namespace CyteTia
                 int nTotalVertexCount = nTotalSpriteCount * 4;
                 int nTotalTriangleCount = nTotalSpriteCount * 6;
                 pTriangles = new int[nTotalTriangleCount];
-                // Each quad uses vertices 0-1-2 and 1-2-3 in the corner order set up by
+                // Each quad uses vertices 0-1-2 and 1-3-2 in the corner order set up by
                 // _SetupSpriteVertex.
                 for ( n = 0; n < nTotalSpriteCount; n++ )
                 {
@@ -139,8 +139,8 @@ namespace CyteTia
                     pTriangles[nTrianbleIndex + 1] = nVertexIndex + 1;
                     pTriangles[nTrianbleIndex + 2] = nVertexIndex + 2;
                     pTriangles[nTrianbleIndex + 3] = nVertexIndex + 1;
-                    pTriangles[nTrianbleIndex + 4] = nVertexIndex + 2;
-                    pTriangles[nTrianbleIndex + 5] = nVertexIndex + 3;
+                    pTriangles[nTrianbleIndex + 4] = nVertexIndex + 3;
+                    pTriangles[nTrianbleIndex + 5] = nVertexIndex + 2;
                 }
 
                 pVertices = new Vector3[nTotalVertexCount];
