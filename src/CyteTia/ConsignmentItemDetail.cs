@@ -378,13 +378,13 @@ namespace CyteTia
         
 
         /// <summary>
-        /// The count affordable from the silver balance, limited to 1..m_maxCount, with the fee
+        /// The count affordable from the balance of the paying currency, limited to 1..m_maxCount, with the fee
         /// left out. For example, a balance of 1050 at a price of 200 gives 5.
         /// </summary>
         private int GetPurchaseMaximizeCount()
         {
             int iCount = 1;
-            int heroOweMoney = GetHeroOweMoney(EnmMoneyType.ENM_MONEY_TYPE_SILVER);
+            int heroOweMoney = GetHeroOweMoney(detaiStatue == EN_ConsignSell.SILVER ? EnmMoneyType.ENM_MONEY_TYPE_GOLD : EnmMoneyType.ENM_MONEY_TYPE_SILVER);
             iCount = (int)(heroOweMoney / m_currentPrice);
             if (iCount <= 0)
             {
