@@ -72,9 +72,9 @@ namespace CyteTia
             //显示其他寄售的物品
             if (tipType == EN_ConsignSell.ITEM)
             {
-                // Only the item info is read here; if the money info arrived first, this runs with
-                // the item info still null.
-                if (m_consignmentAddInfo.bOthersItemNum <= 0
+                // Only the item info is read here; if the money info arrived first, the item info
+                // is still null and the "none" view shows.
+                if (m_consignmentAddInfo == null || m_consignmentAddInfo.bOthersItemNum <= 0
                     || m_consignmentAddInfo.astOthersItemList == null
                     || m_consignmentAddInfo.astOthersItemList.Length <= 0)
                 {
@@ -88,7 +88,7 @@ namespace CyteTia
             {
                 
                 // A count of zero or an empty array both show the "none" view and hide the list.
-                if (m_consignmentAddMoneyInfo.bOthersNum <= 0
+                if (m_consignmentAddMoneyInfo == null || m_consignmentAddMoneyInfo.bOthersNum <= 0
                     || m_consignmentAddMoneyInfo.astOthersList == null
                     || m_consignmentAddMoneyInfo.astOthersList.Length <= 0)
                 {
