@@ -127,9 +127,17 @@ namespace CyteTia
                 while (m_JobQueue.Count > 0)
                 {
                     Job job = m_JobQueue.Dequeue();
-                    IEnumerator jobprocess = job.Invoke();
+                    IEnumerator jobprocess = null;
+                    try
+                    {
+                        jobprocess = job.Invoke();
+                    }
+                    catch (Exception ex)
+                    {
+                        Debug.Error("CoroutineJobQueue catched an exception, forward to next job automatically. Exception message : " + ex.Message + "\nCall stack :\n" + ex.StackTrace);
+                    }
 
-                    while (true)
+                    while (jobprocess != null)
                     {
                         try
                         {
