@@ -146,6 +146,22 @@ namespace CyteTia
             }
         }
 
+        int CurrentTaxRate(ICountrySys countrySys, TaxInfo info)
+        {
+            if (countrySys.cityTaxRate == null)
+            {
+                return -1;
+            }
+            for (int k = 0; k < countrySys.cityTaxRate.iCityNum; k++)
+            {
+                if (countrySys.cityTaxRate.astCityTaxData[k].iMapID == info.id)
+                {
+                    return countrySys.cityTaxRate.astCityTaxData[k].iTaxRate;
+                }
+            }
+            return -1;
+        }
+
         /// <summary>
         /// Counts how many cities chose each listed rate and fails on the first rate whose count
         /// goes over iLimitNum. A count equal to the limit is still accepted.
@@ -158,6 +174,10 @@ namespace CyteTia
                 int count = 0;
                 for (int j = 0; j < taxInfoList.Count; j++)
                 {
+                    if (taxInfoList[j].curSelectIndex < 0)
+                    {
+                        continue;
+                    }
                     int value = taxInfoList[j].taxList[taxInfoList[j].curSelectIndex];
                     //比较，如果已经选择的跟当前列表的匹配，那么计数器++
                     if (value == countrySys.cityTaxRate.astTaxRateLimit[i].iTaxRate )
@@ -199,8 +219,20 @@ namespace CyteTia
                         net.CityTaxData data = new net.CityTaxData();
                         data.iMapID = taxInfoList[i].id;
                         // The rate sent is the value behind the chosen option, not the option
-                        // index.
-                        data.iTaxRate = taxInfoList[i].taxList[taxInfoList[i].curSelectIndex];
+                        // index; a city with no chosen option keeps its current rate.
+                        if (taxInfoList[i].curSelectIndex >= 0)
+                        {
+                            data.iTaxRate = taxInfoList[i].taxList[taxInfoList[i].curSelectIndex];
+                        }
+                        else
+                        {
+                            int currentRate = CurrentTaxRate(countrySys, taxInfoList[i]);
+                            if (currentRate < 0)
+                            {
+                                continue;
+                            }
+                            data.iTaxRate = currentRate;
+                        }
                         cityList.Add(data);
                     }
                     countrySys.ReqModifyTaxRate(cityList);
