@@ -553,11 +553,13 @@ namespace CyteTia
                 GameObject textObject = m_JoinButton.transform.Find("Text").gameObject;
                 Text text = textObject.GetComponent<Text>();
                 // Every state except join-enabled greys the button, yet the label stays the same
-                // in all states. Nothing here turns the button back on once it has been greyed.
+                // in all states. Join-enabled turns the button back on and removes the grey.
                 switch (m_CountryConvey.GetJoinButtonState())
                 {
                     case CountryConvey.JoinButtonState.JOIN_ENABLE:
                         text.text = "參  與";
+                        m_JoinButton.enabled = true;
+                        (GameKernel.Get(EServiceType.UISys) as IUISys).SetImageGrey(m_JoinButton.GetComponent<Image>(), false);
                         break;
                     case CountryConvey.JoinButtonState.JOIN_DISABLE:
                     case CountryConvey.JoinButtonState.INSURE_ENBALE:
