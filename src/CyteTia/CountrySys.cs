@@ -490,13 +490,12 @@ namespace CyteTia
                 if (((byte) officialID) == stAnnouncement.astAnnoucementList[i].bOfficialID)
                 {
                     // num counts matches seen so far, so num == 1 selects the second match.
-                    // Without bSecondOfficial, each match overwrites str, so in that case the loop
-                    // actually ends with the last match.
+                    // Without bSecondOfficial, only the first match (num == 0) is taken.
                     if (bSecondOfficial && (num == 1))
                     {
                         str = StringUtility.UTF8BytesToString(ref stAnnouncement.astAnnoucementList[i].szAnnouncement);
                     }
-                    else if (!bSecondOfficial)
+                    else if (!bSecondOfficial && (num == 0))
                     {
                         str = StringUtility.UTF8BytesToString(ref stAnnouncement.astAnnoucementList[i].szAnnouncement);
                     }
@@ -849,6 +848,10 @@ namespace CyteTia
             if(result == 0)
             {
                 CountryBaseData heroCountryBaseData = m_kCountryBase.GetHeroCountryBaseData();
+                if(heroCountryBaseData == null)
+                {
+                    return;
+                }
                 heroCountryBaseData.lstOfficialSalrayRate.Clear();
                 for(int i = 0; i < msg.stBody.stCSResGetCountryOfficialSalaryRate.bSalaryRateNum; i++)
                 {
@@ -926,6 +929,10 @@ namespace CyteTia
             if (result == 0)
             {
                 CountryBaseData heroCountryBaseData = this.m_kCountryBase.GetHeroCountryBaseData();
+                if (heroCountryBaseData == null)
+                {
+                    return;
+                }
                 heroCountryBaseData.iAvailableCountrySilverRate = msg.stBody.stCSResGetAvailableCountrySilver.iAwailableSilverRate;
                 heroCountryBaseData.iAvailableCountrySilver = msg.stBody.stCSResGetAvailableCountrySilver.iAvailableSilver;
                 IUISys ysysem = GameKernel.Get<IUISys>(EServiceType.UISys);
