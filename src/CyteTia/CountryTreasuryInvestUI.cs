@@ -68,8 +68,11 @@ namespace CyteTia
             ICountrySys countrySys = (ICountrySys)GameKernel.Get(EServiceType.CountrySys);
             if (countrySys != null)
             {
-                // The product is plain int arithmetic, so a large entry can overflow.
-                countrySys.RequestDepositCountryTreasury(inputNumber*10000);
+                // The product is plain int arithmetic, so an entry too large for it is not sent.
+                if (inputNumber <= int.MaxValue / 10000)
+                {
+                    countrySys.RequestDepositCountryTreasury(inputNumber*10000);
+                }
             }
             CloseUI();
         }
