@@ -117,6 +117,13 @@ namespace CyteTia
 
         void OnDestroy()
         {
+            IBaseProtocalSys baseProtocalSys = GameKernel.Get(EServiceType.BaseProtocalSys) as IBaseProtocalSys;
+            if (baseProtocalSys != null)
+            {
+                baseProtocalSys.m_GetRoleListEventHandler -= OnGetRoleList;
+                baseProtocalSys.m_CreateRoleEventHandler -= OnCreateRoleResponse;
+            }
+
             IGrayCtrlSys gray = GameKernel.Get(EServiceType.GrayCtrlSys) as IGrayCtrlSys;
             if (gray != null)
             {
@@ -261,6 +268,10 @@ namespace CyteTia
                 // the game instead of showing the select view.
                 if (ValueUtl.bNeedShowEnterVedio == true)
                 {
+                    if (Index < 0 || Index >= m_lstRoleData.Count)
+                    {
+                        Index = 0;
+                    }
                     OnEntreGame();
                 }
                 else
