@@ -95,6 +95,20 @@ namespace CyteTia.CrowedSound
                 mIsInWarFuben = false;
                 _StopCrowedAmbientSound();
             }
+
+            if (mDungeonMgr != null && mIsDungenEnterEventRegistered)
+            {
+                mDungeonMgr.OnDungeonEnterCallBack -= mDungeonMgr_OnDungeonEnterCallBack;
+                mDungeonMgr.OnDungeonLeaveCallBack -= mDungeonMgr_OnDungeonLeaveCallBack;
+                mIsDungenEnterEventRegistered = false;
+            }
+
+            if (mCountryWarSys != null)
+            {
+                mCountryWarSys.OnCountryWarStateEvent -= OnCountryWarStateChanged;
+                mCountryWarSys.m_WarResultEvent -= pCountryWarSys_m_WarResultEvent;
+                mCountryWarSys = null;
+            }
             
             base.UnInitialize();
         }
