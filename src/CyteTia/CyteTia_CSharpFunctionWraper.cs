@@ -76,10 +76,13 @@ namespace CyteTia
                 object objRetValue = null;
                 if (CSharpFunctionMgr.Get() != null)
                 {
-                    // Only 1 to 10 arguments are forwarded; a descriptor with zero or more than
-                    // ten parameters leaves the function uninvoked.
+                    // Only 0 to 10 arguments are forwarded; a descriptor with more than ten
+                    // parameters leaves the function uninvoked.
                     switch (m_args.Count)
                     {
+                        case 0:
+                            objRetValue = CSharpFunctionMgr.Get().InvokeFunc(iFunID);
+                            break;
                         case 1:
                             objRetValue = CSharpFunctionMgr.Get().InvokeFunc(iFunID, m_args[0]);
                             break;
@@ -114,8 +117,8 @@ namespace CyteTia
                             break;
                     }
                 }
-                // A return is pushed only when the descriptor declares one; a null result pushes
-                // nothing, although the method still returns 1.
+                // The one value reported is the declared return; a null result, or a descriptor
+                // without a return type, pushes nil in its place.
                 if (strParamDesc[0] != '>')
                 {
                     char retType = strParamDesc[0];
@@ -126,7 +129,12 @@ namespace CyteTia
                     else
                     {
                         Debug.Error("CallCSharpFunction: need ret is [{0}], but get null", retType);
+                        LuaInterface.LuaDLL.lua_pushnil(L);
                     }
+                }
+                else
+                {
+                    LuaInterface.LuaDLL.lua_pushnil(L);
                 }
             }
             else
@@ -136,6 +144,7 @@ namespace CyteTia
                 {
                     CSharpFunctionMgr.Get().InvokeFunc(iFunID);
                 }
+                LuaInterface.LuaDLL.lua_pushnil(L);
             }
             return 1;
         }
