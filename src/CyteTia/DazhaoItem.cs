@@ -201,7 +201,7 @@ namespace CyteTia
                             {
                                 if(tmpProps.m_kGoodsBaseInfo.MinLevel <= startLevel
                                     && tmpProps.m_kGoodsBaseInfo.MaxLevel >= endLevel)
-                                    boolList[2] = true;
+                                    boolList[3] = true;
                             }
                         }
                 }
