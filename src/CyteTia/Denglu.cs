@@ -286,6 +286,11 @@ namespace CyteTia
                 }
                 eEuipJob job = this.GetEuipJob(m_roledata);
                 IEquipSuiteSys suitSys = GameKernel.Get(EServiceType.EquipSuiteSys) as IEquipSuiteSys;
+                if (m_StarSuiteEffectContext != null)
+                {
+                    m_StarSuiteEffectContext.UnExecuteEffect();
+                    m_StarSuiteEffectContext = null;
+                }
                 m_StarSuiteEffectContext = suitSys.PlayOtherActorSuiteEffectInUI(m_currentRoleGO, job, m_roledata.iStarSuiteID, (int)m_roledata.bGender);
             }
         }
@@ -397,7 +402,9 @@ namespace CyteTia
             m_roledata = roledata;
             SceneActor.SkeletonPrefabInfo s_PlayerSkeletonInfo = mainPlayer.GetSkeletonPrefabInfo((uint)m_SkeletonType);
             string instanceName = s_PlayerSkeletonInfo.m_strHumanoidPrefabPath;
-            if (m_LastSkeletonType == m_SkeletonType)
+            bool bSameSkeleton = m_LastSkeletonType == m_SkeletonType && tempactor != null;
+            m_LastSkeletonType = m_SkeletonType;
+            if (bSameSkeleton)
             {
                 if (tempactor == null)
                 {
