@@ -60,7 +60,7 @@ namespace CyteTia
         /// </summary>
         public static string GetDestinyNameWithQuality(byte type, byte bigQuality, byte subQuality)
         {
-            if (DESTINY_MIN_TYPE <= type && DESTINY_MAX_TYPE >= type &&
+            if (DESTINY_MIN_TYPE <= type && DESTINY_MAX_TYPE >= type && destinyNames.Length >= type &&
                 DESTINY_MIN_QUALITY <= bigQuality && DESTINY_MAX_QUALITY >= bigQuality)
             {
                 return string.Format("{0}·{1}+{2} ", destinyNames[type - 1], destinyQualityName[bigQuality - 1], subQuality);
@@ -72,7 +72,7 @@ namespace CyteTia
         public static string GetDestinyName(byte type, byte realQuality)
         {
 
-            if (DESTINY_MIN_TYPE <= type && DESTINY_MAX_TYPE >= type &&
+            if (DESTINY_MIN_TYPE <= type && DESTINY_MAX_TYPE >= type && destinyNames.Length >= type &&
                 DESTINY_REAL_MIN_QUALITY <= realQuality && DESTIN_REAL_MAX_QUALITY >= realQuality)
             {
                 return destinyNames[type - 1];
@@ -83,7 +83,7 @@ namespace CyteTia
 
         public static string GetDestinyName(byte type)
         {
-            if (DESTINY_MIN_TYPE <= type && DESTINY_MAX_TYPE >= type)
+            if (DESTINY_MIN_TYPE <= type && DESTINY_MAX_TYPE >= type && destinyNames.Length >= type)
             {
                 return destinyNames[type - 1];
             }
