@@ -111,11 +111,11 @@ namespace CyteTia
             {
                 locker.gameObject.SetActive(locked == true);
             }
-            // Only ever disables: once locked the toggle stays non-interactable even if a later
-            // refresh reports it unlocked.
-            if (locked && (toggleComp != null))
+            // Follows the lock state on every refresh, so a later unlock makes the toggle
+            // interactable again.
+            if (toggleComp != null)
             {
-                toggleComp.interactable = false;
+                toggleComp.interactable = !locked;
             }
             #endregion
 
