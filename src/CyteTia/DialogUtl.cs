@@ -85,9 +85,17 @@ namespace CyteTia
                    // including a Chinese character
                    if (curChar != '\n')
                    {
-                       // The overflowing character is measured again at the start of the new line.
+                       // The overflowing character is measured again at the start of the new line,
+                       // unless it is wider than the area, in which case it takes the new line as is.
                        // A newline is consumed instead.
-                       i--;
+                       if (charWidth <= areaWidth)
+                       {
+                           i--;
+                       }
+                       else
+                       {
+                           curLineWidth = charWidth;
+                       }
                    }
                }
             }
