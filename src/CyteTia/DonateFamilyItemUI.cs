@@ -59,6 +59,8 @@ namespace CyteTia
 
         int m_iCurHighItemCount; // 当前可以捐献物资个数
 
+        CSResFamilyGoodsInfo m_stPendingGoodsInfo;
+
         // Use this for initialization
         void Start()
         {
@@ -185,6 +187,13 @@ namespace CyteTia
                 }
             }
 
+            if (m_stPendingGoodsInfo != null)
+            {
+                CSResFamilyGoodsInfo pending = m_stPendingGoodsInfo;
+                m_stPendingGoodsInfo = null;
+                SetData(pending);
+            }
+
             // Turning a toggle on fires its handler, which fills in the maximum. If the toggle is
             // already on, no event fires, so UpdateUI is called explicitly.
             if (m_eItemType == enmItemType.LowLevel)
@@ -203,7 +212,8 @@ namespace CyteTia
         {
             if (DonateNumInputField != null)
             {
-                int inputNum = int.Parse(DonateNumInputField.text);
+                int inputNum;
+                int.TryParse(DonateNumInputField.text, out inputNum);
                 _SetMoney(inputNum, m_eItemType);
             }
         }
@@ -262,6 +272,11 @@ namespace CyteTia
         /// </summary>
         public void SetData(CSResFamilyGoodsInfo info)
         {
+            if (m_stLowItemConf == null || m_stHighItemConf == null)
+            {
+                m_stPendingGoodsInfo = info;
+                return;
+            }
             for (int i = 0; i < info.iNum; i++ )
             {
                 FamilyGoodsData dta = info.stFamilyGoodsData[i];
@@ -310,7 +325,8 @@ namespace CyteTia
         {
             if (DonateNumInputField != null)
             {
-                int inputNum = int.Parse(DonateNumInputField.text);
+                int inputNum;
+                int.TryParse(DonateNumInputField.text, out inputNum);
 
                 int max = _GetMaxNum();
 
@@ -327,7 +343,8 @@ namespace CyteTia
         {
             if (DonateNumInputField != null)
             {
-                int inputNum = int.Parse(DonateNumInputField.text);
+                int inputNum;
+                int.TryParse(DonateNumInputField.text, out inputNum);
                 // Never goes below zero.
                 if (inputNum > 0)
                 {
@@ -353,7 +370,8 @@ namespace CyteTia
         {
             if (DonateNumInputField != null)
             {
-                int inputNum = int.Parse(DonateNumInputField.text);
+                int inputNum;
+                int.TryParse(DonateNumInputField.text, out inputNum);
                 if (inputNum > _GetMaxNum())
                 {
                     DonateNumInputField.text = _GetMaxNum().ToString();
@@ -380,6 +398,10 @@ namespace CyteTia
                 conf = m_stHighItemConf;
                 curNum = m_iCurHighItemCount;
             }
+            if (conf == null)
+            {
+                return 0;
+            }
             int outSize = conf.bDailyMax - curNum; // 当日剩余额度
             if (outSize < 0)
             {
@@ -403,7 +425,8 @@ namespace CyteTia
             // reply.
             if (_GetMaxNum() > 0)
             {
-                int inputNum = int.Parse(DonateNumInputField.text);
+                int inputNum;
+                int.TryParse(DonateNumInputField.text, out inputNum);
                 uint itemTypeId = 0; // 物资id
                 switch (m_eItemType)
                 {
@@ -436,12 +459,12 @@ namespace CyteTia
                 // none of the item, shows the generic text.
                 int dailyMax = 1;
                 int countToday = 0;
-                if (m_eItemType == enmItemType.LowLevel)
+                if (m_eItemType == enmItemType.LowLevel && m_stLowItemConf != null)
                 {
                     dailyMax = m_stLowItemConf.bDailyMax;
                     countToday = m_iCurLowItemCount;
                 }
-                else if (m_eItemType == enmItemType.HighLevel)
+                else if (m_eItemType == enmItemType.HighLevel && m_stHighItemConf != null)
                 {
                     dailyMax = m_stHighItemConf.bDailyMax;
                     countToday = m_iCurHighItemCount;
