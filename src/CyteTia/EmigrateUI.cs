@@ -241,9 +241,9 @@ public class EmigrateUI : MonoBehaviour
             + "?";
         m_DoEmigrateText.text = str;
         byte IndexId = (byte)CountryItem.m_countryID;
-        // A listener is added on every call. OnClickThinkAgain removes them all, so reopening the
-        // tips without going through it adds another listener and the move is requested more than
-        // once.
+        // Earlier listeners are removed before the new one is added, so only the country shown
+        // here is requested. OnClickThinkAgain removes them all as well.
+        m_DoEmigrate.onClick.RemoveAllListeners();
         m_DoEmigrate.onClick.AddListener(() =>
         {
             OnClickEmigrateBtn(IndexId, cost, cointype);
