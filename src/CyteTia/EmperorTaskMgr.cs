@@ -27,6 +27,7 @@ namespace CyteTia
         private int m_iCurStep; //当前步数(完成的步数，如果1则表示完成第一步)
         private int m_iCurSucStep; //成功提交的数量
         private TaskData m_stCurTaskData; //当前任务基本数据
+        private int m_iCurTaskID;
         private ENMTaskColor m_eCurColor; //当前任务颜色
 
         /// <summary>
@@ -252,6 +253,11 @@ namespace CyteTia
             m_bTaskInit = true;
             if (m_bEmperorTaskInit)
             {
+                var taskSystem = GameKernel.Get<ITaskSystem>(EServiceType.TaskSystem);
+                if (taskSystem != null && m_iCurTaskID != 0)
+                {
+                    taskSystem.GetTaskDataByID(m_iCurTaskID, out m_stCurTaskData);
+                }
                 SetCurEmperorTaskState();
             }
         }
@@ -449,10 +455,12 @@ namespace CyteTia
             if (body.bCurrStep == this.GetHeroMaxEmperorTaskStep() && body.bAccept == (byte)ENMTaskState.ENM_TASK_STATE_OVER)
             {
                 m_stCurTaskData = null; //已经做完了所有的帝皇任务，不再需要保存当前任务
+                m_iCurTaskID = 0;
             }
             else
             {
                 //需要在任务系统初始化后以获取任务信息
+                m_iCurTaskID = (int)body.bCurrTaskID;
                 var taskSystem = GameKernel.Get<ITaskSystem>(EServiceType.TaskSystem);
                 // A task ID of 0 means no current task, so the stored task is cleared instead of
                 // being looked up.
@@ -509,6 +517,7 @@ namespace CyteTia
                 return;
             }
             var body = msg.stBody.stCSResGetHuangBangTask;
+            m_iCurTaskID = body.iTaskID;
             var taskSystem = GameKernel.Get<ITaskSystem>(EServiceType.TaskSystem);
             if(taskSystem != null)
             {
