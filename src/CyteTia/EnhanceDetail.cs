@@ -67,7 +67,7 @@ namespace CyteTia
 
 	    /// <summary>
 	    /// Returns the activation condition text, or null when the config, table, service or set
-	    /// data is missing, or the type is unknown.
+	    /// data (stone define for stone sets) is missing, or the type is unknown.
 	    /// </summary>
 	    private string GetCondition(ClientEquipSuiteStrengthen strengthCfg, BinStringTable binTable)
 	    {
@@ -83,7 +83,7 @@ namespace CyteTia
             }
 
             ClientEquipSuiteData data = equip_suite_sys.GetEquipSuiteData(strengthCfg.Value);
-            if (data == null)
+            if (data == null && strengthCfg.Type != (int)enmStrengthenType.STRENGTHEN_EQUIP_STONE_SUIT)
             {
                 return null;
             }
@@ -94,7 +94,7 @@ namespace CyteTia
                 case (int)enmStrengthenType.STRENGTHEN_EQUIP_QUALITY_SUIT:
                     return binTable.GetStringByID(data.SuiteName);
                 case (int)enmStrengthenType.STRENGTHEN_EQUIP_STONE_SUIT:
-                    // The set data must still exist for stone sets, even though only the stone
+                    // The set data is not needed for stone sets; only the stone
                     // define is used for the text.
                     ClientStoneSuiteConf conf = equip_suite_sys.GetStoneSuitDefine(strengthCfg.Value);
                     return conf != null ? string.Format("鑲嵌{0}顆{1}級寶石", conf.StoneNum, conf.StoneLevel) : (string)null; 
