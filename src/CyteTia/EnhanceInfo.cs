@@ -310,6 +310,8 @@ namespace CyteTia
 				}
 				else
 				{
+					m_starSuiteCost.transform.parent.GetComponent<Button>().enabled = true;
+					UI_Utl.SetButtonGrey( m_starActiveButton.gameObject, false );
 					// 价格
 					int iNeedGold = m_suitSys.GetStrengthenPrice( defaultCfg.StrengthenID );
 					// A negative price means it is not yet known and is shown as "??". The request
@@ -494,6 +496,8 @@ namespace CyteTia
 				}
 				else
 				{
+					m_qualitySuiteCost.transform.parent.GetComponent<Button>().enabled = true;
+					UI_Utl.SetButtonGrey( m_qualityActiveButton.gameObject, false );
 					// 价格
 					int iNeedGold = m_suitSys.GetStrengthenPrice( defaultCfg.StrengthenID );
 					m_qualitySuiteCost.text = iNeedGold >= 0 ? iNeedGold.ToString( ) : "??";
@@ -681,6 +685,8 @@ namespace CyteTia
 				}
 				else
 				{
+					m_stoneSuitCost.transform.parent.GetComponent<Button>().enabled = true;
+					UI_Utl.SetButtonGrey( m_stoneActiveButton.gameObject, false );
 					// 价格
 					int iNeedGold = m_suitSys.GetStrengthenPrice( defaultCfg.StrengthenID );
 					m_stoneSuitCost.text = iNeedGold >= 0 ? iNeedGold.ToString( ) : "??";
