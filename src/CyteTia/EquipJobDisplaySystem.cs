@@ -82,8 +82,8 @@ namespace CyteTia
                 m_DisplayerSceneActor.Update();
             }
 
-            // Start runs before looping, so a restart clears any pending loop only when
-            // _StartPlayerSkill runs.
+            // Start runs before looping, so a restart clears any pending loop when
+            // _StartPlayerSkill runs; a job switch clears it at once.
             _StartPlaySkills();
             _LoopingPlaySkills();
         }
@@ -247,6 +247,8 @@ namespace CyteTia
                 return;
             }
             m_nCurrentSelectEquipJobID = nEquipJobID;
+            m_bSkillFinish = false;
+            m_SkillAction = null;
             IActorManager actorManager = GameKernel.Get<IActorManager>(EServiceType.ActorManager);
             if (actorManager != null)
             {
