@@ -112,9 +112,9 @@ namespace CyteTia
             // Cleared first so re-entering sight never stacks a second set of ride effects.
             UnExecuteRideEffect();
 
-            // The ride status is read from the actor passed in, not the owner.
-            byte riderStatus = actor.Attribute.GetByteAttribute((int)eActorByteAttribute.RideStatus);
-            if (riderStatus != (byte)EnmActorRideStatus.Riding)
+            // The ride status is read from the owner.
+            byte riderStatus = m_OwnerActor.Attribute.GetByteAttribute((int)eActorByteAttribute.RideStatus);
+            if (riderStatus == (byte)EnmActorRideStatus.Riding)
             {
                 ExecuteRideEffect(rideStarSuiteId);
             }
@@ -214,7 +214,10 @@ namespace CyteTia
                             // Created at LOD 0 on the actor root; the returned objects are kept so
                             // UnExecuteRideEffect can destroy them.
                             List<EffectObject> relist = GameKernel.Get<IEffectManager>(EServiceType.EffectManager).CreateEffect(rideEffectList[i], 0, true, parentObj, false, null, false);
-                            m_RideEffectList.AddRange(relist);
+                            if (relist != null)
+                            {
+                                m_RideEffectList.AddRange(relist);
+                            }
                         }
                     }
 
