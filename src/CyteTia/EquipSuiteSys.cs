@@ -1071,7 +1071,7 @@ namespace CyteTia
                     ClientEquipSuiteStrengthen suitStrengthen = GetEquipSuiteStrengthenData(strenthenData.iStrengthenSuiteID);
                     if (null != suitStrengthen && suitStrengthen.Type == bySuitType)
                     {
-                        if (suitStrengthen.ValidTime <= 0)
+                        if (strenthenData.LeftSec <= 0)
                         {
                             return false;
                         }
@@ -1130,8 +1130,8 @@ namespace CyteTia
 			net.CSNotifyEquipSuiteInfo notifyInfo = msg.stBody.stCSNotifyEquipSuiteInfo;
 
 			// These flags record which suite types appeared in the notify. Any type that did not
-			// appear is reset to 0 after the loop, so the message is the full current state. Star
-			// is not reset this way and keeps its earlier value when missing.
+			// appear is reset to 0 after the loop, so the message is the full current state.
+			bool bSetStarSuitId = false;
 			bool bSetColorData = false;
 			bool bSetRideStarData = false;
 			bool bSetColorSuitId = false;
@@ -1153,6 +1153,7 @@ namespace CyteTia
 					case eEquipSuiteType.Star:
 						{
 							suiteComponet.starSuiteId = notifyInfo.aiSuiteID[i];
+							bSetStarSuitId = true;
 						}
 						break;
 					case eEquipSuiteType.RideColor:
@@ -1192,6 +1193,11 @@ namespace CyteTia
 			}
 
 			//由类型枚举eEquipSuiteType,如果不在通知消息中则清空
+			if (!bSetStarSuitId)
+			{
+				suiteComponet.starSuiteId = 0;
+			}
+
 			if (!bSetColorSuitId)
 			{
 				suiteComponet.colorSuiteId = 0;
@@ -1613,10 +1619,9 @@ namespace CyteTia
 				// while a running one moves on to the next config in the chain.
 				if (strenthenSuitData.LeftSec <= 0)
 				{
-					// For an expired star upgrade, the strengthen config held by the cached entry
-					// is reused when its Level still fits the hero's level section. Otherwise the
-					// first star config is used, which restarts the chain.
-					nextSuitCfg = (nextEquipSuiteStrengthen.Level <= (equipSuitCfg.EquipLevelSec * 10)) ? nextEquipSuiteStrengthen : GetFirstEquipSuiteStrengthenDataByType((byte)eStrengthenSuitType.Star);
+					// For an expired star upgrade, the first star config is used, which restarts
+					// the chain.
+					nextSuitCfg = GetFirstEquipSuiteStrengthenDataByType((byte)eStrengthenSuitType.Star);
 				}
 				else
 				{
