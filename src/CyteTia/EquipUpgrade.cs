@@ -2085,7 +2085,7 @@ namespace CyteTia
                     Singleton<AudioManager>.Instance.PlayEvent(_SoundEvent.astrolabe_str_up);
 
                     // << 20151009 waittask              
-                    if (this.m_kMainIconBox != null)
+                    if (this.m_kMainIconBox != null && this.m_kMainIconBox.Props is GamePropsEquip)
                     {
                         // Reads the reselected main slot, which now holds the composed item.
                         GamePropsEquip equip = m_kMainIconBox.Props as GamePropsEquip;
