@@ -404,8 +404,8 @@ namespace CyteTia
                 m_EscortAgencyDetail.m_arrEscortAgencyDetailInfo[i].m_nSurplusFunds = rsp.astCarryBiaoJuList[i].iLeftMoney;
             }
 
-            // The flag is cleared before the event fires, so subscribers always receive false
-            // here.
+            // The flag's value is kept for subscribers, then cleared for later replies.
+            bool bFamilyOpenEscortAgency = m_bFamilyOpenEscortAgency;
             if (m_bFamilyOpenEscortAgency)
             {
                 m_bFamilyOpenEscortAgency = false;
@@ -413,7 +413,7 @@ namespace CyteTia
 
             if (eventOnResponseGetEscortAgencyDetail != null)
             {
-                eventOnResponseGetEscortAgencyDetail(m_bFamilyOpenEscortAgency);
+                eventOnResponseGetEscortAgencyDetail(bFamilyOpenEscortAgency);
             }
 
             return;
@@ -431,8 +431,8 @@ namespace CyteTia
 
             if (msg.stBody.stCSResOpenFamilyBiaoJu.iResult == 0)
             {
-                // Set on success, but the next detail reply clears it before passing it to
-                // listeners.
+                // Set on success; the next detail reply passes it to listeners and then clears
+                // it.
                 m_bFamilyOpenEscortAgency = true;
 
                 // 发出开启国运护送成功提示
