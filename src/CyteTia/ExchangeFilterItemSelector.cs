@@ -61,8 +61,11 @@ namespace CyteTia
 			// Order matters: the index must come from the current filter before colours and label
 			// are set, and m_selectedTransform must be set before the content is moved.
 			InitSelectedIndex();
-			UpdateSelectedItem();
-			UpdateContentPosition();
+			if (itemList != null && m_selectedIndex < itemList.Length)
+			{
+				UpdateSelectedItem();
+				UpdateContentPosition();
+			}
 		}
 
 		void Start()
