@@ -158,6 +158,8 @@ namespace CyteTia
         {
             IGamePropsSys _pkgsys = (IGamePropsSys)GameKernel.Get(EServiceType.GamePropsSys);                      
             m_info = info;
+            canExchange = true;
+            m_itemIdLack = 0;
             // Slot 0 holds the currency type and slots 1 to 3 hold item ids. A zero id marks an
             // unused slot and is dropped, so the packed lists can be shorter than four. After
             // packing, position i in oarray drives cost icon and text set i, whatever slot the id
@@ -200,6 +202,17 @@ namespace CyteTia
                     r.sizeDelta = new Vector2(72, 72);
                 });
                 m_seps[0].text = TextUtility.GetPriceStr(type, (int)m_info.dwMoneyCount, true);
+                // GetHeroMoneyNum knows the types up to family salary only; others are not checked.
+                if (type <= EnmMoneyType.ENM_MONEY_TYPE_FAMILY_SALARY && GetHeroMoneyNum(type, true) < m_info.dwMoneyCount) // 貨幣不足
+                {
+                    m_seps[0].color = Color.red;
+                    m_itemIdLack = oarray[0];
+                    canExchange = false;
+                }
+                else
+                {
+                    m_seps[0].color = Color.white;
+                }
                 SetTextEnable(0, true);
                 m_moneyImg.gameObject.SetActive(true);
                 m_costIcons[0].gameObject.SetActive(false);
@@ -243,7 +256,7 @@ namespace CyteTia
                     m_curTexts[i].text = curItemNum.ToString();
                     // Only the first short material is kept in m_itemIdLack, and OnClickExchange
                     // uses it to pick the acquisition screen. Both this field and canExchange stay
-                    // set until _OnPropsChange clears them.
+                    // set until the next InitWith clears them.
                     if (curItemNum < narray[i]) // 材料不足
                     {
                         m_curTexts[i].color = Color.red;
