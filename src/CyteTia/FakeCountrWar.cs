@@ -58,7 +58,7 @@ namespace CyteTia
         /// dungeon.
         /// </summary>
         private byte s;
-        private bool isunload;
+        private bool isunload = true;
 
         private int dieshenshoucount;
         private List<int> allys = new List<int>();
@@ -344,6 +344,9 @@ namespace CyteTia
                     FakeCityId = -1;
                     dieshenshoucount = 0;
                     bFubenstart = false;
+                    bZhueQueDie = false;
+                    bXUanwuDie = false;
+                    bShenshouDIe = false;
                     Killmap.Clear();
                     shenshou.Clear();
                     shenshouinfo.Clear();
