@@ -14,6 +14,7 @@ namespace CyteTia
         bool bFubenstart;
         float startime;
         bool isunload;
+        int forceWinSerial;
 
         Dictionary<int, int> Killmap = new Dictionary<int, int>();
         List<DieAction> tempDieAction = new List<DieAction>();
@@ -23,6 +24,7 @@ namespace CyteTia
         /// </summary>
         private void SendResult()
         {
+            forceWinSerial++;
             net.CSPKG msg = ProtocolUtility.BuildCSMsg(3543u, 0u);
             net.CSReqSettleClientPWorldReq body = msg.stBody.stCSReqSettleClientPWorldReq;
             body.bResult = 1;
@@ -101,9 +103,14 @@ namespace CyteTia
 
         IEnumerator ForceWIn()
         {
+            int serial = forceWinSerial;
             //10分钟时，胜利
             yield return new WaitForSeconds(600.0f);
-            SendResult();
+            if (serial != forceWinSerial)
+                yield break;
+            uint enterId = ((IDungeonManager)GameKernel.Get(EServiceType.DungeonManager)).GetDungeonID();
+            if (enterId == DUNGEON_ID)
+                SendResult();
         }
 
         private void OnEnterMap()
@@ -112,6 +119,9 @@ namespace CyteTia
             if (enterId == DUNGEON_ID)
             {
                 startime = UnityEngine.Time.time;
+                Killmap.Clear();
+                herolianzhan = 0;
+                forceWinSerial++;
                 GameKernel.StartMonoCoroutine(ForceWIn());
             }
         }
@@ -131,6 +141,7 @@ namespace CyteTia
             else if (!isunload)
             {
                 bFubenstart = false;
+                forceWinSerial++;
                 IUISys uisys = GameKernel.Get(EServiceType.UISys) as UISys;
                 if (uisys != null)
                     uisys.DestroyUI(UIID.UIID_FakeDungeonFinishUI, false);
