@@ -404,7 +404,7 @@ namespace CyteTia
 
         /// <summary>
         /// Unlike the open reply, the event fires only for a known activity. Auto-open is set from
-        /// the result code, so a result of 0 leaves it on.
+        /// the result code, so a result of 0 turns it off.
         /// </summary>
         void _OnResCloseAutoStartFamilyAct(CSMsgResult result, CSPKG msg)
         {
@@ -417,7 +417,7 @@ namespace CyteTia
             FamilyActBase actBase = GetActByID((enmFamilyActID)resCloseAct.iActID);
             if (actBase != null)
             {
-                actBase.tomorrowOpenTime.bAutoOpen = resCloseAct.bResult == 0;
+                actBase.tomorrowOpenTime.bAutoOpen = resCloseAct.bResult != 0;
                 actBase.tomorrowOpenTime.btHour = resCloseAct.bStartHour;
                 actBase.tomorrowOpenTime.btMinute = resCloseAct.bStartMin;
 
