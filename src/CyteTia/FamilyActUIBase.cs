@@ -431,9 +431,10 @@ namespace CyteTia
             if (null != familysys)
             {
                 FamilyActManager mgr = familysys.familyActMgr;
-                if (null != mgr)
+                FamilyActBase act = familysys.GetFamilyActByID(m_ActID);
+                if (null != mgr && null != act)
                 {
-                    EnmColorQuality quality = m_Act.color;
+                    EnmColorQuality quality = act.color;
                     int buildinglevel, buildingtype;
                     if (mgr.CanOpenActJudgeByBuildingLevel(m_ActID, quality, out buildingtype, out buildinglevel))
                     {
