@@ -53,11 +53,11 @@ namespace CyteTia
         static LuaInterface.LuaTable m_tbLuaTable = null;
         static bool m_bLuaLoaded = false;
         /// <summary>
-        /// Static, so every item shares one value. Each InitBattleItemUI call overwrites it, which
-        /// means the value from the last item initialised applies to the level check in
-        /// GetButtonText for all items.
+        /// Static, so every item shares one value. Each item's UpdateUI sets it from that item's
+        /// own open level before the level check in GetButtonText.
         /// </summary>
         public static int iOpenLevel;
+        int m_iOpenLevel;
         /// <summary>
         /// Holds the looping highlight tween so that hiding the highlight can kill it.
         /// </summary>
@@ -217,6 +217,7 @@ namespace CyteTia
             m_eFamilyBattleType = (enmFamilyBattle)data.iBattleID;
             m_szBattleDesc = table.GetStringByID(data.szBattleDesc);
             iOpenLevel = data.iOpenLevel;
+            m_iOpenLevel = data.iOpenLevel;
 
             // 其他的显示信息
             UpdateUI();
@@ -246,6 +247,7 @@ namespace CyteTia
                 bool ifGrey = false;
                 bool ifBtnText = false;
 
+                iOpenLevel = m_iOpenLevel;
                 string stringSet = GetButtonText(m_eFamilyBattleType, ref ifGrey, ref ifBtnText);
                 if (ifBtnText)
                 {
