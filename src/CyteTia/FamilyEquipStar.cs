@@ -36,8 +36,11 @@ namespace CyteTia
             }
             // The flag is set before the coroutine starts so that an info update during the same
             // frame does not start a second restore pass.
-            m_isShowing = true;
-            StartCoroutine(OnShowSelectedEquip());
+            if (!m_isShowing)
+            {
+                m_isShowing = true;
+                StartCoroutine(OnShowSelectedEquip());
+            }
         }
 
         /// <summary>
@@ -48,6 +51,11 @@ namespace CyteTia
         {
         	FamilyMsgSender.ReqOnGetFamilyStarBaseInfo();
             OnFamilyInfoUpdate();
+        }
+
+        void OnDisable()
+        {
+            m_isShowing = false;
         }
 
         /// <summary>
