@@ -457,6 +457,8 @@ namespace CyteTia
 
             if (m_InputText.text == string.Empty)
             {
+                m_PageNo = 0;
+                m_IsShowSearchList = false;
                 OnClickPre();
             }
 
@@ -540,15 +542,14 @@ namespace CyteTia
             // the list.
             int iBegin = m_PageNo * m_PageSize;
             int iEnd = iBegin + m_PageSize;
-            if (iEnd > m_lstEquipInfo.Count)
+            if (iEnd > lstInfo.Count)
             {
                 iEnd = lstInfo.Count;
             }
 
             for (int i = iBegin; i < iEnd; ++i)
             {
-                // This guard keeps the loop inside the active list, because the end check above
-                // compares against the member list even in search mode.
+                // This guard keeps the loop inside the active list.
                 if (i >= lstInfo.Count)
                 {
                     break;
