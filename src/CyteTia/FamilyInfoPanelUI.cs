@@ -292,8 +292,10 @@ namespace CyteTia
 			{
 				// The list field is replaced by the service's list. Later sorts work on whatever
 				// instance GetFamilyMemberList returned.
-				m_FamilyMemberList.Clear();
-				m_FamilyMemberList = m_kFamilySys.GetFamilyMemberList();
+				List<FamilyMemberInfo> newMemberList = m_kFamilySys.GetFamilyMemberList();
+				if (m_FamilyMemberList != null && m_FamilyMemberList != newMemberList)
+					m_FamilyMemberList.Clear();
+				m_FamilyMemberList = newMemberList;
 				// With no template item, the list is fetched but not sorted or shown.
 				if (m_FamilyMemberList != null && OrigMemberItem != null)
 				{
