@@ -24,6 +24,9 @@ namespace CyteTia
         [SerializeField]
         Toggle AllocFundToggle;
 
+        // 其他页签已设置标题时为 true
+        bool m_TabTitleApplied;
+
         /// <summary>
         /// Returns null when the UI system or the screen is not loaded.
         /// </summary>
@@ -69,13 +72,16 @@ namespace CyteTia
                     // The allocation tab is hidden for members without the ALLOC_FUND right. The
                     // guild master gets a different buy title from other members.
                     AllocFundToggle.gameObject.SetActive(familySys.IfHasRight(ENMFamilyRight.ALLOC_FUND));
-                    if (familySys.GetHeroOfficialPos() == ENMFamilyOfficialPosition.ENM_FAMILY_POS_MASTER)
+                    if (!m_TabTitleApplied)
                     {
-                        TitleText.text = "購買流通資金";
-                    }
-                    else
-                    {
-                        TitleText.text = "購買家族資金";
+                        if (familySys.GetHeroOfficialPos() == ENMFamilyOfficialPosition.ENM_FAMILY_POS_MASTER)
+                        {
+                            TitleText.text = "購買流通資金";
+                        }
+                        else
+                        {
+                            TitleText.text = "購買家族資金";
+                        }
                     }
             }
         }
@@ -129,6 +135,7 @@ namespace CyteTia
             if (check && TitleText != null)
             {
                 TitleText.text = "捐獻家族物資";
+                m_TabTitleApplied = true;
             }
         }
 
@@ -137,6 +144,7 @@ namespace CyteTia
             if (check && TitleText != null)
             {
                 TitleText.text = "分配家族資金";
+                m_TabTitleApplied = true;
             }
         }
 
