@@ -450,9 +450,9 @@ namespace CyteTia
         {
             if (NoteText != null)
             {
-                // Throws if no recruit-list reply has arrived yet, because m_lstRecruitList starts
-                // as null.
-                if (m_lstRecruitList.Count == 0)
+                // Before any recruit-list reply m_lstRecruitList is still null, which counts as
+                // an empty list.
+                if (m_lstRecruitList == null || m_lstRecruitList.Count == 0)
                 {
                     NoteText.gameObject.SetActive(true);
                 }
@@ -810,7 +810,7 @@ namespace CyteTia
                 else
                 {
                     UI_Utl.SetButtonGrey(ApplyLevelComboBox.gameObject, false, null);
-                    ApplyLevelComboBox.interactable = true;
+                    ApplyLevelComboBox.interactable = m_kFamilySys == null || m_kFamilySys.IfHasRight(ENMFamilyRight.RECRUITE);
                 }
             }
         }
