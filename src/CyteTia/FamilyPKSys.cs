@@ -1017,7 +1017,7 @@ namespace CyteTia
 						string sLeftName = null;
 						string sRightName = null;
 						
-						if ( familySys.familyGID == m_HostFamilyGId )
+						if ( familySys.familyGID == hostFamilyGid )
 						{
 							sLeftName = hostFamilyName;
 							sRightName = guestFamilyName;
