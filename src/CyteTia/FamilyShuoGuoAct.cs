@@ -225,7 +225,7 @@ namespace CyteTia
         {
             // The effect is attached only when the tree has a GameObject and a player port.
             // Otherwise the flag is still set but no effect list is made.
-            if (tree.gameObject != null)
+            if (tree.gameObject != null && m_bTreeEffectCreateFlag == false)
             {
                 m_bTreeEffectCreateFlag = true;
                 IEffectManager effectMgr = GameKernel.Get<IEffectManager>(EServiceType.EffectManager);
@@ -264,6 +264,7 @@ namespace CyteTia
                         effectMgr.DestroyEffect(obj);
                     }
                 }
+                m_TreeEffectList = null;
             }
         }
     }
