@@ -304,13 +304,13 @@ namespace CyteTia
             {
                 return;
             }
-            // A full list replaces the old one, so the dictionary is cleared first. Add throws if
-            // the list holds the same skill number twice. This handler does not refresh the
-            // window.
+            // A full list replaces the old one, so the dictionary is cleared first. If the list
+            // holds the same skill number twice, the later entry is kept. This handler does not
+            // refresh the window.
             m_learnedFamilySkillDic.Clear();
             for (int i = 0; i < msg.stBody.stCSNotifyLearnFamilyList.iSkillCnt; ++i)
             {
-                m_learnedFamilySkillDic.Add(msg.stBody.stCSNotifyLearnFamilyList.astSkillList[i].iSkillNo, msg.stBody.stCSNotifyLearnFamilyList.astSkillList[i]);
+                m_learnedFamilySkillDic[msg.stBody.stCSNotifyLearnFamilyList.astSkillList[i].iSkillNo] = msg.stBody.stCSNotifyLearnFamilyList.astSkillList[i];
             }
         }
 
