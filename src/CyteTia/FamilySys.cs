@@ -860,6 +860,8 @@ namespace CyteTia
             }
  
             int iCount = listLoadedBinData.Count;
+            m_dicFamilyActConfDic.Clear();
+            m_lstFamilyActConfList.Clear();
  
             for (int i = 0; i < iCount; i++)
             {
@@ -888,6 +890,7 @@ namespace CyteTia
             }
             
             int iCount = listLoadedBinData.Count;
+            m_lstFamilyWelfareConfList.Clear();
             
             for (int i = 0; i < iCount; i++)
             {
@@ -908,6 +911,7 @@ namespace CyteTia
             }
 
             int iCount = listLoadedBinData.Count;
+            m_listFamilyTaiChangeOfficialConfig.Clear();
 
             for (int i = 0; i < iCount; i++)
             {
@@ -916,8 +920,7 @@ namespace CyteTia
                 listFamilyTaiChangeOfficialConfig.Add(conf);
             }
 
-            // Posts are ordered by ascending PosID. The comparer never returns 0, so equal IDs
-            // keep no fixed order.
+            // Posts are ordered by ascending PosID. Equal IDs keep no fixed order.
             listFamilyTaiChangeOfficialConfig.Sort(_sortTaiChangOffical);
 
             m_familyTaiChangeOfficialConfigTable = binStringTable;
@@ -927,7 +930,9 @@ namespace CyteTia
         {
             if (l.PosID > r.PosID)
                 return 1;
-            return -1;
+            if (l.PosID < r.PosID)
+                return -1;
+            return 0;
         }
 
         /// <summary>
@@ -942,6 +947,7 @@ namespace CyteTia
             }
 
             int iCount = listLoadedBinData.Count;
+            m_lstFamilyBattleConfList.Clear();
 
             for (int i = 0; i < iCount; i++)
             {
@@ -1230,7 +1236,9 @@ namespace CyteTia
         {
             if (m1.m_iPos > m2.m_iPos)
                 return 1;
-            return -1;
+            if (m1.m_iPos < m2.m_iPos)
+                return -1;
+            return 0;
         }
 
 
