@@ -78,6 +78,8 @@ namespace CyteTia
         public void OnOK()
         {
             // Entering 5 deposits 50000.
+            if (inputNumber > int.MaxValue / 10000)
+                return;
             FamilyMsgSender.RequestDepositFamilyTreasury(inputNumber * 10000);
             CloseUI();
         }
