@@ -61,9 +61,8 @@ namespace CyteTia
                 Debug.Error("UI prefab还没有设置数据源");
             }
 
-            // This replaces the shop chosen in Awake with the mall shop, whatever m_DataSource is
-            // set to.
-            m_shop = ((IShopSys)GameKernel.Get(EServiceType.ShopSystem)).GetShop(ShopType.eMall);
+            // This looks up the shop for m_DataSource again, the same one chosen in Awake.
+            m_shop = ((IShopSys)GameKernel.Get(EServiceType.ShopSystem)).GetShop(this.m_DataSource);
         }
 
         void OnEnable()
@@ -397,7 +396,7 @@ namespace CyteTia
             var heroPort = go.GetComponent<PlayerPort>();
             if (heroPort != null)
             {
-                byte iGender = hero.Attribute.GetByteAttribute((int)EActorAttributeType.Gender);
+                byte iGender = (byte)itemInfo.Gender;
                 int iColo = hero.Attribute.GetIntAttribute((int)EActorAttributeType.Color);
                 heroPort.ChangeClothPrefab(iClothID, iColo, iGender);
             }
@@ -618,8 +617,8 @@ namespace CyteTia
         }
 
         /// <summary>
-        /// Awake runs before Start, so the shop here comes from m_DataSource. Start later replaces
-        /// it with the mall shop, while the page callbacks stay registered on this first instance.
+        /// Awake runs before Start, so the shop here comes from m_DataSource. Start later looks up
+        /// the shop for the same m_DataSource, where the page callbacks stay registered.
         /// </summary>
         private void Awake()
         {
@@ -634,8 +633,8 @@ namespace CyteTia
         }
 
         /// <summary>
-        /// The callbacks are unregistered from m_shop, which is the instance assigned in Start, not
-        /// necessarily the one Awake registered on.
+        /// The callbacks are unregistered from m_shop, which is the instance assigned in Start for
+        /// the same m_DataSource that Awake registered on.
         /// </summary>
         private void OnDestroy()
         {
