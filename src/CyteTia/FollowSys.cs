@@ -520,7 +520,7 @@ namespace CyteTia
                 if(m_TargetGId == gid)
                 {
                     //得到目标角色的运动行为
-                    m_TargetActorMoveAction = m_HeroActor.GetAction<MoveAction>(eActorActionType.eActionMove);
+                    m_TargetActorMoveAction = m_TargetActor.GetAction<MoveAction>(eActorActionType.eActionMove);
 
                     //若追踪目标为NPC，获取其半径
                     if(this.m_FollowType == (int) eFollowType.FOLLOW_TYPE_NPC)
