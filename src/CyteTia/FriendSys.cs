@@ -1148,11 +1148,9 @@ namespace CyteTia
 
 		private int _sortFriendList(net.CSOneFriendInfo left,net.CSOneFriendInfo right)
 		{
-			// The comparison never returns 0, even when an entry is compared with itself, so
-			// List.Sort may raise an error or give an unstable order. Entries with the lower
-			// online flag go first, so offline friends come before online ones. Equal flags are
-			// ordered by chance.
-			return left.bOnlineFlag <= right.bOnlineFlag ? -1 :1;
+			// Entries with the lower online flag go first, so offline friends come before online
+			// ones. Equal flags compare as 0, and their relative order is not kept by List.Sort.
+			return left.bOnlineFlag.CompareTo(right.bOnlineFlag);
 		}
 
 		public int  GetFriendInfoSortedListCount()
