@@ -114,8 +114,9 @@ namespace CyteTia
                 return;
             List<int> ListFuliType = fuliSys.listTabType;
             // Only the first iTabCnt entries of listTabType are used, and positions holding
-            // BENEFIT_TYPE_NONE get no tab. Each tab node is matched to its list position, so a
-            // tab instance is reused when the panel is rebuilt instead of being created again.
+            // BENEFIT_TYPE_NONE get no tab. Each tab node is matched to its order among the shown
+            // tabs, so a tab instance is reused when the panel is rebuilt instead of being created again.
+            int iNode = 0;
             for (int i = 0; i < fuliSys.iTabCnt; i++)
             {
                 if (ListFuliType[i] != (int)pelnelix.BenefitTabType.BENEFIT_TYPE_NONE)
@@ -126,20 +127,20 @@ namespace CyteTia
                     if (i == 0)
                         m_startIndex = ListFuliType[i];
                     GameObject oTabInst = null;
-                    if (i < m_listTabNode.Count)
+                    if (iNode < m_listTabNode.Count)
                     {
-                        oTabInst = m_listTabNode[i];
-                        if (oTabInst == null)
-                        {
-                            m_listTabNode.RemoveAt(i);
-                        }
+                        oTabInst = m_listTabNode[iNode];
                     }
 
                     if (oTabInst == null)
                     {
                         oTabInst = UnityEngine.Object.Instantiate(this.m_tabInstTemplate) as GameObject;
-                        m_listTabNode.Add(oTabInst);
+                        if (iNode < m_listTabNode.Count)
+                            m_listTabNode[iNode] = oTabInst;
+                        else
+                            m_listTabNode.Add(oTabInst);
                     }
+                    iNode++;
                     if (null != oTabInst)
                     {
                         oTabInst.SetActive(true);
