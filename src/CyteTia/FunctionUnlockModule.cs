@@ -67,9 +67,17 @@ namespace CyteTia
         {
             // The level listener is added only on the move from login to adventure, so it is
             // registered once per login rather than on every scene change.
-            if ((oldStat == ENMGameState.GS_LOGIN) && (newStat == ENMGameState.GS_ADVENTURE) && CheckHero())
+            if ((oldStat == ENMGameState.GS_LOGIN) && (newStat == ENMGameState.GS_ADVENTURE))
             {
-                m_hero.Attribute.OnModifyIntAttributeEvent.RegisterHandler(OnChangeIntAttr);
+                if (null != m_hero)
+                {
+                    m_hero.Attribute.OnModifyIntAttributeEvent.UnregisterHandler(OnChangeIntAttr);
+                    m_hero = null;
+                }
+                if (CheckHero())
+                {
+                    m_hero.Attribute.OnModifyIntAttributeEvent.RegisterHandler(OnChangeIntAttr);
+                }
             }
             // Runs on every scene change and rebuilds the record of tabs that are already open.
             // Tabs that qualify now go into the record quietly, so no event fires for them later.
