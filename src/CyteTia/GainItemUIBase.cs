@@ -181,8 +181,8 @@ namespace CyteTia
             // An empty list builds no icons, and the icon arrays are not replaced.
             if (m_lstItemList.Count > 0)
             {
-                iMaxEffectIcon = 1; //只会弹一条。如果多的话需要修改此时数值
-                m_IconGroup = new GameObject[1];
+                iMaxEffectIcon = m_lstItemList.Count; //按物品数量逐个弹出
+                m_IconGroup = new GameObject[iMaxEffectIcon];
                 m_IconEffectGroup = new GameObject[iMaxEffectIcon];
                 for (int i = 0; i < m_lstItemList.Count; i++)
                 {
