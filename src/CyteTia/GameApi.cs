@@ -876,9 +876,15 @@ namespace CyteTia
             if(null != manager)
             {
                 // Both sides compare ATTACKMODE, not COUNTRYID, so "alliance" means the same
-                // attack mode. GetHero and GetActorByRoleId are dereferenced without null checks.
-                byte heroCountryId = manager.GetHero().Attribute.GetByteAttribute((int)PropertyDefine.ATTACKMODE);
-                byte targetCountryId = manager.GetActorByRoleId(roleid).Attribute.GetByteAttribute((int)PropertyDefine.ATTACKMODE);
+                // attack mode. A missing hero or target actor gives false.
+                var hero = manager.GetHero();
+                var target = manager.GetActorByRoleId(roleid);
+                if (null == hero || null == target)
+                {
+                    return false;
+                }
+                byte heroCountryId = hero.Attribute.GetByteAttribute((int)PropertyDefine.ATTACKMODE);
+                byte targetCountryId = target.Attribute.GetByteAttribute((int)PropertyDefine.ATTACKMODE);
                 if(heroCountryId == targetCountryId)
                 {
                     b = true;
