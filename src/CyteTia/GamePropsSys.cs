@@ -1573,7 +1573,9 @@ namespace CyteTia
                 }
                 if (retunProps.PropsType == EnmItemType.ITEM_TYPE_EQUIP)
                 {
-                    retunProps = BuildGameEquip(uiPropsID, 1, 1);
+                    GamePropsEquip kEquipProps = BuildGameEquip(uiPropsID, 1, 1);
+                    if (kEquipProps != null)
+                        retunProps = kEquipProps;
                     ClientEquipBaseInfo kEquipInfo = GetPropsEquipBaseAttrByItemID(uiPropsID);
                     if (kEquipInfo != null)
                     {
