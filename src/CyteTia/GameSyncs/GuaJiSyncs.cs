@@ -203,6 +203,10 @@ namespace CyteTia.GameSyncs
                             {
                                 this._DoWWiseEnterAutoCombatIfNeeded();
                             }
+                            else
+                            {
+                                this._DoWWiseLeaveAutoCombatIfNeeded();
+                            }
                         }  
                     }
                 }
