@@ -731,14 +731,17 @@ namespace CyteTia
         string GetTranslatedText(string srcString, enmGameTextType enmTextType = enmGameTextType.ENM_RICH_TEXT)
         {
             StringBuilder tempString = new StringBuilder(srcString, MAX_CAPACITY);
+            StringBuilder scanString = new StringBuilder(srcString);
             string strEscChar = string.Empty;
-            // Each pass replaces every occurrence of one escape and then rescans, so the loop ends
-            // once none of %s1..%s8, %n or %l remains. A replacement value that itself holds an
-            // escape is substituted again on a later pass.
-            while (CheckIsIncludeEscChar(tempString.ToString(), out strEscChar))
+            // Each pass replaces every occurrence of one escape found in the source text and then
+            // rescans the source, so the loop ends once none of %s1..%s8, %n or %l remains there.
+            // A replacement value that itself holds an escape is only substituted again when the
+            // source also holds that escape and it comes up on a later pass.
+            while (CheckIsIncludeEscChar(scanString.ToString(), out strEscChar))
             {
                 string strTargetString = GetTargetEscString(strEscChar);
                 tempString.Replace(strEscChar, strTargetString);
+                scanString.Replace(strEscChar, string.Empty);
             }
 
             return tempString.ToString();
