@@ -255,7 +255,7 @@ namespace CyteTia
                     // from its queue rather than resumed.
                     if (m_bScrollImmediately)
                     {
-                        if (m_arrScrollTextQueue[m_curScrollLevel].Count > 0)
+                        if (m_bScrollFlag && m_arrScrollTextQueue[m_curScrollLevel].Count > 0)
                         {
                             m_arrScrollTextQueue[m_curScrollLevel].Dequeue();
                         }
