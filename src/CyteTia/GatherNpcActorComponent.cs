@@ -396,7 +396,7 @@ namespace CyteTia
                 // npc有采集功能
                 bool bInTaskArr = false;
                 int[] taskIds = npcActor.m_GatherInfo.GatherTaskId;
-                for (int i = 0; i < taskIds.Length; i++)
+                for (int i = 0; taskIds != null && i < taskIds.Length; i++)
                 {
                     if (iTaskId == taskIds[i])
                     {
@@ -453,7 +453,7 @@ namespace CyteTia
                 // npc有采集功能
                 bool bInTaskArr = false;
                 int[] taskIds = npcActor.m_GatherInfo.GatherTaskId;
-                for (int i = 0; i < taskIds.Length; i++)
+                for (int i = 0; taskIds != null && i < taskIds.Length; i++)
                 {
                     if (iTaskId == taskIds[i])
                     {
@@ -492,7 +492,7 @@ namespace CyteTia
                 // npc有采集功能
                 bool bInTaskArr = false;
                 int[] taskIds = npcActor.m_GatherInfo.GatherTaskId;
-                for (int i = 0; i < taskIds.Length; i++)
+                for (int i = 0; taskIds != null && i < taskIds.Length; i++)
                 {
                     if (iTaskId == taskIds[i])
                     {
