@@ -81,7 +81,7 @@ namespace CyteTia
                 return;
             }
             // 采集是否可被打断
-            m_OwnerActor.m_bInterruptGather = (npcActor.m_GatherInfo.CanBeInterrupted == 0);
+            m_OwnerActor.m_bInterruptGather = (npcActor.m_GatherInfo.CanBeInterrupted != 0);
 
             //npc坐标转换为朝向
             UnityEngine.Transform trans_obj = npcActor.gameObject.transform;
