@@ -468,9 +468,9 @@ namespace CyteTia
 				if(player != null && player.gameObject != null && gatherNpcActor != null && gatherNpcActor.m_GatherInfo != null && gatherNpcActor.gameObject != null)
 				{
 					GatherPlayerActorComponent gatherAC = (GatherPlayerActorComponent)player.GetActorComponent<GatherPlayerActorComponent>();
-					// A CanBeInterrupted value of 0 sets m_bInterruptGather to true; every other
-					// value sets it to false.
-					player.m_bInterruptGather = ((int)gatherNpcActor.m_GatherInfo.CanBeInterrupted == 0 ? true : false);
+					// A CanBeInterrupted value of 0 sets m_bInterruptGather to false; every other
+					// value sets it to true.
+					player.m_bInterruptGather = ((int)gatherNpcActor.m_GatherInfo.CanBeInterrupted != 0 ? true : false);
 
 					if(gatherAC != null)
 					{
@@ -833,7 +833,7 @@ namespace CyteTia
 		#region private
 		protected void _OnGatherUIOK(object para, GameObject go)
 		{	
-			if(UIGather.GetInstance() != null)
+			if(UIGather.GetInstance() != null && m_CurNearestGatherNpcActor != null)
 			{
 				// This reads m_CurNearestGatherNpcActor when the load finishes, so the text comes
 				// from whatever the target is at that moment.
