@@ -23,6 +23,7 @@ namespace CyteTia
         private Tweener m_Tweener;
         private Vector3 m_oriPos;
         private bool m_bPlaying = false;
+        private bool m_bStarted = false;
 
         private Vector3 m_bagPos = Vector3.zero;
 
@@ -67,6 +68,7 @@ namespace CyteTia
             // The start position is stored once here, and Reset moves the item back to it before
             // the next item plays.
             m_oriPos = new Vector3(m_RootItem.position.x, m_RootItem.position.y, m_RootItem.position.z);
+            m_bStarted = true;
 
             if (m_queueAddGameProps.Count > 0)
             {
@@ -208,6 +210,14 @@ namespace CyteTia
         public void OnAddProps(GameProps kGameProps, net.EnmBagType enmBagType, int iGrid)
         {
             m_queueAddGameProps.Enqueue(kGameProps);
+            // Only an item arriving at an idle panel starts here; with others queued, the pending
+            // DelayPlayNextAnim plays them in turn.
+            if (m_bStarted && !m_bPlaying && m_queueAddGameProps.Count == 1)
+            {
+                Reset();
+                SetItem(m_queueAddGameProps.Dequeue());
+                PlayAmin();
+            }
         }
     }
 }
