@@ -67,7 +67,7 @@ namespace CyteTia
             }
 
             ActivityUI scripUi = ui.GetComponent<ActivityUI>();
-            if (scripUi == null)
+            if (scripUi == null || m_ResMat == null)
             {
                 return;
             }
