@@ -2659,7 +2659,7 @@ namespace CyteTia
             for (int i = 0; i < list.Count; i++)
             {
                 var info = list[i];
-                if (info != null)
+                if (info != null && info.State != GuideState.End)
                 {
                     for (int j = 0; j < info.Meta.FinishConditions.Length; j++)
                     {
@@ -2670,6 +2670,7 @@ namespace CyteTia
                             if (info.Meta.FinishConditions[j].Value2 == var2 || info.Meta.FinishConditions[j].Value2 == IgnoreValue)
                             {
                                 GuideEnd(info);
+                                break;
                             }
                         }
                     }
