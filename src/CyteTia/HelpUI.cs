@@ -28,8 +28,8 @@ namespace CyteTia
         public List<Transform> m_lstItems = new List<Transform>();
         public Dictionary<uint, GameObject> m_DicMainItems = new Dictionary<uint, GameObject>();
         /// <summary>
-        /// Starts as the number of main tabs, and every EnableMenu call adds that topic's subtopic
-        /// count. DelaySetPos uses it as the total row count.
+        /// Starts as the number of main tabs, and every EnableMenu call sets it to that number plus
+        /// the topic's subtopic count. DelaySetPos uses it as the total row count.
         /// </summary>
         private int m_nItemCount;
 
@@ -347,7 +347,7 @@ namespace CyteTia
                 commonTab.m_objData = lstSubInfo[i];
                 commonTab.m_eTabType = CommonTab.TabType.Tab_HelpSubType;
                 Transform childText = cloneSubGo.transform.FindChild("Text");
-                int nIndex = (int)HelpMainID;
+                int nIndex = toggleGo != null ? toggleGo.transform.GetSiblingIndex() + 1 : (int)HelpMainID;
                 if (childText != null)
                 {
                     Text tempText = childText.gameObject.GetComponent<Text>();
@@ -358,8 +358,8 @@ namespace CyteTia
                 // Passing false keeps the template's local layout values instead of its world
                 // position.
                 cloneSubGo.transform.SetParent(m_MainParentGo.transform, false);//借助容器;
-                // The subtopics are placed by sibling index, using the main ID plus the clone's
-                // order.
+                // The subtopics are placed by sibling index, right after their main tab plus the
+                // clone's order.
                 cloneSubGo.transform.SetSiblingIndex(nIndex + i);//索引+克隆的序号
                 cloneSubGo.transform.localRotation = Quaternion.identity;
                 cloneSubGo.transform.localPosition = Vector3.zero;
@@ -367,7 +367,7 @@ namespace CyteTia
                 if (m_lstItems != null)
                     m_lstItems.Add(cloneSubGo.transform);
             }
-            m_nItemCount = m_nItemCount + lstSubInfo.Count;//每次点击一级菜单都会增加二级菜单使个数增加
+            m_nItemCount = m_DicMainItems.Count + lstSubInfo.Count;//一级菜单个数加上当前二级菜单个数
         }
 
     }
