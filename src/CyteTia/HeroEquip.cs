@@ -564,8 +564,10 @@ namespace CyteTia
                 //血纹hide，或出现
                 if (kIconBox.SlotIndex == BLOODWEN_SLOT && m_bloodWenEffect != null)
                 {
-                    m_addBloodWen.SetActive(false);
+                    m_addBloodWen.SetActive(kProps == null);
                     ClearBloodWenEffect();
+                    if (kProps == null)
+                        return;
                     string bloodWenEffectName = BloodWen.GetBloodWenEffectName(kProps.Color);
                     UI_Utl.AttachPrefabToUIObj(bloodWenEffectName, m_bloodWenEffect, delegate(GameObject attachedObj)
                     {
