@@ -90,10 +90,10 @@ namespace CyteTia
                 }
                 if (mjID > 0)
                 {
-                    // When mjID is set, every occupied slot is assumed to hold a GamePropsEquip;
-                    // any other type makes equip null.
+                    // When mjID is set, only a GamePropsEquip can match;
+                    // any other type makes equip null and is skipped.
                     GamePropsEquip equip = prop as GamePropsEquip;
-                    if (equip.m_kEquipMingJiangAttr == null)
+                    if (equip == null || equip.m_kEquipMingJiangAttr == null)
                     {
                         continue;
                     }
