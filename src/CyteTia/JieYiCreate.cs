@@ -296,10 +296,14 @@ namespace CyteTia
                 memCount = m_memNewTitle.Length;
             }
 
-            // Empty and duplicate titles are caught only in pairs. With a single member the inner
-            // loop never runs, so an empty title passes.
+            // Each title is checked for being empty, and duplicate titles are caught in pairs.
             for (int i = 0; i < memCount; ++i)
             {
+                if (m_memNewTitle[i] != null && m_memNewTitle[i].text == string.Empty)
+                {
+                    textMan.ShowGameText(ENMGameTextID.THE_GAME_800015);
+                    return false;
+                }
                 for (int j = i + 1; j < memCount; ++j)
                 {
                     if (m_memNewTitle[i] == null || m_memNewTitle[j] == null)
