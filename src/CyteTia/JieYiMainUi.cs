@@ -116,6 +116,7 @@ namespace CyteTia
                 {
                     m_NoJieyiPanel.SetActive(true);
                 }
+                ShowNoJieYiUIDesc();
             }
         }
 
