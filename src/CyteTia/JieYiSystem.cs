@@ -322,9 +322,10 @@ namespace CyteTia
             {
                 JieYiTeamInfo curJieyiTeam = new JieYiTeamInfo();
                 curJieyiTeam.uid = lstTeamInfo[i].ullRoleID;
-                // GetActorByRoleId's result is dereferenced without a check, so every team member
-                // has to be a loaded actor when this runs.
+                // Members whose actor is not loaded in the scene are skipped and left out of the
+                // buff.
                 SceneActor curActor = actorManager.GetActorByRoleId(curJieyiTeam.uid);
+                if (curActor == null) { continue; }
                 int iconId = curActor.Attribute.GetIntAttribute((int)EnumProp.BattleProf);
                 // A BattleProf value of 1 or below falls back to 5. The cutscene has model slots
                 // only for jobs 2 to 6.
@@ -833,12 +834,12 @@ namespace CyteTia
             switch ((eTalkEventType)talkItem.uiEvent1)
             {
                 case eTalkEventType.JieYi_Create:
-                    // Create is shown only to a chief who already has a group. AddBrother and
-                    // ChangeNick are shown only when there is no group.
-                    return hasJieYi() && IsJieyiBoss();
+                    // Create is shown only when there is no group. AddBrother is shown only to a
+                    // chief who already has a group, and ChangeNick only when there is no group.
+                    return !hasJieYi();
 
                 case eTalkEventType.JieYi_AddBrother:
-                    return !hasJieYi();
+                    return hasJieYi() && IsJieyiBoss();
 
                 case eTalkEventType.JieYi_ChangeNick:
                     return !hasJieYi();
