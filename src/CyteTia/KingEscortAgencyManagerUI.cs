@@ -101,16 +101,17 @@ namespace CyteTia
 			}
 			// The sort moves unset zeros to the front, so the loop below keeps only the positive
 			// times in ascending order.
-			_SortOpenTime(m_arrOpenTime);
+			int[] arrSortedOpenTime = (int[])m_arrOpenTime.Clone();
+			_SortOpenTime(arrSortedOpenTime);
 			int[] setOpenTime = new int[m_nSetOpenTimeCount];
 			int index = 0;
 			for(int i = 0; i < 3; i++)
 			{
 				// The length check stops an overflow if more positive entries remain than the
 				// count allows.
-				if(m_arrOpenTime[i] > 0 && index < setOpenTime.Length)
+				if(arrSortedOpenTime[i] > 0 && index < setOpenTime.Length)
 				{
-					setOpenTime[index++] = m_arrOpenTime[i];
+					setOpenTime[index++] = arrSortedOpenTime[i];
 				}
 			}
 			
