@@ -355,7 +355,7 @@ namespace CyteTia
                                             // the equipment and medicine settings. Other goods
                                             // need only the goods setting, so the inner goods
                                             // check always holds here.
-                                            if (propItemBaseAttr.SubType == 2)
+                                            if (propItemBaseAttr != null && propItemBaseAttr.SubType == 2)
                                             {
                                                 if (m_bAutoPickupEquipment && m_bAutoPickupMedicine)
                                                 {
