@@ -13,6 +13,7 @@ namespace CyteTia
         private string m_strHashCode = string.Empty;
         private string m_strPrefabName = string.Empty;
         private string m_strModuleName;
+        private static long s_nInstanceSeq;
         protected LuaTable m_tbPanel;
         protected bool m_bLuaLoaded;
         protected LuaTable m_userDataTable;
@@ -51,9 +52,9 @@ namespace CyteTia
             {
                 m_strPrefabName = luaPath;
             }
-            // Tick count makes the module name distinct per instance, so two copies of one prefab
-            // get separate panel entries, e.g. "BagPanel" plus the tick digits.
-            m_strHashCode = (DateTime.UtcNow.Ticks.ToString());
+            // A running sequence number makes the module name distinct per instance, so two copies of one prefab
+            // get separate panel entries, e.g. "BagPanel" plus the sequence digits.
+            m_strHashCode = (++s_nInstanceSeq).ToString();
             m_strModuleName = m_strPrefabName + m_strHashCode;
             // The global class must exist before DoFile runs, because the script fills in methods
             // on this table.
