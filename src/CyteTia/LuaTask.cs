@@ -101,18 +101,18 @@ namespace CyteTia
 
             object tp = tb["iTimeType"];
             if (tp == null) return TimeTipCfg.Empty;
-            // The casts assume the table holds boxed ints and strings; a value of another type
+            // The casts assume the table holds numbers and strings; a value of another type
             // throws here.
-            cfg.iTimeType = (TimeTipsType)((int)tp);
+            cfg.iTimeType = (TimeTipsType)((int)System.Convert.ToDouble(tp));
 
             object v1 = tb["iTimeValue"];
             if (v1 == null) return TimeTipCfg.Empty;
-            cfg.iTimeValue = (int)v1;
+            cfg.iTimeValue = (int)System.Convert.ToDouble(v1);
 
 
             object v2 = tb["iTimeValue2"];
             if (v2 == null) return TimeTipCfg.Empty;
-            cfg.iTimeValue2 = (int)v2;
+            cfg.iTimeValue2 = (int)System.Convert.ToDouble(v2);
 
 
             object f = tb["strCountDownFormat"];
