@@ -536,6 +536,7 @@ namespace CyteTia
                                 }
                             }
                         }
+                        int insertIndex = 0;
                         for (int j = 0; j < stCSResGetNewMail.iNewMailCount; j++)
                         {
                             CSMailDetail detail2 = SysUtl.Clone<CSMailDetail>(ref stCSResGetNewMail.astNewMailList[j],CSMailDetail.CURRVERSION);
@@ -550,7 +551,7 @@ namespace CyteTia
                                     }
                                     if (this.m_lstMailIDlst != null)
                                     {
-                                        this.m_lstMailIDlst.Insert(j, ullMailGID);
+                                        this.m_lstMailIDlst.Insert(insertIndex++, ullMailGID);
                                     }
                                 }
                                 list.Add(stCSResGetNewMail.astNewMailList[j].ullMailGID);
