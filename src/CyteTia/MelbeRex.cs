@@ -173,7 +173,7 @@ namespace CyteTia
         /// <param name="iIndex"></param>
         public void SetComboxIndex(int iIndex)
         {
-            if (iIndex <= m_iItemCount && iIndex <= MAX_BUTTON_NUM)
+            if (iIndex >= 0 && iIndex <= m_iItemCount && iIndex <= MAX_BUTTON_NUM)
                 OnClickItem(iIndex);
         }
 
