@@ -51,6 +51,7 @@ namespace CyteTia
 		public bool m_bCustomMidOKText;
 		public string m_strCustomOkText;
 		public string m_strCustomCancelText;
+		private string m_strCustomMidOKText;
 		private uint m_uiGameTextID;
 		public uint gameTextID
 		{
@@ -204,6 +205,7 @@ namespace CyteTia
 			if (message.MidOKText != null)
 			{
 				ExitGameMessageText.text = message.MidOKText;
+				m_strCustomMidOKText = message.MidOKText;
 				m_bCustomMidOKText = true;
 			}
 
@@ -366,9 +368,9 @@ namespace CyteTia
 						else
 						{
 							string strCustomMidokText;
-							if (m_bCustomCancelText)
+							if (m_bCustomMidOKText)
 							{
-								strCustomMidokText = ExitGameMessageText.text;
+								strCustomMidokText = m_strCustomMidOKText;
 							}
 							else
 							{
