@@ -57,6 +57,7 @@ namespace CyteTia
             if (m_BossInfo != null && m_BossInfo.iNpcNO == (long)npcNo)
             {
                 SetOccupy(occupy);
+                m_occupyType = occupy;
             }
         }
 
