@@ -114,12 +114,12 @@ namespace CyteTia
             
             //make sure queue buffer is large enough
             int freeBufferSize = m_MaxMsgBufferSize - usedBufferSize;
-            if (freeBufferSize < length)
+            if (freeBufferSize <= length)
             {
                 // Doubles until the used bytes plus the new message fit; with 102400 capacity,
                 // 100000 used and 5000 incoming, it becomes 204800.
                 int tmpSize = m_MaxMsgBufferSize * 2;
-                while(length + usedBufferSize > tmpSize)
+                while(length + usedBufferSize >= tmpSize)
                 {
                     tmpSize *= 2;
                 }
