@@ -24,8 +24,8 @@ namespace CyteTia
         /// </summary>
         private Queue<Int32> m_HoleQueue = new Queue<Int32>();
         /// <summary>
-        /// Overwritten from the ini key MusicMaxNum only on the run where InitMusicList imports the
-        /// list. Once Music_Init_Flag is 1, it stays at 15 for that run.
+        /// Overwritten from the ini key MusicMaxNum each time InitMusicList runs, whether or not it
+        /// imports the list.
         /// </summary>
         private Int32 MAX_NUM = 15;
         private bool m_FirstLoad = true;
@@ -423,12 +423,12 @@ namespace CyteTia
             Int32 initFlag = 0;
             initFlag = LocalSettings.Instance.GetInt("Music_Init_Flag", 0);
             Log("InitMusicList " + initFlag);
+            // int.Parse throws if the key is missing or not a number.
+            MAX_NUM = int.Parse(IniMgr.Instance.GetValue("MusicMaxNum"));
             if (initFlag == 1)
             {
                 return;
             }
-            // int.Parse throws if the key is missing or not a number.
-            MAX_NUM = int.Parse(IniMgr.Instance.GetValue("MusicMaxNum"));
             UnityEngine.TextAsset textAsset = UnityEngine.Resources.Load<UnityEngine.TextAsset>("init_music_list");
             if (textAsset != null)
             {
@@ -583,6 +583,14 @@ namespace CyteTia
                 {
                     m_ApolloVoiceSdk._StopBGMPlay();
                 }
+                if (entity == m_CurMusicDownloading)
+                {
+                    CancelDownload();
+                }
+                if (entity == m_CurSelectedMusicEntity)
+                {
+                    m_CurSelectedMusicEntity = null;
+                }
                 m_HoleQueue.Enqueue(entity.m_Index);
                 entity.Clear();
                 m_MusicInfoEntityList.Remove(entity);
@@ -640,9 +648,9 @@ namespace CyteTia
         }
 
         /// <summary>
-        /// Only the display indexes of the entry and the current first entry are swapped, while the
-        /// list insert shifts the others down. For example, with A=0, B=1, C=2, moving C gives C=0,
-        /// A=2, B=1 and the list order C, A, B. LoadFromDb then sorts them as C, B, A.
+        /// The entry takes the first entry's display index and each entry above it takes the next
+        /// one's, matching the list insert that shifts the others down. For example, with A=0, B=1,
+        /// C=2, moving C gives C=0, A=1, B=2 and the list order C, A, B, which LoadFromDb keeps.
         /// </summary>
         public void MoveToTop(MusicInfoEntity entity = null)
         {
@@ -658,7 +666,10 @@ namespace CyteTia
                     MusicInfoEntity tpEntity = m_MusicInfoEntityList[0];
 
                     Int32 tmp = tpEntity.m_DisplayIndex;
-                    tpEntity.m_DisplayIndex = entity.m_DisplayIndex;
+                    for (Int32 i = 0; i < indexInList; i++)
+                    {
+                        m_MusicInfoEntityList[i].m_DisplayIndex = m_MusicInfoEntityList[i + 1].m_DisplayIndex;
+                    }
                     entity.m_DisplayIndex = tmp;
 
                     m_MusicInfoEntityList.RemoveAt(indexInList);
