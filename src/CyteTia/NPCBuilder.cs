@@ -30,9 +30,12 @@ namespace CyteTia
 				// The agent is off while the transform is set, so the position is written directly
 				// instead of being moved through the agent, and it is turned back on afterwards.
 				actor.NavAgent.enabled = false;
-				gameObject.transform.position = npcActor.position;
-				gameObject.transform.localScale = new Vector3(npcActor.scale, npcActor.scale, npcActor.scale);
-				gameObject.transform.eulerAngles = npcActor.eulerAngles;
+			}
+			gameObject.transform.position = npcActor.position;
+			gameObject.transform.localScale = new Vector3(npcActor.scale, npcActor.scale, npcActor.scale);
+			gameObject.transform.eulerAngles = npcActor.eulerAngles;
+			if (actor.NavAgent != null)
+			{
 				actor.NavAgent.enabled = true;
 			}
 			DieAction action = actor.GetAction<DieAction>(eActorActionType.eActionDie);
