@@ -98,7 +98,7 @@ namespace CyteTia
         {
             int iSplit = tcpUrl.LastIndexOf('/');
             int iPortSplit = tcpUrl.LastIndexOf(':');
-            if (iPortSplit == -1)
+            if (iPortSplit == -1 || iPortSplit < iSplit)
             {
                 Debug.Error("TcpUrl error!");
                 return;
