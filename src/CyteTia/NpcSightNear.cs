@@ -19,7 +19,7 @@ namespace CyteTia
 		/// The character is moved onto this layer for the close-up and restored from
 		/// m_CachedNpcActorOriLayer in OnDestroy.
 		/// </summary>
-		private int m_NpcStageLayer = LayerMask.NameToLayer("npcStage");
+		private int m_NpcStageLayer;
 		private static NpcSightNear _instance;
 		private NPCActor m_CachedNpcActor;     // 缓存npc对象
 		private int m_CachedNpcActorOriLayer;  // 缓存npcactor原始层级
@@ -34,6 +34,7 @@ namespace CyteTia
 		private void Awake()
 		{
 			_instance = this;
+			m_NpcStageLayer = LayerMask.NameToLayer("npcStage");
 			m_DescText.gameObject.SetActive (false);
 		}
 		
@@ -175,9 +176,9 @@ namespace CyteTia
 			// Frames are counted at 30 per second, e.g. 70 frames give about 2.33 seconds.
 			float totaltime = nFrames * 1.0f / 30;
 			float startTime = Time.realtimeSinceStartup;
-			// The move ends after nFrames yields or once the elapsed time passes totaltime,
-			// whichever comes first.
-			for(int i = 0; i < nFrames; ++i)
+			// The move ends once the elapsed time passes totaltime, with the camera placed at
+			// endPos.
+			while (true)
 			{
 				// Real time is used, so a changed Time.timeScale does not slow or speed the
 				// flight.
