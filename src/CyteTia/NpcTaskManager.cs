@@ -496,10 +496,9 @@ namespace CyteTia
                     }
                 case eTaskNpcCountryLimit.EnemyCountryPlayer:
                     {
-                        // Here EnemyCountryPlayer only requires the hero's country not to be
-                        // allied with the scene country. Whether the two countries are equal is
-                        // not tested.
-                        ret = !enmRelation.IsAlliance(countryID, enmNpcCounry, false);
+                        // Here EnemyCountryPlayer requires the hero's country to differ from the
+                        // scene country and not to be allied with it.
+                        ret = (countryID != enmNpcCounry) && !enmRelation.IsAlliance(countryID, enmNpcCounry, false);
                         break;
                     }
                 default:
