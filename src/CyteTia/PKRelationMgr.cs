@@ -1443,12 +1443,13 @@ namespace CyteTia
             {
                 playerTempBYTE = player.Attribute.GetByteAttribute((int)actor_creator.key.PRO_ROLE_IS_NONE_CONJURE);
             }
-            // The world rule depends only on the player's conjure flag. The all-world and
-            // other-world settings need a nonzero flag, and the local-world setting needs zero.
+            // The world rule depends only on the player's conjure flag. The all-world setting
+            // always matches, the other-world setting needs a nonzero flag, and the local-world
+            // setting needs zero.
             switch((AttackWorldInfo)res.AttackPlayerWorld)
             {
                 case AttackWorldInfo.ENM_ATTACK_ALL_WORLD_PLAYER:
-                    bAttackable = (playerTempBYTE != 0);
+                    bAttackable = true;
                     break;
                 case AttackWorldInfo.ENM_ATTACK_LOCAL_WORLD_PLAYER:
                     bAttackable = (playerTempBYTE == 0);
