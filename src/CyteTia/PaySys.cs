@@ -147,11 +147,11 @@ namespace CyteTia
         
         public void OnSrvReConnected(eYlmConnectorType type)
         {
-            // m_bInitPay is set even when PaySvrInit fails; a failed init is not retried until a
-            // disconnect clears the flag, and mbWalkable stays false meanwhile.
+            // m_bInitPay is set only when PaySvrInit succeeds, so a failed init is retried on
+            // the next request, and mbWalkable stays false meanwhile.
             if (!m_bInitPay)
                 PaySvrInit();
-            m_bInitPay = true;
+            m_bInitPay = mbWalkable;
         }
         
         public void OnSrvReconnectLogin(eYlmConnectorType type)
@@ -225,7 +225,7 @@ namespace CyteTia
             // initialise the SDK a second time.
             if (!m_bInitPay)
                 PaySvrInit();
-            m_bInitPay = true;
+            m_bInitPay = mbWalkable;
         }
 
         UInt64 GetHerorRoleID()
@@ -702,11 +702,10 @@ namespace CyteTia
             
 
             // Unknown pay types and failed fill steps leave payInfo null, so false is returned and
-            // no payment is made; the result of RealPay itself is not returned.
+            // no payment is made; otherwise the result of RealPay is returned.
             if (payInfo != null)
             {
-                RealPay(payInfo, iPayType, callback);
-                bIsSuccess = true;
+                bIsSuccess = RealPay(payInfo, iPayType, callback);
             }
 
             return bIsSuccess;
@@ -782,12 +781,12 @@ namespace CyteTia
             if (!ValidatePayToken())
                 return bIsSuccess;
             
-            // The flag is set whether or not PaySvrInit succeeded; RealPay still checks
-            // mbWalkable, so a failed init shows up there as a refused payment.
+            // The flag is set only when PaySvrInit succeeded, so a failed init is tried again
+            // on the next request; RealPay still checks mbWalkable.
             if (!m_bInitPay)
             {
                 PaySvrInit();
-                m_bInitPay = true;
+                m_bInitPay = mbWalkable;
             }
 
             UInt64 roleID = GetHerorRoleID();
@@ -812,7 +811,7 @@ namespace CyteTia
             if (!m_bInitPay)
             {
                 PaySvrInit();
-                m_bInitPay = true;
+                m_bInitPay = mbWalkable;
             }
 
             bIsSuccess = Pho_BuyGoods(strGoodsDesc, strGoodsName);
@@ -835,7 +834,7 @@ namespace CyteTia
             if (!m_bInitPay)
             {
                 PaySvrInit();
-                m_bInitPay = true;
+                m_bInitPay = mbWalkable;
             }
 
             UInt64 roleID = GetHerorRoleID();
