@@ -664,7 +664,7 @@ public class PerformanceDetector : Singleton<PerformanceDetector>, IInitializeab
 		set { LocalSettings.Instance.SetBool("Bloom", value); }
 		get
 		{
-			bool defaultValue = (HardwarePerformanceLevel != eHardwarePerformanceLevel.Low) ? false : true;
+			bool defaultValue = (HardwarePerformanceLevel != eHardwarePerformanceLevel.Low) ? true : false;
 			return LocalSettings.Instance.GetBool("Bloom", defaultValue);
 		}
 	}
