@@ -543,7 +543,8 @@ namespace CyteTia
                 {
                     if (UnityEngine.Input.GetMouseButtonUp(0))
                     {
-                        cmdQue.Clear();
+                        if (cmdQue != null)
+                            cmdQue.Clear();
                         MoveToCursor();
                     }
                 }
