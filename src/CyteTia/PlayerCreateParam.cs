@@ -34,6 +34,7 @@ namespace CyteTia
             this.m_iLevel = 1;
             this.m_iWeaponID = 0;
             this.m_iRideID = 0;
+            this.m_iCharacterType = 0;
             // Default speed is 750 (0x2ee).
             this.m_iSpeed = 0x2ee;
             this.m_iMeleeAttack = 0;
