@@ -406,10 +406,11 @@ namespace CyteTia
 
             DisableOcclusionMaterial();
 
-            // Only the renderer that is actually shown, ride or body, is restored.
+            // The renderer that is actually shown is restored; when mounted the body is restored too.
             if (bIsMounted)
             {
                 ResetRideMaterial();
+                ResetBodyMaterial();
             }
             else
             {
@@ -438,6 +439,10 @@ namespace CyteTia
             for (int i = 0; weaponBinders != null && i < weaponBinders.Length; ++i)
             {
                 WeaponDescriptor weaponDescriptor = weaponBinders[i];
+                if (weaponDescriptor == null)
+                {
+                    continue;
+                }
                 if (weaponDescriptor.weaponInstance != null)
                 {
                     GameObjectPool.Instance.DestroyInstance(weaponDescriptor.weaponInstance);
@@ -1827,7 +1832,7 @@ namespace CyteTia
                 for (int i = 0; i < weaponBinders.Length; ++i)
                 {
                     WeaponDescriptor weaponDescriptor = weaponBinders[i];
-                    Renderer weaponRenderer = _GetWeaponRenderer(weaponDescriptor);
+                    Renderer weaponRenderer = weaponDescriptor != null ? _GetWeaponRenderer(weaponDescriptor) : null;
                     if (weaponRenderer != null)
                     {
                         weaponDescriptor.originalWeaponMaterial = weaponRenderer.sharedMaterial;
@@ -2713,7 +2718,7 @@ namespace CyteTia
                 {
                     WeaponDescriptor weaponDescriptor = weaponBinders[i];
 
-                    if (weaponDescriptor.weaponInstance != null)
+                    if (weaponDescriptor != null && weaponDescriptor.weaponInstance != null)
                     {
                         weaponDescriptor.collider.SetActive(en);
                     }
@@ -2729,7 +2734,7 @@ namespace CyteTia
                 {
                     WeaponDescriptor weaponDescriptor = weaponBinders[i];
 
-                    if (weaponDescriptor.weaponInstance != null)
+                    if (weaponDescriptor != null && weaponDescriptor.weaponInstance != null)
                     {
                         weaponDescriptor.detector.castEvent = cast;
 
