@@ -63,7 +63,8 @@ namespace CyteTia
         public ulong uiChatID = 0;
 
         //存储文件位置,ios设备上使用该路径可用于上传.
-        static string m_strRecordFilePath = Application.persistentDataPath +
+        static string m_strRecordFilePath = string.Empty;
+        static string m_strRecordFileName =
 	    /*PC平台上可用GetSystemTemp获得windows临时文件目录，可选路径文件夹名为my_temp*/
 #if UNITY_EDITOR || (UNITY_STANDALONE && !UNITY_IPHONE)
 	    "/my_temp/ylm_record.sound";
@@ -84,6 +85,7 @@ namespace CyteTia
             }
 
             m_VoiceSystem = GameKernel.Get<IVoiceSystem>(EServiceType.VoiceSystem);
+            m_strRecordFilePath = Application.persistentDataPath + m_strRecordFileName;
         }
 
         public void GenerateChatPanel()
