@@ -32,6 +32,7 @@ namespace CyteTia
 		
 		private static QTEMultiPlay _instance;
 		private List<Camera> m_AllCameras = new List<Camera>();
+		private IEnumerator m_PlayRoutine = null;
 
 		private Camera m_MainSceneCamera
 		{
@@ -83,21 +84,26 @@ namespace CyteTia
 		
 		void Start()
 		{
-			// A time is added only for a loaded clip that has an Animator, so a missing Animator
-			// or a failed load leaves the counts unequal.
+			// A time is added for every clip slot that is filled, with zero for an empty path or a
+			// clip without an Animator.
 			if (m_LstQteAniObj == null || m_LstQteAniObj.Count != m_LstQteTime.Count)
 			{
 				Debug.Error("分段QTE時間配置不正確!!");
 			}
 
-			GameKernel.StartMonoCoroutine (Play ());
+			m_PlayRoutine = Play ();
+			GameKernel.StartMonoCoroutine (m_PlayRoutine);
 		}
 		
 		private void OnDestroy()
 		{
 			_instance = null;
 			
-			GameKernel.StopMonoCoroutine(Play());
+			if (m_PlayRoutine != null)
+			{
+				GameKernel.StopMonoCoroutine(m_PlayRoutine);
+				m_PlayRoutine = null;
+			}
 			
 			if (m_LstQteAniObj != null)
 			{
@@ -291,6 +297,7 @@ namespace CyteTia
 				if (string.IsNullOrEmpty(m_LstAni[j]))
 				{
 					m_LstQteAniObj.Add(null);
+					m_LstQteTime.Add(0f);
 					continue;
 				}
 				// Objects are added in callback order, so the slot order matches path order only
@@ -335,6 +342,10 @@ namespace CyteTia
 								totallen += totalAniLen;
 								m_LstQteTime.Add(totalAniLen);
 								aniAni.enabled = false;
+							}
+							else
+							{
+								m_LstQteTime.Add(0f);
 							}
 							
 							if (ali != null)
