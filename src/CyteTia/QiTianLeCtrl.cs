@@ -39,7 +39,7 @@ namespace CyteTia
         IGamePropsSys iPropsSys;
         /// <summary>
         /// -1 until a day tab has been selected. The future-day guard in the day toggle handler
-        /// indexes the tab array with it, so it must be set before a locked day can be clicked.
+        /// indexes the tab array with it once it has been set.
         /// </summary>
         private int currDayIndex = -1;
         private pelnelix.OpenDayType currDayType;
@@ -317,7 +317,14 @@ namespace CyteTia
                     }
 
                     Toggle[] togTabs = dayTabGroup.GetComponentsInChildren<Toggle>();
-                    togTabs[currDayIndex].isOn = true;
+                    if (currDayIndex >= 0)
+                    {
+                        togTabs[currDayIndex].isOn = true;
+                    }
+                    else
+                    {
+                        togTab.isOn = false;
+                    }
                     return;
                 }
 
