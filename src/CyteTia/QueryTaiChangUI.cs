@@ -60,7 +60,7 @@ namespace CyteTia
                     listInfo = new List<ClientCutFlagMapInfo>(10);
                     listInfo.Add(ccfInfo);
                     // Lists are created lazily, so a country with no maps has no key and _UpdateUI
-                    // leaves the view unchanged for it.
+                    // shows an empty list for it.
                     m_dicCountryTaiChangInfo[ccfInfo.bCountryID] = listInfo;
                 }
             }
@@ -92,8 +92,12 @@ namespace CyteTia
         void _UpdateUI()
         {
             List<ClientCutFlagMapInfo> listInfo;
-            // When the selected country has no entry the previous country's rows stay on screen.
-            if (m_dicCountryTaiChangInfo.TryGetValue(m_btCurCountryID, out listInfo) && m_ScrollView != null)
+            // When the selected country has no entry the view is cleared.
+            if (!m_dicCountryTaiChangInfo.TryGetValue(m_btCurCountryID, out listInfo))
+            {
+                listInfo = new List<ClientCutFlagMapInfo>();
+            }
+            if (m_ScrollView != null)
             {
                 m_ScrollView.ResetData<ClientCutFlagMapInfo>(listInfo);
             }
