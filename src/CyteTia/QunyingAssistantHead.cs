@@ -108,7 +108,10 @@ namespace CyteTia
                 Debug.Error("加載" + resourcePath + "資源失敗!! error=" + error);
                 return;
             }
-            m_imgHead.sprite = sprite;
+            if (m_imgHead != null)
+            {
+                m_imgHead.sprite = sprite;
+            }
         }
     }
 }
