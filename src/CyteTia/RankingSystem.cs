@@ -261,8 +261,8 @@ namespace CyteTia
             rankingListData.m_arrPropertyType = stCSResGetRankData.aszValueType;
             rankingListData.m_uCurrentRank = stCSResGetRankData.nCurrRank;
             // The record count becomes the end of this page, not the greater of it and the old
-            // count. The cast to byte wraps at 256, e.g. start 250 with 10 entries gives 4.
-            rankingListData.m_uRankingRecordNumber = (byte)(stCSResGetRankData.nStartIdx + stCSResGetRankData.nRankDataNum);
+            // count.
+            rankingListData.m_uRankingRecordNumber = (ushort)(stCSResGetRankData.nStartIdx + stCSResGetRankData.nRankDataNum);
         }
         /// <summary>
         /// Property types 4 and 5 share m_nValue; type 5's unsigned value is cast to int. Unknown
