@@ -12,6 +12,7 @@ namespace CyteTia
 		private Dictionary<eReportEvent, List<KeyValuePair<string, string>>> m_ReportDic = new Dictionary<eReportEvent, List<KeyValuePair<string, string>>>();
 		private static string Qos_Url = "http://qos-report.example:8001?tqos={{\"Head\":{{\"Cmd\":5}},\"Body\":{{\"QOSRep\":{{\"BusinessID\":1,\"QosNum\":1,\"Flag\":1,\"QosList\":[{{\"QosID\":17739,\"QosVal\":0,\"AppendDescFlag\":2,\"AppendDesc\":{{\"Comm\":{{\"IntNum\":0,\"IntList\":[],\"StrNum\":{0},\"StrList\":[{1}]}}}}}}]}}}}}} ";
 		private static StringBuilder m_StringBuilder = new StringBuilder(1024);
+		private List<WWW> m_PendingQos = new List<WWW>();
 		private static ReportService ms_Instance = null;
 		public static ReportService GetInstance()
 		{
@@ -73,8 +74,18 @@ namespace CyteTia
 			WWW wWW = new WWW(str);
 			m_StringBuilder.Remove(0, m_StringBuilder.Length);
 			list.Clear();
-			wWW.Dispose();
+			m_PendingQos.RemoveAll(ReleaseIfDone);
+			m_PendingQos.Add(wWW);
 			wWW = null;
+		}
+		private static bool ReleaseIfDone(WWW www)
+		{
+			if (!www.isDone)
+			{
+				return false;
+			}
+			www.Dispose();
+			return true;
 		}
 		public void ReportLog(string strLog)
 		{
