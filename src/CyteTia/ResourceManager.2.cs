@@ -302,8 +302,8 @@ namespace CyteTia
                 }
 
                 // Every dependency and the main bundle are reference-counted even on the error
-                // paths below. The sync error returns never release them, so those counts stay
-                // raised.
+                // paths below. The sync error return for a compressed bundle never releases them,
+                // so those counts stay raised.
                 bool bInvalidAssetBundle = false;
                 ResourceBundleSet resourceBundles = new ResourceBundleSet();
 
@@ -352,7 +352,11 @@ namespace CyteTia
                     }
 
                     Object resourceObject = null;
-                    if ( resourceType == typeof ( Sprite ) && callbackCustomParam != null && callbackCustomParam.ToString() != string.Empty )
+                    if ( resourceBundles.m_MainAssetBundle.m_Bundle.m_AssetBundle == null )
+                    {
+                        // the bundle file couldn't be opened, reported below as a load failure
+                    }
+                    else if ( resourceType == typeof ( Sprite ) && callbackCustomParam != null && callbackCustomParam.ToString() != string.Empty )
                     {
                         string strCustomParam = callbackCustomParam.ToString();
                         // Sprites in bundles are stored as "<fileName>_<customParam>". For
@@ -384,6 +388,7 @@ namespace CyteTia
                         m_StringBuilder.Append( "'." );
                         strLoadError = m_StringBuilder.ToString();
                         m_StringBuilder.Remove( 0, m_StringBuilder.Length );
+                        _UnloadResourceBundleSet( resourceBundles );
 
                         if( resourceLoadedCallback != null )
                         {
@@ -574,6 +579,7 @@ namespace CyteTia
                             m_StringBuilder.Append( dependentBundle.m_WWW.error );
                             string error = m_StringBuilder.ToString();
                             m_StringBuilder.Remove( 0, m_StringBuilder.Length );
+                            _UnloadResourceBundleSet( resourceBundles );
                             sceneLoadingCallback( sceneName, error, 0f, false );
                             yield break;
                         }
@@ -588,6 +594,7 @@ namespace CyteTia
                             m_StringBuilder.Append( "'." );
                             string error = m_StringBuilder.ToString();
                             m_StringBuilder.Remove( 0, m_StringBuilder.Length );
+                            _UnloadResourceBundleSet( resourceBundles );
                             sceneLoadingCallback( sceneName, error, 0f, false );
                             yield break;
                         }
@@ -602,6 +609,7 @@ namespace CyteTia
                         m_StringBuilder.Append( "'." );
                         string error = m_StringBuilder.ToString();
                         m_StringBuilder.Remove( 0, m_StringBuilder.Length );
+                        _UnloadResourceBundleSet( resourceBundles );
                         sceneLoadingCallback( sceneName, error, 0f, false );
                         yield break;
                     }
@@ -623,6 +631,7 @@ namespace CyteTia
                         m_StringBuilder.Append( mainBundle.m_WWW.error );
                         string error = m_StringBuilder.ToString();
                         m_StringBuilder.Remove( 0, m_StringBuilder.Length );
+                        _UnloadResourceBundleSet( resourceBundles );
                         sceneLoadingCallback( sceneName, error, 0f, false );
                         yield break;
                     }
@@ -637,6 +646,7 @@ namespace CyteTia
                         m_StringBuilder.Append( "'." );
                         string error = m_StringBuilder.ToString();
                         m_StringBuilder.Remove( 0, m_StringBuilder.Length );
+                        _UnloadResourceBundleSet( resourceBundles );
                         sceneLoadingCallback( sceneName, error, 0f, false );
                         yield break;
                     }
@@ -651,6 +661,7 @@ namespace CyteTia
                     m_StringBuilder.Append( "'." );
                     string error = m_StringBuilder.ToString();
                     m_StringBuilder.Remove( 0, m_StringBuilder.Length );
+                    _UnloadResourceBundleSet( resourceBundles );
                     sceneLoadingCallback( sceneName, error, 0f, false );
                     yield break;
                 }
@@ -903,7 +914,7 @@ namespace CyteTia
                 bundle.m_WWW.assetBundle.Unload( m_bUnloadResourcesInBundle );
                 bundle.m_WWW.Dispose();
             }
-            else
+            else if( bundle.m_AssetBundle != null )
             {
                 bundle.m_AssetBundle.Unload( m_bUnloadResourcesInBundle );
             }
