@@ -49,7 +49,7 @@ namespace CyteTia
         /// Every recording reuses this single file path, so a new recording goes to the same file
         /// as the last one.
         /// </summary>
-        private static string m_strRecordFilePath = Application.persistentDataPath + "/ylm_record.sound";
+        private static string m_strRecordFilePath;
         /// <summary>
         /// This 48-byte buffer is passed to StopRecord as the target name. It is allocated once and
         /// is never filled in this class.
@@ -84,6 +84,7 @@ namespace CyteTia
             // would be out of range.
             m_ChannelName = new string[17];
             SetChannelName();
+            m_strRecordFilePath = Application.persistentDataPath + "/ylm_record.sound";
         }
 
         void OnEnable()
@@ -832,10 +833,11 @@ namespace CyteTia
                 m_MicrophoneCancelTips.SetActive(true);
             }
 
-            // Exiting clears both the held flag and the overtime flag, so the ten-second timer
-            // stops and the next release is not swallowed.
+            // Exiting clears the held flag, so the ten-second timer stops. The overtime flag is
+            // kept once the release has already been handled, so the real release is swallowed.
             m_bMicrophoneButtonPointerDown = false;
-            m_bOfflineVoiceRecordOvertime = false;
+            if (m_bTriggerPointerUp == false)
+                m_bOfflineVoiceRecordOvertime = false;
         }
 
         /*******
