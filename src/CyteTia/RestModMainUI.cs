@@ -57,7 +57,10 @@ namespace CyteTia
             }
             // This keeps the level and power labels current after the first fill in
             // SetPlayerHeadInfo.
-            hero.Attribute.OnModifyIntAttributeEvent.RegisterHandler(OnChangeIntAttr);
+            if(hero != null)
+            {
+                hero.Attribute.OnModifyIntAttributeEvent.RegisterHandler(OnChangeIntAttr);
+            }
             restSys = CyteTia.Framework.GameKernel.Get<RestModSys>(EServiceType.RestModSys);
             if(restSys != null)
             {
@@ -391,7 +394,10 @@ namespace CyteTia
                 Singleton<PerformanceDetector>.Instance.UpdateCurTargetFrame();
             }
             // This matches the attribute handler registered in Awake.
-            hero.Attribute.OnModifyIntAttributeEvent.UnregisterHandler(OnChangeIntAttr);
+            if(hero != null)
+            {
+                hero.Attribute.OnModifyIntAttributeEvent.UnregisterHandler(OnChangeIntAttr);
+            }
             IUISys ui = CyteTia.Framework.GameKernel.Get<IUISys>(EServiceType.UISys);
             if (ui != null)
             {
