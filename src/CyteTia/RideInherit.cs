@@ -625,7 +625,7 @@ namespace CyteTia
                 m_SkillLockIcon[i].sprite = m_unlockSprite.sprite;
             }
 
-            this.UpdateLockConsume(0);
+            this.m_currentLC = this.UpdateLockConsume(0);
         }
 
         void OnHorseSelectDstcHorseForSkill(ulong uItemId)
@@ -917,7 +917,7 @@ namespace CyteTia
                                 // This writes the shared source lock icons even when lockIcon
                                 // refers to another array; only the source side passes lock icons,
                                 // and the destination passes null.
-                                m_SkillLockIcon[i].sprite = m_unlockSprite.sprite;
+                                m_SkillLockIcon[i].sprite = m_lockSkill.Contains((byte)i) ? m_lockSprite.sprite : m_unlockSprite.sprite;
                                 lockIcon[i].gameObject.SetActive(true);
                             }
                         }
