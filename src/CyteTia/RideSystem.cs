@@ -1021,12 +1021,16 @@ namespace CyteTia
 		}
 
 		/// <summary>
-		/// Skips rides that are breeding and compares iNakeFight against the major mount. This
-		/// needs a major mount whenever at least one non-breeding ride exists.
+		/// Skips rides that are breeding and compares iNakeFight against the major mount. It
+		/// returns false when no major mount is set.
 		/// </summary>
 		public bool IsBetterRide()//最大战斗值是否比我大
 		{
 			RideInfo _curMajorRideInfo = GetMajorRideInfo();
+			if (_curMajorRideInfo == null)
+			{
+				return false;
+			}
 
 			int rideCount = GetRideCount();
 			for (int iRideIdx = 0; iRideIdx < rideCount; iRideIdx++)
