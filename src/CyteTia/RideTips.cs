@@ -97,6 +97,11 @@ namespace CyteTia
         private float m_HeightReduce = 0;
 
         /// <summary>
+        /// The part of m_HeightReduce that RecalcView has already applied to the layout.
+        /// </summary>
+        private float m_AppliedHeightReduce = 0;
+
+        /// <summary>
         /// 设置运行时的Tips的参数，在打开的时候设置
         /// </summary>
         /// <param name="param"></param>
@@ -374,10 +379,12 @@ namespace CyteTia
             Transform con = m_Content.transform;
             RectTransform rt = con.GetComponent<RectTransform>();
             Vector2 sizeDelta = rt.sizeDelta;
-            // Shrinks the content height by m_HeightReduce. Each child then moves down by half
+            // Shrinks the content height by the part of m_HeightReduce not applied yet. Each child then moves down by half
             // that amount, which keeps it in the same place relative to the new edges. For
             // example, a reduction of 60 makes the content 60 shorter and lowers each child by 30.
-            sizeDelta.Set(sizeDelta.x, sizeDelta.y - m_HeightReduce);
+            float reduce = m_HeightReduce - m_AppliedHeightReduce;
+            m_AppliedHeightReduce = m_HeightReduce;
+            sizeDelta.Set(sizeDelta.x, sizeDelta.y - reduce);
             rt.sizeDelta = sizeDelta;
 
             for (int i = 0; i < con.childCount; ++i)
@@ -385,7 +392,7 @@ namespace CyteTia
                 Transform child = con.GetChild(i);
                 RectTransform rtChild = child.GetComponent<RectTransform>();
                 Vector2 pos = rtChild.anchoredPosition;
-                pos.y -= m_HeightReduce / 2;
+                pos.y -= reduce / 2;
                 rtChild.anchoredPosition = pos;
             }
 
