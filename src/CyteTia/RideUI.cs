@@ -244,6 +244,9 @@ namespace CyteTia
                     {
                         if (islot >= 0 && islot < m_RideSubPanellist.Length)
                         {
+                            // Recorded before loading so _OnSubPanelPrefabLoaded and the red dot
+                            // rules use the newly chosen tab.
+                            m_iCurSubpannelIdx = islot;
                             // The panel is only created on first visit. The next line dereferences
                             // the entry straight after the load call, so this relies on
                             // LoadResource completing synchronously.
@@ -255,9 +258,6 @@ namespace CyteTia
                             }
                             m_RideSubPanellist[islot].gameObject.SetActive(true);
                             m_RideSubPanellist[islot].ToggleShowHide(true, _GetSelectedRideInfo());
-                            // Recorded after showing so _OnSubPanelPrefabLoaded and the red dot
-                            // rules use the newly chosen tab.
-                            m_iCurSubpannelIdx = islot;
                         }
                         else
                         {
@@ -649,9 +649,8 @@ namespace CyteTia
                         {
                             iconBox.SetRideState(0);
                         }
-                        // majorRideInfo is dereferenced without a check, so this assumes a major
-                        // ride exists while rides are listed.
-                        if (!rideInfo.IsBreeding() && rideInfo.iNakeFight > majorRideInfo.iNakeFight)
+                        // Without a major ride no ride gets the arrow.
+                        if (!rideInfo.IsBreeding() && majorRideInfo != null && rideInfo.iNakeFight > majorRideInfo.iNakeFight)
                         {
                             iconBox.SetRideArrow(true);
                             UI_Utl.ShowRedPoint(iconBox.gameObject, true, 10f, 13f);
@@ -899,7 +898,7 @@ namespace CyteTia
                     }
                     // The arrow is cleared only in the final branch, so an arrow set earlier stays
                     // on a slot that now hits the bred or refine branch.
-                    if (!rideInfo.IsBreeding() && rideInfo.iNakeFight > majorRideInfo.iNakeFight)
+                    if (!rideInfo.IsBreeding() && majorRideInfo != null && rideInfo.iNakeFight > majorRideInfo.iNakeFight)
                     {
                         iconBox.SetRideArrow(true);
                         UI_Utl.ShowRedPoint(iconBox.gameObject, true, 10f, 13f);
@@ -958,8 +957,9 @@ namespace CyteTia
                 }
                 m_RideIcons[m_nSelectedRideSlot].gameObject.transform.parent.FindChild("Kuang").gameObject.SetActive(true);
                 // The mount button gets a red dot when the selected ride is stronger than the
-                // major ride and not breeding.
-                if (rideInfo.iNakeFight > m_RideSystem.GetMajorRideInfo().iNakeFight && !rideInfo.IsBreeding())
+                // major ride, if one is set, and not breeding.
+                RideInfo majorRide = m_RideSystem.GetMajorRideInfo();
+                if (majorRide != null && rideInfo.iNakeFight > majorRide.iNakeFight && !rideInfo.IsBreeding())
                 {
                     UI_Utl.ShowRedPoint(m_MountButton.gameObject, true, 10f, 13f);
                 }
@@ -1129,12 +1129,12 @@ namespace CyteTia
         }
 
         /// <summary>
-        /// Assumes a ride is selected. Only the visible panel is updated now; every loaded panel is
+        /// With no ride selected no panel is updated now. Only the visible panel is updated now; every loaded panel is
         /// marked dirty so hidden ones can refresh when shown.
         /// </summary>
         public void _OnUpdateSingeRideInfo(RideInfo rideInfo)
         {
-            if (rideInfo.ullRideGID == _GetSelectedRideInfo().ullRideGID)
+            if (_GetSelectedRideInfo() != null && rideInfo.ullRideGID == _GetSelectedRideInfo().ullRideGID)
             {
                 m_RideSubPanellist[m_iCurSubpannelIdx].UpdateSubPanel(rideInfo);
             }
