@@ -59,7 +59,7 @@ namespace CyteTia
                 }
                 else
                 {
-                    if (m_ButtonBuySavageCloth != null && m_ButtonBuySavageCloth.activeInHierarchy)
+                    if (m_ButtonBuySavageCloth != null && m_ButtonBuySavageCloth.activeSelf)
                     {
                         m_ButtonBuySavageCloth.SetActive(false);
                     }
@@ -134,7 +134,7 @@ namespace CyteTia
                 }
                 else
                 {
-                    if (m_ButtonBuySavageCloth != null && m_ButtonBuySavageCloth.activeInHierarchy)
+                    if (m_ButtonBuySavageCloth != null && m_ButtonBuySavageCloth.activeSelf)
                     {
                         m_ButtonBuySavageCloth.SetActive(false);
                     }
@@ -159,7 +159,7 @@ namespace CyteTia
                 }
                 else
                 {
-                    if (m_ButtonBuySavageCloth != null && m_ButtonBuySavageCloth.activeInHierarchy)
+                    if (m_ButtonBuySavageCloth != null && m_ButtonBuySavageCloth.activeSelf)
                     {
                         m_ButtonBuySavageCloth.SetActive(false);
                     }
