@@ -107,6 +107,7 @@ namespace CyteTia
         void Awake()
         {
             Init();
+            _NameLabelOffset = -new Vector3(Screen.width * 0.5f, Screen.height * 0.5f, 0f) + new Vector3(0f, Screen.height * 0.25f, 0f);
             m_CanvasGroup.alpha = 0f;
             m_TopCover.SetActive(false);
             m_ButtonCover.SetActive(false);
@@ -144,7 +145,7 @@ namespace CyteTia
         {
             m_Context = this;
             m_TopCover.SetActive(true);
-            m_ButtonCover.SetActive(true);
+            m_ButtonCover.SetActive(StorySys.Instance == null || StorySys.Instance.CanSkipCurStory());
             DoTweenIn();
         }
 
@@ -637,7 +638,7 @@ namespace CyteTia
 
         public Text m_InviterNameText;
         public Text m_RecieverNameText;
-        private Vector3 _NameLabelOffset = -new Vector3(Screen.width * 0.5f, Screen.height * 0.5f, 0f) + new Vector3(0f, Screen.height * 0.25f, 0f);
+        private Vector3 _NameLabelOffset;
 
         //***********同浴泡泡
         private bool m_bSetted = false;
