@@ -565,13 +565,16 @@ namespace CyteTia
             {
                 string currentStrPath = m_stringPath;
 
-                if (m_bMeshDataDestroyed)
+                // Set before the request is made, so a synchronous callback can still set FINISH.
+                m_loadFlag = eLoadFlag.PROCESSING;
+                if (m_bMeshDataDestroyed && m_SceneObj != null)
                 {
                     if (m_SceneObj != null)
                     {
                         m_SceneObj.SetActive(true);
                         ReferenceIndex(true);
                     }
+                    m_loadFlag = eLoadFlag.FINISH;
                     if (bPreload)
                     {
                         // Preload progress is counted only while a preload step is active, the
@@ -602,9 +605,6 @@ namespace CyteTia
                     resMgr.LoadResource(currentStrPath, typeof(GameObject), OnLoadCallBack, null, bSyncLoad, true);
                 }
                
-                // Set after the request is made; a synchronous callback that already set FINISH is
-                // overwritten back to PROCESSING here.
-                m_loadFlag = eLoadFlag.PROCESSING;
             }
         }
         public void OnLoadOK(UnityEngine.Object resource, string error, string resourcePath, object customParam)
@@ -644,7 +644,9 @@ namespace CyteTia
 
             {
                 m_SceneObj = UnityEngine.Object.Instantiate(resource) as GameObject;
-
+                m_meshRenderers = null;
+                m_meshfilters = null;
+                m_bMeshDataDestroyed = false;
             }
             if (m_SceneObj == null)
                 return;
@@ -839,7 +841,9 @@ namespace CyteTia
 
             {
                 m_SceneObj = UnityEngine.Object.Instantiate(resource) as GameObject;
-
+                m_meshRenderers = null;
+                m_meshfilters = null;
+                m_bMeshDataDestroyed = false;
             }
 
 
