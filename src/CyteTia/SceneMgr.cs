@@ -1063,7 +1063,7 @@ namespace CyteTia
             int delMask = 1 << ((vNotify.iSafeAreaID + 24 - 3) & 0x1F);
             // The bit is only subtracted when it is set, so deleting an area that was never added
             // leaves the mask unchanged.
-            if ((m_DynamicSafeAreaMask & delMask) > 0)
+            if ((m_DynamicSafeAreaMask & delMask) != 0)
             {
                 m_DynamicSafeAreaMask -= delMask;
             }
