@@ -104,12 +104,16 @@ namespace CyteTia
         public void CreateSceneStaticTeleporters(int nCurrentMapID)
         {
             this._ClearSceneStaticTeleporters();
-            // Static keys run from 1 to Count with no gaps because FillStaticTeleporterInfo uses
-            // the table index as the key. A table row that returned null leaves a gap, and the
-            // indexer here would then throw.
-            for (uint key = 1; key <= this.m_dicStaticTeleporterInfos.Count; key++)
+            // Static keys run from 1 to the table size because FillStaticTeleporterInfo uses
+            // the table index as the key. A table row that returned null leaves a gap, which is
+            // skipped here.
+            for (uint key = 1; key <= this.m_nStaticTeleporterCount; key++)
             {
-                TeleporterInfo info = this.m_dicStaticTeleporterInfos[key];
+                TeleporterInfo info;
+                if (!this.m_dicStaticTeleporterInfos.TryGetValue(key, out info))
+                {
+                    continue;
+                }
                 if (nCurrentMapID == info.m_nSrcMapID)
                 {
                     // Rows with no effect prefab are skipped here. They can still be found by
@@ -157,14 +161,14 @@ namespace CyteTia
             Dictionary<uint, int> dictionary = new Dictionary<uint, int>();
             if (((nSrcMapID > 0) && (nDstMapID > 0)) && (nSrcMapID != nDstMapID))
             {
-                for (uint j = 1; j <= this.m_dicStaticTeleporterInfos.Count; j++)
+                for (uint j = 1; j <= this.m_nStaticTeleporterCount; j++)
                 {
                     TeleporterInfo info;
                     if (this.m_dicStaticTeleporterInfos.TryGetValue(j, out info))
                     {
                         // Country filter. 0 and 10 are accepted for any country, and other values
-                        // must equal the requested country. Only the direct hop checks this; the
-                        // intermediate hops below ignore it.
+                        // must equal the requested country. The hops tried below check it as
+                        // well.
                         if ((info.m_nDstCountryID == 0) || (info.m_nDstCountryID == 10) || (info.m_nDstCountryID == nDstCountryID))
                         {
                             if ((info.m_nSrcMapID == nSrcMapID) && (info.m_nDstMapID == nDstMapID))
@@ -178,12 +182,12 @@ namespace CyteTia
                 // No direct portal was found, so try each portal that enters nDstMapID and recurse
                 // from its source map. The first chain found wins, so the result is not guaranteed
                 // to be the shortest.
-                for (uint k = 1; k <= this.m_dicStaticTeleporterInfos.Count; k++)
+                for (uint k = 1; k <= this.m_nStaticTeleporterCount; k++)
                 {
                     TeleporterInfo info2;
                     if (this.m_dicStaticTeleporterInfos.TryGetValue(k, out info2))
                     {
-                        if ((info2.m_nDstMapID == nDstMapID) && !flagArray[k - 1])
+                        if ((info2.m_nDstMapID == nDstMapID) && !flagArray[k - 1] && ((info2.m_nDstCountryID == 0) || (info2.m_nDstCountryID == 10) || (info2.m_nDstCountryID == nDstCountryID)))
                         {
                             bool flag = false;
                             // The source map already appears on the current chain, so recursing
@@ -369,8 +373,16 @@ namespace CyteTia
                     }
                     else
                     {
-                        this.m_listDynamicTeleporterIDs.Add((uint) info.m_nTeleporterID);
-                        this.m_dicDynamicTeleporters.Add((uint) info.m_nTeleporterID, obj2);
+                        GameObject existing;
+                        if (this.m_dicDynamicTeleporters.TryGetValue((uint) info.m_nTeleporterID, out existing))
+                        {
+                            UnityEngine.Object.Destroy(existing);
+                        }
+                        else
+                        {
+                            this.m_listDynamicTeleporterIDs.Add((uint) info.m_nTeleporterID);
+                        }
+                        this.m_dicDynamicTeleporters[(uint) info.m_nTeleporterID] = obj2;
                     }
                 }
             }
@@ -417,9 +429,13 @@ namespace CyteTia
         public List<TeleporterInfo> GetTeleporterInfoList(int nCurrentMapID, bool bContainsDynamicTeleporter = true)
         {
             List<TeleporterInfo> list = new List<TeleporterInfo>();
-            for (uint i = 1; i <= this.m_dicStaticTeleporterInfos.Count; i++)
+            for (uint i = 1; i <= this.m_nStaticTeleporterCount; i++)
             {
-                TeleporterInfo item = this.m_dicStaticTeleporterInfos[i];
+                TeleporterInfo item;
+                if (!this.m_dicStaticTeleporterInfos.TryGetValue(i, out item))
+                {
+                    continue;
+                }
                 if (nCurrentMapID == item.m_nSrcMapID)
                 {
                     list.Add(item);
