@@ -144,11 +144,10 @@ namespace CyteTia
                 }
             }
             //关闭最后一个相机
-            if (m_LastCamera != null)
+            if (m_LastCamera != null && m_LastCamera != m_MainSceneCamera)
             {
                 // After the loop m_LastCamera holds the final view camera. If the list was empty
-                // it is still the main camera, so this disables the camera that was just enabled
-                // above.
+                // it is still the main camera, which is left enabled.
                 m_LastCamera.enabled = false;
                 AudioListener lis = m_LastCamera.GetComponent<AudioListener>();
                 if (lis != null)
