@@ -344,7 +344,8 @@ namespace CyteTia
                 return null;
             }
 
-            List<GoodsItem.GoodsItemInfo> goodsLst = m_CateGoryMapToGoods[cateGoryID];
+            List<GoodsItem.GoodsItemInfo> goodsLst;
+            m_CateGoryMapToGoods.TryGetValue(cateGoryID, out goodsLst);
 
             if (goodsLst == null)
             {
