@@ -90,6 +90,13 @@ namespace CyteTia
                     Debug.Error(error);
                 return;
             }
+            if (this == null)
+            {
+                IActorManager actorManager = GameKernel.Get(EServiceType.ActorManager) as IActorManager;
+                if (actorManager != null)
+                    actorManager.DestroySimpleActorInstance(actorInstance);
+                return;
+            }
             actorInstance.m_GameObject.SetActive(true);
             // The old effect belongs to the old model, so it is stopped before that model is
             // destroyed.
