@@ -131,6 +131,10 @@ namespace CyteTia
 
         private void _OnGuajiBackToOriginPos()
         {
+            // Acts only when auto-combat was started here.
+            if (!m_CancelPosted)
+                return;
+
             CancelGuajiAndFollow();
             m_CancelPosted = false;
         }
