@@ -39,6 +39,7 @@ namespace CyteTia
             {
                 // RemoveAll also drops any duplicate references to the same actor.
                 typedActors.RemoveAll((item) => item == actor);
+                this.mDictActors.Remove(actor.serialID);
                 UnityEngine.Object.Destroy(actor.gameObject);
             }
         }
