@@ -83,14 +83,14 @@ namespace CyteTia
             }
             else
             {
-                if (bAddMiniusByBaseInfo && lHandleBaseValue < 0)
+                if (bAddMiniusByBaseInfo && lBaseValue < 0)
                 {
                     // Example: base 123, add 5, ratio 2 gives (12 + 10) * 10 + 3 = 223.
                     lResult = (lHandleBaseValue - lHandleAddValue * iRatio) * 10 - lBaseLastValue;
                 }
                 else
                 {
-                    lResult = (lHandleBaseValue + lHandleAddValue * iRatio) * 10 + lBaseLastValue;
+                    lResult = (lHandleBaseValue + lHandleAddValue * iRatio) * 10 + (bIgnoreBaseLastValue && lBaseValue < 0 ? -lBaseLastValue : lBaseLastValue);
                 }
             }
 
