@@ -211,10 +211,10 @@ namespace CyteTia
         /// </summary>
         public void Update()
         {
-            // The loop starts at 1, so slot 0 never receives cooldown progress from here. Slots
+            // Every slot, including slot 0, receives cooldown progress from here. Slots
             // are matched by spell number, so all levels and runes of one spell share a single
             // cooldown entry.
-            for (int i = 1; i < SKILL_SLOT_NUM; i++)
+            for (int i = 0; i < SKILL_SLOT_NUM; i++)
             {
                 uint dwSpellID = m_HeroInstallSkillLocalData[i];
                 uint spellNo = GetSpellNoBySpellID(dwSpellID);
@@ -2735,9 +2735,6 @@ namespace CyteTia
             IActorManager actorMgr = GameKernel.Get<IActorManager>(EServiceType.ActorManager);
             if (actorMgr != null)
             {
-                // This detaches the hero-init handler. A hero created after this call will not get
-                // the level-up unlock check attached through that event.
-                actorMgr.OnHeroActorInitEvent -= OnHeroActorInitEventHandler;
                 SceneActor hero = actorMgr.GetHero();
                 if (hero != null)
                 {
