@@ -992,10 +992,10 @@ public class ChatTextContent : MonoBehaviour
 
         if (CurDate >= ChatTimeStampDate)
         {
-            // Both spans are measured from the same local-time start, so day boundaries fall at
-            // local midnight.
+            // Both dates are local times, so measuring both from a plain 1970-01-01 start puts
+            // day boundaries at local midnight.
             DateTime UnixStart = new DateTime(1970, 1, 1, 0, 0, 0);
-            DateTime LocalTimeAsStart = UnixStart.ToLocalTime();
+            DateTime LocalTimeAsStart = UnixStart;
 
 
             TimeSpan CurTimeSpan = CurDate - LocalTimeAsStart;
