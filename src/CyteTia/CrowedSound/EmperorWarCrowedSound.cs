@@ -83,6 +83,13 @@ namespace CyteTia.CrowedSound
                 _StopCrowedAmbientSound();
             }
 
+            if (mDungeonMgr != null && mIsDungenEnterEventRegistered)
+            {
+                mDungeonMgr.OnDungeonEnterCallBack -= OnEnterDungeon;
+                mDungeonMgr.OnDungeonLeaveCallBack -= OnLeaveDungeon;
+                mIsDungenEnterEventRegistered = false;
+            }
+
             base.UnInitialize();
         }
 
