@@ -385,7 +385,10 @@ namespace CyteTia
                 return;
             }
 
-            m_Icon.sprite = sprite;
+            if (m_Icon != null)
+            {
+                m_Icon.sprite = sprite;
+            }
         }
 
         #region 功能类
