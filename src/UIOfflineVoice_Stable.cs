@@ -36,7 +36,7 @@ public class UIOfflineVoice_Stable : MonoBehaviour
     #endregion
     //---------------------------------------------------------------------------------------
 
-    private static string m_strRecordFilePath = Application.persistentDataPath + "/calrinor_record.sound";
+    private static string m_strRecordFilePath = string.Empty;
     //---------------------------------------------------------------------------------------
 
     #region 实例方法
@@ -61,6 +61,7 @@ public class UIOfflineVoice_Stable : MonoBehaviour
     void Start()
     {
         m_VoiceSystem = GameKernel.Get<IVoiceSystem>(EServiceType.VoiceSystem);
+        m_strRecordFilePath = Application.persistentDataPath + "/calrinor_record.sound";
         IFamilySys familySys = (IFamilySys)GameKernel.Get(EServiceType.FamilySys);
         if( familySys != null)
         {
