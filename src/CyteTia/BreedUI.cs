@@ -788,8 +788,8 @@ namespace CyteTia
                     pIcon.SetRideLevel(pInfo.iCarryLevel);
 
                     RideInfo pMajorRide = pRideSys.GetMajorRideInfo();
-                    // The arrow marks a ride whose fight value is above the major ride's.
-                    if (!pInfo.IsBreeding() && pInfo.iNakeFight > pMajorRide.iNakeFight)
+                    // The arrow marks a ride whose fight value is above the major ride's, if one is set.
+                    if (!pInfo.IsBreeding() && pMajorRide != null && pInfo.iNakeFight > pMajorRide.iNakeFight)
                     {
                         // set arrow on the icon
                         pIcon.SetRideArrow(true);

@@ -744,9 +744,8 @@ namespace CyteTia
             box.SetIconQualityColor(info.bColor);
             box.SetRideLevel(info.iCarryLevel);
             RideInfo majorRide = rs.GetMajorRideInfo();
-            // The arrow marks rides whose iNakeFight is higher than the major ride's. This assumes
-            // GetMajorRideInfo never returns null.
-            if (info.iNakeFight > majorRide.iNakeFight)
+            // The arrow marks rides whose iNakeFight is higher than the major ride's, if one is set.
+            if (majorRide != null && info.iNakeFight > majorRide.iNakeFight)
             {
                 box.SetRideArrow(true);
             }
