@@ -128,6 +128,23 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// A skill on the skill bar's first slot, cast, cools down; once its cooldown has run it is no longer cooling
+        /// down and may be cast again.
+        /// </summary>
+        [Fact]
+        public void SkillOnTheFirstSlotCoolsDownAndIsReadyAgain()
+        {
+            InGame.Enter();
+            ISkillSys skills = GameKernel.Get<ISkillSys>(EServiceType.SkillSys);
+            uint spell = SkillSys.BuildSpellID(1);
+            Assert.True(skills.InstallSkill(spell, 0));
+            skills.SkillCooldwonProcess(spell, 0.5f);
+            Assert.True(skills.IsSkillInCooldown(spell));
+            InGame.RunUntil(() => !skills.IsSkillInCooldown(spell));
+            skills.UninstallSkill();
+        }
+
+        /// <summary>
         /// The server's first seal shows the level-seal button on the menu bar (once no level push hides it); the
         /// button asks for the current seal, and the tips show the level the server says the world is sealed at.
         /// </summary>
@@ -300,8 +317,8 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// With no mount the mount button only tells when mounts unlock; once the server's mounts are in, it opens
-        /// the mount screen on its attribute page, which asks for the mounts' global info.
+        /// With no mount the mount button only tells when mounts unlock; once the server's mounts are in, none of
+        /// them the main one yet, it opens the mount screen on its attribute page, which asks for the mounts' global info.
         /// </summary>
         [Fact]
         public void MountScreenOpensOnceTheServerSentMounts()
@@ -313,24 +330,25 @@ namespace Game.Tests
             Assert.Null(UI.GetUI(UIID.UIID_RideUI));
             Close(UIID.UIID_MessageBox);
 
-            ThreeMounts();
+            ThreeMounts(0);
             int asked = InGame.Sent(EnmCmdID.CS_REQ_RIDE_GLOBAL_INFO).Count;
             RideUI ride = Open<RideUI>("Button_Ride", UIID.UIID_RideUI);
             InGame.RunUntil(() => InGame.Sent(EnmCmdID.CS_REQ_RIDE_GLOBAL_INFO).Count > asked);
             Assert.NotNull(ride.transform.Find("Frame/Root/Ride_Attribute(Clone)"));
             Close(UIID.UIID_RideUI);
+            ThreeMounts();
         }
 
         /// <summary>
         /// The mounts the server stand-in gives every role: three first-generation mounts of the mount table's kinds
-        /// 1 and 2, the first of them ridden.
+        /// 1 and 2, the main one (the one ridden) of that GID: the first, or none with 0.
         /// </summary>
-        private static void ThreeMounts()
+        private static void ThreeMounts(ulong major = 1)
         {
             InGame.Deliver(EnmCmdID.CS_SYNC_RIDE_INFO, body =>
             {
                 body.stCSSyncRideInfo.bType = (byte)ENMSyncRideType.ENM_SYNC_RIDE_COVER_TYPE;
-                body.stCSSyncRideInfo.ullMajorRide = 1;
+                body.stCSSyncRideInfo.ullMajorRide = major;
                 body.stCSSyncRideInfo.bRideCnt = 3;
                 for (int i = 0; i < 3; i++)
                 {

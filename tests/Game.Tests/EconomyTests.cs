@@ -306,7 +306,8 @@ namespace Game.Tests
 
         /// <summary>
         /// With the level push over, the buy-exp button opens the tasks the server sends: a task with no use left
-        /// offers no release, the others release with their type.
+        /// offers no release, the others release with their type. With offline experience pending it offers its
+        /// recovery instead, and one click of the charge asks for it once, however often the server sent the data.
         /// </summary>
         [Fact]
         public void BuyExpShowsTheServersTasksAndReleasesOneWithUsesLeft()
@@ -334,7 +335,20 @@ namespace Game.Tests
             int before = InGame.Sent(EnmCmdID.CS_REQ_BUY_EXP_RELEASE).Count;
             Assert.True(InGame.Click("BuyExpUI(Clone)/ViewPanel/DetialLayout/Item1/ReleaseBtn"));
             Assert.Equal((int)EnmBuyExpType.ENM_BUY_EXP_TYPE_FREE, Next(EnmCmdID.CS_REQ_BUY_EXP_RELEASE, before).stBody.stCSReqBuyExpRelease.iType);
-            Assert.True(InGame.Click("BuyExpUI(Clone)/CloseButton"));
+
+            for (int i = 0; i < 2; i++)
+            {
+                InGame.Deliver(EnmCmdID.CS_NOTIFY_BUY_EXP_DATA, body =>
+                {
+                    body.stCSNotifyBuyExpData.dwNotifyReason = (uint)EnmBuyExpNotifyReason.ENM_BUY_EXP_NOTIFY_REASON_GET_DATA;
+                    body.stCSNotifyBuyExpData.bHasOfflineExp = 1;
+                });
+            }
+            int asked = InGame.Sent(EnmCmdID.CS_REQ_GET_LIXIAN_EXP).Count;
+            Assert.True(InGame.Click("BuyExpUI(Clone)/ViewPanel/OffExpPanel/ValueBtn"));
+            Assert.Equal(2, Next(EnmCmdID.CS_REQ_GET_LIXIAN_EXP, asked).stBody.stCSReqGetLiXianExp.bMoneyType);
+            InGame.RunUntil(() => UI.GetUI(UIID.UIID_BuyExpUI) == null);
+            Assert.Equal(asked + 1, InGame.Sent(EnmCmdID.CS_REQ_GET_LIXIAN_EXP).Count);
         }
 
         /// <summary>

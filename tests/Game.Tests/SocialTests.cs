@@ -247,7 +247,7 @@ namespace Game.Tests
 
         /// <summary>
         /// The mail list the server sends shows on the mail tab; a mail opens in the detail screen with its text and
-        /// is reported read.
+        /// is reported read. New system mail the server sends after a personal one is listed, also in an empty box.
         /// </summary>
         [Fact]
         public void MailShowsTheServersMailsAndOpensOne()
@@ -277,7 +277,23 @@ namespace Game.Tests
             MailDetail detail = Opened<MailDetail>(UIID.UIID_MailDetail_UI);
             Assert.Equal("Text 2", detail.m_ContentText.text);
             Assert.Equal(9402u, InGame.Next(EnmCmdID.CS_REQ_READ_MAIL, reads).stBody.stCSReqReadMail.ullMailID);
-            Close(UIID.UIID_MailDetail_UI, UIID.UIID_FriendUI);
+            Close(UIID.UIID_MailDetail_UI);
+
+            InGame.Deliver(EnmCmdID.CS_RES_GET_MAIL_LIST, body => body.stCSResGetMailList.iMailCount = 0);
+            InGame.Deliver(EnmCmdID.CS_RES_GET_NEW_MAIL, body =>
+            {
+                body.stCSResGetNewMail.iNewMailCount = 2;
+                for (int i = 0; i < 2; i++)
+                {
+                    CSMailDetail mail = body.stCSResGetNewMail.astNewMailList[i];
+                    mail.ullMailGID = 9403u + (ulong)i;
+                    mail.stMailTempInfo.displayType = (byte)(i == 0 ? EnmClientDisplayType.DISPALY_TYPE_PERSONAL : EnmClientDisplayType.DISPLAY_TYPE_SYSTEM);
+                    mail.stMailTempInfo.title = Bytes("Mail " + (i + 3));
+                }
+            });
+            rows = GameObject.Find("MailRoot").GetComponentsInChildren<MailSnapShot>();
+            Assert.Contains("Mail 4", rows.Select(r => r.m_TitleText.text));
+            Close(UIID.UIID_FriendUI);
         }
 
         /// <summary>

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Text;
+using CyteTia;
 using net;
 using Xunit;
 
@@ -69,5 +71,37 @@ public class TdrTests
         byte[] small = new byte[packed.Length - 1];
         TdrWriteBuf writer = new TdrWriteBuf(ref small, small.Length);
         Assert.Equal(TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_WRITE, MailList().pack(ref writer, 0));
+    }
+
+    [Fact]
+    public void ReceivedPackagesThatFillTheQueueExactlyAndOneMoreComeOutIntactAndInOrder()
+    {
+        // The connector queues each received package (YlmConnector._OnRecvedData) and takes it out
+        // head first, then body (ProcessRecvedMsg).
+        MsgByteQueue queue = new MsgByteQueue();
+        CSPKG small = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_RES_GET_MAIL_LIST);
+        List<byte[]> received = new List<byte[]>();
+        int used = 0;
+        while (used < MsgByteQueue.Default_Max_Msg_Buffer_Size)
+        {
+            small.stHead.dwCliSeq = (uint)received.Count;
+            received.Add(Pack(small));
+            used += received[received.Count - 1].Length;
+        }
+        Assert.Equal(MsgByteQueue.Default_Max_Msg_Buffer_Size, used);
+        received.Add(Pack(MailList()));
+        foreach (byte[] packed in received)
+        {
+            queue.Enqueue(packed, packed.Length);
+        }
+
+        foreach (byte[] packed in received)
+        {
+            Assert.NotNull(queue.DequeueMsgHead());
+            CSPKG back = queue.DequeueMsg();
+            Assert.NotNull(back);
+            Assert.Equal(packed, Pack(back));
+        }
+        Assert.Equal(0, queue.Count);
     }
 }
