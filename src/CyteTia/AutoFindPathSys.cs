@@ -137,11 +137,8 @@ namespace CyteTia
 					m_TmpAutoFindPathInfo.ExecuteFinishedCallback();
 					if (m_TmpAutoFindPathInfo.HasReachDestination())
 					{
-						m_TmpAutoFindPathInfo.m_Actor.ActorInSightEvent.UnregisterHandler(_OnActorInsight);
-						m_TmpAutoFindPathInfo.m_Actor.ActorOutSightEvent.UnregisterHandler(_OnActorOutsight);
-						OnAutoPathStateChanged(m_TmpAutoFindPathInfo.m_Actor, false);
+						_RemoveFindPathInfo(m_TmpAutoFindPathInfo);
 						m_TmpAutoFindPathInfo.ShowAutoFindPathNamelabel(false);
-						m_AutoFindPathInfoList.Remove(m_TmpAutoFindPathInfo);
 					}
 
 				}
@@ -161,10 +158,7 @@ namespace CyteTia
 						}
 						// A failing entry is dropped after its failure callback, so a new
 						// StartFindPath is needed to try again.
-						m_TmpAutoFindPathInfo.m_Actor.ActorInSightEvent.UnregisterHandler(_OnActorInsight);
-						m_TmpAutoFindPathInfo.m_Actor.ActorOutSightEvent.UnregisterHandler(_OnActorOutsight);
-						OnAutoPathStateChanged(m_TmpAutoFindPathInfo.m_Actor, false);
-						m_AutoFindPathInfoList.Remove(m_TmpAutoFindPathInfo);
+						_RemoveFindPathInfo(m_TmpAutoFindPathInfo);
 						m_TmpAutoFindPathInfo.ShowAutoFindPathNamelabel(false);
 					}
 				}
@@ -408,12 +402,7 @@ namespace CyteTia
 					controller.StopMove(bSendReqStopMove);
 				}
 
-				// Handlers registered in StartFindPath must be removed here, or a later
-				// out-of-sight event could pause an entry that no longer exists.
-				autoFindPathInfo.m_Actor.ActorInSightEvent.UnregisterHandler(_OnActorInsight);
-				autoFindPathInfo.m_Actor.ActorOutSightEvent.UnregisterHandler(_OnActorOutsight);
-				OnAutoPathStateChanged(autoFindPathInfo.m_Actor, false);
-				m_AutoFindPathInfoList.Remove(autoFindPathInfo);
+				_RemoveFindPathInfo(autoFindPathInfo);
 			}
 		}
 
@@ -749,10 +738,7 @@ namespace CyteTia
 						if (!info.hasPathPoint && info.destination.m_MapId == preSceneId && info.destination.m_CountryType == path.m_CountryType)
 						{
 							info.ShowAutoFindPathNamelabel(false);
-							info.m_Actor.ActorInSightEvent.UnregisterHandler(_OnActorInsight);
-							info.m_Actor.ActorOutSightEvent.UnregisterHandler(_OnActorOutsight);
-							OnAutoPathStateChanged(info.m_Actor, false);
-							m_AutoFindPathInfoList.Remove(info);
+							_RemoveFindPathInfo(info);
 							needBreak = true;
 						}
 					}
@@ -1437,6 +1423,18 @@ namespace CyteTia
 			return pointList;
 		}
 
+
+		/// <summary>
+		/// Drops an entry that ends or is cancelled. Handlers registered in StartFindPath must be
+		/// removed with it, or a later out-of-sight event could pause an entry that no longer exists.
+		/// </summary>
+		private void _RemoveFindPathInfo(AutoFindPathInfo info)
+		{
+			info.m_Actor.ActorInSightEvent.UnregisterHandler(_OnActorInsight);
+			info.m_Actor.ActorOutSightEvent.UnregisterHandler(_OnActorOutsight);
+			OnAutoPathStateChanged(info.m_Actor, false);
+			m_AutoFindPathInfoList.Remove(info);
+		}
 
 		/// <summary>
 		/// Listeners get true when a route starts and false when it ends or is cancelled.
