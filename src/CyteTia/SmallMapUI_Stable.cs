@@ -571,9 +571,9 @@ public class SmallMapUI_Stable : MonoBehaviour
         {
             m_bInSpecialMapMode = false;
             m_objSpecialMapRoot.SetActive(false);
-            m_objSmallMapBG.SetActive(true);
-            m_objResetCamera.SetActive(true);
-            m_textPos.gameObject.SetActive(true);
+            m_objSmallMapBG.SetActive(!(IsMapHide > 0));
+            m_objResetCamera.SetActive(!(IsMapHide > 0));
+            m_textPos.gameObject.SetActive(!(IsMapHide > 0));
             comp1.transform.SetParent(m_objSmallMap.transform);
         }
         // Set after SetParent because Unity keeps the world position when reparenting by default.
