@@ -89,8 +89,8 @@ namespace CyteTia
             CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_GET_SHOP_TAB_PAGE);
 
             CSReqGetShopTabPage reqData = msg.stBody.stCSReqGetShopTabPage;
-            // Both fields are sent as bytes, so category IDs and page numbers above 255 wrap.
-            reqData.iTabID = (byte)iCategoryID;
+            // The page number is sent as a byte, so page numbers above 255 wrap.
+            reqData.iTabID = iCategoryID;
             reqData.bPageNO = (byte)iPage;
 
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
