@@ -95,6 +95,7 @@ namespace CyteTia
 			{
 				if (ApolloHelper.ApolloSnsService.Instance != null)
 				{
+					m_bFriendsQueryPending = true;
 					ApolloHelper.ApolloSnsService.Instance.QueryGameFriendsInfo(EnterGameData.m_ePlatForm);
 				}
 			}
@@ -251,9 +252,11 @@ namespace CyteTia
 			List<ApolloHelper.ApolloPerson> personList = kRelation == null ? null : kRelation.Persons;
 			if (personList != null)
 			{
-				// A relation reply with more than one person is taken as the friend list.
-				if (personList.Count > 1)
+				// A relation reply with more than one person, or a single non-self person while a
+				// friend query is pending, is taken as the friend list.
+				if (personList.Count > 1 || (m_bFriendsQueryPending && personList.Count == 1 && personList[0] != null && personList[0].OpenID != ApolloManager.TDIR_OPEN_ID))
 				{
+					m_bFriendsQueryPending = false;
 					m_lstFriendsInfo = personList;
 					if (OnGetMyFriendsInfoEvent != null)
 					{
@@ -282,6 +285,7 @@ namespace CyteTia
 
 		private ApolloHelper.ApolloPerson m_kMyInfo = null;
 		private List<ApolloHelper.ApolloPerson> m_lstFriendsInfo = null;
+		private bool m_bFriendsQueryPending = false;
 		private string m_strCacheImgeDir = null;
 	}
 }
