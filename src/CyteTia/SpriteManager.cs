@@ -431,7 +431,7 @@ namespace CyteTia
             // Used as a synchronous load: only a request already done on return yields a sprite,
             // otherwise the result is null.
             IResourceRequest asset = Singleton<ResourceManager>.Instance.LoadResource(strTargetPath, typeof(Sprite), null, strTargetName, true, false);
-            if (asset != null && asset.isDone)
+            if (asset != null && asset.isDone && (asset.resource as Sprite) != null)
             {
                 sptArray = new Sprite[1];
                 sptArray[0] = asset.resource as Sprite;
