@@ -12,6 +12,7 @@ namespace CyteTia
     public class StealPigActorComonent : BaseActorComponent
     {
         InstanceObject m_PigInstance;
+        int m_PigLoadSerial = 0;
         Animator m_ActorAnimator;
         Animator m_PigAnimator;
 
@@ -116,6 +117,7 @@ namespace CyteTia
 
         private void ClearPig()
         {
+            m_PigLoadSerial++;
             if (m_PigInstance != null)
             {
                 if (m_PigInstance.m_GameObject != null)
@@ -152,7 +154,7 @@ namespace CyteTia
                 bralevan.ClientStealPigData stealPigData = dataCenter.GetTableData<bralevan.ClientStealPigData>((UInt32)m_CurPigType, 0) as bralevan.ClientStealPigData;
                 string resourcePath = dataCenter.GetBinStringTable<bralevan.ClientStealPigData>().GetStringByID(stealPigData.prefabPath);
 
-                Singleton<GameObjectPool>.Instance.CreateInstance(resourcePath, _OnPigResourceLoaded, _OnPigResourceLoaded, null, true);
+                Singleton<GameObjectPool>.Instance.CreateInstance(resourcePath, _OnPigResourceLoaded, _OnPigResourceLoaded, m_PigLoadSerial, true);
             }
         }
 
@@ -161,6 +163,14 @@ namespace CyteTia
             if (error != null)
             {
                 Debug.Error(error);
+                return;
+            }
+            if (!(param is int) || (int)param != m_PigLoadSerial || m_PigInstance != null)
+            {
+                if (instanceObject != null)
+                {
+                    Singleton<GameObjectPool>.Instance.DestroyInstance(instanceObject);
+                }
                 return;
             }
             if (instanceObject == null || instanceObject.m_GameObject == null || m_OwnerActor.playerPort == null)
