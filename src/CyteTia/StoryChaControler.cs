@@ -74,8 +74,9 @@ namespace CyteTia
             }
             else
             {
-                // With no portrait path the callback never runs, so the text and the timer are
-                // never set.
+                // With no portrait path nothing is loaded; the callback is run directly with no
+                // resource so the name, text and timer are still set.
+                _OnStoryNPCPortraitLoaded(null, null, null, null);
                 this.m_PortraitImage.gameObject.SetActive(false);
             }
         }
