@@ -529,7 +529,7 @@ namespace CyteTia
                         {
                             Debug.Error(error);
                         }
-                        else
+                        else if (m_lstSceneEffect != null)
                         {
 
                             GameObject newObj = UnityEngine.Object.Instantiate(resource) as GameObject;
