@@ -124,7 +124,7 @@ namespace CyteTia
 
         /// <summary>
         /// Handlers run in registration order. A handler that unregisters itself during the fire
-        /// makes the next one in the list get skipped for this round.
+        /// does not cause the next one in the list to be skipped for this round.
         /// </summary>
         [NoToLuaAttribute]
         public void FireEvent(eCSharSysEvent eEvent, params object[] args)
@@ -135,9 +135,10 @@ namespace CyteTia
             List<LuaEventHandler> luaHandlerList = null;
             if (m_dicLuaHandler.TryGetValue((int)eEvent, out luaHandlerList) == true)
             {
-                for (int i = 0; i < luaHandlerList.Count; i++)
+                LuaEventHandler[] handlers = luaHandlerList.ToArray();
+                for (int i = 0; i < handlers.Length; i++)
                 {
-                    LuaEventHandler pEventHandler = luaHandlerList[i];
+                    LuaEventHandler pEventHandler = handlers[i];
                     if (pEventHandler != null)
                     {
                         pEventHandler.FireEvent(args);
