@@ -308,24 +308,31 @@ namespace CyteTia
                                 // skipped.
                                 if(pos.uiMonsterNo != 0u)
                                 {
-                                    // Texts are indexed by config slot, not by the compacted list,
-                                    // so a skipped slot leaves its text untouched from the last
-                                    // refresh.
-                                    if (i < arrRecommendText.Length && arrRecommendText[i] != null)
+                                    // Texts are indexed by the compacted list, the same way as the
+                                    // buttons.
+                                    int textIndex = m_lstRecommendPos.Count;
+                                    if (textIndex < arrRecommendText.Length && arrRecommendText[textIndex] != null)
                                     {
-                                        arrRecommendText[i].gameObject.SetActive(true);
-                                        arrRecommendText[i].text = TaoFaLing.Instance.binStringTable.GetStringByID(pos.szShowText);
+                                        arrRecommendText[textIndex].gameObject.SetActive(true);
+                                        arrRecommendText[textIndex].text = TaoFaLing.Instance.binStringTable.GetStringByID(pos.szShowText);
                                     }
 
                                     m_lstRecommendPos.Add(pos);
                                 }
                             }
 
-                            // Buttons from the count of valid positions upward are hidden; buttons
-                            // below that count are not re-enabled here.
-                            for (int i = m_lstRecommendPos.Count; i < arrRecommendButton.Length; ++i)
+                            // Texts and buttons from the count of valid positions upward are hidden;
+                            // buttons below that count are shown.
+                            for (int i = m_lstRecommendPos.Count; i < arrRecommendText.Length; ++i)
                             {
-                                arrRecommendButton[i].gameObject.SetActive(false);
+                                if (arrRecommendText[i] != null)
+                                {
+                                    arrRecommendText[i].gameObject.SetActive(false);
+                                }
+                            }
+                            for (int i = 0; i < arrRecommendButton.Length; ++i)
+                            {
+                                arrRecommendButton[i].gameObject.SetActive(i < m_lstRecommendPos.Count);
                             }
                         }
                         RecommendPanelGO.SetActive(true);
