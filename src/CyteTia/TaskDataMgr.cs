@@ -121,11 +121,12 @@ namespace CyteTia
                 {
                     data.SubTaskProgressArray[j] = new TaskProgressData();
                 }
-                // A duplicate ID is logged, but the Add below still throws, which aborts the rest
-                // of this table and leaves m_bMainLoaded false.
+                // A duplicate ID is logged and the later row is skipped, so the first row with
+                // that ID is kept.
                 if (m_dicMainTaskDataInfo.ContainsKey(data.TaskBase.iTaskID))
                 {
                     Debug.Error("主線任務ID" + data.TaskBase.iTaskID);
+                    continue;
                 }
                 m_dicMainTaskDataInfo.Add(data.TaskBase.iTaskID, data);
             }
