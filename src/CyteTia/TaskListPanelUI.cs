@@ -336,8 +336,11 @@ namespace CyteTia
                 else
                 {
                     // The main task is added directly and skipped in both dictionaries, so it
-                    // appears exactly once; a null curMainTaskData is added as is.
-                    m_lstShowTaskData.Add(taskSystem.curMainTaskData);
+                    // appears exactly once; a null curMainTaskData is not added.
+                    if (taskSystem.curMainTaskData != null)
+                    {
+                        m_lstShowTaskData.Add(taskSystem.curMainTaskData);
+                    }
 
                     // 添加未提交任务
                     var mWaitingCommitTask = taskSystem.dicWaitCommitTask;
