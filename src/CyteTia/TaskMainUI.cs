@@ -233,6 +233,7 @@ namespace CyteTia
 
                         if (null != AwardTypeIconImageArray[i])
                         {
+                            AwardTypeIconImageArray[i].transform.parent.gameObject.SetActive(true);
                             Sprite sp = TaskUtility.GetTaskAwardIcon(type);
                             if (sp != null)
                             {
