@@ -110,7 +110,7 @@ namespace CyteTia
         {
             if (GameState.Instance != null)
             {
-                GameState.Instance.EndGameStateChangeEvent.UnregisterHandler(OnChangeScene);
+                SceneMgr.Instance.EndMapChangeCallBack.UnregisterHandler(OnChangeScene);
             }
             ICityWarMgr cityWarMgr = GameKernel.Get(EServiceType.CityWarMgr) as ICityWarMgr;
             if (cityWarMgr != null)
