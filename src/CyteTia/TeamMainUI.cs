@@ -598,7 +598,8 @@ namespace CyteTia
         public void SetAroundPlayer(net.CSTeamGetNearPlayerRes data)
         {
             m_lstAroundPlayer.Clear();
-            // Only the first iPlayerCnt entries are copied. The selected index is not reset, so a
+            m_iCurAroundPlayerIndex = -1;
+            // Only the first iPlayerCnt entries are copied. The selected index is reset, since a
             // previously chosen row may point at a different player.
             for (int i = 0; i < data.iPlayerCnt; i++)
             {
