@@ -185,7 +185,7 @@ namespace CyteTia
                     fAccumulatePitch += pitch;
                 }
                 Quaternion quaternion = Quaternion.Euler(pitch, yaw, 0);
-                accumulateQuaternion =  accumulateQuaternion * quaternion;
+                accumulateQuaternion =  quaternion * accumulateQuaternion;
                 // Rotates the previous offset, so yaw and pitch must be per-frame deltas; they are
                 // zeroed below to avoid spinning.
                 targetPosition = quaternion * targetPosition;
