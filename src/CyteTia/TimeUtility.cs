@@ -151,10 +151,10 @@ namespace CyteTia
         public static string ParseTickToLongDateString(int iTick, int length=4)
         {
             DateTime localDateTime = UtcTimeStampToLocalDateTime(iTick);
-            // Indexing assumes the culture's short date is month/day/year with "/" separators.
-            // Other formats reorder the fields or throw when fewer than three parts come back.
-            string[] dateTimeStrArray = localDateTime.ToShortDateString().ToString().Split(new string[] { "/" }, StringSplitOptions.RemoveEmptyEntries);
-            string[] timeStrArray = localDateTime.ToShortTimeString().ToString().Split(new string[] { ":" }, StringSplitOptions.RemoveEmptyEntries);
+            // Fields are ordered month, day, year, and the hour is on the 24-hour clock, regardless
+            // of the culture's short date and time formats.
+            string[] dateTimeStrArray = new string[] { localDateTime.Month.ToString(), localDateTime.Day.ToString(), localDateTime.Year.ToString() };
+            string[] timeStrArray = new string[] { localDateTime.Hour.ToString() };
             string showText = string.Empty;
             // Only length 3 or 4 produces text; any other value returns empty.
             switch (length)
@@ -191,9 +191,9 @@ namespace CyteTia
         /// <returns></returns>
         public static string GetTimeStringBySeconds(int iLeftSeconds)
         {
-            // The argument is treated as total seconds, but minutes and seconds are passed as
-            // hours and minutes. For example, 125 seconds gives "02:05".
-            return TimeUtility.GetTimeString(iLeftSeconds/ 60, iLeftSeconds % 60);
+            // The argument is treated as total seconds and shown as minutes and seconds. For
+            // example, 125 seconds gives "02:05".
+            return string.Format("{0:D2}:{1:D2}", iLeftSeconds / 60, iLeftSeconds % 60);
         }
 
         /// <summary>
