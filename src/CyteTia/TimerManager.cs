@@ -223,6 +223,11 @@ namespace CyteTia
             // makes this fire sooner.
             if (CurrTime >= fCountDownTime)
             {
+                // The manager is asked to remove this timer by id and show name while the
+                // manager's own Update is still walking the list. When the name is null, every
+                // timer with this id is removed, interval timers included.
+                ITimerManager timer = (ITimerManager)GameKernel.Get(EServiceType.TimerManager);
+                timer.UnRegisterTimer(TimerID, szShowName);
                 if (m_CallBack != null)
                 {
                     m_CallBack(para);
@@ -231,11 +236,6 @@ namespace CyteTia
                 {
                     m_LuaCallBack.InvokeFuncEx(m_LuaSelfTable, m_LuaCallBack, m_LuaParaTable);
                 }
-                // The manager is asked to remove this timer by id and show name while the
-                // manager's own Update is still walking the list. When the name is null, every
-                // timer with this id is removed, interval timers included.
-                ITimerManager timer = (ITimerManager)GameKernel.Get(EServiceType.TimerManager);
-                timer.UnRegisterTimer(TimerID, szShowName);
             }
         }
 
@@ -742,7 +742,7 @@ namespace CyteTia
 
         public void Update()
         {
-            foreach (var mapTimer in m_MapTimer)
+            foreach (var mapTimer in new List<KeyValuePair<EnmTimerType, List<YLTimer>>>(m_MapTimer))
             {
                 List<YLTimer> timers = mapTimer.Value;
                 for (int i = 0; i < timers.Count; ++i)
