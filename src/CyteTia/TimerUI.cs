@@ -174,7 +174,7 @@ namespace CyteTia
                 SheildTimerProcess();
             }
             // 1个计时器就屏蔽展开
-            else if (m_lstTimer.Count == 1)
+            else if (m_lstTimer.Count == 1 && m_bIfShowSubTime)
             {
                 _HideSubTime();
             }
@@ -265,9 +265,9 @@ namespace CyteTia
                         continue; // 排除掉主计时器
                     }
 
-                    // Sub slots are filled in list order, skipping the main timer. The list must
-                    // not grow past the number of SubTimeText slots.
-                    if (SubTimeText != null && SubTimeText[subStartIdx] != null)
+                    // Sub slots are filled in list order, skipping the main timer. Timers beyond
+                    // the number of SubTimeText slots are not shown.
+                    if (SubTimeText != null && subStartIdx < SubTimeText.Length && SubTimeText[subStartIdx] != null)
                     {
                         SubTimeText[subStartIdx].text = GetShowTimeText(subTimer);
                         SubTimeText[subStartIdx].gameObject.SetActive(true);
@@ -317,8 +317,8 @@ namespace CyteTia
         public void OnClickTimerItem(int index)
         {
             // 设置的计时器 索引 必须 大于记录的 主计时器 索引
-            int CtrIndex = 0;
-            // If the main timer is not in the list, CtrIndex stays 0.
+            int CtrIndex = m_lstTimer.Count;
+            // If the main timer is not in the list, CtrIndex stays past the end and slots map directly.
             for (int i = 0; i < m_lstTimer.Count; i++)
             {
                 // 先获得 主计时器 键值 对应的索引值
