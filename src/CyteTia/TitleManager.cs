@@ -264,6 +264,7 @@ namespace CyteTia
 
             m_lstAllTypeTitleInfo.Clear();
             m_lstAllTypeSubTitleInfo.Clear();
+            m_dicQualityColor.Clear();
             
             m_resPathBinStringTable = null;
             m_dictResPaths = null;
