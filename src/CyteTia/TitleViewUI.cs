@@ -794,6 +794,10 @@ namespace CyteTia
                 UI_Utl.SetButtonGrey(m_ActiveView.gameObject, false);
                 UI_Utl.SetButtonGrey(m_ActiveBoth.gameObject, false);
 
+                m_ActiveAttr.interactable = false;
+                m_ActiveView.interactable = true;
+                m_ActiveBoth.interactable = true;
+
                 m_ActiveAttr.transform.Find("Text").GetComponent<Text>().text = "已啟動屬性";
                 m_ActiveView.transform.Find("Text").GetComponent<Text>().text = "啟動稱號";
                 m_ActiveBoth.transform.Find("Text").GetComponent<Text>().text = "啟動屬性及稱號";
@@ -817,6 +821,10 @@ namespace CyteTia
                 UI_Utl.SetButtonGrey(m_ActiveAttr.gameObject, false);
                 UI_Utl.SetButtonGrey(m_ActiveView.gameObject, false);
                 UI_Utl.SetButtonGrey(m_ActiveBoth.gameObject, false);
+
+                m_ActiveAttr.interactable = true;
+                m_ActiveView.interactable = true;
+                m_ActiveBoth.interactable = true;
 
                 m_ActiveAttr.transform.Find("Text").GetComponent<Text>().text = "啟動屬性";
                 m_ActiveView.transform.Find("Text").GetComponent<Text>().text = "啟動稱號";
