@@ -92,8 +92,7 @@ namespace CyteTia
             }
             leftCount = left;
 
-            // A negative left count means no limit text is shown, yet the button then stays greyed
-            // since it needs leftCount above 0.
+            // A negative left count means no limit, so no limit text is shown.
             if (left < 0)
             {
                 exchangeLeftDes.gameObject.SetActive(false);
@@ -136,7 +135,7 @@ namespace CyteTia
                 }
             }
 
-            if (conditionOk && leftCount > 0)
+            if (conditionOk && leftCount != 0)
             {
                 UI_Utl.SetButtonGrey(btnExchange.gameObject, false);
             }
