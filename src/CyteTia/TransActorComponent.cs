@@ -114,7 +114,7 @@ namespace CyteTia
                 if (m_TransData.stateRelated != 0)
                 {
                     // A stateRelated of 0 means the form has no extra state, and m_CurSubState
-                    // keeps whatever value it had before.
+                    // stays 0 as cleared when the previous form ended.
                     m_CurSubState = (pelnelix.EnmActorStateFlag)m_TransData.stateRelated;
                     m_ActorStateComponent.SetState(m_CurSubState);
                 }
@@ -137,10 +137,14 @@ namespace CyteTia
             {
                 
                 m_ActorStateComponent.RemoveState(pelnelix.EnmActorStateFlag.ENM_STATE_ID_CHANGEBODY);
-                // m_CurSubState is never cleared, so after a form without a related state this
-                // removes the flag of an earlier form, or the zero value if none was ever set.
-                m_ActorStateComponent.RemoveState(m_CurSubState);
+                // m_CurSubState is cleared after removal, so a later form without a related state
+                // neither removes an earlier form's flag nor reports it to listeners.
+                if (m_CurSubState != 0)
+                {
+                    m_ActorStateComponent.RemoveState(m_CurSubState);
+                }
             }
+            m_CurSubState = 0;
             // Clearing the data makes later UnExecute calls return early, so leaving sight after
             // the form has ended does not reset skills or the name-tag height a second time.
             m_TransData = null;
