@@ -163,7 +163,7 @@ namespace CyteTia
 
         /// <summary>
         /// Returns 0 when the table, actor manager, hero or its attributes are missing, or when the
-        /// hero's config id has no row.
+        /// current level stage has no row.
         /// </summary>
         public int GetExpAward()
         {
@@ -185,9 +185,9 @@ namespace CyteTia
             }
             iHeroActorID = hero.Attribute.GetIntAttribute((int)eActorAttr.ACTOR_ATTR_CONFIG_ID);
             TravelTaskExpAward award = null;
-            // The table is keyed by level stage on load but looked up here by the hero config id
-            // attribute, so a hit needs those two values to match.
-            m_travelTaskExpAwardDic.TryGetValue(iHeroActorID, out award);
+            // The table is keyed by level stage on load and looked up here by the current level
+            // stage.
+            m_travelTaskExpAwardDic.TryGetValue(m_levelStage, out award);
             if (award != null)
             {
                 rstExp = award.iExp;
