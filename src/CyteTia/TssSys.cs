@@ -273,6 +273,7 @@ namespace CyteTia
             }
 
             byte[] tmpByteDis = StringUtility.StringToUTF8Bytes(strDis);
+            Array.Clear(m_SpeedData.szDisInfo, 0, m_SpeedData.szDisInfo.Length);
             // The packet field takes at most 256 bytes; longer UTF-8 data is truncated.
             for (int i = 0, max = Mathf.Min(tmpByteDis.Length, 256); i < max; ++i)
             {
@@ -379,9 +380,8 @@ namespace CyteTia
 
                     if (m_AtkCDMin > curTimes)
                         m_AtkCDMin = curTimes;
-
-                    m_AtkStamp = curTimeStamp;
                 }
+                m_AtkStamp = curTimeStamp;
 
                 m_TotalAtkCout++;
             }
@@ -394,9 +394,8 @@ namespace CyteTia
 
                     if (m_SkillCDMin > curTimes)
                         m_SkillCDMin = curTimes;
-
-                    m_SkillStamp = curTimeStamp;
                 }
+                m_SkillStamp = curTimeStamp;
 
                 m_TotalSkillCount++;
             }
