@@ -48,7 +48,7 @@ namespace CyteTia
 		{
 			if( m_Graphic == null || m_BatchSeperatorRoot == null )
 				return;
-			m_BatchSeperatorRoot.RemoveUIElement(m_Texture, m_Material, m_nNewVertexCount, gameObject);
+			m_BatchSeperatorRoot.RemoveUIElement(m_Texture, m_Material, m_nVertexCount, gameObject);
 		}
 		//UI 組件分析出該菜單節點內部包含的頂點數（大概分析，並不是一個精確值）
 		public void ModifyVertices(List<UIVertex> verts) 
