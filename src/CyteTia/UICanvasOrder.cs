@@ -69,7 +69,7 @@ namespace CyteTia
                 if (nValue == 0)
                 {
                     nValue = cs.sortingOrder + 1;
-                    m_DicLayerCanvasOrder.Add(layerID, nValue);
+                    m_DicLayerCanvasOrder[layerID] = nValue;
                 }
                 else
                 {
