@@ -300,7 +300,8 @@ namespace CyteTia
             if (actor.m_bIsHero)
             {
                 // The hero label is built only once. Later calls for the hero do nothing, not even
-                // SetLabelName. It lives under the UI root found in Init, not under NameLabelRoot.
+                // SetLabelName, unless ResetLabelName freed it; then it is bound to the new hero.
+                // It lives under the UI root found in Init, not under NameLabelRoot.
                 if (m_heroNameLabel == null)
                 {
                     GameObject go = new GameObject("NameLabel");
@@ -333,6 +334,14 @@ namespace CyteTia
                             label.m_Height *= value;
                         }
                     }
+                    actor.SetLabelName(true);
+                }
+                else if (m_heroNameLabel.m_actor == null)
+                {
+                    m_heroNameLabel.ID = actor.serialID;
+                    m_heroNameLabel.m_actor = actor;
+                    SetLabelHeight(m_heroNameLabel);
+                    m_heroNameLabel.gameObject.SetActive(true);
                     actor.SetLabelName(true);
                 }
             }
@@ -380,8 +389,11 @@ namespace CyteTia
             }
 			// The family label is removed and rebuilt so its colour follows the new name colour.
 			SceneActor tempActor = ActorMgr.GetActorByID(actorID);
-			GetInstance().RemoveNameLabel(tempActor.serialID, NameLabelType.FAMILY_NAME);
-			GetInstance().RefreshFamilyLabel(label,tempActor);
+			if (tempActor != null)
+			{
+				GetInstance().RemoveNameLabel(tempActor.serialID, NameLabelType.FAMILY_NAME);
+				GetInstance().RefreshFamilyLabel(label,tempActor);
+			}
 
         }
 		public void SetRoleNameColor(SceneActor actor, net.ENMColorState color, bool bEnable = true)
@@ -693,6 +705,7 @@ namespace CyteTia
 
             Transform tran = effectNameLabel.transform;
             tran.SetParent(parent);
+            tran.localPosition = new Vector3(Offset, 0, 0);
             tran.localRotation = Quaternion.identity;
             tran.localScale = Vector3.one * 100f;
         }
@@ -1269,6 +1282,8 @@ namespace CyteTia
 								offset = uiTextSec.GetTextWidth();
 							}
 
+							DestroyNamelabelEffect(info.NameLabelEffect, false);
+							DestroyNamelabelEffect(info.NameLabelFlipEffect, false);
 							info.NameLabelEffect = effectandtext.m_EffectObj;
 							info.NameLabelFlipEffect = effectandtext.m_EffectFlipObj;
 							if (info.NameLabelEffect != null)
@@ -1306,7 +1321,7 @@ namespace CyteTia
         {
             int label = (int)labelType;
 			SceneActor hero = ActorMgr.GetHero();
-			if(hero.serialID == actorID)
+			if(hero != null && hero.serialID == actorID)
 			{
 				HeroNameLabel nameLabel = m_heroNameLabel;
 				if (nameLabel != null && nameLabel.DictSubNameLabels.ContainsKey(label) && nameLabel.DictSubNameLabels[label] != null)
