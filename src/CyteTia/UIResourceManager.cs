@@ -156,10 +156,10 @@ namespace CyteTia
             if (m_AsyncLoadGameObjList.Equals(null))
                 return;
 
-            // Matches stored names against the path's file name, with the directory and extension
-            // stripped.
+            // Matches stored names against the full path, which is the name each loaded screen is
+            // given.
             GameObject uiWindow =
-                m_AsyncLoadGameObjList.FirstOrDefault(go => { return go.name == Path.GetFileNameWithoutExtension(gameObjPath); });
+                m_AsyncLoadGameObjList.FirstOrDefault(go => { return go.name == gameObjPath; });
 
             if (uiWindow == null)
             {
