@@ -42,12 +42,13 @@ namespace CyteTia
         }
 
         /// <summary>
-        /// initializeCallback and initParam are not stored here, so they are never invoked from
-        /// this code.
+        /// initializeCallback is invoked with initParam once the load completes or fails.
         /// </summary>
         public static UnloadableGameObject CreateAsync(string resourcePath, InitializeCallback initializeCallback, object initParam, ResourceRefCallback resourceRefCallback = null, object refParam = null)
         {
             UnloadableGameObject instance = new UnloadableGameObject();
+            instance.m_InstantiateCallback = initializeCallback;
+            instance.m_InitParam = initParam;
             if (UnloadableAssetsManager.Instance.UnloadAssetConfig)
             {
                 instance.m_ResourceRefCallback = resourceRefCallback;
@@ -92,10 +93,14 @@ namespace CyteTia
 
                 if (m_ResourceRefCallback != null)
                 {
-                    // The param passed here is the loader's custom param, which is null from both
-                    // Create methods, not m_RefParam.
-                    m_ResourceRefCallback(m_GameObject, true, resourcePath, customParam);
+                    // The param passed here is m_RefParam, matching the release report.
+                    m_ResourceRefCallback(m_GameObject, true, resourcePath, m_RefParam);
                 }
+            }
+
+            if (m_InstantiateCallback != null)
+            {
+                m_InstantiateCallback(this, error, resourcePath, m_InitParam);
             }
         }
     }
