@@ -72,11 +72,14 @@ namespace CyteTia
 
         public void ClosePanel()
         {
+            // Closing counts as cancel only while the cancel button is shown; in a
+            // single-button box it counts as OK.
+            bool cancelShown = (this.CancelButton != null) && this.CancelButton.activeInHierarchy;
+            // The panel is hidden before the callback runs, as in the button handlers.
+            this.HidePanel();
             if (this.IfCloseWillCancel)
             {
-                // Closing counts as cancel only while the cancel button is shown; in a
-                // single-button box it counts as OK.
-                if ((this.CancelButton != null) && this.CancelButton.activeInHierarchy)
+                if (cancelShown)
                 {
                     if (OnCancelCallBack != null)
                     {
@@ -91,9 +94,6 @@ namespace CyteTia
                     }
                 }
             }
-            // Hides the panel last, after the callback, which is the reverse of the button
-            // handlers.
-            this.HidePanel();
         }
 
         #region 释放资源段
