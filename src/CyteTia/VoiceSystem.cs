@@ -279,18 +279,19 @@ namespace CyteTia
                     network.NetworkChangedEvent -= _OnNetworkStateChanged;
                 }
             }
+            CyteTia.Framework.GameKernel.m_EventOnApplicationPause.UnregisterHandler(OnApplicationPause);
 
             MusicListMgr.Instance.Stop();
 
-            // API type 2 uses the big room calls. Any other type quits the room that was saved
-            // before the latest room notice, and only when that id is positive.
+            // API type 2 uses the big room calls. Any other type quits the current room, and only
+            // when its id is positive.
             if (m_byRoomAPIType == 2)
             {
                 m_ApolloVoiceSDK._QuitBigRoom();
             }
-            else if(0<m_OldRoomId)
+            else if(0<m_lRoomID)
             {
-                m_ApolloVoiceSDK._QuitRoom(m_OldRoomId,m_OldMemberId, m_strOpenID);
+                m_ApolloVoiceSDK._QuitRoom(m_lRoomID,m_sMemberID, m_strOpenID);
             }
             _ClearRealtimeVoiceMemberInfoList();
             m_MllAddrDict.Clear();
@@ -459,6 +460,7 @@ namespace CyteTia
                         m_bBeginUploadVoiceFile = false;
                         m_bUploadVoiceFileSucceed = false;
                         m_fUploadVoiceFileCountdown = 0.0f;
+                        _SetRealtimeVoiceMode();
                     }
                 }
             }
@@ -519,6 +521,8 @@ namespace CyteTia
                         m_bBeginDownloadVoiceFile = false;
                         m_bDownloadVoiceFileSucceed = false;
                         m_fDownloadVoiceFileCountdown = 0.0f;
+                        m_CurrentOfflineVoicePlayStata = OfflineVoicePlayStata.Offline_Voice_PlayFinished;
+                        _SetRealtimeVoiceMode();
                     }
                 }
             }
@@ -1630,7 +1634,7 @@ namespace CyteTia
             {
                 CloseRealtimeVoiceMicrophone(false, true);
                 m_ApolloVoiceSDK._QuitBigRoom();
-                m_ApolloVoiceSDK._QuitRoom(m_OldRoomId, m_OldMemberId, m_strOpenID);
+                m_ApolloVoiceSDK._QuitRoom(m_lRoomID, m_sMemberID, m_strOpenID);
             }
         }
         public void OnSrvReConnected(eYlmConnectorType type)
