@@ -474,9 +474,9 @@ namespace CyteTia
                     curInfo.Add(kCSResWarBattleInfo.stOccupyInfo[j3].iMapID, (int)kCSResWarBattleInfo.stOccupyInfo[j3].bOccupy);
                 }
 
-                // The marker only moves when all four strongholds 9, 10, 8 and 1000 are reported.
+                // The marker only moves when all four strongholds 9, 10, 11 and 1000 are reported.
                 // Otherwise it stays where it was.
-                if (curInfo.ContainsKey(9) && curInfo.ContainsKey(10) && curInfo.ContainsKey(8) && curInfo.ContainsKey(1000))
+                if (curInfo.ContainsKey(9) && curInfo.ContainsKey(10) && curInfo.ContainsKey(11) && curInfo.ContainsKey(1000))
                 {
                     // The marker goes to the first stronghold in this fixed order whose flag is
                     // not 1, taken as the current front. When all three are 1, it ends up on the
@@ -491,7 +491,7 @@ namespace CyteTia
                         m_WarPlace.transform.SetParent(m_YPG.transform);
                         m_WarPlace.transform.GetComponent<RectTransform>().anchoredPosition = new Vector2(-100.0f, -20.0f);
                     }
-                    else if (curInfo[8] != 1)
+                    else if (curInfo[11] != 1)
                     {
                         m_WarPlace.transform.SetParent(m_WCJW.transform);
                         m_WarPlace.transform.GetComponent<RectTransform>().anchoredPosition = new Vector2(-100.0f, -20.0f);
@@ -635,61 +635,56 @@ namespace CyteTia
 
         /// <summary>
         /// Shows the icon for each office listed in bOffList. The slot is derived as iMapIndex * 6
-        /// + position in the list + (office - 1). For example, stronghold 1 with office 2 as its
-        /// second entry gives 6 + 1 + 1 = 8.
+        /// + (office - 1). For example, stronghold 1 with office 2 gives 6 + 1 = 7.
         /// </summary>
         private void BuildOffical(int iMapIndex, net.OccupyInfo kOccupyInfo)
         {
-            int name1 = 0;
             for (int j = 0; j < kOccupyInfo.bOffCnt; ++j)
             {
                 switch (kOccupyInfo.bOffList[j])
                 {
                     case 1:
                         {
-                            m_GoOffical[iMapIndex * 6 + name1].gameObject.SetActive(true);
-                            m_GoOffical[iMapIndex * 6 + name1].sprite = m_ImgKing;
+                            m_GoOffical[iMapIndex * 6].gameObject.SetActive(true);
+                            m_GoOffical[iMapIndex * 6].sprite = m_ImgKing;
                         }
                         break;
 
                     case 2:
                         {
-                            m_GoOffical[iMapIndex * 6 + name1 + 1].gameObject.SetActive(true);
-                            m_GoOffical[iMapIndex * 6 + name1 + 1].sprite = m_ImgQueen;
+                            m_GoOffical[iMapIndex * 6 + 1].gameObject.SetActive(true);
+                            m_GoOffical[iMapIndex * 6 + 1].sprite = m_ImgQueen;
                         }
                         break;
 
                     case 3:
                         {
-                            m_GoOffical[iMapIndex * 6 + name1 + 2].gameObject.SetActive(true);
-                            m_GoOffical[iMapIndex * 6 + name1 + 2].sprite = m_ImgDadudu;
+                            m_GoOffical[iMapIndex * 6 + 2].gameObject.SetActive(true);
+                            m_GoOffical[iMapIndex * 6 + 2].sprite = m_ImgDadudu;
                         }
                         break;
 
                     case 4:
                         {
-                            m_GoOffical[iMapIndex * 6 + name1 + 3].gameObject.SetActive(true);
-                            m_GoOffical[iMapIndex * 6 + name1 + 3].sprite = m_ImgChengxiang;
+                            m_GoOffical[iMapIndex * 6 + 3].gameObject.SetActive(true);
+                            m_GoOffical[iMapIndex * 6 + 3].sprite = m_ImgChengxiang;
                         }
                         break;
 
                     case 5:
                         {
-                            m_GoOffical[iMapIndex * 6 + name1 + 4].gameObject.SetActive(true);
-                            m_GoOffical[iMapIndex * 6 + name1 + 4].sprite = m_ImgJinwuwei;
+                            m_GoOffical[iMapIndex * 6 + 4].gameObject.SetActive(true);
+                            m_GoOffical[iMapIndex * 6 + 4].sprite = m_ImgJinwuwei;
                         }
                         break;
 
                     case 6:
                         {
-                            m_GoOffical[iMapIndex * 6 + name1 + 5].gameObject.SetActive(true);
-                            m_GoOffical[iMapIndex * 6 + name1 + 5].sprite = m_ImgYushi;
+                            m_GoOffical[iMapIndex * 6 + 5].gameObject.SetActive(true);
+                            m_GoOffical[iMapIndex * 6 + 5].sprite = m_ImgYushi;
                         }
                         break;
                 }
-                // name1 advances for every entry, including office codes outside 1..6, so it
-                // always equals the loop index j.
-                ++name1;
             }
         }
 
