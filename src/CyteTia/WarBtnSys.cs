@@ -642,6 +642,16 @@ namespace CyteTia
                 Debug.Error("devuser: CityWarMgr找不到呀！！");
             }
 
+            ISGZSys kSGZSys = GameKernel.Get(EServiceType.SGZSys) as ISGZSys;
+            if (kSGZSys != null)
+            {
+                kSGZSys.m_OnWarBtnStatusChanged -= OnWarBtnStatusChange;
+            }
+            else
+            {
+                Debug.Error("devuser: sgzMgr找不到呀！！");
+            }
+
             ICountrySys kCountrySys = GameKernel.Get(EServiceType.CountrySys) as ICountrySys;
             if (kCountrySys != null)
             {
@@ -654,6 +664,16 @@ namespace CyteTia
             else
             {
                 Debug.Error("devuser: CountrySys找不到呀！！");
+            }
+
+            IFamilyPKSys kFamilyPKSys = GameKernel.Get<IFamilyPKSys>(EServiceType.FamilyPKSys);
+            if (kFamilyPKSys != null)
+            {
+                kFamilyPKSys.m_OnWarBtnStatusChanged -= OnWarBtnStatusChange;
+            }
+            else
+            {
+                Debug.Error("kFamilyPKSys找不到！！");
             }
 
             ISavageAssaultSys kSavageSys = GameKernel.Get(EServiceType.SavageAssault) as ISavageAssaultSys;
