@@ -70,7 +70,7 @@ public class WeddingBehavior : BaseActorComponent
 				isOut1 = false;
 				LuaScriptMgr.Instance.InvokeFunc ("CalrinorCallSysFunc", false, "CalrinorMarriageSystem", "ShowWeddingBehavior", 0, _behaviorType);
 			}
-		} else {
+		} else if (sqr >= Jdis1) {
 			if (!isOut) {
 				isOut = true;
 				LuaScriptMgr.Instance.InvokeFunc ("CalrinorCallSysFunc", false, "CalrinorMarriageSystem", "ShowWeddingBehavior", 1, _behaviorType);
