@@ -222,6 +222,10 @@ namespace CyteTia
         public void OnBeginDrag(PointerEventData eventData)
         {
             m_bIsOnDrag = true;
+            m_bIsRight = false;
+            m_bIsLeft = false;
+            m_bIsUp = false;
+            m_bIsDown = false;
         }
 
         public void OnDrag(PointerEventData eventData)
