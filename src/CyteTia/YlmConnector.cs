@@ -632,9 +632,9 @@ namespace CyteTia
                 }
 
                 // Pending resends and the wait slot are dropped before reconnecting. The slot
-                // stays null afterwards, and the null checks elsewhere tolerate that.
+                // is reset and stays usable for later waited-for messages.
                 m_kReSendMsgList.Clear();
-                m_kCurWaitSvrResponseMsgInfo = null;
+                m_kCurWaitSvrResponseMsgInfo.Reset();
 
                 if (m_EventHandler != null)
                 {
