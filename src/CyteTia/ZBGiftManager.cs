@@ -246,7 +246,10 @@ namespace CyteTia
                     {
                         for (int i = 0; i < stCSNotifyBeautyGift.dwNSends; i++)
                         {
-                            this.bbc(stCSNotifyBeautyGift);
+                            if (this.bbc != null)
+                            {
+                                this.bbc(stCSNotifyBeautyGift);
+                            }
                         }
                     }
                     else
