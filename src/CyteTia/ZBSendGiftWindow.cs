@@ -98,6 +98,11 @@ namespace CyteTia
 
         void OnDestroy()
         {
+            IShop shop = ((IShopSys)GameKernel.Get(EServiceType.ShopSystem)).GetShop(ShopType.eMall);
+            if (shop != null)
+            {
+                shop.eventOnResGetItemPrice -= OnRecvItemPrice;
+            }
             m_TalkText = null;
             m_TypeImage = null;
             m_TypeName = null;
@@ -338,6 +343,7 @@ namespace CyteTia
             {
                 m_TypeIndex = 0;
             }
+            m_GoodNumIndex = 0;
             ReadCurrGoodNumList();
             UpdateUI();
         }
