@@ -119,6 +119,11 @@ namespace CyteTia
                     GameObject obj = m_goGrid.transform.GetChild(i).gameObject;
 
                     if (obj != null)
+                    {
+                        obj.SetActive(i < m_listData.Count);
+                    }
+
+                    if (obj != null && i < m_listData.Count)
 
                     {
 
