@@ -227,6 +227,8 @@ public class DazhaoRightUI : MonoBehaviour
         }
         m_FilterParent.SetActive(false);
         m_RightUITips.gameObject.SetActive(true);
+        m_curShowingItems.Clear();
+        m_curSelectedItem = null;
         _ClearItems();
         m_DazhaoButton.gameObject.SetActive(false);
         m_BuyLimitText.gameObject.SetActive(false);        
