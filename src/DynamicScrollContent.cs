@@ -557,7 +557,7 @@ public class DynamicScrollContent : MonoBehaviour
                 //当视口位置为0的时候表示移除头部
                 if (viewItemPos == 0)  
                 {
-                    Despawn(eSpawnType.Head); 
+                    Despawn(item); 
                 }
                 else
                 {
@@ -930,11 +930,11 @@ public class DynamicScrollContent : MonoBehaviour
                 return;
             }
 
-            if (newValue.x > 1.0f && lastSecondValue.x <= lastFirstValue.x && lastFirstValue.x > newValue.x)
+            if (newValue.x < 0.0f && lastSecondValue.x >= lastFirstValue.x && lastFirstValue.x < newValue.x)
             {
                 RefreshHead();
             }
-            else if (newValue.x < 0.0f && lastSecondValue.x >= lastFirstValue.x && lastFirstValue.x < newValue.x)
+            else if (newValue.x > 1.0f && lastSecondValue.x <= lastFirstValue.x && lastFirstValue.x > newValue.x)
             {
                 RefreshTail();
                 if (m_EndData == m_ItemDataList[m_ItemDataList.Count - 1])
@@ -952,12 +952,12 @@ public class DynamicScrollContent : MonoBehaviour
 
             if (newValue.x > lastFirstValue.x && lastFirstValue.x > lastSecondValue.x)
             {
-                RefreshHead();
+                RefreshTail();
             }
 
             if (newValue.x < lastFirstValue.x && lastFirstValue.x < lastSecondValue.x)
             {
-                RefreshTail();
+                RefreshHead();
             }
         }
 
