@@ -126,6 +126,7 @@ public class EngageUI:MonoBehaviour
 		if (engageSys.SrcRoleId == CyteTia.ActorUtility.GetHeroRoleID()) {
 			heroIsLeft = true;
 		}
+		dstID = heroIsLeft ? (ulong)engageSys.DstRoleId : (ulong)engageSys.SrcRoleId;
 	
 		SetExtraAwardWithNum (ring1ID, ringIcon1);
 		SetExtraAwardWithNum (ring2ID, ringIcon2);
