@@ -206,7 +206,7 @@ public class HoleItem
             strValue +=strValue2;
         }
 
-        HoleName.text = strValue.ToString( );
+        HoleValue.text = strValue.ToString( );
 
     }
 
@@ -220,11 +220,12 @@ public class HoleItem
             return;
         }
 
-        // The value text is not cleared on this path.
+        // The value text is cleared on this path.
         if (string.IsNullOrEmpty(strName))
         {
             HoleName.text = "未鑲嵌";
             HoleAttr.text = "未鑲嵌";
+            HoleValue.text = string.Empty;
         }
         else
         {
