@@ -198,6 +198,11 @@ public class EquipCompareTips
                 index++;
             }
 
+            for (int i = index; AttrItemGroup != null && i < AttrItemGroup.childCount; i++)
+            {
+                AttrItemGroup.GetChild(i).gameObject.SetActive(false);
+            }
+
             // This branch reports true even when every value was zero and no row was written.
             res = true;
         }
@@ -320,8 +325,8 @@ public class EquipCompareTips
                         }
                     }
 
-                    // Reused rows beyond the count written here are not deactivated, so rows left
-                    // from an earlier call stay visible.
+                    // Reused rows beyond the count written here are deactivated after the loop, so
+                    // rows left from an earlier call are hidden.
                     one.gameObject.SetActive(true);
                 }
                 else
@@ -388,6 +393,11 @@ public class EquipCompareTips
                 res = true;
                 index++;
             }  
+
+            for (int i = index; AttrItemGroup != null && i < AttrItemGroup.childCount; i++)
+            {
+                AttrItemGroup.GetChild(i).gameObject.SetActive(false);
+            }
         }
 
         return res;
