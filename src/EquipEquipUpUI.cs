@@ -775,9 +775,9 @@ public class EquipEquipUpUI : MonoBehaviour
 			{
 				GamePropsEquip gamePropsEquip = null;
 				gamePropsEquip = (this.m_kMainIconSour.Props as GamePropsEquip);
-				if (gamePropsEquip != null)
+				if (gamePropsEquip != null && gamePropsEquip.m_kCSEquipAddStarAttr != null)
 				{
-					// m_kCSEquipAddStarAttr is not null-checked here, unlike the other paths.
+					// m_kCSEquipAddStarAttr is null-checked here, like the other paths.
 					EquipTransfer transferConfig = this.GetTransferConfig((int)gamePropsEquip.m_kCSEquipAddStarAttr.bCurrStar, this.GetTransferType(gamePropsEquip));
 					if (transferConfig != null)
 					{
