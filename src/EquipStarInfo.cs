@@ -41,6 +41,7 @@ public class EquipStarInfo
             // A protection value takes priority over the star label.
             if (starProtect > 0)
             {
+                starDesc.gameObject.SetActive( true );
                 starDesc.text = StarSuiteButton.GetChineseNum(starProtect) + "星保護";
             }
             else if ( iStarValue > 0 )
