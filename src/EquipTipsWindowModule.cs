@@ -370,6 +370,7 @@ public class EquipSoulAttrDescInfo
                 Soul4SuitList[0].AttrRoot.gameObject.SetActive(false);
                 Soul8SuitList[0].AttrRoot.gameObject.SetActive(false);
                 Soul10SuitList[0].AttrRoot.gameObject.SetActive(true);
+                UI_Utl.SetButtonGrey(Soul10SuitList[0].AttrRoot.gameObject, false, null);
             }
             else if (mingJiangSuiteInfo.bEquipNum == 8)
             {
@@ -377,6 +378,7 @@ public class EquipSoulAttrDescInfo
                 Soul8SuitList[0].AttrRoot.gameObject.SetActive(true);
                 Soul10SuitList[0].AttrRoot.gameObject.SetActive(true);
 
+                UI_Utl.SetButtonGrey(Soul8SuitList[0].AttrRoot.gameObject, false, null);
                 UI_Utl.SetButtonGrey(Soul10SuitList[0].AttrRoot.gameObject, true, null);
             }
             else if (mingJiangSuiteInfo.bEquipNum == 4)
@@ -385,6 +387,7 @@ public class EquipSoulAttrDescInfo
                 Soul8SuitList[0].AttrRoot.gameObject.SetActive(true);
                 Soul10SuitList[0].AttrRoot.gameObject.SetActive(true);
 
+                UI_Utl.SetButtonGrey(Soul4SuitList[0].AttrRoot.gameObject, false, null);
                 UI_Utl.SetButtonGrey(Soul8SuitList[0].AttrRoot.gameObject, true, null);
                 UI_Utl.SetButtonGrey(Soul10SuitList[0].AttrRoot.gameObject, true, null);
             }
@@ -430,7 +433,7 @@ public class EquipSoulAttrDescInfo
             {
                 LayoutElement layout = Soul4SuitList[i].AttrRoot.GetComponent<LayoutElement>();
 
-                if (layout != null)
+                if (layout != null && Soul4SuitList[i].AttrName.transform.parent.gameObject.activeSelf)
                 {
                     layout.minHeight -= 24;
                 }
@@ -439,6 +442,7 @@ public class EquipSoulAttrDescInfo
             }
             else if (GamePropsTipsHepler.GetAttrValue(attrPairInfo, attrPairInfo.Length, ref i, ref attrKey, ref attrValue, true))
             {
+                ShowSuitRow(Soul4SuitList[i]);
                 Soul4SuitList[i].SetAttrName(attrKey);
                 Soul4SuitList[i].SetAttrValue(attrValue);
             }
@@ -466,7 +470,7 @@ public class EquipSoulAttrDescInfo
             {
                 LayoutElement layout = Soul8SuitList[i].AttrRoot.GetComponent<LayoutElement>();
 
-                if (layout != null)
+                if (layout != null && Soul8SuitList[i].AttrName.transform.parent.gameObject.activeSelf)
                 {
                     layout.minHeight -= 24;
                 }
@@ -475,6 +479,7 @@ public class EquipSoulAttrDescInfo
             }
             else if (GamePropsTipsHepler.GetAttrValue(attrPairInfo, attrPairInfo.Length, ref i, ref attrKey, ref attrValue, true))
             {
+                ShowSuitRow(Soul8SuitList[i]);
                 Soul8SuitList[i].SetAttrName(attrKey);
                 Soul8SuitList[i].SetAttrValue(attrValue);
             }
@@ -501,7 +506,7 @@ public class EquipSoulAttrDescInfo
             {
                 LayoutElement layout = Soul10SuitList[i].AttrRoot.GetComponent<LayoutElement>();
 
-                if (layout != null)
+                if (layout != null && Soul10SuitList[i].AttrName.transform.parent.gameObject.activeSelf)
                 {
                     layout.minHeight -= 24;
                 }
@@ -515,6 +520,7 @@ public class EquipSoulAttrDescInfo
 
                 if (GamePropsTipsHepler.GetAttrValue(attrPairInfo, attrPairInfo.Length, ref i, ref attrKey, ref attrValue, true))
                 {
+                    ShowSuitRow(Soul10SuitList[i]);
                     Soul10SuitList[i].SetAttrName(attrKey);
                     Soul10SuitList[i].SetAttrValue(attrValue);
                 }
@@ -524,6 +530,21 @@ public class EquipSoulAttrDescInfo
                 }
             }
         }
+    }
+
+    private static void ShowSuitRow(AttrItem item)
+    {
+        GameObject row = item.AttrName.transform.parent.gameObject;
+        if (row.activeSelf)
+        {
+            return;
+        }
+        LayoutElement layout = item.AttrRoot.GetComponent<LayoutElement>();
+        if (layout != null)
+        {
+            layout.minHeight += 24;
+        }
+        row.SetActive(true);
     }
 
     /// <summary>
