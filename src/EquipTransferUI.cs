@@ -1948,8 +1948,8 @@ public class EquipTransferUI : LightWaiting
 	}
 
 	/// <summary>
-	/// This ride filter checks the candidate slot's gem count, while the body filter checks the
-	/// source's gems and equip side.
+	/// This ride filter checks the source's gem count, while the body filter checks the source's
+	/// gems and equip side.
 	/// </summary>
 	void DisableRideForSrc(GameProps srcProp)
 	{
@@ -1972,7 +1972,7 @@ public class EquipTransferUI : LightWaiting
 					GamePropsEquip srcEquip = srcProp as GamePropsEquip;
 					if(srcEquip.IsRideEquip != equipProps.IsRideEquip || 
 					   (m_toggleTransferStar != null && bTransferStarToggleOn != false && srcEquip.m_kCSEquipAddStarAttr != null && equipProps.m_kCSEquipAddStarAttr != null && srcEquip.m_kCSEquipAddStarAttr.bCurrStar <= equipProps.m_kCSEquipAddStarAttr.bCurrStar) 
-					   || (m_toggleTransferStone != null && bTransferStoneToggleOn != false && EquipInlaidUI.GetEquipStoneNum(pkIconBox.Props) == 0))
+					   || (m_toggleTransferStone != null && bTransferStoneToggleOn != false && EquipInlaidUI.GetEquipStoneNum(srcEquip) == 0))
 					{
 						pkIconBox.DisableIconBox();
 					}else if(pkIconBox.Props != null && pkIconBox.Props != SrcEquip.Props)
