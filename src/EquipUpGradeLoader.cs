@@ -26,7 +26,14 @@ public class EquipUpgradeLoader : MonoBehaviour {
     {
         // Once the panel exists it is reused, so the load runs at most once per loader unless the
         // load fails.
-        if (m_resUi != null) return;
+        if (m_resUi != null)
+        {
+            if (EquipmentScript != null)
+            {
+                EquipmentScript.CheckEquipUpgradeRedPointState();
+            }
+            return;
+        }
 
         IResourceManager resManager = (IResourceManager)GameKernel.Get(EServiceType.ResourceManager);
         if (resManager != null)
