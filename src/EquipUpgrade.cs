@@ -2030,7 +2030,10 @@ public class EquipUpgrade : MonoBehaviour
                     // The equip here is the item just selected again, so the popup gets the color
                     // and quality after the combine.
                     var equip = m_kMainIconBox.Props as GamePropsEquip;
-                    Framework.Singleton<ImportantPopSystem>.Instance.OnEquipColorUp(equip.Color, equip.Quality, equip.IsRideEquip);
+                    if (equip != null)
+                    {
+                        Framework.Singleton<ImportantPopSystem>.Instance.OnEquipColorUp(equip.Color, equip.Quality, equip.IsRideEquip);
+                    }
                 }
             }
             else
