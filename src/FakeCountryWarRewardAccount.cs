@@ -55,12 +55,13 @@ public class FakeCountryWarRewardAccount : MonoBehaviour {
         m_EnemyCountry.text = CountrySys.GetCountryNameByID((net.ENMCountryID)m_enemycountry);
         
 
-        // Sized by the player's hero list; 10 names against 5 labels throws once i reaches 5, as
-        // would a shorter enemy list.
-        for (int i=0;i<m_mybraves.Length;i++)
+        // Sized by the player's hero list, capped at the label count; the enemy list is read only
+        // while it has a name and a label for the index.
+        for (int i=0;i<m_mybraves.Length && i<m_mybravesLabel.Length;i++)
         {
             m_mybravesLabel[i].text = m_mybraves[i];
-            m_enemybravesLabel[i].text = m_enemybraves[i];
+            if (i < m_enemybraves.Length && i < m_enemybravesLabel.Length)
+                m_enemybravesLabel[i].text = m_enemybraves[i];
         }
         
         
