@@ -150,7 +150,7 @@ public class FightValueUp : MonoBehaviour
                 if (nDigitSprite < m_arrSprites.Length && nDigitSprite >= 0)
                 {
                     UpdateSpriteUI(m_fightValue.transform.GetChild(n), m_arrSprites[nDigitSprite],
-                        nFightValueWidth, nFightValueHeight);
+                        nFightValueWidth + Mathf.Max(newfightvaluelen, 0) * 18, nFightValueHeight);
                     nFightValueWidth += 18;
                 }
                 else
@@ -164,15 +164,15 @@ public class FightValueUp : MonoBehaviour
             }
         }
 
-        // Children keep index order, so new images are appended after the reused ones at the
-        // advancing x position.
+        // Children keep index order, so new images are appended after the reused ones and hold the
+        // leading digits, placed leftmost.
         for (int n = newfightvaluelen - 1; n >= 0; n--)
         {
-            int nDigitSprite = arrWarValues[n];
+            int nDigitSprite = arrWarValues[arrWarValues.Count - 1 - n];
             if (nDigitSprite < m_arrSprites.Length && nDigitSprite >= 0)
             {
                 CreateSpriteUI(m_fightValue, m_arrSprites[nDigitSprite],
-                    nFightValueWidth, nFightValueHeight, 23, 30);
+                    10 + n * 18, nFightValueHeight, 23, 30);
                 nFightValueWidth += 18;
             }
             else
