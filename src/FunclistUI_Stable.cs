@@ -1155,6 +1155,7 @@ public class FunclistUI_Stable : MonoBehaviour
         IRideSystem pRideSystem = Framework.GameKernel.Get<IRideSystem>(EServiceType.RideSystem);
         if (null != pRideSystem)
         {
+            pRideSystem.m_EventOnChangeRideState -= OnChangeRideState;
             pRideSystem.OnCheckRedPointEvent.UnregisterHandler(OnCheckRideRedPoint);
         }
 
