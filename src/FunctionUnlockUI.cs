@@ -187,6 +187,9 @@ public class FunctionUnlockUI : MonoBehaviour
             }
         }
 
+        if (m_bShowing)
+            yield break;
+
         if(m_UnlockInfos.Count > 0)
         {
             UnlockInfo info = m_UnlockInfos.Dequeue();
