@@ -75,12 +75,11 @@ public class GamePaddle : MonoBehaviour, ICanvasRaycastFilter
                 IActorManager actorManager = (IActorManager)GameKernel.Get(EServiceType.ActorManager);
                 if (actorManager != null)
                 {
-                    // GetHero() is dereferenced before the null check, so a missing hero throws
-                    // here rather than being skipped.
-                    GameObject hero = actorManager.GetHero().gameObject;
-                    if (hero != null)
+                    // A missing hero is skipped here and looked up again on a later access.
+                    SceneActor hero = actorManager.GetHero();
+                    if (hero != null && hero.gameObject != null)
                     {
-                        m_playerController = hero.GetComponent<CyteTia.PlayerController>();
+                        m_playerController = hero.gameObject.GetComponent<CyteTia.PlayerController>();
                     }
                 }
             }
@@ -119,12 +118,11 @@ public class GamePaddle : MonoBehaviour, ICanvasRaycastFilter
         IActorManager actorManager = (IActorManager)GameKernel.Get(EServiceType.ActorManager);
         if (actorManager != null)
         {
-            // GetHero() is dereferenced before the null check, so a missing hero throws here
-            // rather than being skipped.
-            GameObject hero = actorManager.GetHero().gameObject;
-            if (hero != null)
+            // A missing hero is skipped here.
+            SceneActor hero = actorManager.GetHero();
+            if (hero != null && hero.gameObject != null)
             {
-                m_playerController = hero.GetComponent<CyteTia.PlayerController>();
+                m_playerController = hero.gameObject.GetComponent<CyteTia.PlayerController>();
                 if (PlayerController != null)
                 {
                     PlayerController.GamePaddle = this;
