@@ -123,7 +123,7 @@ class GamePropsTipsHepler
             return false;
         if( astAttr[i].iAttrId == id1 )
         {
-            for( int j = i + 1; j < iAttrCount; j++ )
+            for( int j = i + 1; j < iAttrCount && j < astAttr.Length; j++ )
             {
                 if( astAttr[j].iAttrId == id2 )
                 {
@@ -139,7 +139,7 @@ class GamePropsTipsHepler
         else if( astAttr[i].iAttrId == id2 )
         {
             // Mirrored case: entry i holds id2, so its value goes after the partner's value.
-            for( int j = i + 1; j < iAttrCount; j++ )
+            for( int j = i + 1; j < iAttrCount && j < astAttr.Length; j++ )
             {
                 if( astAttr[j].iAttrId == id1 )
                 {
