@@ -119,6 +119,9 @@ public class Gonglve : MonoBehaviour
         }
 
         UISys.Instance.UIOpenEventHander.UnregisterHandler(OnUIOpen);
+
+        WarBattleSystem.Instance.OnEnterQunYingMapEvent.UnregisterHandler(OnEnterQunYingMap);
+        WarBattleSystem.Instance.OnLeaveQunYingMapEvent.UnregisterHandler(OnLeaveQunYingMap);
     } 
 
     /// <summary>
