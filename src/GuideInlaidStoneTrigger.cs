@@ -57,7 +57,7 @@ public class GuideInlaidStoneTrigger : NewGuideTrigger
             return;
         }
 
-        if (!m_goGuideUI.activeInHierarchy)
+        if (m_goGuideUI != null && !m_goGuideUI.activeInHierarchy)
         {
             m_goGuideUI.SetActive(true);
         }
