@@ -552,6 +552,8 @@ public class HeadUIMenu : MonoBehaviour
 
         if (familySys != null && actor1 != null && teamSys != null && friendSys != null && official != null)
         {
+            eFamilyBtnType = FamilyBtnType.None;
+            bAddTeamBtn = bAddBreedBtn = bAddFriendBtn = bDelFriend = bAddBlackBtn = bAddBanSpeakBtn = false;
             if (bHeroCountryId == bCountryID)
             {
                 if (familySys.IfHasFamily())
@@ -902,6 +904,7 @@ public class HeadUIMenu : MonoBehaviour
         {
 
             uiSys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, "請先解除綁定群後再解散家族", false, _NotifyUnboundGroup);
+            return;
         }
         FamilyMsgSender.RequestAppointFamilyPos((ulong)para, ENMFamilyOfficialPosition.ENM_FAMILY_POS_MASTER);
         this.OnClose();
