@@ -819,6 +819,7 @@ public class HeroReviveUI : MonoBehaviour, IPointerDownHandler
                     net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_HERO_REVIVE, 0);
                     msg.stBody.stCSReqHeroRevive.bReviveType = bReviveType;
                     Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
+                    UseHideItem(iBtnIndex);
                 });
         }
         else
@@ -826,9 +827,12 @@ public class HeroReviveUI : MonoBehaviour, IPointerDownHandler
             net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_HERO_REVIVE, 0);
             msg.stBody.stCSReqHeroRevive.bReviveType = bReviveType;
             Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
+            UseHideItem(iBtnIndex);
         }
+    }
 
-
+    private void UseHideItem(int iBtnIndex)
+    {
         // 使用隐身
         if (m_CheckMark.activeInHierarchy && iBtnIndex != 0)
         {
