@@ -159,7 +159,10 @@ public class ItemGift : MonoBehaviour
 
         for (int i = 0; i < m_IconEffectGroup.Length; i++)
         {
-            Object.Destroy(m_IconEffectGroup[i].gameObject);
+            if (m_IconEffectGroup[i] != null)
+            {
+                Object.Destroy(m_IconEffectGroup[i].gameObject);
+            }
         }
 
         m_BkgLeft.rectTransform.localPosition = IniBkgVec;
