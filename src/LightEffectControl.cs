@@ -149,6 +149,11 @@ public class LightEffectControl : MonoBehaviour
                     GameObject go = resource as GameObject;
                     if (go != null)
                     {
+                        if (effectObj != null)
+                        {
+                            GameObject.Destroy(effectObj);
+                            effectObj = null;
+                        }
                         effectObj = GameObject.Instantiate(go) as GameObject;
                         if (effectObj != null)
                         {
