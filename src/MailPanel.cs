@@ -123,6 +123,11 @@ public class MailPanel : MonoBehaviour
     public void UpdateMailPanel()
     {
         UpdateMailDesc();
+        foreach (Transform item in m_MailRoot.transform)
+        {
+            if (item.gameObject != m_MailSnapShot && item.GetComponent<MailSnapShot>() != null)
+                GameObject.Destroy(item.gameObject);
+        }
         BuildMailSnapShot();
         UpdateMailBtn();
     }
