@@ -818,7 +818,10 @@ public class Map : MonoBehaviour
             int iCount = m_lstItems.Count;
             for (int i = 0; i < iCount; i++)
             {
-                MonoBehaviour.DestroyImmediate(m_lstItems[i].gameObject);
+                if (m_lstItems[i] != null)
+                {
+                    MonoBehaviour.DestroyImmediate(m_lstItems[i].gameObject);
+                }
             }
 
             m_lstItems.Clear();
