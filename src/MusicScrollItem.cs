@@ -124,6 +124,7 @@ public class MusicScrollItem : DynamicScrollItem
         // user can try again.
         if (entity != null)
         {
+            data.m_IsInDb = true;
             m_SearchAddBtn.SetActive(false);
             m_SearchAddedHintText.SetActive(true);
         }
