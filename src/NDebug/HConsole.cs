@@ -144,7 +144,7 @@ namespace NDebug
 			//frame
 			{
 				GUI.color = new Color(0, 0, 0, 0.5f);
-				GUI.DrawTexture(new Rect(0, 0, _rect.width, _rect.height), new Texture2D(2, 2));
+				GUI.DrawTexture(new Rect(0, 0, _rect.width, _rect.height), Texture2D.whiteTexture);
 				GUI.color = Color.white;
 			}
 

@@ -207,6 +207,7 @@ namespace UnityEngine
 
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
         public Texture2D(int width, int height, TextureFormat format, bool mipmap) : this(width, height) { }
+        public static Texture2D whiteTexture { get; } = new Texture2D(4, 4);
 
         // Keeps the encoded image and takes its size from the PNG header or the JPEG frame header. No pixels are decoded.
         public bool LoadImage(byte[] bytes)
