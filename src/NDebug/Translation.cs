@@ -54,7 +54,7 @@ public class Translation : MonoBehaviour
             _isFadingOut = true;
             _isFadingIn = false;
             StopCoroutine("fadeInOut");
-            StartCoroutine(fadeInOut(rectangle, rectangle.rect().position , new Vector2(0, -(rectangle.rect().height))));
+            StartCoroutine(fadeInOut(rectangle, rectangle.rect().position , rectangle.rect().position + new Vector2(0, -(rectangle.rect().height))));
         }
     }
 
