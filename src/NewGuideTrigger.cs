@@ -40,6 +40,7 @@ public class NewGuideTrigger : MonoBehaviour
     private IEnumerator triggerEnumerator;
 
     private GameObject m_goGuideMaskUI;
+    private Transform m_maskedTarget;
     private Transform m_oriParent;
     private Vector3 m_oriLocalPos;
     private int m_oriSiblingIndex;
@@ -554,8 +555,9 @@ public class NewGuideTrigger : MonoBehaviour
         maskUI.FinishBtnShow += OnFinishBtnShow;
         maskUI.MaskEnd += OnMaskEnd;
 
-        // Parent, local position and sibling index are saved before the target is moved under the
-        // mask, so Finished or Canceled can put it back exactly where it was.
+        // The target, its parent, local position and sibling index are saved before the target is
+        // moved under the mask, so Finished or Canceled can put it back exactly where it was.
+        m_maskedTarget = GoClickTarget.transform;
         m_oriParent = GoClickTarget.transform.parent;
         m_oriLocalPos = GoClickTarget.transform.localPosition;
         m_goGuideMaskUI.transform.localPosition = Vector3.zero;
@@ -852,8 +854,8 @@ public class NewGuideTrigger : MonoBehaviour
     {
         yield return new WaitForSeconds(fTime);
         GuideEventMgr.Unregister(GuideEventID.GuideUIClicked, FinishByGuideUIClicked);
-        Finished();
         m_autoTimeEnumerator = null;
+        Finished();
     }
     /// <summary>
     /// A direct click on the target finishes at once and cancels any pending delayed finish, so
@@ -877,12 +879,14 @@ public class NewGuideTrigger : MonoBehaviour
     {
         if (m_goGuideMaskUI != null)
         {
-            // Moves this component's own transform back, not GoClickTarget's, so the restore only
-            // lines up with the reparenting done at load when GoClickTarget is this gameObject,
-            // which GuideCheck makes the default for non-dynamic triggers.
-            transform.SetParent(m_oriParent);
-            transform.SetSiblingIndex(m_oriSiblingIndex);
-            transform.localPosition = m_oriLocalPos;
+            // Moves the target that was reparented under the mask back to where it was.
+            if (m_maskedTarget != null)
+            {
+                m_maskedTarget.SetParent(m_oriParent);
+                m_maskedTarget.SetSiblingIndex(m_oriSiblingIndex);
+                m_maskedTarget.localPosition = m_oriLocalPos;
+                m_maskedTarget = null;
+            }
             Singleton<UISys>.Instance.DestroyUI(UIID.UIID_NewGuideMask);
             m_goGuideMaskUI = null;
 
@@ -907,6 +911,11 @@ public class NewGuideTrigger : MonoBehaviour
             m_info = null;
         }
         m_bGuiding = false;
+        if (m_autoTimeEnumerator != null)
+        {
+            GameKernel.StopMonoCoroutine(m_autoTimeEnumerator);
+            m_autoTimeEnumerator = null;
+        }
 
         m_dynamicPath = string.Empty;
         if (m_delayStartEnumerator == null)
@@ -924,9 +933,13 @@ public class NewGuideTrigger : MonoBehaviour
     {
         if (m_goGuideMaskUI != null)
         {
-            transform.SetParent(m_oriParent);
-            transform.SetSiblingIndex(m_oriSiblingIndex);
-            transform.localPosition = m_oriLocalPos;
+            if (m_maskedTarget != null)
+            {
+                m_maskedTarget.SetParent(m_oriParent);
+                m_maskedTarget.SetSiblingIndex(m_oriSiblingIndex);
+                m_maskedTarget.localPosition = m_oriLocalPos;
+                m_maskedTarget = null;
+            }
             Singleton<UISys>.Instance.DestroyUI(UIID.UIID_NewGuideMask);
             m_goGuideMaskUI = null;
         }
@@ -950,6 +963,11 @@ public class NewGuideTrigger : MonoBehaviour
             m_info = null;
         }
         m_bGuiding = false;
+        if (m_autoTimeEnumerator != null)
+        {
+            GameKernel.StopMonoCoroutine(m_autoTimeEnumerator);
+            m_autoTimeEnumerator = null;
+        }
 
         m_dynamicPath = string.Empty;
     }
