@@ -27,9 +27,9 @@ public class OfficialNameItem : MonoBehaviour
     {
         if (titleName != null && !titleName.Equals(string.Empty))
         {
-            // The title target is replaced with this object's own Text, so later SetInfo calls
-            // write there too.
-            m_TitleName = this.GetComponent<Text>();
+            // The title target falls back to this object's own Text only when none is assigned.
+            if (m_TitleName == null)
+                m_TitleName = this.GetComponent<Text>();
             m_TitleName.text = titleName;
         }
     }
