@@ -357,6 +357,9 @@ public class PropRefineUI : LightWaiting {
         // m_meta is loaded before the quality check. Init returns early if the item was rejected,
         // because SrcEquip is then still empty.
         RefineConfigInit(props);
+        if (null == m_meta) {
+            return;
+        }
 
         if (CheckSrcInputCondition(equip, true)) {
             SetSrcEquip(equip);
