@@ -701,14 +701,14 @@ public class PropsTipsUI : MonoBehaviour
 
     /// <summary>
     /// Returns 1 or 2 for the two egg kinds, selected by the first function parameter's value, and
-    /// -1 for anything else. FuncParams[0] and value[0] are read without length checks.
+    /// -1 for anything else, including goods with no function parameters. value[0] is read without a length check.
     /// </summary>
     private int GetFamilyElephantEggItem(GameProps kProp)
     {
         if (kProp.PropsType == EnmItemType.ITEM_TYPE_GOODS)
         {
             GamePropsItem kProps = kProp as GamePropsItem;
-            if (kProps != null)
+            if (kProps != null && kProps.m_kGoodsBaseInfo.FuncParams != null && kProps.m_kGoodsBaseInfo.FuncParams.Length > 0)
             {
                 int funcID = kProps.m_kGoodsBaseInfo.FuncParams[0].FauncID;
                 int funcValue = kProps.m_kGoodsBaseInfo.FuncParams[0].value[0];
