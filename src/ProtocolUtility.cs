@@ -37,7 +37,7 @@ public class ProtocolUtility
     
     /// <summary>
     /// Unpacks one whole package from the start of the buffer. On success, parsedLength is set to
-    /// all received bytes, not just the bytes the package used. Returns null, with 0 parsed, when
+    /// the bytes the package used. Returns null, with 0 parsed, when
     /// there are fewer than 6 bytes or unpacking fails.
     /// </summary>
     public static System.Object UnpackCSMsg(byte[] data, int recvLength, ref int parsedLength)
@@ -60,7 +60,7 @@ public class ProtocolUtility
             TdrError.ErrorType ret = msg.unpack(ref inBuf);
             if (TdrError.ErrorType.TDR_NO_ERROR == ret)
             {
-                parsedLength = theCopyLen;
+                parsedLength = inBuf.getUsedSize();
                 return msg;
             }
 
