@@ -59,9 +59,9 @@ public class RunneElementData
         bool bSpellLearned = stSkillSys.SpellLearned(m_uiSpellNo);
         bool bRunneLearned = stSkillSys.RunneLearned(m_uiSpellNo, m_uiRunneNo);
         
-        // A rune is shown locked until both the spell and the rune itself are learned.
-        if(!bSpellLearned || !bRunneLearned)
-            return true;
+        // A rune is shown locked while its spell is unlearned, and unlocked once the rune itself is learned.
+        if(!bSpellLearned || bRunneLearned)
+            return !bSpellLearned;
 
         // The lock check uses spell and rune levels of 0, not the learned levels.
         uint uiSpellID = SkillSys.BuildSpellID(m_uiSpellNo, 0, m_uiRunneNo, 0);
