@@ -218,8 +218,10 @@ public class SelectServer : MonoBehaviour
 			
 			if (stNode.nodeType == 0)
 			{
-				List<TdirTreeNode> serverList = new List<TdirTreeNode>();
-				m_dicNodeID2ServerList[stNode.nodeID] = serverList;
+				if (!m_dicNodeID2ServerList.ContainsKey(stNode.nodeID))
+				{
+					m_dicNodeID2ServerList[stNode.nodeID] = new List<TdirTreeNode>();
+				}
 			}
 			else 
 			{
