@@ -233,27 +233,29 @@ public class SetLuckyMoneyUI : MonoBehaviour
     }
 
     /// <summary>
-    /// Runs on every keystroke; it caps only at the maximum or zero, and int.Parse throws on empty
-    /// or non-numeric text.
+    /// Runs on every keystroke; it caps only at the maximum or zero, and leaves empty or non-numeric
+    /// text as it is.
     /// </summary>
     private void OnValueChangeHandle(string str)
     {
-        int num1 = int.Parse(numText.text);
-        if (num1 >= maxNum)
+        int num1;
+        bool ok1 = int.TryParse(numText.text, out num1);
+        if (ok1 && num1 >= maxNum)
         {
             numText.text = maxNum.ToString();
         }
-        else if (num1 <= 0)
+        else if (ok1 && num1 <= 0)
         {
             numText.text = "0";
         }
 
-        int num2 = int.Parse(moneyText.text);
-        if (num2 >= maxMoney)
+        int num2;
+        bool ok2 = int.TryParse(moneyText.text, out num2);
+        if (ok2 && num2 >= maxMoney)
         {
             moneyText.text = maxMoney.ToString();
         }
-        else if (num2 <= 0)
+        else if (ok2 && num2 <= 0)
         {
             moneyText.text = "0";
         }
@@ -389,7 +391,11 @@ public class SetLuckyMoneyUI : MonoBehaviour
     /// </summary>
     private void OnEndEditNumHandle(string str)
     {
-        int num = int.Parse(numText.text);
+        int num;
+        if (!int.TryParse(numText.text, out num))
+        {
+            num = int.MinValue;
+        }
 
         if (num > maxNum)
         {
@@ -405,7 +411,11 @@ public class SetLuckyMoneyUI : MonoBehaviour
 
     private void OnEndEditMoneyHandle(string str)
     {
-        int num = int.Parse(moneyText.text);
+        int num;
+        if (!int.TryParse(moneyText.text, out num))
+        {
+            num = int.MinValue;
+        }
 
         if (num > maxMoney)
         {
