@@ -187,7 +187,7 @@ public class SetupSkillUI : MonoBehaviour
             if (slotCtner < m_slots.GetSlotCount() && stList != null)
             {
                 // Worked example: 4 learned skills and 2 filled slots give 4 - 2 + 1 = 3 calls.
-                // Each PickAnSlotUnlock call unlocks every locked slot, so the count only decides
+                // Each PickAnSlotUnlock call unlocks every locked empty slot, so the count only decides
                 // whether it runs at all. It runs zero times when the learned list is more than
                 // one shorter than the filled count.
                 int listCtn = stList.Count - slotCtner + 1;//Slot有1个已经开放所以要加1
@@ -207,9 +207,9 @@ public class SetupSkillUI : MonoBehaviour
             // their element hidden, as set up in Awake, so the visible pool can have gaps.
             for (int iIndex = 0; iIndex < stList2.Count; ++iIndex)
             {
-                // A null entry gives 0 here and falls through to stList2[iIndex].SpellNo below.
+                // A null entry gives 0 here and is skipped below.
                 uint SpellID = stList2[iIndex] == null ? 0 : SkillSys.GetInstallSkillIDBySkillNo(iCareer, stList2[iIndex].SpellNo);
-                if (SpellID == 0)
+                if (SpellID == 0 && stList2[iIndex] != null)
                 {
                     bool bLearned = SkillSys.SpellLearned(stList2[iIndex].SpellNo);
                     SetupSlotElementUI ele = m_skills.GetSlotEle(iIndex);
@@ -395,7 +395,7 @@ public class SkillSetupSlotGroup
     {
         for (int i = 0; i < m_slotlist.Count; ++i)
         {
-            if (m_slotlist[i] != null && m_slotlist[i].IsSlotLock)
+            if (m_slotlist[i] != null && m_slotlist[i].IsSlotLock && m_slotlist[i].SpellNo == 0)
             {
                 m_slotlist[i].Show(true);
                 m_slotlist[i].Refresh(true, 0);
