@@ -54,8 +54,8 @@ public class ShowDebugInfo : MonoBehaviour
 		SysUtl.RescaleScreenRect(ref rcView, 1136, 640);
 		m_ScrollPosition = GUI.BeginScrollView(rcWhole, m_ScrollPosition, rcView);
 
-		float left = SysUtl.RescaleScreenY(m_WindowMargin, 640);
-		float top = SysUtl.RescaleScreenY(m_RowHeight, 640);
+		float left = m_WindowMargin;
+		float top = m_RowHeight;
 		for (int i = 0; i < data.Count; ++i)
 		{
 			string tmp = data[i];
