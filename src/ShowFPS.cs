@@ -76,7 +76,7 @@ public class ShowFPS : MonoBehaviour
 		GUI.Label(SysUtl.RescaleScreenRect(ref rcFPSS, 1136, 640), text4, m_Style);
 
 		Rect rcDevice = new Rect(0, 42, m_WindowWidth, m_WindowHeight);
-		string text5 = "Quality " + Singleton<PerformanceDetector>.Instance.GraphicQualityLevel.ToString();
+		string text5 = "Quality " + (Singleton<PerformanceDetector>.Instance != null ? Singleton<PerformanceDetector>.Instance.GraphicQualityLevel.ToString() : "");
 		GUI.Label(SysUtl.RescaleScreenRect(ref rcDevice, 1136, 640), text5, m_Style);
 	}
 
