@@ -666,6 +666,11 @@ public class SignUpSavageAssaultWarUI : MonoBehaviour
                 // This branch is the pre-fight stage.
                 m_label_remaintimeforsignup.gameObject.SetActive(false);
 
+                if (null == kCSResNanmanInfo || null == kCSResNanmanInfo.NanmanInfo.NanmanInfoPreFight)
+                {
+                    return;
+                }
+
                 net.NanmanInfoPreFight kTmpNanmanInfoPreFight = kCSResNanmanInfo.NanmanInfo.NanmanInfoPreFight;
                 if (kTmpNanmanInfoPreFight.DestWorldID > 0)
                 {
