@@ -121,8 +121,8 @@ public class StableUIToggle : MonoBehaviour
         SysUtl.RescaleScreenRect(ref scrollViewRect, 1136, 640);
         SysUtl.RescaleScreenRect(ref scrollHolderRect, 1136, 640);
         m_ScrollPosition = GUI.BeginScrollView(scrollViewRect, m_ScrollPosition, scrollHolderRect);
-        float fOffsetY = SysUtl.RescaleScreenY(m_WindowMargin, 640);
-        float fRowHeight = SysUtl.RescaleScreenY(m_RowHeight, 640);
+        float fOffsetY = m_WindowMargin;
+        float fRowHeight = m_RowHeight;
         for (int i = 0; i < m_DebugUIs.Count; ++i )
         {
             DebugUI tmp2 = m_DebugUIs[i];
