@@ -45,7 +45,7 @@ public class StarSuiteButton : MonoBehaviour
     {
 		for (int i=0; i<animatorRootGoList.Count; i++)
 		{
-			Destroy(animatorRootGoList [i]);
+			DestroyImmediate(animatorRootGoList [i]);
 		}
 		animatorRootGoList.Clear ();
 
