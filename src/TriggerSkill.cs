@@ -133,8 +133,8 @@ public  class TriggerSkill : MonoBehaviour
     
     void OnEnable()
     {
-        // Re-binds on every enable. BindHero registers its SkillAction handlers each time and
-        // never removes them.
+        // Re-binds on every enable. BindHero removes its SkillAction handlers from the previous
+        // action before registering them again.
         BindHero(((IActorManager)GameKernel.Get(EServiceType.ActorManager)).GetHero() as PlayerActor);
     }
     
@@ -363,6 +363,12 @@ public  class TriggerSkill : MonoBehaviour
         mHero = actor;
 
         m_playerController = mHero.GetComponent<PlayerController>();
+
+        if (m_SkillAction != null)
+        {
+            m_SkillAction.OnSkillActionBegin.UnregisterHandler(OnSkillStart);
+            m_SkillAction.OnSkillActionEnd.UnregisterHandler(OnSkillEnd);
+        }
 
         m_SkillAction = mHero.GetAction<SkillAction> (eActorActionType.eActionSkill);
 
