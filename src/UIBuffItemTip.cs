@@ -52,9 +52,9 @@ public class UIBuffItemTip : MonoBehaviour {
 
 	void Update()
 	{
-		// Rebuilt every frame while the buff lives, e.g. 3725 seconds gives 1時2分5秒; zero hours or
+		// Rebuilt every frame while the buff lives and has time left, e.g. 3725 seconds gives 1時2分5秒; zero hours or
 		// minutes are left out.
-		if (buff != null && buff.isLiving) {
+		if (buff != null && buff.isLiving && buff.remainingMicroSec > 0f) {
 			int tm = (int)(buff.remainingSec / 60f);
 			int h = (int)(tm / 60f);
 			string validTimeValue = string.Empty;
