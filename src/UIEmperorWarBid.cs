@@ -18,7 +18,7 @@ public class UIEmperorWarBid : MonoBehaviour {
         {
             try
             {
-                int bid = int.Parse(m_PriceInputField.text) * 10000;
+                int bid = checked(int.Parse(m_PriceInputField.text) * 10000);
                 emperorsys.ReqBidEmperor(bid);
 
                 // Looked up with the concrete UISys type and held through the IUISys interface.
