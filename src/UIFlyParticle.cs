@@ -225,9 +225,9 @@ public class UIFlyParticle : MonoBehaviour
         {
             return;
         }
-        // Speed times time since the current edge began is added every frame, so the object speeds
-        // up along each edge until the corner check snaps it and restarts the timer.
-        Vector3 vecTmp = (Time.time - startTime) * vecSpeed;
+        // Speed times the frame time is added every frame, so the object moves at a steady speed
+        // along each edge until the corner check snaps it onto the corner.
+        Vector3 vecTmp = Time.deltaTime * vecSpeed;
         transform.localPosition += vecTmp;
         // Each corner check applies only in its own state, so the object follows the four edges in
         // order and snaps exactly onto the corner before turning.
