@@ -57,6 +57,8 @@ public class UIPanelCloseEventListener : MonoBehaviour, IPointerClickHandler {
         // parent's children.
         mSelfTrans.SetParent(siblingTrans.parent);
         int sib = siblingTrans.GetSiblingIndex();
+        if (mSelfTrans.GetSiblingIndex() < sib)
+            sib--;
         mSelfTrans.SetSiblingIndex(sib);
     }
 
