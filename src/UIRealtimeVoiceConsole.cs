@@ -40,6 +40,7 @@ public class UIRealtimeVoiceConsole : MonoBehaviour
 	private ENMVoiceRoomType    m_RoomType;
 	private IVoiceSystem        m_VoiceSystem;
 	private float               m_SummonCD;
+	private Coroutine           m_CountDownCoroutine;
 
 	public static UIRealtimeVoiceConsole GetInstance()
 	{
@@ -225,9 +226,13 @@ public class UIRealtimeVoiceConsole : MonoBehaviour
 		{
 			UI_Utl.SetButtonGrey(m_SummonBtnGo, true, m_GrayMat);
 			m_SummonCDText.gameObject.SetActive(true);
-			// Each nonzero cooldown response starts another coroutine, and all running coroutines
-			// decrement the same m_SummonCD.
-			StartCoroutine(StartCountDownSummonCD());
+			// Each nonzero cooldown response replaces the running countdown, so only one coroutine
+			// decrements m_SummonCD.
+			if (m_CountDownCoroutine != null)
+			{
+				StopCoroutine(m_CountDownCoroutine);
+			}
+			m_CountDownCoroutine = StartCoroutine(StartCountDownSummonCD());
 		}
 	}
 
