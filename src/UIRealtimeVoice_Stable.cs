@@ -436,8 +436,12 @@ public class UIRealtimeVoice_Stable : MonoBehaviour
                 break;
 
             case ENMVoiceRoomType.ENM_VOICE_ROOM_TYPE_FAMILY:
-            case ENMVoiceRoomType.ENM_VOICE_ROOM_TYPE_BIG_BATTLE:
                 hasRoomRight = m_VoiceSystem.hasFamilyVoiceRoomRight;
+                hasMicrophoneRight = m_VoiceSystem.hasFamilyMicroRight;
+                break;
+
+            case ENMVoiceRoomType.ENM_VOICE_ROOM_TYPE_BIG_BATTLE:
+                hasRoomRight = m_VoiceSystem.hasBigBattleVoiceRoomRight;
                 hasMicrophoneRight = m_VoiceSystem.hasFamilyMicroRight;
                 break;
 
