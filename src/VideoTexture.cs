@@ -37,7 +37,7 @@ public class VideoTexture : MonoBehaviour
 
 		Debug.Log ("UNITY_5");
 		// Issued after SetVideoTexture, so the plugin already has the texture ID and size.
-		GL.IssuePluginEvent (1);
+		GL.IssuePluginEvent (GetRenderEventFunc (), 1);
 	}
 
 	[DllImport ("qgamekit_unity")]
@@ -46,7 +46,7 @@ public class VideoTexture : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{	
-		GL.IssuePluginEvent (2);
+		GL.IssuePluginEvent (GetRenderEventFunc (), 2);
 	}
 
 	void InitVideoPlayer ()

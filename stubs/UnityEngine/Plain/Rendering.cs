@@ -293,6 +293,7 @@ namespace UnityEngine
     public static class GL
     {
         public static void IssuePluginEvent(int eventID) { }
+        public static void IssuePluginEvent(System.IntPtr callback, int eventID) { }
     }
 
     public static class Graphics
