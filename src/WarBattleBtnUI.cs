@@ -334,7 +334,7 @@ public class WarBattleBtnUI : MonoBehaviour
 
             //  v2.2.2翰墨丹青，同时显示 进攻家族与防守家族   根据2.2.2策划需求修改
 
-            int texId = mStBtnStatus.mStConfData.againstText;
+            int texId = mStBtnStatus.mStConfData != null ? mStBtnStatus.mStConfData.againstText : 0;
 
             // The against text is shown only for a positive id with a text manager; otherwise it
             // keeps its previous visibility.
