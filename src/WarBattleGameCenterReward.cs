@@ -64,10 +64,9 @@ public class WarBattleGameCenterReward : MonoBehaviour
         IGamePropsSys gamePropsSys = GameKernel.Get(EServiceType.GamePropsSys) as IGamePropsSys;
 
         net.WarAwardInfo[] listWarAWardInfo = stWarAchieve.stWarAwardInfo;
-        // The array must hold at least two entries, yet only the first one is shown; a
-        // single-entry list shows no item.
+        // The array must hold at least one entry, and only the first one is shown.
         if (listWarAWardInfo != null
-            && listWarAWardInfo.Length > 1
+            && listWarAWardInfo.Length > 0
             && gamePropsSys != null
             )
         {
