@@ -356,9 +356,8 @@ public class WarGraph : MonoBehaviour
         Image atkArrowImage = atkArrowGo.GetComponent<Image>();
         atkArrowImage.sprite = m_RedArrowSprite;
         RectTransform atkPanelRt = atkArrowGo.GetComponent<RectTransform>();
-        // The length is taken from the new clone's own localPosition, which at this point is the
-        // template's position, before the clone is moved.
-        atkPanelRt.sizeDelta = new Vector2(atkPanelRt.localPosition.magnitude - 90, atkPanelRt.sizeDelta.y);
+        // The length is taken from the country's distance to the origin, minus 90.
+        atkPanelRt.sizeDelta = new Vector2(atkTrans.localPosition.magnitude - 90, atkPanelRt.sizeDelta.y);
         // The arrow is placed at 58% of the way from the origin to the country.
         atkPanelRt.localPosition = atkTrans.localPosition * 0.58f;
         atkPanelRt.localRotation = Quaternion.Euler(0, 0, atkRotation);
@@ -370,7 +369,7 @@ public class WarGraph : MonoBehaviour
         Image defArrowImage = defArrowGo.GetComponent<Image>();
         defArrowImage.sprite = m_RedArrowSprite;
         RectTransform defPanelRt = defArrowGo.GetComponent<RectTransform>();
-        defPanelRt.sizeDelta = new Vector2(defPanelRt.localPosition.magnitude - 90, defPanelRt.sizeDelta.y);
+        defPanelRt.sizeDelta = new Vector2(defTrans.localPosition.magnitude - 90, defPanelRt.sizeDelta.y);
         defPanelRt.localPosition = defTrans.localPosition * 0.58f;
         defPanelRt.localRotation = Quaternion.Euler(0, 0, defRotation);
         m_CachedArrowList.Add(defArrowGo);
