@@ -148,7 +148,10 @@ public class WatchOtherPlayer : MonoBehaviour
         if (otherPlayerData.iWeaponNO > 0)
         {
             ClientEquipBaseInfo weaponBaseData = ((IGamePropsSys)GameKernel.Get(EServiceType.GamePropsSys)).GetPropsEquipBaseAttrByItemID((uint)otherPlayerData.iWeaponNO);
-            job = (eEuipJob)weaponBaseData.Job;
+            if (weaponBaseData != null)
+            {
+                job = (eEuipJob)weaponBaseData.Job;
+            }
         }
 
         //生成外装模型
@@ -442,6 +445,7 @@ public class WatchOtherPlayer : MonoBehaviour
             kActorMgr.DestroySimpleActorInstance(m_ActorInstance);
             m_ActorInstance = null;
         }
+        m_ActorInstance = actorInstance;
         CSResLookOtherPlayer otherPlayer = param as CSResLookOtherPlayer;
         if (actorInstance.m_GameObject != null)
         {
