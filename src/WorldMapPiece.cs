@@ -270,10 +270,12 @@ using UnityEngine.EventSystems;
 		if(war != null && war.InCountryWarField())
 		{
             AutoFindPathTo(MapId,0,0);
+            return;
 		}
         else if (((IDungeonManager)GameKernel.Get(EServiceType.DungeonManager)).GetDungeonID() == 0x10)
         {
             AutoFindPathTo(MapId,0,0);
+            return;
         }
 
         PathPoint path = new PathPoint();
