@@ -68,7 +68,7 @@ public class YLContentSelfAdaptBase : MonoBehaviour
                 {
 					// The pivot is top-left, so a positive y moves the content up rather than down
 					// the view.
-					m_contents.anchoredPosition = new Vector2(0, (fEdgeSpace / 2));
+					m_contents.anchoredPosition = new Vector2(0, -(fEdgeSpace / 2));
                 }
             }
             else
@@ -217,7 +217,7 @@ public class YLContentSelfAdaptBase : MonoBehaviour
             float fItemWidth = 0;
 
             // The LayoutElement preferred size takes precedence over the RectTransform size; an
-            // unset preferred size yields -1 and is summed as such.
+            // unset preferred size (-1) falls back to the RectTransform size.
             LayoutElement layoutItem = retObj.GetComponent<LayoutElement>();
             if (layoutItem != null)
             {
@@ -230,7 +230,7 @@ public class YLContentSelfAdaptBase : MonoBehaviour
                     fItemWidth = layoutItem.preferredHeight;
                 }
             }
-            else
+            if (layoutItem == null || fItemWidth < 0)
             {
                 RectTransform itemRect = retObj.GetComponent<RectTransform>();
                 if (itemRect != null)
