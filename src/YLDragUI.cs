@@ -33,11 +33,11 @@ public class YLDragUI : MonoBehaviour,IDragHandler, IBeginDragHandler, IEndDragH
             // screens.
             int iMaxWidth = Screen.currentResolution.width > 1136 ? 1136 : Screen.currentResolution.width;
             int iMaxHeight = Screen.currentResolution.height > 640 ? 640 : Screen.currentResolution.height;
-            // Example: width 1136, panel 400, show 100, start X 0 gives a max X of 668.
-            m_fLimitMaxX = (iMaxWidth + moveRect.sizeDelta.x) / 2 - m_iMaxShowX - moveRect.localPosition.x;
-            m_fLimitMinX = -((iMaxWidth + moveRect.sizeDelta.x) / 2 - m_iMaxShowX + moveRect.localPosition.x);
-            m_fLimitMaxY = (iMaxHeight + moveRect.sizeDelta.y) / 2 - m_iMaxShowY - moveRect.localPosition.y;
-            m_fLimitMinY = -((iMaxHeight + moveRect.sizeDelta.y) / 2 - m_iMaxShowY + moveRect.localPosition.y);
+            // Example: width 1136, panel 400, show 100 gives a max X of 668, whatever the start X.
+            m_fLimitMaxX = (iMaxWidth + moveRect.sizeDelta.x) / 2 - m_iMaxShowX;
+            m_fLimitMinX = -((iMaxWidth + moveRect.sizeDelta.x) / 2 - m_iMaxShowX);
+            m_fLimitMaxY = (iMaxHeight + moveRect.sizeDelta.y) / 2 - m_iMaxShowY;
+            m_fLimitMinY = -((iMaxHeight + moveRect.sizeDelta.y) / 2 - m_iMaxShowY);
         }
 
         IUISys iuiSys = (IUISys)CyteTia.Framework.GameKernel.Get(EServiceType.UISys);
