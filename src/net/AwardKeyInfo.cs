@@ -690,10 +690,13 @@ namespace net
 
 				// Struct arms go through select here rather than through switch cases, which is
 				// why selectors 1, 67 and 70 have no case below. Each nested struct then runs its
-				// own load.
+				// own load, except that selector 70 is reset when cutVer predates it.
 				tsf4g_csharp_interface objTmp = select( selector );
 				if( null != objTmp )
 				{
+					if( 70 == selector && cutVer < VERSION_stNewRecharge ) {
+						return objTmp.construct();
+					}
 					return objTmp.load(  ref srcBuf, cutVer );
 				}
 
