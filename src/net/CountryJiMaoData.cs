@@ -115,17 +115,17 @@ namespace net
                 return iRet;
             }
 
-            if (5 < bTimeNum)
+            if (5 < bNewTimeNum)
             {
                 return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
             }
 
-            if( astNewTime.Length < bTimeNum)
+            if( astNewTime.Length < bNewTimeNum)
             {
                 return TdrError.ErrorType. TDR_ERR_VAR_ARRAY_CONFLICT;
             }
 
-            for (int i = 0; i < bTimeNum; ++i)
+            for (int i = 0; i < bNewTimeNum; ++i)
             {
                 iRet = astNewTime[i].pack(ref destBuf, cutVer);
                 if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
@@ -205,20 +205,20 @@ namespace net
                 return iRet;
             }
 
-            if (5 < bTimeNum)
+            if (5 < bNewTimeNum)
             {
                 return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
             }
-            if(	astNewTime.Length < bTimeNum)
+            if(	astNewTime.Length < bNewTimeNum)
             {
-                astNewTime = new JiMaoTimeInfo[bTimeNum];
-                for(int i=0; i<bTimeNum; ++i)
+                astNewTime = new JiMaoTimeInfo[bNewTimeNum];
+                for(int i=0; i<bNewTimeNum; ++i)
                 {
                     astNewTime[i] = new JiMaoTimeInfo();
                 }
             }
 
-            for (int i = 0; i < bTimeNum; ++i)
+            for (int i = 0; i < bNewTimeNum; ++i)
             {
                 iRet = astNewTime[i].unpack(ref srcBuf, cutVer);
                 if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
@@ -380,12 +380,12 @@ namespace net
             {
                 return iRet;
             }
-            if (5 < bTimeNum)
+            if (5 < bNewTimeNum)
             {
                 return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
             }
 
-            for (int i = 0; i < bTimeNum; ++i)
+            for (int i = 0; i < bNewTimeNum; ++i)
             {
                 if (null == astNewTime[i])
                 {
