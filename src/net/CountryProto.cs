@@ -540,7 +540,7 @@ namespace net
 
 			for (int i=0; i< dwLength; i++)
 			{
-				iRet = destBuf.sprintf("{0:d}", astData[i]);
+				iRet = destBuf.sprintf(" {0:d}", astData[i]);
 
 				if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				{
