@@ -280,7 +280,7 @@ public class FlowerRankFirstRoleID : IPackable, IUnpackable, tsf4g_csharp_interf
   
   for( int i = 0; i < iCountryNum; ++ i )
   {
-   _ret = destBuf.sprintf( "{0:d}" , aullRoleID[i]);
+   _ret = destBuf.sprintf( " {0:d}" , aullRoleID[i]);
    if( TdrError.ErrorType.TDR_NO_ERROR != _ret )
    {
     return _ret;
