@@ -251,7 +251,11 @@ public class GroupAttrInfo
 			else
 			{
 				// Below version 11 nothing is read for this member, only construct is called on
-				// it. Unlike the branch above, the member is not created first.
+				// it. As in the branch above, the member is created first if missing.
+				if (null == stKuafuFamilyCupSeasonBettingData)
+				{
+					stKuafuFamilyCupSeasonBettingData = new KuafuFamilyCupSeasonBettingData();
+				}
 				ret = stKuafuFamilyCupSeasonBettingData.construct();
 				if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
 				{
@@ -276,6 +280,10 @@ public class GroupAttrInfo
 			}
 			else
 			{
+				if (null == stKuafu3v3ApplyTeamData)
+				{
+					stKuafu3v3ApplyTeamData = new DBGroupKuafu3v3BattleApplyData();
+				}
 				ret = stKuafu3v3ApplyTeamData.construct();
 				if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
 				{
@@ -300,6 +308,10 @@ public class GroupAttrInfo
 			}
 			else
 			{
+				if (null == stKuafu3v3SeasonData)
+				{
+					stKuafu3v3SeasonData = new DBGroupKuafu3v3SeasonData();
+				}
 				ret = stKuafu3v3SeasonData.construct();
 				if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
 				{
