@@ -971,7 +971,7 @@ public class OfflineMsgContentData
 			}
 			else
 			{
-				ret = stOffMsgMarriageChange.construct();
+				ret = select(selector).construct();
 				if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 				{
 					return ret;
@@ -994,7 +994,7 @@ public class OfflineMsgContentData
 			}
 			else
 			{
-				ret = stOffMsgDeliveryTpayGoods.construct();
+				ret = select(selector).construct();
 				if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 				{
 					return ret;
@@ -1017,7 +1017,7 @@ public class OfflineMsgContentData
 			}
 			else
 			{
-				ret = stOffMsgNotifyPayAmount.construct();
+				ret = select(selector).construct();
 				if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 				{
 					return ret;
@@ -1057,7 +1057,7 @@ public class OfflineMsgContentData
 			}
 			else
 			{
-				ret = stOffMsgYuanzhengAward.construct();
+				ret = select(selector).construct();
 				if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 				{
 					return ret;
@@ -1080,7 +1080,7 @@ public class OfflineMsgContentData
 			}
 			else
 			{
-				ret = stOffMsgSgzKingIDChg.construct();
+				ret = select(selector).construct();
 				if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 				{
 					return ret;
@@ -1103,7 +1103,7 @@ public class OfflineMsgContentData
 			}
 			else
 			{
-				ret = stOffMsgSgzKingAward.construct();
+				ret = select(selector).construct();
 				if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 				{
 					return ret;
