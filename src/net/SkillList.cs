@@ -237,7 +237,7 @@ namespace net
             
             // The IDs print after the array header, followed by one trailing separator.
             for (int i = 0; i < iSpellNum; i++ ) {
-                iRet = destBuf.sprintf("{0:d}", new object[]{this.astSpellID[i]});
+                iRet = destBuf.sprintf(" {0:d}", new object[]{this.astSpellID[i]});
                 if (iRet != TdrError.ErrorType.TDR_NO_ERROR) {
                     return iRet;
                 }
