@@ -129,7 +129,7 @@ namespace net
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_TDRBUF_FOR_READ;
             }
-            result = data[rbeginpos + read_pos];
+            result = data[(rbeginpos + read_pos) % buff_len];
             return TdrError.ErrorType.TDR_NO_ERROR;
         }
 
