@@ -500,8 +500,9 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
-            // This branch calls construct on the field without the null check the reading branch
-            // has, so the member must already exist when an older cutVer is used.
+            // This branch creates the member on demand, as the reading branch does, before
+            // resetting it to defaults.
+            if(null == stLuckyLadyActData) stLuckyLadyActData = new LuckyLadyActData();
             iRet = stLuckyLadyActData.construct();
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
@@ -527,6 +528,7 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
+            if(null == stPlayerOperationBossActData) stPlayerOperationBossActData = new PlayerOperationBossActData();
             iRet = stPlayerOperationBossActData.construct();
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
@@ -552,6 +554,7 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
+            if(null == stSpringGiftActData) stSpringGiftActData = new SpringGiftActData();
             iRet = stSpringGiftActData.construct();
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
@@ -577,6 +580,7 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
+            if(null == stShenBingBreedActData) stShenBingBreedActData = new ShenBingBreedActData();
             iRet = stShenBingBreedActData.construct();
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
@@ -602,6 +606,7 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
+            if(null == stFamilyBeastActData) stFamilyBeastActData = new PlayerFamilyBeastActData();
             iRet = stFamilyBeastActData.construct();
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
@@ -627,6 +632,7 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
+            if(null == stPlayerKingTreasureCommData) stPlayerKingTreasureCommData = new PlayerKingTreasureCommData();
             iRet = stPlayerKingTreasureCommData.construct();
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
@@ -652,6 +658,7 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
+            if(null == stPlayerKingTreasureAccAward) stPlayerKingTreasureAccAward = new PlayerKingTreasureAccAward();
             iRet = stPlayerKingTreasureAccAward.construct();
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
@@ -677,6 +684,7 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
+            if(null == stNewSvrActScoreRecWarAdd) stNewSvrActScoreRecWarAdd = new NewSvrActScoreRecWarAdd();
             iRet = stNewSvrActScoreRecWarAdd.construct();
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
@@ -702,6 +710,7 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
+            if(null == stNewSvrActScoreRecTransCountryDeduct) stNewSvrActScoreRecTransCountryDeduct = new NewSvrActScoreRecTransCountryDeduct();
             iRet = stNewSvrActScoreRecTransCountryDeduct.construct();
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
@@ -727,6 +736,7 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
+            if(null == stNewSvrActCommData) stNewSvrActCommData = new NewSvrActCommData();
             iRet = stNewSvrActCommData.construct();
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
