@@ -1172,7 +1172,7 @@ namespace net
                     // This branch runs only when cutVer is below the member's version. It resets
                     // the member instead of reading it, so later code sees defaults rather than
                     // stale values from earlier use of this object.
-                    iRet = stFamilyCupBaseData.construct();
+                    iRet = select(14).construct();
 
                     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     {
@@ -1200,7 +1200,7 @@ namespace net
                 }
                 else
                 {
-                    iRet = stFamilyCupMemberData.construct();
+                    iRet = select(15).construct();
 
                     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     {
@@ -1226,7 +1226,7 @@ namespace net
                 }
                 else
                 {
-                    iRet = stFamilyCupHistoryData.construct();
+                    iRet = select(16).construct();
 
                     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     {
@@ -1252,7 +1252,7 @@ namespace net
                 }
                 else
                 {
-                    iRet = stWorldNanmanBattleData.construct();
+                    iRet = select(17).construct();
 
                     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     {
@@ -1278,7 +1278,7 @@ namespace net
                 }
                 else
                 {
-                    iRet = stQiangWangData.construct();
+                    iRet = select(18).construct();
 
                     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     {
@@ -1304,7 +1304,7 @@ namespace net
                 }
                 else
                 {
-                    iRet = stTodayLoverTaskData.construct();
+                    iRet = select(19).construct();
 
                     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     {
@@ -1330,7 +1330,7 @@ namespace net
                 }
                 else
                 {
-                    iRet = stBattle3v3SeasonData.construct();
+                    iRet = select(20).construct();
 
                     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     {
@@ -1356,7 +1356,7 @@ namespace net
                 }
                 else
                 {
-                    iRet = stBattle3v3HistoryData.construct();
+                    iRet = select(21).construct();
 
                     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     {
@@ -1382,7 +1382,7 @@ namespace net
                 }
                 else
                 {
-                    iRet = stTodayMarriageTaskData.construct();
+                    iRet = select(22).construct();
 
                     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     {
@@ -1408,7 +1408,7 @@ namespace net
                 }
                 else
                 {
-                    iRet = stKuafuFamilyCupHistorySeasonData.construct();
+                    iRet = select(23).construct();
 
                     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     {
@@ -1434,7 +1434,7 @@ namespace net
                 }
                 else
                 {
-                    iRet = stFamilyWeekRankData.construct();
+                    iRet = select(24).construct();
 
                     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     {
@@ -1460,7 +1460,7 @@ namespace net
                 }
                 else
                 {
-                    iRet = stStartFightPowerAward.construct();
+                    iRet = select(25).construct();
 
                     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     {
@@ -1486,7 +1486,7 @@ namespace net
                 }
                 else
                 {
-                    iRet = stKingTreasureActData.construct();
+                    iRet = select(26).construct();
 
                     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     {
@@ -1512,7 +1512,7 @@ namespace net
                 }
                 else
                 {
-                    iRet = stNewSvrWarActCountryScoreData.construct();
+                    iRet = select(27).construct();
 
                     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     {
@@ -1538,7 +1538,7 @@ namespace net
                 }
                 else
                 {
-                    iRet = stSgzManorRobMatchData.construct();
+                    iRet = select(28).construct();
 
                     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     {
@@ -1564,7 +1564,7 @@ namespace net
                 }
                 else
                 {
-                    iRet = stSgzKingHistData.construct();
+                    iRet = select(29).construct();
 
                     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     {
@@ -1590,7 +1590,7 @@ namespace net
                 }
                 else
                 {
-                    iRet = stWorldLimitDressRecord.construct();
+                    iRet = select(30).construct();
 
                     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     {
