@@ -507,7 +507,7 @@ namespace net
               }
               for (int i = 0 ;i < bCnt ; i++)
               {
-                  ret = destBuf.sprintf("{0:d}",aiRankRefreshTime[i]);
+                  ret = destBuf.sprintf(" {0:d}",aiRankRefreshTime[i]);
                   if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                   {
                       return ret;
