@@ -516,7 +516,7 @@ namespace net {
                 return ret;
             }
             for (int i=0; (i < this.iCmdRightMemCnt); i = (i + 1)) {
-                ret = destBuf.sprintf("{0:d}", this.aCmdRightMemRoleIDList[i]);
+                ret = destBuf.sprintf("{0:d} ", this.aCmdRightMemRoleIDList[i]);
                 if ((TdrError.ErrorType.TDR_NO_ERROR != ret)) {
                     return ret;
                 }
