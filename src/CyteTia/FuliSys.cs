@@ -835,7 +835,7 @@ namespace CyteTia
                 TjbdExchangeInfo p = TjbdRewardInfo.astExcInfo[i];
 
                 int iPlayerLeftCnt = p.iPlayerLeftCnt;     //玩家剩余兑换次数
-                if (iPlayerLeftCnt <= 0)
+                if (iPlayerLeftCnt == 0)
                     continue;
 
                 bool bIsEnough = true;
