@@ -473,9 +473,9 @@ namespace net
 				
 				for (i = 0; i < iRoleCnt; i++)
 				{
-					// The IDs are printed one after another with no separator between them; only
+					// The IDs are printed one after another, each followed by a space; only
 					// one separator follows the whole list.
-					ret = destBuf.sprintf("{0:d}", aRoleIDList[i]);
+					ret = destBuf.sprintf("{0:d} ", aRoleIDList[i]);
 					if (ret != TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						return ret;

@@ -316,7 +316,7 @@ namespace net
 
             for (int i = 0; i < bKingBiaoJuTimeNum; i++)
             {
-                iRet = destBuf.sprintf("{0:d}",this.astKingBiaoJuCarryTime[i]);
+                iRet = destBuf.sprintf("{0:d} ",this.astKingBiaoJuCarryTime[i]);
                 if (iRet != 0)
                 {
                     return iRet;
@@ -352,7 +352,7 @@ namespace net
 
             for (int i = 0; i < bKingBiaoJuTimeNumReal; i++)
             {
-                iRet = destBuf.sprintf("{0:d}",this.astKingBiaoJuCarryTimeReal[i]);
+                iRet = destBuf.sprintf("{0:d} ",this.astKingBiaoJuCarryTimeReal[i]);
                 if (iRet != 0)
                 {
                     return iRet;

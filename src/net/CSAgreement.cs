@@ -912,7 +912,7 @@ namespace net
 	   		{
 		    	// Each id is formatted as a decimal number. A single separator follows the whole
 		    	// list rather than each id.
-		    	iRet = destBuf.sprintf("{0:d}",ullFamilyList[i]);
+		    	iRet = destBuf.sprintf("{0:d} ",ullFamilyList[i]);
 				if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;

@@ -516,7 +516,7 @@ namespace net
 			}
 			
 			for(int i=0;i<7;++i) {
-				ret = destBuf.sprintf("{0:d}", aiMatchDay[i]);
+				ret = destBuf.sprintf("{0:d} ", aiMatchDay[i]);
 				if (TdrError.ErrorType.TDR_NO_ERROR != ret) {
 					return ret;
 				}
@@ -542,7 +542,7 @@ namespace net
 			}
 			
 			for(int i=0;i<iMatchTimeCount;++i) {
-				ret = destBuf.sprintf("{0:d}", aiMatchTime[i]);
+				ret = destBuf.sprintf("{0:d} ", aiMatchTime[i]);
 				if (TdrError.ErrorType.TDR_NO_ERROR != ret) {
 					return ret;
 				}

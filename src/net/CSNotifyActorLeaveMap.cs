@@ -198,7 +198,7 @@ namespace net
             }
             for (int i1 = 0; i1 < bActorNum; i1++)
             {
-                iRet = destBuf.sprintf("{0:d}", aiActor[i1]);
+                iRet = destBuf.sprintf("{0:d} ", aiActor[i1]);
                 if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return iRet;

@@ -296,11 +296,11 @@ namespace net
             if (nRet != TdrError.ErrorType.TDR_NO_ERROR)
                 return nRet;
 
-            // Entries are printed one after another with no separator between them. A single
+            // Entries are printed one after another, each followed by a space. A single
             // separator follows the whole list.
             for (int i0 = 0; i0 < this.iLockSlotNum; i0++)
             {
-                nRet = destBuf.sprintf("{0:d}",  this.aiLockSlot[i0]);
+                nRet = destBuf.sprintf("{0:d} ",  this.aiLockSlot[i0]);
                 if (nRet != TdrError.ErrorType.TDR_NO_ERROR)
                     return nRet;
             }

@@ -643,7 +643,7 @@ namespace net
                     for (int i0 = 0; i0 < 4; ++i0) 
                     {
                             {
-                                    iRet = destBuf.sprintf("{0:d}", aiSealExpDeduceFactor[i0] ); 
+                                    iRet = destBuf.sprintf("{0:d} ", aiSealExpDeduceFactor[i0] ); 
 
                                     if (TdrError.ErrorType.TDR_NO_ERROR != iRet) 
                                     {

@@ -308,7 +308,7 @@ public class CSNotifyDuoShuData :
         }
         for (int i = 0; i < iGaoSengCnt; i++)
         {
-            iRet = destBuf.sprintf("{0:d}", aiHpPoint[i]);
+            iRet = destBuf.sprintf("{0:d} ", aiHpPoint[i]);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;

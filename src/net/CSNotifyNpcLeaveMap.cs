@@ -146,7 +146,7 @@ public class CSNotifyNpcLeaveMap : IPackable, IUnpackable, tsf4g_csharp_interfac
             return iRet;
         }
         for (int i=0; i<(int)m_bNpcNum; ++i) {
-            iRet = destBuf.sprintf("{0:d}", m_aiNpcID[i]);
+            iRet = destBuf.sprintf("{0:d} ", m_aiNpcID[i]);
         if (iRet != TdrError.ErrorType.TDR_NO_ERROR) {
             return iRet;
         }

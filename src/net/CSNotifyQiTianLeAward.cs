@@ -242,8 +242,8 @@ public class CSNotifyQiTianLeAward : IPackable, IUnpackable, tsf4g_csharp_interf
 		
 		for (int i = 0; i < iSeqIDCnt; ++i)
 		{
-			// No separator between IDs, so adjacent values run together in the output.
-			_error = destBuf.sprintf("{0:d}", aiSeqID[i]);
+			// Each ID is followed by a space, so adjacent values stay apart in the output.
+			_error = destBuf.sprintf("{0:d} ", aiSeqID[i]);
 			if (TdrError.ErrorType.TDR_NO_ERROR != _error)
 			{
 				return _error;

@@ -1045,7 +1045,7 @@ namespace net
 				return terr;
 			}
 			for (int i = 0; i < this.bAwardRecordNum; ++i) {
-				terr = destBuf.sprintf ("{0:d}", this.aiAwardRecord [i]);
+				terr = destBuf.sprintf ("{0:d} ", this.aiAwardRecord [i]);
 				if (TdrError.ErrorType.TDR_NO_ERROR != terr) {
 					return terr;
 				}

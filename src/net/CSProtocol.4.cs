@@ -376,11 +376,11 @@ namespace net
 			{
 				return iRet;
 			}
-			// The IDs are written back to back with "{0:d}" and nothing between them. For example,
-			// IDs 12 and 7 print as "127".
+			// Each ID is written with "{0:d} ", so a space follows it. For example, IDs 12 and 7
+			// print as "12 7 ".
 			for (int i = 0;i < this.bNewTitleCnt; i++)
 			{
-				iRet = destBuf.sprintf("{0:d}", this.astNewTitleIDArr[i]);
+				iRet = destBuf.sprintf("{0:d} ", this.astNewTitleIDArr[i]);
 				if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;

@@ -302,7 +302,7 @@ namespace net
             }
             for(int i=0; i<this.bApplyNum; ++i)
             {
-                iRet = destBuf.sprintf("{0:d}", this.aullLegionGID[i]);
+                iRet = destBuf.sprintf("{0:d} ", this.aullLegionGID[i]);
                 if(TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 {
                     return iRet;

@@ -296,7 +296,7 @@ public class CSReqSetKingBiaoJuTime : IPackable, IUnpackable, tsf4g_csharp_inter
 
 		for ( byte i1 = 0; i1 < bKingBiaoJuTimeNum; i1++)
         {
-			iRet = destBuf.sprintf("{0:d}", astKingBiaoJuCarryTime[i1] );
+			iRet = destBuf.sprintf("{0:d} ", astKingBiaoJuCarryTime[i1] );
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;

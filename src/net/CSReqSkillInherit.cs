@@ -307,7 +307,7 @@ namespace net
 
 			for (int i0 = 0; i0 < iLockSkillCnt; ++i0)
 			{
-				iRet = destBuf.sprintf("{0:d}" , iLockSkillList[i0] );
+				iRet = destBuf.sprintf("{0:d} " , iLockSkillList[i0] );
 
 				if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{

@@ -269,7 +269,7 @@ namespace net
             int i = 0;
             while (i < this.bNpcNum)
             {
-                tdr_error = destBuf.sprintf("{0:d}", new object[] { this.aiNpcID[i] });
+                tdr_error = destBuf.sprintf("{0:d} ", new object[] { this.aiNpcID[i] });
                 if (tdr_error != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return tdr_error;

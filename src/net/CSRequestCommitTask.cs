@@ -267,7 +267,7 @@ namespace net
             }
             for (int i=0; i<this.iSelectNum; ++i)
             {
-                iRet = destBuf.sprintf("{0:d}", this.aiSelectedIndexs[i]);
+                iRet = destBuf.sprintf("{0:d} ", this.aiSelectedIndexs[i]);
                 if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 {
                     return iRet;

@@ -308,7 +308,7 @@ namespace net
             // the last one.
             for (int i0=0; i0< 3; ++i0) {
 
-            _ret = destBuf.sprintf("{0:d}",this.aiPresentList[i0]);
+            _ret = destBuf.sprintf("{0:d} ",this.aiPresentList[i0]);
             if (_ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return _ret;

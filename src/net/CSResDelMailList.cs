@@ -258,7 +258,7 @@ namespace net
 			for (int i = 0; i < this.iDelMailCount; ++i)
 			{
 				
-				errMacrochecon = destBuf.sprintf("{0:d}", this.aDelMailID[i]);
+				errMacrochecon = destBuf.sprintf("{0:d} ", this.aDelMailID[i]);
 				if (TdrError.ErrorType.TDR_NO_ERROR != errMacrochecon)
 				{
 					return errMacrochecon;

@@ -365,7 +365,7 @@ public class CSResGetKingBiaoJuTime : IPackable, IUnpackable, tsf4g_csharp_inter
 
 		for ( byte i1 = 0; i1 < bCarryTimeNum; i1++)
         {
-			iRet = destBuf.sprintf("{0:d}", astCarryTime[i1] );
+			iRet = destBuf.sprintf("{0:d} ", astCarryTime[i1] );
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
@@ -397,7 +397,7 @@ public class CSResGetKingBiaoJuTime : IPackable, IUnpackable, tsf4g_csharp_inter
 
 		for ( byte i2 = 0; i2 < bKingBiaoJuTimeNum; i2++)
         {
-			iRet = destBuf.sprintf("{0:d}", astKingBiaoJuCarryTime[i2] );
+			iRet = destBuf.sprintf("{0:d} ", astKingBiaoJuCarryTime[i2] );
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;

@@ -529,7 +529,7 @@ public class CSResGetTitleList : IPackable, IUnpackable, tsf4g_csharp_interface
 
 			for (int i = 0; i < this.bNewTitleCnt; ++i)
 			{
-				iRet = destBuf.sprintf("{0:d}", this.astNewTitleIDArr[i]); 
+				iRet = destBuf.sprintf("{0:d} ", this.astNewTitleIDArr[i]); 
 				if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					break;

@@ -2444,7 +2444,7 @@ namespace net
 
             for (int i = 0; i < iSkillCnt; i++)
             {
-                ret = destBuf.sprintf("{0:d}", iSkillList[i]);
+                ret = destBuf.sprintf("{0:d} ", iSkillList[i]);
                 if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return ret;

@@ -277,7 +277,7 @@ public class CSResPlayerCityWarCmd : IPackable , IUnpackable , tsf4g_csharp_inte
 		
 		for( int i = 0; i<this.bCnt; i++)
 		{
-			iRet = destBuf.sprintf("{0:d}", this.ullRoleID[i]);
+			iRet = destBuf.sprintf("{0:d} ", this.ullRoleID[i]);
 			if (iRet != ErrorType.TDR_NO_ERROR)
 			{
 				return iRet;	

@@ -477,7 +477,7 @@ namespace net
 
 			for(int i=0; i<iCanAttackCnt; ++i)
 			{
-				iRet = destBuf.sprintf("{0:d}", aiCanCity[i]); 
+				iRet = destBuf.sprintf("{0:d} ", aiCanCity[i]); 
 				if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;

@@ -317,7 +317,7 @@ public class  CSResSkillInherit : IPackable , IUnpackable , tsf4g_csharp_interfa
 		UInt32 i_iSkillList;
 		for (i_iSkillList = 0; i_iSkillList < iSkillCnt; ++i_iSkillList)
 		{
-			error = destBuf.sprintf("{0:d}", iSkillList[i_iSkillList]);
+			error = destBuf.sprintf("{0:d} ", iSkillList[i_iSkillList]);
 			if (TdrError.ErrorType.TDR_NO_ERROR != error)
 			{
 				return error;

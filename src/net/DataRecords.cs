@@ -424,7 +424,7 @@ namespace net
 			}
 			for (int tdr_index80 = 0; tdr_index80 < this.bRecordCnt; tdr_index80++)
 			{
-				tdr_error = destBuf.sprintf("{0:d}", aiNpcNO[tdr_index80]);
+				tdr_error = destBuf.sprintf("{0:d} ", aiNpcNO[tdr_index80]);
 				if (TdrError.ErrorType.TDR_NO_ERROR != tdr_error)
 				{
 					return tdr_error; 

@@ -312,14 +312,14 @@ namespace net
             }
             for(int i = 0; i < wAdoptedHorseNum; i++)
             {
-                ret = destBuf.sprintf("{0:d}", aullAdoptHorseRoleID[i]);
+                ret = destBuf.sprintf("{0:d} ", aullAdoptHorseRoleID[i]);
                 if(ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return ret;
                 }
             }
-            // The array elements are printed back to back. A single separator after the last one
-            // ends the array entry.
+            // Each array element is printed followed by a space. A single separator after the last
+            // one ends the array entry.
             ret = destBuf.sprintf("{0}", separator);
             if(ret != TdrError.ErrorType.TDR_NO_ERROR)
             {

@@ -426,11 +426,11 @@ namespace net
 			{
 				return iRet;
 			}
-			// Ids are printed back to back with no separator between elements. A single separator
+			// Ids are printed one after another, each followed by a space. A single separator
 			// follows the whole array.
 			for (int i = 0; i < this.shBeHelpCount; i++)
 			{
-								iRet = destBuf.sprintf("{0:d}", this.aullHeperRoleID[i]);
+								iRet = destBuf.sprintf("{0:d} ", this.aullHeperRoleID[i]);
 				if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					return iRet;

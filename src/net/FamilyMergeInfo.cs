@@ -430,13 +430,13 @@ public class FamilyMergeInfo: IPackable, IUnpackable, tsf4g_csharp_interface
         }
         for (byte i = 0; i < bInviteMergeNum; i++)
         {
-            iRet = destBuf.sprintf("{0:d}",  aullInviteMergeFamilyGID[i]);
+            iRet = destBuf.sprintf("{0:d} ",  aullInviteMergeFamilyGID[i]);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
         }
-        // Array values are printed inline with no separator between them. A single separator
+        // Array values are printed inline, each followed by a space. A single separator
         // closes the whole list.
         iRet = destBuf.sprintf("{0}", separator);
         if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
@@ -472,7 +472,7 @@ public class FamilyMergeInfo: IPackable, IUnpackable, tsf4g_csharp_interface
         }
         for (byte i = 0; i < bMergedFamilyNum; i++)
         {
-            iRet = destBuf.sprintf("{0:d}",  aullMergedFamilyGID[i]);
+            iRet = destBuf.sprintf("{0:d} ",  aullMergedFamilyGID[i]);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;

@@ -890,14 +890,14 @@ namespace net
                 return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT; 
             }
 
-            // The array header carries the count; the IDs follow with no separator between them,
+            // The array header carries the count; the IDs follow, each followed by a space,
             // then one trailing separator.
             iRet = TdrBufUtil.printArray( ref destBuf, indent, separator, "[aullFamilyGID]", bFamilyNum);
             if ( TdrError.ErrorType.TDR_NO_ERROR != iRet)
                  return iRet;
             for (int i = 0; i < bFamilyNum; ++i)
             {
-            iRet = destBuf.sprintf("{0:d}", aullFamilyGID[i]);
+            iRet = destBuf.sprintf("{0:d} ", aullFamilyGID[i]);
             if ( TdrError.ErrorType.TDR_NO_ERROR != iRet )
                  return iRet;
             }

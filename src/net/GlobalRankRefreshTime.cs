@@ -202,7 +202,7 @@ namespace net {
 			
 			for(int i = 0; i < this.bCnt; ++i)
 			{
-				_error = destBuf.sprintf("{0:d}", this.aiRankType[i]);
+				_error = destBuf.sprintf("{0:d} ", this.aiRankType[i]);
 				if(_error != TdrError.ErrorType.TDR_NO_ERROR) { return _error;}
 			}
 			_error = destBuf.sprintf("{0}", separator);
@@ -217,7 +217,7 @@ namespace net {
 			
 			for(int i = 0; i < this.bCnt; ++i)
 			{
-				_error = destBuf.sprintf("{0:d}", this.aiRankRefreshTime[i]);
+				_error = destBuf.sprintf("{0:d} ", this.aiRankRefreshTime[i]);
 				if(_error != TdrError.ErrorType.TDR_NO_ERROR) { return _error;}
 			}
 			_error = destBuf.sprintf("{0}", separator);

@@ -587,7 +587,7 @@ namespace net
                         for (int i = 0; i < nWeekTopCount; ++i)
                         {
 
-                                ret = destBuf.sprintf("{0:d}", aiWeekTopRongYu[i]);
+                                ret = destBuf.sprintf("{0:d} ", aiWeekTopRongYu[i]);
                                 if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                                 {
                                         return ret;

@@ -442,11 +442,11 @@ namespace net
 				return ret;
 			}
 
-			// Each used byte is printed in decimal with nothing between bytes. One separator
+			// Each used byte is printed in decimal, followed by a space. One separator
 			// follows the whole array.
 			for ( int i = 0; i < iUserBuffLen; i++ )
 			{
-				ret = destBuf.sprintf("{0:d}",szUserBuff[i]);
+				ret = destBuf.sprintf("{0:d} ",szUserBuff[i]);
 				if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
 				{
 					return ret;

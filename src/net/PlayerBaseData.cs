@@ -213,7 +213,7 @@ namespace net
 				return iRet;
 			}
 			for (int i = 0; i < this.bAwardNum; i++) {
-				iRet = destBuf.sprintf ("{0:d}", this.abAwardCountryID [i]);
+				iRet = destBuf.sprintf ("{0:d} ", this.abAwardCountryID [i]);
 				if (iRet != TdrError.ErrorType.TDR_NO_ERROR) {
 					return iRet;
 				}

@@ -468,7 +468,7 @@ namespace net {
             }
             for (int i0=0; i0< bAccessIPCnt; ++i0)
             {
-                ret = destBuf.sprintf("{0:d}", aAccessIPList[i0]);
+                ret = destBuf.sprintf("{0:d} ", aAccessIPList[i0]);
                 if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return ret;
@@ -492,7 +492,7 @@ namespace net {
             }
             for (int i0=0; i0< bAccessIPCnt; ++i0)
             {
-                ret = destBuf.sprintf("{0:d}", aAccessPortList[i0]);
+                ret = destBuf.sprintf("{0:d} ", aAccessPortList[i0]);
                 if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return ret;

@@ -489,7 +489,7 @@ namespace net{
           // array line.
           for(Int32 i = 0; i < bCnt; ++i)
           {
-              ret = destBuf.sprintf("{0:d}", ullFamilyList[i]);
+              ret = destBuf.sprintf("{0:d} ", ullFamilyList[i]);
           if (TdrError.ErrorType.TDR_NO_ERROR != ret)
           {
              return ret;
@@ -954,7 +954,7 @@ namespace net{
           }
           for(Int32 i = 0; i < bCnt; ++i)
           {
-              ret = destBuf.sprintf("{0:d}", ullFamilyList[i]);
+              ret = destBuf.sprintf("{0:d} ", ullFamilyList[i]);
           if (TdrError.ErrorType.TDR_NO_ERROR != ret)
           {
              return ret;

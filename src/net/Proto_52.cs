@@ -243,7 +243,7 @@ namespace net
             }
             for (int i = 0; i < bFamilyNum; i++)
             {
-                iRet = destBuf.sprintf("{0:d}", aullFamilyGID[i]);
+                iRet = destBuf.sprintf("{0:d} ", aullFamilyGID[i]);
                 if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 {
                     return iRet;
@@ -939,7 +939,7 @@ namespace net
             }
             for (int i = 0; i < bTypeNum; i++)
             {
-                iRet = destBuf.sprintf("{0:d}", abTypeID[i]);
+                iRet = destBuf.sprintf("{0:d} ", abTypeID[i]);
                 if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 {
                     return iRet;

@@ -604,7 +604,7 @@ namespace net
 				error_type = error_type1;
 				return error_type;
 			}
-			// Writes the array header, then both values with no separator between them, then one
+			// Writes the array header, then both values, each followed by a space, then one
 			// separator to end the row.
 			error_type1 = TdrBufUtil.printArray(ref destBuf, indent, separator, "[aRecordNumList]", (long)2);
 			if (error_type1 != TdrError.ErrorType.TDR_NO_ERROR)
@@ -614,7 +614,7 @@ namespace net
 			}
 			for (int i = 0; i < 2; i++)
 			{
-				error_type1 = destBuf.sprintf("{0:d}", new object[] { this.aRecordNumList[i] });
+				error_type1 = destBuf.sprintf("{0:d} ", new object[] { this.aRecordNumList[i] });
 				if (error_type1 != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					error_type = error_type1;

@@ -502,7 +502,7 @@ namespace net
             }
             for( int i1 = 0; i1 < shHistoryBranchTaskNum; ++i1)
             {
-                _ret = destBuf.sprintf("{0:d}", aiHistoryBranchTask[i1]);
+                _ret = destBuf.sprintf("{0:d} ", aiHistoryBranchTask[i1]);
                 if( TdrError.ErrorType.TDR_NO_ERROR != _ret )
                 {
                     return _ret;

@@ -1260,7 +1260,7 @@ namespace net
 
         for (int i1 = 0; i1 < iSkillCnt; i1++)
         {
-            ret = destBuf.sprintf("{0:d}", iSkillList[i1]);
+            ret = destBuf.sprintf("{0:d} ", iSkillList[i1]);
             if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
             {
                 return ret;

@@ -414,7 +414,7 @@ namespace net
             }
             for (int i = 0; i < iTeamCount; i++)
             {
-                iRet = destBuf.sprintf("{0:d}", aullTeamGID[i]);
+                iRet = destBuf.sprintf("{0:d} ", aullTeamGID[i]);
                 if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 {
                     return iRet;

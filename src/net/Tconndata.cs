@@ -918,7 +918,7 @@ namespace net
 			
 			for (int i = 0; i < bLegionNum; i++)
 			{
-				ret = destBuf.sprintf("{0:d}", aullLegionGID[i]);
+				ret = destBuf.sprintf("{0:d} ", aullLegionGID[i]);
 				if (ErrorType.TDR_NO_ERROR != ret)
 				{
 					return ret;

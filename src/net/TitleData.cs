@@ -514,7 +514,7 @@ namespace net
             }
             for (int k = 0; k < this.bNewTitleCnt; k++)
             {
-                eType = destBuf.sprintf("{0:d}", new object[] { this.astNewTitleIDArr[k] });
+                eType = destBuf.sprintf("{0:d} ", new object[] { this.astNewTitleIDArr[k] });
                 if (TdrError.ErrorType.TDR_NO_ERROR != eType)
                 {
                     return eType;

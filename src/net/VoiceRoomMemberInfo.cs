@@ -520,7 +520,7 @@ namespace net
             }
             for (int i=0; i<bAccessIPCnt; ++i)
             {
-                ret = destBuf.sprintf("{0:d}",aAccessIPList[i]);
+                ret = destBuf.sprintf("{0:d} ",aAccessIPList[i]);
                 if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return ret;
@@ -540,7 +540,7 @@ namespace net
             }
             for (int i=0; i<bAccessIPCnt; ++i)
             {
-                ret = destBuf.sprintf("{0:d}",aAccessPortList[i]);
+                ret = destBuf.sprintf("{0:d} ",aAccessPortList[i]);
                 if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return ret;

@@ -625,7 +625,7 @@ namespace net {
       }
 
       for (int pos0 = 0; pos0 < this.iRechargeTotalDay; pos0++) {
-        ret = destBuf.sprintf("{0:d}", this.aiRechargeValue[pos0]);
+        ret = destBuf.sprintf("{0:d} ", this.aiRechargeValue[pos0]);
         if (TdrError.ErrorType.TDR_NO_ERROR != ret) {
           return ret;
         }
@@ -668,7 +668,7 @@ namespace net {
       }
 
       for (int pos0 = 0; pos0 < this.iNewRechargeTotalDay; pos0++) {
-        ret = destBuf.sprintf("{0:d}", this.aiNewRechargeValue[pos0]);
+        ret = destBuf.sprintf("{0:d} ", this.aiNewRechargeValue[pos0]);
         if (TdrError.ErrorType.TDR_NO_ERROR != ret) {
           return ret;
         }

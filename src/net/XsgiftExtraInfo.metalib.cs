@@ -729,7 +729,7 @@ public class XsgiftExtraInfo : IPackable, IUnpackable, tsf4g_csharp_interface
 
         for (int indexiRechargeValue=0; indexiRechargeValue<iRechargeTotalDay; indexiRechargeValue++)
         {
-            ret = destBuf.sprintf("{0:d}", (int)aiRechargeValue[indexiRechargeValue]);
+            ret = destBuf.sprintf("{0:d} ", (int)aiRechargeValue[indexiRechargeValue]);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
@@ -781,7 +781,7 @@ public class XsgiftExtraInfo : IPackable, IUnpackable, tsf4g_csharp_interface
 
         for (int indexiNewRechargeValue=0; indexiNewRechargeValue<iNewRechargeTotalDay; indexiNewRechargeValue++)
         {
-            ret = destBuf.sprintf("{0:d}", (int)aiNewRechargeValue[indexiNewRechargeValue]);
+            ret = destBuf.sprintf("{0:d} ", (int)aiNewRechargeValue[indexiNewRechargeValue]);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;

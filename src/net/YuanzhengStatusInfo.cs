@@ -397,7 +397,7 @@ public class YuanzhengStatusInfo :  IPackable, IUnpackable, tsf4g_csharp_interfa
 					
 						
 						
-			iRet = destBuf.sprintf("{0:d}", astList[i0]);
+			iRet = destBuf.sprintf("{0:d} ", astList[i0]);
 
 			if( iRet != TdrError.ErrorType.TDR_NO_ERROR)
 			{

@@ -611,7 +611,7 @@ namespace net
 			}
 			for (int i = 0; i < this.iCount; ++i)
 			{
-				iRet = destBuf.sprintf("{0:d}", this.aullFamilyGIDArr[i]);
+				iRet = destBuf.sprintf("{0:d} ", this.aullFamilyGIDArr[i]);
 				if(TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;

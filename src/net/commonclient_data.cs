@@ -271,7 +271,7 @@ namespace net
             }
             for (int i = 0;i<iNum;i++)
             {
-                ret = destBuf.sprintf("{0:d}", aiGuideID[i]);
+                ret = destBuf.sprintf("{0:d} ", aiGuideID[i]);
                 if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return ret;

@@ -1071,7 +1071,7 @@ namespace net
 			
 			for ( int i1 = 0; i1 < nFamilyCount; ++i1 )
 			{
-				iRet = destBuf.sprintf("{0:d}", anFamilyIndex[i1]); 
+				iRet = destBuf.sprintf("{0:d} ", anFamilyIndex[i1]); 
 				if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					return iRet;

@@ -740,7 +740,7 @@ public class CSResBreedXueWen: IPackable, IUnpackable, tsf4g_csharp_interface
 
 		for (uint i0=0; i0<(uint)(bBaoJiNum); ++i0)
 		{
-		iRet = destBuf.sprintf("{0:d}", aiBaoJiAttr[i0]);
+		iRet = destBuf.sprintf("{0:d} ", aiBaoJiAttr[i0]);
 		if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 		{
 			return iRet;

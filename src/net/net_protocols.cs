@@ -860,7 +860,7 @@ namespace net
                     return iRet;
                 for(int __i=0;__i < bAccessIPCnt;++__i)
                 {
-                    iRet=destBuf.sprintf("{0:d}",aAccessIPList[__i]);
+                    iRet=destBuf.sprintf("{0:d} ",aAccessIPList[__i]);
                     if(TdrError.ErrorType.TDR_NO_ERROR!=iRet)
                         return iRet;
 
@@ -881,7 +881,7 @@ namespace net
                     return iRet;
                 for(int __i=0;__i < bAccessIPCnt;++__i)
                 {
-                    iRet=destBuf.sprintf("{0:d}",aAccessPortList[__i]);
+                    iRet=destBuf.sprintf("{0:d} ",aAccessPortList[__i]);
                     if(TdrError.ErrorType.TDR_NO_ERROR!=iRet)
                         return iRet;
 
