@@ -232,15 +232,24 @@ namespace Game.Tests
             Close(UIID.UIID_HeroRevive);
         }
 
-        /// <summary>Another player's data from the server opens the view of that player with the name.</summary>
+        /// <summary>
+        /// Another player's data from the server opens the view of that player with the name and level, also when
+        /// the weapon the player holds is not in this client's equipment table.
+        /// </summary>
         [Fact]
         public void LookingAtAnotherPlayerShowsTheServersData()
         {
             InGame.Enter();
-            InGame.Deliver(EnmCmdID.CS_RES_LOOK_OTHER_PLAYER, body => body.stCSResLookOtherPlayer.szRolename = StringUtility.StringToUTF8Bytes("Other"));
+            InGame.Deliver(EnmCmdID.CS_RES_LOOK_OTHER_PLAYER, body =>
+            {
+                body.stCSResLookOtherPlayer.szRolename = StringUtility.StringToUTF8Bytes("Other");
+                body.stCSResLookOtherPlayer.bLevel = 30;
+                body.stCSResLookOtherPlayer.iWeaponNO = 20009;
+            });
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_WatchOtherPlayerUI) != null);
             WatchOtherPlayer other = UI.GetUI(UIID.UIID_WatchOtherPlayerUI).GetComponentInChildren<WatchOtherPlayer>();
             Assert.Equal("Other", other.m_textPlayerName.text);
+            Assert.Equal("30", other.m_textLevel.text);
             Close(UIID.UIID_WatchOtherPlayerUI);
         }
 

@@ -415,7 +415,7 @@ namespace Game.Tests
                 for (int i = 0; i < bag.bCnt; i++)
                 {
                     bag.astExcInfo[i].iSeq = 7 + i;
-                    bag.astExcInfo[i].iPlayerLeftCnt = 1;
+                    bag.astExcInfo[i].iPlayerLeftCnt = i == 0 ? -1 : 1; // the first offer has no limit
                     bag.astExcInfo[i].bSrcItemCount = 1;
                     bag.astExcInfo[i].astSrcItemList[0].iItemNo = 10003;
                     bag.astExcInfo[i].astSrcItemList[0].iItemNum = 1 + 4 * i;
@@ -435,6 +435,10 @@ namespace Game.Tests
             Press(page.itemRoot.transform.GetChild(0).GetComponent<TjbdItem>().btnExchange);
             Assert.Equal(7, Next(EnmCmdID.CS_REQ_TJBD_EXCHANGE_ITEM, before).stBody.stCSReqTjbdExchangeItem.iSeq);
             Assert.Equal(before + 1, InGame.Sent(EnmCmdID.CS_REQ_TJBD_EXCHANGE_ITEM).Count);
+            // The server's reply keeps it unlimited, and the player still has materials: it can be exchanged again.
+            InGame.Deliver(EnmCmdID.CS_RES_TJBD_EXCHANGE_ITEM, body => { body.stCSResTjbdExchangeItem.iSeq = 7; body.stCSResTjbdExchangeItem.iPlayerLeftCnt = -1; });
+            Press(page.itemRoot.transform.GetChild(0).GetComponent<TjbdItem>().btnExchange);
+            Assert.Equal(7, Next(EnmCmdID.CS_REQ_TJBD_EXCHANGE_ITEM, before + 1).stBody.stCSReqTjbdExchangeItem.iSeq);
             Assert.True(InGame.Click("FuliPanel(Clone)/CloseButton"));
         }
     }

@@ -113,7 +113,23 @@ namespace Game.Tests
             Assert.Equal(asked, InGame.Sent(EnmCmdID.CS_REQ_GET_MALL_ITEM_PRICE).Count);
             Click("WorldMap(Clone)/Pieces/Map2");
             InGame.Next(EnmCmdID.CS_REQ_GET_MALL_ITEM_PRICE, asked);
-            Close(UIID.UIID_WorldMapUI);
+            Close(UIID.UIID_WorldMapUI, UIID.UIID_MapUI);
+
+            // In the city war's field (dungeon 0x10) the world map only walks the hero there: no scroll is asked.
+            ISceneMgr scenes = GameKernel.Get<ISceneMgr>(EServiceType.SceneMgr);
+            int home = scenes.GetSceneCountryID();
+            CityWarMsgSender.RequestEnterCityWar(1);
+            InGame.RunUntil(() => GameKernel.Get<IDungeonManager>(EServiceType.DungeonManager).GetDungeonID() == 0x10 && InGame.InWorld());
+            Click("Image_BG");
+            Click("WorldMapButton");
+            Opened<WorldMap>(UIID.UIID_WorldMapUI);
+            asked = InGame.Sent(EnmCmdID.CS_REQ_GET_MALL_ITEM_PRICE).Count;
+            Click("WorldMap(Clone)/Pieces/Map2");
+            Engine.Step();
+            Assert.Equal(asked, InGame.Sent(EnmCmdID.CS_REQ_GET_MALL_ITEM_PRICE).Count);
+            Close(UIID.UIID_WorldMapUI, UIID.UIID_MapUI);
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_CHANGE_MAP, body => { body.stCSNotifyChangeMap.dwMapStaticID = 1; body.stCSNotifyChangeMap.iCountryID = home; });
+            InGame.RunUntil(() => GameKernel.Get<IDungeonManager>(EServiceType.DungeonManager).GetDungeonID() == 0 && InGame.InWorld());
         }
 
         /// <summary>The voice bar's room list asks the server for the room picked (the second: family, 2).</summary>

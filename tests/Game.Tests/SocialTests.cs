@@ -257,7 +257,7 @@ namespace Game.Tests
             ClickMenu("Button_Friend");
             Opened<FriendUI>(UIID.UIID_FriendUI);
             Click("EmailToggle");
-            InGame.Deliver(EnmCmdID.CS_RES_GET_MAIL_LIST, body =>
+            System.Action<CSMsgBody> mailList = body =>
             {
                 body.stCSResGetMailList.iMailCount = 2;
                 for (int i = 0; i < 2; i++)
@@ -269,9 +269,14 @@ namespace Game.Tests
                     mail.stMailTempInfo.title = Bytes("Mail " + (i + 1));
                     mail.stMailTempInfo.content = Bytes("Text " + (i + 1));
                 }
-            });
+            };
+            InGame.Deliver(EnmCmdID.CS_RES_GET_MAIL_LIST, mailList);
+            // A later refresh of the same list replaces the rows.
+            InGame.Deliver(EnmCmdID.CS_RES_GET_MAIL_LIST, mailList);
+            Engine.Step();
             MailSnapShot[] rows = GameObject.Find("MailRoot").GetComponentsInChildren<MailSnapShot>();
             Assert.Equal(new[] { "Mail 1", "Mail 2" }, rows.Select(r => r.m_TitleText.text).Take(2));
+            Assert.Single(rows, r => r.m_TitleText.text == "Mail 2");
             int reads = InGame.Sent(EnmCmdID.CS_REQ_READ_MAIL).Count;
             ExecuteClick(rows[1].gameObject);
             MailDetail detail = Opened<MailDetail>(UIID.UIID_MailDetail_UI);
@@ -535,6 +540,9 @@ namespace Game.Tests
                 Click("ReadyEngageButton");
                 Assert.Equal((byte)EnmEngageConfirmReadyOpType.ENM_ENGAGE_CONFIRM_READY,
                     InGame.Next(EnmCmdID.CS_REQ_CONFIRM_ENGAGE_READY, readies).stBody.stCSReqConfirmEngageReady.bOpType);
+                int cancels = InGame.Sent(EnmCmdID.CS_REQ_CANCEL_ENGAGE).Count;
+                Click("CancelEngageButton");
+                Assert.Equal(9951u, InGame.Next(EnmCmdID.CS_REQ_CANCEL_ENGAGE, cancels).stBody.stCSReqCancelEngage.ullOtherRoleID);
             }
             finally
             {
