@@ -69,6 +69,7 @@ public class EquipCompareTips
         }
         
         bool res = false;
+        int index = 0;
         //判断身上还有没有该装备，没有的话说明身上该部位没有装备，将该道具加入tips显示中
         //显示时，要统一为"+"属性值
         if (bodyEquip == null)
@@ -110,7 +111,6 @@ public class EquipCompareTips
                 attrValue.Add(info.iValue);
             }
 
-            int index = 0;
             // arrrtId and attrValue are always appended in pairs, so index i refers to the same
             // attribute in both lists.
             for (int i = 0; i < arrrtId.Count && i < attrValue.Count; i++)
@@ -198,11 +198,6 @@ public class EquipCompareTips
                 index++;
             }
 
-            for (int i = index; AttrItemGroup != null && i < AttrItemGroup.childCount; i++)
-            {
-                AttrItemGroup.GetChild(i).gameObject.SetActive(false);
-            }
-
             // This branch reports true even when every value was zero and no row was written.
             res = true;
         }
@@ -243,7 +238,6 @@ public class EquipCompareTips
             }
 
             //统一2边字典的key集合
-            int index = 0;
             // Each side gets the other's missing ids at 0, so an attribute present on only one
             // item shows as a full gain or a full loss. Both key lists are snapshotted before
             // adding because a Dictionary cannot be modified while its Keys are enumerated.
@@ -393,11 +387,12 @@ public class EquipCompareTips
                 res = true;
                 index++;
             }  
+        }
 
-            for (int i = index; AttrItemGroup != null && i < AttrItemGroup.childCount; i++)
-            {
-                AttrItemGroup.GetChild(i).gameObject.SetActive(false);
-            }
+        // Reused rows beyond the count written in either branch are hidden.
+        for (int i = index; AttrItemGroup != null && i < AttrItemGroup.childCount; i++)
+        {
+            AttrItemGroup.GetChild(i).gameObject.SetActive(false);
         }
 
         return res;

@@ -431,14 +431,7 @@ public class EquipSoulAttrDescInfo
             // root is shrunk by 24 so the tier block closes up.
             if (attrKeys[i] == 0 || attrValues[i] == 0)
             {
-                LayoutElement layout = Soul4SuitList[i].AttrRoot.GetComponent<LayoutElement>();
-
-                if (layout != null && Soul4SuitList[i].AttrName.transform.parent.gameObject.activeSelf)
-                {
-                    layout.minHeight -= 24;
-                }
-
-                Soul4SuitList[i].AttrName.transform.parent.gameObject.SetActive(false);
+                HideSuitRow(Soul4SuitList[i]);
             }
             else if (GamePropsTipsHepler.GetAttrValue(attrPairInfo, attrPairInfo.Length, ref i, ref attrKey, ref attrValue, true))
             {
@@ -468,14 +461,7 @@ public class EquipSoulAttrDescInfo
 
             if (attrKeys[i] == 0 || attrValues[i] == 0)
             {
-                LayoutElement layout = Soul8SuitList[i].AttrRoot.GetComponent<LayoutElement>();
-
-                if (layout != null && Soul8SuitList[i].AttrName.transform.parent.gameObject.activeSelf)
-                {
-                    layout.minHeight -= 24;
-                }
-
-                Soul8SuitList[i].AttrName.transform.parent.gameObject.SetActive(false);
+                HideSuitRow(Soul8SuitList[i]);
             }
             else if (GamePropsTipsHepler.GetAttrValue(attrPairInfo, attrPairInfo.Length, ref i, ref attrKey, ref attrValue, true))
             {
@@ -504,14 +490,7 @@ public class EquipSoulAttrDescInfo
 
             if (attrKeys[i] == 0 || attrValues[i] == 0)
             {
-                LayoutElement layout = Soul10SuitList[i].AttrRoot.GetComponent<LayoutElement>();
-
-                if (layout != null && Soul10SuitList[i].AttrName.transform.parent.gameObject.activeSelf)
-                {
-                    layout.minHeight -= 24;
-                }
-
-                Soul10SuitList[i].AttrName.transform.parent.gameObject.SetActive(false);
+                HideSuitRow(Soul10SuitList[i]);
             }
             else
             {
@@ -530,6 +509,17 @@ public class EquipSoulAttrDescInfo
                 }
             }
         }
+    }
+
+    private static void HideSuitRow(AttrItem item)
+    {
+        LayoutElement layout = item.AttrRoot.GetComponent<LayoutElement>();
+        GameObject row = item.AttrName.transform.parent.gameObject;
+        if (layout != null && row.activeSelf)
+        {
+            layout.minHeight -= 24;
+        }
+        row.SetActive(false);
     }
 
     private static void ShowSuitRow(AttrItem item)

@@ -152,7 +152,6 @@ public class LightEffectControl : MonoBehaviour
                         if (effectObj != null)
                         {
                             GameObject.Destroy(effectObj);
-                            effectObj = null;
                         }
                         effectObj = GameObject.Instantiate(go) as GameObject;
                         if (effectObj != null)

@@ -879,14 +879,7 @@ public class NewGuideTrigger : MonoBehaviour
     {
         if (m_goGuideMaskUI != null)
         {
-            // Moves the target that was reparented under the mask back to where it was.
-            if (m_maskedTarget != null)
-            {
-                m_maskedTarget.SetParent(m_oriParent);
-                m_maskedTarget.SetSiblingIndex(m_oriSiblingIndex);
-                m_maskedTarget.localPosition = m_oriLocalPos;
-                m_maskedTarget = null;
-            }
+            RestoreMaskedTarget();
             Singleton<UISys>.Instance.DestroyUI(UIID.UIID_NewGuideMask);
             m_goGuideMaskUI = null;
 
@@ -911,11 +904,7 @@ public class NewGuideTrigger : MonoBehaviour
             m_info = null;
         }
         m_bGuiding = false;
-        if (m_autoTimeEnumerator != null)
-        {
-            GameKernel.StopMonoCoroutine(m_autoTimeEnumerator);
-            m_autoTimeEnumerator = null;
-        }
+        StopAutoTimeFinish();
 
         m_dynamicPath = string.Empty;
         if (m_delayStartEnumerator == null)
@@ -933,13 +922,7 @@ public class NewGuideTrigger : MonoBehaviour
     {
         if (m_goGuideMaskUI != null)
         {
-            if (m_maskedTarget != null)
-            {
-                m_maskedTarget.SetParent(m_oriParent);
-                m_maskedTarget.SetSiblingIndex(m_oriSiblingIndex);
-                m_maskedTarget.localPosition = m_oriLocalPos;
-                m_maskedTarget = null;
-            }
+            RestoreMaskedTarget();
             Singleton<UISys>.Instance.DestroyUI(UIID.UIID_NewGuideMask);
             m_goGuideMaskUI = null;
         }
@@ -963,13 +946,30 @@ public class NewGuideTrigger : MonoBehaviour
             m_info = null;
         }
         m_bGuiding = false;
+        StopAutoTimeFinish();
+
+        m_dynamicPath = string.Empty;
+    }
+
+    /// <summary>Moves the target that was reparented under the mask back to where it was.</summary>
+    private void RestoreMaskedTarget()
+    {
+        if (m_maskedTarget != null)
+        {
+            m_maskedTarget.SetParent(m_oriParent);
+            m_maskedTarget.SetSiblingIndex(m_oriSiblingIndex);
+            m_maskedTarget.localPosition = m_oriLocalPos;
+            m_maskedTarget = null;
+        }
+    }
+
+    private void StopAutoTimeFinish()
+    {
         if (m_autoTimeEnumerator != null)
         {
             GameKernel.StopMonoCoroutine(m_autoTimeEnumerator);
             m_autoTimeEnumerator = null;
         }
-
-        m_dynamicPath = string.Empty;
     }
 
     /// <summary>

@@ -56,7 +56,6 @@ public class UIFlyParticle : MonoBehaviour
     private Sequence m_mySequence;
     private float duaration = 0.8f;
     private bool bStart = false;
-    private float startTime;
     private Vector3 vecSpeed1 = new Vector3(1, 0, 0);
     private Vector3 vecSpeed2 = new Vector3(0, -1, 0);
     private Vector3 vecSpeed3 = new Vector3(-1, 0, 0);
@@ -173,7 +172,6 @@ public class UIFlyParticle : MonoBehaviour
     void Move()
     {
         bStart = true;
-        startTime = Time.time;
         // Moving onto the anchor and adding the pivot offset puts the object at the anchor's
         // centre, which SetPos treats as the centre of the rectangle.
         transform.position = anchorPos.position;
@@ -234,28 +232,24 @@ public class UIFlyParticle : MonoBehaviour
         if (transform.localPosition.x - points[1].x > 0.1f && ds == DrawState.state1 )
         {
             transform.localPosition = points[1];
-            startTime = Time.time;
             vecSpeed = vecSpeed2 * speed;
             ds = DrawState.state2;
         }
         else if (transform.localPosition.y - points[2].y < 0.1f && ds == DrawState.state2 )
         {
             transform.localPosition = points[2];
-            startTime = Time.time;
             vecSpeed = vecSpeed3 * speed;
             ds = DrawState.state3;
         }
         else if (transform.localPosition.x - points[3].x < 0.1f && ds == DrawState.state3)
         {
             transform.localPosition = points[3];
-            startTime = Time.time;
             vecSpeed = vecSpeed4 * speed;
             ds = DrawState.state4;
         }
         else if (transform.localPosition.y - points[0].y > 0.1f && ds == DrawState.state4)
         {
             transform.localPosition = points[0];
-            startTime = Time.time;
             vecSpeed = vecSpeed1 * speed;
             ds = DrawState.state1;
         }

@@ -35,9 +35,9 @@ public class YLDragUI : MonoBehaviour,IDragHandler, IBeginDragHandler, IEndDragH
             int iMaxHeight = Screen.currentResolution.height > 640 ? 640 : Screen.currentResolution.height;
             // Example: width 1136, panel 400, show 100 gives a max X of 668, whatever the start X.
             m_fLimitMaxX = (iMaxWidth + moveRect.sizeDelta.x) / 2 - m_iMaxShowX;
-            m_fLimitMinX = -((iMaxWidth + moveRect.sizeDelta.x) / 2 - m_iMaxShowX);
+            m_fLimitMinX = -m_fLimitMaxX;
             m_fLimitMaxY = (iMaxHeight + moveRect.sizeDelta.y) / 2 - m_iMaxShowY;
-            m_fLimitMinY = -((iMaxHeight + moveRect.sizeDelta.y) / 2 - m_iMaxShowY);
+            m_fLimitMinY = -m_fLimitMaxY;
         }
 
         IUISys iuiSys = (IUISys)CyteTia.Framework.GameKernel.Get(EServiceType.UISys);

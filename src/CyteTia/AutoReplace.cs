@@ -14,7 +14,7 @@ namespace CyteTia
         private bool m_HasOriPosition;
         void Start()
         {
-            m_OriPosition = GetOriPosition();
+            GetOriPosition();
         }
 
         private Vector3 GetOriPosition()

@@ -527,12 +527,12 @@ namespace CyteTia
         }
 
 
-        private void _DisableJoinButton()
+        private void _SetJoinButtonEnabled(bool bEnabled)
         {
             // Turning the Button component off blocks clicks, but the visible grey comes from the
             // image tint.
-            m_JoinButton.enabled = false;
-            (GameKernel.Get(EServiceType.UISys) as IUISys).SetImageGrey(m_JoinButton.GetComponent<Image>(), true);
+            m_JoinButton.enabled = bEnabled;
+            (GameKernel.Get(EServiceType.UISys) as IUISys).SetImageGrey(m_JoinButton.GetComponent<Image>(), !bEnabled);
         }
 
         private void _DisableCountdown()
@@ -558,15 +558,14 @@ namespace CyteTia
                 {
                     case CountryConvey.JoinButtonState.JOIN_ENABLE:
                         text.text = "參  與";
-                        m_JoinButton.enabled = true;
-                        (GameKernel.Get(EServiceType.UISys) as IUISys).SetImageGrey(m_JoinButton.GetComponent<Image>(), false);
+                        _SetJoinButtonEnabled(true);
                         break;
                     case CountryConvey.JoinButtonState.JOIN_DISABLE:
                     case CountryConvey.JoinButtonState.INSURE_ENBALE:
                     case CountryConvey.JoinButtonState.TRANSFER_ENBALE:
                     case CountryConvey.JoinButtonState.TRANSFER_DISABLE:
                         text.text = "參  與";
-                        _DisableJoinButton();
+                        _SetJoinButtonEnabled(false);
                         break;
                 }
                 m_eJoinButtonState = m_CountryConvey.GetJoinButtonState();

@@ -228,11 +228,6 @@ namespace CyteTia
 
             FadeOutPanel(1f, m_FadeInTime);
             CurrencyDefine item = GetCurrency((byte)moneyType);
-            if (item == null)
-            {
-                OnAminComplete();
-                return;
-            }
             if (item != null)
             {
                 // When the currency neither scales its icon nor shows text, the tip ends at once
@@ -264,6 +259,10 @@ namespace CyteTia
                    
                 }
                
+            }
+            else
+            {
+                OnAminComplete();
             }
            
         }

@@ -406,16 +406,8 @@ namespace CyteTia
             m_LastSkeletonType = m_SkeletonType;
             if (bSameSkeleton)
             {
-                if (tempactor == null)
-                {
-                    CyteTia.Debug.Error("Actor has not been created.");
-                }
-                else
-                {
-                    baseRole = tempactor.m_GameObject;
-                    ShowCharacter(roledata);
-
-                }
+                baseRole = tempactor.m_GameObject;
+                ShowCharacter(roledata);
             }
             else
             {

@@ -535,11 +535,6 @@ namespace CyteTia
 
         void _OnPropsChange(EnmBagType bag, int iGrid)
         {
-            // Both flags are reset before the rebuild so that InitWith can recompute them from the
-            // current bag. Otherwise a material that is no longer missing would keep the row
-            // blocked.
-            canExchange = true;
-            m_itemIdLack = 0;
             _UpdateItemNum();         
         }
 

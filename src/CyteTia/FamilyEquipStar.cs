@@ -34,13 +34,9 @@ namespace CyteTia
             {
                 FamilySys.eventFamilyStarInfoUpdate += OnFamilyInfoUpdate;
             }
-            // The flag is set before the coroutine starts so that an info update during the same
-            // frame does not start a second restore pass.
-            if (!m_isShowing)
-            {
-                m_isShowing = true;
-                StartCoroutine(OnShowSelectedEquip());
-            }
+            // OnFamilyInfoUpdate sets the flag before the coroutine starts, so that an info update
+            // during the same frame does not start a second restore pass.
+            OnFamilyInfoUpdate();
         }
 
         /// <summary>

@@ -457,9 +457,8 @@ namespace CyteTia
 
             if (m_InputText.text == string.Empty)
             {
-                m_PageNo = 0;
-                m_IsShowSearchList = false;
-                OnClickPre();
+                // Same as pressing search with an empty query: back to page 0 of the full list.
+                OnClickSearch();
             }
 
         }

@@ -310,8 +310,7 @@ namespace CyteTia
                     {
                         continue;
                     }
-                    if (m_memNewTitle[i].text == string.Empty ||
-                        m_memNewTitle[j].text == string.Empty)
+                    if (m_memNewTitle[j].text == string.Empty)
                     {
                         textMan.ShowGameText(ENMGameTextID.THE_GAME_800015);
                         return false;

@@ -406,16 +406,12 @@ namespace CyteTia
 
             DisableOcclusionMaterial();
 
-            // The renderer that is actually shown is restored; when mounted the body is restored too.
+            // The body is always restored; when mounted the ride is restored first.
             if (bIsMounted)
             {
                 ResetRideMaterial();
-                ResetBodyMaterial();
             }
-            else
-            {
-                ResetBodyMaterial();
-            }
+            ResetBodyMaterial();
 
             ResetWeaponMaterials();
 

@@ -1134,7 +1134,8 @@ namespace CyteTia
         /// </summary>
         public void _OnUpdateSingeRideInfo(RideInfo rideInfo)
         {
-            if (_GetSelectedRideInfo() != null && rideInfo.ullRideGID == _GetSelectedRideInfo().ullRideGID)
+            RideInfo selected = _GetSelectedRideInfo();
+            if (selected != null && rideInfo.ullRideGID == selected.ullRideGID)
             {
                 m_RideSubPanellist[m_iCurSubpannelIdx].UpdateSubPanel(rideInfo);
             }

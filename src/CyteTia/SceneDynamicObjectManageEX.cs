@@ -569,11 +569,8 @@ namespace CyteTia
                 m_loadFlag = eLoadFlag.PROCESSING;
                 if (m_bMeshDataDestroyed && m_SceneObj != null)
                 {
-                    if (m_SceneObj != null)
-                    {
-                        m_SceneObj.SetActive(true);
-                        ReferenceIndex(true);
-                    }
+                    m_SceneObj.SetActive(true);
+                    ReferenceIndex(true);
                     m_loadFlag = eLoadFlag.FINISH;
                     if (bPreload)
                     {

@@ -133,6 +133,12 @@ namespace CyteTia
             this._AcquireHeroCountryID();
         }
 
+        // 0 and 10 are accepted for any country; other values must equal the requested country.
+        private static bool _MatchesDstCountry(TeleporterInfo info, int nDstCountryID)
+        {
+            return (info.m_nDstCountryID == 0) || (info.m_nDstCountryID == 10) || (info.m_nDstCountryID == nDstCountryID);
+        }
+
         /// <summary>
         /// Depth-first backward search from the destination map toward the source map. The result
         /// maps step index to teleporter ID, ordered from source to destination. For example, the
@@ -169,7 +175,7 @@ namespace CyteTia
                         // Country filter. 0 and 10 are accepted for any country, and other values
                         // must equal the requested country. The hops tried below check it as
                         // well.
-                        if ((info.m_nDstCountryID == 0) || (info.m_nDstCountryID == 10) || (info.m_nDstCountryID == nDstCountryID))
+                        if (_MatchesDstCountry(info, nDstCountryID))
                         {
                             if ((info.m_nSrcMapID == nSrcMapID) && (info.m_nDstMapID == nDstMapID))
                             {
@@ -187,7 +193,7 @@ namespace CyteTia
                     TeleporterInfo info2;
                     if (this.m_dicStaticTeleporterInfos.TryGetValue(k, out info2))
                     {
-                        if ((info2.m_nDstMapID == nDstMapID) && !flagArray[k - 1] && ((info2.m_nDstCountryID == 0) || (info2.m_nDstCountryID == 10) || (info2.m_nDstCountryID == nDstCountryID)))
+                        if ((info2.m_nDstMapID == nDstMapID) && !flagArray[k - 1] && _MatchesDstCountry(info2, nDstCountryID))
                         {
                             bool flag = false;
                             // The source map already appears on the current chain, so recursing

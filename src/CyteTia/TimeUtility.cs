@@ -151,21 +151,19 @@ namespace CyteTia
         public static string ParseTickToLongDateString(int iTick, int length=4)
         {
             DateTime localDateTime = UtcTimeStampToLocalDateTime(iTick);
-            // Fields are ordered month, day, year, and the hour is on the 24-hour clock, regardless
-            // of the culture's short date and time formats.
-            string[] dateTimeStrArray = new string[] { localDateTime.Month.ToString(), localDateTime.Day.ToString(), localDateTime.Year.ToString() };
-            string[] timeStrArray = new string[] { localDateTime.Hour.ToString() };
+            // Fields are read from the DateTime itself, with the hour on the 24-hour clock,
+            // regardless of the culture's short date and time formats.
             string showText = string.Empty;
             // Only length 3 or 4 produces text; any other value returns empty.
             switch (length)
             {
                 // 年月日
                 case 3:
-                    showText = string.Format("{0}年{1}月{2}日", dateTimeStrArray[2], dateTimeStrArray[0], dateTimeStrArray[1]);
+                    showText = string.Format("{0}年{1}月{2}日", localDateTime.Year, localDateTime.Month, localDateTime.Day);
                     break;
                 // 年月日时
                 case 4:
-                    showText = string.Format("{0}年{1}月{2}日{3}時", dateTimeStrArray[2], dateTimeStrArray[0], dateTimeStrArray[1], timeStrArray[0]);
+                    showText = string.Format("{0}年{1}月{2}日{3}時", localDateTime.Year, localDateTime.Month, localDateTime.Day, localDateTime.Hour);
                     break;
             }
             return showText;

@@ -261,6 +261,8 @@ namespace CyteTia
     {
         protected eServiceState              m_eServiceState;
         private Dictionary<EnmTimerType, List<YLTimer>> m_MapTimer = new Dictionary<EnmTimerType, List<YLTimer>>();
+        // Snapshot of m_MapTimer's lists for Update, reused so no allocation happens per frame.
+        private readonly List<List<YLTimer>> m_UpdateSnapshot = new List<List<YLTimer>>();
         private Dictionary<int, bralevan.CountDownTimeConfig> m_dicCountDownConfig = new Dictionary<int, bralevan.CountDownTimeConfig>();
         private FastEvent<mNtyCountdontTimerHander> mOnNotifyCountDownTimeEvent = new FastEvent<mNtyCountdontTimerHander>(eCSharSysEvent.eOnSvrCountdownTimerEvent);
         // 服务器通知倒计时事件，目前只有副本时间有这事件
@@ -742,9 +744,11 @@ namespace CyteTia
 
         public void Update()
         {
-            foreach (var mapTimer in new List<KeyValuePair<EnmTimerType, List<YLTimer>>>(m_MapTimer))
+            m_UpdateSnapshot.Clear();
+            m_UpdateSnapshot.AddRange(m_MapTimer.Values);
+            for (int t = 0; t < m_UpdateSnapshot.Count; ++t)
             {
-                List<YLTimer> timers = mapTimer.Value;
+                List<YLTimer> timers = m_UpdateSnapshot[t];
                 for (int i = 0; i < timers.Count; ++i)
                 {
                     timers[i].Update();

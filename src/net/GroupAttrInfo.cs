@@ -250,13 +250,8 @@ public class GroupAttrInfo
 			}
 			else
 			{
-				// Below version 11 nothing is read for this member, only construct is called on
-				// it. As in the branch above, the member is created first if missing.
-				if (null == stKuafuFamilyCupSeasonBettingData)
-				{
-					stKuafuFamilyCupSeasonBettingData = new KuafuFamilyCupSeasonBettingData();
-				}
-				ret = stKuafuFamilyCupSeasonBettingData.construct();
+				// Below version 11 nothing is read for this member; it is created if missing and reset.
+				ret = construct(selector);
 				if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
 				{
 					return ret;
@@ -280,11 +275,7 @@ public class GroupAttrInfo
 			}
 			else
 			{
-				if (null == stKuafu3v3ApplyTeamData)
-				{
-					stKuafu3v3ApplyTeamData = new DBGroupKuafu3v3BattleApplyData();
-				}
-				ret = stKuafu3v3ApplyTeamData.construct();
+				ret = construct(selector);
 				if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
 				{
 					return ret;
@@ -308,11 +299,7 @@ public class GroupAttrInfo
 			}
 			else
 			{
-				if (null == stKuafu3v3SeasonData)
-				{
-					stKuafu3v3SeasonData = new DBGroupKuafu3v3SeasonData();
-				}
-				ret = stKuafu3v3SeasonData.construct();
+				ret = construct(selector);
 				if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
 				{
 					return ret;

@@ -500,10 +500,8 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
-            // This branch creates the member on demand, as the reading branch does, before
-            // resetting it to defaults.
-            if(null == stLuckyLadyActData) stLuckyLadyActData = new LuckyLadyActData();
-            iRet = stLuckyLadyActData.construct();
+            // Creates the member on demand (select) and resets it to defaults.
+            iRet = construct(selector);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -528,8 +526,7 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
-            if(null == stPlayerOperationBossActData) stPlayerOperationBossActData = new PlayerOperationBossActData();
-            iRet = stPlayerOperationBossActData.construct();
+            iRet = construct(selector);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -554,8 +551,7 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
-            if(null == stSpringGiftActData) stSpringGiftActData = new SpringGiftActData();
-            iRet = stSpringGiftActData.construct();
+            iRet = construct(selector);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -580,8 +576,7 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
-            if(null == stShenBingBreedActData) stShenBingBreedActData = new ShenBingBreedActData();
-            iRet = stShenBingBreedActData.construct();
+            iRet = construct(selector);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -606,8 +601,7 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
-            if(null == stFamilyBeastActData) stFamilyBeastActData = new PlayerFamilyBeastActData();
-            iRet = stFamilyBeastActData.construct();
+            iRet = construct(selector);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -632,8 +626,7 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
-            if(null == stPlayerKingTreasureCommData) stPlayerKingTreasureCommData = new PlayerKingTreasureCommData();
-            iRet = stPlayerKingTreasureCommData.construct();
+            iRet = construct(selector);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -658,8 +651,7 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
-            if(null == stPlayerKingTreasureAccAward) stPlayerKingTreasureAccAward = new PlayerKingTreasureAccAward();
-            iRet = stPlayerKingTreasureAccAward.construct();
+            iRet = construct(selector);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -684,8 +676,7 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
-            if(null == stNewSvrActScoreRecWarAdd) stNewSvrActScoreRecWarAdd = new NewSvrActScoreRecWarAdd();
-            iRet = stNewSvrActScoreRecWarAdd.construct();
+            iRet = construct(selector);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -710,8 +701,7 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
-            if(null == stNewSvrActScoreRecTransCountryDeduct) stNewSvrActScoreRecTransCountryDeduct = new NewSvrActScoreRecTransCountryDeduct();
-            iRet = stNewSvrActScoreRecTransCountryDeduct.construct();
+            iRet = construct(selector);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -736,8 +726,7 @@ public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutV
         }
         else
         {
-            if(null == stNewSvrActCommData) stNewSvrActCommData = new NewSvrActCommData();
-            iRet = stNewSvrActCommData.construct();
+            iRet = construct(selector);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
