@@ -43,9 +43,8 @@ namespace net
 		/// </summary>
 		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -53,8 +52,7 @@ namespace net
 			{
 				TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
 				TdrError.ErrorType errorType = this.pack(ref destBuf, cutVer);
-				bool flag2 = errorType == TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2)
+				if (errorType == TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					buffer = destBuf.getBeginPtr();
 					usedSize = destBuf.getUsedSize();
@@ -73,46 +71,40 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			// Zero or too-new versions are clamped to CURRVERSION. The result is passed on
 			// unchanged when this record is packed inside a list.
-			bool flag = cutVer == 0u || net.ActkillInfo.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || net.ActkillInfo.CURRVERSION < cutVer)
 			{
 				cutVer = net.ActkillInfo.CURRVERSION;
 			}
-			bool flag2 = net.ActkillInfo.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (net.ActkillInfo.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = destBuf.writeUInt8(this.bActID);
-				bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
 				else
 				{
 					errorType = destBuf.writeUInt8(this.bCankillNum);
-					bool flag4 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag4)
+					if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = errorType;
 					}
 					else
 					{
 						errorType = destBuf.writeUInt32(this.dwNeedActkillItemNum);
-						bool flag5 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag5)
+						if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 						{
 							result = errorType;
 						}
 						else
 						{
 							errorType = destBuf.writeUInt8(this.bNoActKillReason);
-							bool flag6 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag6)
+							if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 							{
 								result = errorType;
 							}
@@ -132,9 +124,8 @@ namespace net
 		/// </summary>
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -155,46 +146,40 @@ namespace net
 		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
 		{
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || net.ActkillInfo.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || net.ActkillInfo.CURRVERSION < cutVer)
 			{
 				cutVer = net.ActkillInfo.CURRVERSION;
 			}
-			bool flag2 = net.ActkillInfo.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (net.ActkillInfo.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readUInt8(ref this.bActID);
-				bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
 				else
 				{
 					errorType = srcBuf.readUInt8(ref this.bCankillNum);
-					bool flag4 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag4)
+					if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = errorType;
 					}
 					else
 					{
 						errorType = srcBuf.readUInt32(ref this.dwNeedActkillItemNum);
-						bool flag5 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag5)
+						if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 						{
 							result = errorType;
 						}
 						else
 						{
 							errorType = srcBuf.readUInt8(ref this.bNoActKillReason);
-							bool flag6 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag6)
+							if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 							{
 								result = errorType;
 							}
@@ -211,9 +196,8 @@ namespace net
 
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -235,46 +219,40 @@ namespace net
 		{
 			srcBuf.disableEndian();
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || net.ActkillInfo.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || net.ActkillInfo.CURRVERSION < cutVer)
 			{
 				cutVer = net.ActkillInfo.CURRVERSION;
 			}
-			bool flag2 = net.ActkillInfo.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (net.ActkillInfo.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readUInt8(ref this.bActID);
-				bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
 				else
 				{
 					errorType = srcBuf.readUInt8(ref this.bCankillNum);
-					bool flag4 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag4)
+					if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = errorType;
 					}
 					else
 					{
 						errorType = srcBuf.readUInt32(ref this.dwNeedActkillItemNum);
-						bool flag5 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag5)
+						if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 						{
 							result = errorType;
 						}
 						else
 						{
 							errorType = srcBuf.readUInt8(ref this.bNoActKillReason);
-							bool flag6 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag6)
+							if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 							{
 								result = errorType;
 							}
@@ -308,9 +286,8 @@ namespace net
 			{
 				this.bActID
 			});
-			bool flag = errorType > TdrError.ErrorType.TDR_NO_ERROR;
 			TdrError.ErrorType result;
-			if (flag)
+			if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				result = errorType;
 			}
@@ -320,8 +297,7 @@ namespace net
 				{
 					this.bCankillNum
 				});
-				bool flag2 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2)
+				if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -331,8 +307,7 @@ namespace net
 					{
 						this.dwNeedActkillItemNum
 					});
-					bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag3)
+					if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = errorType;
 					}
@@ -342,8 +317,7 @@ namespace net
 						{
 							this.bNoActKillReason
 						});
-						bool flag4 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag4)
+						if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 						{
 							result = errorType;
 						}
@@ -359,9 +333,8 @@ namespace net
 
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 		{
-			bool flag = (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if ((int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}

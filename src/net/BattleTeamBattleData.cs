@@ -17,9 +17,8 @@ namespace net
 		{
 			// A null or empty array, or a size larger than the array, is rejected before any
 			// writer is built.
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -27,8 +26,7 @@ namespace net
 			{
 				TdrWriteBuf buffer2 = new TdrWriteBuf(ref buffer, size);
 				TdrError.ErrorType nErrorCode = this.pack(ref buffer2, cutVer);
-				bool flag2 = nErrorCode == TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2)
+				if (nErrorCode == TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					// buffer and usedSize change only when every field was written. On failure
 					// they keep their previous values.
@@ -45,14 +43,12 @@ namespace net
 			TdrError.ErrorType nErrorCode = TdrError.ErrorType.TDR_NO_ERROR;
 			// CURRVERSION is 1, so every accepted cutVer ends up as 1. For example, 0 becomes 1
 			// and 5 becomes 1. No field here depends on version.
-			bool flag = cutVer == 0u || CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CURRVERSION < cutVer)
 			{
 				cutVer = CURRVERSION;
 			}
-			bool flag2 = BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
@@ -61,48 +57,42 @@ namespace net
 				nErrorCode = destBuf.writeUInt64(this.ullSeasonID);
 				// Any code above TDR_NO_ERROR stops packing at that field and is returned. Fields
 				// already written stay in the buffer.
-				bool flag3 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = nErrorCode;
 				}
 				else
 				{
 					nErrorCode = destBuf.writeInt32(this.iLastUpdateTm);
-					bool flag4 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag4)
+					if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = nErrorCode;
 					}
 					else
 					{
 						nErrorCode = destBuf.writeUInt8(this.bBattleType);
-						bool flag5 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag5)
+						if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 						{
 							result = nErrorCode;
 						}
 						else
 						{
 							nErrorCode = destBuf.writeInt32(this.iJoinTimes);
-							bool flag6 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag6)
+							if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 							{
 								result = nErrorCode;
 							}
 							else
 							{
 								nErrorCode = destBuf.writeInt32(this.iWinTimes);
-								bool flag7 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-								if (flag7)
+								if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 								{
 									result = nErrorCode;
 								}
 								else
 								{
 									nErrorCode = destBuf.writeInt32(this.iFailTimes);
-									bool flag8 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-									if (flag8)
+									if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 									{
 										result = nErrorCode;
 									}
@@ -121,9 +111,8 @@ namespace net
 
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -142,62 +131,54 @@ namespace net
 		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
 		{
 			TdrError.ErrorType nErrorCode = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CURRVERSION < cutVer)
 			{
 				cutVer = CURRVERSION;
 			}
-			bool flag2 = BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				nErrorCode = srcBuf.readUInt64(ref this.ullSeasonID);
-				bool flag3 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = nErrorCode;
 				}
 				else
 				{
 					nErrorCode = srcBuf.readInt32(ref this.iLastUpdateTm);
-					bool flag4 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag4)
+					if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = nErrorCode;
 					}
 					else
 					{
 						nErrorCode = srcBuf.readUInt8(ref this.bBattleType);
-						bool flag5 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag5)
+						if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 						{
 							result = nErrorCode;
 						}
 						else
 						{
 							nErrorCode = srcBuf.readInt32(ref this.iJoinTimes);
-							bool flag6 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag6)
+							if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 							{
 								result = nErrorCode;
 							}
 							else
 							{
 								nErrorCode = srcBuf.readInt32(ref this.iWinTimes);
-								bool flag7 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-								if (flag7)
+								if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 								{
 									result = nErrorCode;
 								}
 								else
 								{
 									nErrorCode = srcBuf.readInt32(ref this.iFailTimes);
-									bool flag8 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-									if (flag8)
+									if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 									{
 										result = nErrorCode;
 									}
@@ -216,9 +197,8 @@ namespace net
 
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -238,62 +218,54 @@ namespace net
 			// on srcBuf first.
 			srcBuf.disableEndian();
 			TdrError.ErrorType nErrorCode = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CURRVERSION < cutVer)
 			{
 				cutVer = CURRVERSION;
 			}
-			bool flag2 = BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				nErrorCode = srcBuf.readUInt64(ref this.ullSeasonID);
-				bool flag3 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = nErrorCode;
 				}
 				else
 				{
 					nErrorCode = srcBuf.readInt32(ref this.iLastUpdateTm);
-					bool flag4 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag4)
+					if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = nErrorCode;
 					}
 					else
 					{
 						nErrorCode = srcBuf.readUInt8(ref this.bBattleType);
-						bool flag5 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag5)
+						if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 						{
 							result = nErrorCode;
 						}
 						else
 						{
 							nErrorCode = srcBuf.readInt32(ref this.iJoinTimes);
-							bool flag6 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag6)
+							if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 							{
 								result = nErrorCode;
 							}
 							else
 							{
 								nErrorCode = srcBuf.readInt32(ref this.iWinTimes);
-								bool flag7 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-								if (flag7)
+								if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 								{
 									result = nErrorCode;
 								}
 								else
 								{
 									nErrorCode = srcBuf.readInt32(ref this.iFailTimes);
-									bool flag8 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-									if (flag8)
+									if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 									{
 										result = nErrorCode;
 									}
@@ -326,9 +298,8 @@ namespace net
 			{
 				this.ullSeasonID
 			});
-			bool flag = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
 			TdrError.ErrorType result;
-			if (flag)
+			if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				result = nErrorCode;
 			}
@@ -338,8 +309,7 @@ namespace net
 				{
 					this.iLastUpdateTm
 				});
-				bool flag2 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2)
+				if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = nErrorCode;
 				}
@@ -349,8 +319,7 @@ namespace net
 					{
 						this.bBattleType
 					});
-					bool flag3 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag3)
+					if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = nErrorCode;
 					}
@@ -360,8 +329,7 @@ namespace net
 						{
 							this.iJoinTimes
 						});
-						bool flag4 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag4)
+						if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 						{
 							result = nErrorCode;
 						}
@@ -371,8 +339,7 @@ namespace net
 							{
 								this.iWinTimes
 							});
-							bool flag5 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag5)
+							if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 							{
 								result = nErrorCode;
 							}
@@ -382,8 +349,7 @@ namespace net
 								{
 									this.iFailTimes
 								});
-								bool flag6 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-								if (flag6)
+								if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 								{
 									result = nErrorCode;
 								}
@@ -401,9 +367,8 @@ namespace net
 
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 		{
-			bool flag = buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}

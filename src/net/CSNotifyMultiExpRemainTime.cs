@@ -26,9 +26,8 @@ namespace net
 		{
 			// A null or empty buffer, or a size larger than the array, returns a parameter error
 			// and writes nothing.
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -37,8 +36,7 @@ namespace net
 				TdrWriteBuf tdrWriteBuf = new TdrWriteBuf(ref buffer, size);
 				// buffer and usedSize change only when packing succeeds.
 				TdrError.ErrorType errorType = this.pack(ref tdrWriteBuf, cutVer);
-				bool flag2 = errorType == TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2)
+				if (errorType == TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					buffer = tdrWriteBuf.getBeginPtr();
 					usedSize = tdrWriteBuf.getUsedSize();
@@ -53,16 +51,14 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			// Zero or a version newer than CURRVERSION collapses to CURRVERSION, so an old peer's
 			// version cap never raises the output above 1.
-			bool flag = cutVer == 0u || CSNotifyMultiExpRemainTime.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CSNotifyMultiExpRemainTime.CURRVERSION < cutVer)
 			{
 				cutVer = CSNotifyMultiExpRemainTime.CURRVERSION;
 			}
 			// TDR_ERR_CUTVER_TOO_SMALL is returned only when the clamped version is below
 			// BASEVERSION.
-			bool flag2 = CSNotifyMultiExpRemainTime.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CSNotifyMultiExpRemainTime.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
@@ -70,8 +66,7 @@ namespace net
 			{
 				// The one field fills the whole four-byte body.
 				errorType = destBuf.writeInt32(this.iMultiExpTime);
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -85,9 +80,8 @@ namespace net
 
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -106,22 +100,19 @@ namespace net
 		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
 		{
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || CSNotifyMultiExpRemainTime.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CSNotifyMultiExpRemainTime.CURRVERSION < cutVer)
 			{
 				cutVer = CSNotifyMultiExpRemainTime.CURRVERSION;
 			}
-			bool flag2 = CSNotifyMultiExpRemainTime.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CSNotifyMultiExpRemainTime.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readInt32(ref this.iMultiExpTime);
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -135,9 +126,8 @@ namespace net
 
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -157,22 +147,19 @@ namespace net
 			// bytes differently on a little-endian host.
 			srcBuf.disableEndian();
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || CSNotifyMultiExpRemainTime.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CSNotifyMultiExpRemainTime.CURRVERSION < cutVer)
 			{
 				cutVer = CSNotifyMultiExpRemainTime.CURRVERSION;
 			}
-			bool flag2 = CSNotifyMultiExpRemainTime.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CSNotifyMultiExpRemainTime.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readInt32(ref this.iMultiExpTime);
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -199,9 +186,8 @@ namespace net
 			{
 				this.iMultiExpTime
 			});
-			bool flag = errorType != TdrError.ErrorType.TDR_NO_ERROR;
 			TdrError.ErrorType result;
-			if (flag)
+			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				result = errorType;
 			}
@@ -217,9 +203,8 @@ namespace net
 		/// </summary>
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 		{
-			bool flag = buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}

@@ -26,9 +26,8 @@ namespace net
 		{
 			// Buffer checks mirror unpack and load: null, empty, or a size past the end all give
 			// an invalid-parameter error.
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -37,8 +36,7 @@ namespace net
 				TdrWriteBuf tdrWriteBuf = new TdrWriteBuf(ref buffer, size);
 				// buffer and usedSize are written back only after a successful pack.
 				TdrError.ErrorType errorType = this.pack(ref tdrWriteBuf, cutVer);
-				bool flag2 = errorType == TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2)
+				if (errorType == TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					buffer = tdrWriteBuf.getBeginPtr();
 					usedSize = tdrWriteBuf.getUsedSize();
@@ -52,14 +50,12 @@ namespace net
 		{
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			// cutVer 0 means "use current"; values above CURRVERSION are lowered to it.
-			bool flag = cutVer == 0u || CSReqEnterGuaJiMap.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CSReqEnterGuaJiMap.CURRVERSION < cutVer)
 			{
 				cutVer = CSReqEnterGuaJiMap.CURRVERSION;
 			}
-			bool flag2 = CSReqEnterGuaJiMap.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CSReqEnterGuaJiMap.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
@@ -67,8 +63,7 @@ namespace net
 			{
 				// The reserved int is still sent, keeping the body at a fixed four bytes.
 				errorType = destBuf.writeInt32(this.iReserve);
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -82,9 +77,8 @@ namespace net
 
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -102,22 +96,19 @@ namespace net
 		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
 		{
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || CSReqEnterGuaJiMap.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CSReqEnterGuaJiMap.CURRVERSION < cutVer)
 			{
 				cutVer = CSReqEnterGuaJiMap.CURRVERSION;
 			}
-			bool flag2 = CSReqEnterGuaJiMap.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CSReqEnterGuaJiMap.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readInt32(ref this.iReserve);
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -131,9 +122,8 @@ namespace net
 
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -153,22 +143,19 @@ namespace net
 			// network data.
 			srcBuf.disableEndian();
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || CSReqEnterGuaJiMap.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CSReqEnterGuaJiMap.CURRVERSION < cutVer)
 			{
 				cutVer = CSReqEnterGuaJiMap.CURRVERSION;
 			}
-			bool flag2 = CSReqEnterGuaJiMap.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CSReqEnterGuaJiMap.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readInt32(ref this.iReserve);
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -195,9 +182,8 @@ namespace net
 			{
 				this.iReserve
 			});
-			bool flag = errorType != TdrError.ErrorType.TDR_NO_ERROR;
 			TdrError.ErrorType result;
-			if (flag)
+			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				result = errorType;
 			}
@@ -211,9 +197,8 @@ namespace net
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 		{
 			// A null buffer reaches GetLength here because no null check is made.
-			bool flag = buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}

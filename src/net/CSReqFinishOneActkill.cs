@@ -28,9 +28,8 @@ namespace net
 		/// </summary>
 		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -38,8 +37,7 @@ namespace net
 			{
 				TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
 				TdrError.ErrorType errorType = this.pack(ref destBuf, cutVer);
-				bool flag2 = errorType == TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2)
+				if (errorType == TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					buffer = destBuf.getBeginPtr();
 					usedSize = destBuf.getUsedSize();
@@ -56,22 +54,19 @@ namespace net
 		public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
 		{
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || net.CSReqFinishOneActkill.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || net.CSReqFinishOneActkill.CURRVERSION < cutVer)
 			{
 				cutVer = net.CSReqFinishOneActkill.CURRVERSION;
 			}
-			bool flag2 = net.CSReqFinishOneActkill.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (net.CSReqFinishOneActkill.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = destBuf.writeUInt8(this.bActID);
-				bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -88,9 +83,8 @@ namespace net
 		/// </summary>
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -110,22 +104,19 @@ namespace net
 		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
 		{
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || net.CSReqFinishOneActkill.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || net.CSReqFinishOneActkill.CURRVERSION < cutVer)
 			{
 				cutVer = net.CSReqFinishOneActkill.CURRVERSION;
 			}
-			bool flag2 = net.CSReqFinishOneActkill.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (net.CSReqFinishOneActkill.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readUInt8(ref this.bActID);
-				bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -139,9 +130,8 @@ namespace net
 
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -163,22 +153,19 @@ namespace net
 		{
 			srcBuf.disableEndian();
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || net.CSReqFinishOneActkill.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || net.CSReqFinishOneActkill.CURRVERSION < cutVer)
 			{
 				cutVer = net.CSReqFinishOneActkill.CURRVERSION;
 			}
-			bool flag2 = net.CSReqFinishOneActkill.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (net.CSReqFinishOneActkill.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readUInt8(ref this.bActID);
-				bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -208,9 +195,8 @@ namespace net
 			{
 				this.bActID
 			});
-			bool flag = errorType > TdrError.ErrorType.TDR_NO_ERROR;
 			TdrError.ErrorType result;
-			if (flag)
+			if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				result = errorType;
 			}
@@ -223,9 +209,8 @@ namespace net
 
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 		{
-			bool flag = (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if ((int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}

@@ -34,9 +34,8 @@ namespace net
 		/// </summary>
 		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -44,8 +43,7 @@ namespace net
 			{
 				TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
 				TdrError.ErrorType errorType = this.pack(ref destBuf, cutVer);
-				bool flag2 = errorType == TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2)
+				if (errorType == TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					buffer = destBuf.getBeginPtr();
 					usedSize = destBuf.getUsedSize();
@@ -62,22 +60,19 @@ namespace net
 		public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
 		{
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || net.CSReqGetAllActkillInfo.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || net.CSReqGetAllActkillInfo.CURRVERSION < cutVer)
 			{
 				cutVer = net.CSReqGetAllActkillInfo.CURRVERSION;
 			}
-			bool flag2 = net.CSReqGetAllActkillInfo.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (net.CSReqGetAllActkillInfo.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = destBuf.writeInt32(this.iReserve);
-				bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -94,9 +89,8 @@ namespace net
 		/// </summary>
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -117,22 +111,19 @@ namespace net
 		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
 		{
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || net.CSReqGetAllActkillInfo.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || net.CSReqGetAllActkillInfo.CURRVERSION < cutVer)
 			{
 				cutVer = net.CSReqGetAllActkillInfo.CURRVERSION;
 			}
-			bool flag2 = net.CSReqGetAllActkillInfo.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (net.CSReqGetAllActkillInfo.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readInt32(ref this.iReserve);
-				bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -146,9 +137,8 @@ namespace net
 
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -170,22 +160,19 @@ namespace net
 		{
 			srcBuf.disableEndian();
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || net.CSReqGetAllActkillInfo.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || net.CSReqGetAllActkillInfo.CURRVERSION < cutVer)
 			{
 				cutVer = net.CSReqGetAllActkillInfo.CURRVERSION;
 			}
-			bool flag2 = net.CSReqGetAllActkillInfo.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (net.CSReqGetAllActkillInfo.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readInt32(ref this.iReserve);
-				bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -215,9 +202,8 @@ namespace net
 			{
 				this.iReserve
 			});
-			bool flag = errorType > TdrError.ErrorType.TDR_NO_ERROR;
 			TdrError.ErrorType result;
-			if (flag)
+			if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				result = errorType;
 			}
@@ -230,9 +216,8 @@ namespace net
 
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 		{
-			bool flag = (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if ((int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}

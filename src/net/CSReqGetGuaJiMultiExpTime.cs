@@ -25,9 +25,8 @@ namespace net
 		{
 			// A null or empty buffer, or a size larger than the array, is rejected before any byte
 			// is written.
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -37,8 +36,7 @@ namespace net
 				// The buffer and usedSize are updated only on success, so on error the caller
 				// keeps its own values.
 				TdrError.ErrorType errorType = this.pack(ref tdrWriteBuf, cutVer);
-				bool flag2 = errorType == TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2)
+				if (errorType == TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					buffer = tdrWriteBuf.getBeginPtr();
 					usedSize = tdrWriteBuf.getUsedSize();
@@ -53,15 +51,13 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			// A cutVer of zero or above CURRVERSION is treated as CURRVERSION, so the result here
 			// is always 1.
-			bool flag = cutVer == 0u || CSReqGetGuaJiMultiExpTime.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CSReqGetGuaJiMultiExpTime.CURRVERSION < cutVer)
 			{
 				cutVer = CSReqGetGuaJiMultiExpTime.CURRVERSION;
 			}
 			// With both versions at 1 this check cannot fail once cutVer has been clamped.
-			bool flag2 = CSReqGetGuaJiMultiExpTime.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CSReqGetGuaJiMultiExpTime.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
@@ -70,8 +66,7 @@ namespace net
 				// The reserved field is still written, so every version-1 body is exactly four
 				// bytes.
 				errorType = destBuf.writeInt32(this.iReserve);
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -85,9 +80,8 @@ namespace net
 
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -105,22 +99,19 @@ namespace net
 		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
 		{
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || CSReqGetGuaJiMultiExpTime.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CSReqGetGuaJiMultiExpTime.CURRVERSION < cutVer)
 			{
 				cutVer = CSReqGetGuaJiMultiExpTime.CURRVERSION;
 			}
-			bool flag2 = CSReqGetGuaJiMultiExpTime.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CSReqGetGuaJiMultiExpTime.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readInt32(ref this.iReserve);
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -134,9 +125,8 @@ namespace net
 
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -156,22 +146,19 @@ namespace net
 			// host-order bytes and suits data that was not written by pack.
 			srcBuf.disableEndian();
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || CSReqGetGuaJiMultiExpTime.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CSReqGetGuaJiMultiExpTime.CURRVERSION < cutVer)
 			{
 				cutVer = CSReqGetGuaJiMultiExpTime.CURRVERSION;
 			}
-			bool flag2 = CSReqGetGuaJiMultiExpTime.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CSReqGetGuaJiMultiExpTime.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readInt32(ref this.iReserve);
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -198,9 +185,8 @@ namespace net
 			{
 				this.iReserve
 			});
-			bool flag = errorType != TdrError.ErrorType.TDR_NO_ERROR;
 			TdrError.ErrorType result;
-			if (flag)
+			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				result = errorType;
 			}
@@ -216,9 +202,8 @@ namespace net
 		/// </summary>
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 		{
-			bool flag = buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}

@@ -24,9 +24,8 @@ namespace net
 		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
 			// A null or empty buffer, or a size larger than the array, is rejected before packing.
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -35,8 +34,7 @@ namespace net
 				TdrWriteBuf tdrWriteBuf = new TdrWriteBuf(ref buffer, size);
 				// On error the caller's buffer and usedSize stay untouched.
 				TdrError.ErrorType errorType = this.pack(ref tdrWriteBuf, cutVer);
-				bool flag2 = errorType == TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2)
+				if (errorType == TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					buffer = tdrWriteBuf.getBeginPtr();
 					usedSize = tdrWriteBuf.getUsedSize();
@@ -50,14 +48,12 @@ namespace net
 		{
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			// Versions 0 and above CURRVERSION both become CURRVERSION before the base check.
-			bool flag = cutVer == 0u || CSReqLeaveGuaJiMap.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CSReqLeaveGuaJiMap.CURRVERSION < cutVer)
 			{
 				cutVer = CSReqLeaveGuaJiMap.CURRVERSION;
 			}
-			bool flag2 = CSReqLeaveGuaJiMap.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CSReqLeaveGuaJiMap.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
@@ -65,8 +61,7 @@ namespace net
 			{
 				// The reserved field is written even though nothing reads its value here.
 				errorType = destBuf.writeInt32(this.iReserve);
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -80,9 +75,8 @@ namespace net
 
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -100,22 +94,19 @@ namespace net
 		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
 		{
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || CSReqLeaveGuaJiMap.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CSReqLeaveGuaJiMap.CURRVERSION < cutVer)
 			{
 				cutVer = CSReqLeaveGuaJiMap.CURRVERSION;
 			}
-			bool flag2 = CSReqLeaveGuaJiMap.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CSReqLeaveGuaJiMap.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readInt32(ref this.iReserve);
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -129,9 +120,8 @@ namespace net
 
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -151,22 +141,19 @@ namespace net
 			// data.
 			srcBuf.disableEndian();
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || CSReqLeaveGuaJiMap.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CSReqLeaveGuaJiMap.CURRVERSION < cutVer)
 			{
 				cutVer = CSReqLeaveGuaJiMap.CURRVERSION;
 			}
-			bool flag2 = CSReqLeaveGuaJiMap.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CSReqLeaveGuaJiMap.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readInt32(ref this.iReserve);
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -193,9 +180,8 @@ namespace net
 			{
 				this.iReserve
 			});
-			bool flag = errorType != TdrError.ErrorType.TDR_NO_ERROR;
 			TdrError.ErrorType result;
-			if (flag)
+			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				result = errorType;
 			}
@@ -209,9 +195,8 @@ namespace net
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 		{
 			// This overload has no null check, unlike the others.
-			bool flag = buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}

@@ -41,9 +41,8 @@ namespace net
 		/// </summary>
 		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -51,8 +50,7 @@ namespace net
 			{
 				TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
 				TdrError.ErrorType errorType = this.pack(ref destBuf, cutVer);
-				bool flag2 = errorType == TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2)
+				if (errorType == TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					buffer = destBuf.getBeginPtr();
 					usedSize = destBuf.getUsedSize();
@@ -71,38 +69,33 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			// Zero means "current version". A version newer than this type knows is also clamped
 			// down, so a newer peer's request still packs at version 1.
-			bool flag = cutVer == 0u || net.CSResGetActivityPointGift.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || net.CSResGetActivityPointGift.CURRVERSION < cutVer)
 			{
 				cutVer = net.CSResGetActivityPointGift.CURRVERSION;
 			}
-			bool flag2 = net.CSResGetActivityPointGift.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (net.CSResGetActivityPointGift.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = destBuf.writeInt32(this.iResult);
-				bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
 				else
 				{
 					errorType = destBuf.writeUInt32(this.dwActPt);
-					bool flag4 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag4)
+					if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = errorType;
 					}
 					else
 					{
 						errorType = destBuf.writeUInt32(this.dwGetGiftActPt);
-						bool flag5 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag5)
+						if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 						{
 							result = errorType;
 						}
@@ -122,9 +115,8 @@ namespace net
 		/// </summary>
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -145,38 +137,33 @@ namespace net
 		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
 		{
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || net.CSResGetActivityPointGift.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || net.CSResGetActivityPointGift.CURRVERSION < cutVer)
 			{
 				cutVer = net.CSResGetActivityPointGift.CURRVERSION;
 			}
-			bool flag2 = net.CSResGetActivityPointGift.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (net.CSResGetActivityPointGift.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readInt32(ref this.iResult);
-				bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
 				else
 				{
 					errorType = srcBuf.readUInt32(ref this.dwActPt);
-					bool flag4 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag4)
+					if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = errorType;
 					}
 					else
 					{
 						errorType = srcBuf.readUInt32(ref this.dwGetGiftActPt);
-						bool flag5 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag5)
+						if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 						{
 							result = errorType;
 						}
@@ -192,9 +179,8 @@ namespace net
 
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -216,38 +202,33 @@ namespace net
 		{
 			srcBuf.disableEndian();
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || net.CSResGetActivityPointGift.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || net.CSResGetActivityPointGift.CURRVERSION < cutVer)
 			{
 				cutVer = net.CSResGetActivityPointGift.CURRVERSION;
 			}
-			bool flag2 = net.CSResGetActivityPointGift.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (net.CSResGetActivityPointGift.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readInt32(ref this.iResult);
-				bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
 				else
 				{
 					errorType = srcBuf.readUInt32(ref this.dwActPt);
-					bool flag4 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag4)
+					if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = errorType;
 					}
 					else
 					{
 						errorType = srcBuf.readUInt32(ref this.dwGetGiftActPt);
-						bool flag5 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag5)
+						if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 						{
 							result = errorType;
 						}
@@ -279,9 +260,8 @@ namespace net
 			{
 				this.iResult
 			});
-			bool flag = errorType > TdrError.ErrorType.TDR_NO_ERROR;
 			TdrError.ErrorType result;
-			if (flag)
+			if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				result = errorType;
 			}
@@ -291,8 +271,7 @@ namespace net
 				{
 					this.dwActPt
 				});
-				bool flag2 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2)
+				if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -302,8 +281,7 @@ namespace net
 					{
 						this.dwGetGiftActPt
 					});
-					bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag3)
+					if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = errorType;
 					}
@@ -321,9 +299,8 @@ namespace net
 		/// </summary>
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 		{
-			bool flag = (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if ((int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}

@@ -43,9 +43,8 @@ namespace net
 
 		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -53,8 +52,7 @@ namespace net
 			{
 				TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
 				TdrError.ErrorType errorType = this.pack(ref destBuf, cutVer);
-				bool flag2 = errorType == TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2)
+				if (errorType == TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					buffer = destBuf.getBeginPtr();
 					usedSize = destBuf.getUsedSize();
@@ -71,22 +69,19 @@ namespace net
 		public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
 		{
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || net.CSResGetAllActkillInfo.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || net.CSResGetAllActkillInfo.CURRVERSION < cutVer)
 			{
 				cutVer = net.CSResGetAllActkillInfo.CURRVERSION;
 			}
-			bool flag2 = net.CSResGetAllActkillInfo.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (net.CSResGetAllActkillInfo.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = destBuf.writeUInt8(this.bActCnt);
-				bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -94,8 +89,7 @@ namespace net
 				{
 					// 47 is the protocol's maximum entry count and must match the constructor's
 					// array size.
-					bool flag4 = 47 < (int)this.bActCnt;
-					if (flag4)
+					if (47 < (int)this.bActCnt)
 					{
 						result = TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 					}
@@ -103,8 +97,7 @@ namespace net
 					{
 						// Guards against a caller having replaced the array with a shorter one.
 						// Packing would otherwise index past its end.
-						bool flag5 = this.astActkillInfo.Length < (int)this.bActCnt;
-						if (flag5)
+						if (this.astActkillInfo.Length < (int)this.bActCnt)
 						{
 							result = TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
 						}
@@ -115,8 +108,7 @@ namespace net
 							for (int i = 0; i < (int)this.bActCnt; i++)
 							{
 								errorType = this.astActkillInfo[i].pack(ref destBuf, cutVer);
-								bool flag6 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-								if (flag6)
+								if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 								{
 									result = errorType;
 									return result;
@@ -132,9 +124,8 @@ namespace net
 
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -151,30 +142,26 @@ namespace net
 		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
 		{
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || net.CSResGetAllActkillInfo.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || net.CSResGetAllActkillInfo.CURRVERSION < cutVer)
 			{
 				cutVer = net.CSResGetAllActkillInfo.CURRVERSION;
 			}
-			bool flag2 = net.CSResGetAllActkillInfo.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (net.CSResGetAllActkillInfo.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readUInt8(ref this.bActCnt);
-				bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
 				else
 				{
 					// A count byte above 47 from the peer is rejected before any entry is read.
-					bool flag4 = 47 < (int)this.bActCnt;
-					if (flag4)
+					if (47 < (int)this.bActCnt)
 					{
 						result = TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 					}
@@ -182,8 +169,7 @@ namespace net
 					{
 						// The array only ever grows here. A larger existing array is reused, and
 						// slots past bActCnt keep their previous contents.
-						bool flag5 = this.astActkillInfo.Length < (int)this.bActCnt;
-						if (flag5)
+						if (this.astActkillInfo.Length < (int)this.bActCnt)
 						{
 							// The new array is sized exactly to bActCnt, for example 12 slots when
 							// the count is 12, so later code must not assume 47 slots.
@@ -196,8 +182,7 @@ namespace net
 						for (int i = 0; i < (int)this.bActCnt; i++)
 						{
 							errorType = this.astActkillInfo[i].unpack(ref srcBuf, cutVer);
-							bool flag6 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag6)
+							if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 							{
 								result = errorType;
 								return result;
@@ -212,9 +197,8 @@ namespace net
 
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -236,22 +220,19 @@ namespace net
 		{
 			srcBuf.disableEndian();
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || net.CSResGetAllActkillInfo.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || net.CSResGetAllActkillInfo.CURRVERSION < cutVer)
 			{
 				cutVer = net.CSResGetAllActkillInfo.CURRVERSION;
 			}
-			bool flag2 = net.CSResGetAllActkillInfo.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (net.CSResGetAllActkillInfo.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readUInt8(ref this.bActCnt);
-				bool flag3 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -259,8 +240,7 @@ namespace net
 				{
 					// A shorter array, for example one resized by unpack, is rebuilt to 47 slots
 					// so that all 47 loads have a target.
-					bool flag4 = this.astActkillInfo.Length < 47;
-					if (flag4)
+					if (this.astActkillInfo.Length < 47)
 					{
 						this.astActkillInfo = new ActkillInfo[47];
 						for (int i = 0; i < 47; i++)
@@ -271,8 +251,7 @@ namespace net
 					for (int i = 0; i < 47; i++)
 					{
 						errorType = this.astActkillInfo[i].load(ref srcBuf, cutVer);
-						bool flag5 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag5)
+						if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 						{
 							result = errorType;
 							return result;
@@ -299,9 +278,8 @@ namespace net
 			{
 				this.bActCnt
 			});
-			bool flag = errorType > TdrError.ErrorType.TDR_NO_ERROR;
 			TdrError.ErrorType result;
-			if (flag)
+			if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				result = errorType;
 			}
@@ -309,8 +287,7 @@ namespace net
 			{
 				// Printing stops with the count error before touching entries, matching the pack
 				// limit.
-				bool flag2 = 47 < (int)this.bActCnt;
-				if (flag2)
+				if (47 < (int)this.bActCnt)
 				{
 					result = TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 				}
@@ -320,20 +297,17 @@ namespace net
 					{
 						// Null slots are skipped. This can only happen if a caller replaced the
 						// array.
-						bool flag3 = this.astActkillInfo[i] != null;
-						if (flag3)
+						if (this.astActkillInfo[i] != null)
 						{
 							errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astActkillInfo]", i, true);
-							bool flag4 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag4)
+							if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 							{
 								result = errorType;
 								return result;
 							}
 							// A negative indent is passed through unchanged. Otherwise nested
 							// entries are indented one level deeper.
-							bool flag5 = 0 > indent;
-							if (flag5)
+							if (0 > indent)
 							{
 								errorType = this.astActkillInfo[i].visualize(ref destBuf, indent, separator);
 							}
@@ -341,8 +315,7 @@ namespace net
 							{
 								errorType = this.astActkillInfo[i].visualize(ref destBuf, indent + 1, separator);
 							}
-							bool flag6 = errorType > TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag6)
+							if (errorType > TdrError.ErrorType.TDR_NO_ERROR)
 							{
 								result = errorType;
 								return result;
@@ -357,9 +330,8 @@ namespace net
 
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 		{
-			bool flag = (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if ((int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}

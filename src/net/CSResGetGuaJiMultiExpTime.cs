@@ -25,9 +25,8 @@ namespace net
 		{
 			// A null or empty buffer, or a size larger than the array, is rejected before any byte
 			// is written.
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -36,8 +35,7 @@ namespace net
 				TdrWriteBuf tdrWriteBuf = new TdrWriteBuf(ref buffer, size);
 				// On failure, buffer and usedSize are left as the caller passed them.
 				TdrError.ErrorType errorType = this.pack(ref tdrWriteBuf, cutVer);
-				bool flag2 = errorType == TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2)
+				if (errorType == TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					buffer = tdrWriteBuf.getBeginPtr();
 					usedSize = tdrWriteBuf.getUsedSize();
@@ -52,15 +50,13 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			// A cutVer of 0 means "current", and a cutVer above CURRVERSION is lowered to it, so
 			// 0, 1 and 7 all pack as version 1.
-			bool flag = cutVer == 0u || CSResGetGuaJiMultiExpTime.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CSResGetGuaJiMultiExpTime.CURRVERSION < cutVer)
 			{
 				cutVer = CSResGetGuaJiMultiExpTime.CURRVERSION;
 			}
 			// This check is reached only if BASEVERSION is raised above a clamped cutVer.
-			bool flag2 = CSResGetGuaJiMultiExpTime.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CSResGetGuaJiMultiExpTime.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
@@ -68,8 +64,7 @@ namespace net
 			{
 				// The whole body is four bytes; the time's unit is fixed by the sender, not here.
 				errorType = destBuf.writeInt32(this.iMultiExpTime);
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -83,9 +78,8 @@ namespace net
 
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -104,22 +98,19 @@ namespace net
 		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
 		{
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || CSResGetGuaJiMultiExpTime.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CSResGetGuaJiMultiExpTime.CURRVERSION < cutVer)
 			{
 				cutVer = CSResGetGuaJiMultiExpTime.CURRVERSION;
 			}
-			bool flag2 = CSResGetGuaJiMultiExpTime.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CSResGetGuaJiMultiExpTime.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readInt32(ref this.iMultiExpTime);
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -133,9 +124,8 @@ namespace net
 
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -155,22 +145,19 @@ namespace net
 			// unpack does not.
 			srcBuf.disableEndian();
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || CSResGetGuaJiMultiExpTime.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CSResGetGuaJiMultiExpTime.CURRVERSION < cutVer)
 			{
 				cutVer = CSResGetGuaJiMultiExpTime.CURRVERSION;
 			}
-			bool flag2 = CSResGetGuaJiMultiExpTime.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CSResGetGuaJiMultiExpTime.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readInt32(ref this.iMultiExpTime);
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -197,9 +184,8 @@ namespace net
 			{
 				this.iMultiExpTime
 			});
-			bool flag = errorType != TdrError.ErrorType.TDR_NO_ERROR;
 			TdrError.ErrorType result;
-			if (flag)
+			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				result = errorType;
 			}
@@ -215,9 +201,8 @@ namespace net
 		/// </summary>
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 		{
-			bool flag = buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}

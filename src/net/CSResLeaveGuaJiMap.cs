@@ -26,9 +26,8 @@ namespace net
 		{
 			// A null or empty buffer, or a size larger than the array, returns an
 			// invalid-parameter error.
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -37,8 +36,7 @@ namespace net
 				TdrWriteBuf tdrWriteBuf = new TdrWriteBuf(ref buffer, size);
 				// The out values change only on a successful pack.
 				TdrError.ErrorType errorType = this.pack(ref tdrWriteBuf, cutVer);
-				bool flag2 = errorType == TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2)
+				if (errorType == TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					buffer = tdrWriteBuf.getBeginPtr();
 					usedSize = tdrWriteBuf.getUsedSize();
@@ -53,14 +51,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			// Zero or an over-large cutVer is clamped to CURRVERSION, so the output is always the
 			// version-1 layout.
-			bool flag = cutVer == 0u || CSResLeaveGuaJiMap.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CSResLeaveGuaJiMap.CURRVERSION < cutVer)
 			{
 				cutVer = CSResLeaveGuaJiMap.CURRVERSION;
 			}
-			bool flag2 = CSResLeaveGuaJiMap.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CSResLeaveGuaJiMap.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
@@ -68,8 +64,7 @@ namespace net
 			{
 				// iResult is the only field, so the body is four bytes.
 				errorType = destBuf.writeInt32(this.iResult);
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -83,9 +78,8 @@ namespace net
 
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -104,22 +98,19 @@ namespace net
 		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
 		{
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || CSResLeaveGuaJiMap.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CSResLeaveGuaJiMap.CURRVERSION < cutVer)
 			{
 				cutVer = CSResLeaveGuaJiMap.CURRVERSION;
 			}
-			bool flag2 = CSResLeaveGuaJiMap.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CSResLeaveGuaJiMap.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readInt32(ref this.iResult);
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -133,9 +124,8 @@ namespace net
 
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -154,22 +144,19 @@ namespace net
 			// Byte-order conversion is switched off, so load expects data already in host order.
 			srcBuf.disableEndian();
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || CSResLeaveGuaJiMap.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CSResLeaveGuaJiMap.CURRVERSION < cutVer)
 			{
 				cutVer = CSResLeaveGuaJiMap.CURRVERSION;
 			}
-			bool flag2 = CSResLeaveGuaJiMap.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CSResLeaveGuaJiMap.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = srcBuf.readInt32(ref this.iResult);
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
@@ -196,9 +183,8 @@ namespace net
 			{
 				this.iResult
 			});
-			bool flag = errorType != TdrError.ErrorType.TDR_NO_ERROR;
 			TdrError.ErrorType result;
-			if (flag)
+			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				result = errorType;
 			}
@@ -212,9 +198,8 @@ namespace net
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 		{
 			// This entry point checks for an empty buffer but not a null one.
-			bool flag = buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}

@@ -144,9 +144,8 @@ namespace net
 		{
 			// Rejects a null or empty array and a size larger than the array; size itself may be
 			// zero or negative here, and how that is handled is left to TdrWriteBuf.
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -157,8 +156,7 @@ namespace net
 				// usedSize are only updated when packing succeeds, so usedSize keeps its old value
 				// after an error.
 				TdrError.ErrorType errorType = this.pack(ref destBuf, cutVer);
-				bool flag2 = errorType == TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2)
+				if (errorType == TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					// The caller's buffer reference is replaced with the write buffer's start
 					// array, because the caller passes buffer by ref and gets back whatever array
@@ -182,8 +180,7 @@ namespace net
 			// both mean "write the newest layout", so callers can pass 0 without tracking the
 			// current version. Example: cutVer 0 or 30 becomes 22, while cutVer 7 stays 7 and
 			// writes a version-7 record.
-			bool flag = cutVer == 0u || CountryGeneralData.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CountryGeneralData.CURRVERSION < cutVer)
 			{
 				cutVer = CountryGeneralData.CURRVERSION;
 			}
@@ -191,9 +188,8 @@ namespace net
 			// for cutVer values that survive remapping yet fall below 1, which with a uint and the
 			// remap leaves no such value today. It keeps the guard in place if BASEVERSION is
 			// raised.
-			bool flag2 = CountryGeneralData.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CountryGeneralData.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
@@ -202,72 +198,63 @@ namespace net
 				errorType = this.stToujingData.pack(ref destBuf, cutVer);
 				// Every step stops at the first error and returns it; fields after the failing one
 				// are not written, so the write buffer may hold a partial record.
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
 				else
 				{
 					errorType = this.stDuoShuData.pack(ref destBuf, cutVer);
-					bool flag4 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag4)
+					if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = errorType;
 					}
 					else
 					{
 						errorType = this.stKingMiscData.pack(ref destBuf, cutVer);
-						bool flag5 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag5)
+						if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 						{
 							result = errorType;
 						}
 						else
 						{
 							errorType = this.stMaleCountryBarn.pack(ref destBuf, cutVer);
-							bool flag6 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag6)
+							if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 							{
 								result = errorType;
 							}
 							else
 							{
 								errorType = this.stFemaleCountryBarnData.pack(ref destBuf, cutVer);
-								bool flag7 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-								if (flag7)
+								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 								{
 									result = errorType;
 								}
 								else
 								{
 									errorType = this.stCountryEmigrateData.pack(ref destBuf, cutVer);
-									bool flag8 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-									if (flag8)
+									if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 									{
 										result = errorType;
 									}
 									else
 									{
 										errorType = this.stCountryBanSpeakData.pack(ref destBuf, cutVer);
-										bool flag9 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-										if (flag9)
+										if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 										{
 											result = errorType;
 										}
 										else
 										{
 											errorType = this.stKingAppointData.pack(ref destBuf, cutVer);
-											bool flag10 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-											if (flag10)
+											if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 											{
 												result = errorType;
 											}
 											else
 											{
 												errorType = this.stCountrySilverDetailInfo.pack(ref destBuf, cutVer);
-												bool flag11 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-												if (flag11)
+												if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 												{
 													result = errorType;
 												}
@@ -278,32 +265,28 @@ namespace net
 													// data; its position in the stream must match the
 													// readInt64 in unpack and load.
 													errorType = destBuf.writeInt64(this.llConsumeGoldCount);
-													bool flag12 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-													if (flag12)
+													if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 													{
 														result = errorType;
 													}
 													else
 													{
 														errorType = this.stCountryPowerCalcData.pack(ref destBuf, cutVer);
-														bool flag13 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-														if (flag13)
+														if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 														{
 															result = errorType;
 														}
 														else
 														{
 															errorType = this.stCountryPlayerNumStat.pack(ref destBuf, cutVer);
-															bool flag14 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-															if (flag14)
+															if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 															{
 																result = errorType;
 															}
 															else
 															{
 																errorType = this.stOfficialSalaryRate.pack(ref destBuf, cutVer);
-																bool flag15 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																if (flag15)
+																if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																{
 																	result = errorType;
 																}
@@ -313,48 +296,42 @@ namespace net
 																	// integer here and read back with readInt32 at the
 																	// same position.
 																	errorType = destBuf.writeInt32(this.iLastWithDrawCSTime);
-																	bool flag16 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																	if (flag16)
+																	if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																	{
 																		result = errorType;
 																	}
 																	else
 																	{
 																		errorType = this.stVoiceRoomExtraData.pack(ref destBuf, cutVer);
-																		bool flag17 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																		if (flag17)
+																		if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																		{
 																			result = errorType;
 																		}
 																		else
 																		{
 																			errorType = this.stCountryCityData.pack(ref destBuf, cutVer);
-																			bool flag18 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																			if (flag18)
+																			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																			{
 																				result = errorType;
 																			}
 																			else
 																			{
 																				errorType = this.stWCKingStatuaryData.pack(ref destBuf, cutVer);
-																				bool flag19 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																				if (flag19)
+																				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																				{
 																					result = errorType;
 																				}
 																				else
 																				{
 																					errorType = this.stYersterDayRecvFlowerRankFisrtData.pack(ref destBuf, cutVer);
-																					bool flag20 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																					if (flag20)
+																					if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																					{
 																						result = errorType;
 																					}
 																					else
 																					{
 																						errorType = this.stTjbdActData.pack(ref destBuf, cutVer);
-																						bool flag21 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																						if (flag21)
+																						if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																						{
 																							result = errorType;
 																						}
@@ -367,45 +344,37 @@ namespace net
 																							// anywhere but the end, or without its own VERSION
 																							// constant, breaks reading of records from older
 																							// versions.
-																							bool flag22 = CountryGeneralData.VERSION_stWCKingStatuaryBackupData <= cutVer;
-																							if (flag22)
+																							if (CountryGeneralData.VERSION_stWCKingStatuaryBackupData <= cutVer)
 																							{
 																								errorType = this.stWCKingStatuaryBackupData.pack(ref destBuf, cutVer);
-																								bool flag23 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag23)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
 																								}
 																							}
-																							bool flag24 = CountryGeneralData.VERSION_stOperationBossActData <= cutVer;
-																							if (flag24)
+																							if (CountryGeneralData.VERSION_stOperationBossActData <= cutVer)
 																							{
 																								errorType = this.stOperationBossActData.pack(ref destBuf, cutVer);
-																								bool flag25 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag25)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
 																								}
 																							}
-																							bool flag26 = CountryGeneralData.VERSION_stWeddingData <= cutVer;
-																							if (flag26)
+																							if (CountryGeneralData.VERSION_stWeddingData <= cutVer)
 																							{
 																								errorType = this.stWeddingData.pack(ref destBuf, cutVer);
-																								bool flag27 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag27)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
 																								}
 																							}
-																							bool flag28 = CountryGeneralData.VERSION_stYuXiData <= cutVer;
-																							if (flag28)
+																							if (CountryGeneralData.VERSION_stYuXiData <= cutVer)
 																							{
 																								errorType = this.stYuXiData.pack(ref destBuf, cutVer);
-																								bool flag29 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag29)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
@@ -415,12 +384,10 @@ namespace net
 																							// both 14, so both fields appear or are absent
 																							// together; their relative order is still fixed by
 																							// the order of these blocks, YuXi first.
-																							bool flag30 = CountryGeneralData.VERSION_stTripodData <= cutVer;
-																							if (flag30)
+																							if (CountryGeneralData.VERSION_stTripodData <= cutVer)
 																							{
 																								errorType = this.stTripodData.pack(ref destBuf, cutVer);
-																								bool flag31 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag31)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
@@ -431,12 +398,10 @@ namespace net
 																							// constant, CURRVERSION raised to match it, and a
 																							// gated block appended after this one in all four
 																							// methods.
-																							bool flag32 = CountryGeneralData.VERSION_stFamilyYuanzhengData <= cutVer;
-																							if (flag32)
+																							if (CountryGeneralData.VERSION_stFamilyYuanzhengData <= cutVer)
 																							{
 																								errorType = this.stFamilyYuanzhengData.pack(ref destBuf, cutVer);
-																								bool flag33 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag33)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
@@ -476,9 +441,8 @@ namespace net
 		{
 			// Same argument checks as pack: null, empty, or size beyond the array length return
 			// TDR_ERR_INVALID_BUFFER_PARAMETER before any field is touched.
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -505,14 +469,12 @@ namespace net
 			// layout. The reader must use the cutVer the writer used, because the record carries
 			// no field tags; a mismatch shifts every later field and misreads the rest of the
 			// buffer.
-			bool flag = cutVer == 0u || CountryGeneralData.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CountryGeneralData.CURRVERSION < cutVer)
 			{
 				cutVer = CountryGeneralData.CURRVERSION;
 			}
-			bool flag2 = CountryGeneralData.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CountryGeneralData.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
@@ -522,72 +484,63 @@ namespace net
 				// A failed read returns at once, leaving the fields already read updated and every
 				// later field holding its previous value; the instance is then a mix of old and
 				// new state.
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
 				else
 				{
 					errorType = this.stDuoShuData.unpack(ref srcBuf, cutVer);
-					bool flag4 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag4)
+					if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = errorType;
 					}
 					else
 					{
 						errorType = this.stKingMiscData.unpack(ref srcBuf, cutVer);
-						bool flag5 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag5)
+						if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 						{
 							result = errorType;
 						}
 						else
 						{
 							errorType = this.stMaleCountryBarn.unpack(ref srcBuf, cutVer);
-							bool flag6 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag6)
+							if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 							{
 								result = errorType;
 							}
 							else
 							{
 								errorType = this.stFemaleCountryBarnData.unpack(ref srcBuf, cutVer);
-								bool flag7 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-								if (flag7)
+								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 								{
 									result = errorType;
 								}
 								else
 								{
 									errorType = this.stCountryEmigrateData.unpack(ref srcBuf, cutVer);
-									bool flag8 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-									if (flag8)
+									if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 									{
 										result = errorType;
 									}
 									else
 									{
 										errorType = this.stCountryBanSpeakData.unpack(ref srcBuf, cutVer);
-										bool flag9 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-										if (flag9)
+										if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 										{
 											result = errorType;
 										}
 										else
 										{
 											errorType = this.stKingAppointData.unpack(ref srcBuf, cutVer);
-											bool flag10 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-											if (flag10)
+											if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 											{
 												result = errorType;
 											}
 											else
 											{
 												errorType = this.stCountrySilverDetailInfo.unpack(ref srcBuf, cutVer);
-												bool flag11 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-												if (flag11)
+												if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 												{
 													result = errorType;
 												}
@@ -597,32 +550,28 @@ namespace net
 													// width must match writeInt64 in pack or every later
 													// field is misaligned.
 													errorType = srcBuf.readInt64(ref this.llConsumeGoldCount);
-													bool flag12 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-													if (flag12)
+													if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 													{
 														result = errorType;
 													}
 													else
 													{
 														errorType = this.stCountryPowerCalcData.unpack(ref srcBuf, cutVer);
-														bool flag13 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-														if (flag13)
+														if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 														{
 															result = errorType;
 														}
 														else
 														{
 															errorType = this.stCountryPlayerNumStat.unpack(ref srcBuf, cutVer);
-															bool flag14 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-															if (flag14)
+															if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 															{
 																result = errorType;
 															}
 															else
 															{
 																errorType = this.stOfficialSalaryRate.unpack(ref srcBuf, cutVer);
-																bool flag15 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																if (flag15)
+																if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																{
 																	result = errorType;
 																}
@@ -630,48 +579,42 @@ namespace net
 																{
 																	// Four-byte read matching writeInt32 in pack.
 																	errorType = srcBuf.readInt32(ref this.iLastWithDrawCSTime);
-																	bool flag16 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																	if (flag16)
+																	if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																	{
 																		result = errorType;
 																	}
 																	else
 																	{
 																		errorType = this.stVoiceRoomExtraData.unpack(ref srcBuf, cutVer);
-																		bool flag17 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																		if (flag17)
+																		if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																		{
 																			result = errorType;
 																		}
 																		else
 																		{
 																			errorType = this.stCountryCityData.unpack(ref srcBuf, cutVer);
-																			bool flag18 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																			if (flag18)
+																			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																			{
 																				result = errorType;
 																			}
 																			else
 																			{
 																				errorType = this.stWCKingStatuaryData.unpack(ref srcBuf, cutVer);
-																				bool flag19 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																				if (flag19)
+																				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																				{
 																					result = errorType;
 																				}
 																				else
 																				{
 																					errorType = this.stYersterDayRecvFlowerRankFisrtData.unpack(ref srcBuf, cutVer);
-																					bool flag20 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																					if (flag20)
+																					if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																					{
 																						result = errorType;
 																					}
 																					else
 																					{
 																						errorType = this.stTjbdActData.unpack(ref srcBuf, cutVer);
-																						bool flag21 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																						if (flag21)
+																						if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																						{
 																							result = errorType;
 																						}
@@ -683,12 +626,10 @@ namespace net
 																							// this else branch the field would keep whatever
 																							// value it held before this unpack, which matters
 																							// when one instance is reused for several records.
-																							bool flag22 = CountryGeneralData.VERSION_stWCKingStatuaryBackupData <= cutVer;
-																							if (flag22)
+																							if (CountryGeneralData.VERSION_stWCKingStatuaryBackupData <= cutVer)
 																							{
 																								errorType = this.stWCKingStatuaryBackupData.unpack(ref srcBuf, cutVer);
-																								bool flag23 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag23)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
@@ -699,19 +640,16 @@ namespace net
 																								// Record predates version 4, so the backup statuary
 																								// has no bytes here.
 																								errorType = this.stWCKingStatuaryBackupData.construct();
-																								bool flag24 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag24)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
 																								}
 																							}
-																							bool flag25 = CountryGeneralData.VERSION_stOperationBossActData <= cutVer;
-																							if (flag25)
+																							if (CountryGeneralData.VERSION_stOperationBossActData <= cutVer)
 																							{
 																								errorType = this.stOperationBossActData.unpack(ref srcBuf, cutVer);
-																								bool flag26 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag26)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
@@ -722,19 +660,16 @@ namespace net
 																								// Record predates version 6, so there is no boss
 																								// event data to read.
 																								errorType = this.stOperationBossActData.construct();
-																								bool flag27 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag27)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
 																								}
 																							}
-																							bool flag28 = CountryGeneralData.VERSION_stWeddingData <= cutVer;
-																							if (flag28)
+																							if (CountryGeneralData.VERSION_stWeddingData <= cutVer)
 																							{
 																								errorType = this.stWeddingData.unpack(ref srcBuf, cutVer);
-																								bool flag29 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag29)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
@@ -745,19 +680,16 @@ namespace net
 																								// Record predates version 8, so wedding data is
 																								// filled by construct().
 																								errorType = this.stWeddingData.construct();
-																								bool flag30 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag30)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
 																								}
 																							}
-																							bool flag31 = CountryGeneralData.VERSION_stYuXiData <= cutVer;
-																							if (flag31)
+																							if (CountryGeneralData.VERSION_stYuXiData <= cutVer)
 																							{
 																								errorType = this.stYuXiData.unpack(ref srcBuf, cutVer);
-																								bool flag32 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag32)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
@@ -767,8 +699,7 @@ namespace net
 																							{
 																								// Record predates version 14.
 																								errorType = this.stYuXiData.construct();
-																								bool flag33 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag33)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
@@ -777,12 +708,10 @@ namespace net
 																							// Same version-14 gate as the YuXi block above; the
 																							// two must be read in the same order they are
 																							// written in pack.
-																							bool flag34 = CountryGeneralData.VERSION_stTripodData <= cutVer;
-																							if (flag34)
+																							if (CountryGeneralData.VERSION_stTripodData <= cutVer)
 																							{
 																								errorType = this.stTripodData.unpack(ref srcBuf, cutVer);
-																								bool flag35 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag35)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
@@ -792,19 +721,16 @@ namespace net
 																							{
 																								// Record predates version 14, matching YuXi above.
 																								errorType = this.stTripodData.construct();
-																								bool flag36 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag36)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
 																								}
 																							}
-																							bool flag37 = CountryGeneralData.VERSION_stFamilyYuanzhengData <= cutVer;
-																							if (flag37)
+																							if (CountryGeneralData.VERSION_stFamilyYuanzhengData <= cutVer)
 																							{
 																								errorType = this.stFamilyYuanzhengData.unpack(ref srcBuf, cutVer);
-																								bool flag38 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag38)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
@@ -815,8 +741,7 @@ namespace net
 																								// Record predates version 22, so this newest field
 																								// is filled by construct().
 																								errorType = this.stFamilyYuanzhengData.construct();
-																								bool flag39 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag39)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
@@ -854,9 +779,8 @@ namespace net
 		/// </summary>
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -885,177 +809,154 @@ namespace net
 			// method then returns TDR_ERR_CUTVER_TOO_SMALL.
 			srcBuf.disableEndian();
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || CountryGeneralData.CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CountryGeneralData.CURRVERSION < cutVer)
 			{
 				cutVer = CountryGeneralData.CURRVERSION;
 			}
-			bool flag2 = CountryGeneralData.BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (CountryGeneralData.BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				errorType = this.stToujingData.load(ref srcBuf, cutVer);
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
 				else
 				{
 					errorType = this.stDuoShuData.load(ref srcBuf, cutVer);
-					bool flag4 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag4)
+					if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = errorType;
 					}
 					else
 					{
 						errorType = this.stKingMiscData.load(ref srcBuf, cutVer);
-						bool flag5 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag5)
+						if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 						{
 							result = errorType;
 						}
 						else
 						{
 							errorType = this.stMaleCountryBarn.load(ref srcBuf, cutVer);
-							bool flag6 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag6)
+							if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 							{
 								result = errorType;
 							}
 							else
 							{
 								errorType = this.stFemaleCountryBarnData.load(ref srcBuf, cutVer);
-								bool flag7 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-								if (flag7)
+								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 								{
 									result = errorType;
 								}
 								else
 								{
 									errorType = this.stCountryEmigrateData.load(ref srcBuf, cutVer);
-									bool flag8 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-									if (flag8)
+									if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 									{
 										result = errorType;
 									}
 									else
 									{
 										errorType = this.stCountryBanSpeakData.load(ref srcBuf, cutVer);
-										bool flag9 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-										if (flag9)
+										if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 										{
 											result = errorType;
 										}
 										else
 										{
 											errorType = this.stKingAppointData.load(ref srcBuf, cutVer);
-											bool flag10 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-											if (flag10)
+											if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 											{
 												result = errorType;
 											}
 											else
 											{
 												errorType = this.stCountrySilverDetailInfo.load(ref srcBuf, cutVer);
-												bool flag11 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-												if (flag11)
+												if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 												{
 													result = errorType;
 												}
 												else
 												{
 													errorType = srcBuf.readInt64(ref this.llConsumeGoldCount);
-													bool flag12 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-													if (flag12)
+													if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 													{
 														result = errorType;
 													}
 													else
 													{
 														errorType = this.stCountryPowerCalcData.load(ref srcBuf, cutVer);
-														bool flag13 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-														if (flag13)
+														if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 														{
 															result = errorType;
 														}
 														else
 														{
 															errorType = this.stCountryPlayerNumStat.load(ref srcBuf, cutVer);
-															bool flag14 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-															if (flag14)
+															if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 															{
 																result = errorType;
 															}
 															else
 															{
 																errorType = this.stOfficialSalaryRate.load(ref srcBuf, cutVer);
-																bool flag15 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																if (flag15)
+																if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																{
 																	result = errorType;
 																}
 																else
 																{
 																	errorType = srcBuf.readInt32(ref this.iLastWithDrawCSTime);
-																	bool flag16 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																	if (flag16)
+																	if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																	{
 																		result = errorType;
 																	}
 																	else
 																	{
 																		errorType = this.stVoiceRoomExtraData.load(ref srcBuf, cutVer);
-																		bool flag17 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																		if (flag17)
+																		if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																		{
 																			result = errorType;
 																		}
 																		else
 																		{
 																			errorType = this.stCountryCityData.load(ref srcBuf, cutVer);
-																			bool flag18 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																			if (flag18)
+																			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																			{
 																				result = errorType;
 																			}
 																			else
 																			{
 																				errorType = this.stWCKingStatuaryData.load(ref srcBuf, cutVer);
-																				bool flag19 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																				if (flag19)
+																				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																				{
 																					result = errorType;
 																				}
 																				else
 																				{
 																					errorType = this.stYersterDayRecvFlowerRankFisrtData.load(ref srcBuf, cutVer);
-																					bool flag20 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																					if (flag20)
+																					if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																					{
 																						result = errorType;
 																					}
 																					else
 																					{
 																						errorType = this.stTjbdActData.load(ref srcBuf, cutVer);
-																						bool flag21 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																						if (flag21)
+																						if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																						{
 																							result = errorType;
 																						}
 																						else
 																						{
-																							bool flag22 = CountryGeneralData.VERSION_stWCKingStatuaryBackupData <= cutVer;
-																							if (flag22)
+																							if (CountryGeneralData.VERSION_stWCKingStatuaryBackupData <= cutVer)
 																							{
 																								errorType = this.stWCKingStatuaryBackupData.load(ref srcBuf, cutVer);
-																								bool flag23 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag23)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
@@ -1065,19 +966,16 @@ namespace net
 																							{
 																								// Record predates version 4, as in unpack.
 																								errorType = this.stWCKingStatuaryBackupData.construct();
-																								bool flag24 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag24)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
 																								}
 																							}
-																							bool flag25 = CountryGeneralData.VERSION_stOperationBossActData <= cutVer;
-																							if (flag25)
+																							if (CountryGeneralData.VERSION_stOperationBossActData <= cutVer)
 																							{
 																								errorType = this.stOperationBossActData.load(ref srcBuf, cutVer);
-																								bool flag26 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag26)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
@@ -1086,19 +984,16 @@ namespace net
 																							else
 																							{
 																								errorType = this.stOperationBossActData.construct();
-																								bool flag27 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag27)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
 																								}
 																							}
-																							bool flag28 = CountryGeneralData.VERSION_stWeddingData <= cutVer;
-																							if (flag28)
+																							if (CountryGeneralData.VERSION_stWeddingData <= cutVer)
 																							{
 																								errorType = this.stWeddingData.load(ref srcBuf, cutVer);
-																								bool flag29 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag29)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
@@ -1107,19 +1002,16 @@ namespace net
 																							else
 																							{
 																								errorType = this.stWeddingData.construct();
-																								bool flag30 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag30)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
 																								}
 																							}
-																							bool flag31 = CountryGeneralData.VERSION_stYuXiData <= cutVer;
-																							if (flag31)
+																							if (CountryGeneralData.VERSION_stYuXiData <= cutVer)
 																							{
 																								errorType = this.stYuXiData.load(ref srcBuf, cutVer);
-																								bool flag32 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag32)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
@@ -1128,19 +1020,16 @@ namespace net
 																							else
 																							{
 																								errorType = this.stYuXiData.construct();
-																								bool flag33 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag33)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
 																								}
 																							}
-																							bool flag34 = CountryGeneralData.VERSION_stTripodData <= cutVer;
-																							if (flag34)
+																							if (CountryGeneralData.VERSION_stTripodData <= cutVer)
 																							{
 																								errorType = this.stTripodData.load(ref srcBuf, cutVer);
-																								bool flag35 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag35)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
@@ -1149,19 +1038,16 @@ namespace net
 																							else
 																							{
 																								errorType = this.stTripodData.construct();
-																								bool flag36 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag36)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
 																								}
 																							}
-																							bool flag37 = CountryGeneralData.VERSION_stFamilyYuanzhengData <= cutVer;
-																							if (flag37)
+																							if (CountryGeneralData.VERSION_stFamilyYuanzhengData <= cutVer)
 																							{
 																								errorType = this.stFamilyYuanzhengData.load(ref srcBuf, cutVer);
-																								bool flag38 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag38)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
@@ -1170,8 +1056,7 @@ namespace net
 																							else
 																							{
 																								errorType = this.stFamilyYuanzhengData.construct();
-																								bool flag39 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag39)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																									return result;
@@ -1225,9 +1110,8 @@ namespace net
 			// Each member is printed as a bracketed name header followed by its own dump; the name
 			// strings must be kept in step with field renames by hand.
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stToujingData]", true);
-			bool flag = errorType != TdrError.ErrorType.TDR_NO_ERROR;
 			TdrError.ErrorType result;
-			if (flag)
+			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				result = errorType;
 			}
@@ -1237,8 +1121,7 @@ namespace net
 				// so nested members are not indented further; zero or positive indent adds one
 				// level per nesting. Example: indent 2 prints the child at 3, indent -1 prints it
 				// at -1.
-				bool flag2 = 0 > indent;
-				if (flag2)
+				if (0 > indent)
 				{
 					errorType = this.stToujingData.visualize(ref destBuf, indent, separator);
 				}
@@ -1246,23 +1129,20 @@ namespace net
 				{
 					errorType = this.stToujingData.visualize(ref destBuf, indent + 1, separator);
 				}
-				bool flag3 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = errorType;
 				}
 				else
 				{
 					errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stDuoShuData]", true);
-					bool flag4 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag4)
+					if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = errorType;
 					}
 					else
 					{
-						bool flag5 = 0 > indent;
-						if (flag5)
+						if (0 > indent)
 						{
 							errorType = this.stDuoShuData.visualize(ref destBuf, indent, separator);
 						}
@@ -1270,23 +1150,20 @@ namespace net
 						{
 							errorType = this.stDuoShuData.visualize(ref destBuf, indent + 1, separator);
 						}
-						bool flag6 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag6)
+						if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 						{
 							result = errorType;
 						}
 						else
 						{
 							errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stKingMiscData]", true);
-							bool flag7 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag7)
+							if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 							{
 								result = errorType;
 							}
 							else
 							{
-								bool flag8 = 0 > indent;
-								if (flag8)
+								if (0 > indent)
 								{
 									errorType = this.stKingMiscData.visualize(ref destBuf, indent, separator);
 								}
@@ -1294,23 +1171,20 @@ namespace net
 								{
 									errorType = this.stKingMiscData.visualize(ref destBuf, indent + 1, separator);
 								}
-								bool flag9 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-								if (flag9)
+								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 								{
 									result = errorType;
 								}
 								else
 								{
 									errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stMaleCountryBarn]", true);
-									bool flag10 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-									if (flag10)
+									if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 									{
 										result = errorType;
 									}
 									else
 									{
-										bool flag11 = 0 > indent;
-										if (flag11)
+										if (0 > indent)
 										{
 											errorType = this.stMaleCountryBarn.visualize(ref destBuf, indent, separator);
 										}
@@ -1318,23 +1192,20 @@ namespace net
 										{
 											errorType = this.stMaleCountryBarn.visualize(ref destBuf, indent + 1, separator);
 										}
-										bool flag12 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-										if (flag12)
+										if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 										{
 											result = errorType;
 										}
 										else
 										{
 											errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stFemaleCountryBarnData]", true);
-											bool flag13 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-											if (flag13)
+											if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 											{
 												result = errorType;
 											}
 											else
 											{
-												bool flag14 = 0 > indent;
-												if (flag14)
+												if (0 > indent)
 												{
 													errorType = this.stFemaleCountryBarnData.visualize(ref destBuf, indent, separator);
 												}
@@ -1342,23 +1213,20 @@ namespace net
 												{
 													errorType = this.stFemaleCountryBarnData.visualize(ref destBuf, indent + 1, separator);
 												}
-												bool flag15 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-												if (flag15)
+												if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 												{
 													result = errorType;
 												}
 												else
 												{
 													errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCountryEmigrateData]", true);
-													bool flag16 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-													if (flag16)
+													if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 													{
 														result = errorType;
 													}
 													else
 													{
-														bool flag17 = 0 > indent;
-														if (flag17)
+														if (0 > indent)
 														{
 															errorType = this.stCountryEmigrateData.visualize(ref destBuf, indent, separator);
 														}
@@ -1366,23 +1234,20 @@ namespace net
 														{
 															errorType = this.stCountryEmigrateData.visualize(ref destBuf, indent + 1, separator);
 														}
-														bool flag18 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-														if (flag18)
+														if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 														{
 															result = errorType;
 														}
 														else
 														{
 															errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCountryBanSpeakData]", true);
-															bool flag19 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-															if (flag19)
+															if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 															{
 																result = errorType;
 															}
 															else
 															{
-																bool flag20 = 0 > indent;
-																if (flag20)
+																if (0 > indent)
 																{
 																	errorType = this.stCountryBanSpeakData.visualize(ref destBuf, indent, separator);
 																}
@@ -1390,23 +1255,20 @@ namespace net
 																{
 																	errorType = this.stCountryBanSpeakData.visualize(ref destBuf, indent + 1, separator);
 																}
-																bool flag21 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																if (flag21)
+																if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																{
 																	result = errorType;
 																}
 																else
 																{
 																	errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stKingAppointData]", true);
-																	bool flag22 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																	if (flag22)
+																	if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																	{
 																		result = errorType;
 																	}
 																	else
 																	{
-																		bool flag23 = 0 > indent;
-																		if (flag23)
+																		if (0 > indent)
 																		{
 																			errorType = this.stKingAppointData.visualize(ref destBuf, indent, separator);
 																		}
@@ -1414,23 +1276,20 @@ namespace net
 																		{
 																			errorType = this.stKingAppointData.visualize(ref destBuf, indent + 1, separator);
 																		}
-																		bool flag24 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																		if (flag24)
+																		if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																		{
 																			result = errorType;
 																		}
 																		else
 																		{
 																			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCountrySilverDetailInfo]", true);
-																			bool flag25 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																			if (flag25)
+																			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																			{
 																				result = errorType;
 																			}
 																			else
 																			{
-																				bool flag26 = 0 > indent;
-																				if (flag26)
+																				if (0 > indent)
 																				{
 																					errorType = this.stCountrySilverDetailInfo.visualize(ref destBuf, indent, separator);
 																				}
@@ -1438,8 +1297,7 @@ namespace net
 																				{
 																					errorType = this.stCountrySilverDetailInfo.visualize(ref destBuf, indent + 1, separator);
 																				}
-																				bool flag27 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																				if (flag27)
+																				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																				{
 																					result = errorType;
 																				}
@@ -1451,23 +1309,20 @@ namespace net
 																					{
 																						this.llConsumeGoldCount
 																					});
-																					bool flag28 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																					if (flag28)
+																					if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																					{
 																						result = errorType;
 																					}
 																					else
 																					{
 																						errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCountryPowerCalcData]", true);
-																						bool flag29 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																						if (flag29)
+																						if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																						{
 																							result = errorType;
 																						}
 																						else
 																						{
-																							bool flag30 = 0 > indent;
-																							if (flag30)
+																							if (0 > indent)
 																							{
 																								errorType = this.stCountryPowerCalcData.visualize(ref destBuf, indent, separator);
 																							}
@@ -1475,23 +1330,20 @@ namespace net
 																							{
 																								errorType = this.stCountryPowerCalcData.visualize(ref destBuf, indent + 1, separator);
 																							}
-																							bool flag31 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																							if (flag31)
+																							if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																							{
 																								result = errorType;
 																							}
 																							else
 																							{
 																								errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCountryPlayerNumStat]", true);
-																								bool flag32 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag32)
+																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																								{
 																									result = errorType;
 																								}
 																								else
 																								{
-																									bool flag33 = 0 > indent;
-																									if (flag33)
+																									if (0 > indent)
 																									{
 																										errorType = this.stCountryPlayerNumStat.visualize(ref destBuf, indent, separator);
 																									}
@@ -1499,23 +1351,20 @@ namespace net
 																									{
 																										errorType = this.stCountryPlayerNumStat.visualize(ref destBuf, indent + 1, separator);
 																									}
-																									bool flag34 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																									if (flag34)
+																									if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																									{
 																										result = errorType;
 																									}
 																									else
 																									{
 																										errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stOfficialSalaryRate]", true);
-																										bool flag35 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																										if (flag35)
+																										if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																										{
 																											result = errorType;
 																										}
 																										else
 																										{
-																											bool flag36 = 0 > indent;
-																											if (flag36)
+																											if (0 > indent)
 																											{
 																												errorType = this.stOfficialSalaryRate.visualize(ref destBuf, indent, separator);
 																											}
@@ -1523,8 +1372,7 @@ namespace net
 																											{
 																												errorType = this.stOfficialSalaryRate.visualize(ref destBuf, indent + 1, separator);
 																											}
-																											bool flag37 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																											if (flag37)
+																											if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																											{
 																												result = errorType;
 																											}
@@ -1534,23 +1382,20 @@ namespace net
 																												{
 																													this.iLastWithDrawCSTime
 																												});
-																												bool flag38 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																												if (flag38)
+																												if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																												{
 																													result = errorType;
 																												}
 																												else
 																												{
 																													errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stVoiceRoomExtraData]", true);
-																													bool flag39 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																													if (flag39)
+																													if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																													{
 																														result = errorType;
 																													}
 																													else
 																													{
-																														bool flag40 = 0 > indent;
-																														if (flag40)
+																														if (0 > indent)
 																														{
 																															errorType = this.stVoiceRoomExtraData.visualize(ref destBuf, indent, separator);
 																														}
@@ -1558,23 +1403,20 @@ namespace net
 																														{
 																															errorType = this.stVoiceRoomExtraData.visualize(ref destBuf, indent + 1, separator);
 																														}
-																														bool flag41 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																														if (flag41)
+																														if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																														{
 																															result = errorType;
 																														}
 																														else
 																														{
 																															errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCountryCityData]", true);
-																															bool flag42 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																															if (flag42)
+																															if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																															{
 																																result = errorType;
 																															}
 																															else
 																															{
-																																bool flag43 = 0 > indent;
-																																if (flag43)
+																																if (0 > indent)
 																																{
 																																	errorType = this.stCountryCityData.visualize(ref destBuf, indent, separator);
 																																}
@@ -1582,23 +1424,20 @@ namespace net
 																																{
 																																	errorType = this.stCountryCityData.visualize(ref destBuf, indent + 1, separator);
 																																}
-																																bool flag44 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																																if (flag44)
+																																if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																																{
 																																	result = errorType;
 																																}
 																																else
 																																{
 																																	errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stWCKingStatuaryData]", true);
-																																	bool flag45 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																																	if (flag45)
+																																	if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																																	{
 																																		result = errorType;
 																																	}
 																																	else
 																																	{
-																																		bool flag46 = 0 > indent;
-																																		if (flag46)
+																																		if (0 > indent)
 																																		{
 																																			errorType = this.stWCKingStatuaryData.visualize(ref destBuf, indent, separator);
 																																		}
@@ -1606,23 +1445,20 @@ namespace net
 																																		{
 																																			errorType = this.stWCKingStatuaryData.visualize(ref destBuf, indent + 1, separator);
 																																		}
-																																		bool flag47 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																																		if (flag47)
+																																		if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																																		{
 																																			result = errorType;
 																																		}
 																																		else
 																																		{
 																																			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stYersterDayRecvFlowerRankFisrtData]", true);
-																																			bool flag48 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																																			if (flag48)
+																																			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																																			{
 																																				result = errorType;
 																																			}
 																																			else
 																																			{
-																																				bool flag49 = 0 > indent;
-																																				if (flag49)
+																																				if (0 > indent)
 																																				{
 																																					errorType = this.stYersterDayRecvFlowerRankFisrtData.visualize(ref destBuf, indent, separator);
 																																				}
@@ -1630,23 +1466,20 @@ namespace net
 																																				{
 																																					errorType = this.stYersterDayRecvFlowerRankFisrtData.visualize(ref destBuf, indent + 1, separator);
 																																				}
-																																				bool flag50 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																																				if (flag50)
+																																				if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																																				{
 																																					result = errorType;
 																																				}
 																																				else
 																																				{
 																																					errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stTjbdActData]", true);
-																																					bool flag51 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																																					if (flag51)
+																																					if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																																					{
 																																						result = errorType;
 																																					}
 																																					else
 																																					{
-																																						bool flag52 = 0 > indent;
-																																						if (flag52)
+																																						if (0 > indent)
 																																						{
 																																							errorType = this.stTjbdActData.visualize(ref destBuf, indent, separator);
 																																						}
@@ -1654,23 +1487,20 @@ namespace net
 																																						{
 																																							errorType = this.stTjbdActData.visualize(ref destBuf, indent + 1, separator);
 																																						}
-																																						bool flag53 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																																						if (flag53)
+																																						if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																																						{
 																																							result = errorType;
 																																						}
 																																						else
 																																						{
 																																							errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stWCKingStatuaryBackupData]", true);
-																																							bool flag54 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																																							if (flag54)
+																																							if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																																							{
 																																								result = errorType;
 																																							}
 																																							else
 																																							{
-																																								bool flag55 = 0 > indent;
-																																								if (flag55)
+																																								if (0 > indent)
 																																								{
 																																									errorType = this.stWCKingStatuaryBackupData.visualize(ref destBuf, indent, separator);
 																																								}
@@ -1678,23 +1508,20 @@ namespace net
 																																								{
 																																									errorType = this.stWCKingStatuaryBackupData.visualize(ref destBuf, indent + 1, separator);
 																																								}
-																																								bool flag56 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																																								if (flag56)
+																																								if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																																								{
 																																									result = errorType;
 																																								}
 																																								else
 																																								{
 																																									errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stOperationBossActData]", true);
-																																									bool flag57 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																																									if (flag57)
+																																									if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																																									{
 																																										result = errorType;
 																																									}
 																																									else
 																																									{
-																																										bool flag58 = 0 > indent;
-																																										if (flag58)
+																																										if (0 > indent)
 																																										{
 																																											errorType = this.stOperationBossActData.visualize(ref destBuf, indent, separator);
 																																										}
@@ -1702,23 +1529,20 @@ namespace net
 																																										{
 																																											errorType = this.stOperationBossActData.visualize(ref destBuf, indent + 1, separator);
 																																										}
-																																										bool flag59 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																																										if (flag59)
+																																										if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																																										{
 																																											result = errorType;
 																																										}
 																																										else
 																																										{
 																																											errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stWeddingData]", true);
-																																											bool flag60 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																																											if (flag60)
+																																											if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																																											{
 																																												result = errorType;
 																																											}
 																																											else
 																																											{
-																																												bool flag61 = 0 > indent;
-																																												if (flag61)
+																																												if (0 > indent)
 																																												{
 																																													errorType = this.stWeddingData.visualize(ref destBuf, indent, separator);
 																																												}
@@ -1726,23 +1550,20 @@ namespace net
 																																												{
 																																													errorType = this.stWeddingData.visualize(ref destBuf, indent + 1, separator);
 																																												}
-																																												bool flag62 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																																												if (flag62)
+																																												if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																																												{
 																																													result = errorType;
 																																												}
 																																												else
 																																												{
 																																													errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stYuXiData]", true);
-																																													bool flag63 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																																													if (flag63)
+																																													if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																																													{
 																																														result = errorType;
 																																													}
 																																													else
 																																													{
-																																														bool flag64 = 0 > indent;
-																																														if (flag64)
+																																														if (0 > indent)
 																																														{
 																																															errorType = this.stYuXiData.visualize(ref destBuf, indent, separator);
 																																														}
@@ -1750,23 +1571,20 @@ namespace net
 																																														{
 																																															errorType = this.stYuXiData.visualize(ref destBuf, indent + 1, separator);
 																																														}
-																																														bool flag65 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																																														if (flag65)
+																																														if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																																														{
 																																															result = errorType;
 																																														}
 																																														else
 																																														{
 																																															errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stTripodData]", true);
-																																															bool flag66 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																																															if (flag66)
+																																															if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																																															{
 																																																result = errorType;
 																																															}
 																																															else
 																																															{
-																																																bool flag67 = 0 > indent;
-																																																if (flag67)
+																																																if (0 > indent)
 																																																{
 																																																	errorType = this.stTripodData.visualize(ref destBuf, indent, separator);
 																																																}
@@ -1774,23 +1592,20 @@ namespace net
 																																																{
 																																																	errorType = this.stTripodData.visualize(ref destBuf, indent + 1, separator);
 																																																}
-																																																bool flag68 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																																																if (flag68)
+																																																if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																																																{
 																																																	result = errorType;
 																																																}
 																																																else
 																																																{
 																																																	errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stFamilyYuanzhengData]", true);
-																																																	bool flag69 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																																																	if (flag69)
+																																																	if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																																																	{
 																																																		result = errorType;
 																																																	}
 																																																	else
 																																																	{
-																																																		bool flag70 = 0 > indent;
-																																																		if (flag70)
+																																																		if (0 > indent)
 																																																		{
 																																																			errorType = this.stFamilyYuanzhengData.visualize(ref destBuf, indent, separator);
 																																																		}
@@ -1798,8 +1613,7 @@ namespace net
 																																																		{
 																																																			errorType = this.stFamilyYuanzhengData.visualize(ref destBuf, indent + 1, separator);
 																																																		}
-																																																		bool flag71 = errorType != TdrError.ErrorType.TDR_NO_ERROR;
-																																																		if (flag71)
+																																																		if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 																																																		{
 																																																			result = errorType;
 																																																		}
@@ -1867,9 +1681,8 @@ namespace net
 		{
 			// Unlike the other buffer entry points this check has no null test, so a null buffer
 			// reaches GetLength directly.
-			bool flag = buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}

@@ -39,9 +39,8 @@ namespace net
 		{
 			// size may not exceed the real array length, and a null or empty array is rejected
 			// before a writer is built.
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -49,8 +48,7 @@ namespace net
 			{
 				TdrWriteBuf buffer2 = new TdrWriteBuf(ref buffer, size);
 				TdrError.ErrorType nErrorCode = this.pack(ref buffer2, cutVer);
-				bool flag2 = nErrorCode == TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2)
+				if (nErrorCode == TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					// buffer and usedSize are updated only on success. After a failure they keep
 					// their old values, even though bytes may already have been written into the
@@ -68,14 +66,12 @@ namespace net
 			TdrError.ErrorType nErrorCode = TdrError.ErrorType.TDR_NO_ERROR;
 			// A cutVer of 0 or above CURRVERSION means "current". For example, 0 becomes 8 and 12
 			// becomes 8.
-			bool flag = cutVer == 0u || CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CURRVERSION < cutVer)
 			{
 				cutVer = CURRVERSION;
 			}
-			bool flag2 = BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
@@ -84,8 +80,7 @@ namespace net
 				nErrorCode = destBuf.writeUInt64(this.ullRoleID);
 				// Any code above TDR_NO_ERROR is a failure. The first failure is returned at once
 				// and the remaining fields are not written.
-				bool flag3 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = nErrorCode;
 				}
@@ -96,8 +91,7 @@ namespace net
 					// afterwards.
 					int usedSize = destBuf.getUsedSize();
 					nErrorCode = destBuf.reserve(4);
-					bool flag4 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag4)
+					if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = nErrorCode;
 					}
@@ -107,16 +101,14 @@ namespace net
 						// cstrlen counts the bytes before the first zero. With 48 or more there is
 						// no room left for the terminator in the 48-byte field.
 						int num = TdrTypeUtil.cstrlen(this.szRolename);
-						bool flag5 = num >= 48;
-						if (flag5)
+						if (num >= 48)
 						{
 							result = TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 						}
 						else
 						{
 							nErrorCode = destBuf.writeCString(this.szRolename, num);
-							bool flag6 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag6)
+							if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 							{
 								result = nErrorCode;
 							}
@@ -126,8 +118,7 @@ namespace net
 								// For example, a 3-byte name gives a prefix of 4.
 								byte fromValue = 0;
 								nErrorCode = destBuf.writeUInt8(fromValue);
-								bool flag7 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-								if (flag7)
+								if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 								{
 									result = nErrorCode;
 								}
@@ -139,64 +130,56 @@ namespace net
 									// Overwrites the four reserved bytes at usedSize. This does
 									// not advance the write position.
 									nErrorCode = destBuf.writeUInt32((uint)num2, usedSize);
-									bool flag8 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-									if (flag8)
+									if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 									{
 										result = nErrorCode;
 									}
 									else
 									{
 										nErrorCode = destBuf.writeUInt8(this.bGender);
-										bool flag9 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-										if (flag9)
+										if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 										{
 											result = nErrorCode;
 										}
 										else
 										{
 											nErrorCode = destBuf.writeInt16(this.iLevel);
-											bool flag10 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-											if (flag10)
+											if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 											{
 												result = nErrorCode;
 											}
 											else
 											{
 												nErrorCode = destBuf.writeInt32(this.iLastLoginTm);
-												bool flag11 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-												if (flag11)
+												if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 												{
 													result = nErrorCode;
 												}
 												else
 												{
 													nErrorCode = destBuf.writeInt16(this.iCharacterType);
-													bool flag12 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-													if (flag12)
+													if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 													{
 														result = nErrorCode;
 													}
 													else
 													{
 														nErrorCode = destBuf.writeUInt8(this.bJob);
-														bool flag13 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-														if (flag13)
+														if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 														{
 															result = nErrorCode;
 														}
 														else
 														{
 															nErrorCode = destBuf.writeInt32(this.iJoinTm);
-															bool flag14 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-															if (flag14)
+															if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 															{
 																result = nErrorCode;
 															}
 															else
 															{
 																nErrorCode = destBuf.writeInt64(this.llFightPower);
-																bool flag15 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-																if (flag15)
+																if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 																{
 																	result = nErrorCode;
 																}
@@ -204,12 +187,10 @@ namespace net
 																{
 																	// With an older cutVer, stBattleData is left out of
 																	// the stream completely, not written as zeros.
-																	bool flag16 = VERSION_stBattleData <= cutVer;
-																	if (flag16)
+																	if (VERSION_stBattleData <= cutVer)
 																	{
 																		nErrorCode = this.stBattleData.pack(ref destBuf, cutVer);
-																		bool flag17 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-																		if (flag17)
+																		if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 																		{
 																			result = nErrorCode;
 																			return result;
@@ -235,9 +216,8 @@ namespace net
 
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -256,22 +236,19 @@ namespace net
 		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
 		{
 			TdrError.ErrorType nErrorCode = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CURRVERSION < cutVer)
 			{
 				cutVer = CURRVERSION;
 			}
-			bool flag2 = BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				nErrorCode = srcBuf.readUInt64(ref this.ullRoleID);
-				bool flag3 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = nErrorCode;
 				}
@@ -280,8 +257,7 @@ namespace net
 					uint num = 0u;
 					// The prefix is the name length including its terminator, as written by pack.
 					nErrorCode = srcBuf.readUInt32(ref num);
-					bool flag4 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag4)
+					if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = nErrorCode;
 					}
@@ -289,8 +265,7 @@ namespace net
 					{
 						// A prefix that claims more bytes than remain is rejected before any array
 						// is allocated.
-						bool flag5 = (ulong)num > (ulong)((long)srcBuf.getLeftSize());
-						if (flag5)
+						if ((ulong)num > (ulong)((long)srcBuf.getLeftSize()))
 						{
 							result = TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 						}
@@ -298,11 +273,9 @@ namespace net
 						{
 							// The name array is only ever replaced by a larger one, sized exactly
 							// to the prefix. A prefix above 48 is refused.
-							bool flag6 = (ulong)num > (ulong)((long)this.szRolename.GetLength(0));
-							if (flag6)
+							if ((ulong)num > (ulong)((long)this.szRolename.GetLength(0)))
 							{
-								bool flag7 = (ulong)num <= (ulong)LENGTH_szRolename;
-								if (flag7)
+								if ((ulong)num <= (ulong)LENGTH_szRolename)
 								{
 									this.szRolename = new byte[(int)num];
 								}
@@ -314,24 +287,21 @@ namespace net
 							}
 							// A prefix of 0 is refused because even an empty name carries its
 							// terminator.
-							bool flag8 = 1u > num;
-							if (flag8)
+							if (1u > num)
 							{
 								result = TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 							}
 							else
 							{
 								nErrorCode = srcBuf.readCString(ref this.szRolename, (int)num);
-								bool flag9 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-								if (flag9)
+								if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 								{
 									result = nErrorCode;
 								}
 								else
 								{
 									// The last byte covered by the prefix must be the terminator.
-									bool flag10 = this.szRolename[(int)num - 1] != 0;
-									if (flag10)
+									if (this.szRolename[(int)num - 1] != 0)
 									{
 										result = TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 									}
@@ -341,64 +311,56 @@ namespace net
 										// name makes cstrlen + 1 differ from the prefix. For
 										// example, a prefix of 4 needs cstrlen 3.
 										int num2 = TdrTypeUtil.cstrlen(this.szRolename);
-										bool flag11 = (ulong)num != (ulong)((long)(num2 + 1));
-										if (flag11)
+										if ((ulong)num != (ulong)((long)(num2 + 1)))
 										{
 											result = TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 										}
 										else
 										{
 											nErrorCode = srcBuf.readUInt8(ref this.bGender);
-											bool flag12 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-											if (flag12)
+											if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 											{
 												result = nErrorCode;
 											}
 											else
 											{
 												nErrorCode = srcBuf.readInt16(ref this.iLevel);
-												bool flag13 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-												if (flag13)
+												if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 												{
 													result = nErrorCode;
 												}
 												else
 												{
 													nErrorCode = srcBuf.readInt32(ref this.iLastLoginTm);
-													bool flag14 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-													if (flag14)
+													if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 													{
 														result = nErrorCode;
 													}
 													else
 													{
 														nErrorCode = srcBuf.readInt16(ref this.iCharacterType);
-														bool flag15 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-														if (flag15)
+														if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 														{
 															result = nErrorCode;
 														}
 														else
 														{
 															nErrorCode = srcBuf.readUInt8(ref this.bJob);
-															bool flag16 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-															if (flag16)
+															if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 															{
 																result = nErrorCode;
 															}
 															else
 															{
 																nErrorCode = srcBuf.readInt32(ref this.iJoinTm);
-																bool flag17 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-																if (flag17)
+																if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 																{
 																	result = nErrorCode;
 																}
 																else
 																{
 																	nErrorCode = srcBuf.readInt64(ref this.llFightPower);
-																	bool flag18 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-																	if (flag18)
+																	if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 																	{
 																		result = nErrorCode;
 																	}
@@ -407,12 +369,10 @@ namespace net
 																		// Mirrors pack. Below version 8 nothing is read for
 																		// stBattleData, and construct() is called on it
 																		// instead.
-																		bool flag19 = VERSION_stBattleData <= cutVer;
-																		if (flag19)
+																		if (VERSION_stBattleData <= cutVer)
 																		{
 																			nErrorCode = this.stBattleData.unpack(ref srcBuf, cutVer);
-																			bool flag20 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-																			if (flag20)
+																			if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 																			{
 																				result = nErrorCode;
 																				return result;
@@ -421,8 +381,7 @@ namespace net
 																		else
 																		{
 																			nErrorCode = this.stBattleData.construct();
-																			bool flag21 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-																			if (flag21)
+																			if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 																			{
 																				result = nErrorCode;
 																				return result;
@@ -449,9 +408,8 @@ namespace net
 
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -472,22 +430,19 @@ namespace net
 			// with no length prefix.
 			srcBuf.disableEndian();
 			TdrError.ErrorType nErrorCode = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CURRVERSION < cutVer)
 			{
 				cutVer = CURRVERSION;
 			}
-			bool flag2 = BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				nErrorCode = srcBuf.readUInt64(ref this.ullRoleID);
-				bool flag3 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = nErrorCode;
 				}
@@ -496,81 +451,70 @@ namespace net
 					// Always consumes exactly 48 bytes for the name. Unlike unpack, it does not
 					// check the terminator or the length here.
 					int num = 48;
-					bool flag4 = this.szRolename.GetLength(0) < num;
-					if (flag4)
+					if (this.szRolename.GetLength(0) < num)
 					{
 						this.szRolename = new byte[LENGTH_szRolename];
 					}
 					nErrorCode = srcBuf.readCString(ref this.szRolename, num);
-					bool flag5 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag5)
+					if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = nErrorCode;
 					}
 					else
 					{
 						nErrorCode = srcBuf.readUInt8(ref this.bGender);
-						bool flag6 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag6)
+						if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 						{
 							result = nErrorCode;
 						}
 						else
 						{
 							nErrorCode = srcBuf.readInt16(ref this.iLevel);
-							bool flag7 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag7)
+							if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 							{
 								result = nErrorCode;
 							}
 							else
 							{
 								nErrorCode = srcBuf.readInt32(ref this.iLastLoginTm);
-								bool flag8 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-								if (flag8)
+								if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 								{
 									result = nErrorCode;
 								}
 								else
 								{
 									nErrorCode = srcBuf.readInt16(ref this.iCharacterType);
-									bool flag9 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-									if (flag9)
+									if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 									{
 										result = nErrorCode;
 									}
 									else
 									{
 										nErrorCode = srcBuf.readUInt8(ref this.bJob);
-										bool flag10 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-										if (flag10)
+										if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 										{
 											result = nErrorCode;
 										}
 										else
 										{
 											nErrorCode = srcBuf.readInt32(ref this.iJoinTm);
-											bool flag11 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-											if (flag11)
+											if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 											{
 												result = nErrorCode;
 											}
 											else
 											{
 												nErrorCode = srcBuf.readInt64(ref this.llFightPower);
-												bool flag12 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-												if (flag12)
+												if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 												{
 													result = nErrorCode;
 												}
 												else
 												{
-													bool flag13 = VERSION_stBattleData <= cutVer;
-													if (flag13)
+													if (VERSION_stBattleData <= cutVer)
 													{
 														nErrorCode = this.stBattleData.load(ref srcBuf, cutVer);
-														bool flag14 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-														if (flag14)
+														if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 														{
 															result = nErrorCode;
 															return result;
@@ -579,8 +523,7 @@ namespace net
 													else
 													{
 														nErrorCode = this.stBattleData.construct();
-														bool flag15 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-														if (flag15)
+														if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 														{
 															result = nErrorCode;
 															return result;
@@ -615,17 +558,15 @@ namespace net
 			{
 				this.ullRoleID
 			});
-			bool flag = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
 			TdrError.ErrorType result;
-			if (flag)
+			if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				result = nErrorCode;
 			}
 			else
 			{
 				nErrorCode = TdrBufUtil.printString(ref destBuf, indent, separator, "[szRolename]", this.szRolename);
-				bool flag2 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2)
+				if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = nErrorCode;
 				}
@@ -635,8 +576,7 @@ namespace net
 					{
 						this.bGender
 					});
-					bool flag3 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag3)
+					if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 					{
 						result = nErrorCode;
 					}
@@ -646,8 +586,7 @@ namespace net
 						{
 							this.iLevel
 						});
-						bool flag4 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag4)
+						if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 						{
 							result = nErrorCode;
 						}
@@ -657,8 +596,7 @@ namespace net
 							{
 								this.iLastLoginTm
 							});
-							bool flag5 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag5)
+							if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 							{
 								result = nErrorCode;
 							}
@@ -668,8 +606,7 @@ namespace net
 								{
 									this.iCharacterType
 								});
-								bool flag6 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-								if (flag6)
+								if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 								{
 									result = nErrorCode;
 								}
@@ -679,8 +616,7 @@ namespace net
 									{
 										this.bJob
 									});
-									bool flag7 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-									if (flag7)
+									if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 									{
 										result = nErrorCode;
 									}
@@ -690,8 +626,7 @@ namespace net
 										{
 											this.iJoinTm
 										});
-										bool flag8 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-										if (flag8)
+										if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 										{
 											result = nErrorCode;
 										}
@@ -701,16 +636,14 @@ namespace net
 											{
 												this.llFightPower
 											});
-											bool flag9 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-											if (flag9)
+											if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 											{
 												result = nErrorCode;
 											}
 											else
 											{
 												nErrorCode = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stBattleData]", true);
-												bool flag10 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-												if (flag10)
+												if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 												{
 													result = nErrorCode;
 												}
@@ -719,8 +652,7 @@ namespace net
 													// A negative indent is passed through unchanged.
 													// Otherwise the nested record is printed one level
 													// deeper than this one.
-													bool flag11 = indent < 0;
-													if (flag11)
+													if (indent < 0)
 													{
 														nErrorCode = this.stBattleData.visualize(ref destBuf, indent, separator);
 													}
@@ -728,8 +660,7 @@ namespace net
 													{
 														nErrorCode = this.stBattleData.visualize(ref destBuf, indent + 1, separator);
 													}
-													bool flag12 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-													if (flag12)
+													if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 													{
 														result = nErrorCode;
 													}
@@ -752,9 +683,8 @@ namespace net
 
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 		{
-			bool flag = buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}

@@ -14,9 +14,8 @@ namespace net
 
 		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -24,10 +23,9 @@ namespace net
 			{
 				TdrWriteBuf buffer2 = new TdrWriteBuf(ref buffer, size);
 				TdrError.ErrorType nErrorCode = this.pack(ref buffer2, cutVer);
-				bool flag2 = nErrorCode == TdrError.ErrorType.TDR_NO_ERROR;
 				// buffer and usedSize are assigned only on success. After an error the caller's
 				// values are left unchanged.
-				if (flag2)
+				if (nErrorCode == TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					buffer = buffer2.getBeginPtr();
 					usedSize = buffer2.getUsedSize();
@@ -42,22 +40,19 @@ namespace net
 			TdrError.ErrorType nErrorCode = TdrError.ErrorType.TDR_NO_ERROR;
 			// CURRVERSION is 1, so 0 or any larger cutVer becomes 1. Only values below BASEVERSION
 			// are refused.
-			bool flag = cutVer == 0u || CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CURRVERSION < cutVer)
 			{
 				cutVer = CURRVERSION;
 			}
-			bool flag2 = BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				nErrorCode = destBuf.writeInt32(this.iLastPreNtfKuafu3v3Tm);
-				bool flag3 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = nErrorCode;
 				}
@@ -71,9 +66,8 @@ namespace net
 
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -92,22 +86,19 @@ namespace net
 		public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
 		{
 			TdrError.ErrorType nErrorCode = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CURRVERSION < cutVer)
 			{
 				cutVer = CURRVERSION;
 			}
-			bool flag2 = BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				nErrorCode = srcBuf.readInt32(ref this.iLastPreNtfKuafu3v3Tm);
-				bool flag3 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = nErrorCode;
 				}
@@ -121,9 +112,8 @@ namespace net
 
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -142,22 +132,19 @@ namespace net
 			// Reads the same 4 bytes as unpack, but with endian handling disabled on srcBuf.
 			srcBuf.disableEndian();
 			TdrError.ErrorType nErrorCode = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || CURRVERSION < cutVer;
-			if (flag)
+			if (cutVer == 0u || CURRVERSION < cutVer)
 			{
 				cutVer = CURRVERSION;
 			}
-			bool flag2 = BASEVERSION > cutVer;
 			TdrError.ErrorType result;
-			if (flag2)
+			if (BASEVERSION > cutVer)
 			{
 				result = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 			else
 			{
 				nErrorCode = srcBuf.readInt32(ref this.iLastPreNtfKuafu3v3Tm);
-				bool flag3 = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3)
+				if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					result = nErrorCode;
 				}
@@ -185,9 +172,8 @@ namespace net
 			{
 				this.iLastPreNtfKuafu3v3Tm
 			});
-			bool flag = nErrorCode > TdrError.ErrorType.TDR_NO_ERROR;
 			TdrError.ErrorType result;
-			if (flag)
+			if (nErrorCode > TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				result = nErrorCode;
 			}
@@ -200,9 +186,8 @@ namespace net
 
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 		{
-			bool flag = buffer.GetLength(0) == 0 || size > buffer.GetLength(0);
 			TdrError.ErrorType result;
-			if (flag)
+			if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
