@@ -1090,8 +1090,7 @@ namespace CyteTia
         {
             if (!this.m_bOfflineVoiceRecordOvertime)
             {
-                bool flag = this._CheckVoiceChannelPermission(false);
-                if (!flag)
+                if (!this._CheckVoiceChannelPermission(false))
                 {
                     this.m_bTriggerPointerUp = true;
                     if (!this.m_bTriggerPointerExit)

@@ -3648,8 +3648,7 @@ namespace CyteTia
 
             // The label is shown only while the count is below iChaoBattleHideResNum, which
             // defaults to 255. Otherwise it is removed.
-            bool flag = bShowChaoBattleNameLabel && iCount < iChaoBattleHideResNum;
-            if (flag)
+            if (bShowChaoBattleNameLabel && iCount < iChaoBattleHideResNum)
             {
                 effectObj = CreateEffect(actor);
                 NamelabelData label = new NamelabelData();

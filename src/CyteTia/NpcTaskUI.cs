@@ -867,8 +867,7 @@ namespace CyteTia
                 {
                     return;
                 }
-                bool flag = this.m_stTaskData.TaskBase.bIsSelectableAward == 1;
-                if (flag)
+                if (this.m_stTaskData.TaskBase.bIsSelectableAward == 1)
                 {
                     foreach (TelvoVex box in this.IconBoxArray)
                     {

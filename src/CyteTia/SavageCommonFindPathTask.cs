@@ -21,8 +21,7 @@ namespace CyteTia
             if (system != null)
             {
                 ActivitystatusInfo info;
-                bool flag2 = system.GetActivitystatusInfo(base.m_ActivityID, out info);
-                if (flag2)
+                if (system.GetActivitystatusInfo(base.m_ActivityID, out info))
                 {
                     // Any non-zero status counts as open.
                     flag = info.Status != 0;
@@ -55,8 +54,7 @@ namespace CyteTia
             if (system != null)
             {
                 ActivitystatusInfo info;
-                bool flag = system.GetActivitystatusInfo(base.m_ActivityID, out info);
-                if (flag)
+                if (system.GetActivitystatusInfo(base.m_ActivityID, out info))
                 {
                     limitTimes = (int) info.LimitTimes;
                 }
