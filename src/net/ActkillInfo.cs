@@ -33,8 +33,7 @@ namespace net
 
 		public TdrError.ErrorType construct()
 		{
-			TdrError.ErrorType result = TdrError.ErrorType.TDR_NO_ERROR;
-			return result;
+			return TdrError.ErrorType.TDR_NO_ERROR;
 		}
 
 		/// <summary>

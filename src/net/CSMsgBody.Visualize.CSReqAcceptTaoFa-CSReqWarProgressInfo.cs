@@ -16,16 +16,14 @@ namespace net
 			// left as it was.
 			if (obj.stCSReqAcceptTaoFa == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			// The header goes in first so the member's fields appear under its name. If the member
 			// fails to print later, this header stays in the buffer with nothing after it.
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSReqAcceptTaoFa]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			// A negative indent is passed down unchanged so nested levels keep the sign. Adding
 			// one to -1 would give 0 and move the member into the non-negative branch.
@@ -42,8 +40,7 @@ namespace net
 			// The member's own error code is passed through as it is.
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			// Reached only after every step succeeded, so this is always TDR_NO_ERROR.
 			return errorType;
@@ -58,14 +55,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSResAcceptTaoFa == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSResAcceptTaoFa]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			// A negative indent stays negative all the way down; otherwise the member goes one
 			// level below its header.
@@ -79,8 +74,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -93,14 +87,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSNotifyTaoFaFinish == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSNotifyTaoFaFinish]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -112,8 +104,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -126,14 +117,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSReqFinishTaoFa == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSReqFinishTaoFa]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -145,8 +134,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -159,14 +147,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSResFinishTaoFa == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSResFinishTaoFa]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -178,8 +164,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -192,14 +177,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSNotifyChangeJiMaoTimes == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSNotifyChangeJiMaoTimes]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			// Keeps a negative indent as it is; a non-negative one grows by one, e.g. 1 becomes 2
 			// for the member.
@@ -213,8 +196,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -227,14 +209,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSReqAcceptJunGong == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSReqAcceptJunGong]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -246,8 +226,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -260,14 +239,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSResAcceptJunGong == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSResAcceptJunGong]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -279,8 +256,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -293,14 +269,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSNotifyJunGongInfo == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSNotifyJunGongInfo]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -312,8 +286,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -325,14 +298,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSReqLaunchWar == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSReqLaunchWar]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -344,8 +315,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -357,14 +327,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSResLaunchWar == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSResLaunchWar]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -376,8 +344,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -390,14 +357,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSNotifyMonsterEvent == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSNotifyMonsterEvent]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -409,8 +374,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -423,14 +387,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSReqSetMainBattleField == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSReqSetMainBattleField]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -442,8 +404,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -456,14 +417,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSNotifyWarResult == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSNotifyWarResult]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -475,8 +434,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -488,14 +446,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSReqWarBattleInfo == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSReqWarBattleInfo]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -507,8 +463,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -521,14 +476,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSResWarBattleInfo == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSResWarBattleInfo]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			// A negative indent is passed as it is so the member keeps the same mode as its
 			// header.
@@ -542,8 +495,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -556,14 +508,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSReqEnterWarBattle == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSReqEnterWarBattle]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -575,8 +525,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -589,14 +538,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSNotifyWarFamilyMemberBattleInfo == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSNotifyWarFamilyMemberBattleInfo]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -608,8 +555,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -622,14 +568,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSReqWarCountryState == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSReqWarCountryState]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -641,8 +585,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -655,14 +598,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSResWarCountryState == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSResWarCountryState]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -674,8 +615,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -688,14 +628,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSReqWarAchieveInfo == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSReqWarAchieveInfo]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -707,8 +645,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -721,14 +658,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSResWarAchieveInfo == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSResWarAchieveInfo]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -740,8 +675,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -754,14 +688,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSReqWarAward == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSReqWarAward]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -773,8 +705,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -787,14 +718,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSResWarAward == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSResWarAward]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -806,8 +735,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -820,14 +748,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSNotifyLeaveWarBattle == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSNotifyLeaveWarBattle]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -839,8 +765,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -853,14 +778,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSReqFamilyListInfo == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSReqFamilyListInfo]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -872,8 +795,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -885,14 +807,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSResFamilyListInfo == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSResFamilyListInfo]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -904,8 +824,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -918,14 +837,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSNotifyCommandState == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSNotifyCommandState]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -937,8 +854,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -951,14 +867,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSReqFamilyCmd == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSReqFamilyCmd]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -970,8 +884,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -984,14 +897,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSNotifyWarCmd == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSNotifyWarCmd]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -1003,8 +914,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -1017,14 +927,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSNotifyWarState == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSNotifyWarState]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -1036,8 +944,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -1049,14 +956,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSReqCurBattleInfo == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSReqCurBattleInfo]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -1068,8 +973,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -1082,14 +986,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSResCurBattleInfo == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSResCurBattleInfo]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -1101,8 +1003,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -1115,14 +1016,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSResWarCmd == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSResWarCmd]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -1134,8 +1033,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -1148,14 +1046,12 @@ namespace net
 			TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
 			if (obj.stCSReqWarProgressInfo == null)
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_UNION_SELECTE_FIELD_IS_NULL;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCSReqWarProgressInfo]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -1167,8 +1063,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}

@@ -894,8 +894,7 @@ namespace net
 			}
 
 			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
-			TdrError.ErrorType result = getSizeInfo(srcBuf, ref sizeInfo);
-			return result;
+			return getSizeInfo(srcBuf, ref sizeInfo);
 		}
 
 		/// <summary>

@@ -41,8 +41,7 @@ namespace net
 
 		public TdrError.ErrorType construct()
 		{
-			TdrError.ErrorType result = TdrError.ErrorType.TDR_NO_ERROR;
-			return result;
+			return TdrError.ErrorType.TDR_NO_ERROR;
 		}
 
 		/// <summary>
@@ -53,8 +52,7 @@ namespace net
 		{
 			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 			TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
 			TdrError.ErrorType errorType = this.pack(ref destBuf, cutVer);
@@ -83,48 +81,41 @@ namespace net
 			if (CSNotifySgzBattleResult.BASEVERSION > cutVer)
 			{
 				errorType = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			// The fixed fields take 11 bytes (1 + 2 + 4 + 4) before the nested structures, whose
 			// sizes come from their own codecs.
 			errorType = destBuf.writeUInt8(this.bWin);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = destBuf.writeUInt16(this.nPersonalKill);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = destBuf.writeUInt32(this.dwLegionKill);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = destBuf.writeInt32(this.iConsumeTime);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			// The clamped cutVer is passed down, so nested structures are cut to the same version
 			// as this message.
 			errorType = this.stSgzBattleAward.pack(ref destBuf, cutVer);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = this.stSgzBattleKillRank.pack(ref destBuf, cutVer);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -133,8 +124,7 @@ namespace net
 		{
 			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 			TdrError.ErrorType errorType = this.unpack(ref srcBuf, cutVer);
@@ -158,44 +148,37 @@ namespace net
 			if (CSNotifySgzBattleResult.BASEVERSION > cutVer)
 			{
 				errorType = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = srcBuf.readUInt8(ref this.bWin);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = srcBuf.readUInt16(ref this.nPersonalKill);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = srcBuf.readUInt32(ref this.dwLegionKill);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = srcBuf.readInt32(ref this.iConsumeTime);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = this.stSgzBattleAward.unpack(ref srcBuf, cutVer);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = this.stSgzBattleKillRank.unpack(ref srcBuf, cutVer);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -204,8 +187,7 @@ namespace net
 		{
 			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 			TdrError.ErrorType errorType = this.load(ref srcBuf, cutVer);
@@ -229,44 +211,37 @@ namespace net
 			if (CSNotifySgzBattleResult.BASEVERSION > cutVer)
 			{
 				errorType = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = srcBuf.readUInt8(ref this.bWin);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = srcBuf.readUInt16(ref this.nPersonalKill);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = srcBuf.readUInt32(ref this.dwLegionKill);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = srcBuf.readInt32(ref this.iConsumeTime);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = this.stSgzBattleAward.load(ref srcBuf, cutVer);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = this.stSgzBattleKillRank.load(ref srcBuf, cutVer);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -293,8 +268,7 @@ namespace net
 			});
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[nPersonalKill]", "{0:d}", new object[]
 			{
@@ -302,8 +276,7 @@ namespace net
 			});
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwLegionKill]", "{0:d}", new object[]
 			{
@@ -311,8 +284,7 @@ namespace net
 			});
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iConsumeTime]", "{0:d}", new object[]
 			{
@@ -320,14 +292,12 @@ namespace net
 			});
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stSgzBattleAward]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -339,14 +309,12 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stSgzBattleKillRank]", true);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			if (0 > indent)
 			{
@@ -358,8 +326,7 @@ namespace net
 			}
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -372,12 +339,10 @@ namespace net
 		{
 			if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
-			TdrError.ErrorType errorType = this.getSizeInfo(srcBuf, ref sizeInfo);
-			return errorType;
+			return this.getSizeInfo(srcBuf, ref sizeInfo);
 		}
 
 		/// <summary>
@@ -386,8 +351,7 @@ namespace net
 		/// </summary>
 		public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)
 		{
-			TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
-			return result;
+			return TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
 		}
 	}
 }

@@ -19,8 +19,7 @@ namespace net
 		}
 		public tss.TdrError.ErrorType construct()
 		{
-			tss.TdrError.ErrorType errorType = tss.TdrError.ErrorType.TDR_NO_ERROR;
-			return errorType;
+			return tss.TdrError.ErrorType.TDR_NO_ERROR;
 		}
 		/// <summary>
 		/// Returns an error before wrapping if the array is null or empty, or if size is larger

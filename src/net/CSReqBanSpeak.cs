@@ -20,8 +20,7 @@ namespace net
 		}
 		public tss.TdrError.ErrorType construct()
 		{
-			tss.TdrError.ErrorType errorType = tss.TdrError.ErrorType.TDR_NO_ERROR;
-			return errorType;
+			return tss.TdrError.ErrorType.TDR_NO_ERROR;
 		}
 		public tss.TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{

@@ -17,8 +17,7 @@ namespace net
 		}
 		public tss.TdrError.ErrorType construct()
 		{
-			tss.TdrError.ErrorType errorType = tss.TdrError.ErrorType.TDR_NO_ERROR;
-			return errorType;
+			return tss.TdrError.ErrorType.TDR_NO_ERROR;
 		}
 		/// <summary>
 		/// On failure the caller's buffer and usedSize are left unchanged. Only a successful pack

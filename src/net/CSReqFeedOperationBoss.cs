@@ -15,8 +15,7 @@ namespace net
 		public static readonly uint CURRVERSION = 1u;
 		public TdrError.ErrorType construct()
 		{
-			TdrError.ErrorType result = TdrError.ErrorType.TDR_NO_ERROR;
-			return result;
+			return TdrError.ErrorType.TDR_NO_ERROR;
 		}
 		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{

@@ -17,8 +17,7 @@ namespace net
 
 		public TdrError.ErrorType construct()
 		{
-			TdrError.ErrorType result = TdrError.ErrorType.TDR_NO_ERROR;
-			return result;
+			return TdrError.ErrorType.TDR_NO_ERROR;
 		}
 
 		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)

@@ -19,8 +19,7 @@ namespace net
 		}
 		public tss.TdrError.ErrorType construct()
 		{
-			tss.TdrError.ErrorType errorType = tss.TdrError.ErrorType.TDR_NO_ERROR;
-			return errorType;
+			return tss.TdrError.ErrorType.TDR_NO_ERROR;
 		}
 		/// <summary>
 		/// Rejects a null or empty array, or a size past its end. buffer and usedSize are updated

@@ -17,8 +17,7 @@ namespace net
 		}
 		public tss.TdrError.ErrorType construct()
 		{
-			tss.TdrError.ErrorType errorType = tss.TdrError.ErrorType.TDR_NO_ERROR;
-			return errorType;
+			return tss.TdrError.ErrorType.TDR_NO_ERROR;
 		}
 		/// <summary>
 		/// The array is checked before use: null, empty, or a size larger than its length is

@@ -17,8 +17,7 @@ namespace net
 
 		public TdrError.ErrorType construct()
 		{
-			TdrError.ErrorType result = TdrError.ErrorType.TDR_NO_ERROR;
-			return result;
+			return TdrError.ErrorType.TDR_NO_ERROR;
 		}
 
 		/// <summary>
@@ -29,8 +28,7 @@ namespace net
 		{
 			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 			TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
 			TdrError.ErrorType errorType = this.pack(ref destBuf, cutVer);
@@ -56,14 +54,12 @@ namespace net
 			if (CSResSgzTransfer.BASEVERSION > cutVer)
 			{
 				errorType = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = destBuf.writeInt32(this.iResult);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -72,8 +68,7 @@ namespace net
 		{
 			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 			TdrError.ErrorType errorType = this.unpack(ref srcBuf, cutVer);
@@ -93,14 +88,12 @@ namespace net
 			if (CSResSgzTransfer.BASEVERSION > cutVer)
 			{
 				errorType = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = srcBuf.readInt32(ref this.iResult);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -109,8 +102,7 @@ namespace net
 		{
 			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 			TdrError.ErrorType errorType = this.load(ref srcBuf, cutVer);
@@ -133,14 +125,12 @@ namespace net
 			if (CSResSgzTransfer.BASEVERSION > cutVer)
 			{
 				errorType = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			errorType = srcBuf.readInt32(ref this.iResult);
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -162,8 +152,7 @@ namespace net
 			});
 			if (errorType != TdrError.ErrorType.TDR_NO_ERROR)
 			{
-				TdrError.ErrorType result = errorType;
-				return result;
+				return errorType;
 			}
 			return errorType;
 		}
@@ -175,12 +164,10 @@ namespace net
 		{
 			if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
-				TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
-				return result;
+				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
-			TdrError.ErrorType errorType = this.getSizeInfo(srcBuf, ref sizeInfo);
-			return errorType;
+			return this.getSizeInfo(srcBuf, ref sizeInfo);
 		}
 
 		/// <summary>
@@ -189,8 +176,7 @@ namespace net
 		/// </summary>
 		public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)
 		{
-			TdrError.ErrorType result = TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
-			return result;
+			return TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
 		}
 	}
 }

@@ -21,8 +21,7 @@ namespace net
 		}
 		public TdrError.ErrorType construct()
 		{
-			TdrError.ErrorType result = TdrError.ErrorType.TDR_NO_ERROR;
-			return result;
+			return TdrError.ErrorType.TDR_NO_ERROR;
 		}
 		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
@@ -282,8 +281,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
-			TdrError.ErrorType result = this.getSizeInfo(srcBuf, ref sizeInfo);
-			return result;
+			return this.getSizeInfo(srcBuf, ref sizeInfo);
 		}
 		/// <summary>
 		/// This message carries no size-info field, so this always reports it as unset.

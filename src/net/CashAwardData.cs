@@ -21,8 +21,7 @@ namespace net
 		public static readonly uint CURRVERSION = 1U;
 		public TdrError.ErrorType construct ()
 		{
-			TdrError.ErrorType result = TdrError.ErrorType.TDR_NO_ERROR;
-			return result;
+			return TdrError.ErrorType.TDR_NO_ERROR;
 		}
 		/// <summary>
 		/// Packs into a caller-owned buffer; buffer and usedSize are updated only when packing
@@ -240,8 +239,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 			TdrReadBuf srcBuf = new TdrReadBuf (ref buffer, size);
-			TdrError.ErrorType result = this.getSizeInfo (srcBuf, ref sizeInfo);
-			return result;
+			return this.getSizeInfo (srcBuf, ref sizeInfo);
 		}
 		/// <summary>
 		/// This record has no size field, so the size query always fails with the same error.

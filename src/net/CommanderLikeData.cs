@@ -11,8 +11,7 @@ namespace net
 		public static readonly uint CURRVERSION = 1U;
 		public TdrError.ErrorType construct ()
 		{
-			TdrError.ErrorType result = TdrError.ErrorType.TDR_NO_ERROR;
-			return result;
+			return TdrError.ErrorType.TDR_NO_ERROR;
 		}
 		/// <summary>
 		/// buffer and usedSize change only on success; the buffer must be non-empty and at least
@@ -136,8 +135,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 			TdrReadBuf srcBuf = new TdrReadBuf (ref buffer, size);
-			TdrError.ErrorType result = this.getSizeInfo (srcBuf, ref sizeInfo);
-			return result;
+			return this.getSizeInfo (srcBuf, ref sizeInfo);
 		}
 		/// <summary>
 		/// No size field is defined, so this always returns the not-set error.

@@ -20,8 +20,7 @@ namespace net
 
         public TdrError.ErrorType construct()
         {
-            TdrError.ErrorType errorType = TdrError.ErrorType.TDR_NO_ERROR;
-            return errorType;
+            return TdrError.ErrorType.TDR_NO_ERROR;
         }
 
         public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
@@ -33,8 +32,7 @@ namespace net
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             TdrReadBuf buf = new TdrReadBuf(ref buffer, size);
-            TdrError.ErrorType errorType = this.getSizeInfo(buf, ref sizeInfo);
-            return errorType;
+            return this.getSizeInfo(buf, ref sizeInfo);
         }
 
         public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)

@@ -15,8 +15,7 @@ namespace net
 		public static readonly uint CURRVERSION = 4U;
 		public TdrError.ErrorType construct ()
 		{
-			TdrError.ErrorType result = TdrError.ErrorType.TDR_NO_ERROR;
-			return result;
+			return TdrError.ErrorType.TDR_NO_ERROR;
 		}
 		public TdrError.ErrorType pack (ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
@@ -149,8 +148,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 			TdrReadBuf srcBuf = new TdrReadBuf (ref buffer, size);
-			TdrError.ErrorType result = this.getSizeInfo (srcBuf, ref sizeInfo);
-			return result;
+			return this.getSizeInfo (srcBuf, ref sizeInfo);
 		}
 		/// <summary>
 		/// Always fails with the not-set error, since this record has no size field.

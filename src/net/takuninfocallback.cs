@@ -13,8 +13,7 @@ namespace net
 
         public TdrError.ErrorType construct()
         {
-            var errorType = TdrError.ErrorType.TDR_NO_ERROR;
-            return errorType;
+            return TdrError.ErrorType.TDR_NO_ERROR;
         }
 
         public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -159,8 +158,7 @@ namespace net
             if (buffer.GetLength(0) != 0 && size <= buffer.GetLength(0))
             {
                 var srcBuf = new TdrReadBuf(ref buffer, size);
-                var errorType = getSizeInfo(srcBuf, ref sizeInfo);
-                return errorType;
+                return getSizeInfo(srcBuf, ref sizeInfo);
             }
             else
             {
@@ -202,8 +200,7 @@ namespace net
 
         public TdrError.ErrorType construct()
         {
-            var errorType = TdrError.ErrorType.TDR_NO_ERROR;
-            return errorType;
+            return TdrError.ErrorType.TDR_NO_ERROR;
         }
 
         public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -404,8 +401,7 @@ namespace net
             if (buffer.GetLength(0) != 0 && size <= buffer.GetLength(0))
             {
                 var srcBuf = new TdrReadBuf(ref buffer, size);
-                var errorType = getSizeInfo(srcBuf, ref sizeInfo);
-                return errorType;
+                return getSizeInfo(srcBuf, ref sizeInfo);
             }
             else
             {
@@ -430,8 +426,7 @@ namespace net
 
         public TdrError.ErrorType construct()
         {
-            var errorType = TdrError.ErrorType.TDR_NO_ERROR;
-            return errorType;
+            return TdrError.ErrorType.TDR_NO_ERROR;
         }
 
         public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -549,8 +544,7 @@ namespace net
             if (buffer.GetLength(0) != 0 && size <= buffer.GetLength(0))
             {
                 var srcBuf = new TdrReadBuf(ref buffer, size);
-                var errorType = getSizeInfo(srcBuf, ref sizeInfo);
-                return errorType;
+                return getSizeInfo(srcBuf, ref sizeInfo);
             }
             else
             {
@@ -575,8 +569,7 @@ namespace net
 
         public TdrError.ErrorType construct()
         {
-            var errorType = TdrError.ErrorType.TDR_NO_ERROR;
-            return errorType;
+            return TdrError.ErrorType.TDR_NO_ERROR;
         }
 
         public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -692,8 +685,7 @@ namespace net
             if (buffer.GetLength(0) != 0 && size <= buffer.GetLength(0))
             {
                 var srcBuf = new TdrReadBuf(ref buffer, size);
-                var errorType = getSizeInfo(srcBuf, ref sizeInfo);
-                return errorType;
+                return getSizeInfo(srcBuf, ref sizeInfo);
             }
             else
             {
@@ -718,8 +710,7 @@ namespace net
 
         public TdrError.ErrorType construct()
         {
-            var errorType = TdrError.ErrorType.TDR_NO_ERROR;
-            return errorType;
+            return TdrError.ErrorType.TDR_NO_ERROR;
         }
 
         public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -835,8 +826,7 @@ namespace net
             if (buffer.GetLength(0) != 0 && size <= buffer.GetLength(0))
             {
                 var srcBuf = new TdrReadBuf(ref buffer, size);
-                var errorType = getSizeInfo(srcBuf, ref sizeInfo);
-                return errorType;
+                return getSizeInfo(srcBuf, ref sizeInfo);
             }
             else
             {
