@@ -1009,7 +1009,7 @@ namespace net {
             // holds the full fixed array; the count is not range-checked here.
             if (this.astTeamMemberBriefInfo.Length < 3)
 	        {
-		        this.astTeamMemberBriefInfo = new TeamMemberBriefInfoForClient[(int)3];
+		        this.astTeamMemberBriefInfo = new TeamMemberBriefInfoForClient[3];
                 for (int i = 0; i < 3; ++i)
                 {
                     this.astTeamMemberBriefInfo[i] = new TeamMemberBriefInfoForClient();

@@ -14,7 +14,7 @@ namespace net
 		public AllCountryCityDataForClient()
 		{
 			// Five ready-made entries so any slot can be packed or loaded directly.
-			astCountryCityData = new CountryCityDataForClient[(int)5];
+			astCountryCityData = new CountryCityDataForClient[5];
 			for(int i = 0;i<5;++i)
 			{
 				astCountryCityData[i] = new CountryCityDataForClient();

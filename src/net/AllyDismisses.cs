@@ -11,7 +11,7 @@ namespace net
 		/// </summary>
 		public AllyDismisses()
 		{
-			astDismissList = new AllyDismiss[(int)2];
+			astDismissList = new AllyDismiss[2];
 			for( int iAstDismissList = 0; iAstDismissList < 2; ++iAstDismissList )
 			{
 				astDismissList[iAstDismissList] = new AllyDismiss();

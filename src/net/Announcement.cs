@@ -423,7 +423,7 @@ namespace net
             {
                 // In files each string is a fixed 48-byte slot with no length prefix, unlike the
                 // network form.
-                int iRefStrLen = (int)48;
+                int iRefStrLen = 48;
                 if (szRoleName.GetLength(0) < iRefStrLen)
                 {
                     szRoleName = new Byte[LENGTH_szRoleName];
@@ -439,7 +439,7 @@ namespace net
             }
             {
                 // A fixed 201-byte slot, matching LENGTH_szAnnouncement.
-                int iRefStrLen = (int)201;
+                int iRefStrLen = 201;
                 if (szAnnouncement.GetLength(0) < iRefStrLen)
                 {
                     szAnnouncement = new Byte[LENGTH_szAnnouncement];

@@ -17,7 +17,7 @@ namespace net
         /// </summary>
         public AssistantActAwardItemData()
         {
-            astAwardItemInfo = new AssistantActAwardItemNode[(int)5];
+            astAwardItemInfo = new AssistantActAwardItemNode[5];
             for (int i = 0; i < 5; i++)
             {
                 astAwardItemInfo[i] = new AssistantActAwardItemNode();

@@ -20,7 +20,7 @@ namespace net
         {
             szComtinationName = new byte[(int)(LENGTH_szComtinationName)];
 
-            astCombinationData = new AssistantActCombinationNode[(int)6];
+            astCombinationData = new AssistantActCombinationNode[6];
             for (int i = 0; i < 6; i++)
             {
                 astCombinationData[i] = new AssistantActCombinationNode();

@@ -175,7 +175,7 @@ namespace net
         	    return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
         
             // Always consumes 512 bytes, with no termination check.
-            int szUrl_size = (int)512;
+            int szUrl_size = 512;
             if (szUrl.GetLength(0) < szUrl_size)
                 szUrl = new byte[LENGTH_szUrl];
             _error = srcBuf.readCString(ref szUrl, (int)szUrl_size);

@@ -312,19 +312,19 @@ namespace net
         
             // Exactly 48 bytes are consumed whatever the string length, with no terminator or
             // length checks.
-            int szPicName_size = (int)48;
+            int szPicName_size = 48;
             if (szPicName.GetLength(0) < szPicName_size)
                 szPicName = new byte[LENGTH_szPicName];
             _error = srcBuf.readCString(ref szPicName, (int)szPicName_size);
             if (_error != TdrError.ErrorType.TDR_NO_ERROR)
                 return _error;
-            int szPicSetName_size = (int)48;
+            int szPicSetName_size = 48;
             if (szPicSetName.GetLength(0) < szPicSetName_size)
                 szPicSetName = new byte[LENGTH_szPicSetName];
             _error = srcBuf.readCString(ref szPicSetName, (int)szPicSetName_size);
             if (_error != TdrError.ErrorType.TDR_NO_ERROR)
                 return _error;
-            int szUrl_size = (int)512;
+            int szUrl_size = 512;
             if (szUrl.GetLength(0) < szUrl_size)
                 szUrl = new byte[LENGTH_szUrl];
             _error = srcBuf.readCString(ref szUrl, (int)szUrl_size);
@@ -386,8 +386,8 @@ namespace net
         public BackflowPlayingNewActInfo()
         {
             // Three slots are preallocated to match the maximum count.
-            astPlayingNewList = new BackflowPlayingNewItem[(int)3];
-            for (int i=0; i<(int)3; ++i)
+            astPlayingNewList = new BackflowPlayingNewItem[3];
+            for (int i=0; i<3; ++i)
                 astPlayingNewList[i] = new BackflowPlayingNewItem();
         }
         public static readonly uint BASEVERSION = (uint)(1U);
@@ -543,12 +543,12 @@ namespace net
             // capacity is ensured before reading.
             if (astPlayingNewList.Length < 3)
             {
-                astPlayingNewList = new BackflowPlayingNewItem[(int)3];
-                for (int i=0; i<(int)3; ++i)
+                astPlayingNewList = new BackflowPlayingNewItem[3];
+                for (int i=0; i<3; ++i)
                     astPlayingNewList[i] = new BackflowPlayingNewItem();
             }
             // Reads all three entries unconditionally; bItemCnt is not range-checked here.
-            for (int i=0; i < (int)3; ++i)
+            for (int i=0; i < 3; ++i)
             {
                _error = astPlayingNewList[i].load(ref srcBuf, cutVer);
                if (_error != TdrError.ErrorType.TDR_NO_ERROR)

@@ -324,7 +324,7 @@ namespace net
     			return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
     		}
     		// NO.1 szFirstFamilyName
-    		int szFirstFamilyNameArraySize =(int)48;
+    		int szFirstFamilyNameArraySize =48;
     		// Grows the array to the full 48 bytes so the fixed-size read has room. Arrays left
     		// shorter by unpack get replaced here.
     		if (szFirstFamilyName.GetLength(0) < szFirstFamilyNameArraySize)
@@ -337,7 +337,7 @@ namespace net
     			return iRet;
     		}
     		// NO.2 szSecondFamilyName
-    		int szSecondFamilyNameArraySize =(int)48;
+    		int szSecondFamilyNameArraySize =48;
     		if (szSecondFamilyName.GetLength(0) < szSecondFamilyNameArraySize)
     		{
     			szSecondFamilyName = new byte[LENGTH_szSecondFamilyName];

@@ -272,7 +272,7 @@ namespace net
 
 			// Stored data holds the name as a fixed 48-byte field with no length prefix, unlike
 			// the packed form.
-			int szRoleName_len = (int)48;
+			int szRoleName_len = 48;
 			if (szRoleName.GetLength(0) < szRoleName_len)
 			{
 				szRoleName = new byte[LENGTH_szRoleName];

@@ -11,7 +11,7 @@ namespace net
         {
 			// All 30 entries are preallocated so unpack and load can fill existing objects instead
 			// of creating them per message.
-			stFightingList = new FamilyFighting[(int)30];
+			stFightingList = new FamilyFighting[30];
             for (int i=0; i<30; ++i)
             {
             	stFightingList[i] = new FamilyFighting();
@@ -538,7 +538,7 @@ namespace net
         {
 			// The id array starts at its maximum of 30, so pack works for any valid bCnt without
 			// resizing.
-			ullFamilyList = new UInt64[(int)30];
+			ullFamilyList = new UInt64[30];
         }
 
         public static readonly uint BASEVERSION = (uint)1;

@@ -71,7 +71,7 @@ public class CSEquipRefineAttr : IPackable, IUnpackable, tsf4g_csharp_interface
 		errCode = destBuf.writeUInt8(bAttrNum);
 		if (errCode != TdrError.ErrorType.TDR_NO_ERROR)
 			return errCode;
-		if ((int)bAttrNum > (int)2)
+		if ((int)bAttrNum > 2)
 			return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 		// A caller may replace astAttr with a shorter array; writing 2 pairs from a 1-element
 		// array is refused here.
@@ -119,7 +119,7 @@ public class CSEquipRefineAttr : IPackable, IUnpackable, tsf4g_csharp_interface
 
 		// The count is checked against the limit before any array is grown, so a byte of 255
 		// cannot force a large allocation.
-		if ((int)bAttrNum > (int)2)
+		if ((int)bAttrNum > 2)
 			return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 		
 		// The array is only grown, never shrunk; slots past bAttrNum keep whatever they held
@@ -220,7 +220,7 @@ public class CSEquipRefineAttr : IPackable, IUnpackable, tsf4g_csharp_interface
 			return errCode;
 
 		// A count above 2 stops the dump with an error after the count itself has been printed.
-		if ((int)bAttrNum > (int)2)
+		if ((int)bAttrNum > 2)
 			return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 
 		for (int i = 0; i < (int) bAttrNum; ++i)

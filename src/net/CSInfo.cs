@@ -229,7 +229,7 @@ namespace net
 		public BigMapPlayerNode[] astPlayerInfo;
 		public CSBigMapSnapInfo()
 		{
-			this.astPlayerInfo = new BigMapPlayerNode[(int)80];
+			this.astPlayerInfo = new BigMapPlayerNode[80];
 			for ( int i = 0; i < 80; ++i)
 			{
 				this.astPlayerInfo[i] = new BigMapPlayerNode();
@@ -405,7 +405,7 @@ namespace net
 			// fixed-size; the array is regrown to 80 first so every slot has an object to fill.
 			if (this.astPlayerInfo.Length < 80)
 			{
-				this.astPlayerInfo = new BigMapPlayerNode[(int)80];
+				this.astPlayerInfo = new BigMapPlayerNode[80];
 				for ( int i = 0; i < 80; ++i)
 				{
 					this.astPlayerInfo[i] = new BigMapPlayerNode();

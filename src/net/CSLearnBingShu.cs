@@ -722,7 +722,7 @@ namespace net
 		{
 		// The list is preallocated at its maximum of 8 entries so pack, unpack and load can index
 		// it without growing it in the common case.
-		astLearnList = new CSBingShuNode[(int)8];
+		astLearnList = new CSBingShuNode[8];
 		for (int i = 0; i < 8; ++i){
 			astLearnList[i] =new CSBingShuNode();
 		}

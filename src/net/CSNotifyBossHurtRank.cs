@@ -7,8 +7,8 @@ namespace net
     /// </summary>
     public CSNotifyBossHurtRank()
     {
-        astRankDataList = new CSBossHurtRankInfo[(int)10];
-        for (int i = 0; i < (int)10; i++)
+        astRankDataList = new CSBossHurtRankInfo[10];
+        for (int i = 0; i < 10; i++)
         {
             astRankDataList[i] = new CSBossHurtRankInfo();
         }

@@ -277,7 +277,7 @@ public class CSNotifyCityWarCmd : IPackable , IUnpackable , tsf4g_csharp_interfa
 			return iRet;	
 		}
 		
-		int szszRoleName = (int)48;
+		int szszRoleName = 48;
 		if (this.szRoleName.GetLength ( 0 ) < szszRoleName)
 		{
 			this.szRoleName = new byte[LENGTH_szRoleName];

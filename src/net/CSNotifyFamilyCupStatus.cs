@@ -387,7 +387,7 @@ namespace net
 			}
 			// The array is refilled to 4 if unpack left it shorter, since the loop below indexes
 			// all 4 slots.
-			int astBattleFamilyInfoArraySize =(int)4;
+			int astBattleFamilyInfoArraySize =4;
 			if (astBattleFamilyInfo.Length < astBattleFamilyInfoArraySize)
 			{
 				astBattleFamilyInfo = new BattleFamilyInfo[4];

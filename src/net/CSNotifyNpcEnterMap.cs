@@ -135,7 +135,7 @@ public class CSNotifyNpcEnterMap : IPackable, IUnpackable, tsf4g_csharp_interfac
             for (int init_index=0; init_index<10; ++init_index)
                 m_stNpcEnterMapInfo[init_index] = new MonsterNPCEnterMapInfo();
         }
-        for (int i=0; i<(int)10; ++i) {
+        for (int i=0; i<10; ++i) {
         iRet = m_stNpcEnterMapInfo[i].load( ref srcBuf, cutVer );
         if (iRet != TdrError.ErrorType.TDR_NO_ERROR) {
             return iRet;

@@ -118,7 +118,7 @@ public class CSNotifyNpcLeaveMap : IPackable, IUnpackable, tsf4g_csharp_interfac
         if (m_aiNpcID.Length < 255) {
             m_aiNpcID = new Int32[255];
         }
-        for (int i=0; i<(int)255; ++i) {
+        for (int i=0; i<255; ++i) {
             iRet = srcBuf.readInt32(ref m_aiNpcID[i]);
         if (iRet != TdrError.ErrorType.TDR_NO_ERROR) {
             return iRet;

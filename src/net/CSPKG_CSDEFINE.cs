@@ -180,7 +180,7 @@ namespace net
         {
             srcBuf.disableEndian();
             TdrError.ErrorType @var = TdrError.ErrorType.TDR_NO_ERROR;
-            int astReCommendFriend_Count_0 = (int)(10);
+            int astReCommendFriend_Count_0 = 10;
             int i;
             if ((cutVer == 0 || CURRVERSION < cutVer))
             {

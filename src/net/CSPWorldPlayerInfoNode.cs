@@ -14,7 +14,7 @@ namespace net
             // bytes, terminator included.
             szRoleName = new byte[(UInt32)(LENGTH_szRoleName)];
             // Ten item slots are made up front. iItemCnt says how many of them are in use.
-            astItemInfo = new PWorldItemInfo[(int)(10)];
+            astItemInfo = new PWorldItemInfo[10];
             for (int i = 0; i < 10; i++)
             {
                 astItemInfo[i] = new PWorldItemInfo();
@@ -495,7 +495,7 @@ namespace net
             }
         
             // load uses a fixed layout: the name is a plain 48-byte block with no length prefix.
-            int strSzLen = (int)48;
+            int strSzLen = 48;
             if (szRoleName.GetLength(0) < strSzLen)
             {
                 szRoleName = new byte[LENGTH_szRoleName];
@@ -581,7 +581,7 @@ namespace net
             // Makes sure all ten slots exist, because the fixed layout reads every slot.
             if (astItemInfo.Length < 10)
             {
-                astItemInfo = new PWorldItemInfo[(int)(10)];
+                astItemInfo = new PWorldItemInfo[10];
                 for (int i = 0; i < 10; i++)
                 {
                     astItemInfo[i] = new PWorldItemInfo();

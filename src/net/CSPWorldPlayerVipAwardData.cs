@@ -12,7 +12,7 @@ namespace net
         {
             // All three slots are filled up front, so pack and visualize can index any slot below
             // the count without allocating.
-            astVipAwardData = new CSPWorldPlayerVipAwardNode[(int)(3)];
+            astVipAwardData = new CSPWorldPlayerVipAwardNode[3];
             for (int i = 0; i < 3; i++)
             {
                 astVipAwardData[i] = new CSPWorldPlayerVipAwardNode();
@@ -195,7 +195,7 @@ namespace net
             // Makes sure all three slots exist, because the fixed layout reads every one of them.
             if (astVipAwardData.Length < 3)
             {
-                astVipAwardData = new CSPWorldPlayerVipAwardNode[(int)(3)];
+                astVipAwardData = new CSPWorldPlayerVipAwardNode[3];
                 for (int i = 0; i < 3; i++)
                 {
                     astVipAwardData[i] = new CSPWorldPlayerVipAwardNode();

@@ -93,7 +93,7 @@ namespace net
             }
 
             // Count of 11 or more is refused because the schema caps the list at 10 entries.
-            if((int)10 < this.bCnt)
+            if(10 < this.bCnt)
             {
                 return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
             }
@@ -170,7 +170,7 @@ namespace net
             }
 
 
-            if((int)10 < this.bCnt)
+            if(10 < this.bCnt)
             {
                 return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
             }
@@ -306,7 +306,7 @@ namespace net
 
             // Checked before printing the list so an out-of-range count cannot index past the ten
             // slots.
-            if((int)10 < this.bCnt)
+            if(10 < this.bCnt)
             {
                 return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
             }

@@ -313,7 +313,7 @@ namespace net
 			if( TdrError.ErrorType.TDR_NO_ERROR != ret )
 				return ret;
 			// Grows to full capacity so that every fixed slot has a target.
-			if( aszTitleList.GetLength(0) < (int)10)
+			if( aszTitleList.GetLength(0) < 10)
 			{
 				aszTitleList= new byte[10][] ;
 				for( int i=0;i<10;i++ )
@@ -321,7 +321,7 @@ namespace net
 					aszTitleList[i] = new byte[1];
 				}
 			}
-			for(int i=0;i<(int)10;++i)
+			for(int i=0;i<10;++i)
 			{
 				Int32 length = 72;
 				if( length > aszTitleList[i].GetLength(0) )
@@ -332,11 +332,11 @@ namespace net
 				if( TdrError.ErrorType.TDR_NO_ERROR != ret )
 					return ret;
 			}
-			if( aszValueType.GetLength(0) < (int)10)
+			if( aszValueType.GetLength(0) < 10)
 			{
 				aszValueType= new byte[10] ;
 			}
-			for(int i=0;i<(int)10;++i)
+			for(int i=0;i<10;++i)
 			{
 				ret = srcBuf.readUInt8(ref aszValueType[i]);
 				if( TdrError.ErrorType.TDR_NO_ERROR != ret )
@@ -348,7 +348,7 @@ namespace net
 			ret = srcBuf.readUInt16(ref nRankDataNum);
 			if( TdrError.ErrorType.TDR_NO_ERROR != ret )
 				return ret;
-			if( astRankDataList.GetLength(0) < (int)100)
+			if( astRankDataList.GetLength(0) < 100)
 			{
 				astRankDataList= new RankData[100] ;
 				for( int i=0;i<100;i++ )
@@ -356,7 +356,7 @@ namespace net
 					astRankDataList[i] = new RankData();
 				}
 			}
-			for(int i=0;i<(int)100;++i)
+			for(int i=0;i<100;++i)
 			{
 				ret = astRankDataList[i].load(ref srcBuf, cutVer);
 				if( TdrError.ErrorType.TDR_NO_ERROR != ret )

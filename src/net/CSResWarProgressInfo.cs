@@ -17,7 +17,7 @@ namespace net
 	{
 	    // Five slots are pre-filled so that load, which always reads five records, and pack with
 	    // bCnt up to 5 find non-null entries without further allocation.
-	    this.stProgressNpcInfo = new ProgressNpcInfo [(int)5];
+	    this.stProgressNpcInfo = new ProgressNpcInfo [5];
 	    for (int i = 0; i < 5; ++i) {
 		this.stProgressNpcInfo[i] = new ProgressNpcInfo();
 	    }

@@ -17,7 +17,7 @@ namespace net
 		{
 			// All 10 slots are filled up front so load, which always reads 10 nodes, and pack
 			// never meet a null entry.
-			astAct = new CSShenBingBreedActNode[(int)10];
+			astAct = new CSShenBingBreedActNode[10];
 			for (int i = 0; i < 10; ++i)
 			{
 				astAct[i] = new CSShenBingBreedActNode();
@@ -231,7 +231,7 @@ namespace net
 			// load needs all 10 slots even if an earlier unpack shrank the array.
 			if (this.astAct.Length < 10)
 			{
-				this.astAct = new CSShenBingBreedActNode[(int)10];
+				this.astAct = new CSShenBingBreedActNode[10];
 				for (int i = 0; i < 10; ++i)
 				{
 					this.astAct[i] = new CSShenBingBreedActNode();

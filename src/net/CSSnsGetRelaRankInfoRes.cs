@@ -235,7 +235,7 @@ namespace net {
 					this.astRelaFriendInfo[i] = new CSSnsRelaFriendNode();
 				}
 			}
-			for (int i = 0; i < (int)(10); ++i) {
+			for (int i = 0; i < 10; ++i) {
 				iRet = this.astRelaFriendInfo[i].load(ref srcBuf, cutVer);
 				if (iRet != TdrError.ErrorType.TDR_NO_ERROR) {
 					return iRet;

@@ -16,7 +16,7 @@ namespace net
 		{
 			// 30 slots are created up front because load always reads 30 items and pack indexes
 			// them without null checks.
-			astItemList = new ClientKingTreasureItem[(int)30];
+			astItemList = new ClientKingTreasureItem[30];
 			for (int i = 0; i < 30; ++i)
 			{
 				astItemList[i] = new ClientKingTreasureItem();
@@ -205,7 +205,7 @@ namespace net
 			// An array shrunk by unpack must be brought back to 30 before reading the full image.
 			if (this.astItemList.Length < 30)
 			{
-				this.astItemList = new ClientKingTreasureItem[(int)30];
+				this.astItemList = new ClientKingTreasureItem[30];
 				for (int i = 0; i < 30; ++i)
 				{
 					this.astItemList[i] = new ClientKingTreasureItem();

@@ -413,7 +413,7 @@ namespace net
             // is.
             if ((int)iVstrLenForszLegionName > (int)szLegionName.GetLength(0))
             {
-		        if ((int)iVstrLenForszLegionName <= (int)32)
+		        if ((int)iVstrLenForszLegionName <= 32)
                     szLegionName = new byte[(int)iVstrLenForszLegionName];
                 else
                     return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
@@ -453,7 +453,7 @@ namespace net
             // Same length rules as the legion name, capped at 48.
             if ((int)iVstrLenForszLegionMasterName > (int)szLegionMasterName.GetLength(0))
             {
-		        if ((int)iVstrLenForszLegionMasterName <= (int)48)
+		        if ((int)iVstrLenForszLegionMasterName <= 48)
                     szLegionMasterName = new byte[(int)iVstrLenForszLegionMasterName];
                 else
                     return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
@@ -502,7 +502,7 @@ namespace net
             // Same length rules, capped at 8.
             if ((int)iVstrLenForszFlagName > (int)szFlagName.GetLength(0))
             {
-		        if ((int)iVstrLenForszFlagName <= (int)8)
+		        if ((int)iVstrLenForszFlagName <= 8)
                     szFlagName = new byte[(int)iVstrLenForszFlagName];
                 else
                     return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
@@ -544,7 +544,7 @@ namespace net
             // Same length rules, capped at 128.
             if ((int)iVstrLenForszDeclaration > (int)szDeclaration.GetLength(0))
             {
-		        if ((int)iVstrLenForszDeclaration <= (int)128)
+		        if ((int)iVstrLenForszDeclaration <= 128)
                     szDeclaration = new byte[(int)iVstrLenForszDeclaration];
                 else
                     return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
@@ -587,7 +587,7 @@ namespace net
             // Same length rules, capped at 32.
             if ((int)iVstrLenForszForceName > (int)szForceName.GetLength(0))
             {
-		        if ((int)iVstrLenForszForceName <= (int)32)
+		        if ((int)iVstrLenForszForceName <= 32)
                     szForceName = new byte[(int)iVstrLenForszForceName];
                 else
                     return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
@@ -623,7 +623,7 @@ namespace net
             // Same length rules, capped at 48.
             if ((int)iVstrLenForszForceMasterName > (int)szForceMasterName.GetLength(0))
             {
-		        if ((int)iVstrLenForszForceMasterName <= (int)48)
+		        if ((int)iVstrLenForszForceMasterName <= 48)
                     szForceMasterName = new byte[(int)iVstrLenForszForceMasterName];
                 else
                     return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;

@@ -99,7 +99,7 @@ namespace net
                     return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
                 }
 
-                if ((int)128 < iSettingCnt)
+                if (128 < iSettingCnt)
                 {
                     return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
                 }
@@ -184,7 +184,7 @@ namespace net
                 }
 
 
-                if ((int)128 < iSettingCnt)
+                if (128 < iSettingCnt)
                 {
                     return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
                 }
@@ -273,7 +273,7 @@ namespace net
                 // load always reads all 128 nodes regardless of iSettingCnt, so the raw layout is
                 // a fixed 128-slot array; a shorter array is regrown to exactly 128 before
                 // reading.
-                if (astSettingNode.Length < (int)128)
+                if (astSettingNode.Length < 128)
                 {
                     astSettingNode = new ClientSettingNode[128];
                     for (int i = 0; i<128; i++)
@@ -285,7 +285,7 @@ namespace net
 
                 // Every slot is read even when iSettingCnt is smaller or negative, because the raw
                 // image stores the full fixed array and the count is not validated on this path.
-                for (int i = 0; i < (int)128; i++)
+                for (int i = 0; i < 128; i++)
                 {
         			ret = astSettingNode[i].load(ref srcBuf, cutVer);
         			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
@@ -338,7 +338,7 @@ namespace net
             }
 
 
-            if ((int)128 < iSettingCnt)
+            if (128 < iSettingCnt)
             {
                 return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
             }

@@ -19,12 +19,12 @@ namespace net
 		{
 			// Both arrays get 10 ready-made entries so every coder path can use any slot without a
 			// null check.
-			astOccupyCityData = new OccupyCityData[(int)10];
+			astOccupyCityData = new OccupyCityData[10];
 			for(int i = 0;i<10;++i)
 			{
 				astOccupyCityData[i] = new OccupyCityData();
 			}
-			astUnoccupyCityData = new UnoccupyCityData[(int)10];
+			astUnoccupyCityData = new UnoccupyCityData[10];
 			for(int i_1 = 0;i_1<10;++i_1)
 			{
 				astUnoccupyCityData[i_1] = new UnoccupyCityData();

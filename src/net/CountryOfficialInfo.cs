@@ -11,8 +11,8 @@ namespace net
 		/// </summary>
 		public CountryOfficialInfo()
 		{
-			szRoleName = new byte[(int)48];
-			szFamilyName = new byte[(int)48];
+			szRoleName = new byte[48];
+			szFamilyName = new byte[48];
 		}
 		public static readonly UInt32 BASEVERSION = 1;
 		public static readonly UInt32 CURRVERSION = 1;

@@ -16,7 +16,7 @@ namespace net
 		{
 			// All 50 slots are filled up front so pack, unpack and load can call into any entry
 			// without a null check.
-			astCountryOfficialList = new CountryOfficialInfoForClient[(int)50];
+			astCountryOfficialList = new CountryOfficialInfoForClient[50];
 			for(int i = 0;i<50;++i)
 			{
 				astCountryOfficialList[i] = new CountryOfficialInfoForClient();

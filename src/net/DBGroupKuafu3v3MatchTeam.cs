@@ -344,7 +344,7 @@ namespace net {
 
             // In the load layout the name always takes the full 48 bytes with no length prefix.
             // The array is brought up to that size before the read.
-            Int32 iBuffSzOfAttr = (int)48;
+            Int32 iBuffSzOfAttr = 48;
 
 
             if (szBattleTeamName.GetLength(0) < iBuffSzOfAttr)

@@ -75,7 +75,7 @@ public class DBSgzLegionFamilyData : IPackable, IUnpackable, tsf4g_csharp_interf
 		// Reserves 4 bytes for the family-name length, which is backfilled after the string is
 		// written.
 		int _oldUsedSize1 = destBuf.getUsedSize();
-		_ret = destBuf.reserve((int)4);
+		_ret = destBuf.reserve(4);
 		if (TdrError.ErrorType.TDR_NO_ERROR != _ret)
 		{
 			return _ret;
@@ -113,7 +113,7 @@ public class DBSgzLegionFamilyData : IPackable, IUnpackable, tsf4g_csharp_interf
 		}
 		// The master name repeats the reserve, write, then backfill step.
 		int _oldUsedSize3 = destBuf.getUsedSize();
-		_ret = destBuf.reserve((int)4);
+		_ret = destBuf.reserve(4);
 		if (TdrError.ErrorType.TDR_NO_ERROR != _ret)
 		{
 			return _ret;

@@ -8,7 +8,7 @@ namespace net
     {
         public EngageRingAttr()
         {
-            this.aszMemberName = new byte[(int) 2][];
+            this.aszMemberName = new byte[2][];
             for (int i = 0; i < 2; i++)
             {
                 // Each slot is pre-sized to 48 bytes, so load and unpack usually reuse the
@@ -74,7 +74,7 @@ namespace net
             // length.
             if (this.aszMemberName.Length < 2)
             {
-                this.aszMemberName = new byte[(int) 2][];
+                this.aszMemberName = new byte[2][];
                 for (int j = 0; j < 2; j++)
                 {
                     this.aszMemberName[j] = new byte[1];

@@ -165,7 +165,7 @@ namespace net
 				// The same back-filled 4-byte length prefix as in RecruitListNode. For "hi" the
 				// prefix is 3.
 				int iOff = destBuf.getUsedSize();
-				ret = destBuf.reserve (  (int)4  );
+				ret = destBuf.reserve (  4  );
 				if ((TdrError.ErrorType.TDR_NO_ERROR != ret))
 				{
 					return ret;
@@ -422,7 +422,7 @@ namespace net
 				{
 					// Must equal LENGTH_szValue. The reallocation below relies on the two
 					// agreeing.
-					int lenszValue = (int) 301;
+					int lenszValue = 301;
 					if (szValue.GetLength(0) < lenszValue)
 					{
 						szValue = new byte[ (int)LENGTH_szValue ];

@@ -665,7 +665,7 @@ szNewNickName = new byte[15];
             // terminating zero. The prefix slot is reserved here and filled in later, once the
             // written size is known.
             int iCurrDestSize1 = destBuf.getUsedSize();
-            iRet = destBuf.reserve((int)4);
+            iRet = destBuf.reserve(4);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;

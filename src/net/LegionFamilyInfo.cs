@@ -74,7 +74,7 @@ public class LegionFamilyInfo : IPackable, IUnpackable, tsf4g_csharp_interface
 		// Marks where the 4-byte length of the family name goes. It is reserved now and filled
 		// once the string has been written.
 		int _oldUsedSize1 = destBuf.getUsedSize();
-		_ret = destBuf.reserve((int)4);
+		_ret = destBuf.reserve(4);
 		if (TdrError.ErrorType.TDR_NO_ERROR != _ret)
 		{
 			return _ret;
@@ -115,7 +115,7 @@ public class LegionFamilyInfo : IPackable, IUnpackable, tsf4g_csharp_interface
 		}
 		// The master name uses the same reserve, write, then backfill pattern as the family name.
 		int _oldUsedSize3 = destBuf.getUsedSize();
-		_ret = destBuf.reserve((int)4);
+		_ret = destBuf.reserve(4);
 		if (TdrError.ErrorType.TDR_NO_ERROR != _ret)
 		{
 			return _ret;

@@ -873,7 +873,7 @@ namespace net{
         {
             // All 20 slots are filled in advance so pack and load can index any entry without a
             // null check.
-            astInfoNum = new ClientGameTargetNode[(int)20];
+            astInfoNum = new ClientGameTargetNode[20];
             for (int i = 0; i < 20; ++i)
             {
                  astInfoNum[i] = new ClientGameTargetNode();

@@ -11,7 +11,7 @@ public sbyte bOffCnt;
 public sbyte[] bOffList;
 public OccupyInfo() {
 // The list always starts with capacity 6, the largest count that pack and unpack accept.
-bOffList = new sbyte[(int)6];
+bOffList = new sbyte[6];
 }
 public static readonly uint BASEVERSION = 1U;
 public static readonly uint CURRVERSION = 1U;

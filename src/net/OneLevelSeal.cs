@@ -177,7 +177,7 @@ namespace net
             {
                 return ret;
             }
-            if ((((int)(0)) > this.iTianMingZheNum))
+            if ((0 > this.iTianMingZheNum))
             {
                 return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
             }
@@ -323,7 +323,7 @@ namespace net
             {
                 return ret;
             }
-            if ((((int)(0)) > this.iTianMingZheNum))
+            if ((0 > this.iTianMingZheNum))
             {
                 return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
             }
@@ -529,7 +529,7 @@ namespace net
             }
             // The count is printed before validation, so an out-of-range value still shows up in
             // the output ahead of the error.
-            if ((((int)(0)) > this.iTianMingZheNum))
+            if ((0 > this.iTianMingZheNum))
             {
                 return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
             }

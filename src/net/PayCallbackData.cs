@@ -350,11 +350,11 @@ namespace net
 		    }
 		    
 			// The array is regrown so that reading all 10240 bytes fits.
-			if( szUserBuff.Length < (int)10240)
+			if( szUserBuff.Length < 10240)
 			{
 				szUserBuff = new byte[10240];
 			}
-			for ( int i = 0; i < (int)10240; i++ )
+			for ( int i = 0; i < 10240; i++ )
 			{
 				ret = srcBuf.readUInt8( ref szUserBuff[i] );
 				if ( ret != TdrError.ErrorType.TDR_NO_ERROR )

@@ -187,7 +187,7 @@ namespace net
         }
         else
         {
-            this.iTotalMedalsToday = (int)0 ;
+            this.iTotalMedalsToday = 0 ;
         }
 
 
@@ -203,7 +203,7 @@ namespace net
         }
         else
         {
-            this.iMedalsToObtain = (int)0 ;
+            this.iMedalsToObtain = 0 ;
         }
 
 
@@ -219,7 +219,7 @@ namespace net
         }
         else
         {
-            this.iLastClearDayMedalsTime = (int)0 ;
+            this.iLastClearDayMedalsTime = 0 ;
         }
 
 
@@ -285,7 +285,7 @@ namespace net
         }
         else
         {
-            this.iTotalMedalsToday = (int)0 ;
+            this.iTotalMedalsToday = 0 ;
         }
 
 
@@ -301,7 +301,7 @@ namespace net
         }
         else
         {
-            this.iMedalsToObtain = (int)0 ;
+            this.iMedalsToObtain = 0 ;
         }
 
 
@@ -317,7 +317,7 @@ namespace net
         }
         else
         {
-            this.iLastClearDayMedalsTime = (int)0 ;
+            this.iLastClearDayMedalsTime = 0 ;
         }
 
 

@@ -218,7 +218,7 @@ namespace net
         {
             // Older data has no daily change count, so it is reset to 0 rather than keeping a
             // value from an earlier unpack into this object.
-            this.iTodayChgTimes = (int)0 ;
+            this.iTodayChgTimes = 0 ;
         }
 
 
@@ -306,7 +306,7 @@ namespace net
         }
         else
         {
-            this.iTodayChgTimes = (int)0 ;
+            this.iTodayChgTimes = 0 ;
         }
 
 

@@ -10,7 +10,7 @@ namespace net
         {
             // The array always starts with both slots filled, so load can read two entries without
             // checking for nulls.
-            this.astSuiteAttr = new MingJiangSuiteAttr[(int) 2];
+            this.astSuiteAttr = new MingJiangSuiteAttr[2];
             for (int i = 0; i < 2; i++)
             {
                 this.astSuiteAttr[i] = new MingJiangSuiteAttr();
@@ -80,7 +80,7 @@ namespace net
             // Both slots are needed before reading, because the loop below always runs twice.
             if (this.astSuiteAttr.Length < 2)
             {
-                this.astSuiteAttr = new MingJiangSuiteAttr[(int) 2];
+                this.astSuiteAttr = new MingJiangSuiteAttr[2];
                 for (int j = 0; j < 2; j++)
                 {
                     this.astSuiteAttr[j] = new MingJiangSuiteAttr();

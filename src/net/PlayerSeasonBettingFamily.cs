@@ -21,7 +21,7 @@ namespace net
         {
             // Two slots, the most that pack and unpack accept, so the array is filled before any
             // read.
-            astMoneyInfo = new SeasonBettingMoneyInfo[(int)(2)];
+            astMoneyInfo = new SeasonBettingMoneyInfo[2];
             for (int i = 0; i < 2; ++i)
             {
                 astMoneyInfo[i] = new SeasonBettingMoneyInfo();
@@ -234,7 +234,7 @@ namespace net
             // Makes sure both fixed slots exist before reading into them.
             if (astMoneyInfo.GetLength(0) < 2)
             {
-                astMoneyInfo = new SeasonBettingMoneyInfo[(int)(2)];
+                astMoneyInfo = new SeasonBettingMoneyInfo[2];
                 for (int i = 0; i < 2; ++i)
                 {
                     astMoneyInfo[i] = new SeasonBettingMoneyInfo();

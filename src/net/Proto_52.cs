@@ -15,7 +15,7 @@ namespace net
         {
             // Preallocated at the maximum of 99, so pack only hits the array-length check if a
             // caller swaps in a shorter array.
-            aullFamilyGID = new UInt64[(int)(99)];
+            aullFamilyGID = new UInt64[99];
         }
         /// <summary>
         /// BASEVERSION and CURRVERSION are both 1, so every cutVer normalizes to 1 and the
@@ -755,7 +755,7 @@ namespace net
         public CSNotifyLegionRedPoint()
         {
             // Preallocated at the maximum of 10 entries.
-            abTypeID = new byte[(int)(10)];
+            abTypeID = new byte[10];
         }
         public static readonly uint BASEVERSION = (uint)(1);
         public static readonly uint CURRVERSION = (uint)(1);

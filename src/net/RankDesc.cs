@@ -6,11 +6,11 @@ namespace net
 	/// </summary>
 	public class MACROS_RANK_PROTO
 	{
-		public const int MAX_RANK_NAME_LEN = (int)72;
+		public const int MAX_RANK_NAME_LEN = 72;
 
-		public const int MAX_RANK_TIPS_LEN = (int)100;
+		public const int MAX_RANK_TIPS_LEN = 100;
 
-		public const int MAX_RECORD_NUM_ARRAY_CNT = (int)2;
+		public const int MAX_RECORD_NUM_ARRAY_CNT = 2;
 
 		public MACROS_RANK_PROTO()
 		{

@@ -368,7 +368,7 @@ namespace net
 				}
 				// Stored form is a fixed 72-byte field, with no length prefix and no terminator
 				// check.
-				int szValue_len = (int)72;
+				int szValue_len = 72;
 				if (szValue.GetLength(0) < szValue_len)
 				{
 					szValue = new byte[LENGTH_szValue];

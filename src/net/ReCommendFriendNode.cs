@@ -280,7 +280,7 @@ namespace net
         {
             srcBuf.disableEndian();
             TdrError.ErrorType @var = TdrError.ErrorType.TDR_NO_ERROR;
-            int szName_Count_0 = (int)(48);
+            int szName_Count_0 = 48;
             if ((cutVer == 0 || CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;

@@ -86,7 +86,7 @@ namespace net
 			// The string is prefixed with its byte length. Four bytes are reserved here and
 			// back-filled once the string is written, because the length is known only afterwards.
 			int iOff = destBuf.getUsedSize();
-			ret = destBuf.reserve (  (int)4  );
+			ret = destBuf.reserve (  4  );
 			if ((TdrError.ErrorType.TDR_NO_ERROR != ret))
 			{
 				return ret;
@@ -132,7 +132,7 @@ namespace net
 				return ret;
 			}
 			iOff = destBuf.getUsedSize();
-			ret = destBuf.reserve (  (int)4  );
+			ret = destBuf.reserve (  4  );
 			if ((TdrError.ErrorType.TDR_NO_ERROR != ret))
 			{
 				return ret;
@@ -426,7 +426,7 @@ ret = srcBuf.readUInt64 (ref ullAccountID );
 {
 				// The literal must match LENGTH_szOpenID. Otherwise the buffer check and the read
 				// width diverge.
-				int lenszOpenID = (int) 128;
+				int lenszOpenID = 128;
 				if (szOpenID.GetLength(0) < lenszOpenID)
 				{
 					szOpenID = new byte[ (int)LENGTH_szOpenID ];
@@ -445,7 +445,7 @@ ret = srcBuf.readUInt64 (ref ullRoleID );
 			}
 {
 				// The literal must match LENGTH_szRoleName for the same reason.
-				int lenszRoleName = (int) 48;
+				int lenszRoleName = 48;
 				if (szRoleName.GetLength(0) < lenszRoleName)
 				{
 					szRoleName = new byte[ (int)LENGTH_szRoleName ];

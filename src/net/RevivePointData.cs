@@ -10,7 +10,7 @@ namespace net
 		{
 			// The five slots are filled up front, so pack never meets a null entry for any count
 			// from 0 to 5.
-			astRevivePointList = new RevivePoint[(int)5];
+			astRevivePointList = new RevivePoint[5];
 			for (int i = 0; i < 5; ++i)
 			{
 				astRevivePointList[i] = new RevivePoint();

@@ -81,7 +81,7 @@ namespace net
      // Four bytes are reserved here for the string's length prefix. The real length is known only
      // after the string is written, so it is filled in afterwards at this saved position.
      int TimeLenPos = destBuf.getUsedSize();
-     iRet = destBuf.reserve((int)(4));
+     iRet = destBuf.reserve(4);
      if (!(0 == iRet))
      {
           return iRet;

@@ -357,7 +357,7 @@ public class tbCountryData : IPackable, IUnpackable, tsf4g_csharp_interface
 				return iRet;
 			}
 		} else {
-			iKingCharacterType = (int)0;;
+			iKingCharacterType = 0;;
 		}
 		iRet = srcBuf.readUInt32(ref dwKingGenTime);
 		if(TdrError.ErrorType.TDR_NO_ERROR != iRet) {
@@ -558,7 +558,7 @@ public class tbCountryData : IPackable, IUnpackable, tsf4g_csharp_interface
 				return iRet;
 			}
 		} else {
-			iKingCharacterType = (int)0;;
+			iKingCharacterType = 0;;
 		}
 		iRet = srcBuf.readUInt32(ref dwKingGenTime);
 		if(TdrError.ErrorType.TDR_NO_ERROR != iRet) {

@@ -41,15 +41,15 @@ public class tbFamilyData : IPackable, IUnpackable, tsf4g_csharp_interface
 	/// </summary>
 	public tbFamilyData()
 	{
-		szName = new byte[(int)48];
+		szName = new byte[48];
 		stBaseInfo = new FamilyBaseInfo();
 		stActInfo = new FamilyActInfo();
-		szMasterRoleName = new byte[(int)48];
-		astMemberList = new FamilyMemberDetail[(int)200] ;
+		szMasterRoleName = new byte[48];
+		astMemberList = new FamilyMemberDetail[200] ;
 		for (int i=0; i < 200; i++) {
 			astMemberList[i] = new FamilyMemberDetail();
 		}
-		stFamilyBuilding = new FamilyBuildingData[(int)4] ;
+		stFamilyBuilding = new FamilyBuildingData[4] ;
 		for (int i=0; i < 4; i++) {
 			stFamilyBuilding[i] = new FamilyBuildingData();
 		}
@@ -631,7 +631,7 @@ public class tbFamilyData : IPackable, IUnpackable, tsf4g_csharp_interface
 		// with 200 fresh entries.
 		if (astMemberList.Length < 200)
 		{
-			astMemberList = new FamilyMemberDetail[(int)200] ;
+			astMemberList = new FamilyMemberDetail[200] ;
 			for (int i=0; i < 200; i++) {
 				astMemberList[i] = new FamilyMemberDetail();
 			}
@@ -661,7 +661,7 @@ public class tbFamilyData : IPackable, IUnpackable, tsf4g_csharp_interface
 		// All 4 building slots are read for the same reason, independent of iBuildCnt.
 		if (stFamilyBuilding.Length < 4)
 		{
-			stFamilyBuilding = new FamilyBuildingData[(int)4] ;
+			stFamilyBuilding = new FamilyBuildingData[4] ;
 			for (int i=0; i < 4; i++) {
 				stFamilyBuilding[i] = new FamilyBuildingData();
 			}

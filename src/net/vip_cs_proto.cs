@@ -696,7 +696,7 @@ namespace net
         /// </summary>
         public CSSnsNotifyJoinVipAwardInfo()
         {
-            astAwardInfo = new JoinVipAwardInfo[(int)(2)];
+            astAwardInfo = new JoinVipAwardInfo[2];
             for (int i = 0; i < 2; ++i)
             {
                 astAwardInfo[i] = new JoinVipAwardInfo();
@@ -872,7 +872,7 @@ namespace net
             // smaller array would fail on index 1.
             if (astAwardInfo.Length < 2)
             {
-                astAwardInfo = new JoinVipAwardInfo[(int)2];
+                astAwardInfo = new JoinVipAwardInfo[2];
                 for (int __i = 0; __i < 2; ++__i)
                 {
                     astAwardInfo[__i] = new JoinVipAwardInfo();
