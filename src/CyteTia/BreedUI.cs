@@ -72,7 +72,7 @@ namespace CyteTia
         private int m_LeftTime;
         protected int m_nSelectedIndex = -1;
         //the ride put on for breeding, index ,not rideid or gid
-        protected int m_nputRideIndex = (int)(-1);
+        protected int m_nputRideIndex = -1;
 
         //all ride not breeding and not the major ride
         private List<int> m_lstForBreed = new List<int>();

@@ -50,7 +50,7 @@ public class JWWUI : MonoBehaviour
     {
         net.CSPKG kSendMsg = ProtocolUtility.BuildCSMsg((uint)(net.INSPACKET.PACKET_MC_REQ_SHOW_NO_RED_KILL), (uint)0);
         // iReserve is set to 1.
-        kSendMsg.stBody.stReqGetNoRedKillInfo.iReserve = (int)1;
+        kSendMsg.stBody.stReqGetNoRedKillInfo.iReserve = 1;
         Singleton<NetworkSys>.Instance.SendCSMsg(ref kSendMsg, eYlmConnectorType.GameSvr);
     }
 

@@ -547,7 +547,7 @@ namespace CyteTia
                                     isGoodRideMedel = true;
                                 }
                                 // Tokens have no level; -1 hides the level display.
-                                m_RideSelectBTN.SetRideLevel((int)-1);
+                                m_RideSelectBTN.SetRideLevel(-1);
                                 m_RideSelectBTN.SetRideArrow(false);
                             }
                             GameObject defaultSprite = (GameObject)m_RideSelectBTN.transform.FindChild("Image").gameObject;
@@ -934,7 +934,7 @@ namespace CyteTia
                     iconBox.ClearLayer(EnumIconBoxLayer.PropsImage_Layer);
                     iconBox.ClearLayer(EnumIconBoxLayer.PropsColor_Layer);
                     iconBox.ClearLayer(EnumIconBoxLayer.PropsEffect_Layer);
-                    iconBox.SetRideLevel((int)-1);
+                    iconBox.SetRideLevel(-1);
                     iconBox.SetRideArrow(false);
                     // A ride with no resource entry cannot be selected.
                     iconBox.SelectionType = EnmuIconSelectionType.NonSelectable;
