@@ -85,7 +85,7 @@ namespace pelnelix
 
 			{
 				// Always reads 30 bytes, whatever length the stored string has.
-				int count = (int)(30);
+				int count = 30;
 				// Replaces a buffer shorter than 30 bytes before the read.
 				if (BtnShowTime.GetLength(0) < count)  
 					BtnShowTime = new byte[(int)LENGTH_BtnShowTime];
@@ -95,7 +95,7 @@ namespace pelnelix
 
 			{
 				// The disappear time uses the same fixed 30-byte read.
-				int count = (int)(30);
+				int count = 30;
 				if (BtnDisappearTime.GetLength(0) < count)  
 					BtnDisappearTime = new byte[(int)LENGTH_BtnDisappearTime];
 				_ret = srcBuf.readCString(ref BtnDisappearTime, count);

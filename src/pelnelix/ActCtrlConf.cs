@@ -73,7 +73,7 @@ namespace pelnelix
 
 			{
 				// The count is fixed at 30 bytes, so every record reads exactly 30 bytes here.
-				int count = (int)(30);
+				int count = 30;
 				// Replaces a buffer shorter than 30 bytes, for example after it was reassigned
 				// from outside, so readCString always has room for 30 bytes.
 				if (BtnShowTime.GetLength(0) < count)  
@@ -84,7 +84,7 @@ namespace pelnelix
 
 			{
 				// The same 30-byte rule applies to the disappear time.
-				int count = (int)(30);
+				int count = 30;
 				if (BtnDisappearTime.GetLength(0) < count)  
 					BtnDisappearTime = new byte[(int)LENGTH_BtnDisappearTime];
 				_ret = srcBuf.readCString(ref BtnDisappearTime, count);

@@ -63,7 +63,7 @@ namespace pelnelix
 
 			unchecked {
 				// The name field always takes 20 bytes on the wire, matching LENGTH_MingJiangName.
-				int iMingJiangNameCount = (int)20;
+				int iMingJiangNameCount = 20;
 				// Replaces a name array shorter than 20, which can happen if a caller assigned a
 				// smaller one to the public field.
 				if (this.MingJiangName.GetLength(0) < iMingJiangNameCount)

@@ -642,7 +642,7 @@ public class C_BackFlowActiveAwardConf : tsf4g_tdr_csharp.tsf4g_csharp_interface
     //ActivityName
     {
         // Upper bound passed to readCString. It equals LENGTH_ActivityName.
-        int iLen = (int)256;
+        int iLen = 256;
         // Reallocates only if the field was replaced with a shorter array. A longer array is kept
         // and reused as is.
         if (ActivityName.GetLength(0) < iLen)
@@ -659,7 +659,7 @@ public class C_BackFlowActiveAwardConf : tsf4g_tdr_csharp.tsf4g_csharp_interface
     //ActivityTip
     {
         // Upper bound passed to readCString. It equals LENGTH_ActivityTip.
-        int iLen = (int)1024;
+        int iLen = 1024;
         // Same guard as for ActivityName: the array must hold at least 1024 bytes before the read.
         if (ActivityTip.GetLength(0) < iLen)
         {
@@ -999,7 +999,7 @@ public class C_BackFlowRechargeAwardConf : tsf4g_tdr_csharp.tsf4g_csharp_interfa
     //ActivityName
     {
         // Upper bound passed to readCString. It equals LENGTH_ActivityName.
-        int iLen = (int)256;
+        int iLen = 256;
         // Keeps the array at least 256 bytes long, so the read has room for the full bound.
         if (ActivityName.GetLength(0) < iLen)
         {

@@ -680,7 +680,7 @@ namespace pelnelix
 	        }
 	        // The string field always has room for 30 bytes, the same value as LENGTH_StartTime.
 	        // The two must be changed together.
-	        int iStartTimeCount = (int)30;
+	        int iStartTimeCount = 30;
 	        // The array is regrown if something assigned a shorter one, so the fixed-size read
 	        // below always has room. A longer array is kept as it is.
 	        if(this.StartTime.GetLength(0) < iStartTimeCount) 
