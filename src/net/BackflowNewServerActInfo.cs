@@ -10,9 +10,9 @@ namespace net
         {
             szUrl = new byte[(int)BackflowNewServerActInfo.LENGTH_szUrl];
         }
-        public static readonly uint BASEVERSION = (uint)(1U);
-        public static readonly uint CURRVERSION = (uint)(1U);
-        public static readonly uint LENGTH_szUrl = (uint)(512U);
+        public static readonly uint BASEVERSION = 1U;
+        public static readonly uint CURRVERSION = 1U;
+        public static readonly uint LENGTH_szUrl = 512U;
         public byte[] szUrl;
     
         public TdrError.ErrorType construct()

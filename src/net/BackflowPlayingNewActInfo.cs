@@ -14,18 +14,18 @@ namespace net
             szPicSetName = new byte[(int)BackflowPlayingNewItem.LENGTH_szPicSetName];
             szUrl = new byte[(int)BackflowPlayingNewItem.LENGTH_szUrl];
         }
-        public static readonly uint BASEVERSION = (uint)(1U);
-        public static readonly uint CURRVERSION = (uint)(1U);
+        public static readonly uint BASEVERSION = 1U;
+        public static readonly uint CURRVERSION = 1U;
         /// <summary>
         /// Capacity includes the terminator, so at most 47 text bytes fit; pack rejects a length of
         /// 48 or more.
         /// </summary>
-        public static readonly uint LENGTH_szPicName = (uint)(48U);
-        public static readonly uint LENGTH_szPicSetName = (uint)(48U);
+        public static readonly uint LENGTH_szPicName = 48U;
+        public static readonly uint LENGTH_szPicSetName = 48U;
         /// <summary>
         /// At most 511 URL bytes plus the terminator.
         /// </summary>
-        public static readonly uint LENGTH_szUrl = (uint)(512U);
+        public static readonly uint LENGTH_szUrl = 512U;
         public byte[] szPicName;
         public byte[] szPicSetName;
         public byte[] szUrl;
@@ -390,8 +390,8 @@ namespace net
             for (int i=0; i<3; ++i)
                 astPlayingNewList[i] = new BackflowPlayingNewItem();
         }
-        public static readonly uint BASEVERSION = (uint)(1U);
-        public static readonly uint CURRVERSION = (uint)(1U);
+        public static readonly uint BASEVERSION = 1U;
+        public static readonly uint CURRVERSION = 1U;
         public byte bItemCnt;
         public BackflowPlayingNewItem[] astPlayingNewList;
     

@@ -168,7 +168,7 @@ namespace net
         {
             TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
 
-            iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, (string)("[llAddTianmingExp]"), (string)("{0:d}"), llAddTianmingExp);
+            iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[llAddTianmingExp]", "{0:d}", llAddTianmingExp);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;

@@ -10,9 +10,9 @@ namespace net
 		{
 		}
 
-		public static readonly uint BASEVERSION = (uint)(1U);
+		public static readonly uint BASEVERSION = 1U;
 
-		public static readonly uint CURRVERSION = (uint)(1U);
+		public static readonly uint CURRVERSION = 1U;
 
 		public int iReserved;
 

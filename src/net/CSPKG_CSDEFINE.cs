@@ -6,8 +6,8 @@ namespace net
     /// </summary>
     public class CSGetReCommendFriendRes : IPackable, IUnpackable, tsf4g_csharp_interface
     {
-        public static readonly uint BASEVERSION = (uint)1u;
-        public static readonly uint CURRVERSION = (uint)1u;
+        public static readonly uint BASEVERSION = 1u;
+        public static readonly uint CURRVERSION = 1u;
         public short iCnt;
         public ReCommendFriendNode[] astReCommendFriend;
         public CSGetReCommendFriendRes()
@@ -301,8 +301,8 @@ namespace net
     /// </summary>
     public class CSReqPlayerOnlineInfo : IPackable, IUnpackable, tsf4g_csharp_interface
     {
-        public static readonly uint BASEVERSION = (uint)1u;
-        public static readonly uint CURRVERSION = (uint)1u;
+        public static readonly uint BASEVERSION = 1u;
+        public static readonly uint CURRVERSION = 1u;
         public ulong ullTargetRoleID;
         public CSReqPlayerOnlineInfo()
         {
@@ -441,8 +441,8 @@ namespace net
     /// </summary>
     public class CSResPlayerOnlineInfo : IPackable, IUnpackable, tsf4g_csharp_interface
     {
-        public static readonly uint BASEVERSION = (uint)1u;
-        public static readonly uint CURRVERSION = (uint)1u;
+        public static readonly uint BASEVERSION = 1u;
+        public static readonly uint CURRVERSION = 1u;
         public ulong ullTargetRoleID;
         public byte bOnlineFlag;
         public CSResPlayerOnlineInfo()

@@ -171,7 +171,7 @@ namespace net
 
             // Prints only the field name as a header line; the nested values follow on their own
             // lines.
-            iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, (string)("[stReqUseItem]"), (bool)true);
+            iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stReqUseItem]", true);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;

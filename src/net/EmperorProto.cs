@@ -129,7 +129,7 @@ namespace net
 		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent , char separator)
 		{
 			TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
-			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, (string)"[bPageNO]", (string)"{0:d}", bPageNO);
+			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bPageNO]", "{0:d}", bPageNO);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
@@ -382,17 +382,17 @@ namespace net
 		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent , char separator)
 		{
 			TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
-			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, (string)"[bTotalPage]", (string)"{0:d}", bTotalPage);
+			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bTotalPage]", "{0:d}", bTotalPage);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
-			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, (string)"[bPageNO]", (string)"{0:d}", bPageNO);
+			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bPageNO]", "{0:d}", bPageNO);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
-			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, (string)"[bCount]", (string)"{0:d}", bCount);
+			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bCount]", "{0:d}", bCount);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
@@ -589,7 +589,7 @@ namespace net
 		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent , char separator)
 		{
 			TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
-			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, (string)"[iGameID]", (string)"{0:d}", iGameID);
+			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iGameID]", "{0:d}", iGameID);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;

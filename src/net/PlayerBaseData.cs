@@ -6,8 +6,8 @@ namespace net
 	/// </summary>
 	public class PlayerTripodData : IPackable, IUnpackable, tsf4g_csharp_interface
 	{
-		public static readonly uint BASEVERSION = (uint)1U;
-		public static readonly uint CURRVERSION = (uint)1U;
+		public static readonly uint BASEVERSION = 1U;
+		public static readonly uint CURRVERSION = 1U;
 		public byte bAwardNum;
 		public byte[] abAwardCountryID = new byte[5];
 		public int iLastUnitedAwardTime;
@@ -258,8 +258,8 @@ namespace net
 	/// </summary>
 	public class PlayerWarData : IPackable, IUnpackable, tsf4g_csharp_interface
 	{
-		public static readonly uint BASEVERSION = (uint)1U;
-		public static readonly uint CURRVERSION = (uint)1U;
+		public static readonly uint BASEVERSION = 1U;
+		public static readonly uint CURRVERSION = 1U;
 		public WarNotifyData stWarNotifyData = new WarNotifyData ();
 		public PlayerWarData ()
 		{
@@ -428,8 +428,8 @@ namespace net
 	/// </summary>
 	public class PlayerCountryData : IPackable, IUnpackable, tsf4g_csharp_interface
 	{
-		public static readonly uint BASEVERSION = (uint)1U;
-		public static readonly uint CURRVERSION = (uint)1U;
+		public static readonly uint BASEVERSION = 1U;
+		public static readonly uint CURRVERSION = 1U;
 		public byte bOfficialIDCnt;
 		public byte[] aOfficialIDList = new byte[5];
 		public byte bEmperorFlag;

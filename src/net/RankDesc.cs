@@ -35,23 +35,23 @@ namespace net
 			this.aRecordNumList = new uint[2];
 		}
 
-		public static readonly uint BASEVERSION = (uint)(1U);
+		public static readonly uint BASEVERSION = 1U;
 
-		public static readonly uint CURRVERSION = (uint)(1U);
+		public static readonly uint CURRVERSION = 1U;
 
 		public uint dwRankType;
 
-		public static readonly uint LENGTH_szRankName = (uint)(72U);
+		public static readonly uint LENGTH_szRankName = 72U;
 
 		public byte[] szRankName;
 
-		public static readonly uint LENGTH_szClassName = (uint)(72U);
+		public static readonly uint LENGTH_szClassName = 72U;
 
 		public byte[] szClassName;
 
 		public uint dwNoDataTextID;
 
-		public static readonly uint LENGTH_szRankTips = (uint)(100U);
+		public static readonly uint LENGTH_szRankTips = 100U;
 
 		public byte[] szRankTips;
 

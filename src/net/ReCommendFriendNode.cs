@@ -6,8 +6,8 @@ namespace net
     /// </summary>
     public class ReCommendFriendNode : IPackable, IUnpackable, tsf4g_csharp_interface
     {
-        public static readonly uint BASEVERSION = (uint)1u;
-        public static readonly uint CURRVERSION = (uint)1u;
+        public static readonly uint BASEVERSION = 1u;
+        public static readonly uint CURRVERSION = 1u;
         /// <summary>
         /// Capacity of the name field in bytes, counting the terminating zero, so the longest name
         /// that packs is 47 characters.
