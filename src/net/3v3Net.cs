@@ -710,7 +710,7 @@ namespace net {
             int stringLen = 48;
             // Restores a full 48-byte buffer if unpack earlier left a smaller or larger array in
             // place.
-            if ((int)this.szRoleName.GetLength(0) < stringLen)
+            if (this.szRoleName.GetLength(0) < stringLen)
 	        {
 		        this.szRoleName = new Byte[LENGTH_szRoleName];
         	}

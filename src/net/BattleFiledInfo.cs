@@ -21,7 +21,7 @@ public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, ui
 if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0)) {
 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 }
-TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, (int)size);
+TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
 TdrError.ErrorType iRet = pack(ref destBuf, cutVer);
 if (iRet == TdrError.ErrorType.TDR_NO_ERROR) {
 buffer = destBuf.getBeginPtr();

@@ -38,7 +38,7 @@ public class CSEquipRefineAttr : IPackable, IUnpackable, tsf4g_csharp_interface
 	/// </summary>
 	public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 	{
-		if (buffer == null || buffer.GetLength(0) == 0 || (int)size > (int)buffer.GetLength(0))
+		if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 
 		TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer,size);
@@ -90,7 +90,7 @@ public class CSEquipRefineAttr : IPackable, IUnpackable, tsf4g_csharp_interface
 
 	public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 	{
-		if (buffer == null || buffer.GetLength(0) == 0 || (int)size > (int)buffer.GetLength(0))
+		if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 
 		TdrReadBuf srcBuf = new TdrReadBuf(ref buffer,size);
@@ -146,7 +146,7 @@ public class CSEquipRefineAttr : IPackable, IUnpackable, tsf4g_csharp_interface
 	
 	public TdrError.ErrorType load (ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 	{
-		if (buffer == null || buffer.GetLength(0) == 0 || (int)size > (int)buffer.GetLength(0))
+		if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 
 		TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
@@ -246,7 +246,7 @@ public class CSEquipRefineAttr : IPackable, IUnpackable, tsf4g_csharp_interface
 	
 	public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 	{
-		if (buffer.GetLength(0) == 0 || (int)size > (int)buffer.GetLength(0))
+		if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 
 		TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);

@@ -35,7 +35,7 @@ namespace net
 
         public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -121,7 +121,7 @@ namespace net
 
         public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -203,7 +203,7 @@ namespace net
 
         public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -398,7 +398,7 @@ namespace net
 
         public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -442,7 +442,7 @@ namespace net
 
         public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -481,7 +481,7 @@ namespace net
 
         public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -586,7 +586,7 @@ namespace net
 
         public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -630,7 +630,7 @@ namespace net
 
         public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -669,7 +669,7 @@ namespace net
 
         public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -784,7 +784,7 @@ namespace net
 
         public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -915,7 +915,7 @@ namespace net
 
         public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -1063,7 +1063,7 @@ namespace net
 
         public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }

@@ -28,7 +28,7 @@ public class CSReqDeposeJieYiPos : IPackable, IUnpackable, tsf4g_csharp_interfac
 	/// </summary>
 	public Tsf4g.TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 	{
-		if(null == buffer|| 0 == buffer.GetLength(0) || size > (int)buffer.GetLength(0))
+		if(null == buffer|| 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
 		{
 			return Tsf4g.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}
@@ -82,7 +82,7 @@ public class CSReqDeposeJieYiPos : IPackable, IUnpackable, tsf4g_csharp_interfac
 
 	public Tsf4g.TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 	{
-		if(null == buffer || 0 == buffer.GetLength(0) || size > (int)buffer.GetLength(0))
+		if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
 		{
 			return Tsf4g.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}
@@ -128,7 +128,7 @@ public class CSReqDeposeJieYiPos : IPackable, IUnpackable, tsf4g_csharp_interfac
     
 	public Tsf4g.TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 	{
-		if(null == buffer || 0 == buffer.GetLength(0) || size > (int)buffer.GetLength(0))
+		if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
 		{
 			return Tsf4g.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}
@@ -209,7 +209,7 @@ public class CSReqDeposeJieYiPos : IPackable, IUnpackable, tsf4g_csharp_interfac
 	public Tsf4g.TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 	{
 		// 参数检查
-		if(0 == buffer.GetLength(0) || size > (int)buffer.GetLength(0))
+		if(0 == buffer.GetLength(0) || size > buffer.GetLength(0))
 		{
 			return Tsf4g.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}

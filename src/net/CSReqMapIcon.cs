@@ -24,7 +24,7 @@ namespace net
 		/// </summary>
 		public TdrError.ErrorType pack(ref Byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
 		{
-			if (buffer == null || buffer.GetLength(0) == 0 || ((int)size) > (int)buffer.GetLength(0))
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -62,7 +62,7 @@ namespace net
 		
 		public TdrError.ErrorType unpack(ref Byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
 		{
-			if (buffer == null || buffer.GetLength(0) == 0 || ((int)size) > (int)buffer.GetLength(0))
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -95,7 +95,7 @@ namespace net
 
 		public TdrError.ErrorType load(ref Byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
 		{
-			if (buffer == null || buffer.GetLength(0) == 0 || ((int)size) > (int)buffer.GetLength(0))
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -150,7 +150,7 @@ namespace net
 
 		public TdrError.ErrorType getSizeInfo(Byte[] buffer, int size, ref UInt32 sizeInfo)
 		{
-			if (buffer.GetLength(0) == 0 || ((int)size) > (int)buffer.GetLength(0))
+			if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}

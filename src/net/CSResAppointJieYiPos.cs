@@ -27,7 +27,7 @@ public class CSResAppointJieYiPos : IPackable, IUnpackable, tsf4g_csharp_interfa
 	/// </summary>
 	public Tsf4g.TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 	{
-		if(null == buffer|| 0 == buffer.GetLength(0) || size > (int)buffer.GetLength(0))
+		if(null == buffer|| 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
 		{
 			return Tsf4g.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}
@@ -73,7 +73,7 @@ public class CSResAppointJieYiPos : IPackable, IUnpackable, tsf4g_csharp_interfa
 
 	public Tsf4g.TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 	{
-		if(null == buffer || 0 == buffer.GetLength(0) || size > (int)buffer.GetLength(0))
+		if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
 		{
 			return Tsf4g.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}
@@ -113,7 +113,7 @@ public class CSResAppointJieYiPos : IPackable, IUnpackable, tsf4g_csharp_interfa
     
 	public Tsf4g.TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 	{
-		if(null == buffer || 0 == buffer.GetLength(0) || size > (int)buffer.GetLength(0))
+		if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
 		{
 			return Tsf4g.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}
@@ -180,7 +180,7 @@ public class CSResAppointJieYiPos : IPackable, IUnpackable, tsf4g_csharp_interfa
 	public Tsf4g.TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 	{
 		// 参数检查
-		if(0 == buffer.GetLength(0) || size > (int)buffer.GetLength(0))
+		if(0 == buffer.GetLength(0) || size > buffer.GetLength(0))
 		{
 			return Tsf4g.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}

@@ -26,7 +26,7 @@ public class CSResTransJieYiMaster : IPackable, IUnpackable, tsf4g_csharp_interf
 	/// </summary>
 	public Tsf4g.TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 	{
-		if(null == buffer|| 0 == buffer.GetLength(0) || size > (int)buffer.GetLength(0))
+		if(null == buffer|| 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
 		{
 			return Tsf4g.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}
@@ -71,7 +71,7 @@ public class CSResTransJieYiMaster : IPackable, IUnpackable, tsf4g_csharp_interf
 
 	public Tsf4g.TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 	{
-		if(null == buffer || 0 == buffer.GetLength(0) || size > (int)buffer.GetLength(0))
+		if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
 		{
 			return Tsf4g.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}
@@ -110,7 +110,7 @@ public class CSResTransJieYiMaster : IPackable, IUnpackable, tsf4g_csharp_interf
     
 	public Tsf4g.TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 	{
-		if(null == buffer || 0 == buffer.GetLength(0) || size > (int)buffer.GetLength(0))
+		if(null == buffer || 0 == buffer.GetLength(0) || size > buffer.GetLength(0))
 		{
 			return Tsf4g.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}
@@ -177,7 +177,7 @@ public class CSResTransJieYiMaster : IPackable, IUnpackable, tsf4g_csharp_interf
 	public Tsf4g.TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 	{
 		// 参数检查
-		if(0 == buffer.GetLength(0) || size > (int)buffer.GetLength(0))
+		if(0 == buffer.GetLength(0) || size > buffer.GetLength(0))
 		{
 			return Tsf4g.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}

@@ -411,7 +411,7 @@ namespace net
             // A field buffer shorter than the claimed length is replaced by one of exactly that
             // length. The claim may not exceed 32, and a longer existing buffer is reused as it
             // is.
-            if ((int)iVstrLenForszLegionName > (int)szLegionName.GetLength(0))
+            if ((int)iVstrLenForszLegionName > szLegionName.GetLength(0))
             {
 		        if ((int)iVstrLenForszLegionName <= 32)
                     szLegionName = new byte[(int)iVstrLenForszLegionName];
@@ -451,7 +451,7 @@ namespace net
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             // Same length rules as the legion name, capped at 48.
-            if ((int)iVstrLenForszLegionMasterName > (int)szLegionMasterName.GetLength(0))
+            if ((int)iVstrLenForszLegionMasterName > szLegionMasterName.GetLength(0))
             {
 		        if ((int)iVstrLenForszLegionMasterName <= 48)
                     szLegionMasterName = new byte[(int)iVstrLenForszLegionMasterName];
@@ -500,7 +500,7 @@ namespace net
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             // Same length rules, capped at 8.
-            if ((int)iVstrLenForszFlagName > (int)szFlagName.GetLength(0))
+            if ((int)iVstrLenForszFlagName > szFlagName.GetLength(0))
             {
 		        if ((int)iVstrLenForszFlagName <= 8)
                     szFlagName = new byte[(int)iVstrLenForszFlagName];
@@ -542,7 +542,7 @@ namespace net
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             // Same length rules, capped at 128.
-            if ((int)iVstrLenForszDeclaration > (int)szDeclaration.GetLength(0))
+            if ((int)iVstrLenForszDeclaration > szDeclaration.GetLength(0))
             {
 		        if ((int)iVstrLenForszDeclaration <= 128)
                     szDeclaration = new byte[(int)iVstrLenForszDeclaration];
@@ -585,7 +585,7 @@ namespace net
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             // Same length rules, capped at 32.
-            if ((int)iVstrLenForszForceName > (int)szForceName.GetLength(0))
+            if ((int)iVstrLenForszForceName > szForceName.GetLength(0))
             {
 		        if ((int)iVstrLenForszForceName <= 32)
                     szForceName = new byte[(int)iVstrLenForszForceName];
@@ -621,7 +621,7 @@ namespace net
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             // Same length rules, capped at 48.
-            if ((int)iVstrLenForszForceMasterName > (int)szForceMasterName.GetLength(0))
+            if ((int)iVstrLenForszForceMasterName > szForceMasterName.GetLength(0))
             {
 		        if ((int)iVstrLenForszForceMasterName <= 48)
                     szForceMasterName = new byte[(int)iVstrLenForszForceMasterName];

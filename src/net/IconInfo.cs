@@ -29,7 +29,7 @@ namespace net
 		public TdrError.ErrorType pack(ref Byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
 		{
 			// Rejects a null or empty buffer, and a size larger than the array.
-			if (buffer == null || buffer.GetLength(0) == 0 || ((int)size) > (int)buffer.GetLength(0))
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -114,7 +114,7 @@ namespace net
 		
 		public TdrError.ErrorType unpack(ref Byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
 		{
-			if (buffer == null || buffer.GetLength(0) == 0 || ((int)size) > (int)buffer.GetLength(0))
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -203,7 +203,7 @@ namespace net
 
 		public TdrError.ErrorType load(ref Byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
 		{
-			if (buffer == null || buffer.GetLength(0) == 0 || ((int)size) > (int)buffer.GetLength(0))
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -296,7 +296,7 @@ namespace net
 
 		public TdrError.ErrorType getSizeInfo(Byte[] buffer, int size, ref UInt32 sizeInfo)
 		{
-			if (buffer.GetLength(0) == 0 || ((int)size) > (int)buffer.GetLength(0))
+			if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}

@@ -30,7 +30,7 @@ namespace net
         /// </summary>
         public TdrError.ErrorType pack(ref Byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -77,7 +77,7 @@ namespace net
 
         public TdrError.ErrorType unpack(ref Byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -118,7 +118,7 @@ namespace net
 
         public TdrError.ErrorType load(ref Byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -235,7 +235,7 @@ namespace net
 
         public TdrError.ErrorType pack(ref Byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -304,7 +304,7 @@ namespace net
 
         public TdrError.ErrorType unpack(ref Byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -367,7 +367,7 @@ namespace net
 
         public TdrError.ErrorType load(ref Byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -527,7 +527,7 @@ namespace net
 
         public TdrError.ErrorType pack(ref Byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -626,7 +626,7 @@ namespace net
 
         public TdrError.ErrorType unpack(ref Byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -735,7 +735,7 @@ namespace net
 
         public TdrError.ErrorType load(ref Byte[] buffer, int size, ref int usedSize, UInt32 cutVer)
         {
-            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > (int)buffer.GetLength(0)))
+            if ((null == buffer) || (0 == buffer.GetLength(0)) || (size > buffer.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }

@@ -289,7 +289,7 @@ namespace net
 				}
 				// Grow the array only up to the declared capacity; a shorter array from an earlier
 				// unpack is replaced, and a longer length is refused.
-				if ((uint)num > (int)this.szRankName.GetLength(0))
+				if ((uint)num > this.szRankName.GetLength(0))
 				{
 					if ((uint)num <= (int)RankDesc.LENGTH_szRankName)
 					{
@@ -337,7 +337,7 @@ namespace net
 					{
 						return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 					}
-					if ((uint)num > (int)this.szClassName.GetLength(0))
+					if ((uint)num > this.szClassName.GetLength(0))
 					{
 						if ((uint)num <= (int)RankDesc.LENGTH_szClassName)
 						{
@@ -386,7 +386,7 @@ namespace net
 							return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 						}
 						// Tips allow up to 100 bytes, including the terminator.
-						if ((uint)num > (int)this.szRankTips.GetLength(0))
+						if ((uint)num > this.szRankTips.GetLength(0))
 						{
 							if ((uint)num <= (int)RankDesc.LENGTH_szRankTips)
 							{

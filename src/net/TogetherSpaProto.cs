@@ -31,7 +31,7 @@ namespace net
             // Rejects a null or empty buffer, or a size larger than the buffer. Nothing is written
             // in that case.
             if (null == buffer || 0 == buffer.GetLength(0) || 
-                buffer.GetLength(0) < (int)size )
+                buffer.GetLength(0) < size )
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -155,7 +155,7 @@ namespace net
                                              ref int usedSize, uint cutVer)
         {
             if (null == buffer || 0 == buffer.GetLength(0) || 
-                buffer.GetLength(0) < (int)size )
+                buffer.GetLength(0) < size )
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -270,7 +270,7 @@ namespace net
                                              ref int usedSize, uint cutVer)
     {
         if (null == buffer || 0 == buffer.GetLength(0) || 
-            buffer.GetLength(0) < (int)size )
+            buffer.GetLength(0) < size )
         {
             return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
         }
@@ -397,7 +397,7 @@ namespace net
         {
             // Unlike pack and unpack, this has no null check, so a null buffer throws here instead
             // of returning an error code.
-            if (0 == buffer.GetLength(0) || buffer.GetLength(0) < (int)size)
+            if (0 == buffer.GetLength(0) || buffer.GetLength(0) < size)
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -456,7 +456,7 @@ namespace net
                                          ref int usedSize, uint cutVer)
         {
             if (null == buffer || 0 == buffer.GetLength(0) || 
-                buffer.GetLength(0) < (int)size )
+                buffer.GetLength(0) < size )
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -539,7 +539,7 @@ namespace net
                                              ref int usedSize, uint cutVer)
         {
             if (null == buffer || 0 == buffer.GetLength(0) || 
-                buffer.GetLength(0) < (int)size )
+                buffer.GetLength(0) < size )
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -615,7 +615,7 @@ namespace net
                                              ref int usedSize, uint cutVer)
     {
         if (null == buffer || 0 == buffer.GetLength(0) || 
-            buffer.GetLength(0) < (int)size )
+            buffer.GetLength(0) < size )
         {
             return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
         }
@@ -758,7 +758,7 @@ namespace net
 
         public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
         {
-            if (0 == buffer.GetLength(0) || buffer.GetLength(0) < (int)size)
+            if (0 == buffer.GetLength(0) || buffer.GetLength(0) < size)
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -806,7 +806,7 @@ namespace net
                                          ref int usedSize, uint cutVer)
         {
             if (null == buffer || 0 == buffer.GetLength(0) || 
-                buffer.GetLength(0) < (int)size )
+                buffer.GetLength(0) < size )
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -854,7 +854,7 @@ namespace net
                                              ref int usedSize, uint cutVer)
         {
             if (null == buffer || 0 == buffer.GetLength(0) || 
-                buffer.GetLength(0) < (int)size )
+                buffer.GetLength(0) < size )
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -898,7 +898,7 @@ namespace net
                                              ref int usedSize, uint cutVer)
     {
         if (null == buffer || 0 == buffer.GetLength(0) || 
-            buffer.GetLength(0) < (int)size )
+            buffer.GetLength(0) < size )
         {
             return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
         }
@@ -966,7 +966,7 @@ namespace net
 
         public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
         {
-            if (0 == buffer.GetLength(0) || buffer.GetLength(0) < (int)size)
+            if (0 == buffer.GetLength(0) || buffer.GetLength(0) < size)
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -1003,7 +1003,7 @@ namespace net
                                          ref int usedSize, uint cutVer)
         {
             if (null == buffer || 0 == buffer.GetLength(0) || 
-                buffer.GetLength(0) < (int)size )
+                buffer.GetLength(0) < size )
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -1050,7 +1050,7 @@ namespace net
                                              ref int usedSize, uint cutVer)
         {
             if (null == buffer || 0 == buffer.GetLength(0) || 
-                buffer.GetLength(0) < (int)size )
+                buffer.GetLength(0) < size )
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -1094,7 +1094,7 @@ namespace net
                                              ref int usedSize, uint cutVer)
     {
         if (null == buffer || 0 == buffer.GetLength(0) || 
-            buffer.GetLength(0) < (int)size )
+            buffer.GetLength(0) < size )
         {
             return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
         }
@@ -1161,7 +1161,7 @@ namespace net
 
         public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
         {
-            if (0 == buffer.GetLength(0) || buffer.GetLength(0) < (int)size)
+            if (0 == buffer.GetLength(0) || buffer.GetLength(0) < size)
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -1198,7 +1198,7 @@ namespace net
                                          ref int usedSize, uint cutVer)
         {
             if (null == buffer || 0 == buffer.GetLength(0) || 
-                buffer.GetLength(0) < (int)size )
+                buffer.GetLength(0) < size )
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -1246,7 +1246,7 @@ namespace net
                                              ref int usedSize, uint cutVer)
         {
             if (null == buffer || 0 == buffer.GetLength(0) || 
-                buffer.GetLength(0) < (int)size )
+                buffer.GetLength(0) < size )
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -1290,7 +1290,7 @@ namespace net
                                              ref int usedSize, uint cutVer)
     {
         if (null == buffer || 0 == buffer.GetLength(0) || 
-            buffer.GetLength(0) < (int)size )
+            buffer.GetLength(0) < size )
         {
             return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
         }
@@ -1359,7 +1359,7 @@ namespace net
 
         public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
         {
-            if (0 == buffer.GetLength(0) || buffer.GetLength(0) < (int)size)
+            if (0 == buffer.GetLength(0) || buffer.GetLength(0) < size)
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }

@@ -69,7 +69,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 
-			TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, (int)size);
+			TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
 
 			TdrError.ErrorType iRet = this.pack(ref destBuf, cutVer);
 			if (iRet == TdrError.ErrorType.TDR_NO_ERROR ) {
@@ -171,7 +171,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 
-			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, (int)size);
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 
 			TdrError.ErrorType iRet = this.unpack(ref srcBuf, cutVer);
 			// Unlike pack, usedSize is set even when unpacking fails, so it then reports how far
@@ -265,7 +265,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 
-			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, (int)size);
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 
 			TdrError.ErrorType iRet = this.load(ref srcBuf, cutVer);
 			// usedSize is reported on failure too, showing where loading stopped.
@@ -440,7 +440,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 
-			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, (int)size);
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 			TdrError.ErrorType iRet = this.getSizeInfo(srcBuf, ref sizeInfo);
 
 			return iRet;
@@ -523,7 +523,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 
-			TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, (int)size);
+			TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
 
 			TdrError.ErrorType iRet = this.pack(ref destBuf, cutVer);
 			if (iRet == TdrError.ErrorType.TDR_NO_ERROR ) {
@@ -611,7 +611,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 
-			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, (int)size);
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 
 			TdrError.ErrorType iRet = this.unpack(ref srcBuf, cutVer);
 			usedSize = srcBuf.getUsedSize();
@@ -699,7 +699,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 
-			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, (int)size);
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 
 			TdrError.ErrorType iRet = this.load(ref srcBuf, cutVer);
 			usedSize = srcBuf.getUsedSize();
@@ -865,7 +865,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 
-			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, (int)size);
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 			TdrError.ErrorType iRet = this.getSizeInfo(srcBuf, ref sizeInfo);
 
 			return iRet;
@@ -947,7 +947,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 
-			TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, (int)size);
+			TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
 
 			TdrError.ErrorType iRet = this.pack(ref destBuf, cutVer);
 			if (iRet == TdrError.ErrorType.TDR_NO_ERROR ) {
@@ -1030,7 +1030,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 
-			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, (int)size);
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 
 			TdrError.ErrorType iRet = this.unpack(ref srcBuf, cutVer);
 			usedSize = srcBuf.getUsedSize();
@@ -1114,7 +1114,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 
-			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, (int)size);
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 
 			TdrError.ErrorType iRet = this.load(ref srcBuf, cutVer);
 			usedSize = srcBuf.getUsedSize();
@@ -1268,7 +1268,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 
-			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, (int)size);
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 			TdrError.ErrorType iRet = this.getSizeInfo(srcBuf, ref sizeInfo);
 
 			return iRet;
@@ -1346,7 +1346,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 
-			TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, (int)size);
+			TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
 
 			TdrError.ErrorType iRet = this.pack(ref destBuf, cutVer);
 			if (iRet == TdrError.ErrorType.TDR_NO_ERROR ) {
@@ -1418,7 +1418,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 
-			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, (int)size);
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 
 			TdrError.ErrorType iRet = this.unpack(ref srcBuf, cutVer);
 			usedSize = srcBuf.getUsedSize();
@@ -1491,7 +1491,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 
-			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, (int)size);
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 
 			TdrError.ErrorType iRet = this.load(ref srcBuf, cutVer);
 			usedSize = srcBuf.getUsedSize();
@@ -1624,7 +1624,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 
-			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, (int)size);
+			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 			TdrError.ErrorType iRet = this.getSizeInfo(srcBuf, ref sizeInfo);
 
 			return iRet;
