@@ -888,7 +888,7 @@ namespace CyteTia
             ClientGoodsBaseInfo cgbi = null;
             if (uItemID != 0)
             {
-                cgbi = Singleton<GamePropsSys>.Instance.GetPropsItemBaseAttrByItemID((uint)uItemID);
+                cgbi = Singleton<GamePropsSys>.Instance.GetPropsItemBaseAttrByItemID(uItemID);
                 if (cgbi == null)
                 {
                     Debug.Error("找不到物品:" + uItemID);

@@ -276,7 +276,7 @@ namespace CyteTia
             {
                 for (int index = 0; index < tmpWatchOtherInfo.bSuiteNum; index++)
                 {
-                    if (tmpWatchOtherInfo.astMingJiangSuite[index].iMingJiangID == (int)suitID)
+                    if (tmpWatchOtherInfo.astMingJiangSuite[index].iMingJiangID == suitID)
                     {
                         suitInfo.bEquipLevel = tmpWatchOtherInfo.astMingJiangSuite[index].bEquipLevel;
                         suitInfo.bEquipNum = tmpWatchOtherInfo.astMingJiangSuite[index].bEquipNum;

@@ -108,7 +108,7 @@ namespace CyteTia
             if (ui != null)
             {
                 ChangePrize wnd = ui.GetComponent<ChangePrize>();
-                wnd.ShowReuslt((int)iResult, (int)iColor);
+                wnd.ShowReuslt(iResult, iColor);
             }
 
         }
@@ -125,7 +125,7 @@ namespace CyteTia
             if (ui != null)
             {
                 ChangePrize wnd = ui.GetComponent<ChangePrize>();
-                wnd.ShowReuslt((int)iResult, (int)iColor);
+                wnd.ShowReuslt(iResult, iColor);
             }
         }
     }

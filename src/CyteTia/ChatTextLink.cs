@@ -125,7 +125,7 @@ namespace CyteTia
                                         // Link coordinates are scaled by 100 for pathfinding, so
                                         // (12, 34) becomes (1200, 3400); -1 takes the place of the
                                         // map ID because the target is in the current dungeon.
-                                        pIAutoFindPath.AutoFindPath((int)iPosX * 100, (int)iPosZ * 100, -1, (eCountryType)(int)iCountryID);
+                                        pIAutoFindPath.AutoFindPath(iPosX * 100, iPosZ * 100, -1, (eCountryType)iCountryID);
                                     }
                                     else//当前副本!=聊天副本 副本无法寻路 提示
                                     {
@@ -138,7 +138,7 @@ namespace CyteTia
                                 }
                                 else//正常寻路
                                 {
-                                    pIAutoFindPath.AutoFindPath((int)iPosX * 100, (int)iPosZ * 100, (int)iMapID, (eCountryType)(int)iCountryID);
+                                    pIAutoFindPath.AutoFindPath(iPosX * 100, iPosZ * 100, iMapID, (eCountryType)iCountryID);
                                 }
                             }
                         }

@@ -326,7 +326,7 @@ namespace CyteTia {
             // The int serial ID is the actor key, and an unknown ID gives null through
             // GetOfficialDataBySceneActor.
             IActorManager actorManager = (IActorManager) GameKernel.Get(EServiceType.ActorManager);
-            SceneActor actor = actorManager.GetActorByID((int) serialId);
+            SceneActor actor = actorManager.GetActorByID(serialId);
             return GetOfficialDataBySceneActor(actor);
         }
 

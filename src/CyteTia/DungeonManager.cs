@@ -904,7 +904,7 @@ namespace CyteTia
                 ICurrencySys currencySys = GameKernel.Get<ICurrencySys>(EServiceType.CurrencySys);
                 if (currencySys != null)
                 {
-                    return currencySys.GetActAward(stPWorldAwardConfData.AwardMoneyID, (int)iLevel);
+                    return currencySys.GetActAward(stPWorldAwardConfData.AwardMoneyID, iLevel);
                 }
             }
 

@@ -219,7 +219,7 @@ namespace CyteTia
             var pServices = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
             if (pServices != null)
             {
-                CyteTia.GameProps gp = pServices.BuildGameProps((uint)id);
+                CyteTia.GameProps gp = pServices.BuildGameProps(id);
                 Item.SetProps(gp, 67);
                 Item.m_eClickEventType = EnmuIconClickEventType.IconClick_ShowTips;
                 Item.SelectionType = EnmuIconSelectionType.RadioSelection;

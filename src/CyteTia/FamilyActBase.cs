@@ -151,8 +151,8 @@ namespace CyteTia
             CSPKG msg = ProtocolUtility.BuildCSMsg(
                 MACROS_CMD_ID.CS_REQ_OPEN_AUTO_START_FAMILY_ACT);
             msg.stBody.stCSReqOpenAutoStartFamilyAct.iActID = (int)id;
-            msg.stBody.stCSReqOpenAutoStartFamilyAct.bStartHour = (byte)hour;
-            msg.stBody.stCSReqOpenAutoStartFamilyAct.bStartMin = (byte)min;
+            msg.stBody.stCSReqOpenAutoStartFamilyAct.bStartHour = hour;
+            msg.stBody.stCSReqOpenAutoStartFamilyAct.bStartMin = min;
 
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg,
             eYlmConnectorType.GameSvr,

@@ -87,7 +87,7 @@ namespace CyteTia
         {
             if (iconHead == null || iconQuality == null) return;
 
-            pelnelix.AssistantBaseInfoConf AssistantConf = AssistantSys.Instance.GetAssistantBaseConf((int)iAssistantID);
+            pelnelix.AssistantBaseInfoConf AssistantConf = AssistantSys.Instance.GetAssistantBaseConf(iAssistantID);
             if (AssistantConf == null) return;
 
             // icon 底板

@@ -2941,7 +2941,7 @@ namespace CyteTia
                     if (!kGamePropsEquip.IsAlreadyActive)
                     {
                         CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL,
-                            (ENMGameTextID)330075, true, OkToUseEquip, (short)iBagSlot);
+                            (ENMGameTextID)330075, true, OkToUseEquip, iBagSlot);
                         return;
                     }
                 }
@@ -2953,7 +2953,7 @@ namespace CyteTia
                     if (!kGamePropsEquip.IsAlreadyActive)
                     {
                         CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL,
-                            (ENMGameTextID)330075, true, OkToUseEquip, (short)iBagSlot);
+                            (ENMGameTextID)330075, true, OkToUseEquip, iBagSlot);
                         return;
                     }
                 }
@@ -2982,7 +2982,7 @@ namespace CyteTia
                     {
                         CyteTia.Framework.GameKernel.Get<IUISys>(EServiceType.UISys).NotifyMessage(ENMMessageBoxType.OK_CANCEL,
                         CyteTia.Framework.GameKernel.Get<IGameTextManager>(EServiceType.GameTextManager).GetGameText((ENMGameTextID)iTextId), true
-                         , OkToUseEquip, (short)iBagSlot);
+                         , OkToUseEquip, iBagSlot);
                         return;
                     }
                 }
@@ -3102,7 +3102,7 @@ namespace CyteTia
                     IGamePropsSys gamePropsSys = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
                     if (gamePropsSys != null)
                     {
-                        gamePropsSys.OnReqUseItem(EnmBagType.BAG_TYPE_PROP, (short)uiSlot, bExtraExist, stExtraInfo);
+                        gamePropsSys.OnReqUseItem(EnmBagType.BAG_TYPE_PROP, uiSlot, bExtraExist, stExtraInfo);
                     }
                     
                 }    
@@ -3381,7 +3381,7 @@ namespace CyteTia
         IEnumerator DelayClickTanferItem(int iIconboxIndex, EquipUpgrade script)
         {
             yield return null;
-            TelvoVex iconScr = script.GetIconBoxInBag((int)iIconboxIndex);
+            TelvoVex iconScr = script.GetIconBoxInBag(iIconboxIndex);
             if (iconScr != null)
             {
                 script.ClickEquipIcon(iconScr);

@@ -1180,7 +1180,7 @@ namespace CyteTia
                 uint spellId = npcactor.m_uiConjureMonsterSkill;
                 if (spellId > 0)
                 {
-                    skillAction.InstallSkill((uint)spellId, 0, true);
+                    skillAction.InstallSkill(spellId, 0, true);
                     skillAction.CastSkill((int)spellId, null, Vector3.zero, null);
                 }
 

@@ -484,7 +484,7 @@ namespace CyteTia
             m_Level.text = ((int)ride.iRideLevel == 0 ? hero.Attribute.GetIntAttribute((int)ENUM_ATTRIBUTE.ENUM_ATTRIBUTE_LEVEL) : (int)ride.iRideLevel).ToString();
             m_BindStatus.text = "<color=red>綁定</color>";
 
-            SetRideIcon((TelvoVex)m_Icon, (uint)ride.iRideID);
+            SetRideIcon(m_Icon, (uint)ride.iRideID);
 
             m_RideType.text = "坐騎";
 
@@ -676,7 +676,7 @@ namespace CyteTia
                 return;
             }
 
-            SetRideIcon((TelvoVex)m_Icon, rideId);
+            SetRideIcon(m_Icon, rideId);
 
 
             
@@ -782,7 +782,7 @@ namespace CyteTia
 
 
             uint rideId = attr.iRideID;
-            SetRideIcon((TelvoVex)m_Icon, rideId);
+            SetRideIcon(m_Icon, rideId);
 
             m_Gender.text = RideSystem.GenderToText((ERideGender)(attr.bGender));
             m_Strength.text = attr.iBornStrength.ToString();

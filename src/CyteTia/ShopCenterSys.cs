@@ -318,7 +318,7 @@ namespace CyteTia
             List<GoodsItem.GoodsItemInfo> retLst = new List<GoodsItem.GoodsItemInfo>();
             for (int i = 0; i < goodLst.Count; ++i)
             {
-                if (goodLst[i].subCategory.Equals(m_SubNames[IdToStr1(categoty)][(int)subCatIdx]) == true)
+                if (goodLst[i].subCategory.Equals(m_SubNames[IdToStr1(categoty)][subCatIdx]) == true)
                 {
                     retLst.Add(goodLst[i]);
                 }

@@ -43,7 +43,7 @@ namespace CyteTia
             }
             int leftTime = (int)tmr.GetCurrLeftTime(EnmTimerID.StatuaryWish);
 
-            leftSec = (int)leftTime;
+            leftSec = leftTime;
             if (leftTime <= 0)//可以免費許願了
             {
                 free = true;

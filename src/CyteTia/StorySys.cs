@@ -1080,7 +1080,7 @@ namespace CyteTia
             if (LocalSettings.Instance != null)
             {
                 ulong roleId = ActorUtility.GetHeroRoleID();
-                cnt = LocalSettings.Instance.GetInt(string.Format("{0}_{1}_dialog_cnt", (uint)npcNo, roleId), 0);
+                cnt = LocalSettings.Instance.GetInt(string.Format("{0}_{1}_dialog_cnt", npcNo, roleId), 0);
                 if (!ok)
                 {
                     m_DicNpcIdToFirstDialog.Add(npcNo, cnt);
@@ -1105,7 +1105,7 @@ namespace CyteTia
             if (Singleton<GameDataCentre>.Instance != null)
             {
                 ulong roleId = ActorUtility.GetHeroRoleID();
-                LocalSettings.Instance.SetInt(string.Format("{0}_{1}_dialog_cnt", (uint)npcNo, roleId), 1);
+                LocalSettings.Instance.SetInt(string.Format("{0}_{1}_dialog_cnt", npcNo, roleId), 1);
             }
         }
 

@@ -1461,7 +1461,7 @@ namespace CyteTia
 
                 for (int i = minID; i < maxID; i++)
                 {
-                    int type = (int)i;
+                    int type = i;
                     if (nameLabel.DictSubNameLabels.ContainsKey(type))
                     {
                         NameLabelInfo effInfo = nameLabel.DictSubNameLabels[type];

@@ -255,7 +255,7 @@ namespace CyteTia
                     expDesc.color = Color.white;
                     costSilverText.color = Color.white;
                     costSilverText.text = TextUtility.GetSilverStr(bingshucostConf.CostBindSilver);
-                    if ((long) exp < bingshucostConf.CostExp)
+                    if (exp < bingshucostConf.CostExp)
                     {
                         expDesc.color = Color.red;
                     }

@@ -190,7 +190,7 @@ namespace CyteTia
                 }
             }
 
-            if (null != m_OnCanShowHandler && (!m_OnCanShowHandler((int)m_iWarBattleType)))
+            if (null != m_OnCanShowHandler && (!m_OnCanShowHandler(m_iWarBattleType)))
             {
                 return false;
             }

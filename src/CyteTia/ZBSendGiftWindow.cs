@@ -229,7 +229,7 @@ namespace CyteTia
             if (m_CurrTypeList == null) return;
             if (m_CurrTypeList.Count <= 0) return;
 
-            BeautyGiftConf cfg = m_CurrTypeList[(int)m_GoodNumIndex];
+            BeautyGiftConf cfg = m_CurrTypeList[m_GoodNumIndex];
             if (cfg == null) return;
 
             var itemBaseInfo = Singleton<GamePropsSys>.Instance.GetPropsItemBaseAttrByItemID((uint)cfg.ItemID);
@@ -460,7 +460,7 @@ namespace CyteTia
             if (m_CurrTypeList == null) return string.Empty;
             if (m_CurrTypeList.Count <= 0) return string.Empty;
 
-            BeautyGiftConf cfg = m_CurrTypeList[(int)m_GoodNumIndex];
+            BeautyGiftConf cfg = m_CurrTypeList[m_GoodNumIndex];
             // Repeat-send gifts always go out without a message, whatever the field shows.
             if(cfg.SendTimes > 1)
             {
