@@ -47,7 +47,7 @@ public class CTeamRecuritConfInfo : tsf4g_tdr_csharp.tsf4g_csharp_interface
 
 		// usedSize is set even when the inner load fails, so it then counts only the bytes
 		// consumed before the failing field.
-		usedSize=(int)srcBuf.getUsedSize();
+		usedSize=srcBuf.getUsedSize();
 		return ret;
 	}
 	

@@ -43,7 +43,7 @@ public class C_WishConf : tsf4g_tdr_csharp.tsf4g_csharp_interface
 		
                 tsf4g_tdr_csharp.TdrError.ErrorType ret=load( ref srcBuf, cutVer );
 
-		usedSize=(int)srcBuf.getUsedSize();
+		usedSize=srcBuf.getUsedSize();
 		return ret;
 	}
 	

@@ -44,7 +44,7 @@ public class ClientTransData : tsf4g_tdr_csharp.tsf4g_csharp_interface
 		
                 tsf4g_tdr_csharp.TdrError.ErrorType ret=load( ref srcBuf, cutVer );
 
-		usedSize=(int)srcBuf.getUsedSize();
+		usedSize=srcBuf.getUsedSize();
 		return ret;
 	}
 	

@@ -45,7 +45,7 @@ public class ClientTransformForbidPKRes : tsf4g_tdr_csharp.tsf4g_csharp_interfac
 		
                 tsf4g_tdr_csharp.TdrError.ErrorType ret=load( ref srcBuf, cutVer );
 
-		usedSize=(int)srcBuf.getUsedSize();
+		usedSize=srcBuf.getUsedSize();
 		return ret;
 	}
 	

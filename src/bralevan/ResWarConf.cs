@@ -43,7 +43,7 @@ public class TripodNpcConf : tsf4g_tdr_csharp.tsf4g_csharp_interface
 		
                 tsf4g_tdr_csharp.TdrError.ErrorType ret=load( ref srcBuf, cutVer );
 
-		usedSize=(int)srcBuf.getUsedSize();
+		usedSize=srcBuf.getUsedSize();
 		return ret;
 	}
 	
@@ -120,7 +120,7 @@ public class C_TripodPosConf : tsf4g_tdr_csharp.tsf4g_csharp_interface
 		
                 tsf4g_tdr_csharp.TdrError.ErrorType ret=load( ref srcBuf, cutVer );
 
-		usedSize=(int)srcBuf.getUsedSize();
+		usedSize=srcBuf.getUsedSize();
 		return ret;
 	}
 	
@@ -212,7 +212,7 @@ public class WarBtnConfData : tsf4g_tdr_csharp.tsf4g_csharp_interface
 		
                 tsf4g_tdr_csharp.TdrError.ErrorType ret=load( ref srcBuf, cutVer );
 
-		usedSize=(int)srcBuf.getUsedSize();
+		usedSize=srcBuf.getUsedSize();
 		return ret;
 	}
 	

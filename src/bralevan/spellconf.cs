@@ -67,7 +67,7 @@ namespace bralevan
             TdrError.ErrorType iRet = load(ref srcBuf,cutVer);
             // This runs after a failed load too, so the caller can see the offset of the first
             // read that failed.
-            usedSize = (int)srcBuf.getUsedSize();
+            usedSize = srcBuf.getUsedSize();
 
             return iRet;
         }
@@ -208,7 +208,7 @@ namespace bralevan
 
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer,size);
             TdrError.ErrorType iRet = load(ref srcBuf,cutVer);
-            usedSize = (int)srcBuf.getUsedSize();
+            usedSize = srcBuf.getUsedSize();
 
             return iRet;
         }
@@ -344,7 +344,7 @@ namespace bralevan
 
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer,size);
             TdrError.ErrorType iRet = load(ref srcBuf,cutVer);
-            usedSize = (int)srcBuf.getUsedSize();
+            usedSize = srcBuf.getUsedSize();
 
             return iRet;
         }
@@ -621,7 +621,7 @@ namespace bralevan
 
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer,size);
             TdrError.ErrorType iRet = load(ref srcBuf,cutVer);
-            usedSize = (int)srcBuf.getUsedSize();
+            usedSize = srcBuf.getUsedSize();
 
             return iRet;
         }
@@ -776,7 +776,7 @@ namespace bralevan
 
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer,size);
             TdrError.ErrorType iRet = load(ref srcBuf,cutVer);
-            usedSize = (int)srcBuf.getUsedSize();
+            usedSize = srcBuf.getUsedSize();
 
             return iRet;
         }
@@ -881,7 +881,7 @@ namespace bralevan
 
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer,size);
             TdrError.ErrorType iRet = load(ref srcBuf,cutVer);
-            usedSize = (int)srcBuf.getUsedSize();
+            usedSize = srcBuf.getUsedSize();
 
             return iRet;
         }
@@ -997,7 +997,7 @@ namespace bralevan
 
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer,size);
             TdrError.ErrorType iRet = load(ref srcBuf,cutVer);
-            usedSize = (int)srcBuf.getUsedSize();
+            usedSize = srcBuf.getUsedSize();
 
             return iRet;
         }
@@ -1089,7 +1089,7 @@ namespace bralevan
 
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer,size);
             TdrError.ErrorType iRet = load(ref srcBuf,cutVer);
-            usedSize = (int)srcBuf.getUsedSize();
+            usedSize = srcBuf.getUsedSize();
 
             return iRet;
         }
