@@ -46,7 +46,7 @@ namespace pelnelix
 			}
 			tsf4g_tdr_csharp.TdrReadBuf stBuf = new tsf4g_tdr_csharp.TdrReadBuf(ref buffer, size);
 			tsf4g_tdr_csharp.TdrError.ErrorType iRet = this.load(ref stBuf, cutVer);
-			usedSize = (int)stBuf.getUsedSize();
+			usedSize = stBuf.getUsedSize();
 			return iRet;
 		}
 		

@@ -60,7 +60,7 @@ namespace pelnelix
 
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
             TdrError.ErrorType iRet = load(ref srcBuf, cutVer);
-            usedSize = (int)srcBuf.getUsedSize();
+            usedSize = srcBuf.getUsedSize();
 
             return iRet;
         }
