@@ -608,19 +608,19 @@ public class EngageUI:MonoBehaviour
 		switch (index) {
 		case 1:
             {
-                curRingId = (int)ring1ID;
+                curRingId = ring1ID;
 			    shop.ShowShopAndActivePage (250, 25113);
                 break;
             }
 		case 2:
             {
-                curRingId = (int)ring2ID;
+                curRingId = ring2ID;
 			    shop.ShowShopAndActivePage (250, 25114);
                 break;
             }
 		case 3:
             {
-                curRingId = (int)ring3ID;
+                curRingId = ring3ID;
 			    shop.ShowShopAndActivePage (220, 22124);
                 break;
             }

@@ -105,7 +105,7 @@ public class EnterGameData
         GCloud.TdirTreeNode stdr;
         // Unknown world ids return the text "Nil" instead of failing; the dictionary must be
         // assigned before this is called.
-        if (m_dicNodeDictionry.TryGetValue(((int)iWorldID), out stdr))
+        if (m_dicNodeDictionry.TryGetValue(iWorldID, out stdr))
         {
             playerName = stdr.name;
         }

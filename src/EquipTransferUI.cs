@@ -731,7 +731,7 @@ public class EquipTransferUI : LightWaiting
         GamePropsEquip tmp = prop as GamePropsEquip;
         if (tmp == null)
             return;
-        GamePropsEquip equipProp = (GamePropsEquip)tmp;
+        GamePropsEquip equipProp = tmp;
         int holeNum = EquipInlaidUI.GetEquipHoleNum(prop);
         Text t;
         for (byte i = 0; i < 4; i++)

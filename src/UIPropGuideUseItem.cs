@@ -103,7 +103,7 @@ public class UIPropGuideUseItem : UIPropGuide
                         {
                             net.CSPKG msg = ProtocolUtility.BuildCSMsg((ushort)net.EnumMsgID.CS_REQ_SELECT_GIFT_ITEM, (uint)EnumOpCode.GAME_DEFAULT);
                             msg.stBody.stCSReqSelectGiftInfo.stGiftPos.iBag = (int)m_enmBagType;
-                            msg.stBody.stCSReqSelectGiftInfo.stGiftPos.iSlot = (short)m_siBagSlot;
+                            msg.stBody.stCSReqSelectGiftInfo.stGiftPos.iSlot = m_siBagSlot;
                             msg.stBody.stCSReqSelectGiftInfo.ullGiftGID = m_gameProps.PropsID;
 
                             NetworkSys.Instance.SendCSMsg(ref msg);
@@ -126,7 +126,7 @@ public class UIPropGuideUseItem : UIPropGuide
                     }
                     else
                     {
-                        gamepropsys.OnReqUseItem(m_enmBagType, (short)m_siBagSlot, 0, null);
+                        gamepropsys.OnReqUseItem(m_enmBagType, m_siBagSlot, 0, null);
                     }
                 }
             }

@@ -737,7 +737,7 @@ public class VersionUpdateUI : MonoBehaviour
     string GetSubheadingInfo(ulong ulUpdateProgress, uint uiDownloadSpeed, ulong ulCurSize, ulong ulTotalSize)
     {
         string strSubheadingInfo = string.Empty;
-        string strDownloadSpeed = FormatSize((uint)uiDownloadSpeed);
+        string strDownloadSpeed = FormatSize(uiDownloadSpeed);
         strDownloadSpeed += "/S";
         string strTotalSize = FormatSize(ulTotalSize);
         string strCurSize = FormatSize(ulCurSize);
