@@ -94,7 +94,7 @@ namespace net
 			// it untouched.
 			if(astCountryCityData.Length < iCountryNum)
 			{
-				astCountryCityData = new CountryCityDataForClient[(int)iCountryNum];
+				astCountryCityData = new CountryCityDataForClient[iCountryNum];
 				for(int i = 0;i<iCountryNum;++i)
 				{
 					astCountryCityData[i] = new CountryCityDataForClient();

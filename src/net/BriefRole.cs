@@ -96,7 +96,7 @@ namespace net
 
 			// The count includes the terminator. For example, the name "abc" gives 3 + 1 = 4,
 			// stored at pos_szRoleName.
-			UInt32 szRoleName_count = (UInt32)((int)destBuf.getUsedSize() - UsedSize_szRoleName);
+			UInt32 szRoleName_count = (UInt32)(destBuf.getUsedSize() - UsedSize_szRoleName);
 			ret = destBuf.writeUInt32(szRoleName_count,pos_szRoleName);
 			if (ret != TdrError.ErrorType.TDR_NO_ERROR)
 			{

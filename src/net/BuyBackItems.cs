@@ -45,7 +45,7 @@ namespace net
                 // Output parameters are updated only on success; on any error the caller's buffer
                 // and usedSize are left untouched.
                 buffer = destBuf.getBeginPtr();
-                usedSize = (int)destBuf.getUsedSize();
+                usedSize = destBuf.getUsedSize();
             }
             return iRet;
         }
@@ -102,7 +102,7 @@ namespace net
             TdrError.ErrorType iRet = unpack(ref srcBuf, cutVer);
             // usedSize is reported even on failure, giving the bytes consumed up to the failing
             // field.
-            usedSize = (int)srcBuf.getUsedSize();
+            usedSize = srcBuf.getUsedSize();
             return iRet;
         }
 
@@ -157,7 +157,7 @@ namespace net
             }
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
             TdrError.ErrorType iRet = load(ref srcBuf, cutVer);
-            usedSize = (int)srcBuf.getUsedSize();
+            usedSize = srcBuf.getUsedSize();
             return iRet;
         }
 

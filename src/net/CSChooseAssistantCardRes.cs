@@ -49,9 +49,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iItemCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astCardInfo.Length < (int)iItemCnt)
+			if(astCardInfo.Length < iItemCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iItemCnt; ++i)
+			for(int i = 0; i < iItemCnt; ++i)
 			{
 				ret = astCardInfo[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -88,13 +88,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iItemCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astCardInfo.Length < (int)iItemCnt)
+			if(astCardInfo.Length < iItemCnt)
 			{
-				astCardInfo = new AssistantCardInfo[(int)iItemCnt];
-				for(int i = 0; i < (int)iItemCnt; ++i)
+				astCardInfo = new AssistantCardInfo[iItemCnt];
+				for(int i = 0; i < iItemCnt; ++i)
 					astCardInfo[i] = new AssistantCardInfo();
 			}
-			for(int i = 0; i < (int)iItemCnt; ++i)
+			for(int i = 0; i < iItemCnt; ++i)
 			{
 				ret = astCardInfo[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -165,7 +165,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iItemCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iItemCnt; ++i)
+			for(int i = 0; i < iItemCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astCardInfo]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -48,9 +48,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(20 < iNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astItemDetail.Length < (int)iNum)
+			if(astItemDetail.Length < iNum)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iNum; ++i)
+			for(int i = 0; i < iNum; ++i)
 			{
 				ret = astItemDetail[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -84,13 +84,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(20 < iNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astItemDetail.Length < (int)iNum)
+			if(astItemDetail.Length < iNum)
 			{
-				astItemDetail = new CSItemDetail[(int)iNum];
-				for(int i = 0; i < (int)iNum; ++i)
+				astItemDetail = new CSItemDetail[iNum];
+				for(int i = 0; i < iNum; ++i)
 					astItemDetail[i] = new CSItemDetail();
 			}
-			for(int i = 0; i < (int)iNum; ++i)
+			for(int i = 0; i < iNum; ++i)
 			{
 				ret = astItemDetail[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -155,7 +155,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(20 < iNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iNum; ++i)
+			for(int i = 0; i < iNum; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astItemDetail]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

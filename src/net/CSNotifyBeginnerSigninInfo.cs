@@ -54,9 +54,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iTodayAwardCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astTodayAward.Length < (int)iTodayAwardCnt)
+			if(astTodayAward.Length < iTodayAwardCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iTodayAwardCnt; ++i)
+			for(int i = 0; i < iTodayAwardCnt; ++i)
 			{
 				ret = astTodayAward[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -102,13 +102,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iTodayAwardCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astTodayAward.Length < (int)iTodayAwardCnt)
+			if(astTodayAward.Length < iTodayAwardCnt)
 			{
-				astTodayAward = new CSSigninAwardNode[(int)iTodayAwardCnt];
-				for(int i = 0; i < (int)iTodayAwardCnt; ++i)
+				astTodayAward = new CSSigninAwardNode[iTodayAwardCnt];
+				for(int i = 0; i < iTodayAwardCnt; ++i)
 					astTodayAward[i] = new CSSigninAwardNode();
 			}
-			for(int i = 0; i < (int)iTodayAwardCnt; ++i)
+			for(int i = 0; i < iTodayAwardCnt; ++i)
 			{
 				ret = astTodayAward[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -200,7 +200,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iTodayAwardCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iTodayAwardCnt; ++i)
+			for(int i = 0; i < iTodayAwardCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astTodayAward]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

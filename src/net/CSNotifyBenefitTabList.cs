@@ -42,9 +42,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iTabCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(abTabTypeList.Length < (int)iTabCnt)
+			if(abTabTypeList.Length < iTabCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iTabCnt; ++i)
+			for(int i = 0; i < iTabCnt; ++i)
 			{
 				ret = destBuf.writeUInt8(abTabTypeList[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -75,9 +75,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iTabCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(abTabTypeList.Length < (int)iTabCnt)
-				abTabTypeList = new byte[(int)iTabCnt];
-			for(int i = 0; i < (int)iTabCnt; ++i)
+			if(abTabTypeList.Length < iTabCnt)
+				abTabTypeList = new byte[iTabCnt];
+			for(int i = 0; i < iTabCnt; ++i)
 			{
 				ret = srcBuf.readUInt8(ref abTabTypeList[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -135,7 +135,7 @@ namespace net
 			ret = TdrBufUtil.printArray(ref destBuf, indent, separator, "[abTabTypeList]", (int)iTabCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			for(int i = 0; i < (int)iTabCnt; ++i)
+			for(int i = 0; i < iTabCnt; ++i)
 			{
 				ret = destBuf.sprintf("0x{0:x2} ", abTabTypeList[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

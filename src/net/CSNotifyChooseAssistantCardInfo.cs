@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astCardNode.Length < (int)iCnt)
+			if(astCardNode.Length < iCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iCnt; ++i)
+			for(int i = 0; i < iCnt; ++i)
 			{
 				ret = astCardNode[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astCardNode.Length < (int)iCnt)
+			if(astCardNode.Length < iCnt)
 			{
-				astCardNode = new CSChooseAssistantCardNode[(int)iCnt];
-				for(int i = 0; i < (int)iCnt; ++i)
+				astCardNode = new CSChooseAssistantCardNode[iCnt];
+				for(int i = 0; i < iCnt; ++i)
 					astCardNode[i] = new CSChooseAssistantCardNode();
 			}
-			for(int i = 0; i < (int)iCnt; ++i)
+			for(int i = 0; i < iCnt; ++i)
 			{
 				ret = astCardNode[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iCnt; ++i)
+			for(int i = 0; i < iCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astCardNode]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

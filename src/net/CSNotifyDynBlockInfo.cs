@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iDynBlockCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astDynBlockInfo.Length < (int)iDynBlockCnt)
+			if(astDynBlockInfo.Length < iDynBlockCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iDynBlockCnt; ++i)
+			for(int i = 0; i < iDynBlockCnt; ++i)
 			{
 				ret = astDynBlockInfo[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iDynBlockCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astDynBlockInfo.Length < (int)iDynBlockCnt)
+			if(astDynBlockInfo.Length < iDynBlockCnt)
 			{
-				astDynBlockInfo = new CSDynBlockInfo[(int)iDynBlockCnt];
-				for(int i = 0; i < (int)iDynBlockCnt; ++i)
+				astDynBlockInfo = new CSDynBlockInfo[iDynBlockCnt];
+				for(int i = 0; i < iDynBlockCnt; ++i)
 					astDynBlockInfo[i] = new CSDynBlockInfo();
 			}
-			for(int i = 0; i < (int)iDynBlockCnt; ++i)
+			for(int i = 0; i < iDynBlockCnt; ++i)
 			{
 				ret = astDynBlockInfo[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iDynBlockCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iDynBlockCnt; ++i)
+			for(int i = 0; i < iDynBlockCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astDynBlockInfo]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

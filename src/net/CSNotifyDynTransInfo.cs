@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iDynTransCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astDynTransInfo.Length < (int)iDynTransCnt)
+			if(astDynTransInfo.Length < iDynTransCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iDynTransCnt; ++i)
+			for(int i = 0; i < iDynTransCnt; ++i)
 			{
 				ret = astDynTransInfo[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iDynTransCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astDynTransInfo.Length < (int)iDynTransCnt)
+			if(astDynTransInfo.Length < iDynTransCnt)
 			{
-				astDynTransInfo = new CSDynTransInfo[(int)iDynTransCnt];
-				for(int i = 0; i < (int)iDynTransCnt; ++i)
+				astDynTransInfo = new CSDynTransInfo[iDynTransCnt];
+				for(int i = 0; i < iDynTransCnt; ++i)
 					astDynTransInfo[i] = new CSDynTransInfo();
 			}
-			for(int i = 0; i < (int)iDynTransCnt; ++i)
+			for(int i = 0; i < iDynTransCnt; ++i)
 			{
 				ret = astDynTransInfo[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iDynTransCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iDynTransCnt; ++i)
+			for(int i = 0; i < iDynTransCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astDynTransInfo]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -50,9 +50,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iNpcNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astNpcInfo.Length < (int)iNpcNum)
+			if(astNpcInfo.Length < iNpcNum)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iNpcNum; ++i)
+			for(int i = 0; i < iNpcNum; ++i)
 			{
 				ret = astNpcInfo[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -92,13 +92,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iNpcNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astNpcInfo.Length < (int)iNpcNum)
+			if(astNpcInfo.Length < iNpcNum)
 			{
-				astNpcInfo = new FlagHPInfo[(int)iNpcNum];
-				for(int i = 0; i < (int)iNpcNum; ++i)
+				astNpcInfo = new FlagHPInfo[iNpcNum];
+				for(int i = 0; i < iNpcNum; ++i)
 					astNpcInfo[i] = new FlagHPInfo();
 			}
-			for(int i = 0; i < (int)iNpcNum; ++i)
+			for(int i = 0; i < iNpcNum; ++i)
 			{
 				ret = astNpcInfo[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -175,7 +175,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iNpcNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iNpcNum; ++i)
+			for(int i = 0; i < iNpcNum; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astNpcInfo]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -42,9 +42,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iFunctionCtrlCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(aiFunctionID.Length < (int)iFunctionCtrlCnt)
+			if(aiFunctionID.Length < iFunctionCtrlCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iFunctionCtrlCnt; ++i)
+			for(int i = 0; i < iFunctionCtrlCnt; ++i)
 			{
 				ret = destBuf.writeInt32(aiFunctionID[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -75,9 +75,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iFunctionCtrlCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(aiFunctionID.Length < (int)iFunctionCtrlCnt)
-				aiFunctionID = new int[(int)iFunctionCtrlCnt];
-			for(int i = 0; i < (int)iFunctionCtrlCnt; ++i)
+			if(aiFunctionID.Length < iFunctionCtrlCnt)
+				aiFunctionID = new int[iFunctionCtrlCnt];
+			for(int i = 0; i < iFunctionCtrlCnt; ++i)
 			{
 				ret = srcBuf.readInt32(ref aiFunctionID[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -135,7 +135,7 @@ namespace net
 			ret = TdrBufUtil.printArray(ref destBuf, indent, separator, "[aiFunctionID]", (int)iFunctionCtrlCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			for(int i = 0; i < (int)iFunctionCtrlCnt; ++i)
+			for(int i = 0; i < iFunctionCtrlCnt; ++i)
 			{
 				ret = destBuf.sprintf("{0:d} ", aiFunctionID[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

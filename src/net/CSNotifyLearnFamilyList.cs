@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(24 < iSkillCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astSkillList.Length < (int)iSkillCnt)
+			if(astSkillList.Length < iSkillCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iSkillCnt; ++i)
+			for(int i = 0; i < iSkillCnt; ++i)
 			{
 				ret = astSkillList[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(24 < iSkillCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astSkillList.Length < (int)iSkillCnt)
+			if(astSkillList.Length < iSkillCnt)
 			{
-				astSkillList = new CSFamilySkillNode[(int)iSkillCnt];
-				for(int i = 0; i < (int)iSkillCnt; ++i)
+				astSkillList = new CSFamilySkillNode[iSkillCnt];
+				for(int i = 0; i < iSkillCnt; ++i)
 					astSkillList[i] = new CSFamilySkillNode();
 			}
-			for(int i = 0; i < (int)iSkillCnt; ++i)
+			for(int i = 0; i < iSkillCnt; ++i)
 			{
 				ret = astSkillList[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(24 < iSkillCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iSkillCnt; ++i)
+			for(int i = 0; i < iSkillCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astSkillList]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -45,9 +45,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iAwardCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astAwardNode.Length < (int)iAwardCnt)
+			if(astAwardNode.Length < iAwardCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iAwardCnt; ++i)
+			for(int i = 0; i < iAwardCnt; ++i)
 			{
 				ret = astAwardNode[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -81,13 +81,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iAwardCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astAwardNode.Length < (int)iAwardCnt)
+			if(astAwardNode.Length < iAwardCnt)
 			{
-				astAwardNode = new CSLevelLagAwardNode[(int)iAwardCnt];
-				for(int i = 0; i < (int)iAwardCnt; ++i)
+				astAwardNode = new CSLevelLagAwardNode[iAwardCnt];
+				for(int i = 0; i < iAwardCnt; ++i)
 					astAwardNode[i] = new CSLevelLagAwardNode();
 			}
-			for(int i = 0; i < (int)iAwardCnt; ++i)
+			for(int i = 0; i < iAwardCnt; ++i)
 			{
 				ret = astAwardNode[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -152,7 +152,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iAwardCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iAwardCnt; ++i)
+			for(int i = 0; i < iAwardCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astAwardNode]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

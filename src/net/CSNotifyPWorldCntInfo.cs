@@ -46,9 +46,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCommPWorldCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astCommPWorldList.Length < (int)iCommPWorldCnt)
+			if(astCommPWorldList.Length < iCommPWorldCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iCommPWorldCnt; ++i)
+			for(int i = 0; i < iCommPWorldCnt; ++i)
 			{
 				ret = astCommPWorldList[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -82,13 +82,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCommPWorldCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astCommPWorldList.Length < (int)iCommPWorldCnt)
+			if(astCommPWorldList.Length < iCommPWorldCnt)
 			{
-				astCommPWorldList = new CSCommPWorldCntNode[(int)iCommPWorldCnt];
-				for(int i = 0; i < (int)iCommPWorldCnt; ++i)
+				astCommPWorldList = new CSCommPWorldCntNode[iCommPWorldCnt];
+				for(int i = 0; i < iCommPWorldCnt; ++i)
 					astCommPWorldList[i] = new CSCommPWorldCntNode();
 			}
-			for(int i = 0; i < (int)iCommPWorldCnt; ++i)
+			for(int i = 0; i < iCommPWorldCnt; ++i)
 			{
 				ret = astCommPWorldList[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -153,7 +153,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCommPWorldCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iCommPWorldCnt; ++i)
+			for(int i = 0; i < iCommPWorldCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astCommPWorldList]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

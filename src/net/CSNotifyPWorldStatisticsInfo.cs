@@ -47,9 +47,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(80 < iPlayerCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astPlayerInfo.Length < (int)iPlayerCnt)
+			if(astPlayerInfo.Length < iPlayerCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iPlayerCnt; ++i)
+			for(int i = 0; i < iPlayerCnt; ++i)
 			{
 				ret = astPlayerInfo[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -89,13 +89,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(80 < iPlayerCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astPlayerInfo.Length < (int)iPlayerCnt)
+			if(astPlayerInfo.Length < iPlayerCnt)
 			{
-				astPlayerInfo = new CSPWorldPlayerInfoNode[(int)iPlayerCnt];
-				for(int i = 0; i < (int)iPlayerCnt; ++i)
+				astPlayerInfo = new CSPWorldPlayerInfoNode[iPlayerCnt];
+				for(int i = 0; i < iPlayerCnt; ++i)
 					astPlayerInfo[i] = new CSPWorldPlayerInfoNode();
 			}
-			for(int i = 0; i < (int)iPlayerCnt; ++i)
+			for(int i = 0; i < iPlayerCnt; ++i)
 			{
 				ret = astPlayerInfo[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -172,7 +172,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(80 < iPlayerCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iPlayerCnt; ++i)
+			for(int i = 0; i < iPlayerCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astPlayerInfo]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

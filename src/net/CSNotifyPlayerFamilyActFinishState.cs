@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iActCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astFamilyActCountInfo.Length < (int)iActCnt)
+			if(astFamilyActCountInfo.Length < iActCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iActCnt; ++i)
+			for(int i = 0; i < iActCnt; ++i)
 			{
 				ret = astFamilyActCountInfo[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iActCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astFamilyActCountInfo.Length < (int)iActCnt)
+			if(astFamilyActCountInfo.Length < iActCnt)
 			{
-				astFamilyActCountInfo = new FamilyActCountInfo[(int)iActCnt];
-				for(int i = 0; i < (int)iActCnt; ++i)
+				astFamilyActCountInfo = new FamilyActCountInfo[iActCnt];
+				for(int i = 0; i < iActCnt; ++i)
 					astFamilyActCountInfo[i] = new FamilyActCountInfo();
 			}
-			for(int i = 0; i < (int)iActCnt; ++i)
+			for(int i = 0; i < iActCnt; ++i)
 			{
 				ret = astFamilyActCountInfo[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iActCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iActCnt; ++i)
+			for(int i = 0; i < iActCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astFamilyActCountInfo]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -45,9 +45,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iRightQuestionNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(aiSelect.Length < (int)iRightQuestionNum)
+			if(aiSelect.Length < iRightQuestionNum)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iRightQuestionNum; ++i)
+			for(int i = 0; i < iRightQuestionNum; ++i)
 			{
 				ret = destBuf.writeUInt8(aiSelect[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -87,9 +87,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iRightQuestionNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(aiSelect.Length < (int)iRightQuestionNum)
-				aiSelect = new byte[(int)iRightQuestionNum];
-			for(int i = 0; i < (int)iRightQuestionNum; ++i)
+			if(aiSelect.Length < iRightQuestionNum)
+				aiSelect = new byte[iRightQuestionNum];
+			for(int i = 0; i < iRightQuestionNum; ++i)
 			{
 				ret = srcBuf.readUInt8(ref aiSelect[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -165,7 +165,7 @@ namespace net
 			ret = TdrBufUtil.printArray(ref destBuf, indent, separator, "[aiSelect]", (int)iRightQuestionNum);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			for(int i = 0; i < (int)iRightQuestionNum; ++i)
+			for(int i = 0; i < iRightQuestionNum; ++i)
 			{
 				ret = destBuf.sprintf("0x{0:x2} ", aiSelect[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

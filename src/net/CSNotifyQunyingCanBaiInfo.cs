@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(8 < iCanbaiCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astCanbaiData.Length < (int)iCanbaiCnt)
+			if(astCanbaiData.Length < iCanbaiCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iCanbaiCnt; ++i)
+			for(int i = 0; i < iCanbaiCnt; ++i)
 			{
 				ret = astCanbaiData[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(8 < iCanbaiCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astCanbaiData.Length < (int)iCanbaiCnt)
+			if(astCanbaiData.Length < iCanbaiCnt)
 			{
-				astCanbaiData = new CSGuanduCanbaiNode[(int)iCanbaiCnt];
-				for(int i = 0; i < (int)iCanbaiCnt; ++i)
+				astCanbaiData = new CSGuanduCanbaiNode[iCanbaiCnt];
+				for(int i = 0; i < iCanbaiCnt; ++i)
 					astCanbaiData[i] = new CSGuanduCanbaiNode();
 			}
-			for(int i = 0; i < (int)iCanbaiCnt; ++i)
+			for(int i = 0; i < iCanbaiCnt; ++i)
 			{
 				ret = astCanbaiData[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(8 < iCanbaiCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iCanbaiCnt; ++i)
+			for(int i = 0; i < iCanbaiCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astCanbaiData]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

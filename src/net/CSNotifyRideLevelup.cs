@@ -45,9 +45,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iRideCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(stRideList.Length < (int)iRideCnt)
+			if(stRideList.Length < iRideCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iRideCnt; ++i)
+			for(int i = 0; i < iRideCnt; ++i)
 			{
 				ret = stRideList[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -81,13 +81,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iRideCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(stRideList.Length < (int)iRideCnt)
+			if(stRideList.Length < iRideCnt)
 			{
-				stRideList = new RideAttrData[(int)iRideCnt];
-				for(int i = 0; i < (int)iRideCnt; ++i)
+				stRideList = new RideAttrData[iRideCnt];
+				for(int i = 0; i < iRideCnt; ++i)
 					stRideList[i] = new RideAttrData();
 			}
-			for(int i = 0; i < (int)iRideCnt; ++i)
+			for(int i = 0; i < iRideCnt; ++i)
 			{
 				ret = stRideList[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -152,7 +152,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iRideCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iRideCnt; ++i)
+			for(int i = 0; i < iRideCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stRideList]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -42,9 +42,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iSafeAreaCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astSafeAreaID.Length < (int)iSafeAreaCnt)
+			if(astSafeAreaID.Length < iSafeAreaCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iSafeAreaCnt; ++i)
+			for(int i = 0; i < iSafeAreaCnt; ++i)
 			{
 				ret = destBuf.writeInt32(astSafeAreaID[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -75,9 +75,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iSafeAreaCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astSafeAreaID.Length < (int)iSafeAreaCnt)
-				astSafeAreaID = new int[(int)iSafeAreaCnt];
-			for(int i = 0; i < (int)iSafeAreaCnt; ++i)
+			if(astSafeAreaID.Length < iSafeAreaCnt)
+				astSafeAreaID = new int[iSafeAreaCnt];
+			for(int i = 0; i < iSafeAreaCnt; ++i)
 			{
 				ret = srcBuf.readInt32(ref astSafeAreaID[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -135,7 +135,7 @@ namespace net
 			ret = TdrBufUtil.printArray(ref destBuf, indent, separator, "[astSafeAreaID]", (int)iSafeAreaCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			for(int i = 0; i < (int)iSafeAreaCnt; ++i)
+			for(int i = 0; i < iSafeAreaCnt; ++i)
 			{
 				ret = destBuf.sprintf("{0:d} ", astSafeAreaID[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

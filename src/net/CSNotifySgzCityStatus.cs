@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCityCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astCityStatus.Length < (int)iCityCnt)
+			if(astCityStatus.Length < iCityCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iCityCnt; ++i)
+			for(int i = 0; i < iCityCnt; ++i)
 			{
 				ret = astCityStatus[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCityCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astCityStatus.Length < (int)iCityCnt)
+			if(astCityStatus.Length < iCityCnt)
 			{
-				astCityStatus = new CSSgzOneCityStatus[(int)iCityCnt];
-				for(int i = 0; i < (int)iCityCnt; ++i)
+				astCityStatus = new CSSgzOneCityStatus[iCityCnt];
+				for(int i = 0; i < iCityCnt; ++i)
 					astCityStatus[i] = new CSSgzOneCityStatus();
 			}
-			for(int i = 0; i < (int)iCityCnt; ++i)
+			for(int i = 0; i < iCityCnt; ++i)
 			{
 				ret = astCityStatus[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCityCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iCityCnt; ++i)
+			for(int i = 0; i < iCityCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astCityStatus]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

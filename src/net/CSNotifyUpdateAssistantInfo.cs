@@ -48,9 +48,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(64 < iAssistantCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astAssistantInfo.Length < (int)iAssistantCnt)
+			if(astAssistantInfo.Length < iAssistantCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iAssistantCnt; ++i)
+			for(int i = 0; i < iAssistantCnt; ++i)
 			{
 				ret = astAssistantInfo[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -90,13 +90,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(64 < iAssistantCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astAssistantInfo.Length < (int)iAssistantCnt)
+			if(astAssistantInfo.Length < iAssistantCnt)
 			{
-				astAssistantInfo = new CSOnePlayerAssistantInfoNode[(int)iAssistantCnt];
-				for(int i = 0; i < (int)iAssistantCnt; ++i)
+				astAssistantInfo = new CSOnePlayerAssistantInfoNode[iAssistantCnt];
+				for(int i = 0; i < iAssistantCnt; ++i)
 					astAssistantInfo[i] = new CSOnePlayerAssistantInfoNode();
 			}
-			for(int i = 0; i < (int)iAssistantCnt; ++i)
+			for(int i = 0; i < iAssistantCnt; ++i)
 			{
 				ret = astAssistantInfo[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -173,7 +173,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(64 < iAssistantCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iAssistantCnt; ++i)
+			for(int i = 0; i < iAssistantCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astAssistantInfo]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

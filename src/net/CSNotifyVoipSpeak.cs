@@ -111,13 +111,13 @@ namespace net
             // The string is written with a 4-byte length in front. The slot is reserved first and
             // filled in afterwards, once the written size is known. pos1 marks the slot and pos2
             // marks where the string starts.
-            int pos1 = (int)destBuf.getUsedSize();
+            int pos1 = destBuf.getUsedSize();
             _error = destBuf.reserve(sizeof(uint));
             if (_error !=  TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return _error;
             }
-            int pos2 = (int)destBuf.getUsedSize();
+            int pos2 = destBuf.getUsedSize();
 
             int _szSpeakerRoleName_len = TdrTypeUtil.cstrlen(szSpeakerRoleName);
             // A length of 48 or more is refused because the terminating zero must also fit in the
@@ -141,7 +141,7 @@ namespace net
             }
             // The length is measured as bytes written since pos2, terminator included. It is then
             // patched back into the reserved slot at pos1.
-            int _curStrLen = (int)destBuf.getUsedSize() - pos2;
+            int _curStrLen = destBuf.getUsedSize() - pos2;
             _error = destBuf.writeUInt32( (uint) _curStrLen, pos1);
             if (_error !=  TdrError.ErrorType.TDR_NO_ERROR)
             {
@@ -165,13 +165,13 @@ namespace net
             {
                 return _error;
             }
-            int pos3 = (int)destBuf.getUsedSize();
+            int pos3 = destBuf.getUsedSize();
             _error = destBuf.reserve(sizeof(uint));
             if (_error !=  TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return _error;
             }
-            int pos4 = (int)destBuf.getUsedSize();
+            int pos4 = destBuf.getUsedSize();
 
             int _szTargetName_len = TdrTypeUtil.cstrlen(szTargetName);
             if (_szTargetName_len >= 48)
@@ -188,7 +188,7 @@ namespace net
             {
                 return _error;
             }
-            int _curStrLen1 = (int)destBuf.getUsedSize() - pos4;
+            int _curStrLen1 = destBuf.getUsedSize() - pos4;
             _error = destBuf.writeUInt32( (uint) _curStrLen1, pos3);
             if (_error !=  TdrError.ErrorType.TDR_NO_ERROR)
             {
@@ -196,13 +196,13 @@ namespace net
             }
             // szFileID uses the same reserve-then-patch length prefix. Its cap is 240, so at most
             // 239 characters plus the terminator.
-            int pos5 = (int)destBuf.getUsedSize();
+            int pos5 = destBuf.getUsedSize();
             _error = destBuf.reserve(sizeof(uint));
             if (_error !=  TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return _error;
             }
-            int pos6 = (int)destBuf.getUsedSize();
+            int pos6 = destBuf.getUsedSize();
 
             int _szFileID_len = TdrTypeUtil.cstrlen(szFileID);
             if (_szFileID_len >= 240)
@@ -219,7 +219,7 @@ namespace net
             {
                 return _error;
             }
-            int _curStrLen2 = (int)destBuf.getUsedSize() - pos6;
+            int _curStrLen2 = destBuf.getUsedSize() - pos6;
             _error = destBuf.writeUInt32( (uint) _curStrLen2, pos5);
             if (_error !=  TdrError.ErrorType.TDR_NO_ERROR)
             {
@@ -233,13 +233,13 @@ namespace net
             }
             // szFileText uses the same prefixed form. Its cap is 1024, so at most 1023 characters
             // plus the terminator.
-            int pos7 = (int)destBuf.getUsedSize();
+            int pos7 = destBuf.getUsedSize();
             _error = destBuf.reserve(sizeof(uint));
             if (_error !=  TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return _error;
             }
-            int pos8 = (int)destBuf.getUsedSize();
+            int pos8 = destBuf.getUsedSize();
 
             int _szFileText_len = TdrTypeUtil.cstrlen(szFileText);
             if (_szFileText_len >= 1024)
@@ -256,7 +256,7 @@ namespace net
             {
                 return _error;
             }
-            int _curStrLen3 = (int)destBuf.getUsedSize() - pos8;
+            int _curStrLen3 = destBuf.getUsedSize() - pos8;
             _error = destBuf.writeUInt32( (uint) _curStrLen3, pos7);
             if (_error !=  TdrError.ErrorType.TDR_NO_ERROR)
             {

@@ -198,7 +198,7 @@ namespace net
             // Makes sure there are 10 non-null nodes, since load reads every slot.
             if (this.astReCommendFriend.Length < astReCommendFriend_Count_0)
             {
-                this.astReCommendFriend = new ReCommendFriendNode[((int)astReCommendFriend_Count_0)];
+                this.astReCommendFriend = new ReCommendFriendNode[astReCommendFriend_Count_0];
                 {
                     int i_1;
                     for (i_1 = 0; (i_1 < astReCommendFriend_Count_0); i_1 += 1)

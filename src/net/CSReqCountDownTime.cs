@@ -42,9 +42,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(aCountDowType.Length < (int)iCnt)
+			if(aCountDowType.Length < iCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iCnt; ++i)
+			for(int i = 0; i < iCnt; ++i)
 			{
 				ret = destBuf.writeInt32(aCountDowType[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -75,9 +75,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(aCountDowType.Length < (int)iCnt)
-				aCountDowType = new int[(int)iCnt];
-			for(int i = 0; i < (int)iCnt; ++i)
+			if(aCountDowType.Length < iCnt)
+				aCountDowType = new int[iCnt];
+			for(int i = 0; i < iCnt; ++i)
 			{
 				ret = srcBuf.readInt32(ref aCountDowType[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -135,7 +135,7 @@ namespace net
 			ret = TdrBufUtil.printArray(ref destBuf, indent, separator, "[aCountDowType]", (int)iCnt);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			for(int i = 0; i < (int)iCnt; ++i)
+			for(int i = 0; i < iCnt; ++i)
 			{
 				ret = destBuf.sprintf("{0:d} ", aCountDowType[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

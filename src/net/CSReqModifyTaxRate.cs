@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCityNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astCityTaxData.Length < (int)iCityNum)
+			if(astCityTaxData.Length < iCityNum)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iCityNum; ++i)
+			for(int i = 0; i < iCityNum; ++i)
 			{
 				ret = astCityTaxData[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCityNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astCityTaxData.Length < (int)iCityNum)
+			if(astCityTaxData.Length < iCityNum)
 			{
-				astCityTaxData = new CityTaxData[(int)iCityNum];
-				for(int i = 0; i < (int)iCityNum; ++i)
+				astCityTaxData = new CityTaxData[iCityNum];
+				for(int i = 0; i < iCityNum; ++i)
 					astCityTaxData[i] = new CityTaxData();
 			}
-			for(int i = 0; i < (int)iCityNum; ++i)
+			for(int i = 0; i < iCityNum; ++i)
 			{
 				ret = astCityTaxData[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCityNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iCityNum; ++i)
+			for(int i = 0; i < iCityNum; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astCityTaxData]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -46,9 +46,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(stSimpleWarInfo.Length < (int)iCnt)
+			if(stSimpleWarInfo.Length < iCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iCnt; ++i)
+			for(int i = 0; i < iCnt; ++i)
 			{
 				ret = stSimpleWarInfo[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -82,13 +82,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(stSimpleWarInfo.Length < (int)iCnt)
+			if(stSimpleWarInfo.Length < iCnt)
 			{
-				stSimpleWarInfo = new SimpleWarInfo[(int)iCnt];
-				for(int i = 0; i < (int)iCnt; ++i)
+				stSimpleWarInfo = new SimpleWarInfo[iCnt];
+				for(int i = 0; i < iCnt; ++i)
 					stSimpleWarInfo[i] = new SimpleWarInfo();
 			}
-			for(int i = 0; i < (int)iCnt; ++i)
+			for(int i = 0; i < iCnt; ++i)
 			{
 				ret = stSimpleWarInfo[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -153,7 +153,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iCnt; ++i)
+			for(int i = 0; i < iCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stSimpleWarInfo]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

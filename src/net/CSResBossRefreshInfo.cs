@@ -48,9 +48,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < m_iCount)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(m_stBossRefreshInfo.Length < (int)m_iCount)
+			if(m_stBossRefreshInfo.Length < m_iCount)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)m_iCount; ++i)
+			for(int i = 0; i < m_iCount; ++i)
 			{
 				ret = m_stBossRefreshInfo[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -84,13 +84,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < m_iCount)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(m_stBossRefreshInfo.Length < (int)m_iCount)
+			if(m_stBossRefreshInfo.Length < m_iCount)
 			{
-				m_stBossRefreshInfo = new CSBossRefreshInfo[(int)m_iCount];
-				for(int i = 0; i < (int)m_iCount; ++i)
+				m_stBossRefreshInfo = new CSBossRefreshInfo[m_iCount];
+				for(int i = 0; i < m_iCount; ++i)
 					m_stBossRefreshInfo[i] = new CSBossRefreshInfo();
 			}
-			for(int i = 0; i < (int)m_iCount; ++i)
+			for(int i = 0; i < m_iCount; ++i)
 			{
 				ret = m_stBossRefreshInfo[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -155,7 +155,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < m_iCount)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)m_iCount; ++i)
+			for(int i = 0; i < m_iCount; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[m_stBossRefreshInfo]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

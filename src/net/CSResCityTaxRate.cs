@@ -49,9 +49,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(4 < iTaxNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astTaxRateLimit.Length < (int)iTaxNum)
+			if(astTaxRateLimit.Length < iTaxNum)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iTaxNum; ++i)
+			for(int i = 0; i < iTaxNum; ++i)
 			{
 				ret = astTaxRateLimit[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -64,9 +64,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCityNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astCityTaxData.Length < (int)iCityNum)
+			if(astCityTaxData.Length < iCityNum)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iCityNum; ++i)
+			for(int i = 0; i < iCityNum; ++i)
 			{
 				ret = astCityTaxData[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -97,13 +97,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(4 < iTaxNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astTaxRateLimit.Length < (int)iTaxNum)
+			if(astTaxRateLimit.Length < iTaxNum)
 			{
-				astTaxRateLimit = new TaxRateLimit[(int)iTaxNum];
-				for(int i = 0; i < (int)iTaxNum; ++i)
+				astTaxRateLimit = new TaxRateLimit[iTaxNum];
+				for(int i = 0; i < iTaxNum; ++i)
 					astTaxRateLimit[i] = new TaxRateLimit();
 			}
-			for(int i = 0; i < (int)iTaxNum; ++i)
+			for(int i = 0; i < iTaxNum; ++i)
 			{
 				ret = astTaxRateLimit[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -116,13 +116,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCityNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astCityTaxData.Length < (int)iCityNum)
+			if(astCityTaxData.Length < iCityNum)
 			{
-				astCityTaxData = new CityTaxData[(int)iCityNum];
-				for(int i = 0; i < (int)iCityNum; ++i)
+				astCityTaxData = new CityTaxData[iCityNum];
+				for(int i = 0; i < iCityNum; ++i)
 					astCityTaxData[i] = new CityTaxData();
 			}
-			for(int i = 0; i < (int)iCityNum; ++i)
+			for(int i = 0; i < iCityNum; ++i)
 			{
 				ret = astCityTaxData[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -196,7 +196,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(4 < iTaxNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iTaxNum; ++i)
+			for(int i = 0; i < iTaxNum; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astTaxRateLimit]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -212,7 +212,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCityNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iCityNum; ++i)
+			for(int i = 0; i < iCityNum; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astCityTaxData]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

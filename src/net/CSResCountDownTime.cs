@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(16 < iCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astCountDownData.Length < (int)iCnt)
+			if(astCountDownData.Length < iCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iCnt; ++i)
+			for(int i = 0; i < iCnt; ++i)
 			{
 				ret = astCountDownData[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(16 < iCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astCountDownData.Length < (int)iCnt)
+			if(astCountDownData.Length < iCnt)
 			{
-				astCountDownData = new CountDownData[(int)iCnt];
-				for(int i = 0; i < (int)iCnt; ++i)
+				astCountDownData = new CountDownData[iCnt];
+				for(int i = 0; i < iCnt; ++i)
 					astCountDownData[i] = new CountDownData();
 			}
-			for(int i = 0; i < (int)iCnt; ++i)
+			for(int i = 0; i < iCnt; ++i)
 			{
 				ret = astCountDownData[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(16 < iCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iCnt; ++i)
+			for(int i = 0; i < iCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astCountDownData]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCountryNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astCountryEmigrateCost.Length < (int)iCountryNum)
+			if(astCountryEmigrateCost.Length < iCountryNum)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iCountryNum; ++i)
+			for(int i = 0; i < iCountryNum; ++i)
 			{
 				ret = astCountryEmigrateCost[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCountryNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astCountryEmigrateCost.Length < (int)iCountryNum)
+			if(astCountryEmigrateCost.Length < iCountryNum)
 			{
-				astCountryEmigrateCost = new CountryEmigrateCost[(int)iCountryNum];
-				for(int i = 0; i < (int)iCountryNum; ++i)
+				astCountryEmigrateCost = new CountryEmigrateCost[iCountryNum];
+				for(int i = 0; i < iCountryNum; ++i)
 					astCountryEmigrateCost[i] = new CountryEmigrateCost();
 			}
-			for(int i = 0; i < (int)iCountryNum; ++i)
+			for(int i = 0; i < iCountryNum; ++i)
 			{
 				ret = astCountryEmigrateCost[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCountryNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iCountryNum; ++i)
+			for(int i = 0; i < iCountryNum; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astCountryEmigrateCost]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -50,9 +50,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(10 < iActCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astFamilyActBaseData.Length < (int)iActCnt)
+			if(astFamilyActBaseData.Length < iActCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iActCnt; ++i)
+			for(int i = 0; i < iActCnt; ++i)
 			{
 				ret = astFamilyActBaseData[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -95,13 +95,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(10 < iActCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astFamilyActBaseData.Length < (int)iActCnt)
+			if(astFamilyActBaseData.Length < iActCnt)
 			{
-				astFamilyActBaseData = new FamilyActBaseData[(int)iActCnt];
-				for(int i = 0; i < (int)iActCnt; ++i)
+				astFamilyActBaseData = new FamilyActBaseData[iActCnt];
+				for(int i = 0; i < iActCnt; ++i)
 					astFamilyActBaseData[i] = new FamilyActBaseData();
 			}
-			for(int i = 0; i < (int)iActCnt; ++i)
+			for(int i = 0; i < iActCnt; ++i)
 			{
 				ret = astFamilyActBaseData[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -196,7 +196,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(10 < iActCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iActCnt; ++i)
+			for(int i = 0; i < iActCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astFamilyActBaseData]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(stFamilyGoodsData.Length < (int)iNum)
+			if(stFamilyGoodsData.Length < iNum)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iNum; ++i)
+			for(int i = 0; i < iNum; ++i)
 			{
 				ret = stFamilyGoodsData[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(stFamilyGoodsData.Length < (int)iNum)
+			if(stFamilyGoodsData.Length < iNum)
 			{
-				stFamilyGoodsData = new FamilyGoodsData[(int)iNum];
-				for(int i = 0; i < (int)iNum; ++i)
+				stFamilyGoodsData = new FamilyGoodsData[iNum];
+				for(int i = 0; i < iNum; ++i)
 					stFamilyGoodsData[i] = new FamilyGoodsData();
 			}
-			for(int i = 0; i < (int)iNum; ++i)
+			for(int i = 0; i < iNum; ++i)
 			{
 				ret = stFamilyGoodsData[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iNum; ++i)
+			for(int i = 0; i < iNum; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stFamilyGoodsData]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(50 < iTotalCount)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astMemberEquipList.Length < (int)iTotalCount)
+			if(astMemberEquipList.Length < iTotalCount)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iTotalCount; ++i)
+			for(int i = 0; i < iTotalCount; ++i)
 			{
 				ret = astMemberEquipList[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(50 < iTotalCount)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astMemberEquipList.Length < (int)iTotalCount)
+			if(astMemberEquipList.Length < iTotalCount)
 			{
-				astMemberEquipList = new OwnerStarEquipInfo[(int)iTotalCount];
-				for(int i = 0; i < (int)iTotalCount; ++i)
+				astMemberEquipList = new OwnerStarEquipInfo[iTotalCount];
+				for(int i = 0; i < iTotalCount; ++i)
 					astMemberEquipList[i] = new OwnerStarEquipInfo();
 			}
-			for(int i = 0; i < (int)iTotalCount; ++i)
+			for(int i = 0; i < iTotalCount; ++i)
 			{
 				ret = astMemberEquipList[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(50 < iTotalCount)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iTotalCount; ++i)
+			for(int i = 0; i < iTotalCount; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astMemberEquipList]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -43,9 +43,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iDelMailCount)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(aDelMailID.Length < (int)iDelMailCount)
+			if(aDelMailID.Length < iDelMailCount)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iDelMailCount; ++i)
+			for(int i = 0; i < iDelMailCount; ++i)
 			{
 				ret = destBuf.writeUInt64(aDelMailID[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -79,9 +79,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iDelMailCount)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(aDelMailID.Length < (int)iDelMailCount)
-				aDelMailID = new ulong[(int)iDelMailCount];
-			for(int i = 0; i < (int)iDelMailCount; ++i)
+			if(aDelMailID.Length < iDelMailCount)
+				aDelMailID = new ulong[iDelMailCount];
+			for(int i = 0; i < iDelMailCount; ++i)
 			{
 				ret = srcBuf.readUInt64(ref aDelMailID[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -145,7 +145,7 @@ namespace net
 			ret = TdrBufUtil.printArray(ref destBuf, indent, separator, "[aDelMailID]", (int)iDelMailCount);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			for(int i = 0; i < (int)iDelMailCount; ++i)
+			for(int i = 0; i < iDelMailCount; ++i)
 			{
 				ret = destBuf.sprintf("{0:d} ", aDelMailID[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

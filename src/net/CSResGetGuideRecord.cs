@@ -42,9 +42,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(aiGuideID.Length < (int)iNum)
+			if(aiGuideID.Length < iNum)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iNum; ++i)
+			for(int i = 0; i < iNum; ++i)
 			{
 				ret = destBuf.writeInt32(aiGuideID[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -75,9 +75,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iNum)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(aiGuideID.Length < (int)iNum)
-				aiGuideID = new int[(int)iNum];
-			for(int i = 0; i < (int)iNum; ++i)
+			if(aiGuideID.Length < iNum)
+				aiGuideID = new int[iNum];
+			for(int i = 0; i < iNum; ++i)
 			{
 				ret = srcBuf.readInt32(ref aiGuideID[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -135,7 +135,7 @@ namespace net
 			ret = TdrBufUtil.printArray(ref destBuf, indent, separator, "[aiGuideID]", (int)iNum);
 			if(ret != TdrError.ErrorType.TDR_NO_ERROR)
 				return ret;
-			for(int i = 0; i < (int)iNum; ++i)
+			for(int i = 0; i < iNum; ++i)
 			{
 				ret = destBuf.sprintf("{0:d} ", aiGuideID[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCount)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astRecruitList.Length < (int)iCount)
+			if(astRecruitList.Length < iCount)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iCount; ++i)
+			for(int i = 0; i < iCount; ++i)
 			{
 				ret = astRecruitList[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCount)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astRecruitList.Length < (int)iCount)
+			if(astRecruitList.Length < iCount)
 			{
-				astRecruitList = new RecruitListNode[(int)iCount];
-				for(int i = 0; i < (int)iCount; ++i)
+				astRecruitList = new RecruitListNode[iCount];
+				for(int i = 0; i < iCount; ++i)
 					astRecruitList[i] = new RecruitListNode();
 			}
-			for(int i = 0; i < (int)iCount; ++i)
+			for(int i = 0; i < iCount; ++i)
 			{
 				ret = astRecruitList[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iCount)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iCount; ++i)
+			for(int i = 0; i < iCount; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astRecruitList]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -45,9 +45,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iRoleCount)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astRoleList.Length < (int)iRoleCount)
+			if(astRoleList.Length < iRoleCount)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iRoleCount; ++i)
+			for(int i = 0; i < iRoleCount; ++i)
 			{
 				ret = astRoleList[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -81,13 +81,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iRoleCount)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astRoleList.Length < (int)iRoleCount)
+			if(astRoleList.Length < iRoleCount)
 			{
-				astRoleList = new RoleListBriefData[(int)iRoleCount];
-				for(int i = 0; i < (int)iRoleCount; ++i)
+				astRoleList = new RoleListBriefData[iRoleCount];
+				for(int i = 0; i < iRoleCount; ++i)
 					astRoleList[i] = new RoleListBriefData();
 			}
-			for(int i = 0; i < (int)iRoleCount; ++i)
+			for(int i = 0; i < iRoleCount; ++i)
 			{
 				ret = astRoleList[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -152,7 +152,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iRoleCount)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iRoleCount; ++i)
+			for(int i = 0; i < iRoleCount; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astRoleList]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

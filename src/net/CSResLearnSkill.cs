@@ -43,9 +43,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(10 < iSkillCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(iSkillList.Length < (int)iSkillCnt)
+			if(iSkillList.Length < iSkillCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iSkillCnt; ++i)
+			for(int i = 0; i < iSkillCnt; ++i)
 			{
 				ret = destBuf.writeUInt8(iSkillList[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -79,9 +79,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(10 < iSkillCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(iSkillList.Length < (int)iSkillCnt)
-				iSkillList = new byte[(int)iSkillCnt];
-			for(int i = 0; i < (int)iSkillCnt; ++i)
+			if(iSkillList.Length < iSkillCnt)
+				iSkillList = new byte[iSkillCnt];
+			for(int i = 0; i < iSkillCnt; ++i)
 			{
 				ret = srcBuf.readUInt8(ref iSkillList[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(10 < iSkillCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iSkillCnt; ++i)
+			for(int i = 0; i < iSkillCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSkillList]", i, "0x{0:x2}", iSkillList[i]);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iTabCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astTabAttrList.Length < (int)iTabCnt)
+			if(astTabAttrList.Length < iTabCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iTabCnt; ++i)
+			for(int i = 0; i < iTabCnt; ++i)
 			{
 				ret = astTabAttrList[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iTabCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astTabAttrList.Length < (int)iTabCnt)
+			if(astTabAttrList.Length < iTabCnt)
 			{
-				astTabAttrList = new BenefitTabAttr[(int)iTabCnt];
-				for(int i = 0; i < (int)iTabCnt; ++i)
+				astTabAttrList = new BenefitTabAttr[iTabCnt];
+				for(int i = 0; i < iTabCnt; ++i)
 					astTabAttrList[i] = new BenefitTabAttr();
 			}
-			for(int i = 0; i < (int)iTabCnt; ++i)
+			for(int i = 0; i < iTabCnt; ++i)
 			{
 				ret = astTabAttrList[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iTabCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iTabCnt; ++i)
+			for(int i = 0; i < iTabCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astTabAttrList]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -50,9 +50,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(10 < iItemCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astItemInfo.Length < (int)iItemCnt)
+			if(astItemInfo.Length < iItemCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iItemCnt; ++i)
+			for(int i = 0; i < iItemCnt; ++i)
 			{
 				ret = astItemInfo[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -101,13 +101,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(10 < iItemCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astItemInfo.Length < (int)iItemCnt)
+			if(astItemInfo.Length < iItemCnt)
 			{
-				astItemInfo = new ItemInfo[(int)iItemCnt];
-				for(int i = 0; i < (int)iItemCnt; ++i)
+				astItemInfo = new ItemInfo[iItemCnt];
+				for(int i = 0; i < iItemCnt; ++i)
 					astItemInfo[i] = new ItemInfo();
 			}
-			for(int i = 0; i < (int)iItemCnt; ++i)
+			for(int i = 0; i < iItemCnt; ++i)
 			{
 				ret = astItemInfo[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -206,7 +206,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(10 < iItemCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iItemCnt; ++i)
+			for(int i = 0; i < iItemCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astItemInfo]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

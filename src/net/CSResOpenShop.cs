@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(10 < iTabCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astTabItemArr.Length < (int)iTabCnt)
+			if(astTabItemArr.Length < iTabCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iTabCnt; ++i)
+			for(int i = 0; i < iTabCnt; ++i)
 			{
 				ret = astTabItemArr[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(10 < iTabCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astTabItemArr.Length < (int)iTabCnt)
+			if(astTabItemArr.Length < iTabCnt)
 			{
-				astTabItemArr = new MallPageInfo[(int)iTabCnt];
-				for(int i = 0; i < (int)iTabCnt; ++i)
+				astTabItemArr = new MallPageInfo[iTabCnt];
+				for(int i = 0; i < iTabCnt; ++i)
 					astTabItemArr[i] = new MallPageInfo();
 			}
-			for(int i = 0; i < (int)iTabCnt; ++i)
+			for(int i = 0; i < iTabCnt; ++i)
 			{
 				ret = astTabItemArr[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(10 < iTabCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iTabCnt; ++i)
+			for(int i = 0; i < iTabCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astTabItemArr]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iRecordCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astRecordData.Length < (int)iRecordCnt)
+			if(astRecordData.Length < iRecordCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iRecordCnt; ++i)
+			for(int i = 0; i < iRecordCnt; ++i)
 			{
 				ret = astRecordData[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iRecordCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astRecordData.Length < (int)iRecordCnt)
+			if(astRecordData.Length < iRecordCnt)
 			{
-				astRecordData = new CSQunyingHistoryBattleNode[(int)iRecordCnt];
-				for(int i = 0; i < (int)iRecordCnt; ++i)
+				astRecordData = new CSQunyingHistoryBattleNode[iRecordCnt];
+				for(int i = 0; i < iRecordCnt; ++i)
 					astRecordData[i] = new CSQunyingHistoryBattleNode();
 			}
-			for(int i = 0; i < (int)iRecordCnt; ++i)
+			for(int i = 0; i < iRecordCnt; ++i)
 			{
 				ret = astRecordData[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iRecordCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iRecordCnt; ++i)
+			for(int i = 0; i < iRecordCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astRecordData]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -45,9 +45,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(64 < iCityCount)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(stCityReadinessData.Length < (int)iCityCount)
+			if(stCityReadinessData.Length < iCityCount)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iCityCount; ++i)
+			for(int i = 0; i < iCityCount; ++i)
 			{
 				ret = stCityReadinessData[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -81,13 +81,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(64 < iCityCount)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(stCityReadinessData.Length < (int)iCityCount)
+			if(stCityReadinessData.Length < iCityCount)
 			{
-				stCityReadinessData = new RoleSgzReadinessData[(int)iCityCount];
-				for(int i = 0; i < (int)iCityCount; ++i)
+				stCityReadinessData = new RoleSgzReadinessData[iCityCount];
+				for(int i = 0; i < iCityCount; ++i)
 					stCityReadinessData[i] = new RoleSgzReadinessData();
 			}
-			for(int i = 0; i < (int)iCityCount; ++i)
+			for(int i = 0; i < iCityCount; ++i)
 			{
 				ret = stCityReadinessData[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -152,7 +152,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(64 < iCityCount)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iCityCount; ++i)
+			for(int i = 0; i < iCityCount; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stCityReadinessData]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

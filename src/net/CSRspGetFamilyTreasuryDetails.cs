@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(50 < iDetailCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astDetailText.Length < (int)iDetailCnt)
+			if(astDetailText.Length < iDetailCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iDetailCnt; ++i)
+			for(int i = 0; i < iDetailCnt; ++i)
 			{
 				ret = astDetailText[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(50 < iDetailCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astDetailText.Length < (int)iDetailCnt)
+			if(astDetailText.Length < iDetailCnt)
 			{
-				astDetailText = new CountrySilverDetailText[(int)iDetailCnt];
-				for(int i = 0; i < (int)iDetailCnt; ++i)
+				astDetailText = new CountrySilverDetailText[iDetailCnt];
+				for(int i = 0; i < iDetailCnt; ++i)
 					astDetailText[i] = new CountrySilverDetailText();
 			}
-			for(int i = 0; i < (int)iDetailCnt; ++i)
+			for(int i = 0; i < iDetailCnt; ++i)
 			{
 				ret = astDetailText[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(50 < iDetailCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iDetailCnt; ++i)
+			for(int i = 0; i < iDetailCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astDetailText]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(128 < iFriendCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astFriendInfo.Length < (int)iFriendCnt)
+			if(astFriendInfo.Length < iFriendCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iFriendCnt; ++i)
+			for(int i = 0; i < iFriendCnt; ++i)
 			{
 				ret = astFriendInfo[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(128 < iFriendCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astFriendInfo.Length < (int)iFriendCnt)
+			if(astFriendInfo.Length < iFriendCnt)
 			{
-				astFriendInfo = new CSSnsReceiveGiftNode[(int)iFriendCnt];
-				for(int i = 0; i < (int)iFriendCnt; ++i)
+				astFriendInfo = new CSSnsReceiveGiftNode[iFriendCnt];
+				for(int i = 0; i < iFriendCnt; ++i)
 					astFriendInfo[i] = new CSSnsReceiveGiftNode();
 			}
-			for(int i = 0; i < (int)iFriendCnt; ++i)
+			for(int i = 0; i < iFriendCnt; ++i)
 			{
 				ret = astFriendInfo[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(128 < iFriendCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iFriendCnt; ++i)
+			for(int i = 0; i < iFriendCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astFriendInfo]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

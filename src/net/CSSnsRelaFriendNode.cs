@@ -541,7 +541,7 @@ namespace net {
 			// The constructor already sizes the array to the maximum, so it is only replaced if
 			// something assigned a shorter array.
 			if (this.szGameName.GetLength(0) < szGameName_Length) {
-				this.szGameName = new byte[(uint)LENGTH_szGameName];
+				this.szGameName = new byte[LENGTH_szGameName];
 			}
 
 			// Unlike unpack, nothing here checks for a terminator inside the 48 bytes.
@@ -572,7 +572,7 @@ namespace net {
 
 			int szOpenID_Length = 128;
 			if (this.szOpenID.GetLength(0) < szOpenID_Length) {
-				this.szOpenID = new byte[(uint)LENGTH_szOpenID];
+				this.szOpenID = new byte[LENGTH_szOpenID];
 			}
 
 			iRet = srcBuf.readCString(ref this.szOpenID, szOpenID_Length);
@@ -587,7 +587,7 @@ namespace net {
 
 			int szNickName_Length = 256;
 			if (this.szNickName.GetLength(0) < szNickName_Length) {
-				this.szNickName = new byte[(uint)LENGTH_szNickName];
+				this.szNickName = new byte[LENGTH_szNickName];
 			}
 
 			iRet = srcBuf.readCString(ref this.szNickName, szNickName_Length);
@@ -597,7 +597,7 @@ namespace net {
 
 			int szPicUrl_Length = 256;
 			if (this.szPicUrl.GetLength(0) < szPicUrl_Length) {
-				this.szPicUrl = new byte[(uint)LENGTH_szPicUrl];
+				this.szPicUrl = new byte[LENGTH_szPicUrl];
 			}
 
 			iRet = srcBuf.readCString(ref this.szPicUrl, szPicUrl_Length);

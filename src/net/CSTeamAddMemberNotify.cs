@@ -48,9 +48,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iAddMemberCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astAddTeamMembers.Length < (int)iAddMemberCnt)
+			if(astAddTeamMembers.Length < iAddMemberCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iAddMemberCnt; ++i)
+			for(int i = 0; i < iAddMemberCnt; ++i)
 			{
 				ret = astAddTeamMembers[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -84,13 +84,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iAddMemberCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astAddTeamMembers.Length < (int)iAddMemberCnt)
+			if(astAddTeamMembers.Length < iAddMemberCnt)
 			{
-				astAddTeamMembers = new TeamMemberInfo[(int)iAddMemberCnt];
-				for(int i = 0; i < (int)iAddMemberCnt; ++i)
+				astAddTeamMembers = new TeamMemberInfo[iAddMemberCnt];
+				for(int i = 0; i < iAddMemberCnt; ++i)
 					astAddTeamMembers[i] = new TeamMemberInfo();
 			}
-			for(int i = 0; i < (int)iAddMemberCnt; ++i)
+			for(int i = 0; i < iAddMemberCnt; ++i)
 			{
 				ret = astAddTeamMembers[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -155,7 +155,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iAddMemberCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iAddMemberCnt; ++i)
+			for(int i = 0; i < iAddMemberCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astAddTeamMembers]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

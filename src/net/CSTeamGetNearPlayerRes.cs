@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iPlayerCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astTeamNearPlayerInfo.Length < (int)iPlayerCnt)
+			if(astTeamNearPlayerInfo.Length < iPlayerCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iPlayerCnt; ++i)
+			for(int i = 0; i < iPlayerCnt; ++i)
 			{
 				ret = astTeamNearPlayerInfo[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iPlayerCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astTeamNearPlayerInfo.Length < (int)iPlayerCnt)
+			if(astTeamNearPlayerInfo.Length < iPlayerCnt)
 			{
-				astTeamNearPlayerInfo = new TeamNearPlayerInfo[(int)iPlayerCnt];
-				for(int i = 0; i < (int)iPlayerCnt; ++i)
+				astTeamNearPlayerInfo = new TeamNearPlayerInfo[iPlayerCnt];
+				for(int i = 0; i < iPlayerCnt; ++i)
 					astTeamNearPlayerInfo[i] = new TeamNearPlayerInfo();
 			}
-			for(int i = 0; i < (int)iPlayerCnt; ++i)
+			for(int i = 0; i < iPlayerCnt; ++i)
 			{
 				ret = astTeamNearPlayerInfo[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iPlayerCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iPlayerCnt; ++i)
+			for(int i = 0; i < iPlayerCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astTeamNearPlayerInfo]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

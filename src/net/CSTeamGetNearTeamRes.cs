@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iTeamCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astNearTeamInfo.Length < (int)iTeamCnt)
+			if(astNearTeamInfo.Length < iTeamCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iTeamCnt; ++i)
+			for(int i = 0; i < iTeamCnt; ++i)
 			{
 				ret = astNearTeamInfo[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iTeamCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astNearTeamInfo.Length < (int)iTeamCnt)
+			if(astNearTeamInfo.Length < iTeamCnt)
 			{
-				astNearTeamInfo = new NearTeamInfo[(int)iTeamCnt];
-				for(int i = 0; i < (int)iTeamCnt; ++i)
+				astNearTeamInfo = new NearTeamInfo[iTeamCnt];
+				for(int i = 0; i < iTeamCnt; ++i)
 					astNearTeamInfo[i] = new NearTeamInfo();
 			}
-			for(int i = 0; i < (int)iTeamCnt; ++i)
+			for(int i = 0; i < iTeamCnt; ++i)
 			{
 				ret = astNearTeamInfo[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iTeamCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iTeamCnt; ++i)
+			for(int i = 0; i < iTeamCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astNearTeamInfo]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

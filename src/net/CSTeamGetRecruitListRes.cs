@@ -44,9 +44,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iListCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astRecruitList.Length < (int)iListCnt)
+			if(astRecruitList.Length < iListCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iListCnt; ++i)
+			for(int i = 0; i < iListCnt; ++i)
 			{
 				ret = astRecruitList[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -77,13 +77,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iListCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(astRecruitList.Length < (int)iListCnt)
+			if(astRecruitList.Length < iListCnt)
 			{
-				astRecruitList = new CSRecruitTeamNode[(int)iListCnt];
-				for(int i = 0; i < (int)iListCnt; ++i)
+				astRecruitList = new CSRecruitTeamNode[iListCnt];
+				for(int i = 0; i < iListCnt; ++i)
 					astRecruitList[i] = new CSRecruitTeamNode();
 			}
-			for(int i = 0; i < (int)iListCnt; ++i)
+			for(int i = 0; i < iListCnt; ++i)
 			{
 				ret = astRecruitList[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -142,7 +142,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(100 < iListCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iListCnt; ++i)
+			for(int i = 0; i < iListCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astRecruitList]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -41,7 +41,7 @@ namespace net
             if (TdrError.ErrorType.TDR_NO_ERROR == iRet)
             {
                 buffer = destBuf.getBeginPtr();
-                usedSize = (int)destBuf.getUsedSize();
+                usedSize = destBuf.getUsedSize();
             }
             return iRet;
         }
@@ -103,7 +103,7 @@ namespace net
             }
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
             TdrError.ErrorType iRet = unpack(ref srcBuf, cutVer);
-            usedSize = (int)srcBuf.getUsedSize();
+            usedSize = srcBuf.getUsedSize();
             return iRet;
         }
 
@@ -162,7 +162,7 @@ namespace net
             }
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
             TdrError.ErrorType iRet = load(ref srcBuf, cutVer);
-            usedSize = (int)srcBuf.getUsedSize();
+            usedSize = srcBuf.getUsedSize();
             return iRet;
         }
 

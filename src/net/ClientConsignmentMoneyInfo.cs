@@ -33,7 +33,7 @@ namespace net
             if (TdrError.ErrorType.TDR_NO_ERROR == iRet)
             {
                 buffer = destBuf.getBeginPtr();
-                usedSize = (int)destBuf.getUsedSize();
+                usedSize = destBuf.getUsedSize();
             }
             return iRet;
         }
@@ -96,7 +96,7 @@ namespace net
             }
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
             TdrError.ErrorType iRet = unpack(ref srcBuf, cutVer);
-            usedSize = (int)srcBuf.getUsedSize();
+            usedSize = srcBuf.getUsedSize();
             return iRet;
         }
 
@@ -155,7 +155,7 @@ namespace net
             }
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
             TdrError.ErrorType iRet = load(ref srcBuf, cutVer);
-            usedSize = (int)srcBuf.getUsedSize();
+            usedSize = srcBuf.getUsedSize();
             return iRet;
         }
 

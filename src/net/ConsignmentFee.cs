@@ -30,7 +30,7 @@ namespace net
             if (TdrError.ErrorType.TDR_NO_ERROR == iRet)
             {
                 buffer = destBuf.getBeginPtr();
-                usedSize = (int)destBuf.getUsedSize();
+                usedSize = destBuf.getUsedSize();
             }
             return iRet;
         }
@@ -71,7 +71,7 @@ namespace net
             }
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
             TdrError.ErrorType iRet = unpack(ref srcBuf, cutVer);
-            usedSize = (int)srcBuf.getUsedSize();
+            usedSize = srcBuf.getUsedSize();
             return iRet;
         }
 
@@ -111,7 +111,7 @@ namespace net
             }
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
             TdrError.ErrorType iRet = load(ref srcBuf, cutVer);
-            usedSize = (int)srcBuf.getUsedSize();
+            usedSize = srcBuf.getUsedSize();
             return iRet;
         }
 

@@ -201,7 +201,7 @@ namespace net
 
             // The declared length must fit in the bytes still unread, otherwise the read would run
             // past the message.
-            if( (UInt32)iSzSize_szFamilyName > srcBuf.getLeftSize() )
+            if( iSzSize_szFamilyName > srcBuf.getLeftSize() )
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -211,7 +211,7 @@ namespace net
     		{
     		    if ((UInt32)iSzSize_szFamilyName <= FamilyCupApplyFamilyInfoForClient.LENGTH_szFamilyName)
     			{
-    			    this.szFamilyName = new byte[(UInt32)iSzSize_szFamilyName];
+    			    this.szFamilyName = new byte[iSzSize_szFamilyName];
     			}
     	        else
     			{
@@ -248,7 +248,7 @@ namespace net
     		   return iRet;
     		}
 
-            if( (UInt32)iSzSize_szMasterName > srcBuf.getLeftSize() )
+            if( iSzSize_szMasterName > srcBuf.getLeftSize() )
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -256,7 +256,7 @@ namespace net
     		{
     		    if ((UInt32)iSzSize_szMasterName <= FamilyCupApplyFamilyInfoForClient.LENGTH_szMasterName)
     			{
-    			    this.szMasterName = new byte[(UInt32)iSzSize_szMasterName];
+    			    this.szMasterName = new byte[iSzSize_szMasterName];
     			}
     	        else
     			{

@@ -175,7 +175,7 @@ public class FamilyFundBuyRecord : IPackable,  IUnpackable, tsf4g_csharp_interfa
         {
             if ((UInt32)unSzSzRolename <= LENGTH_szRolename)
             {
-                this.szRolename = new byte[(UInt32)unSzSzRolename];
+                this.szRolename = new byte[unSzSzRolename];
             }
             else
             {

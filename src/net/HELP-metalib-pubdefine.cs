@@ -794,7 +794,7 @@ namespace net
 			// The declared length counts the terminating zero byte, so a name "abc" arrives as
 			// length 4; it must fit in what is left of the buffer before any allocation or copy is
 			// attempted.
-			if ((int)szOccupyFamilyNameTypeLenOnUnpack > (int)srcBuf.getLeftSize())
+			if ((int)szOccupyFamilyNameTypeLenOnUnpack > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -854,7 +854,7 @@ namespace net
 			
 			// As with the family name, the declared length includes the terminator and must fit in
 			// the remaining input.
-			if ((int)szMasterRoleNameTypeLenOnUnpack > (int)srcBuf.getLeftSize())
+			if ((int)szMasterRoleNameTypeLenOnUnpack > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

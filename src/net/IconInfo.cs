@@ -246,7 +246,7 @@ namespace net
 			}
 			Int32 iStringSize = 48;
 			// Restores full capacity if an earlier unpack left a shorter name array.
-			if (this.szIconName.GetLength(0) < (int)iStringSize)
+			if (this.szIconName.GetLength(0) < iStringSize)
 			{
 				this.szIconName = new Byte[IconInfo.LENGTH_szIconName];
 			}

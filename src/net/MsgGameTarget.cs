@@ -1014,7 +1014,7 @@ namespace net{
             }      
             // Each node reads its own string prefixes, so a failure in any node stops the whole
             // unpack at that point.
-            for(int i0 = 0; i0 < (int)iInfoNum; ++i0)      
+            for(int i0 = 0; i0 < iInfoNum; ++i0)      
             {                   
                 iRet = astInfoNum[i0].unpack(ref srcBuf , cutVer);      
                 if (TdrError.ErrorType.TDR_NO_ERROR != iRet)      

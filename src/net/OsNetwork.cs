@@ -93,7 +93,7 @@ public class CSReqAccLogin : IPackable,IUnpackable, tsf4g_csharp_interface {
 		{
 			// The length covers the content plus the zero terminator. For example, "abc" gives 4,
 			// so the field takes 8 bytes in total: 4 for the length and 4 for the data.
-			int lensize_szPayToken = (int)destBuf.getUsedSize() - (int)usedsize_szPayToken;
+			int lensize_szPayToken = destBuf.getUsedSize() - usedsize_szPayToken;
 			// Writes the length back at the offset reserved above, without moving the write
 			// position.
 			ret = destBuf.writeUInt32((uint)lensize_szPayToken, lenoffset_szPayToken);
@@ -115,7 +115,7 @@ public class CSReqAccLogin : IPackable,IUnpackable, tsf4g_csharp_interface {
 		if (ret != TdrError.ErrorType.TDR_NO_ERROR) return ret;
 
 		{
-			int lensize_szPf = (int)destBuf.getUsedSize() - (int)usedsize_szPf;
+			int lensize_szPf = destBuf.getUsedSize() - usedsize_szPf;
 			ret = destBuf.writeUInt32((uint)lensize_szPf, lenoffset_szPf);
 			if (ret != TdrError.ErrorType.TDR_NO_ERROR) return ret;
 		}
@@ -135,7 +135,7 @@ public class CSReqAccLogin : IPackable,IUnpackable, tsf4g_csharp_interface {
 		if (ret != TdrError.ErrorType.TDR_NO_ERROR) return ret;
 
 		{
-			int lensize_szQudao = (int)destBuf.getUsedSize() - (int)usedsize_szQudao;
+			int lensize_szQudao = destBuf.getUsedSize() - usedsize_szQudao;
 			ret = destBuf.writeUInt32((uint)lensize_szQudao, lenoffset_szQudao);
 			if (ret != TdrError.ErrorType.TDR_NO_ERROR) return ret;
 		}
@@ -155,7 +155,7 @@ public class CSReqAccLogin : IPackable,IUnpackable, tsf4g_csharp_interface {
 		if (ret != TdrError.ErrorType.TDR_NO_ERROR) return ret;
 
 		{
-			int lensize_szCodeVersion = (int)destBuf.getUsedSize() - (int)usedsize_szCodeVersion;
+			int lensize_szCodeVersion = destBuf.getUsedSize() - usedsize_szCodeVersion;
 			ret = destBuf.writeUInt32((uint)lensize_szCodeVersion, lenoffset_szCodeVersion);
 			if (ret != TdrError.ErrorType.TDR_NO_ERROR) return ret;
 		}
@@ -175,7 +175,7 @@ public class CSReqAccLogin : IPackable,IUnpackable, tsf4g_csharp_interface {
 		if (ret != TdrError.ErrorType.TDR_NO_ERROR) return ret;
 
 		{
-			int lensize_szResVersion = (int)destBuf.getUsedSize() - (int)usedsize_szResVersion;
+			int lensize_szResVersion = destBuf.getUsedSize() - usedsize_szResVersion;
 			ret = destBuf.writeUInt32((uint)lensize_szResVersion, lenoffset_szResVersion);
 			if (ret != TdrError.ErrorType.TDR_NO_ERROR) return ret;
 		}
@@ -199,7 +199,7 @@ public class CSReqAccLogin : IPackable,IUnpackable, tsf4g_csharp_interface {
 		if (ret != TdrError.ErrorType.TDR_NO_ERROR) return ret;
 
 		{
-			int lensize_szDeviceID = (int)destBuf.getUsedSize() - (int)usedsize_szDeviceID;
+			int lensize_szDeviceID = destBuf.getUsedSize() - usedsize_szDeviceID;
 			ret = destBuf.writeUInt32((uint)lensize_szDeviceID, lenoffset_szDeviceID);
 			if (ret != TdrError.ErrorType.TDR_NO_ERROR) return ret;
 		}
@@ -218,7 +218,7 @@ public class CSReqAccLogin : IPackable,IUnpackable, tsf4g_csharp_interface {
 		TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 
 		TdrError.ErrorType iRet = unpack(ref srcBuf, cutVer);
-		usedSize = (int)srcBuf.getUsedSize();
+		usedSize = srcBuf.getUsedSize();
 		return iRet;
 	}
 
@@ -447,7 +447,7 @@ public class CSReqAccLogin : IPackable,IUnpackable, tsf4g_csharp_interface {
 		TdrReadBuf dstBuf = new TdrReadBuf(ref buffer, size);
 
 		TdrError.ErrorType iRet = load(ref dstBuf, cutVer);
-		usedSize = (int)dstBuf.getUsedSize();
+		usedSize = dstBuf.getUsedSize();
 
 		return iRet;
 	}
@@ -668,7 +668,7 @@ public class CSResAccLogin : IPackable,IUnpackable, tsf4g_csharp_interface {
 		TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 
 		TdrError.ErrorType iRet = unpack(ref srcBuf, cutVer);
-		usedSize = (int)srcBuf.getUsedSize();
+		usedSize = srcBuf.getUsedSize();
 		return iRet;
 	}
 
@@ -700,7 +700,7 @@ public class CSResAccLogin : IPackable,IUnpackable, tsf4g_csharp_interface {
 		TdrReadBuf dstBuf = new TdrReadBuf(ref buffer, size);
 
 		TdrError.ErrorType iRet = load(ref dstBuf, cutVer);
-		usedSize = (int)dstBuf.getUsedSize();
+		usedSize = dstBuf.getUsedSize();
 
 		return iRet;
 	}

@@ -881,7 +881,7 @@ namespace net
             int astBiaoJuOpenListCountVaru1 = 30;
             if (astBiaoJuOpenList.Length < astBiaoJuOpenListCountVaru1)
             {
-                astBiaoJuOpenList = new OneBiaoJuOpenInfo[(int)astBiaoJuOpenListCountVaru1];
+                astBiaoJuOpenList = new OneBiaoJuOpenInfo[astBiaoJuOpenListCountVaru1];
                 for (int _i = 0 ; _i < astBiaoJuOpenListCountVaru1 ; _i++)
                 {
                     astBiaoJuOpenList[_i] = new OneBiaoJuOpenInfo();

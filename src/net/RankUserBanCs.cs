@@ -378,8 +378,8 @@ namespace net
     	    // dwRecNum fresh records. A longer array is kept, and its extra entries keep old data.
     	    if ((UInt32)this.astBanRankList.Length < this.dwRecNum)
     	    {
-    	    	this.astBanRankList = new BanRankRec[(UInt32)this.dwRecNum];
-    	    	for(int i=0;i<(UInt32)this.dwRecNum;i++)
+    	    	this.astBanRankList = new BanRankRec[this.dwRecNum];
+    	    	for(int i=0;i<this.dwRecNum;i++)
     			{
     				this.astBanRankList[i]=new BanRankRec();
     			}	

@@ -146,7 +146,7 @@ namespace net
 
 				// The count includes the terminator; for "top" it is 4. It overwrites the 4 bytes
 				// reserved at pos_szValue.
-				UInt32 szValue_count = (UInt32)((int)destBuf.getUsedSize() - UsedSize_szValue);
+				UInt32 szValue_count = (UInt32)(destBuf.getUsedSize() - UsedSize_szValue);
 				ret = destBuf.writeUInt32(szValue_count,pos_szValue);
 				if (ret != TdrError.ErrorType.TDR_NO_ERROR)
 				{

@@ -48,9 +48,9 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(5 < iAttrCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(stRideAttrList.Length < (int)iAttrCnt)
+			if(stRideAttrList.Length < iAttrCnt)
 				return TdrError.ErrorType.TDR_ERR_VAR_ARRAY_CONFLICT;
-			for(int i = 0; i < (int)iAttrCnt; ++i)
+			for(int i = 0; i < iAttrCnt; ++i)
 			{
 				ret = stRideAttrList[i].pack(ref destBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -84,13 +84,13 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(5 < iAttrCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			if(stRideAttrList.Length < (int)iAttrCnt)
+			if(stRideAttrList.Length < iAttrCnt)
 			{
-				stRideAttrList = new RideAttrNode[(int)iAttrCnt];
-				for(int i = 0; i < (int)iAttrCnt; ++i)
+				stRideAttrList = new RideAttrNode[iAttrCnt];
+				for(int i = 0; i < iAttrCnt; ++i)
 					stRideAttrList[i] = new RideAttrNode();
 			}
-			for(int i = 0; i < (int)iAttrCnt; ++i)
+			for(int i = 0; i < iAttrCnt; ++i)
 			{
 				ret = stRideAttrList[i].unpack(ref srcBuf, cutVer);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -155,7 +155,7 @@ namespace net
 				return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
 			if(5 < iAttrCnt)
 				return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
-			for(int i = 0; i < (int)iAttrCnt; ++i)
+			for(int i = 0; i < iAttrCnt; ++i)
 			{
 				ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[stRideAttrList]", i, true);
 				if(ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -33,13 +33,13 @@ namespace net
         {
             // Both lists are pre-filled to the maximum of 3 items, so pack never finds a null
             // entry for any count that passes the limit check.
-            astLegionFundAwardList = new MoneyAwardItem[(int)SGZLEGIONWAR_RANK_RES_MODIFY_NUM];
-            for (int i = 0; (int)i < SGZLEGIONWAR_RANK_RES_MODIFY_NUM; i++)
+            astLegionFundAwardList = new MoneyAwardItem[SGZLEGIONWAR_RANK_RES_MODIFY_NUM];
+            for (int i = 0; i < SGZLEGIONWAR_RANK_RES_MODIFY_NUM; i++)
             {
                 astLegionFundAwardList[i] = new MoneyAwardItem();
             }
-            astPlayerMoneyAwardList = new MoneyAwardItem[(int)SGZLEGIONWAR_RANK_RES_MODIFY_NUM];
-            for (int i = 0; (int)i < SGZLEGIONWAR_RANK_RES_MODIFY_NUM; i++)
+            astPlayerMoneyAwardList = new MoneyAwardItem[SGZLEGIONWAR_RANK_RES_MODIFY_NUM];
+            for (int i = 0; i < SGZLEGIONWAR_RANK_RES_MODIFY_NUM; i++)
             {
                 astPlayerMoneyAwardList[i] = new MoneyAwardItem();
             }
@@ -389,14 +389,14 @@ namespace net
             if (astLegionFundAwardList.Length < SGZLEGIONWAR_RANK_RES_MODIFY_NUM)
             {
                 astLegionFundAwardList = new MoneyAwardItem[SGZLEGIONWAR_RANK_RES_MODIFY_NUM];
-                for (int i = 0; i < (int)SGZLEGIONWAR_RANK_RES_MODIFY_NUM; i++)
+                for (int i = 0; i < SGZLEGIONWAR_RANK_RES_MODIFY_NUM; i++)
                 {
                     astLegionFundAwardList[i] = new MoneyAwardItem();
                 }
             }
             // This reads exactly 3 items, not bLegionFundAwardCnt items. For example, a count of 1
             // still consumes all three item records from the stream.
-            for (int i = 0; i < (int)SGZLEGIONWAR_RANK_RES_MODIFY_NUM; i++)
+            for (int i = 0; i < SGZLEGIONWAR_RANK_RES_MODIFY_NUM; i++)
             {
                 iRet = astLegionFundAwardList[i].load(ref srcBuf, cutVer);
                 if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
@@ -412,14 +412,14 @@ namespace net
             if (astPlayerMoneyAwardList.Length < SGZLEGIONWAR_RANK_RES_MODIFY_NUM)
             {
                 astPlayerMoneyAwardList = new MoneyAwardItem[SGZLEGIONWAR_RANK_RES_MODIFY_NUM];
-                for (int i = 0; i < (int)SGZLEGIONWAR_RANK_RES_MODIFY_NUM; i++)
+                for (int i = 0; i < SGZLEGIONWAR_RANK_RES_MODIFY_NUM; i++)
                 {
                     astPlayerMoneyAwardList[i] = new MoneyAwardItem();
                 }
             }
             // Likewise reads all 3 player items regardless of bPlayerMoneyAwardCnt, keeping the
             // stream aligned with the fixed layout.
-            for (int i = 0; i < (int)SGZLEGIONWAR_RANK_RES_MODIFY_NUM; i++)
+            for (int i = 0; i < SGZLEGIONWAR_RANK_RES_MODIFY_NUM; i++)
             {
                 iRet = astPlayerMoneyAwardList[i].load(ref srcBuf, cutVer);
                 if (TdrError.ErrorType.TDR_NO_ERROR != iRet)

@@ -26,13 +26,13 @@ namespace net
         {
             // Both lists are filled to 10 records up front, so pack and load never meet null slots
             // within the limit.
-            astAttKillList = new SgzBattleKillRec[(int)MAX_KILL_NUM_AWARD];
-            for (int i = 0; (int)i < MAX_KILL_NUM_AWARD; i++)
+            astAttKillList = new SgzBattleKillRec[MAX_KILL_NUM_AWARD];
+            for (int i = 0; i < MAX_KILL_NUM_AWARD; i++)
             {
                 astAttKillList[i] = new SgzBattleKillRec();
             }
-            astDefKillList = new SgzBattleKillRec[(int)MAX_KILL_NUM_AWARD];
-            for (int i = 0; (int)i < MAX_KILL_NUM_AWARD; i++)
+            astDefKillList = new SgzBattleKillRec[MAX_KILL_NUM_AWARD];
+            for (int i = 0; i < MAX_KILL_NUM_AWARD; i++)
             {
                 astDefKillList[i] = new SgzBattleKillRec();
             }
@@ -371,14 +371,14 @@ namespace net
             if (astAttKillList.Length < MAX_KILL_NUM_AWARD)
             {
                 astAttKillList = new SgzBattleKillRec[MAX_KILL_NUM_AWARD];
-                for (int i = 0; i < (int)MAX_KILL_NUM_AWARD; i++)
+                for (int i = 0; i < MAX_KILL_NUM_AWARD; i++)
                 {
                     astAttKillList[i] = new SgzBattleKillRec();
                 }
             }
             // Always loads 10 records whatever bAttCnt says. At 50 bytes each, that is 500 bytes,
             // so the full load is 1 + 500 + 1 + 500 = 1002 bytes.
-            for (int i = 0; i < (int)MAX_KILL_NUM_AWARD; i++)
+            for (int i = 0; i < MAX_KILL_NUM_AWARD; i++)
             {
                 iRet = astAttKillList[i].load(ref srcBuf, cutVer);
                 if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
@@ -394,13 +394,13 @@ namespace net
             if (astDefKillList.Length < MAX_KILL_NUM_AWARD)
             {
                 astDefKillList = new SgzBattleKillRec[MAX_KILL_NUM_AWARD];
-                for (int i = 0; i < (int)MAX_KILL_NUM_AWARD; i++)
+                for (int i = 0; i < MAX_KILL_NUM_AWARD; i++)
                 {
                     astDefKillList[i] = new SgzBattleKillRec();
                 }
             }
             // The defender list also takes all 10 fixed records, which keeps the stream aligned.
-            for (int i = 0; i < (int)MAX_KILL_NUM_AWARD; i++)
+            for (int i = 0; i < MAX_KILL_NUM_AWARD; i++)
             {
                 iRet = astDefKillList[i].load(ref srcBuf, cutVer);
                 if (TdrError.ErrorType.TDR_NO_ERROR != iRet)

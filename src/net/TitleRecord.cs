@@ -189,7 +189,7 @@ public class TitleRecord : IPackable,  IUnpackable, tsf4g_csharp_interface
             {
                 if ((UInt32)unSzSzTitleName <= LENGTH_szTitleName)
                 {
-                    this.szTitleName = new byte[(UInt32)unSzSzTitleName];
+                    this.szTitleName = new byte[unSzSzTitleName];
                 }
                 else
                 {

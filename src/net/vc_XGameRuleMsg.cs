@@ -122,7 +122,7 @@ namespace net
 
 
 			// The length counts the terminating zero, so it is always at least 1 and at most 48.
-			UInt32 iLen0 = (UInt32)((int)destBuf.getUsedSize() - iBeginPos0) ;
+			UInt32 iLen0 = (UInt32)(destBuf.getUsedSize() - iBeginPos0) ;
 			iRet = destBuf.writeUInt32((UInt32)iLen0,iTypeInfoPos0);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 			{
@@ -760,7 +760,7 @@ namespace net
 			}
 
 
-			UInt32 iLen0 = (UInt32)((int)destBuf.getUsedSize() - iBeginPos0) ;
+			UInt32 iLen0 = (UInt32)(destBuf.getUsedSize() - iBeginPos0) ;
 			iRet = destBuf.writeUInt32((UInt32)iLen0,iTypeInfoPos0);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 			{
