@@ -146,7 +146,7 @@ public class ClimbTowerPWorldEnterUI : MonoBehaviour {
     {
         if (Framework.Singleton<NetworkSys>.Instance != null)
         {
-			net.CSPKG pkg = ProtocolUtility.BuildCSMsg(3528u, 0);
+			net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_AUTO_CHALLENGE_CLIMB_TOWER_PWORLD, 0);
         	Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr);
         }
     }
@@ -179,7 +179,7 @@ public class ClimbTowerPWorldEnterUI : MonoBehaviour {
     {
         if (Framework.Singleton<NetworkSys>.Instance != null)
         {
-			net.CSPKG pkg = ProtocolUtility.BuildCSMsg(3534u, 0);
+			net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_AUTO_CHALLENGE_CLIMB_TOWER_AWARD, 0);
         	Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr);
         }
     }
@@ -190,7 +190,7 @@ public class ClimbTowerPWorldEnterUI : MonoBehaviour {
     {
         if (Framework.Singleton<NetworkSys>.Instance != null)
         {
-			net.CSPKG pkg = ProtocolUtility.BuildCSMsg(3531u, 0);
+			net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_STOP_AUTO_CHALLENGE_CLIMB_TOWER, 0);
         	Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr);
         }    
     }
@@ -199,7 +199,7 @@ public class ClimbTowerPWorldEnterUI : MonoBehaviour {
     {
         if (Framework.Singleton<NetworkSys>.Instance != null)
         {
-			net.CSPKG pkg = ProtocolUtility.BuildCSMsg(3533u, 0);
+			net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_FAST_AUTO_CHALLENGE_CLIMB_TOWER, 0);
         	Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr);
         }    
     }

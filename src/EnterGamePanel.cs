@@ -274,7 +274,7 @@ public class EnterGamePanel : MonoBehaviour
         if (result)
         {
             RestoreLoginUserData(resData);
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(1007u, 0u);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_ROLE_LIST, 0u);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
         else

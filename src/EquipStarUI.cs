@@ -114,9 +114,9 @@ public class EquipStarUI : MonoBehaviour
         m_ditMaterial.Add(110111, "完美焠鍊");
         m_ditMaterial.Add(110112, "神聖焠鍊");
 
-        // Message 2431 carries the server's preview of the equipment at the next star. It must be
+        // Message CS_RES_EQUIP_PREVIEW_TIPS carries the server's preview of the equipment at the next star. It must be
         // unregistered with the same handler in OnDestroy.
-        NetworkSys.Instance.RegisterMsgHandler(2431, OnResponseStarPreviewEquip, eYlmConnectorType.GameSvr);
+        NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_EQUIP_PREVIEW_TIPS, OnResponseStarPreviewEquip, eYlmConnectorType.GameSvr);
         // ResetData goes through OnClickStarClose, which uses the scene references, so it has to
         // run after they are assigned.
         ResetData();
@@ -134,7 +134,7 @@ public class EquipStarUI : MonoBehaviour
     {
         // Drop the message handler before the references below are cleared, so a late reply cannot
         // reach a torn-down panel.
-        NetworkSys.Instance.UnRegisterMsgHandler(2431, OnResponseStarPreviewEquip, eYlmConnectorType.GameSvr);
+        NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_EQUIP_PREVIEW_TIPS, OnResponseStarPreviewEquip, eYlmConnectorType.GameSvr);
 
         m_BtnUpStar = null;
         m_MaterialIcons = null;

@@ -49,7 +49,7 @@ public class FamilyEquipStarUI : MonoBehaviour
       {
             // The handler is registered in Start and removed in OnDestroy with the same id, method
             // and connector, so exactly one subscription exists while the panel lives.
-            CyteTia.Framework.Singleton<CyteTia.NetworkSys>.Instance.RegisterMsgHandler(2431u,
+            CyteTia.Framework.Singleton<CyteTia.NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_EQUIP_PREVIEW_TIPS,
                   new CyteTia.MsgProcessCallback(OnResponseStarPreviewEquip), CyteTia.eYlmConnectorType.GameSvr);
             // ResetData runs OnClickStarClose. With nothing placed, that only hides the family
             // info and clears the slot.
@@ -65,7 +65,7 @@ public class FamilyEquipStarUI : MonoBehaviour
 
       private void OnDestroy()
       {
-            CyteTia.Framework.Singleton<CyteTia.NetworkSys>.Instance.UnRegisterMsgHandler(2431u,
+            CyteTia.Framework.Singleton<CyteTia.NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_EQUIP_PREVIEW_TIPS,
                   new CyteTia.MsgProcessCallback(OnResponseStarPreviewEquip), CyteTia.eYlmConnectorType.GameSvr);
 
             m_BtnOnekeyHelp = null;
@@ -356,7 +356,7 @@ public class FamilyEquipStarUI : MonoBehaviour
                         m_objAttrChange.SetActive(true);
 
                         // The preview request carries the bag and slot. Its reply arrives through
-                        // message 2431 in OnResponseStarPreviewEquip, which fills the new-star
+                        // message CS_RES_EQUIP_PREVIEW_TIPS in OnResponseStarPreviewEquip, which fills the new-star
                         // column.
                         net.ItemPos itemPos = new net.ItemPos();
                         itemPos.iBag = (int)iconBoxSour.BagType;

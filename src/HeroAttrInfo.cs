@@ -109,7 +109,7 @@ public class HeroAttrInfo : MonoBehaviour {
     {
         // A request goes out every time the panel is shown, before any gray-control check, so it
         // is sent even when the recharge entry is hidden.
-        CSPKG msg = ProtocolUtility.BuildCSMsg(9210);
+        CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_STORE_DOUBLE_EXP);
         Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
 
         var graySys = GameKernel.Get<IGrayCtrlSys>(EServiceType.GrayCtrlSys);
@@ -458,7 +458,7 @@ public class HeroAttrInfo : MonoBehaviour {
                 // other code clears the flag.
                 if (!m_bAlreadyReqAutoAddInfo)
                 {
-                    CSPKG msg = ProtocolUtility.BuildCSMsg(5556);
+                    CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_AUTO_ADD_ATTR_INFO);
                     msg.stBody.stCSReqAutoAddAttrInfo.bReserve = 0;
                     Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
                     m_bAlreadyReqAutoAddInfo = true;
@@ -532,7 +532,7 @@ public class HeroAttrInfo : MonoBehaviour {
         // The pending counters are read when the callback runs, not when the dialog opened. The
         // counters stay as they are after sending. They are cleared when the changed attributes
         // come back through the attribute handlers.
-        CSPKG msg = ProtocolUtility.BuildCSMsg(5551);
+        CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_ASSIGN_ADD_ATTR);
         msg.stBody.stCSReqAssignAddAttr.stAddedPoint.iStrengthAdd = m_iLL;
         msg.stBody.stCSReqAssignAddAttr.stAddedPoint.iStaminaAdd = m_iTZ;
         msg.stBody.stCSReqAssignAddAttr.stAddedPoint.iIntellectAdd = m_iZL;

@@ -26,8 +26,8 @@ public class HeroGameData
     {
         if (Singleton<NetworkSys>.Instance != null)
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8473, OnResGetHeFuAward, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8471, OnResOpenHefuPanel, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_GET_HEFU_AWARD, OnResGetHeFuAward, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_OPEN_HEFU_PANEL, OnResOpenHefuPanel, eYlmConnectorType.GameSvr);
         }
     }
     
@@ -35,8 +35,8 @@ public class HeroGameData
     {
         if (Singleton<NetworkSys>.Instance != null)
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8473, OnResGetHeFuAward, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8471, OnResOpenHefuPanel, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_GET_HEFU_AWARD, OnResGetHeFuAward, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_OPEN_HEFU_PANEL, OnResOpenHefuPanel, eYlmConnectorType.GameSvr);
         }
     }
 
@@ -54,7 +54,7 @@ public class HeroGameData
     {
         if (Singleton<NetworkSys>.Instance != null)
         {
-            CSPKG stPacket = ProtocolUtility.BuildCSMsg(8472);
+            CSPKG stPacket = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_GET_HEFU_AWARD);
             // The activity type comes from the last panel reply, so the panel must have been
             // opened first or this sends the default value.
             stPacket.stBody.stCSReqGetHefuAward.bActType = m_kCSResOpenHefuPanel.bActType;
@@ -66,7 +66,7 @@ public class HeroGameData
     {
         if (Singleton<NetworkSys>.Instance != null)
         {
-            CSPKG stPacket = ProtocolUtility.BuildCSMsg(8470);
+            CSPKG stPacket = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_OPEN_HEFU_PANEL);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref stPacket);
         }
     }

@@ -115,9 +115,9 @@ public class SkillElementUI : MonoBehaviour
         // before the callback runs.
         MoneyManager.Instance.CheckMoneyIsEnough(net.EnmMoneyType.ENM_MONEY_TYPE_BIND_SILVER, iBindSilver, delegate()
         {
-            // Message 1307 carries only the target spell ID; the same request is used for one
+            // Message CS_CMD_REQ_LEARN_SKILL carries only the target spell ID; the same request is used for one
             // level and for the maximum level.
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(1307u, 0u);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_CMD_REQ_LEARN_SKILL, 0u);
             msg.stBody.stRequestLearnSkill.dwSpellID = uiLearnSpellID;
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         });
@@ -130,7 +130,7 @@ public class SkillElementUI : MonoBehaviour
 
         MoneyManager.Instance.CheckMoneyIsEnough(net.EnmMoneyType.ENM_MONEY_TYPE_BIND_SILVER, iBindSilver, delegate ()
        {
-           net.CSPKG msg = ProtocolUtility.BuildCSMsg(1307u, 0u);
+           net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_CMD_REQ_LEARN_SKILL, 0u);
            msg.stBody.stRequestLearnSkill.dwSpellID = uiLearnSpellID;
            NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
        });

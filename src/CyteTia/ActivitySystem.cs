@@ -94,13 +94,13 @@ namespace CyteTia
         {
             _InitActivityModules();
             m_eServiceState = eServiceState.Initialized;
-            NetworkSys.Instance.RegisterMsgHandler(6716u, _OnRecvActivePointInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(6718u, _OnRecvActivePointGift, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(6724u, _OnRecvActKillInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(6726u, _OnRecvFinishOneAct, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(6740u, _OnRecvMultiRewardAct, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(6738u, _OnNotifyMultiRewardAct, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(10148u, NotifyActivitystatusInfoChange, eYlmConnectorType.GameSvr);            
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_ACTIVITY_POINT_INFO, _OnRecvActivePointInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_ACTIVITY_POINT_GIFT, _OnRecvActivePointGift, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_ALL_ACTKILL_INFO, _OnRecvActKillInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_FINISH_ONE_ACTKILL, _OnRecvFinishOneAct, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_MULTI_AWARD_ACT_ITEM, _OnRecvMultiRewardAct, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_MULTI_AWARD_ACT_INFO, _OnNotifyMultiRewardAct, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_ACT_TREASURE_MUSICIAN_INFO, NotifyActivitystatusInfoChange, eYlmConnectorType.GameSvr);            
 
             ((IBaseProtocalSys)GameKernel.Get(EServiceType.BaseProtocalSys)).m_RoleLoginEventHandler -= new System.Action(OnRoleLoginDelegateHandler);
             ((IBaseProtocalSys)GameKernel.Get(EServiceType.BaseProtocalSys)).m_RoleLoginEventHandler += new System.Action(OnRoleLoginDelegateHandler);
@@ -125,13 +125,13 @@ namespace CyteTia
 
             _UnInitActivityModules();
 
-            NetworkSys.Instance.UnRegisterMsgHandler(6716u, _OnRecvActivePointInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(6718u, _OnRecvActivePointGift, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(6724u, _OnRecvActKillInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(6726u, _OnRecvFinishOneAct, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(6740u, _OnRecvMultiRewardAct, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(6738u, _OnNotifyMultiRewardAct, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(10148u, NotifyActivitystatusInfoChange, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_ACTIVITY_POINT_INFO, _OnRecvActivePointInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_ACTIVITY_POINT_GIFT, _OnRecvActivePointGift, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_ALL_ACTKILL_INFO, _OnRecvActKillInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_FINISH_ONE_ACTKILL, _OnRecvFinishOneAct, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_MULTI_AWARD_ACT_ITEM, _OnRecvMultiRewardAct, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_MULTI_AWARD_ACT_INFO, _OnNotifyMultiRewardAct, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_ACT_TREASURE_MUSICIAN_INFO, NotifyActivitystatusInfoChange, eYlmConnectorType.GameSvr);
 
         }
 
@@ -292,7 +292,7 @@ namespace CyteTia
         /// </summary>
         public void ReqActivityPoint()
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(6715u);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_ACTIVITY_POINT_INFO);
 
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false);
         }
@@ -303,7 +303,7 @@ namespace CyteTia
         /// <param name="iVitality"></param>
         public void ReqGetVitalityGift(uint iVitality)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(6717u);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_ACTIVITY_POINT_GIFT);
 
             net.CSReqGetActivityPointGift gift = msg.stBody.stCSReqGetActivityPointGift;
             gift.dwActPt = iVitality;
@@ -315,7 +315,7 @@ namespace CyteTia
         #region 活动一键领取消息
         public void ReqAllActKillInfo()
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(6723u);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_ALL_ACTKILL_INFO);
 
             net.CSReqGetAllActkillInfo s = msg.stBody.stCSReqGetAllActkillInfo;
             // The reserve field is sent as int.MaxValue.
@@ -326,7 +326,7 @@ namespace CyteTia
 
         public void ReqFinishOneAct(uint uActID)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(6725u);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_FINISH_ONE_ACTKILL);
 
             net.CSReqFinishOneActkill s = msg.stBody.stCSReqFinishOneActkill;
             // The ID is cut to a byte, so IDs above 255 wrap. Replies match on bActID in the same
@@ -344,7 +344,7 @@ namespace CyteTia
         /// <param name="uActID"></param>
         public void ReqGetMultiAward(uint uActID)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(6739u);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_MULTI_AWARD_ACT_ITEM);
             net.ReqGetMultiAwardActItem s = msg.stBody.stReqGetMultiAwardActItem;
             s.iActID = (int)uActID;
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false);
@@ -358,7 +358,7 @@ namespace CyteTia
            
             // Only activities 38 and 37 are requested. Count must match the number of ActID slots
             // filled.
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(10147u);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_ACT_TREASURE_MUSICIAN_INFO);
             net.CSReqTreasureMusicianGetInfo info = msg.stBody.stCSReqTreasureMusicianGetInfo;
             info.Count = 2;
             info.ActID[0] = 38u;

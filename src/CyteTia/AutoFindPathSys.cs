@@ -666,7 +666,7 @@ namespace CyteTia
 											}
 											if (destCountryID > 0)
 											{
-												CSPKG package = ProtocolUtility.BuildCSMsg(1113u);
+												CSPKG package = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_DRIVER_TRANS);
 												CSReqDriverTrans body = package.stBody.stCSReqDriverTrans;
 												body.dwNpcNO = npcNo;
 												body.iCountryID = destCountryID;

@@ -99,10 +99,10 @@ namespace CyteTia
             NetworkSys networkSys = Singleton<NetworkSys>.Instance;
             // These handlers must match the UnRegisterMsgHandler calls in UnInitialize, with the
             // same id, method and connector type.
-            networkSys.RegisterMsgHandler(8441u, OnNotifyBackFlowInfo, eYlmConnectorType.GameSvr);
-            networkSys.RegisterMsgHandler(14303u, OnNotifyBackflowInfoUpdate, eYlmConnectorType.GameSvr);
-            networkSys.RegisterMsgHandler(14302u, OnResGetBackFlowActAward, eYlmConnectorType.GameSvr);
-            networkSys.RegisterMsgHandler(8442u, OnResUpdateBackFlowRedPoint, eYlmConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_BACKFLOW_ACT_INFO, OnNotifyBackFlowInfo, eYlmConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_BACKFLOW_ACT_INFO_UPDATE, OnNotifyBackflowInfoUpdate, eYlmConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((uint)EnmCmdID.CS_RES_GET_BACKFLOW_ACT_AWARD, OnResGetBackFlowActAward, eYlmConnectorType.GameSvr);
+            networkSys.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_BACKFLOW_ACT_UPDATE_STATUS, OnResUpdateBackFlowRedPoint, eYlmConnectorType.GameSvr);
             Singleton<GameState>.Instance.EndGameStateChangeEvent.RegisterHandler(OpenBackFlowUI);
 
             BinFileLoader.LoadBinFileData<C_BackFlowActiveAwardConf>("BinFile/commconf/operationact/c_backflow_active_award_conf.bin", _OnBackFlowActiveAwardConfLoaded);
@@ -118,10 +118,10 @@ namespace CyteTia
             // The state is marked Shutdown before the handlers are removed.
             m_eServiceState = eServiceState.Shutdown;
             NetworkSys networkSys = Singleton<NetworkSys>.Instance;
-            networkSys.UnRegisterMsgHandler(8441u, OnNotifyBackFlowInfo, eYlmConnectorType.GameSvr);
-            networkSys.UnRegisterMsgHandler(14303u, OnNotifyBackflowInfoUpdate, eYlmConnectorType.GameSvr);
-            networkSys.UnRegisterMsgHandler(14302u, OnResGetBackFlowActAward, eYlmConnectorType.GameSvr);
-            networkSys.UnRegisterMsgHandler(8442u, OnResUpdateBackFlowRedPoint, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_BACKFLOW_ACT_INFO, OnNotifyBackFlowInfo, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_BACKFLOW_ACT_INFO_UPDATE, OnNotifyBackflowInfoUpdate, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_GET_BACKFLOW_ACT_AWARD, OnResGetBackFlowActAward, eYlmConnectorType.GameSvr);
+            networkSys.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_BACKFLOW_ACT_UPDATE_STATUS, OnResUpdateBackFlowRedPoint, eYlmConnectorType.GameSvr);
             Singleton<GameState>.Instance.EndGameStateChangeEvent.UnregisterHandler(OpenBackFlowUI);
         }
 
@@ -559,14 +559,14 @@ namespace CyteTia
         //这个方法主要是用来请求升级回流活动的奖励，其他的活动都通过更新信息直接成功
         public void OnReqLevelAct()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(8444u, 0u);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_BACKFLOW_LEVEL_ACT, 0u);
             NetworkSys networkSys = Singleton<NetworkSys>.Instance;
             networkSys.SendCSMsg(ref msg);
         }
 
         public void OnReqGetActReward(EnmBackflowActNo actType, int param)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(14301u, 0u);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_GET_BACKFLOW_ACT_AWARD, 0u);
             // The act number is narrowed to a byte, so EnmBackflowActNo values must fit in 0..255.
             msg.stBody.stCSReqGetBackflowActAward.bActNo = (byte) actType;
             msg.stBody.stCSReqGetBackflowActAward.iActParam = param;

@@ -125,15 +125,15 @@ namespace CyteTia
 
             // Each handler registered here is removed with the same ID in UnInitialize. Keep the
             // two lists matched.
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(1002u, _OnAcountLoginRepone, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(1008u, _OnRoleListResponse, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(1010u, _OnCreateRoleResponse, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(1014u, _OnRoleLoginResponse, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(1020u, _OnRoleLogOutResponse, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(1023u, _OnPrePareChangeZoneResponse, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(1025u, _OnChangeZoneResultResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_ACC_LOGIN, _OnAcountLoginRepone, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_GET_ROLE_LIST, _OnRoleListResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_CREATE_ROLE, _OnCreateRoleResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_ROLE_LOGIN, _OnRoleLoginResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_ROLE_LOGOUT, _OnRoleLogOutResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_PREPARE_CHANGE_ZONE, _OnPrePareChangeZoneResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_CHANGE_ZONE_RESULT, _OnChangeZoneResultResponse, eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(1046u, _OnDirectLoginResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RSP_DIRECT_LOGIN, _OnDirectLoginResponse, eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.RegisterMsgHandler(7060u, _OnNotifyMidasTssInfo, eYlmConnectorType.GameSvr);
 
@@ -179,14 +179,14 @@ namespace CyteTia
             Singleton<NetworkSys>.Instance.m_OnTryReconnectSrv.UnregisterHandler(_OnTryReconnectSrv);
             Singleton<NetworkSys>.Instance.m_OnConnectedEvent.UnregisterHandler(OnConnectHandler);
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1002u, _OnAcountLoginRepone, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1008u, _OnRoleListResponse, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1010u, _OnCreateRoleResponse, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1014u, _OnRoleLoginResponse, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1020u, _OnRoleLogOutResponse, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1023u, _OnPrePareChangeZoneResponse, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1025u, _OnChangeZoneResultResponse, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1046u, _OnDirectLoginResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_ACC_LOGIN, _OnAcountLoginRepone, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_GET_ROLE_LIST, _OnRoleListResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_CREATE_ROLE, _OnCreateRoleResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_ROLE_LOGIN, _OnRoleLoginResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_ROLE_LOGOUT, _OnRoleLogOutResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_PREPARE_CHANGE_ZONE, _OnPrePareChangeZoneResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_CHANGE_ZONE_RESULT, _OnChangeZoneResultResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RSP_DIRECT_LOGIN, _OnDirectLoginResponse, eYlmConnectorType.GameSvr);
 
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7060u, _OnNotifyMidasTssInfo, eYlmConnectorType.GameSvr);
 
@@ -371,7 +371,7 @@ namespace CyteTia
             if (bChangeMap)
             {
                 //切换地图进入，直接发送地图准备完毕协议。
-                CSPKG msgReqStoreHouseInfo = ProtocolUtility.BuildCSMsg(1103u, 1104u);
+                CSPKG msgReqStoreHouseInfo = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_FIN_CHANGE_MAP, (uint)EnmCmdID.CS_RES_FIN_CHANGE_MAP);
                 Singleton<NetworkSys>.Instance.SendCSMsg(ref msgReqStoreHouseInfo, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
             }
             else
@@ -499,13 +499,13 @@ namespace CyteTia
 
             var connector = Singleton<NetworkSys>.Instance.GetConnector(eYlmConnectorType.GameSvr);
             // When the connector is not yet account-logged-in, this is a first or restarted login,
-            // sent as request 1001. Otherwise the connection was re-established mid-session, and a
-            // direct login (1045) with the stored role ID is sent instead.
+            // sent as request CS_REQ_ACC_LOGIN. Otherwise the connection was re-established mid-session, and a
+            // direct login (CS_REQ_DIRECT_LOGIN) with the stored role ID is sent instead.
             if (connector != null && !connector.isAccountLogin)//login
             {
                 if (result == ApolloResultSuccess)
                 {
-                    CSPKG msg = ProtocolUtility.BuildCSMsg(1001u, 0u);
+                    CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_ACC_LOGIN, 0u);
                     msg.stBody.stCSReqAccLogin.szPf = StringUtility.StringToUTF8Bytes(m_Pf);
                     msg.stBody.stCSReqAccLogin.szPayToken = StringUtility.StringToUTF8Bytes(m_PayToken);
                     msg.stBody.stCSReqAccLogin.szCodeVersion = StringUtility.StringToUTF8Bytes(VersionHelper.GetMainVersion());
@@ -594,7 +594,7 @@ namespace CyteTia
                     // The reconnect window is reset so the next loss starts timing anew.
                     m_fReconnectBegTime = 0.0f;
                     m_eLoginType = eLoginType.eLoginDirect;
-                    CSPKG msg = ProtocolUtility.BuildCSMsg(1045u, 0u);
+                    CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_DIRECT_LOGIN, 0u);
                     msg.stBody.stCSReqDirectLogin.szPf = StringUtility.StringToUTF8Bytes(m_Pf);
                     msg.stBody.stCSReqDirectLogin.szPayToken = StringUtility.StringToUTF8Bytes(m_PayToken);
                     msg.stBody.stCSReqDirectLogin.szCodeVersion = StringUtility.StringToUTF8Bytes(VersionHelper.GetMainVersion());
@@ -634,7 +634,7 @@ namespace CyteTia
                     // A UID of 0 means no role was chosen yet, so there is nothing to log into.
                     if (heroData.UID > 0)
                     {
-                        CSPKG msgReqRoleLogin = ProtocolUtility.BuildCSMsg(1013u, 1014u);
+                        CSPKG msgReqRoleLogin = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_ROLE_LOGIN, (uint)EnmCmdID.CS_RES_ROLE_LOGIN);
                         msgReqRoleLogin.stBody.stCSReqRoleLogin.ullRoleID = heroData.UID;
                         Singleton<NetworkSys>.Instance.SendCSMsg(ref msgReqRoleLogin, eYlmConnectorType.GameSvr, true, true, 0, 0, NetExceptionProcessType.NO_PROCESS);
                     }

@@ -59,10 +59,10 @@ namespace CyteTia
         public void Initialize()
         {
             // Register Msg.
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(3674u, _OnNotifyBeautySvrAccess, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(3663u, _OnResTalkToBeauty, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(7962u, _OnNotifyMMQuestionInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(3675u, _OnNotifyBeautyTalk, eYlmConnectorType.BeautySvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_BEAUTY_SVR_ACCESS, _OnNotifyBeautySvrAccess, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_TALK_TO_BEAUTY, _OnResTalkToBeauty, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_MM_QUESTION_INFO, _OnNotifyMMQuestionInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_BEAUTY_TALK, _OnNotifyBeautyTalk, eYlmConnectorType.BeautySvr);
 
             // Register msg processing.
             Singleton<NetworkSys>.Instance.m_OnConnectError.RegisterHandler(_OnBeautySvrConnectError);
@@ -84,10 +84,10 @@ namespace CyteTia
         public void UnInitialize()
         {
             // UnRegister Msg.
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(3674u, _OnNotifyBeautySvrAccess, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(3663u, _OnResTalkToBeauty, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7962u, _OnNotifyMMQuestionInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(3675u, _OnNotifyBeautyTalk, eYlmConnectorType.BeautySvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_BEAUTY_SVR_ACCESS, _OnNotifyBeautySvrAccess, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_TALK_TO_BEAUTY, _OnResTalkToBeauty, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_MM_QUESTION_INFO, _OnNotifyMMQuestionInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_BEAUTY_TALK, _OnNotifyBeautyTalk, eYlmConnectorType.BeautySvr);
 
             Singleton<NetworkSys>.Instance.m_OnConnectError.UnregisterHandler(_OnBeautySvrConnectError);
             Singleton<NetworkSys>.Instance.m_OnConnectedEvent.UnregisterHandler(_OnConnectBeautySvr);
@@ -158,7 +158,7 @@ namespace CyteTia
             // responses. A failed response dequeues nothing, so the queue can fall out of step.
             m_CurBeautyMsgToSend.Enqueue(msg);
 
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(3662u);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_TALK_TO_BEAUTY);
             pkg.stBody.stCSReqTalkToBeauty.szContent = StringUtility.StringToUTF8Bytes(content);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr);
         }

@@ -50,7 +50,7 @@ namespace CyteTia
 
             // The handler is registered for the game server connection only and is removed again
             // in UnInitialize.
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(1108u, OnResponseGetPosInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_MAP_ICON, OnResponseGetPosInfo, eYlmConnectorType.GameSvr);
 
             m_eServiceState = eServiceState.Initialized;
         }
@@ -58,7 +58,7 @@ namespace CyteTia
         public void UnInitialize()
         {
             m_eServiceState = eServiceState.Shutdown;
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1108u, OnResponseGetPosInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_MAP_ICON, OnResponseGetPosInfo, eYlmConnectorType.GameSvr);
 
         }
 
@@ -319,12 +319,12 @@ namespace CyteTia
         }
 
         /// <summary>
-        /// Message 1107 asks the game server for live map icons; the answer arrives as 1108 and is
+        /// Message CS_REQ_MAP_ICON asks the game server for live map icons; the answer arrives as CS_NOTIFY_MAP_ICON and is
         /// handled by OnResponseGetPosInfo.
         /// </summary>
         public void ReqBigMapIconInfo()
         {
-            var req = ProtocolUtility.BuildCSMsg(1107u, 0u);
+            var req = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_MAP_ICON, 0u);
             req.stBody.stCSReqMapIcon.iReserved = 0;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref req, eYlmConnectorType.GameSvr);
         }

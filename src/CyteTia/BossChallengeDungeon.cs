@@ -25,8 +25,8 @@ namespace CyteTia
             {
                 // Handlers must be removed in UnInitialize with the same IDs and methods, or they
                 // keep firing after this dungeon is torn down.
-                NetworkSys.Instance.RegisterMsgHandler(3520u, new MsgProcessCallback(OnResChooseFamousPWorld), eYlmConnectorType.GameSvr);
-                NetworkSys.Instance.RegisterMsgHandler(3541u, new MsgProcessCallback(OnNotifyFamousPWorldInfo), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_CHOOSE_FAMOUS_PWORLD, new MsgProcessCallback(OnResChooseFamousPWorld), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FAMOUS_PWORLD_INFO, new MsgProcessCallback(OnNotifyFamousPWorldInfo), eYlmConnectorType.GameSvr);
             }
 
             InitBossList();
@@ -44,8 +44,8 @@ namespace CyteTia
         {
             if (NetworkSys.Instance != null)
             {
-                NetworkSys.Instance.UnRegisterMsgHandler(3520u, new MsgProcessCallback(OnResChooseFamousPWorld), eYlmConnectorType.GameSvr);
-                NetworkSys.Instance.UnRegisterMsgHandler(3541u, new MsgProcessCallback(OnNotifyFamousPWorldInfo), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_CHOOSE_FAMOUS_PWORLD, new MsgProcessCallback(OnResChooseFamousPWorld), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FAMOUS_PWORLD_INFO, new MsgProcessCallback(OnNotifyFamousPWorldInfo), eYlmConnectorType.GameSvr);
             }
         }
 
@@ -133,7 +133,7 @@ namespace CyteTia
 
         public void OnReqGetChallengeBoss()
         {
-            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg(3540u, 0u);
+            net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_FAMOUS_PWORLD_INFO, 0u);
             CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref stPkg);
         }
 
@@ -163,7 +163,7 @@ namespace CyteTia
             if (info != null)
             {
                 // A nonzero rolled stage ID is relayed at once; zero means no stage has been
-                // rolled, so message 3519 is sent to ask the server for one.
+                // rolled, so message CS_REQ_CHOOSE_FAMOUS_PWORLD is sent to ask the server for one.
                 if (info.dwRollPWorldID != 0)
                 {
                     if (OnChallengeBossGetEvent != null)
@@ -173,7 +173,7 @@ namespace CyteTia
                 }
                 else
                 {
-                    net.CSPKG stPkg = ProtocolUtility.BuildCSMsg(3519u, 0u);
+                    net.CSPKG stPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CHOOSE_FAMOUS_PWORLD, 0u);
                     CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref stPkg);
                 }
             }

@@ -33,8 +33,8 @@ namespace CyteTia
            
             // Handlers are registered before the tables finish loading, so a buff message arriving
             // early is built against partly filled tables.
-            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x51a, _OnRecvNotifyBuffSkill, eYlmConnectorType.GameSvr);
-            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x519, _OnRecvNotifySkillEffect, eYlmConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_NOTIFY_BUFF_IMPACT, _OnRecvNotifyBuffSkill, eYlmConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_NOTIFY_SKILL_EFFECT, _OnRecvNotifySkillEffect, eYlmConnectorType.GameSvr);
 
         }
 
@@ -47,8 +47,8 @@ namespace CyteTia
         {
             // Must unregister the same handler delegates and message ids that Initialize
             // registered, or the handlers keep firing.
-            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x51a, _OnRecvNotifyBuffSkill, eYlmConnectorType.GameSvr);
-            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x519, _OnRecvNotifySkillEffect, eYlmConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_NOTIFY_BUFF_IMPACT, _OnRecvNotifyBuffSkill, eYlmConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_NOTIFY_SKILL_EFFECT, _OnRecvNotifySkillEffect, eYlmConnectorType.GameSvr);
 
             m_eServiceState = Framework.eServiceState.Shutdown;
         }

@@ -94,7 +94,7 @@ namespace CyteTia
         /// </summary>
         public void SendJiMaoMsg(Int32 iType)
         {
-            net.CSPKG reqMsg = ProtocolUtility.BuildCSMsg(3810u, 0);
+            net.CSPKG reqMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_CMD_REQ_CHANGE_JIMAO, 0);
             reqMsg.stBody.stCSReqChangeJiMao.iType = iType;
             NetworkSys.Instance.SendCSMsg(ref reqMsg);
         }
@@ -115,7 +115,7 @@ namespace CyteTia
 
         public void SendCarMsg()
         {
-            net.CSPKG reqMsg = ProtocolUtility.BuildCSMsg(6509u, 0);
+            net.CSPKG reqMsg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_CARRY_REQ_CHANGE_SILVERCAR, 0);
             NetworkSys.Instance.SendCSMsg(ref reqMsg);
         }
 

@@ -46,7 +46,7 @@ namespace CyteTia
         // 当前雞毛信换金次数
         private int m_iCurChangeTimes;
         /// <summary>
-        /// Stays zero until a 3852 notice arrives, so until then the stall hint shows a remaining
+        /// Stays zero until a CS_CMD_NOTIFY_CHANGE_JIMAO_TIMES notice arrives, so until then the stall hint shows a remaining
         /// count of zero minus the times used.
         /// </summary>
         private int m_iMaxChangeTimes;
@@ -62,7 +62,7 @@ namespace CyteTia
         private string[] m_aszEndTime;
 
         /// <summary>
-        /// Raised with true when a 3812 notice starts the timed state and with false when its
+        /// Raised with true when a CS_CMD_NOTIFY_JIMAO_BEGIN notice starts the timed state and with false when its
         /// countdown ends.
         /// </summary>
         public event Action<bool> onGuoTanStatChanged;
@@ -197,13 +197,13 @@ namespace CyteTia
         private void RegisterMsgHandlers()
         {
             // 十一雞毛信回复換金结果
-            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(3811u, _OnResChangeJimao, eYlmConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_RES_CHANGE_JIMAO, _OnResChangeJimao, eYlmConnectorType.GameSvr);
             // 十一雞毛信国探
-            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(3812u, _OnNotifyJimaoBegin, eYlmConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_NOTIFY_JIMAO_BEGIN, _OnNotifyJimaoBegin, eYlmConnectorType.GameSvr);
             // 十一雞毛信国探时间段配置
-            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(3833u, _OnNotifyJimaoBeginTime, eYlmConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_JIMAO_BEGIN_TIME, _OnNotifyJimaoBeginTime, eYlmConnectorType.GameSvr);
             // 十一雞毛信换金次数变化
-            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(3852u, _OnNotifyChangeJimaoTimes, eYlmConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_NOTIFY_CHANGE_JIMAO_TIMES, _OnNotifyChangeJimaoTimes, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>
@@ -213,10 +213,10 @@ namespace CyteTia
         {
             // The handlers passed here must be the same methods given to RegisterMsgHandlers, or
             // the removal does not match the registration.
-            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(3811u, _OnResChangeJimao, eYlmConnectorType.GameSvr);
-            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(3812u, _OnNotifyJimaoBegin, eYlmConnectorType.GameSvr);
-            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(3833u, _OnNotifyJimaoBeginTime, eYlmConnectorType.GameSvr);
-            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(3852u, _OnNotifyChangeJimaoTimes, eYlmConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_RES_CHANGE_JIMAO, _OnResChangeJimao, eYlmConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_NOTIFY_JIMAO_BEGIN, _OnNotifyJimaoBegin, eYlmConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_JIMAO_BEGIN_TIME, _OnNotifyJimaoBeginTime, eYlmConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_NOTIFY_CHANGE_JIMAO_TIMES, _OnNotifyChangeJimaoTimes, eYlmConnectorType.GameSvr);
         }
 
         /// <summary>

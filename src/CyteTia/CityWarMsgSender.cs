@@ -21,7 +21,7 @@ namespace CyteTia
         {
             // All senders use the game server connector, with no retry or error handling, so a
             // lost message is not reported here.
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(3405u, 0u);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_ENTER_CITY_WAR, 0u);
             msg.stBody.stCSReqEnterCityWar.iMapID = iMapID;
             Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
@@ -32,7 +32,7 @@ namespace CyteTia
         /// <param name="iMapID"></param>
         public static void RequestGetCityWarState(int iMapID)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(3407u, 0u);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_CITY_WAR_STATE, 0u);
             msg.stBody.stCSReqGetCityWarState.iMapID = iMapID;
             Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
@@ -43,7 +43,7 @@ namespace CyteTia
         /// <param name="iMapID"></param>
         public static void RequestCheckBidCityWar(int iMapID)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(3447u, 0u);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CHECK_BID_CITY_WAR, 0u);
             msg.stBody.stCSReqCheckBidCityWar.iMapID = iMapID;
             // Byte attribute 1003 of the hero is sent as the country ID. This assumes the hero
             // exists.
@@ -61,7 +61,7 @@ namespace CyteTia
         /// <param name="iMoney"></param>
         public static void RequestBidCityWar(int iMapID, int iMoney)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(3409u, 0u);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_BID_CITY_WAR, 0u);
             msg.stBody.stCSReqBidCityWar.iMapID = iMapID;
             // The bid amount is sent as given, with no local check of range or balance.
             msg.stBody.stCSReqBidCityWar.iMoney = iMoney;
@@ -74,7 +74,7 @@ namespace CyteTia
         /// <param name="ullFamilyGID"></param>
         public static void RequestCityWarTouKao(ulong ullFamilyGID)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(3434u, 0u);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CITY_WAR_TOUKAO, 0u);
             msg.stBody.stCSReqCityWarTouKao.ullFamilyID = ullFamilyGID;
             // The target family and the player's own family are sent together, so the server can
             // tell the applicant apart from the target.
@@ -87,7 +87,7 @@ namespace CyteTia
         /// </summary>
         public static void RequestCityWarTouKaoList()
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(3435u, 0u);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CITY_WAR_TOUKAO_LIST, 0u);
             msg.stBody.stCSReqCityWarTouKaoList.iCountryID = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero().Attribute.GetByteAttribute(1003);
             msg.stBody.stCSReqCityWarTouKaoList.ullSelfFamilyID = GameKernel.Get<IFamilySys>(EServiceType.FamilySys).familyGID;
             Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
@@ -99,7 +99,7 @@ namespace CyteTia
         /// <param name="ullFamilyGID"></param>
         public static void RequestCityWarPermitTouKao(ulong ullFamilyGID)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(3437u, 0u);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CITY_WAR_PERMIT_TOUKAO, 0u);
             msg.stBody.stCSReqCityWarPermitTouKao.iCountryID = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero().Attribute.GetByteAttribute(1003);
             msg.stBody.stCSReqCityWarPermitTouKao.ullSelfFamilyID = GameKernel.Get<IFamilySys>(EServiceType.FamilySys).familyGID;
             // The ID of the family being approved goes in ullFamilyID. The player's own family
@@ -113,7 +113,7 @@ namespace CyteTia
         /// </summary>
         public static void RequestCityWarInfo()
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(3420u, 0u);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CITY_WAR_INFO, 0u);
             Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
     }

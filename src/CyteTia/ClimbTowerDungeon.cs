@@ -90,11 +90,11 @@ namespace CyteTia
             //监听NetWork消息
             if (NetworkSys.Instance != null)
             {
-                NetworkSys.Instance.RegisterMsgHandler(3527u, new MsgProcessCallback(OnResResetClimbTowerPWorldProgress), eYlmConnectorType.GameSvr);
-                NetworkSys.Instance.RegisterMsgHandler(3532u, new MsgProcessCallback(OnResStopChallenge), eYlmConnectorType.GameSvr);
-                NetworkSys.Instance.RegisterMsgHandler(3537u, new MsgProcessCallback(OnNotifyClimbTowerPWorldInfo), eYlmConnectorType.GameSvr);
-                NetworkSys.Instance.RegisterMsgHandler(3530u, new MsgProcessCallback(OnNotifyAutoChallengeInfo), eYlmConnectorType.GameSvr);
-                NetworkSys.Instance.RegisterMsgHandler(3535u, new MsgProcessCallback(OnResGetAward), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_RESET_CLIMB_TOWER_PWORLD_PROGRESS, new MsgProcessCallback(OnResResetClimbTowerPWorldProgress), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_STOP_AUTO_CHALLENGE_CLIMB_TOWER, new MsgProcessCallback(OnResStopChallenge), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CLIMB_TOWER_PWORLD_INFO, new MsgProcessCallback(OnNotifyClimbTowerPWorldInfo), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_AUTO_CHALLENGE_CLIMB_TOWER_INFO, new MsgProcessCallback(OnNotifyAutoChallengeInfo), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_AUTO_CHALLENGE_CLIMB_TOWER_AWARD, new MsgProcessCallback(OnResGetAward), eYlmConnectorType.GameSvr);
             }
         }
 
@@ -102,11 +102,11 @@ namespace CyteTia
         {
             if (NetworkSys.Instance != null)
             {
-                NetworkSys.Instance.UnRegisterMsgHandler(3527u, new MsgProcessCallback(OnResResetClimbTowerPWorldProgress), eYlmConnectorType.GameSvr);
-                NetworkSys.Instance.UnRegisterMsgHandler(3532u, new MsgProcessCallback(OnResStopChallenge), eYlmConnectorType.GameSvr);
-                NetworkSys.Instance.UnRegisterMsgHandler(3537u, new MsgProcessCallback(OnNotifyClimbTowerPWorldInfo), eYlmConnectorType.GameSvr);
-                NetworkSys.Instance.UnRegisterMsgHandler(3530u, new MsgProcessCallback(OnNotifyAutoChallengeInfo), eYlmConnectorType.GameSvr);
-                NetworkSys.Instance.UnRegisterMsgHandler(3535u, new MsgProcessCallback(OnResGetAward), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_RESET_CLIMB_TOWER_PWORLD_PROGRESS, new MsgProcessCallback(OnResResetClimbTowerPWorldProgress), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_STOP_AUTO_CHALLENGE_CLIMB_TOWER, new MsgProcessCallback(OnResStopChallenge), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_CLIMB_TOWER_PWORLD_INFO, new MsgProcessCallback(OnNotifyClimbTowerPWorldInfo), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_AUTO_CHALLENGE_CLIMB_TOWER_INFO, new MsgProcessCallback(OnNotifyAutoChallengeInfo), eYlmConnectorType.GameSvr);
+                NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_AUTO_CHALLENGE_CLIMB_TOWER_AWARD, new MsgProcessCallback(OnResGetAward), eYlmConnectorType.GameSvr);
             }
         }
 

@@ -367,14 +367,14 @@ namespace CyteTia
         public void Initialize()
         {
             NetworkSys sys = CyteTia.Framework.Singleton<NetworkSys>.Instance;
-            sys.RegisterMsgHandler(0xfd0, new MsgProcessCallback(this.OnNotifyCmdState), eYlmConnectorType.GameSvr);
-            sys.RegisterMsgHandler(0xfcc, new MsgProcessCallback(this.OnResFamilyListInfo), eYlmConnectorType.GameSvr);
-            sys.RegisterMsgHandler(0xfe1, new MsgProcessCallback(this.OnResWarCmd), eYlmConnectorType.GameSvr);
-            sys.RegisterMsgHandler(0xfd8, new MsgProcessCallback(this.OnNotifyWarCmd), eYlmConnectorType.GameSvr);
-            sys.RegisterMsgHandler(0xd5d, new MsgProcessCallback(this._OnResCityWarInfo), eYlmConnectorType.GameSvr);
-            sys.RegisterMsgHandler(0xd5e, new MsgProcessCallback(this._OnNotifyCWPointInfo), eYlmConnectorType.GameSvr);
-            sys.RegisterMsgHandler(0xd65, new MsgProcessCallback(this._OnResCWMemberList), eYlmConnectorType.GameSvr);
-            sys.RegisterMsgHandler(0xd63, new MsgProcessCallback(this._OnNotifyCityWarCmd), eYlmConnectorType.GameSvr);
+            sys.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_COMMAND_STATE, new MsgProcessCallback(this.OnNotifyCmdState), eYlmConnectorType.GameSvr);
+            sys.RegisterMsgHandler((uint)EnmCmdID.CS_RES_FAMILY_LIST_INFO, new MsgProcessCallback(this.OnResFamilyListInfo), eYlmConnectorType.GameSvr);
+            sys.RegisterMsgHandler((uint)EnmCmdID.CS_RES_WAR_CMD, new MsgProcessCallback(this.OnResWarCmd), eYlmConnectorType.GameSvr);
+            sys.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_WAR_CMD, new MsgProcessCallback(this.OnNotifyWarCmd), eYlmConnectorType.GameSvr);
+            sys.RegisterMsgHandler((uint)EnmCmdID.CS_RES_CITY_WAR_INFO, new MsgProcessCallback(this._OnResCityWarInfo), eYlmConnectorType.GameSvr);
+            sys.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_CW_POINT_INFO, new MsgProcessCallback(this._OnNotifyCWPointInfo), eYlmConnectorType.GameSvr);
+            sys.RegisterMsgHandler((uint)EnmCmdID.CS_RES_CW_MEMBER_LIST, new MsgProcessCallback(this._OnResCWMemberList), eYlmConnectorType.GameSvr);
+            sys.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_CITY_WAR_CMD, new MsgProcessCallback(this._OnNotifyCityWarCmd), eYlmConnectorType.GameSvr);
             this.dicCmdInfo.Clear();
             this.kMyFamilyCmdInfo = new CmdInfo();
             this.m_eServiceState = eServiceState.Initialized;
@@ -597,7 +597,7 @@ namespace CyteTia
         public void OnReqFamilyListInfo()
         {
             NetworkSys instance = CyteTia.Framework.Singleton<NetworkSys>.Instance;
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(0xfcb, 0);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_FAMILY_LIST_INFO, 0);
             pkg.stBody.stCSReqFamilyListInfo.bType = 1;
             instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
@@ -608,7 +608,7 @@ namespace CyteTia
         public void OnReqWarBattleCmd(sbyte iType, int iPosX, int iPosZ, sbyte iCmdID, sbyte bCnt, List<ulong> lstFamilyList)
         {
             NetworkSys instance = CyteTia.Framework.Singleton<NetworkSys>.Instance;
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(0xfd6, 0);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_FAMILY_CMD, 0);
             pkg.stBody.stCSReqFamilyCmd.iType = iType;
             pkg.stBody.stCSReqFamilyCmd.iPosX = iPosX;
             pkg.stBody.stCSReqFamilyCmd.iPosZ = iPosZ;
@@ -628,7 +628,7 @@ namespace CyteTia
         public void RequestAllCityWarCmd(int x, int z, ENMWarCommandType cmd)
         {
             NetworkSys instance = CyteTia.Framework.Singleton<NetworkSys>.Instance;
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(0xd61, 0);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_ALL_CITY_WAR_CMD, 0);
             pkg.stBody.stCSReqAllCityWarCmd.iPosX = x;
             pkg.stBody.stCSReqAllCityWarCmd.iPosZ = z;
             pkg.stBody.stCSReqAllCityWarCmd.iCmdID = (sbyte) cmd;
@@ -655,13 +655,13 @@ namespace CyteTia
 
         public void RequestCityWarInfo()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(0xd5c, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_CITY_WAR_INFO, 0);
             CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
         public void RequestCWMemberList()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(0xd64, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_CW_MEMBER_LIST, 0);
             CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
@@ -672,7 +672,7 @@ namespace CyteTia
         public void RequestPlayerCityWarCmd(int x, int z, ENMWarCommandType cmd, List<ulong> list)
         {
             NetworkSys instance = CyteTia.Framework.Singleton<NetworkSys>.Instance;
-            CSPKG pkg = ProtocolUtility.BuildCSMsg(0xd62, 0);
+            CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_PLAYER_CITY_WAR_CMD, 0);
             pkg.stBody.stCSReqPlayerCityWarCmd.iPosX = x;
             pkg.stBody.stCSReqPlayerCityWarCmd.iPosZ = z;
             pkg.stBody.stCSReqPlayerCityWarCmd.iCmdID = (sbyte) cmd;
@@ -745,14 +745,14 @@ namespace CyteTia
         public void UnInitialize()
         {
             NetworkSys sys = CyteTia.Framework.Singleton<NetworkSys>.Instance;
-            sys.UnRegisterMsgHandler(0xfd0, new MsgProcessCallback(this.OnNotifyCmdState), eYlmConnectorType.GameSvr);
-            sys.UnRegisterMsgHandler(0xfcc, new MsgProcessCallback(this.OnResFamilyListInfo), eYlmConnectorType.GameSvr);
-            sys.UnRegisterMsgHandler(0xfe1, new MsgProcessCallback(this.OnResWarCmd), eYlmConnectorType.GameSvr);
-            sys.UnRegisterMsgHandler(0xfd8, new MsgProcessCallback(this.OnNotifyWarCmd), eYlmConnectorType.GameSvr);
-            sys.UnRegisterMsgHandler(0xd5d, new MsgProcessCallback(this._OnResCityWarInfo), eYlmConnectorType.GameSvr);
-            sys.UnRegisterMsgHandler(0xd5e, new MsgProcessCallback(this._OnNotifyCWPointInfo), eYlmConnectorType.GameSvr);
-            sys.UnRegisterMsgHandler(0xd65, new MsgProcessCallback(this._OnResCWMemberList), eYlmConnectorType.GameSvr);
-            sys.UnRegisterMsgHandler(0xd63, new MsgProcessCallback(this._OnNotifyCityWarCmd), eYlmConnectorType.GameSvr);
+            sys.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_COMMAND_STATE, new MsgProcessCallback(this.OnNotifyCmdState), eYlmConnectorType.GameSvr);
+            sys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_FAMILY_LIST_INFO, new MsgProcessCallback(this.OnResFamilyListInfo), eYlmConnectorType.GameSvr);
+            sys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_WAR_CMD, new MsgProcessCallback(this.OnResWarCmd), eYlmConnectorType.GameSvr);
+            sys.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_WAR_CMD, new MsgProcessCallback(this.OnNotifyWarCmd), eYlmConnectorType.GameSvr);
+            sys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_CITY_WAR_INFO, new MsgProcessCallback(this._OnResCityWarInfo), eYlmConnectorType.GameSvr);
+            sys.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_CW_POINT_INFO, new MsgProcessCallback(this._OnNotifyCWPointInfo), eYlmConnectorType.GameSvr);
+            sys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_CW_MEMBER_LIST, new MsgProcessCallback(this._OnResCWMemberList), eYlmConnectorType.GameSvr);
+            sys.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_CITY_WAR_CMD, new MsgProcessCallback(this._OnNotifyCityWarCmd), eYlmConnectorType.GameSvr);
             this.m_eServiceState = eServiceState.Shutdown;
         }
 

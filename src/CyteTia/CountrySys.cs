@@ -169,18 +169,18 @@ namespace CyteTia
             this.m_kTaiChangMgr.Initialize();
             GameKernel.Get<IBaseProtocalSys>(EServiceType.BaseProtocalSys).m_RoleLoginEventHandler -= new Action(this.OnRoleLoginDelegateHandler);
             GameKernel.Get<IBaseProtocalSys>(EServiceType.BaseProtocalSys).m_RoleLoginEventHandler += new Action(this.OnRoleLoginDelegateHandler);
-            NetworkSys.Instance.RegisterMsgHandler(0x5de, new MsgProcessCallback(this.OnResponseGetCountryInfo), eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(0x5df, new MsgProcessCallback(this.OnNotifyUpdateCountryInfo), eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(0x5ec, new MsgProcessCallback(this.OnNotifyAnnounce), eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(0x5ef, new MsgProcessCallback(this.OnResGetNORedKillInfo), eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(0x5fc, new MsgProcessCallback(this.OnResGetEmigrateCost), eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(0x5fe, new MsgProcessCallback(this.OnResDoEmiGrate), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_GET_COUNTRY_INFO, new MsgProcessCallback(this.OnResponseGetCountryInfo), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_NOTIFY_UPDATE_COUNTRY_INFO, new MsgProcessCallback(this.OnNotifyUpdateCountryInfo), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_NOTIFY_ANNOUNCE, new MsgProcessCallback(this.OnNotifyAnnounce), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_GET_NO_RED_KILL_INFO, new MsgProcessCallback(this.OnResGetNORedKillInfo), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_EMIGRATE_COST, new MsgProcessCallback(this.OnResGetEmigrateCost), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_DO_EMIGRATE, new MsgProcessCallback(this.OnResDoEmiGrate), eYlmConnectorType.GameSvr);
             NPCDialog.RegisterTalkActionCallback(eTalkEventType.Emigrate, new NPCDialog.OnTalkActionClickedCallback(this.NpcReqEmigrateCost));
-            NetworkSys.Instance.RegisterMsgHandler(0x602, new MsgProcessCallback(this.OnResGetCountrySilverDetails), eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(0x5f8, new MsgProcessCallback(this.OnResCityTaxRate), eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(0x600, new MsgProcessCallback(this.OnResGetAvailabeCountrySilver), eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(0x604, new MsgProcessCallback(this.OnResGetOffialSalaryRate), eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(0x606, new MsgProcessCallback(this._OnNotifyCountryLevel), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_GET_COUNTRY_SILVER_DETAILS, new MsgProcessCallback(this.OnResGetCountrySilverDetails), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_CITY_TAX_RATE, new MsgProcessCallback(this.OnResCityTaxRate), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_GET_AVAILABLE_COUNTRY_SILVER, new MsgProcessCallback(this.OnResGetAvailabeCountrySilver), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_GET_OFFICIAL_SALARY_RATE, new MsgProcessCallback(this.OnResGetOffialSalaryRate), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_NOTIFY_COUNTRY_LEVEL, new MsgProcessCallback(this._OnNotifyCountryLevel), eYlmConnectorType.GameSvr);
             this.m_eServiceState = eServiceState.Initialized;
         }
 
@@ -197,18 +197,18 @@ namespace CyteTia
             this.m_kCountryWar.UnInitialize();
             this.m_kTaiChangMgr.UnInitialize();
             GameKernel.Get<IBaseProtocalSys>(EServiceType.BaseProtocalSys).m_RoleLoginEventHandler -= new Action(this.OnRoleLoginDelegateHandler);
-            NetworkSys.Instance.UnRegisterMsgHandler(0x5de, new MsgProcessCallback(this.OnResponseGetCountryInfo), eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(0x5df, new MsgProcessCallback(this.OnNotifyUpdateCountryInfo), eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(0x5ec, new MsgProcessCallback(this.OnNotifyAnnounce), eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(0x5ef, new MsgProcessCallback(this.OnResGetNORedKillInfo), eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(0x5fc, new MsgProcessCallback(this.OnResGetEmigrateCost), eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(0x5fe, new MsgProcessCallback(this.OnResDoEmiGrate), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_GET_COUNTRY_INFO, new MsgProcessCallback(this.OnResponseGetCountryInfo), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_NOTIFY_UPDATE_COUNTRY_INFO, new MsgProcessCallback(this.OnNotifyUpdateCountryInfo), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_NOTIFY_ANNOUNCE, new MsgProcessCallback(this.OnNotifyAnnounce), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_GET_NO_RED_KILL_INFO, new MsgProcessCallback(this.OnResGetNORedKillInfo), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_EMIGRATE_COST, new MsgProcessCallback(this.OnResGetEmigrateCost), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_DO_EMIGRATE, new MsgProcessCallback(this.OnResDoEmiGrate), eYlmConnectorType.GameSvr);
             NPCDialog.UnregisterTalkActionCallback(eTalkEventType.Emigrate);
-            NetworkSys.Instance.UnRegisterMsgHandler(0x602, new MsgProcessCallback(this.OnResGetCountrySilverDetails), eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(0x5f8, new MsgProcessCallback(this.OnResCityTaxRate), eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(0x600, new MsgProcessCallback(this.OnResGetAvailabeCountrySilver), eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(0x604, new MsgProcessCallback(this.OnResGetOffialSalaryRate), eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(0x606, new MsgProcessCallback(this._OnNotifyCountryLevel), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_GET_COUNTRY_SILVER_DETAILS, new MsgProcessCallback(this.OnResGetCountrySilverDetails), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_CITY_TAX_RATE, new MsgProcessCallback(this.OnResCityTaxRate), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_GET_AVAILABLE_COUNTRY_SILVER, new MsgProcessCallback(this.OnResGetAvailabeCountrySilver), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_RES_GET_OFFICIAL_SALARY_RATE, new MsgProcessCallback(this.OnResGetOffialSalaryRate), eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_COUNTRY_NOTIFY_COUNTRY_LEVEL, new MsgProcessCallback(this._OnNotifyCountryLevel), eYlmConnectorType.GameSvr);
         }
 
         public eServiceState GetServiceState()
@@ -304,7 +304,7 @@ namespace CyteTia
 
         public void OnReqGetCountryInfo(ENMCountryID enmCountryID)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(0x5dd, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_GET_COUNTRY_INFO, 0);
             msg.stBody.stReqGetCountryInfo.bCountryID = (byte) enmCountryID;
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
@@ -326,7 +326,7 @@ namespace CyteTia
 
         public void OnReqSendCountryNotice(string text)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(0x5e6, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_ANNOUNCE, 0);
             msg.stBody.stReqAnnounce.szAnnouncement = StringUtility.StringToUTF8Bytes(text);
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
@@ -552,7 +552,7 @@ namespace CyteTia
 
         public void ReqChangeCountryAnnounceData(string strAnnouncement)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(0x5e6, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_ANNOUNCE, 0);
             msg.stBody.stReqAnnounce.szAnnouncement = StringUtility.StringToUTF8Bytes(strAnnouncement);
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
@@ -566,7 +566,7 @@ namespace CyteTia
         {
             if (nEventID1 == 7)
             {
-                CSPKG msg = ProtocolUtility.BuildCSMsg(0x5fb, 0);
+                CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_EMIGRATE_COST, 0);
                 NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
                 NPCDialog npcDialog = NPCDialog.GetNpcDialog();
                 if (npcDialog != null)
@@ -587,34 +587,34 @@ namespace CyteTia
                 bSrcCountryID = hero.Attribute.GetByteAttribute(0x3eb),
                 bDestCountryID = Idex
             };
-            CSPKG package = ProtocolUtility.BuildCSMsg(0x5fd, 0);
+            CSPKG package = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_DO_EMIGRATE, 0);
             package.stBody.stCSReqDoEmigrate = emigrate;
             NetworkSys.Instance.SendCSMsg(ref package, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
         public void RequestDepositCountryTreasury(int amount)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(0x5f1, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_DEPOSIT_COUNTRY_SILVER, 0);
             msg.stBody.stReqDepositCountrySilver.iNum = amount;
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
         public void RequestAssignCountryTreasury(int rate)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(0x5f2, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_WITHDRAW_COUNTRY_SILVER, 0);
             msg.stBody.stReqWithdrawCountrySilver.iSalaryRate = rate;
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
         public void RequestGetCountryTreasuryDetails()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(0x601, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_GET_COUNTRY_SILVER_DETAILS, 0);
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
         public void RequestGetAvailabeCountrySilver()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(0x5ff, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_GET_AVAILABLE_COUNTRY_SILVER, 0);
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
@@ -624,7 +624,7 @@ namespace CyteTia
         /// </summary>
         public void ReqModifyTaxRate(List<CityTaxData> cityTaxData)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(0x5f6, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_MODIFY_TAX_RATE, 0);
             msg.stBody.stReqModifyTaxRate.astCityTaxData = cityTaxData.ToArray();
             msg.stBody.stReqModifyTaxRate.iCityNum = cityTaxData.Count;
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
@@ -632,7 +632,7 @@ namespace CyteTia
 
         public void ReqCityTaxRate()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(0x5f7, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_CITY_TAX_RATE, 0);
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
 
@@ -776,7 +776,7 @@ namespace CyteTia
                 CSResDoEmigrate stCSResDoEmigrate = msg.stBody.stCSResDoEmigrate;
                 if(stCSResDoEmigrate.iResult == 0)
                 {
-                    CSPKG package = ProtocolUtility.BuildCSMsg(0x5dd, 0);
+                    CSPKG package = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_GET_COUNTRY_INFO, 0);
                     package.stBody.stReqGetCountryInfo.bCountryID = dstCountryId;
                     NetworkSys.Instance.SendCSMsg(ref package, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
                 }
@@ -915,7 +915,7 @@ namespace CyteTia
 
         public void ReqGetOfficialSalaryRate()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(0x603, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_GET_OFFICIAL_SALARY_RATE, 0);
             msg.stBody.stCSReqGetCountryOfficialSalaryRate.iReserve = 0;
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }

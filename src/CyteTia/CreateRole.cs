@@ -83,10 +83,10 @@ namespace CyteTia
                     gray.RegisterGrayInfoListener(_OnGrayCtrlInfoChange);
                 }
 
-                // Delete responses are registered by raw id 1022. OnDestroy must unregister with
+                // Delete responses are registered under CS_RES_DELETE_ROLE. OnDestroy must unregister with
                 // the same id, handler and connector type, or the handler stays bound to a
                 // destroyed object.
-                Singleton<NetworkSys>.Instance.RegisterMsgHandler(1022, OnDeleteRoleResponse, eYlmConnectorType.GameSvr);
+                Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_DELETE_ROLE, OnDeleteRoleResponse, eYlmConnectorType.GameSvr);
 
                 Singleton<NetworkSys>.Instance.RegisterMsgHandler((int)net.EnmCmdID.CS_RES_ROLE_LOGIN, _OnRoleLoginResponse, eYlmConnectorType.GameSvr);
             }
@@ -132,7 +132,7 @@ namespace CyteTia
 
             if (Singleton<NetworkSys>.Instance != null)
             {
-                Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1022, OnDeleteRoleResponse, eYlmConnectorType.GameSvr);
+                Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_DELETE_ROLE, OnDeleteRoleResponse, eYlmConnectorType.GameSvr);
 
                 Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((int)net.EnmCmdID.CS_RES_ROLE_LOGIN, _OnRoleLoginResponse, eYlmConnectorType.GameSvr);
             }
@@ -638,7 +638,7 @@ namespace CyteTia
             if (Singleton<NetworkSys>.Instance != null)
             {
                 // The response id is 0 because the delete reply is handled by the handler
-                // registered for 1022 in Awake.
+                // registered for CS_RES_DELETE_ROLE in Awake.
                 net.CSPKG stPKG = ProtocolUtility.BuildCSMsg((int)EnmCmdID.CS_REQ_DELETE_ROLE, 0);
                 stPKG.stBody.stCSReqDeleteRole.ullRoleID = roleid;
                 Singleton<NetworkSys>.Instance.SendCSMsg(ref stPKG, eYlmConnectorType.GameSvr, false, false);

@@ -183,7 +183,7 @@ namespace CyteTia
 			playerNameStr = GetFixCharlengthString(tmpSnsNameStr, 16);
             	
 			if(Singleton<NetworkSys>.Instance != null)
-                Singleton<NetworkSys>.Instance.RegisterMsgHandler(1050u, OnGetRandomName);
+                Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_GET_RANDOM_NAME, OnGetRandomName);
 
             for (int i = 0; i < sexsuals.Length; i++)
             {
@@ -274,7 +274,7 @@ namespace CyteTia
 
             nameInputField.onValidateInput -= ValidateInput;
 			if(Singleton<NetworkSys>.Instance != null)
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1050u, OnGetRandomName);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_GET_RANDOM_NAME, OnGetRandomName);
 
 
             for (int i = 0; i < sexsuals.Length; i++)
@@ -568,7 +568,7 @@ namespace CyteTia
 
 		private void RequestRandomNameList()
 		{
-			net.CSPKG msg = ProtocolUtility.BuildCSMsg(1049u, 0u);
+			net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_GET_RANDOM_NAME, 0u);
             // The gender byte is always sent as 0. The reply's male and female counts decide which
             // list gets refilled.
             msg.stBody.stCSReqGetRandomName.bGender = 0;

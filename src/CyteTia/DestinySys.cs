@@ -197,13 +197,13 @@ namespace CyteTia
         }
         public void ReqGetDestinyInfo()
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(8021, 0);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_SEAL_REQ_TIANMING_INFO, 0);
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
         public void ReqUpgradeDestinyInfo(byte type)
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(8023, 0);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_SEAL_REQ_UPGRADE_TIANMING, 0);
             msg.stBody.stCSReqUpgadeTianming.bType = type;
 
             // 记录下当前品质
@@ -226,7 +226,7 @@ namespace CyteTia
         }
         public void ReqCurrentLevelSealInfo()
         {
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(8001, 0);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_SEAL_REQ_CURRENT_SEAL_INFO, 0);
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }
 
@@ -511,7 +511,7 @@ namespace CyteTia
             SkillUI ui = SkillUI.GetSkillUI();
             // Without the skill screen open, a successful upgrade response does not update
             // m_destinyOpenInfoDic or the red dots; the local state stays stale until the next
-            // 8022 response.
+            // CS_SEAL_RES_TIANMING_INFO response.
             if (ui == null)
                 return;
 
@@ -682,12 +682,12 @@ namespace CyteTia
 
         private void _RegisterMsgHandler()
         {
-            NetworkSys.Instance.RegisterMsgHandler(8022, OnGetDestinyInfoRsp);
-            NetworkSys.Instance.RegisterMsgHandler(8024, OnUpgradeDestinyRsp);
-            NetworkSys.Instance.RegisterMsgHandler(8002, OnNotifyCurrentSealInfo);
-            NetworkSys.Instance.RegisterMsgHandler(8003, OnNotifyFirstSealButton);
-            NetworkSys.Instance.RegisterMsgHandler(8005, OnNotifyBreakButton);
-            NetworkSys.Instance.RegisterMsgHandler(8004, OnNotifySealNoAddExp);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_SEAL_RES_TIANMING_INFO, OnGetDestinyInfoRsp);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_SEAL_RES_UPGRADE_TIANMING, OnUpgradeDestinyRsp);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_SEAL_NOTIFY_CURRENT_SEAL_INFO, OnNotifyCurrentSealInfo);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_SEAL_NOTIFY_FIRST_SEAL_BATTON, OnNotifyFirstSealButton);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_SEAL_NOTIFY_ANNOUNCE_SEAL_BREAK_BATTON, OnNotifyBreakButton);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_SEAL_NOTIFY_NOT_ADD_EXP, OnNotifySealNoAddExp);
 
             // 自动提升天命
             IActorManager actorMgr = (IActorManager)GameKernel.Get(EServiceType.ActorManager);
@@ -705,12 +705,12 @@ namespace CyteTia
 
         private void _UnRegisterMsgHandler()
         {
-            NetworkSys.Instance.UnRegisterMsgHandler(8022, OnGetDestinyInfoRsp);
-            NetworkSys.Instance.UnRegisterMsgHandler(8024, OnUpgradeDestinyRsp);
-            NetworkSys.Instance.UnRegisterMsgHandler(8002, OnNotifyCurrentSealInfo);
-            NetworkSys.Instance.UnRegisterMsgHandler(8004, OnNotifySealNoAddExp);
-            NetworkSys.Instance.UnRegisterMsgHandler(8003, OnNotifyFirstSealButton);
-            NetworkSys.Instance.UnRegisterMsgHandler(8005, OnNotifyBreakButton);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_SEAL_RES_TIANMING_INFO, OnGetDestinyInfoRsp);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_SEAL_RES_UPGRADE_TIANMING, OnUpgradeDestinyRsp);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_SEAL_NOTIFY_CURRENT_SEAL_INFO, OnNotifyCurrentSealInfo);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_SEAL_NOTIFY_NOT_ADD_EXP, OnNotifySealNoAddExp);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_SEAL_NOTIFY_FIRST_SEAL_BATTON, OnNotifyFirstSealButton);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_SEAL_NOTIFY_ANNOUNCE_SEAL_BREAK_BATTON, OnNotifyBreakButton);
 
             // 自动提升天命
             IActorManager actorMgr = (IActorManager)GameKernel.Get(EServiceType.ActorManager);

@@ -511,19 +511,19 @@ namespace CyteTia
             this.m_kItemCompositionConfig.Initialize();
             this.m_kTransferConfig.Initialize();
             this.m_propRefineConfig.Initialize();
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x975, new MsgProcessCallback(this.OnResponseLowCompose), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x97d, new MsgProcessCallback(this.OnResponseUpgradeStar), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x986, new MsgProcessCallback(this.OnResponseDismantle), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x990, new MsgProcessCallback(this.OnEquipTransfer), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x98c, new MsgProcessCallback(this.OnComposeItem), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x98e, new MsgProcessCallback(this.OnComposeItemAll), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x9a6, new MsgProcessCallback(this.OnResponseRefMingJiang), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x9a8, new MsgProcessCallback(this.OnResponseSaveMingJiang), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x99a, new MsgProcessCallback(this.OnResponseUpgradeEquipment), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x9a0, new MsgProcessCallback(this.OnResponseFuseStone), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x9a4, new MsgProcessCallback(this.OnPropRefine), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x9ac, new MsgProcessCallback(this.OnResExchangeBloodWen), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x9ae, new MsgProcessCallback(this.OnResFosterBloodWen), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_COMPOSE_EQUIP, new MsgProcessCallback(this.OnResponseLowCompose), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_EQUIP_ADDSTAR, new MsgProcessCallback(this.OnResponseUpgradeStar), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_DISMANTLE_EQUIP, new MsgProcessCallback(this.OnResponseDismantle), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_MOVE_STAR, new MsgProcessCallback(this.OnEquipTransfer), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_COMPOSE_ONE_GOODS, new MsgProcessCallback(this.OnComposeItem), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_COMPOSE_ALL_GOODS, new MsgProcessCallback(this.OnComposeItemAll), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_REFRESH_MINGJIANG, new MsgProcessCallback(this.OnResponseRefMingJiang), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_SAVE_MINGJIANG, new MsgProcessCallback(this.OnResponseSaveMingJiang), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_EQUIP_UPGRADE, new MsgProcessCallback(this.OnResponseUpgradeEquipment), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_FUSE_STONE, new MsgProcessCallback(this.OnResponseFuseStone), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_EQUIP_REFINE_REFRESH, new MsgProcessCallback(this.OnPropRefine), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_EXCHANGE_XUEWEN, new MsgProcessCallback(this.OnResExchangeBloodWen), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_BREED_XUEWEN, new MsgProcessCallback(this.OnResFosterBloodWen), eYlmConnectorType.GameSvr);
             SceneActor actor = (GameKernel.Get(EServiceType.ActorManager) as IActorManager).GetHero();
             actor.Attribute.OnModifyIntAttributeEvent.RegisterHandler(new ActorAttribute.OnModifyIntAttrCallback(this.OnIntAttrChange));
         }
@@ -538,17 +538,17 @@ namespace CyteTia
             this.m_eServiceState = eServiceState.Shutdown;
             SceneActor actor = (GameKernel.Get(EServiceType.ActorManager) as IActorManager).GetHero();
             actor.Attribute.OnModifyIntAttributeEvent.UnregisterHandler(new ActorAttribute.OnModifyIntAttrCallback(this.OnIntAttrChange));
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x975, new MsgProcessCallback(this.OnResponseLowCompose), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x97d, new MsgProcessCallback(this.OnResponseUpgradeStar), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x986, new MsgProcessCallback(this.OnResponseDismantle), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x990, new MsgProcessCallback(this.OnEquipTransfer), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x98c, new MsgProcessCallback(this.OnComposeItem), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x98e, new MsgProcessCallback(this.OnComposeItemAll), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x9a6, new MsgProcessCallback(this.OnResponseRefMingJiang), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x9a8, new MsgProcessCallback(this.OnResponseSaveMingJiang), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x99a, new MsgProcessCallback(this.OnResponseUpgradeEquipment), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x9ac, new MsgProcessCallback(this.OnResExchangeBloodWen), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x9ae, new MsgProcessCallback(this.OnResFosterBloodWen), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_COMPOSE_EQUIP, new MsgProcessCallback(this.OnResponseLowCompose), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_EQUIP_ADDSTAR, new MsgProcessCallback(this.OnResponseUpgradeStar), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_DISMANTLE_EQUIP, new MsgProcessCallback(this.OnResponseDismantle), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_MOVE_STAR, new MsgProcessCallback(this.OnEquipTransfer), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_COMPOSE_ONE_GOODS, new MsgProcessCallback(this.OnComposeItem), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_COMPOSE_ALL_GOODS, new MsgProcessCallback(this.OnComposeItemAll), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_REFRESH_MINGJIANG, new MsgProcessCallback(this.OnResponseRefMingJiang), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_SAVE_MINGJIANG, new MsgProcessCallback(this.OnResponseSaveMingJiang), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_EQUIP_UPGRADE, new MsgProcessCallback(this.OnResponseUpgradeEquipment), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_EXCHANGE_XUEWEN, new MsgProcessCallback(this.OnResExchangeBloodWen), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_BREED_XUEWEN, new MsgProcessCallback(this.OnResFosterBloodWen), eYlmConnectorType.GameSvr);
         }
 
         public eServiceState GetServiceState()
@@ -1219,7 +1219,7 @@ namespace CyteTia
                     EquipUpgrade component = ui.GetComponent<EquipUpgrade>();
                     if (((component != null) && (component.m_objMingJiang != null)) && ((component.m_objMingJiang.activeInHierarchy && (component.m_kEquipMingJiangUI != null)) && ((component.m_kEquipMingJiangUI.m_kMingJiangMainIconBox != null) && (component.m_kEquipMingJiangUI.m_kMingJiangMainIconBox.Props != null))))
                     {
-                        CSPKG pkg = ProtocolUtility.BuildCSMsg(0x9a9, 0);
+                        CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_GET_MINGJIANG, 0);
                         pkg.stBody.stCSReqGetMingJiang.ullEquipGID = component.m_kEquipMingJiangUI.m_kMingJiangMainIconBox.Props.PropsID;
                         Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr, false);
                         component.m_kEquipMingJiangUI.m_bIsEffetPlaying = false;
@@ -1659,7 +1659,7 @@ namespace CyteTia
             {
                 return;
             }
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg(0x98b, 0x98c);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_COMPOSE_ONE_GOODS, (uint)EnmCmdID.CS_RES_COMPOSE_ONE_GOODS);
             pkg.stBody.stCSReqComposeOneGoods.dwComposeID = composeId;
             byte num = 0;
             for (int i = 0; i < itemCompositionByComposeId.Materials.Length; i++)
@@ -1688,7 +1688,7 @@ namespace CyteTia
             {
                 return;
             }
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg(0x98d, 0x98e);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_COMPOSE_ALL_GOODS, (uint)EnmCmdID.CS_RES_COMPOSE_ALL_GOODS);
             pkg.stBody.stCSReqComposeAllGoods.dwComposeID = composeId;
             byte num = 0;
             for (int i = 0; i < itemCompositionByComposeId.Materials.Length; i++)
@@ -1706,7 +1706,7 @@ namespace CyteTia
 
         public void ReqDismantleEquip(net.ItemPos equipItem, ulong ullGID)
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg(0x985, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_DISMANTLE_EQUIP, 0);
             pkg.stBody.stCSReqDismantleEquip.stEquipPos = equipItem;
             pkg.stBody.stCSReqDismantleEquip.ullEquipGID = ullGID;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr, false);
@@ -1720,7 +1720,7 @@ namespace CyteTia
         {
             if ((srcEquip != null) && (destEquip != null))
             {
-                net.CSPKG pkg = ProtocolUtility.BuildCSMsg(0x98f, 0x990);
+                net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_MOVE_STAR, (uint)EnmCmdID.CS_RES_MOVE_STAR);
                 pkg.stBody.stCSReqMoveStar.stSrcEquipPos.iBag = (int) srcEquip.BagType;
                 pkg.stBody.stCSReqMoveStar.stSrcEquipPos.iSlot = (int) srcEquip.SlotIndex;
                 pkg.stBody.stCSReqMoveStar.stDestEquipPos.iBag = (int) destEquip.BagType;
@@ -1747,7 +1747,7 @@ namespace CyteTia
         /// </summary>
         public void ReqLowCompose(ItemPos mainItem, ItemPos[] arrItemPos, ulong ullGID, net.EnmEquipComposeType eType, byte bNewColor, byte bNewQuality)
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg(0x974, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_COMPOSE_EQUIP, 0);
             pkg.stBody.stCSReqComposeEquip.stMainEquipPos = mainItem;
             if (arrItemPos != null)
             {
@@ -1784,7 +1784,7 @@ namespace CyteTia
 
         public void ReqPropRefine(int iBag, int iSlot, ulong ullEquipGID, int index, int iMaterialItemNo)
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg(0x9a3, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_EQUIP_REFINE_REFRESH, 0);
             pkg.stBody.stCSReqEquipRefineRefresh.stEquipPos.iBag = iBag;
             pkg.stBody.stCSReqEquipRefineRefresh.stEquipPos.iSlot = iSlot;
             pkg.stBody.stCSReqEquipRefineRefresh.ullEquipGID = ullEquipGID;
@@ -1795,7 +1795,7 @@ namespace CyteTia
 
         public void ReqRefMingJiang(ItemPos equipItem, ulong ullEquipGID, uint uiMatID)
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg(0x9a5, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_REFRESH_MINGJIANG, 0);
             pkg.stBody.stCSReqRefreshMingJiang.stEquipPos = equipItem;
             pkg.stBody.stCSReqRefreshMingJiang.ullEquipGID = ullEquipGID;
             pkg.stBody.stCSReqRefreshMingJiang.dwMaterialItemNo = uiMatID;
@@ -1804,7 +1804,7 @@ namespace CyteTia
 
         public void ReqSaveMingJiang(ItemPos equipItem, byte bType, ulong ullEquipGID)
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg(0x9a7, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_SAVE_MINGJIANG, 0);
             pkg.stBody.stCSReqSaveMingJiang.stEquipPos = equipItem;
             pkg.stBody.stCSReqSaveMingJiang.bOperation = bType;
             pkg.stBody.stCSReqSaveMingJiang.ullEquipGID = ullEquipGID;
@@ -1813,14 +1813,14 @@ namespace CyteTia
 
         public void ReqExchangeBloodWen(int itemID)
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg(0x9ab, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_EXCHANGE_XUEWEN, 0);
             pkg.stBody.stCSReqExchangeXueWen.iItemNo = itemID;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr, false);
         }
 
         public void ReqFosterBloodWen(ulong GID, int times)
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg(0x9ad, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_BREED_XUEWEN, 0);
             pkg.stBody.stCSReqBreedXueWen.ullItemGID = GID;
             // times is cast to a byte, so values above 255 wrap.
             pkg.stBody.stCSReqBreedXueWen.bTimes = (byte) times;
@@ -1829,7 +1829,7 @@ namespace CyteTia
 
         public void ReqFuseStone(int bag0, int slot0, ulong gid0, int bag1, int slot1, ulong gid1)
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg(0x99f, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_FUSE_STONE, 0);
             pkg.stBody.stCSReqFuseStone.stStonePos1.iBag = bag0;
             pkg.stBody.stCSReqFuseStone.stStonePos1.iSlot = slot0;
             pkg.stBody.stCSReqFuseStone.ullStoneGID1 = gid0;
@@ -1841,14 +1841,14 @@ namespace CyteTia
 
         public void ReqStarPreviewEquip(ItemPos mainItem)
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg(0x97e, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_EQUIP_PREVIEW_TIPS, 0);
             pkg.stBody.stCSReqEquipPreviewTips.stEquipPos = mainItem;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg, eYlmConnectorType.GameSvr, false);
         }
 
         public void ReqUpgradeEquipment(ItemPos equipItem, ulong ullEquipGID, bool usebaodifu)
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg(0x999, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_EQUIP_UPGRADE, 0);
             pkg.stBody.stCSReqEquipUpgrade.stEquipPos = equipItem;
             pkg.stBody.stCSReqEquipUpgrade.ullEquipGID = ullEquipGID;
             pkg.stBody.stCSReqEquipUpgrade.bBaoDiFu = !usebaodifu ? ((byte) 0) : ((byte) 1);
@@ -1857,7 +1857,7 @@ namespace CyteTia
 
         public void ReqUpgradeStar(ItemPos mainItem, ulong ullGID, uint uMaterialNo, uint uBaoDiMatID)
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg(0x97c, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_EQUIP_ADDSTAR, 0);
             pkg.stBody.stCSReqEquipAddStar.stEquipPos = mainItem;
             pkg.stBody.stCSReqEquipAddStar.ullEquipGID = ullGID;
             pkg.stBody.stCSReqEquipAddStar.dwStoneID = uMaterialNo;

@@ -102,8 +102,8 @@ namespace CyteTia
                 dungeonManager.OnDungeonEnterCallBack += OnEnterMap;
             }
 
-            // Message 3544 is the reply to the settle request built with 3543 in SendResult.
-            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(3544, _OnRecvResult, eYlmConnectorType.GameSvr);
+            // Message CS_RES_SETTLE_CLIENT_PWORLD_RES is the reply to the settle request built with CS_REQ_SETTLE_CLIENT_PWORLD_REQ in SendResult.
+            Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SETTLE_CLIENT_PWORLD_RES, _OnRecvResult, eYlmConnectorType.GameSvr);
         }
 
         public void UnInitialize()
@@ -114,7 +114,7 @@ namespace CyteTia
                 dungeonManager.OnDungeonEnterCallBack -= OnEnterMap;
             }
 
-            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(3544, _OnRecvResult, eYlmConnectorType.GameSvr);
+            Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SETTLE_CLIENT_PWORLD_RES, _OnRecvResult, eYlmConnectorType.GameSvr);
         }
 
         private List<DieAction> tempDieAction = new List<DieAction>();
@@ -157,7 +157,7 @@ namespace CyteTia
         /// </summary>
         void SendResult()
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg(3543);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_SETTLE_CLIENT_PWORLD_REQ);
             net.CSReqSettleClientPWorldReq msg_body = pkg.stBody.stCSReqSettleClientPWorldReq;
             msg_body.bResult = 1;
 

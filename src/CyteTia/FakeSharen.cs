@@ -25,7 +25,7 @@ namespace CyteTia
         private void SendResult()
         {
             forceWinSerial++;
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(3543u, 0u);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_SETTLE_CLIENT_PWORLD_REQ, 0u);
             net.CSReqSettleClientPWorldReq body = msg.stBody.stCSReqSettleClientPWorldReq;
             body.bResult = 1;
             body.dwPWorldID = DUNGEON_ID;
@@ -59,7 +59,7 @@ namespace CyteTia
             {
                 dungeonMgr.OnDungeonEnterCallBack += OnEnterMap;
             }
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(3544u, _OnRecvResult, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SETTLE_CLIENT_PWORLD_RES, _OnRecvResult, eYlmConnectorType.GameSvr);
         }
         public void UnInitialize()
         {
@@ -68,7 +68,7 @@ namespace CyteTia
             {
                 dungeonMgr.OnDungeonEnterCallBack -= OnEnterMap;
             }
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(3544u, _OnRecvResult, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SETTLE_CLIENT_PWORLD_RES, _OnRecvResult, eYlmConnectorType.GameSvr);
         }
 
         private void _OnRecvResult(CSMsgResult result, net.CSPKG msg)

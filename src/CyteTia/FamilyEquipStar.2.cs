@@ -48,7 +48,7 @@ namespace CyteTia
             {
                 // Removes the handler added in Start; message id and connector must match that
                 // registration.
-                netsys.UnRegisterMsgHandler(3385u, OnPushEquipResponse, eYlmConnectorType.GameSvr);
+                netsys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_ADD_FAMILY_STAR_EQUIP, OnPushEquipResponse, eYlmConnectorType.GameSvr);
             }
 
             FamilyMsgSender.ReqOnGetFamilyStarBaseInfo();
@@ -109,7 +109,7 @@ namespace CyteTia
             NetworkSys netsys = GameKernel.Get<INetworkSys>(EServiceType.NetworkSys) as NetworkSys;
             if (netsys != null)
             {
-                netsys.RegisterMsgHandler(3385u, OnPushEquipResponse, eYlmConnectorType.GameSvr);
+                netsys.RegisterMsgHandler((uint)EnmCmdID.CS_RES_ADD_FAMILY_STAR_EQUIP, OnPushEquipResponse, eYlmConnectorType.GameSvr);
             }
 
             OnUpdateRedPoint();

@@ -25,9 +25,9 @@ namespace CyteTia
         void Start()
         {
             //升星请求和显示
-            NetworkSys.Instance.RegisterMsgHandler(3387u,
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_FAMILY_EQUIP_ADD_STAR,
                  OnFamiyStarUpgrad, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(3399u,
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GETBACK_FAMILY_STAR_EQUIP,
                  OnRemoveEquipMsg, eYlmConnectorType.GameSvr);
             IFamilySys FamilySys = GameKernel.Get(EServiceType.FamilySys) as IFamilySys;
             if (null != FamilySys)
@@ -60,9 +60,9 @@ namespace CyteTia
         /// </summary>
         void OnDestroy()
         {
-            NetworkSys.Instance.UnRegisterMsgHandler(3387u,
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_FAMILY_EQUIP_ADD_STAR,
                  OnFamiyStarUpgrad, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(3399u,
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GETBACK_FAMILY_STAR_EQUIP,
                  OnRemoveEquipMsg, eYlmConnectorType.GameSvr);
             IFamilySys FamilySys = GameKernel.Get(EServiceType.FamilySys) as IFamilySys;
             if (null != FamilySys)

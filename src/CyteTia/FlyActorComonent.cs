@@ -322,7 +322,7 @@ namespace CyteTia
             if (m_OwnerActor.m_bIsHero && isPreLoadingScene)
             {
                 isPreLoadingScene = false;
-                net.CSPKG package = ProtocolUtility.BuildCSMsg(3837);
+                net.CSPKG package = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_CMD_REQ_BIRD_FLY);
                 package.stBody.stCSReqBirdFly.bState = (byte)bralevan.BirdState.BirdState_Fly;
                 package.stBody.stCSReqBirdFly.iPathNO = config.PathId;
                 Singleton<NetworkSys>.Instance.SendCSMsg(ref package, eYlmConnectorType.GameSvr);
@@ -345,7 +345,7 @@ namespace CyteTia
         /// </summary>
         void TickFly()
         {
-            net.CSPKG package = ProtocolUtility.BuildCSMsg(3838);
+            net.CSPKG package = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_CMD_REQ_SYN_BIRD_FLY);
             package.stBody.stCSReqSynBirdFly.iFlyTime = (int)currentFlyTime;
             package.stBody.stCSReqSynBirdFly.stPosInfo.x = (int)(m_OwnerActor.position.x * 100);
             package.stBody.stCSReqSynBirdFly.stPosInfo.y = (int)(m_OwnerActor.position.y * 100);
@@ -355,7 +355,7 @@ namespace CyteTia
 
         void EndFly()
         {
-            net.CSPKG package = ProtocolUtility.BuildCSMsg(3837);
+            net.CSPKG package = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_CMD_REQ_BIRD_FLY);
             package.stBody.stCSReqBirdFly.bState = (byte)bralevan.BirdState.BirdState_End;
             package.stBody.stCSReqBirdFly.iPathNO = m_OwnerActor.Attribute.GetIntAttribute(161);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref package, eYlmConnectorType.GameSvr);

@@ -130,7 +130,7 @@ namespace CyteTia
         public void Initialize()
         {
             //注册英雄位置回包协议
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(1265, _OnResGetFollowActorPos, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_FOLLOW_ACTOR_POS, _OnResGetFollowActorPos, eYlmConnectorType.GameSvr);
 
             m_ActorMgr = GameKernel.Get<IActorManager>(EServiceType.ActorManager);
             if (null != m_ActorMgr)
@@ -166,7 +166,7 @@ namespace CyteTia
         public void UnInitialize()
         {
             m_eServiceState = Framework.eServiceState.Shutdown;
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1265, _OnResGetFollowActorPos, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_FOLLOW_ACTOR_POS, _OnResGetFollowActorPos, eYlmConnectorType.GameSvr);
 
             if (null != m_ActorMgr)
             {
@@ -420,7 +420,7 @@ namespace CyteTia
                 return;
             }
 
-            net.CSPKG msg1 = ProtocolUtility.BuildCSMsg(1264, 0);
+            net.CSPKG msg1 = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_FOLLOW_ACTOR_POS, 0);
             msg1.stBody.stCSReqGetFollowActorPos.ullGid  = m_TargetGId;
             msg1.stBody.stCSReqGetFollowActorPos.bIsFollowNpc = m_FollowType;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg1, eYlmConnectorType.GameSvr);

@@ -88,26 +88,26 @@ namespace CyteTia
 		{
 			// Each handler registered here has to be removed in UnInitialize with the same message
 			// ID and delegate.
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7613, OnNotifyFriendListInfo, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7614, OnNotifyBlackListInfo, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7611, OnNotifyInvitedInfo, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7615, OnNotifyOnLineInfo, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7602, OnNotifyAddFriend, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7604, OnNotifyDelFriend, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7607, OnNotifyAddBlackList, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7609, OnNotifyDelBlackList, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7618, OnNotifyFriendLevelUpdate, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7619, OnNotifyBlackLevelUpdate, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7617, OnResQueryPlayerByName, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7620, OnNotifyFriendClosenessUpdate, eYlmConnectorType.GameSvr);
-			Singleton<NetworkSys>.Instance.RegisterMsgHandler(7622, OnResRecommendFriend, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(7819, OnResPlayerOnlineInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8522, OnResRelaRankInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8524, OnNotifyAllGetGiftInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8526, OnNotifyOneGetGiftInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8527, OnNotifyAllSendGiftInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8528, OnNotifyOneSendGiftInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8634, OnNotifyGetGiftCntChanged, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FRIEND_LIST_INFO, OnNotifyFriendListInfo, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_BLACK_PLAYER_INFO, OnNotifyBlackListInfo, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_INVITE_FRIEND_INFO, OnNotifyInvitedInfo, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FRIEND_ONLINE_INFO, OnNotifyOnLineInfo, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ADD_FRIEND, OnNotifyAddFriend, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DEL_FRIEND, OnNotifyDelFriend, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ADD_BLACK_LIST_PLAYER, OnNotifyAddBlackList, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DEL_BLACK_LIST_PLAYER, OnNotifyDelBlackList, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FRIEND_LEVEL_INFO, OnNotifyFriendLevelUpdate, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_BLACKER_LEVEL_INFO, OnNotifyBlackLevelUpdate, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_FRIEND_QUERY_PLAYER_INFO_BY_NAME_RES, OnResQueryPlayerByName, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_FRIEND_NOTIFY_UPDATE_AFFINITY_POINT, OnNotifyFriendClosenessUpdate, eYlmConnectorType.GameSvr);
+			Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_GET_RECOMMEND_FRIEND_RES, OnResRecommendFriend, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_PLAYER_ONLINE_INFO, OnResPlayerOnlineInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_SNS_GET_RELA_RANK_INFO_RES, OnResRelaRankInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_SNS_NOTIFY_RECEIVE_ALL_GIFT_INFO, OnNotifyAllGetGiftInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_SNS_NOTIFY_RECEIVE_ONE_GIFT_INFO, OnNotifyOneGetGiftInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_SNS_NOTIFY_SEND_ALL_GIFT_INFO, OnNotifyAllSendGiftInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_SNS_NOTIFY_SEND_ONE_GIFT_INFO, OnNotifyOneSendGiftInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_SNS_NOTIFY_TODAY_RECEIVE_GIFT_CNT_INFO, OnNotifyGetGiftCntChanged, eYlmConnectorType.GameSvr);
 
 			Singleton<GameState>.Instance.EndGameStateChangeEvent.RegisterHandler (SetFriendRedOnLogin);
 
@@ -126,26 +126,26 @@ namespace CyteTia
 			// map is.
 			m_eServiceState = CyteTia.Framework.eServiceState.Shutdown;
 
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7613, OnNotifyFriendListInfo, eYlmConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7614, OnNotifyBlackListInfo, eYlmConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7611, OnNotifyInvitedInfo, eYlmConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7615, OnNotifyOnLineInfo, eYlmConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7602, OnNotifyAddFriend, eYlmConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7604, OnNotifyDelFriend, eYlmConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7607, OnNotifyAddBlackList, eYlmConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7609, OnNotifyDelBlackList, eYlmConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7618, OnNotifyFriendLevelUpdate, eYlmConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7619, OnNotifyBlackLevelUpdate, eYlmConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7617, OnResQueryPlayerByName, eYlmConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7620, OnNotifyFriendClosenessUpdate, eYlmConnectorType.GameSvr);
-		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7622, OnResRecommendFriend, eYlmConnectorType.GameSvr);
-        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(7819, OnResPlayerOnlineInfo, eYlmConnectorType.GameSvr);
-        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8522, OnResRelaRankInfo, eYlmConnectorType.GameSvr);
-        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8524, OnNotifyAllGetGiftInfo, eYlmConnectorType.GameSvr);
-        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8526, OnNotifyOneGetGiftInfo, eYlmConnectorType.GameSvr);
-        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8527, OnNotifyAllSendGiftInfo, eYlmConnectorType.GameSvr);
-        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8528, OnNotifyOneSendGiftInfo, eYlmConnectorType.GameSvr);
-        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8634, OnNotifyGetGiftCntChanged, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FRIEND_LIST_INFO, OnNotifyFriendListInfo, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_BLACK_PLAYER_INFO, OnNotifyBlackListInfo, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_INVITE_FRIEND_INFO, OnNotifyInvitedInfo, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FRIEND_ONLINE_INFO, OnNotifyOnLineInfo, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ADD_FRIEND, OnNotifyAddFriend, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DEL_FRIEND, OnNotifyDelFriend, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ADD_BLACK_LIST_PLAYER, OnNotifyAddBlackList, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DEL_BLACK_LIST_PLAYER, OnNotifyDelBlackList, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_FRIEND_LEVEL_INFO, OnNotifyFriendLevelUpdate, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_BLACKER_LEVEL_INFO, OnNotifyBlackLevelUpdate, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_FRIEND_QUERY_PLAYER_INFO_BY_NAME_RES, OnResQueryPlayerByName, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_FRIEND_NOTIFY_UPDATE_AFFINITY_POINT, OnNotifyFriendClosenessUpdate, eYlmConnectorType.GameSvr);
+		Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_GET_RECOMMEND_FRIEND_RES, OnResRecommendFriend, eYlmConnectorType.GameSvr);
+        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_PLAYER_ONLINE_INFO, OnResPlayerOnlineInfo, eYlmConnectorType.GameSvr);
+        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_SNS_GET_RELA_RANK_INFO_RES, OnResRelaRankInfo, eYlmConnectorType.GameSvr);
+        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_SNS_NOTIFY_RECEIVE_ALL_GIFT_INFO, OnNotifyAllGetGiftInfo, eYlmConnectorType.GameSvr);
+        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_SNS_NOTIFY_RECEIVE_ONE_GIFT_INFO, OnNotifyOneGetGiftInfo, eYlmConnectorType.GameSvr);
+        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_SNS_NOTIFY_SEND_ALL_GIFT_INFO, OnNotifyAllSendGiftInfo, eYlmConnectorType.GameSvr);
+        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_SNS_NOTIFY_SEND_ONE_GIFT_INFO, OnNotifyOneSendGiftInfo, eYlmConnectorType.GameSvr);
+        Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_SNS_NOTIFY_TODAY_RECEIVE_GIFT_CNT_INFO, OnNotifyGetGiftCntChanged, eYlmConnectorType.GameSvr);
 
 		Singleton<GameState>.Instance.EndGameStateChangeEvent.UnregisterHandler (SetFriendRedOnLogin);
 
@@ -1017,7 +1017,7 @@ namespace CyteTia
         public void OnReqRefreshFriendOnlineInfo()
         {
             // 应邀求, 每次打开主界面时刷新一次好友在线状态
-            net.CSPKG kg1 = ProtocolUtility.BuildCSMsg(7612, 0);
+            net.CSPKG kg1 = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REFRESH_FRIEND_INFO_REQ, 0);
 
             Singleton<NetworkSys>.Instance.SendCSMsg(ref kg1);
         }
@@ -1025,7 +1025,7 @@ namespace CyteTia
 		public void OnReqAddFriend(ulong _roleID,byte[] _roleName)
 		{
 
-			net.CSPKG kg1 = ProtocolUtility.BuildCSMsg(7601, 0);
+			net.CSPKG kg1 = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_ADD_FRIEND_REQ, 0);
 
 			kg1.stBody.stCSAddFriendReq.ullTargetRoleID = _roleID;
 			kg1.stBody.stCSAddFriendReq.szTargetRoleName = _roleName;
@@ -1052,7 +1052,7 @@ namespace CyteTia
 		}
 		public void SureDelFriend(System.Object para)
 		{
-			net.CSPKG kg1 = ProtocolUtility.BuildCSMsg(7603, 0);
+			net.CSPKG kg1 = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_DEL_FRIEND_REQ, 0);
 			// para must be a boxed ulong, which is the role ID passed from OnReqDelFriend. Any
 			// other type throws on unboxing.
 			kg1.stBody.stCSDelFriendReq.ullTargetRoleID = (System.UInt64)para;
@@ -1079,7 +1079,7 @@ namespace CyteTia
 		}
 		public void SureAddBlackList(System.Object para)
 		{
-			net.CSPKG kg1 = ProtocolUtility.BuildCSMsg(7606, 0);
+			net.CSPKG kg1 = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_ADD_BLACK_LIST_PLAYER_REQ, 0);
 			// para is expected to be the AddBlackInfo built in OnReqAddBlackList. Any other object
 			// makes tmpInfo null.
 			AddBlackInfo tmpInfo = para as AddBlackInfo;
@@ -1091,7 +1091,7 @@ namespace CyteTia
 
 		public void OnReqDelBlackList(ulong _roleID)
 		{
-			net.CSPKG kg1 = ProtocolUtility.BuildCSMsg(7608, 0);
+			net.CSPKG kg1 = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_DEL_BLACK_LIST_PLAYER_REQ, 0);
 
 			kg1.stBody.stCSDelBlackListPlayerReq.ullTargetRoleID = _roleID;
 
@@ -1101,7 +1101,7 @@ namespace CyteTia
 
 		public void OnReqResponsInvited(ulong _roleID,byte[] _roleName,int _index,sbyte _result)
 		{
-			net.CSPKG kg1 = ProtocolUtility.BuildCSMsg(7605, 0);
+			net.CSPKG kg1 = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_ANSWER_ADD_FRIEND, 0);
 
 			kg1.stBody.stCSAnswerAddFriend.ullTargetRoleID = _roleID;
 			kg1.stBody.stCSAnswerAddFriend.szTargetRoleName = _roleName;
@@ -1113,7 +1113,7 @@ namespace CyteTia
 
 		public void OnReqQueryPlayerByName(string _searchName)
 		{
-			net.CSPKG kg1 = ProtocolUtility.BuildCSMsg(7616, 0);
+			net.CSPKG kg1 = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_FRIEND_QUERY_PLAYER_INFO_BY_NAME_REQ, 0);
 
             kg1.stBody.stCSFriendQueryPlayerInfoByNameReq.szSearchName = StringUtility.StringToUTF8Bytes(_searchName);
 
@@ -1122,7 +1122,7 @@ namespace CyteTia
 
 		public void OnReqRecommendFriend(byte bFlag)
 		{
-			net.CSPKG kg1 = ProtocolUtility.BuildCSMsg (7621, 0);
+			net.CSPKG kg1 = ProtocolUtility.BuildCSMsg ((uint)net.EnmCmdID.CS_GET_RECOMMEND_FRIEND_REQ, 0);
             
             kg1.stBody.stCSGetReCommendFriendReq.bFlag = bFlag;
             
@@ -1456,7 +1456,7 @@ namespace CyteTia
 
         public void ReqOnlineInfoByRoleID(ulong _roleId)
         {
-            net.CSPKG kg1 = ProtocolUtility.BuildCSMsg(7818, 0);
+            net.CSPKG kg1 = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_PLAYER_ONLINE_INFO, 0);
 
             kg1.stBody.stCSReqPlayerOnlineInfo.ullTargetRoleID = _roleId;
 
@@ -1499,7 +1499,7 @@ namespace CyteTia
         //获取好友排行列表
         public void ReqGetRelaRankInfo(short iIndex, short iNum)
         {
-            net.CSPKG kg1 = ProtocolUtility.BuildCSMsg(8521, 0);
+            net.CSPKG kg1 = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_SNS_GET_RELA_RANK_INFO_REQ, 0);
 
             kg1.stBody.stCSSnsGetRelaRankInfoReq.iStartIdx = iIndex;
             kg1.stBody.stCSSnsGetRelaRankInfoReq.iRankNum = iNum;
@@ -1510,7 +1510,7 @@ namespace CyteTia
         // 请求获取好友礼物
         public void ReqGetGift(ulong ullRoleId)
         {
-            net.CSPKG kg1 = ProtocolUtility.BuildCSMsg(8525, 0);
+            net.CSPKG kg1 = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_SNS_GET_GIFT_REQ, 0);
 
             kg1.stBody.stCSSnsGetGiftReq.ullRoleID = ullRoleId;
 
@@ -1537,7 +1537,7 @@ namespace CyteTia
         // 请求送礼
         public void ReqSendGift(ulong ullRoleId)
         {
-            net.CSPKG kg1 = ProtocolUtility.BuildCSMsg(8523, 0);
+            net.CSPKG kg1 = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_SNS_SEND_GIFT_REQ, 0);
 
             kg1.stBody.stCSSnsSendGiftReq.ullRoleID = ullRoleId;
 

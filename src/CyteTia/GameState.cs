@@ -261,7 +261,7 @@ namespace CyteTia
         public void OnFinishLoadingScene(ENMGameState oldState, ENMGameState newState, int oldSceneId, int param)
         {
             //服务器地图加载完毕,
-            CSPKG nmsgReq = ProtocolUtility.BuildCSMsg(1103u, 1104u);
+            CSPKG nmsgReq = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_FIN_CHANGE_MAP, (uint)EnmCmdID.CS_RES_FIN_CHANGE_MAP);
             // Sends a message built from fixed protocol ids to the game server each time a scene
             // finishes loading.
             NetworkSys.Instance.SendCSMsg(ref nmsgReq, eYlmConnectorType.GameSvr, false);

@@ -127,26 +127,26 @@ namespace CyteTia
         }
         public void RequestEnterGuajiMap()
         {
-            // Only the request is sent here. The in-map flag is set later by the 0x1a2f notify,
+            // Only the request is sent here. The in-map flag is set later by the CS_NOTIFY_MULTIEXP_REMAIN_TIME notify,
             // not by a direct reply to this message.
-            CSPKG msg = ProtocolUtility.BuildCSMsg(0x1a30, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_ENTER_GUAJI_MAP, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
         public void RequestGetGuaJiMultiExpTime()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(0x1a2d, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_GET_GUAJI_MULTIEXP_TIME, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
         public void RequestLeaveGuajiMap()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(0x1a31, 0);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_LEAVE_GUAJI_MAP, 0);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
         private void RegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1a2e, new MsgProcessCallback(this.OnResGetGuajiMultiExpTime), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1a2f, new MsgProcessCallback(this.OnNotifyMultiExpRemainTime), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x1a32, new MsgProcessCallback(this.OnResLeaveGuajiMap), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_GET_GUAJI_MULTIEXP_TIME, new MsgProcessCallback(this.OnResGetGuajiMultiExpTime), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_MULTIEXP_REMAIN_TIME, new MsgProcessCallback(this.OnNotifyMultiExpRemainTime), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_LEAVE_GUAJI_MAP, new MsgProcessCallback(this.OnResLeaveGuajiMap), eYlmConnectorType.GameSvr);
         }
         private void OnResGetGuajiMultiExpTime(CSMsgResult result, CSPKG msg)
         {

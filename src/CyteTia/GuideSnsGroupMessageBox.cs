@@ -42,7 +42,7 @@ namespace CyteTia
             UISys.DestroyUI(UIID.UIID_GuideSnsGroupMessageBox, false);
 
             // 向服务器发送请求
-            net.CSPKG commandPacket = ProtocolUtility.BuildCSMsg(3080u, 0u);
+            net.CSPKG commandPacket = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REPORT_FAMILY_SNS_GROUP_DO_PROMPT, 0u);
             // NO_PROCESS asks the network layer to do no handling of its own when a send fails.
             CyteTia.Framework.Singleton<CyteTia.NetworkSys>.Instance.SendCSMsg(ref commandPacket, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }

@@ -92,16 +92,16 @@ namespace CyteTia
             }
 
             // Regist network event callback.
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8025, _OnRecvAddDestinyValue, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(5501, _OnRecvAddExp, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(1043, OnRecvHeroReviveInfo, eYlmConnectorType.GameSvr);      /**< 英雄复活信息通知 */
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(1037, OnRecvHeroReviveResponse, eYlmConnectorType.GameSvr);         /**< 英雄复活结果 */
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(5554, OnRecvNotifyAddArmyMeritResponse, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(2351, OnRecvNotifyComboKillResponse, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(2352, OnRecvNotifyHelpKillResponse, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(9648, OnNotifyQunYingLianZhan, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(12209, OnCSResGetWorldIDName, eYlmConnectorType.GameSvr);  /**< 内网域名到平台名和区服名转换 */
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(5558, OnRecvNotifyAddNanManFeatsResponse, eYlmConnectorType.GameSvr);    //南蛮任务战功消息
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_SEAL_NOTIFY_ADD_TIANMING_EXP, _OnRecvAddDestinyValue, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_ADD_EXP, _OnRecvAddExp, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_SHOW_HERO_REVIVE_INFO, OnRecvHeroReviveInfo, eYlmConnectorType.GameSvr);      /**< 英雄复活信息通知 */
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_HERO_REVIVE, OnRecvHeroReviveResponse, eYlmConnectorType.GameSvr);         /**< 英雄复活结果 */
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_ADD_ARM_MERIT, OnRecvNotifyAddArmyMeritResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_LIANZHAN, OnRecvNotifyComboKillResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_HELPKILLED, OnRecvNotifyHelpKillResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_QUNYING_LIAN_ZHAN, OnNotifyQunYingLianZhan, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_GET_WORLD_ID_NAME, OnCSResGetWorldIDName, eYlmConnectorType.GameSvr);  /**< 内网域名到平台名和区服名转换 */
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_ADD_NANMAN_ARMMERIT, OnRecvNotifyAddNanManFeatsResponse, eYlmConnectorType.GameSvr);    //南蛮任务战功消息
             NPCDialog.RegisterTalkActionCallback(eTalkEventType.GetSpaInfo, NpcReqGetSpaInfo);
             NPCDialog.RegisterTalkActionCallback(eTalkEventType.LeaveSpa, NpcReqLeaveSpa);
 
@@ -134,21 +134,21 @@ namespace CyteTia
         }
 
         /// <summary>
-        /// Message 8025 is registered in Initialize but has no matching unregister here.
+        /// Message CS_SEAL_NOTIFY_ADD_TIANMING_EXP is registered in Initialize but has no matching unregister here.
         /// </summary>
         public void UnInitialize()
         {
             //状态设置为关闭状态
             m_eServiceState = eServiceState.Shutdown;
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(5501, _OnRecvAddExp, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1043, OnRecvHeroReviveInfo, eYlmConnectorType.GameSvr);      /**< 英雄复活信息通知 */
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(1037, OnRecvHeroReviveResponse, eYlmConnectorType.GameSvr);         /**< 英雄复活结果 */
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(5554, OnRecvNotifyAddArmyMeritResponse, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(2351, OnRecvNotifyComboKillResponse, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(2352, OnRecvNotifyHelpKillResponse, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(9648, OnNotifyQunYingLianZhan, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(12209, OnCSResGetWorldIDName, eYlmConnectorType.GameSvr);  /**< 内网域名到平台名和区服名转换 */
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(5558, OnRecvNotifyAddNanManFeatsResponse, eYlmConnectorType.GameSvr);    //南蛮任务战功消息
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_ADD_EXP, _OnRecvAddExp, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_SHOW_HERO_REVIVE_INFO, OnRecvHeroReviveInfo, eYlmConnectorType.GameSvr);      /**< 英雄复活信息通知 */
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_HERO_REVIVE, OnRecvHeroReviveResponse, eYlmConnectorType.GameSvr);         /**< 英雄复活结果 */
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_ADD_ARM_MERIT, OnRecvNotifyAddArmyMeritResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_LIANZHAN, OnRecvNotifyComboKillResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_HELPKILLED, OnRecvNotifyHelpKillResponse, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_QUNYING_LIAN_ZHAN, OnNotifyQunYingLianZhan, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_GET_WORLD_ID_NAME, OnCSResGetWorldIDName, eYlmConnectorType.GameSvr);  /**< 内网域名到平台名和区服名转换 */
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_ADD_NANMAN_ARMMERIT, OnRecvNotifyAddNanManFeatsResponse, eYlmConnectorType.GameSvr);    //南蛮任务战功消息
 
             NPCDialog.UnregisterTalkActionCallback(eTalkEventType.GetSpaInfo);
             NPCDialog.UnregisterTalkActionCallback(eTalkEventType.LeaveSpa);
@@ -749,7 +749,7 @@ namespace CyteTia
             {
                 // Leaving the spa is sent straight to the server without going through the
                 // HotSprings activity.
-                CSPKG cspkg = ProtocolUtility.BuildCSMsg(6713);
+                CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_LEAVE_SPA);
                 Singleton<NetworkSys>.Instance.SendCSMsg(ref cspkg);
                 NPCDialog npcDialog = NPCDialog.GetNpcDialog();
                 if (npcDialog != null) npcDialog.CloseDlg();

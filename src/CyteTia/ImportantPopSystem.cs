@@ -41,9 +41,9 @@ namespace CyteTia
             // Table rows arrive asynchronously, so GetTipsRecord finds nothing until
             // LoadedTableDataFinished has run.
             BinFileLoader.LoadBinFileData<ResFullscreenTip>("BinFile/FullScreenTips/c_FullscreenTip.bytes", LoadedTableDataFinished);
-            // Message 8111 carries a valuable item from the server; UnInitialize must unregister
+            // Message CS_STATUARY_RES_NOTIFY_WISH_IMPORTANT_ITEM carries a valuable item from the server; UnInitialize must unregister
             // the same handler and connector type.
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8111u, OnAddStaturyItem, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_STATUARY_RES_NOTIFY_WISH_IMPORTANT_ITEM, OnAddStaturyItem, eYlmConnectorType.GameSvr);
             m_eServiceState = CyteTia.Framework.eServiceState.Initialized;
         }
 
@@ -52,7 +52,7 @@ namespace CyteTia
             // Clearing the shown-level record lets every notice type fire again after a restart.
             m_lstTodayTipsLevel.Clear();
             m_lstFsTableRecords.Clear();
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8111u, OnAddStaturyItem, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_STATUARY_RES_NOTIFY_WISH_IMPORTANT_ITEM, OnAddStaturyItem, eYlmConnectorType.GameSvr);
             m_eServiceState = CyteTia.Framework.eServiceState.Shutdown;
         }
 

@@ -85,29 +85,29 @@ namespace CyteTia
             if (Networksys != null)
             {
                 //获取结义信息
-                Networksys.RegisterMsgHandler(13202u, OnGetJieYiInfo, eYlmConnectorType.GameSvr);
+                Networksys.RegisterMsgHandler((uint)EnmCmdID.CS_RES_JIEYI_INFO, OnGetJieYiInfo, eYlmConnectorType.GameSvr);
                 // 成功接受结义任务
-                Networksys.RegisterMsgHandler(13235u, OnJieYiTaskAcceptSucc, eYlmConnectorType.GameSvr);
+                Networksys.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_ACCEPT_JIEYI_TASK, OnJieYiTaskAcceptSucc, eYlmConnectorType.GameSvr);
                 // 创建结义检查
-                Networksys.RegisterMsgHandler(13207u, OnGetJieYiCheck, eYlmConnectorType.GameSvr);
+                Networksys.RegisterMsgHandler((uint)EnmCmdID.CS_RES_CHECK_COMMIT_JIEYI, OnGetJieYiCheck, eYlmConnectorType.GameSvr);
                 // 添加结义兄弟检查
-                Networksys.RegisterMsgHandler(13233u, OnGetJieYiAddBrotherCheck, eYlmConnectorType.GameSvr);
+                Networksys.RegisterMsgHandler((uint)EnmCmdID.CS_RES_CHECK_ADD_JIEYI_MEMBER, OnGetJieYiAddBrotherCheck, eYlmConnectorType.GameSvr);
                 // 结义成功
-                Networksys.RegisterMsgHandler(13208u, OnJieYiSucc, eYlmConnectorType.GameSvr);
+                Networksys.RegisterMsgHandler((uint)EnmCmdID.CS_RES_COMMIT_JIEYI_TASK_SUCC, OnJieYiSucc, eYlmConnectorType.GameSvr);
                 //添加队员
-                Networksys.RegisterMsgHandler(13211u, OnAddJieYiBrother, eYlmConnectorType.GameSvr);
+                Networksys.RegisterMsgHandler((uint)EnmCmdID.CS_RES_ADD_JIEYI_MEMBER, OnAddJieYiBrother, eYlmConnectorType.GameSvr);
                 //更换结义称谓
-                Networksys.RegisterMsgHandler(13215u, OnChangeJieYiMemeNick, eYlmConnectorType.GameSvr);
+                Networksys.RegisterMsgHandler((uint)EnmCmdID.CS_RES_CHG_JIEYI_NICK_NAME, OnChangeJieYiMemeNick, eYlmConnectorType.GameSvr);
                 //修改结义宣言
-                Networksys.RegisterMsgHandler(13218u, OnChangeJieYiNotice, eYlmConnectorType.GameSvr);
+                Networksys.RegisterMsgHandler((uint)EnmCmdID.CS_RES_SET_JIEYI_ANNOUNCEMENT, OnChangeJieYiNotice, eYlmConnectorType.GameSvr);
                 //任命职位
-                Networksys.RegisterMsgHandler(13224u, OnAppointJieYiPos, eYlmConnectorType.GameSvr);
+                Networksys.RegisterMsgHandler((uint)EnmCmdID.CS_RES_APPOINT_JIEYI_POS, OnAppointJieYiPos, eYlmConnectorType.GameSvr);
                 //罢免职位
-                Networksys.RegisterMsgHandler(13227u, OnDeposeJieYiPos, eYlmConnectorType.GameSvr);
+                Networksys.RegisterMsgHandler((uint)EnmCmdID.CS_RES_DEPOSE_JIEYI_POS, OnDeposeJieYiPos, eYlmConnectorType.GameSvr);
                 //结拜大哥易主
-                Networksys.RegisterMsgHandler(13230u, OnJieYiTransMaster, eYlmConnectorType.GameSvr);
+                Networksys.RegisterMsgHandler((uint)EnmCmdID.CS_RES_TRANS_JIEYI_MASTER, OnJieYiTransMaster, eYlmConnectorType.GameSvr);
                 //踢出结义队伍
-                Networksys.RegisterMsgHandler(13221u, OnDeleteJieYiMember, eYlmConnectorType.GameSvr);
+                Networksys.RegisterMsgHandler((uint)EnmCmdID.CS_RES_DEL_JIEYI_MEMBER, OnDeleteJieYiMember, eYlmConnectorType.GameSvr);
             }
 
             ITaskSystem tasksys = GameKernel.Get(EServiceType.TaskSystem) as ITaskSystem;
@@ -133,29 +133,29 @@ namespace CyteTia
             if (Networksys != null)
             {
                 //获取结义信息
-                Networksys.UnRegisterMsgHandler(13202u, OnGetJieYiInfo, eYlmConnectorType.GameSvr);
+                Networksys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_JIEYI_INFO, OnGetJieYiInfo, eYlmConnectorType.GameSvr);
                 // 成功接受结义任务
-                Networksys.UnRegisterMsgHandler(13235u, OnJieYiTaskAcceptSucc, eYlmConnectorType.GameSvr);
+                Networksys.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_ACCEPT_JIEYI_TASK, OnJieYiTaskAcceptSucc, eYlmConnectorType.GameSvr);
                 // 创建结义检查
-                Networksys.UnRegisterMsgHandler(13207u, OnGetJieYiCheck, eYlmConnectorType.GameSvr);
+                Networksys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_CHECK_COMMIT_JIEYI, OnGetJieYiCheck, eYlmConnectorType.GameSvr);
                 // 添加结义兄弟检查
-                Networksys.UnRegisterMsgHandler(13233u, OnGetJieYiAddBrotherCheck, eYlmConnectorType.GameSvr);
+                Networksys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_CHECK_ADD_JIEYI_MEMBER, OnGetJieYiAddBrotherCheck, eYlmConnectorType.GameSvr);
                 // 结义成功
-                Networksys.UnRegisterMsgHandler(13208u, OnJieYiSucc, eYlmConnectorType.GameSvr);
+                Networksys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_COMMIT_JIEYI_TASK_SUCC, OnJieYiSucc, eYlmConnectorType.GameSvr);
                 //添加队员
-                Networksys.UnRegisterMsgHandler(13211u, OnAddJieYiBrother, eYlmConnectorType.GameSvr);
+                Networksys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_ADD_JIEYI_MEMBER, OnAddJieYiBrother, eYlmConnectorType.GameSvr);
                 //更换结义称谓
-                Networksys.UnRegisterMsgHandler(13215u, OnChangeJieYiMemeNick, eYlmConnectorType.GameSvr);
+                Networksys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_CHG_JIEYI_NICK_NAME, OnChangeJieYiMemeNick, eYlmConnectorType.GameSvr);
                 //修改结义宣言
-                Networksys.UnRegisterMsgHandler(13218u, OnChangeJieYiNotice, eYlmConnectorType.GameSvr);
+                Networksys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_SET_JIEYI_ANNOUNCEMENT, OnChangeJieYiNotice, eYlmConnectorType.GameSvr);
                 //任命职位
-                Networksys.UnRegisterMsgHandler(13224u, OnAppointJieYiPos, eYlmConnectorType.GameSvr);
+                Networksys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_APPOINT_JIEYI_POS, OnAppointJieYiPos, eYlmConnectorType.GameSvr);
                 //罢免职位
-                Networksys.UnRegisterMsgHandler(13227u, OnDeposeJieYiPos, eYlmConnectorType.GameSvr);
+                Networksys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_DEPOSE_JIEYI_POS, OnDeposeJieYiPos, eYlmConnectorType.GameSvr);
                 //结拜大哥易主
-                Networksys.UnRegisterMsgHandler(13230u, OnJieYiTransMaster, eYlmConnectorType.GameSvr);
+                Networksys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_TRANS_JIEYI_MASTER, OnJieYiTransMaster, eYlmConnectorType.GameSvr);
                 //踢出结义队伍
-                Networksys.UnRegisterMsgHandler(13221u, OnDeleteJieYiMember, eYlmConnectorType.GameSvr);
+                Networksys.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_DEL_JIEYI_MEMBER, OnDeleteJieYiMember, eYlmConnectorType.GameSvr);
             }
 
             ITaskSystem tasksys = GameKernel.Get(EServiceType.TaskSystem) as ITaskSystem;
@@ -752,7 +752,7 @@ namespace CyteTia
         /// </summary>
         public void OnReqGetJieYiInfo()
         {
-            CSPKG msgBody = ProtocolUtility.BuildCSMsg(13201u, 0u);
+            CSPKG msgBody = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_JIEYI_INFO, 0u);
             NetworkSys Networksys = GameKernel.Get<INetworkSys>(EServiceType.NetworkSys) as NetworkSys;
             if (Networksys != null)
             {
@@ -764,7 +764,7 @@ namespace CyteTia
         //结义检查-------------------------
         void OnReqJieYiCheck()
         {
-            CSPKG msgBody = ProtocolUtility.BuildCSMsg(13206u, 0u);
+            CSPKG msgBody = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_CHECK_COMMIT_JIEYI, 0u);
             NetworkSys Networksys = GameKernel.Get<INetworkSys>(EServiceType.NetworkSys) as NetworkSys;
             if (Networksys != null)
             {
@@ -775,7 +775,7 @@ namespace CyteTia
         //结义兄弟检查--------------
         void OnReqJieYiAddBrotherCheck()
         {
-            CSPKG msgBody = ProtocolUtility.BuildCSMsg(13232u, 0u);
+            CSPKG msgBody = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_CHECK_ADD_JIEYI_MEMBER, 0u);
             NetworkSys Networksys = GameKernel.Get<INetworkSys>(EServiceType.NetworkSys) as NetworkSys;
             if (Networksys != null)
             {
@@ -786,7 +786,7 @@ namespace CyteTia
         //请求接受自动任务
         void OnReqJieYiTask()
         {
-            CSPKG msgBody = ProtocolUtility.BuildCSMsg(13203u, 0u);
+            CSPKG msgBody = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_ACCEPT_JIEYI_TASK, 0u);
             NetworkSys Networksys = GameKernel.Get<INetworkSys>(EServiceType.NetworkSys) as NetworkSys;
             if (Networksys != null)
             {
@@ -1242,7 +1242,7 @@ namespace CyteTia
             NetworkSys Networksys = GameKernel.Get<INetworkSys>(EServiceType.NetworkSys) as NetworkSys;
             if (Networksys != null)
             {
-                CSPKG msgBody = ProtocolUtility.BuildCSMsg(13214u, 0u);
+                CSPKG msgBody = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_CHG_JIEYI_NICK_NAME, 0u);
                 StringUtility.StringToUTF8Bytes(strNewNickName, ref msgBody.stBody.stCSReqChgJieYiNickName.szNewNickName);
                 msgBody.stBody.stCSReqChgJieYiNickName.ullTargetRoleID = uid;
                 Networksys.SendCSMsg(ref msgBody,
@@ -1263,7 +1263,7 @@ namespace CyteTia
             NetworkSys Networksys = GameKernel.Get<INetworkSys>(EServiceType.NetworkSys) as NetworkSys;
             if (Networksys != null)
             {
-                CSPKG msgBody = ProtocolUtility.BuildCSMsg(13217u, 0u);
+                CSPKG msgBody = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_SET_JIEYI_ANNOUNCEMENT, 0u);
                 StringUtility.StringToUTF8Bytes(strNotice, ref msgBody.stBody.stCSReqSetJieYiAnnouncement.szAnnouncement);
                 StringUtility.StringToUTF8Bytes(strContact, ref msgBody.stBody.stCSReqSetJieYiAnnouncement.szContactWay);
                 Networksys.SendCSMsg(ref msgBody,
@@ -1288,7 +1288,7 @@ namespace CyteTia
                 NetworkSys Networksys = GameKernel.Get<INetworkSys>(EServiceType.NetworkSys) as NetworkSys;
                 if (Networksys != null)
                 {
-                    CSPKG msgBody = ProtocolUtility.BuildCSMsg(13223u, 0u);
+                    CSPKG msgBody = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_APPOINT_JIEYI_POS, 0u);
                     msgBody.stBody.stCSReqAppointJieYiPos.ullTargetRoleID = uid;
                     msgBody.stBody.stCSReqAppointJieYiPos.bOfficialPos = (byte)CSJieYiOfficialPos.CS_JIEYI_POS_SECOND;
                     Networksys.SendCSMsg(ref msgBody,
@@ -1310,7 +1310,7 @@ namespace CyteTia
                 NetworkSys Networksys = GameKernel.Get<INetworkSys>(EServiceType.NetworkSys) as NetworkSys;
                 if (Networksys != null)
                 {
-                    CSPKG msgBody = ProtocolUtility.BuildCSMsg(13226u, 0u);
+                    CSPKG msgBody = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_DEPOSE_JIEYI_POS, 0u);
                     msgBody.stBody.stCSReqDeposeJieYiPos.ullTargetRoleID = uid;
                     msgBody.stBody.stCSReqDeposeJieYiPos.bOfficialPos = (byte)CSJieYiOfficialPos.CS_JIEYI_POS_SECOND;
                     Networksys.SendCSMsg(ref msgBody,
@@ -1332,7 +1332,7 @@ namespace CyteTia
                 NetworkSys Networksys = GameKernel.Get<INetworkSys>(EServiceType.NetworkSys) as NetworkSys;
                 if (Networksys != null)
                 {
-                    CSPKG msgBody = ProtocolUtility.BuildCSMsg(13229u, 0u);
+                    CSPKG msgBody = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_TRANS_JIEYI_MASTER, 0u);
                     msgBody.stBody.stCSReqTransJieYiMaster.ullTargetRoleID = uid;
                     Networksys.SendCSMsg(ref msgBody,
                         eYlmConnectorType.GameSvr, false, bImportMsg: false);
@@ -1385,7 +1385,7 @@ namespace CyteTia
             NetworkSys Networksys = GameKernel.Get<INetworkSys>(EServiceType.NetworkSys) as NetworkSys;
             if (Networksys != null)
             {
-                CSPKG msgBody = ProtocolUtility.BuildCSMsg(13220u, 0u);
+                CSPKG msgBody = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_DEL_JIEYI_MEMBER, 0u);
                 msgBody.stBody.stCSReqDelJieYiMember.ullTargetRoleID = uid;
                 Networksys.SendCSMsg(ref msgBody,
                     eYlmConnectorType.GameSvr, false, bImportMsg: false);

@@ -130,21 +130,21 @@ namespace CyteTia
         //打开详情界面
         public void ReqOpenBonus(UInt64 id)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(9406u, 0u);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_OPEN_BONUS, 0u);
             msg.stBody.stCSReqOpenBonus.ullBonusGID = id;
             NetworkSys.Instance.SendCSMsg(ref msg);
         }
 
         //查看详情
         public void ReqViewBonus(UInt64 id) {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(9408u, 0u);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_GET_BONUS_INFO, 0u);
             msg.stBody.stCSReqGetBonusInfo.ullBonusGID = id;
             NetworkSys.Instance.SendCSMsg(ref msg);
         }
 
         //请求与{0}的对话
         public void ReqMyselfBonus(UInt64 id) {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(9410u, 0u);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_GET_MY_BONUS_INFO, 0u);
             msg.stBody.stCSReqGetMyBonusInfo.ullBonusGID = id;
             NetworkSys.Instance.SendCSMsg(ref msg);
         }
@@ -152,14 +152,14 @@ namespace CyteTia
         //再发一个
         public void ReqSendAgain(UInt64 id)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(9412u, 0u);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_SEND_BONUS_AGAIN, 0u);
             msg.stBody.stCSReqSendBonusAgain.ullBonusGID = id;
             NetworkSys.Instance.SendCSMsg(ref msg);
         }
 
         //请求发红包
         public void ReqSendLuckyMoney(net.CSReqSendBonus sendBonus) {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(9401u, 0u);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_SEND_BONUS, 0u);
             msg.stBody.stCSReqSendBonus = sendBonus;
             NetworkSys.Instance.SendCSMsg(ref msg);
         }
@@ -169,7 +169,7 @@ namespace CyteTia
         //请求红包列表
         public void ReqGetLuckyMoney(net.EnmBonusStat stat, int no)
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(9404u, 0u);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_GET_BONUS_LIST, 0u);
             msg.stBody.stCSReqGetBonusList.bBonusStat = (byte)stat;
             msg.stBody.stCSReqGetBonusList.bPageNO = (byte)no;
             NetworkSys.Instance.SendCSMsg(ref msg);
@@ -177,7 +177,7 @@ namespace CyteTia
 
         //请求红包按钮显示状态
         public void ReqLuckyMoneyButtonStates() {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(9421u, 0u);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_BONUS_ICON_SHOW_INFO, 0u);
             NetworkSys.Instance.SendCSMsg(ref msg);
         }
 
@@ -198,25 +198,25 @@ namespace CyteTia
         private void _RegisterMsgHandlers()
         {
             //领取红包列表
-            NetworkSys.Instance.RegisterMsgHandler(9405u, _OnResponseGetBonusList);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RSP_GET_BONUS_LIST, _OnResponseGetBonusList);
             //通知收到新红包
-            NetworkSys.Instance.RegisterMsgHandler(9403u, _OnResponseNotifyNewBonus);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_NEW_BONUS, _OnResponseNotifyNewBonus);
             //红包详情
-            NetworkSys.Instance.RegisterMsgHandler(9407u, _OnResponseOpenBonus);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RSP_OPEN_BONUS, _OnResponseOpenBonus);
             //查看别人红包详情
-            NetworkSys.Instance.RegisterMsgHandler(9409u, _OnResponseViewBonus);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RSP_GET_BONUS_INFO, _OnResponseViewBonus);
             //我的红包列表
-            NetworkSys.Instance.RegisterMsgHandler(9411u, _OnResponseMyselfBonus);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RSP_GET_MY_BONUS_INFO, _OnResponseMyselfBonus);
             //红包配置
-            NetworkSys.Instance.RegisterMsgHandler(9419u, _OnResponseBonusConf);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_BONUS_CONF, _OnResponseBonusConf);
             //红包数量
-            NetworkSys.Instance.RegisterMsgHandler(9420u, _OnResponseMyBonusNum);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_MY_BONUS_NUM, _OnResponseMyBonusNum);
             //显示特效
-            NetworkSys.Instance.RegisterMsgHandler(2910u, _OnResponseNotifyEffect);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_SCREEN_EFFECT, _OnResponseNotifyEffect);
             //发送红包
-            NetworkSys.Instance.RegisterMsgHandler(9402u, _OnResponseSendBonus);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RSP_SEND_BONUS, _OnResponseSendBonus);
             //请求红包按钮
-            NetworkSys.Instance.RegisterMsgHandler(9422u, _OnResponseBonusIconInfo);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RSP_BONUS_ICON_SHOW_INFO, _OnResponseBonusIconInfo);
 
             // Handler registration needs a hero at Initialize time, because GetHero() is
             // dereferenced directly. The hero must still exist at UnInitialize, or the unregister
@@ -226,25 +226,25 @@ namespace CyteTia
         private void _UnRegisterMsgHandlers()
         {
             //领取红包列表
-            NetworkSys.Instance.UnRegisterMsgHandler(9405u, _OnResponseGetBonusList);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RSP_GET_BONUS_LIST, _OnResponseGetBonusList);
             //通知收到新红包
-            NetworkSys.Instance.UnRegisterMsgHandler(9403u, _OnResponseNotifyNewBonus);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_NEW_BONUS, _OnResponseNotifyNewBonus);
             //红包详情
-            NetworkSys.Instance.UnRegisterMsgHandler(9407u, _OnResponseOpenBonus);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RSP_OPEN_BONUS, _OnResponseOpenBonus);
             //查看别人红包详情
-            NetworkSys.Instance.UnRegisterMsgHandler(9409u, _OnResponseViewBonus);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RSP_GET_BONUS_INFO, _OnResponseViewBonus);
             //我的红包列表
-            NetworkSys.Instance.UnRegisterMsgHandler(9411u, _OnResponseMyselfBonus);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RSP_GET_MY_BONUS_INFO, _OnResponseMyselfBonus);
             //红包配置
-            NetworkSys.Instance.UnRegisterMsgHandler(9419u, _OnResponseBonusConf);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_BONUS_CONF, _OnResponseBonusConf);
             //红包数量
-            NetworkSys.Instance.UnRegisterMsgHandler(9420u, _OnResponseMyBonusNum);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_MY_BONUS_NUM, _OnResponseMyBonusNum);
             //显示特效
-            NetworkSys.Instance.UnRegisterMsgHandler(2910u, _OnResponseNotifyEffect);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_SCREEN_EFFECT, _OnResponseNotifyEffect);
             //发送红包
-            NetworkSys.Instance.UnRegisterMsgHandler(9402u, _OnResponseSendBonus);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RSP_SEND_BONUS, _OnResponseSendBonus);
             //请求红包按钮
-            NetworkSys.Instance.UnRegisterMsgHandler(9422u, _OnResponseBonusIconInfo);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RSP_BONUS_ICON_SHOW_INFO, _OnResponseBonusIconInfo);
 
             m_ActorManager.GetHero().Attribute.OnModifyShortAttributeEvent.UnregisterHandler(_OnBonusNumChange);
         }

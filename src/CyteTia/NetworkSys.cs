@@ -421,7 +421,7 @@ namespace CyteTia
             {
                 chatSys.OnReqChatSvrLogout();
             }
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg(1019, 0);              // MSG_LOGOUT
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_ROLE_LOGOUT, 0);              // MSG_LOGOUT
             // SendInstantly is used so the logout goes straight through connector.Send instead of
             // through SendCSMsg.
             SendInstantly(ref pkg, eYlmConnectorType.GameSvr);

@@ -317,7 +317,7 @@ namespace CyteTia
             // Requests to move the NPC are limited to one every 10 seconds.
             if (Time.time - m_LastChangePosTime < CHANGEPOS_INTERVAL) return;
 
-            CSPKG msg = ProtocolUtility.BuildCSMsg(1212u, 0u);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_CHANGE_NPC_POS, 0u);
             msg.stBody.stCSReqChangeNpcPos.ullNpcGid = m_OwnerActor.Attribute.GetUlongAttribute(504);
             // Coordinates are sent as integers in hundredths: x 12.345 becomes 1235.
             msg.stBody.stCSReqChangeNpcPos.nPosition.x = Mathf.RoundToInt(m_TargetActor.position.x * 100);

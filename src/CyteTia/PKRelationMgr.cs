@@ -583,7 +583,7 @@ namespace CyteTia
         /// </summary>
         public void SendReqSwitchPKMode(net.ENMPKModel pkMode)
         {
-            net.CSPKG pkg = ProtocolUtility.BuildCSMsg(2350, 0);
+            net.CSPKG pkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_SWITCH_PK_MODEL, 0);
             pkg.stBody.stReqSwitchPKModel.bPKModel = (byte)pkMode;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref pkg);
         }

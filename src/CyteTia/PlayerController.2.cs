@@ -924,7 +924,7 @@ namespace CyteTia
                 }
             }
 
-            CSPKG movemsg = ProtocolUtility.BuildCSMsg(1201u, 0);
+            CSPKG movemsg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_MOVE_HERO, 0);
 
             // Corner 0 is the hero's current position, so path length is Count - 1, capped at 8.
             int num = m_MeshPath.Count - 1;
@@ -966,7 +966,7 @@ namespace CyteTia
         /// </summary>
         public void SendRestPaths()
         {
-            CSPKG movemsg = ProtocolUtility.BuildCSMsg(1201u, 0);
+            CSPKG movemsg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_MOVE_HERO, 0);
 
             int n = m_restMoveList.Count;
             int num = n <= 8 ? n : 8;
@@ -1043,7 +1043,7 @@ namespace CyteTia
             }
             if (bSendMoveReq)
             {
-                CSPKG movemsg = ProtocolUtility.BuildCSMsg(1201u, (byte)0);
+                CSPKG movemsg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_MOVE_HERO, (byte)0);
                 Point2D point = new Point2D();
 
                 point = Scene.Get2DPosForServer(gameObject.transform.position);

@@ -57,12 +57,12 @@ namespace CyteTia
         }
         public void RequestGetRankDesc()
         {
-            net.CSPKG request = ProtocolUtility.BuildCSMsg(5705u, 0u);
+            net.CSPKG request = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_RANK_DESC, 0u);
             CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref request, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
         public void RequestGetRankData(uint uRankingType, byte byRankingScope, ushort uStartIndex, ushort uRequestNumber)
         {
-            net.CSPKG request = ProtocolUtility.BuildCSMsg(5707u, 0u);
+            net.CSPKG request = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GET_RANK_DATA, 0u);
             request.stBody.stCSReqGetRankData.dwRankType = uRankingType;
             request.stBody.stCSReqGetRankData.bRankScope = byRankingScope;
             request.stBody.stCSReqGetRankData.nStartIdx = uStartIndex;
@@ -99,13 +99,13 @@ namespace CyteTia
         }
         private void _RegisterMsgHandlers()
         {
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(5706u, new MsgProcessCallback(_OnResponseGetRankDesc), eYlmConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(5708u, new MsgProcessCallback(_OnResponseGetRankData), eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_RANK_DESC, new MsgProcessCallback(_OnResponseGetRankDesc), eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_RANK_DATA, new MsgProcessCallback(_OnResponseGetRankData), eYlmConnectorType.GameSvr);
         }
         private void _UnRegisterMsgHandlers()
         {
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(5706u, new MsgProcessCallback(_OnResponseGetRankDesc), eYlmConnectorType.GameSvr);
-            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(5708u, new MsgProcessCallback(_OnResponseGetRankData), eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_RANK_DESC, new MsgProcessCallback(_OnResponseGetRankDesc), eYlmConnectorType.GameSvr);
+            CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_GET_RANK_DATA, new MsgProcessCallback(_OnResponseGetRankData), eYlmConnectorType.GameSvr);
         }
         private void _OnResponseGetRankDesc(CSMsgResult result, net.CSPKG msg)
         {

@@ -3,6 +3,7 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using CyteTia.Framework;
+using net;
 
 namespace CyteTia
 {
@@ -117,25 +118,25 @@ namespace CyteTia
 		{
 			m_eServiceState = CyteTia.Framework.eServiceState.Shutdown;
 			NetworkSys net = NetworkSys.Instance;
-            net.UnRegisterMsgHandler(6001u, _OnRecvSyncRideInfo, eYlmConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6031u, _OnRecvSyncRideLevelUPInfo, eYlmConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6011u, _OnRecvSyncRideAttr, eYlmConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6013u, _OnRecvSyncRideRefineAttr, eYlmConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6016u, _OnRecvRefineSave, eYlmConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6010u, _OnRecvFreeRide, eYlmConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6008u, _OnRecvRename, eYlmConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6028u, _OnRecvSellRide, eYlmConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6018u, _OnRecvLearnSkill, eYlmConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6003u, _OnRecvSetMajorRide, eYlmConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6005u, _OnRecvChangeRideState, eYlmConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6020u, _OnRecvBreedHorse, eYlmConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6037u, _OnRecvBreedWithFriend, eYlmConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6022u, _OnRecvGetBornHorse, eYlmConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6024u, _OnRecvRefineInherit, eYlmConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6026u, _OnRecvSkillInherit, eYlmConnectorType.GameSvr);
-            net.UnRegisterMsgHandler(6030u, _OnRecvRideGlobalInfo, eYlmConnectorType.GameSvr);
-			net.UnRegisterMsgHandler(6032u, _OnRecvTotalBreedTime, eYlmConnectorType.GameSvr);
-			net.UnRegisterMsgHandler(6051u, _OnResXiLian, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler((uint)EnmCmdID.CS_SYNC_RIDE_INFO, _OnRecvSyncRideInfo, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_RIDE_LEVEL_UP, _OnRecvSyncRideLevelUPInfo, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler((uint)EnmCmdID.CS_UPDATE_RIDE_ATTR, _OnRecvSyncRideAttr, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_REFINE_INFO, _OnRecvSyncRideRefineAttr, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_SAVE_REFINE_RESULT, _OnRecvRefineSave, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_FREE_RIDE, _OnRecvFreeRide, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_CHANGE_RIDE_NAME, _OnRecvRename, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_TRANSFER_INTO_MEDAL, _OnRecvSellRide, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_LEARN_SKILL, _OnRecvLearnSkill, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_SET_MAJOR_RIDE, _OnRecvSetMajorRide, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_CHANGE_RIDE_STATE, _OnRecvChangeRideState, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_BREED_HORSE, _OnRecvBreedHorse, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler((uint)EnmCmdID.CS_INIT_BREED, _OnRecvBreedWithFriend, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_GET_BORN_HORSE, _OnRecvGetBornHorse, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_REFINE_INHERIT, _OnRecvRefineInherit, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_SKILL_INHERIT, _OnRecvSkillInherit, eYlmConnectorType.GameSvr);
+            net.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_RIDE_GLOBAL_INFO, _OnRecvRideGlobalInfo, eYlmConnectorType.GameSvr);
+			net.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_TOTAL_BREED_TIME, _OnRecvTotalBreedTime, eYlmConnectorType.GameSvr);
+			net.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_XILIAN_RIDE, _OnResXiLian, eYlmConnectorType.GameSvr);
 			NPCDialog.UnregisterTalkActionCallback(eTalkEventType.HorseBreed);
             IActorManager actorMgr = (IActorManager)GameKernel.Get(EServiceType.ActorManager);
 			if (actorMgr != null)
@@ -437,7 +438,7 @@ namespace CyteTia
 
 		public void RequestFreeRide(ulong rideGID)
 		{
-			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg(6009u, 0u);
+			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_FREE_RIDE, 0u);
 			net.CSReqFreeRide req = cspkg.stBody.stCSReqFreeRide;
 			req.ullRideGID = rideGID;
 			NetworkSys.Instance.SendCSMsg(ref cspkg);
@@ -445,7 +446,7 @@ namespace CyteTia
 
 		public void RequestSellRide(ulong rideGID)
 		{
-			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg(6027u, 0u);
+			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_TRANSFER_INTO_MEDAL, 0u);
 			net.CSReqTransferIntoMedal req = cspkg.stBody.stCSReqTransferIntoMedal;
 			req.ullRideGID = rideGID;
 			NetworkSys.Instance.SendCSMsg(ref cspkg);
@@ -453,7 +454,7 @@ namespace CyteTia
 
 		public void RequestReName(ulong rideGID, string strName)
 		{
-			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg(6007u, 0u);
+			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_CHANGE_RIDE_NAME, 0u);
 			net.CSReqChangeRideName req = cspkg.stBody.stCSReqChangeRideName;
 			req.ullRideGID = rideGID;
 			req.szRideName = StringUtility.StringToUTF8Bytes(strName);
@@ -462,7 +463,7 @@ namespace CyteTia
 
 		public void RequestLearnSkill(ulong rideGID, uint skillid)
 		{
-			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg(6017u, 0u);
+			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_LEARN_SKILL, 0u);
 			net.CSReqLearnSkill req = cspkg.stBody.stCSReqLearnSkill;
 			req.ullRideGID = rideGID;
 			req.iSkillID = skillid;
@@ -483,7 +484,7 @@ namespace CyteTia
 				this.RequestChangeRideState(ERideState.Unmounted, false);
 			}
 
-			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg(6002u, 0u);
+			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_SET_MAJOR_RIDE, 0u);
 			net.CSReqSetMajorRide req = cspkg.stBody.stCSReqSetMajorRide;
 			req.ullRideGID = rideGID;
 			NetworkSys.Instance.SendCSMsg(ref cspkg);
@@ -539,7 +540,7 @@ namespace CyteTia
 			MountEvent cmd = new MountEvent();
 			if (actorEventComp.TrySetCmd(cmd))
 			{
-				net.CSPKG cspkg = ProtocolUtility.BuildCSMsg(6004u, 0u);
+				net.CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_CHANGE_RIDE_STATE, 0u);
 				net.CSReqChangeRideState req = cspkg.stBody.stCSReqChangeRideState;
 				req.bState = (byte)rideState;
 				NetworkSys.Instance.SendCSMsg(ref cspkg);
@@ -582,7 +583,7 @@ namespace CyteTia
 
 		public void ReqBreedHorse(ulong rideGID, uint iUseItem)
 		{
-			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg(6019u, 0u);
+			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_BREED_HORSE, 0u);
 			net.CSReqBreedHorse req = cspkg.stBody.stCSReqBreedHorse;
 			req.ullRideGID = rideGID;
 			req.iUseItem = iUseItem;
@@ -591,7 +592,7 @@ namespace CyteTia
 
 		public void ReqBreedHorseWithFriend(ulong targetGID)
 		{
-			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg(6035u, 0u);
+			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_BREED, 0u);
 			net.CSReqBreed req = cspkg.stBody.stCSReqBreed;
 			req.ullRoleID = targetGID;
 			NetworkSys.Instance.SendCSMsg(ref cspkg);
@@ -599,7 +600,7 @@ namespace CyteTia
 
 		public void ReqBornHorse(ulong rideGID)
 		{
-			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg(6021u, 0u);
+			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_GET_BORN_HORSE, 0u);
 			net.CSReqGetBornHorse req = cspkg.stBody.stCSReqGetBornHorse;
 			req.ullRideGID = rideGID;
 			NetworkSys.Instance.SendCSMsg(ref cspkg);
@@ -607,7 +608,7 @@ namespace CyteTia
 
 		public void ReqRefineInherit(ulong rideGID, ulong destGID)
 		{
-			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg(6023u, 0u);
+			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_REFINE_INHERIT, 0u);
 			net.CSReqRefineInherit req = cspkg.stBody.stCSReqRefineInherit;
 			req.ullSrcRideGID = rideGID;
 			req.ullDstRideGID = destGID;
@@ -620,7 +621,7 @@ namespace CyteTia
 		/// </summary>
 		public void ReqSkillInherit(ulong rideGID, ulong destGID, List<byte> lockSkill)
 		{
-			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg(6025u, 0u);
+			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_SKILL_INHERIT, 0u);
 			net.CSReqSkillInherit req = cspkg.stBody.stCSReqSkillInherit;
 			req.ullSrcRideGID = rideGID;
 			req.ullDstRideGID = destGID;
@@ -634,7 +635,7 @@ namespace CyteTia
 
 		public void ReqRideGlobalInfo()
 		{
-			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg(6029u, 0u);
+			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_RIDE_GLOBAL_INFO, 0u);
 			NetworkSys.Instance.SendCSMsg(ref cspkg);
 		}
 
@@ -951,25 +952,25 @@ namespace CyteTia
 			}
 
 			NetworkSys net = NetworkSys.Instance;
-            net.RegisterMsgHandler(6001u, _OnRecvSyncRideInfo, eYlmConnectorType.GameSvr);
-            net.RegisterMsgHandler(6031u, _OnRecvSyncRideLevelUPInfo, eYlmConnectorType.GameSvr);
-            net.RegisterMsgHandler(6011u, _OnRecvSyncRideAttr, eYlmConnectorType.GameSvr);
-            net.RegisterMsgHandler(6013u, _OnRecvSyncRideRefineAttr, eYlmConnectorType.GameSvr);
-            net.RegisterMsgHandler(6016u, _OnRecvRefineSave, eYlmConnectorType.GameSvr);
-            net.RegisterMsgHandler(6010u, _OnRecvFreeRide, eYlmConnectorType.GameSvr);
-            net.RegisterMsgHandler(6008u, _OnRecvRename, eYlmConnectorType.GameSvr);
-            net.RegisterMsgHandler(6028u, _OnRecvSellRide, eYlmConnectorType.GameSvr);
-            net.RegisterMsgHandler(6018u, _OnRecvLearnSkill, eYlmConnectorType.GameSvr);
-            net.RegisterMsgHandler(6003u, _OnRecvSetMajorRide, eYlmConnectorType.GameSvr);
-            net.RegisterMsgHandler(6005u, _OnRecvChangeRideState, eYlmConnectorType.GameSvr);
-            net.RegisterMsgHandler(6020u, _OnRecvBreedHorse, eYlmConnectorType.GameSvr);
-            net.RegisterMsgHandler(6037u, _OnRecvBreedWithFriend, eYlmConnectorType.GameSvr);
-            net.RegisterMsgHandler(6022u, _OnRecvGetBornHorse, eYlmConnectorType.GameSvr);
-            net.RegisterMsgHandler(6024u, _OnRecvRefineInherit, eYlmConnectorType.GameSvr);
-            net.RegisterMsgHandler(6026u, _OnRecvSkillInherit, eYlmConnectorType.GameSvr);
-            net.RegisterMsgHandler(6030u, _OnRecvRideGlobalInfo, eYlmConnectorType.GameSvr);
-			net.RegisterMsgHandler(6032u, _OnRecvTotalBreedTime, eYlmConnectorType.GameSvr);
-			net.RegisterMsgHandler(6051u, _OnResXiLian, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler((uint)EnmCmdID.CS_SYNC_RIDE_INFO, _OnRecvSyncRideInfo, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_RIDE_LEVEL_UP, _OnRecvSyncRideLevelUPInfo, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler((uint)EnmCmdID.CS_UPDATE_RIDE_ATTR, _OnRecvSyncRideAttr, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler((uint)EnmCmdID.CS_RES_REFINE_INFO, _OnRecvSyncRideRefineAttr, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler((uint)EnmCmdID.CS_RES_SAVE_REFINE_RESULT, _OnRecvRefineSave, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler((uint)EnmCmdID.CS_RES_FREE_RIDE, _OnRecvFreeRide, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler((uint)EnmCmdID.CS_RES_CHANGE_RIDE_NAME, _OnRecvRename, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler((uint)EnmCmdID.CS_RES_TRANSFER_INTO_MEDAL, _OnRecvSellRide, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler((uint)EnmCmdID.CS_RES_LEARN_SKILL, _OnRecvLearnSkill, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler((uint)EnmCmdID.CS_RES_SET_MAJOR_RIDE, _OnRecvSetMajorRide, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler((uint)EnmCmdID.CS_RES_CHANGE_RIDE_STATE, _OnRecvChangeRideState, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler((uint)EnmCmdID.CS_RES_BREED_HORSE, _OnRecvBreedHorse, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler((uint)EnmCmdID.CS_INIT_BREED, _OnRecvBreedWithFriend, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler((uint)EnmCmdID.CS_RES_GET_BORN_HORSE, _OnRecvGetBornHorse, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler((uint)EnmCmdID.CS_RES_REFINE_INHERIT, _OnRecvRefineInherit, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler((uint)EnmCmdID.CS_RES_SKILL_INHERIT, _OnRecvSkillInherit, eYlmConnectorType.GameSvr);
+            net.RegisterMsgHandler((uint)EnmCmdID.CS_RES_RIDE_GLOBAL_INFO, _OnRecvRideGlobalInfo, eYlmConnectorType.GameSvr);
+			net.RegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_TOTAL_BREED_TIME, _OnRecvTotalBreedTime, eYlmConnectorType.GameSvr);
+			net.RegisterMsgHandler((uint)EnmCmdID.CS_RES_XILIAN_RIDE, _OnResXiLian, eYlmConnectorType.GameSvr);
 
 			m_eServiceState = CyteTia.Framework.eServiceState.Initialized;
 		}
@@ -986,7 +987,7 @@ namespace CyteTia
 
 		public void RequestRefineData(ulong rideGID)
 		{
-			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg(6012u, 0u);
+			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_REFINE_INFO, 0u);
 			net.CSReqRefineInfo req = cspkg.stBody.stCSReqRefineInfo;
 			req.ullRideGID = rideGID;
 			NetworkSys.Instance.SendCSMsg(ref cspkg);
@@ -998,7 +999,7 @@ namespace CyteTia
 		/// </summary>
 		public void RequestRefine(ulong rideGID, ulong eatRideGID, bool useTtem,bool ismedel)
 		{
-			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg(6014u, 0u);
+			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_REFINE, 0u);
 			net.CSReqRefine req = cspkg.stBody.stCSReqRefine;
 			req.bUseItem = (byte)(useTtem ? 1 : 0);
 			req.ullRideGID = rideGID;
@@ -1013,7 +1014,7 @@ namespace CyteTia
 		/// </summary>
 		public void RequestSave(ulong rideGID, bool bsave)
 		{
-			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg(6015u, 0u);
+			net.CSPKG cspkg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_SAVE_REFINE_RESULT, 0u);
 			net.CSReqSaveRefineResult req = cspkg.stBody.stCSReqSaveRefineResult;
 			req.ullRideGID = rideGID;
 			req.bSave = (byte)(bsave ? 0 : 1);

@@ -129,16 +129,16 @@ namespace CyteTia
 
          public void RegisterMsgHandlers()//注册协议回调
          {
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(15329, _OnResEnterSGZCityBattle);
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(15325, _OnNotifySGZCityStatus);
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(15358, _OnNotifySGZManorStatus);
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(15331, _ResGetSQC);
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(15337, _ResGetGCC);
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(15339, _ResGetJIANTA);
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(15341, _ResGetFEINIAO);
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(15334, _NotifySGZInfo);
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(15093, _ResCityInfo);
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler(15085, _ResCitylevel);//连续投入结果
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_ENTER_SGZ_CITY_BATTLE, _OnResEnterSGZCityBattle);
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_SGZ_CITY_STATUS, _OnNotifySGZCityStatus);
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_SGZ_MANOR_ROB_STATUS, _OnNotifySGZManorStatus);
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SGZ_GET_SQC, _ResGetSQC);
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SGZ_GET_GCC, _ResGetGCC);
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SGZ_GET_JIANTA, _ResGetJIANTA);
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SGZ_GET_FEINIAO, _ResGetFEINIAO);
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_SGZ_BATTLE_INFO, _NotifySGZInfo);
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SGZ_READINESS_INFO, _ResCityInfo);
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_READINESS_SGZ_CITY, _ResCitylevel);//连续投入结果
 
          }
          public void UnInitialize()
@@ -154,16 +154,16 @@ namespace CyteTia
          }
          public void UnRegisterMsgHandlers()
          {
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(15329, _OnResEnterSGZCityBattle);
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(15325, _OnNotifySGZCityStatus);
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(15358, _OnNotifySGZManorStatus);
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(15331, _ResGetSQC);
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(15337, _ResGetGCC);
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(15339, _ResGetJIANTA);
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(15341, _ResGetFEINIAO);
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(15334, _NotifySGZInfo);
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(15093, _ResCityInfo);
-             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(15085, _ResCitylevel);//连续投入结果
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_ENTER_SGZ_CITY_BATTLE, _OnResEnterSGZCityBattle);
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_SGZ_CITY_STATUS, _OnNotifySGZCityStatus);
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_SGZ_MANOR_ROB_STATUS, _OnNotifySGZManorStatus);
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SGZ_GET_SQC, _ResGetSQC);
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SGZ_GET_GCC, _ResGetGCC);
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SGZ_GET_JIANTA, _ResGetJIANTA);
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SGZ_GET_FEINIAO, _ResGetFEINIAO);
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_SGZ_BATTLE_INFO, _NotifySGZInfo);
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_SGZ_READINESS_INFO, _ResCityInfo);
+             CyteTia.Framework.Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_READINESS_SGZ_CITY, _ResCitylevel);//连续投入结果
 
          }
          protected void _BinLoadSGZBetCallback(List<tsf4g_tdr_csharp.tsf4g_csharp_interface> listLoadedBinData, BinStringTable binStringTable, string error)
@@ -191,42 +191,42 @@ namespace CyteTia
 
          public void ReqBet(int cityId)//请求下注
          {
-             net.CSPKG msg = ProtocolUtility.BuildCSMsg(15084);
+             net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_READINESS_SGZ_CITY);
              msg.stBody.stCSReqReadinessSgzCity.iCityID = cityId;
              CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
          }
          public void ReqCityInfo()//请求城池信息
          {
-             net.CSPKG msg = ProtocolUtility.BuildCSMsg(15092);
+             net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_SGZ_READINESS_INFO);
              CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
          }
          public void ReqEnterZC(int cityId)//请求进入战场
          {
-             net.CSPKG msg = ProtocolUtility.BuildCSMsg(15328);
+             net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_ENTER_SGZ_CITY);
              msg.stBody.stCSReqEnterSgzCity.iCityID = cityId;
              CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
          }
          public void ReqGetSQC(int NPCNO)//请求获取水晶矿
          {
-             net.CSPKG msg = ProtocolUtility.BuildCSMsg(15330);
+             net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_SGZ_GET_SQC);
              msg.stBody.stCSReqSgzGetSQC.iNPCNO = NPCNO;
              CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
          }
          public void ReqGetGCC(int NPCNO)//请求获取攻城车
          {
-             net.CSPKG msg = ProtocolUtility.BuildCSMsg(15336);
+             net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_SGZ_GET_GCC);
             msg.stBody.stCSReqSgzGetGongchengche.iNPCNO = NPCNO;
              CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
          }
          public void ReqGetJIANTA(int NPCNO)//请求获取箭塔
          {
-             net.CSPKG msg = ProtocolUtility.BuildCSMsg(15338);
+             net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_SGZ_GET_JIANTA);
              msg.stBody.stCSReqSgzGetJianta.iNPCNO = NPCNO;
             CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
          }
          public void ReqGetFEINIAO(int NPCNO)//请求获取飞鸟
          {
-             net.CSPKG msg = ProtocolUtility.BuildCSMsg(15340);
+             net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_SGZ_GET_FEINIAO);
              msg.stBody.stCSReqSgzGetFeiNiao.iNPCNO = NPCNO;
              CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
          }
@@ -447,7 +447,7 @@ namespace CyteTia
          {
              if (nEventID1 == 143)
              {
-                 net.CSPKG msg = ProtocolUtility.BuildCSMsg(15342);
+                 net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_SGZ_TRANSFER);
                  msg.stBody.stCSReqSgzTransfer.iNPCNO = (int)npcActor.npcNO;
                  CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
                  NPCDialog npcDlg = NPCDialog.GetNpcDialog();
@@ -464,7 +464,7 @@ namespace CyteTia
          {
              if (nEventID1 == 142)
              {
-                 net.CSPKG msg = ProtocolUtility.BuildCSMsg(15340);
+                 net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_SGZ_GET_FEINIAO);
                  CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
                  NPCDialog npcDlg = NPCDialog.GetNpcDialog();
                  if (npcDlg != null)
@@ -481,7 +481,7 @@ namespace CyteTia
          {
              if (nEventID1 == 141)
              {
-                 net.CSPKG msg = ProtocolUtility.BuildCSMsg(15338);
+                 net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_SGZ_GET_JIANTA);
                  CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
                  NPCDialog npcDlg = NPCDialog.GetNpcDialog();
                  if (npcDlg != null)
@@ -497,7 +497,7 @@ namespace CyteTia
          {
              if (nEventID1 == 140)
              {
-                 net.CSPKG msg = ProtocolUtility.BuildCSMsg(15336);
+                 net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_SGZ_GET_GCC);
                  CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
                  NPCDialog npcDlg = NPCDialog.GetNpcDialog();
                  if (npcDlg != null)
@@ -513,7 +513,7 @@ namespace CyteTia
          {
              if (nEventID1 == 144)
              {
-                 net.CSPKG msg = ProtocolUtility.BuildCSMsg(15330);
+                 net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_SGZ_GET_SQC);
                  CyteTia.Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg);
                  NPCDialog npcDlg = NPCDialog.GetNpcDialog();
                  if (npcDlg != null)

@@ -82,9 +82,9 @@ namespace CyteTia
 
         private void _RegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x4e8, new MsgProcessCallback(this._OnResponseDynamicTeleporterInfo), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x4e9, new MsgProcessCallback(this._OnResponseAddDynamicTeleporter), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x4ea, new MsgProcessCallback(this._OnResponseDeleteDynamicTeleporter), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DYN_TRANS_INFO, new MsgProcessCallback(this._OnResponseDynamicTeleporterInfo), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ADD_DYN_TRANS, new MsgProcessCallback(this._OnResponseAddDynamicTeleporter), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DEL_DYN_TRANS, new MsgProcessCallback(this._OnResponseDeleteDynamicTeleporter), eYlmConnectorType.GameSvr);
         }
 
         private void _ResetTransferPathCheckInfo()
@@ -96,9 +96,9 @@ namespace CyteTia
 
         private void _UnRegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x4e8, new MsgProcessCallback(this._OnResponseDynamicTeleporterInfo), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x4e9, new MsgProcessCallback(this._OnResponseAddDynamicTeleporter), eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x4ea, new MsgProcessCallback(this._OnResponseDeleteDynamicTeleporter), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DYN_TRANS_INFO, new MsgProcessCallback(this._OnResponseDynamicTeleporterInfo), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ADD_DYN_TRANS, new MsgProcessCallback(this._OnResponseAddDynamicTeleporter), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DEL_DYN_TRANS, new MsgProcessCallback(this._OnResponseDeleteDynamicTeleporter), eYlmConnectorType.GameSvr);
         }
 
         public void CreateSceneStaticTeleporters(int nCurrentMapID)

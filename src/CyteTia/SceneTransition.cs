@@ -36,7 +36,7 @@ namespace CyteTia
                     float num2 = ((this.m_SphereCollider.radius * this.m_SphereCollider.radius) * base.transform.localScale.x) * base.transform.localScale.x;
                     if (num < (num2 + 1f))
                     {
-                        net.CSPKG msg = ProtocolUtility.BuildCSMsg(0x44d, 0);
+                        net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CHANGE_MAP, 0);
                         Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
                         m_bReqTransSceneCD = true;
                         if (Singleton<SceneMgr>.Instance != null)
@@ -78,7 +78,7 @@ namespace CyteTia
         {
             if (Singleton<NetworkSys>.Instance != null)
             {
-                Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(0x45d, new MsgProcessCallback(this.OnResponseChangeMap), eYlmConnectorType.GameSvr);
+                Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_CHANGE_MAP, new MsgProcessCallback(this.OnResponseChangeMap), eYlmConnectorType.GameSvr);
             }
         }
 
@@ -117,7 +117,7 @@ namespace CyteTia
             this.m_bEnableTransition = false;
             // Every zone registers its own handler, so one server reply reaches all zones in the
             // scene. OnDestroy removes it again.
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(0x45d, new MsgProcessCallback(this.OnResponseChangeMap), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_CHANGE_MAP, new MsgProcessCallback(this.OnResponseChangeMap), eYlmConnectorType.GameSvr);
         }
 
         private void TriggerTransition(Collider collider)
@@ -128,7 +128,7 @@ namespace CyteTia
             if ((((this.m_bEnableTransition && (collider.gameObject != null)) && (collider.gameObject.tag == "HeroPlayer")) && (this.GState != null)) && !this.GState.IsSceneTransition())
             {
                 this.m_bEnableTransition = false;
-                net.CSPKG msg = ProtocolUtility.BuildCSMsg(0x44d, 0);
+                net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CHANGE_MAP, 0);
                 Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
                 if (Singleton<SceneMgr>.Instance != null)
                 {

@@ -264,7 +264,7 @@ namespace CyteTia
         //report to server
         public bool ReportShare(SubFunctionTypeDef type)
         {
-            CSPKG package = ProtocolUtility.BuildCSMsg(11046u, 0);
+            CSPKG package = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_SHARE_CLICK_OSS, 0);
             package.stBody.stCSReqShareClickOss.iChannel = (int)type;
 
             NetworkSys.Instance.SendCSMsg(ref package, eYlmConnectorType.GameSvr);

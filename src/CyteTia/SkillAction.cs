@@ -846,7 +846,7 @@ namespace CyteTia
             }
 
             bool bHasVirutalActor = false;
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(1301u);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_CMD_REQ_DO_SKILL);
             net.RequestDoSkill kAttack = msg.stBody.stRequestDoSkill;
 
             kAttack.unCasterID = (uint)OwnerActor.serialID;
@@ -948,7 +948,7 @@ namespace CyteTia
                 return;
             }
 
-            net.CSPKG msg = ProtocolUtility.BuildCSMsg(1312u);
+            net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_CMD_REQ_STOP_SKILL);
             net.RequestStopSkill kStop = msg.stBody.stRequestStopSkill;
             kStop.unSpellID = (uint)cast.m_skillReferenced.gid;
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);            

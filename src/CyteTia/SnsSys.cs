@@ -86,7 +86,7 @@ namespace CyteTia
 			// Handlers for 8531 and 8533 are registered here but not removed in UnInitialize, and
 			// the share event subscription is kept as well.
 			networkSys.RegisterMsgHandler(8529u, OnSnsNotifyQQVIPInfo, eYlmConnectorType.GameSvr);
-			networkSys.RegisterMsgHandler(8530u, OnSnsNotifyGameCenterInfo, eYlmConnectorType.GameSvr);
+			networkSys.RegisterMsgHandler((uint)EnmCmdID.CS_SNS_NOTIFY_GAMECENTER_INFO, OnSnsNotifyGameCenterInfo, eYlmConnectorType.GameSvr);
 			networkSys.RegisterMsgHandler(8531u, OnSnsNotifyAwardInfo, eYlmConnectorType.GameSvr);
 			networkSys.RegisterMsgHandler(8533u, OnSnsResGetAward, eYlmConnectorType.GameSvr);
 
@@ -103,7 +103,7 @@ namespace CyteTia
 
 			NetworkSys networkSys = Singleton<NetworkSys>.Instance;
 			networkSys.UnRegisterMsgHandler(8529u, OnSnsNotifyQQVIPInfo, eYlmConnectorType.GameSvr);
-			networkSys.UnRegisterMsgHandler(8530u, OnSnsNotifyGameCenterInfo, eYlmConnectorType.GameSvr);
+			networkSys.UnRegisterMsgHandler((uint)EnmCmdID.CS_SNS_NOTIFY_GAMECENTER_INFO, OnSnsNotifyGameCenterInfo, eYlmConnectorType.GameSvr);
 			
 			// Dropping the share event clears all its subscribers; the OnShared getter builds a
 			// fresh empty one on next use.
@@ -193,7 +193,7 @@ namespace CyteTia
 
 		public void NotifyServerQuickLogin()
 		{
-			CSPKG msg = ProtocolUtility.BuildCSMsg(8534u, 0);
+			CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REPORT_START_GAME_CENTER_FLAG, 0);
 			// The flag sent is 1 or 0 taken from bit 0 only.
 			msg.stBody.stCSReportStartGameCenterFlag.bFlag = (byte)(IsStartFromGameCenter() ? (char)1 : (char)0);
 			Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
@@ -223,7 +223,7 @@ namespace CyteTia
 
 		private void NotifyUnbindWXGroup()
 		{
-			CSPKG msg = ProtocolUtility.BuildCSMsg(3154u, 0);
+			CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_UNBIND_FAMILY_WX_GROUP, 0);
 			msg.stBody.stCSReqUnbindFamilyWXGroup.iReserve = 0;
 			Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
 

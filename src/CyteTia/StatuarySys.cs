@@ -325,7 +325,7 @@ namespace CyteTia
 
         public void ReqRespectStatuary()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(8102u, 0u);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_STATUARY_REQ_CANBAI, 0u);
 
             CSStatuaryRoleDataInfo selectedStatuary = GetSelectedRespectStatuaryRoleInfo();
             if (selectedStatuary == null)
@@ -341,7 +341,7 @@ namespace CyteTia
 
         public void ReqWishStatuary()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(8104u, 0u);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_STATUARY_REQ_WISH, 0u);
             msg.stBody.stCSReqStatuaryWish.dwNpcID = m_selectedNpcId;
             msg.stBody.stCSReqStatuaryWish.iConsumeNum = nextWishConsumeCount;
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
@@ -426,7 +426,7 @@ namespace CyteTia
         /// </summary>
         public void ReqStatuaryStatus()
         {
-            CSPKG msg = ProtocolUtility.BuildCSMsg(8108u, 0u);
+            CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_STATUARY_REQ_WC_KING_DATA, 0u);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0, NetExceptionProcessType.NO_PROCESS);
         }
 
@@ -741,62 +741,62 @@ namespace CyteTia
         #region private method
         private void _RegisterMsgHandler()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8101u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_STATUARY_NOTIFY_UPDATE_STATUARY_INFO,
                                                               new MsgProcessCallback(OnNotifyUpdateStatuaryInfo),
                                                               eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8103u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_STATUARY_RES_CANBAI,
                                                               new MsgProcessCallback(OnRespectStatuaryRsp),
                                                               eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8105u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_STATUARY_RES_WISH,
                                                               new MsgProcessCallback(OnWishStatuaryRsp),
                                                               eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8106u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_STATUARY_RES_NOTIFY_WISH_CONSUME_MONEY,
                                                               new MsgProcessCallback(OnNotifyWishConsumeMoney),
                                                               eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8107u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_STATUARY_RES_NOTIFY_CANBAI_NUM,
                                                               new MsgProcessCallback(OnNotifyRespectNum),
                                                               eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8109u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_STATUARY_RES_WC_KING_DATA,
                                                               new MsgProcessCallback(OnResWCKingStatuaryData),
                                                               eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(8110u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_STATUARY_NOTIFY_WC_KING_DROP,
                                                               new MsgProcessCallback(OnNotifyWCKingStatuaryDrop),
                                                               eYlmConnectorType.GameSvr);
         }
 
         private void _UnRegisterMsgHandler()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8101u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_STATUARY_NOTIFY_UPDATE_STATUARY_INFO,
                                                               new MsgProcessCallback(OnNotifyUpdateStatuaryInfo),
                                                               eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8103u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_STATUARY_RES_CANBAI,
                                                               new MsgProcessCallback(OnRespectStatuaryRsp),
                                                               eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8105u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_STATUARY_RES_WISH,
                                                               new MsgProcessCallback(OnWishStatuaryRsp),
                                                               eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8106u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_STATUARY_RES_NOTIFY_WISH_CONSUME_MONEY,
                                                               new MsgProcessCallback(OnNotifyWishConsumeMoney),
                                                               eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8107u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_STATUARY_RES_NOTIFY_CANBAI_NUM,
                                                               new MsgProcessCallback(OnNotifyRespectNum),
                                                               eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8109u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_STATUARY_RES_WC_KING_DATA,
                                                               new MsgProcessCallback(OnResWCKingStatuaryData),
                                                               eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(8110u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_STATUARY_NOTIFY_WC_KING_DROP,
                                                               new MsgProcessCallback(OnNotifyWCKingStatuaryDrop),
                                                               eYlmConnectorType.GameSvr);
         }

@@ -88,7 +88,7 @@ namespace CyteTia
 
         private static void _RealRequestAcceptTask(uint uiNpcNo, int iTaskID)
         {
-            net.CSPKG sendPkg = ProtocolUtility.BuildCSMsg(3801u, 0u);
+            net.CSPKG sendPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_CMD_REQ_ACCEPT_TASK, 0u);
             sendPkg.stBody.stCSRequestAcceptTask.dwNPCID = uiNpcNo;
             sendPkg.stBody.stCSRequestAcceptTask.iTaskID = iTaskID;
             NetworkSys.Instance.SendCSMsg(ref sendPkg, eYlmConnectorType.GameSvr);
@@ -99,7 +99,7 @@ namespace CyteTia
          */
         public static void RequestCommitTask(uint uiNpcNo, int iTaskID, int iSelectNum = 0, int[] aiSelectedIndexs = null)
         {
-            net.CSPKG sendPkg = ProtocolUtility.BuildCSMsg(3803u, 0u);
+            net.CSPKG sendPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_CMD_REQ_COMMIT_TASK, 0u);
             sendPkg.stBody.stCSRequestCommitTask.dwNPCID = uiNpcNo;
             sendPkg.stBody.stCSRequestCommitTask.iTaskID = iTaskID;
             sendPkg.stBody.stCSRequestCommitTask.iSelectNum = iSelectNum;
@@ -115,7 +115,7 @@ namespace CyteTia
          */
         public static void RequestGiveUpTask(int iTaskID)
         {
-            net.CSPKG sendPkg = ProtocolUtility.BuildCSMsg(3827u, 0u);
+            net.CSPKG sendPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_GIVEUP_TASK, 0u);
             sendPkg.stBody.stCSReqGiveUpTask.iTaskID = iTaskID;
 
             NetworkSys.Instance.SendCSMsg(ref sendPkg, eYlmConnectorType.GameSvr);
@@ -126,7 +126,7 @@ namespace CyteTia
         */
         public static void RequestExtraAcceptTask(int iTaskID, byte btExtraTimes)
         {
-            net.CSPKG sendPkg = ProtocolUtility.BuildCSMsg(3809u, 0u);
+            net.CSPKG sendPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_CMD_REQ_EXTRA_ACCEPT_TASK, 0u);
             sendPkg.stBody.stCSReqExtraAcceptTask.iTaskID = iTaskID;
             sendPkg.stBody.stCSReqExtraAcceptTask.bExtraNum = btExtraTimes;
             NetworkSys.Instance.SendCSMsg(ref sendPkg, eYlmConnectorType.GameSvr);
@@ -137,7 +137,7 @@ namespace CyteTia
         */
         public static void RequestMianZuoTask(int iTaskID)
         {
-            net.CSPKG sendPkg = ProtocolUtility.BuildCSMsg(3807u, 0u);
+            net.CSPKG sendPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_CMD_REQ_MIANZUO_TASK, 0u);
             sendPkg.stBody.stCSReqMianZuoTask.iTaskID = iTaskID;
             NetworkSys.Instance.SendCSMsg(ref sendPkg, eYlmConnectorType.GameSvr);
         }
@@ -147,7 +147,7 @@ namespace CyteTia
         */
         public static void RequestNpcTalk(int iTaskID)
         {
-            net.CSPKG sendPkg = ProtocolUtility.BuildCSMsg(3832u, 0u);
+            net.CSPKG sendPkg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_NPC_TALK, 0u);
             sendPkg.stBody.stCSReqNpcTalk.iTaskID = iTaskID;
             NetworkSys.Instance.SendCSMsg(ref sendPkg, eYlmConnectorType.GameSvr);
         }

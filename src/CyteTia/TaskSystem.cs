@@ -500,24 +500,24 @@ namespace CyteTia
         /// </summary>
         private void RegisterMsgHandlers()
         {
-            NetworkSys.Instance.RegisterMsgHandler(3805u, OnNotifyTaskInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(3802u, OnResAcceptTask, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(3804u, OnResCommitTask, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(3806u, OnNotifyUpdateTaskInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(3817u, OnNotifyEscortTaskInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(3820u, OnNotifyTaskTickerInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.RegisterMsgHandler(3829u, OnNotifyLiXianExpInfos, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_NOTIFY_TASK_INFO, OnNotifyTaskInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_RES_ACCEPT_TASK, OnResAcceptTask, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_RES_COMMIT_TASK, OnResCommitTask, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_UPDATE_TASK_INFO, OnNotifyUpdateTaskInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_NOTIFY_ESCORT_TASK_INFO, OnNotifyEscortTaskInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_NOTIFY_TASK_TICKER_INFO, OnNotifyTaskTickerInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_LIXIAN_EXP_INFO, OnNotifyLiXianExpInfos, eYlmConnectorType.GameSvr);
         }
 
         private void UnRegisterMsgHandlers()
         {
-            NetworkSys.Instance.UnRegisterMsgHandler(3805u, OnNotifyTaskInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(3802u, OnResAcceptTask, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(3804u, OnResCommitTask, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(3806u, OnNotifyUpdateTaskInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(3817u, OnNotifyEscortTaskInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(3820u, OnNotifyTaskTickerInfo, eYlmConnectorType.GameSvr);
-            NetworkSys.Instance.UnRegisterMsgHandler(3829u, OnNotifyLiXianExpInfos, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_NOTIFY_TASK_INFO, OnNotifyTaskInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_RES_ACCEPT_TASK, OnResAcceptTask, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_RES_COMMIT_TASK, OnResCommitTask, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_UPDATE_TASK_INFO, OnNotifyUpdateTaskInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_NOTIFY_ESCORT_TASK_INFO, OnNotifyEscortTaskInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_CMD_NOTIFY_TASK_TICKER_INFO, OnNotifyTaskTickerInfo, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_LIXIAN_EXP_INFO, OnNotifyLiXianExpInfos, eYlmConnectorType.GameSvr);
         }
 
         // 【任务相关】 通知任务基本信息

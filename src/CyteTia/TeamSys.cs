@@ -130,104 +130,104 @@ namespace CyteTia
 
         void RegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(4502u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_TEAM_NOTIFY_INVITE_JOIN_TEAM,
                                                               OnNotifyInviteJoinTeam,
                                                               eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(4503u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_TEAM_NOTIFY_LEADER_JOIN_TEAM_REQ,
                                                               OnNotifyLeaderJoinTeamReq,
                                                               eYlmConnectorType.GameSvr);
             //MSG_TEAM_LEAVE_TEAM_RES will deal as NOTIFY
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(4509u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_TEAM_MEMBER_LEAVE_RES,
                                                               OnResTeamMemberLeaveTeam,
                                                               eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(4510u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_TEAM_CHANGE_LEADER_NOTIFY,
                                                               OnNotifyTeamChangeLeader,
                                                               eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(4511u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_TEAM_ADD_MEMBER_NOTIFY,
                                                               OnNotifyTeamAddMember,
                                                               eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(4512u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_TEAM_DEL_MEMBER_NOTIFY,
                                                               OnNotifyTeamDelMember,
                                                               eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(4513u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_TEAM_MEMBER_OFFLINE_NOTIFY,
                                                               OnNotifyTeamMemberOffline,
                                                               eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(4514u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_TEAM_MEMBER_ONLINE_NOTIFY,
                                                               OnNotifyTeamMemberOnline,
                                                               eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(4516u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_TEAM_GET_NEAR_TEAM_RES,
                                                               OnResTeamGetNearTeam,
                                                               eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(4518u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_TEAM_GET_NEAR_PLAYER_RES,
                                                               OnResTeamGetNearPlayer,
                                                               eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(4526u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_TEAM_GET_RECRUIT_LIST_RES,
                                                               OnResTeamGetRecruitList,
                                                               eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(4530u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_TEAM_HP_CHANGE_NOTIFY,
                                                               OnNotifyTeamHPChange,
                                                               eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(4532u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_TEAM_LEVEL_CHANGE_NOTIFY,
                                                               _OnNotifyTeamLevelChange,
                                                               eYlmConnectorType.GameSvr); 
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(4533u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_TEAM_MEMBER_MAP_CHANGE_NOTIFY,
                                                               _OnNotifyTeamMemberMapChange,
                                                               eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(4534u,
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_TEAM_MEMBER_NAME_CHANGE_NOTIFY,
                                                               _OnNotifyTeamMemberNameChange,
                                                               eYlmConnectorType.GameSvr);
         }
         void UnRegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4502u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_TEAM_NOTIFY_INVITE_JOIN_TEAM,
                                                                 OnNotifyInviteJoinTeam,
                                                                 eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4503u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_TEAM_NOTIFY_LEADER_JOIN_TEAM_REQ,
                                                                 OnNotifyLeaderJoinTeamReq,
                                                                 eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4509u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_TEAM_MEMBER_LEAVE_RES,
                                                                 OnResTeamMemberLeaveTeam,
                                                                 eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4510u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_TEAM_CHANGE_LEADER_NOTIFY,
                                                                 OnNotifyTeamChangeLeader,
                                                                 eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4511u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_TEAM_ADD_MEMBER_NOTIFY,
                                                                 OnNotifyTeamAddMember,
                                                                 eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4512u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_TEAM_DEL_MEMBER_NOTIFY,
                                                                 OnNotifyTeamDelMember,
                                                                 eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4513u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_TEAM_MEMBER_OFFLINE_NOTIFY,
                                                                 OnNotifyTeamMemberOffline,
                                                                 eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4514u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_TEAM_MEMBER_ONLINE_NOTIFY,
                                                                 OnNotifyTeamMemberOnline,
                                                                 eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4516u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_TEAM_GET_NEAR_TEAM_RES,
                                                                 OnResTeamGetNearTeam,
                                                                 eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4518u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_TEAM_GET_NEAR_PLAYER_RES,
                                                                 OnResTeamGetNearPlayer,
                                                                 eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4526u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_TEAM_GET_RECRUIT_LIST_RES,
                                                                 OnResTeamGetRecruitList,
                                                                 eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4530u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_TEAM_HP_CHANGE_NOTIFY,
                                                               OnNotifyTeamHPChange,
                                                               eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4532u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_TEAM_LEVEL_CHANGE_NOTIFY,
                                                               _OnNotifyTeamLevelChange,
                                                               eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4533u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_TEAM_MEMBER_MAP_CHANGE_NOTIFY,
                                                               _OnNotifyTeamMemberMapChange,
                                                               eYlmConnectorType.GameSvr);
 
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(4534u,
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_TEAM_MEMBER_NAME_CHANGE_NOTIFY,
                                                               _OnNotifyTeamMemberNameChange,
                                                               eYlmConnectorType.GameSvr);
         }

@@ -290,9 +290,9 @@ namespace CyteTia
             m_eServiceState = eServiceState.Shutdown;
 
             m_MapTimer.Clear();
-            // Only the notify handler is removed here. The handler for message 2907 is registered
+            // Only the notify handler is removed here. The handler for message CS_RES_COUNT_DOWN_TIME is registered
             // in Initialize.
-            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler(2905u, OnNotifyCountdownTime, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_COUNT_DOWN_TIME, OnNotifyCountdownTime, eYlmConnectorType.GameSvr);
 
             var warbattle = Singleton<WarBattleSystem>.Instance;
             if (warbattle != null)
@@ -311,8 +311,8 @@ namespace CyteTia
         {
             m_eServiceState = eServiceState.Initializing;
             m_MapTimer.Clear();
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(2905u, OnNotifyCountdownTime, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler(2907u, OnResponseCountDownTime, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_COUNT_DOWN_TIME, OnNotifyCountdownTime, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_COUNT_DOWN_TIME, OnResponseCountDownTime, eYlmConnectorType.GameSvr);
 
             var warbattle = Singleton<WarBattleSystem>.Instance;
             if (warbattle != null)

@@ -58,7 +58,7 @@ namespace CyteTia
                 // The same attribute 0x385 is read as the liveness check in FindAnEnermyCmd, so
                 // this restores the value that makes the actor targetable again.
                 Owner.Attribute.SetLongAttribute(0x385, longAttribute);
-                CSPKG msg = SingletonT<VirtualMsgMgr>.Instance.GetMsg(1038u);
+                CSPKG msg = SingletonT<VirtualMsgMgr>.Instance.GetMsg((uint)EnmCmdID.CS_NOTIFY_HERO_REVIVE);
                 CSNotifyHeroRevive cSNotifyHeroRevive = msg.stBody.stCSNotifyHeroRevive;
                 cSNotifyHeroRevive.iPlayerID = Owner.serialID;
                 SingletonT<VirtualMsgMgr>.Instance.HandlerMsg(ref msg);

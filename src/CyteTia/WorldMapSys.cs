@@ -37,7 +37,7 @@ namespace CyteTia
             // Initialized only after all registrations are made.
             m_eServiceState = CyteTia.Framework.eServiceState.Shutdown;
 
-            NetworkSys.Instance.RegisterMsgHandler(1112u, OnRecvTransResult, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RES_TRANSFER, OnRecvTransResult, eYlmConnectorType.GameSvr);
 
             if (GameState.Instance != null)
             {
@@ -53,7 +53,7 @@ namespace CyteTia
         {
             m_eServiceState = CyteTia.Framework.eServiceState.Shutdown;
 
-            NetworkSys.Instance.UnRegisterMsgHandler(1112u, OnRecvTransResult, eYlmConnectorType.GameSvr);
+            NetworkSys.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_TRANSFER, OnRecvTransResult, eYlmConnectorType.GameSvr);
             if (GameState.Instance != null)
             {
                 GameState.Instance.EndGameStateChangeEvent.UnregisterHandler(this.EndSceneChange);
@@ -72,7 +72,7 @@ namespace CyteTia
         /// </summary>
         public void ReqGoHome()
         {
-            CSPKG msgPKG = ProtocolUtility.BuildCSMsg(1118u, 0u);
+            CSPKG msgPKG = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_HUICHENG, 0u);
             NetworkSys.Instance.SendCSMsg(ref msgPKG);
         }
 
@@ -82,7 +82,7 @@ namespace CyteTia
         /// <param name="mapId"></param>
         public void ReqTransToScene(int mapId)
         {
-            CSPKG msgPKG = ProtocolUtility.BuildCSMsg(1111u, 0u);
+            CSPKG msgPKG = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_TRANSFER, 0u);
             // A value of 0 means no appointed position, so the coordinates and radius are left
             // unset.
             byte point = 0;
@@ -99,7 +99,7 @@ namespace CyteTia
         /// <param name="z"></param>
         public void ReqTransTo(int mapId, int x, int z, int iRaius=500)
         {
-            CSPKG msgPKG = ProtocolUtility.BuildCSMsg(1111u, 0u);
+            CSPKG msgPKG = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_TRANSFER, 0u);
             // A value of 1 tells the server to use the given position. iRadius defaults to 500
             // around that point.
             byte point = 1;

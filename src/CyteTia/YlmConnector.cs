@@ -284,14 +284,14 @@ namespace CyteTia
 
         public void Initialize()
         {
-            RegisterMsgHandler(1204, _OnCmpTimeResponse);
+            RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_CMP_TIME, _OnCmpTimeResponse);
             CyteTia.Framework.GameKernel.StartMonoCoroutine(DelayRegProfileHelper());
         }
 
 
         public void UnInitialize()
         {
-            UnRegisterMsgHandler(1204, _OnCmpTimeResponse);
+            UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_CMP_TIME, _OnCmpTimeResponse);
             IYLDebugInfo debugSys = (IYLDebugInfo)CyteTia.Framework.GameKernel.Get(EServiceType.YLDebugInfo);
             if (debugSys != null)
             {

@@ -182,8 +182,8 @@ namespace CyteTia
             NetworkSys system = GameKernel.Get<INetworkSys>(EServiceType.NetworkSys) as NetworkSys;
             if (system != null)
             {
-                system.RegisterMsgHandler(0x2faa, new MsgProcessCallback(this.OnBeautyGifeMsg), eYlmConnectorType.GameSvr);
-                system.RegisterMsgHandler(0x2fa9, new MsgProcessCallback(this.OnSendGifeResult), eYlmConnectorType.GameSvr);
+                system.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_BEAUTY_GIFT, new MsgProcessCallback(this.OnBeautyGifeMsg), eYlmConnectorType.GameSvr);
+                system.RegisterMsgHandler((uint)net.EnmCmdID.CS_RES_BEAUTY_SEND_GIFT, new MsgProcessCallback(this.OnSendGifeResult), eYlmConnectorType.GameSvr);
             }
         }
 
@@ -376,8 +376,8 @@ namespace CyteTia
             NetworkSys system = GameKernel.Get<INetworkSys>(EServiceType.NetworkSys) as NetworkSys;
             if (system != null)
             {
-                system.UnRegisterMsgHandler(0x2faa, new MsgProcessCallback(this.OnBeautyGifeMsg), eYlmConnectorType.GameSvr);
-                system.UnRegisterMsgHandler(0x2fa9, new MsgProcessCallback(this.OnSendGifeResult), eYlmConnectorType.GameSvr);
+                system.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_BEAUTY_GIFT, new MsgProcessCallback(this.OnBeautyGifeMsg), eYlmConnectorType.GameSvr);
+                system.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_RES_BEAUTY_SEND_GIFT, new MsgProcessCallback(this.OnSendGifeResult), eYlmConnectorType.GameSvr);
             }
             this.m_eServiceState = CyteTia.Framework.eServiceState.Shutdown;
         }

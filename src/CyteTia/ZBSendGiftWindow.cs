@@ -404,7 +404,7 @@ namespace CyteTia
 
         void SendGift(uint itemID, uint itemCount, uint times,  string msg)
         {
-            var l_packet = ProtocolUtility.BuildCSMsg(12200u, 0);
+            var l_packet = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_BEAUTY_SEND_GIFT, 0);
 
             l_packet.stBody.stCSReqBeautySendGift.dwItemID = itemID;
             l_packet.stBody.stCSReqBeautySendGift.dwItemCnt = itemCount;
