@@ -194,7 +194,7 @@ public class ActControlPanelUI : MonoBehaviour
 				} else if (nodeConf.effect == 1) {
 					Effect.gameObject.SetActive (true);
 				} else if (nodeConf.effect == 2) {
-					if (ActorUtility.GetHeroSceneActor ().Attribute.GetByteAttribute (1028) == 1) {
+					if (ActorUtility.GetHeroSceneActor ().Attribute.GetByteAttribute (MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_FIRST_LOGIN_TODAY) == 1) {
 						Effect.gameObject.SetActive (true);
 					} else {
 						Effect.gameObject.SetActive (false);

@@ -30,7 +30,7 @@ public class ArmMerit_SyspendBarUI :  MonoBehaviour
 
         if (pMainHero != null)
         {
-            iArmMerit= pMainHero.Attribute.GetLongAttribute(915);
+            iArmMerit= pMainHero.Attribute.GetLongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_SUM_ARM_MERIT);
         }
         if (m_ArmMerit != null)
         {
@@ -70,7 +70,7 @@ public class ArmMerit_SyspendBarUI :  MonoBehaviour
     /// </summary>
     private void OnMoneyValueChange(int iAttrType, long iOldValue, long iNewValue)
     {
-        if (iAttrType == 915)
+        if (iAttrType == MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_SUM_ARM_MERIT)
         {
             if (m_ArmMerit != null)
             {

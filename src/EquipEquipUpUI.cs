@@ -413,7 +413,7 @@ public class EquipEquipUpUI : MonoBehaviour
 					// Hero attribute 89 is compared with the level after the upgrade. A lower
 					// value turns the new level red, and in MakeSureBind it selects the "cannot
 					// use after upgrade" messages.
-					int intAttribute = hero.Attribute.GetIntAttribute(89);
+					int intAttribute = hero.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
 					if (intAttribute >= equipLevelUpResultLevel)
 					{
 						this.m_textNewLev.color = GamePropsTipsHepler.GetTipsColor(EnmPropsColorType.COLOR_PURPLE);
@@ -625,7 +625,7 @@ public class EquipEquipUpUI : MonoBehaviour
 			if (iactorManager != null)
 			{
 				SceneActor hero = iactorManager.GetHero();
-				int intAttribute = hero.Attribute.GetIntAttribute(89);
+				int intAttribute = hero.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
 				int equipLevelUpResultLevel = Singleton<EquipmentSys>.Instance.GetEquipLevelUpResultLevel(gamePropsEquip);
 				if (intAttribute < equipLevelUpResultLevel)
 				{

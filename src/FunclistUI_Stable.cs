@@ -3748,7 +3748,7 @@ public class FunclistUI_Stable : MonoBehaviour
     {
         // Only one attribute id updates the bar. A max HP of 0 or less skips the update, so it
         // never divides by it.
-        if(iAttrType == 901 && null != m_AssitantBloodImg && m_CurAssitantMaxHp > 0)
+        if(iAttrType == MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_HP && null != m_AssitantBloodImg && m_CurAssitantMaxHp > 0)
         {
             m_AssitantBloodImg.fillAmount = (float)iNewValue / (float)m_CurAssitantMaxHp;
         }

@@ -43,11 +43,11 @@ public class Gold_SuspendBarUI : MonoBehaviour
             // Bound gold reads attribute 912 and gold reads 911. Any other money type shows 0.
             if (eMoneyType == EnmMoneyType.ENM_MONEY_TYPE_BIND_GOLD)
             {
-                iMoneyNum = pMainHero.Attribute.GetLongAttribute(912);
+                iMoneyNum = pMainHero.Attribute.GetLongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_BIND_GOLD);
             }
             else if (eMoneyType == EnmMoneyType.ENM_MONEY_TYPE_GOLD)
             {
-                iMoneyNum = pMainHero.Attribute.GetLongAttribute(911);
+                iMoneyNum = pMainHero.Attribute.GetLongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_GOLD);
             }
         }
 

@@ -523,7 +523,7 @@ public class HeadUIMenu : MonoBehaviour
         byte bHeroCountryId = 0;
         if (actor1 != null)
         {
-            bHeroCountryId = (byte)actor1.Attribute.GetByteAttribute(1003); 
+            bHeroCountryId = (byte)actor1.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY); 
         }
 
         List<AllyInfo> AllyCounty = relation.GetCountryAllies((ENMCountryID)bHeroCountryId);
@@ -538,7 +538,7 @@ public class HeadUIMenu : MonoBehaviour
             bHideEngage = false;
             if (actor1 != null)
             {
-                ullEngageId = actor1.Attribute.GetUlongAttribute(506);
+                ullEngageId = actor1.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_MATE_ROLEID);
             }
             if (ullEngageId == ullRoleID)
             {

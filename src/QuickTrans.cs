@@ -297,7 +297,7 @@ public class QuickTrans : MonoBehaviour
         CyteTia.ISceneMgr sceneMgr = CyteTia.Framework.GameKernel.Get<CyteTia.ISceneMgr>(EServiceType.SceneMgr);
         // Attribute 1003 is compared with the scene's country; when they differ, going home costs
         // a configured number of scrolls instead of 1.
-        if (hero != null && sceneMgr != null && hero.Attribute.GetByteAttribute(1003) != (byte)sceneMgr.GetSceneCountryID())
+        if (hero != null && sceneMgr != null && hero.Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY) != (byte)sceneMgr.GetSceneCountryID())
         {
             needNum = CyteTia.DataConfCenter.Instance.GetIntValue(EServiceType.WorldMapSys);
         }
@@ -424,7 +424,7 @@ public class QuickTrans : MonoBehaviour
                 int needNum = 1;
                 CyteTia.SceneActor hero = CyteTia.Framework.GameKernel.Get<CyteTia.IActorManager>(EServiceType.ActorManager).GetHero();
                 CyteTia.ISceneMgr sceneMgr = CyteTia.Framework.GameKernel.Get<CyteTia.ISceneMgr>(EServiceType.SceneMgr);
-                if (hero != null && sceneMgr != null && hero.Attribute.GetByteAttribute(1003) != (byte)sceneMgr.GetSceneCountryID())
+                if (hero != null && sceneMgr != null && hero.Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY) != (byte)sceneMgr.GetSceneCountryID())
                 {
                     needNum = CyteTia.DataConfCenter.Instance.GetIntValue(EServiceType.WorldMapSys);
                     // Only the shortfall is charged. Example: 3 needed and 1 owned gives needNum

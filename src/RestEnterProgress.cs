@@ -75,7 +75,7 @@ public class RestEnterProgress: MonoBehaviour
         if (progress > 4.5f && this.bReqedRestMod == false)
         {
             PlayerActor heroPlayer = ((IActorManager)GameKernel.Get(EServiceType.ActorManager)).GetHeroPlayer();
-            long iCountDown = heroPlayer.Attribute.GetLongAttribute(901);
+            long iCountDown = heroPlayer.Attribute.GetLongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_HP);
             if (this.restSys != null && iCountDown > 0)
             {
                 this.restSys.OnReqEnterRestMod();
@@ -98,7 +98,7 @@ public class RestEnterProgress: MonoBehaviour
     {
         // Only a decrease of attribute 901 closes the bar; increases and other attributes are
         // ignored.
-        if (iType == 901 && llNew < llOld)
+        if (iType == net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_HP && llNew < llOld)
         {
             IUISys sys = GameKernel.Get(EServiceType.UISys) as IUISys;
             if (sys != null)

@@ -295,8 +295,8 @@ public class RunneEleUIGroup
             SceneActor hero = (actorSys == null) ? null : actorSys.GetHero();
             // Attribute ids 914 and 913 hold bound silver and silver. Without a hero both are 0,
             // so any non-zero silver cost shows as unaffordable.
-            long lBindSilver = hero == null ? 0 : hero.Attribute.GetLongAttribute(914);
-            long lSilver = hero == null ? 0 : hero.Attribute.GetLongAttribute(913);
+            long lBindSilver = hero == null ? 0 : hero.Attribute.GetLongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_BIND_SILVER);
+            long lSilver = hero == null ? 0 : hero.Attribute.GetLongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_SILVER);
             bool bShowCostItem = false;
             bool bCanLearn = true;
             bool bShowCosyTitle = false;
@@ -426,7 +426,7 @@ public class RunneEleUIGroup
             SceneActor hero = (actorSys == null) ? null : actorSys.GetHero();
             // Attribute id 89 is read as the hero level; without a hero it is 0, so any positive
             // LimitLevel is reported.
-            int level = (hero == null) ? 0 : hero.Attribute.GetIntAttribute(89);
+            int level = (hero == null) ? 0 : hero.Attribute.GetIntAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
 
             
             int limitLelve = (skillLearnData == null) ? 0 : skillLearnData.LimitLevel;

@@ -513,7 +513,7 @@ public class SocietyMainUI : MonoBehaviour
 	{
 		// The hero level check here compares against 70, the same bound Start uses to hide toggle
 		// 3.
-		if (attrId == 89 && inew >= 70)
+		if (attrId == MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL && inew >= 70)
 		{
 			if (m_ToggleList != null && m_ToggleList.Length > 3 && m_ToggleList[3] != null)
 			{

@@ -64,7 +64,7 @@ public class UIFindFollowedNpc : MonoBehaviour {
             SceneActor hero = actorManager.GetHero();
             // Attribute 508 is read as the target's GUID; zero means no target, so nothing is
             // requested.
-            ulong targetinguid = hero.Attribute.GetUlongAttribute(508);
+            ulong targetinguid = hero.Attribute.GetUlongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_FOLLOWED_NPC_GID);
             if (targetinguid > 0)
             {
                 // Follows as an NPC-type target with a distance of 2.

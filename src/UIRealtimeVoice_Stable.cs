@@ -843,7 +843,7 @@ public class UIRealtimeVoice_Stable : MonoBehaviour
 
     private void OnModifyHeroKuafuAttr(int iAttrType, byte iOldValue, byte iNewValue)
     {
-        if (iAttrType == 1029)
+        if (iAttrType == MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_KUAFU_TYPE)
         {
             if (m_ComboBox != null)
             {

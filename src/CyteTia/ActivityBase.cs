@@ -793,7 +793,7 @@ namespace CyteTia
 
                 // Attribute 1003 is read as a byte and compared with the scene's country ID. Any
                 // mismatch counts as being overseas.
-                int iCurCountryId = hero.Attribute.GetByteAttribute(1003);
+                int iCurCountryId = hero.Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
                 int iSceneCountryId = sceneMgr.GetSceneCountryID();
                 if (iCurCountryId != iSceneCountryId)
                 {

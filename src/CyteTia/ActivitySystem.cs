@@ -950,7 +950,7 @@ namespace CyteTia
 
             // Attribute 89 is compared against the tab's required level. GetHero is not
             // null-checked here.
-            nHeroLevel = hero.Attribute.GetIntAttribute(89);
+            nHeroLevel = hero.Attribute.GetIntAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
 
             if (nHeroLevel < (int)cfg.Level)
             {

@@ -498,7 +498,7 @@ namespace CyteTia
 			}
 			// Attribute 901 at or below zero marks the target dead and raises a die event, whether
 			// or not damage was raised here.
-			if (attackeeActor.Attribute.GetLongAttribute(901) <= 0L)
+			if (attackeeActor.Attribute.GetLongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_HP) <= 0L)
 			{
 				attackeeActor.DeadStatus = true;
 				DieEvent newActionEvent2 = attackeeActor.GetNewActionEvent<DieEvent>(eActorActionType.eActionDie);
@@ -545,7 +545,7 @@ namespace CyteTia
 							}
 						}
 					}
-					if (target.Attribute.GetLongAttribute(901) <= 0L)
+					if (target.Attribute.GetLongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_HP) <= 0L)
 					{
 						this.DamangeCheckPassed = true;
 						target.DeadStatus = true;

@@ -339,43 +339,43 @@ namespace CyteTia
             for (int i = 0; i < num; i++)
             {
                 net.ActorBaseAttrPair pair = pairArray[i];
-                if (pair.nType >= 0 && pair.nType <= 24)
+                if (pair.nType >= net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_START && pair.nType <= net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_END)
                 {
                     // String values arrive as UTF-8 bytes and are decoded before storage.
                     this.SetStringAttribute(pair.nType, StringUtility.UTF8BytesToString(ref pair.stValue.sValue));
                 }
-                else if (pair.nType >= 25 && pair.nType <= 499)
+                else if (pair.nType >= net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_START && pair.nType <= net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_END)
                 {
                     this.SetIntAttribute(pair.nType, pair.stValue.iValue);
                 }
-                else if (pair.nType >= 500 && pair.nType <= 550)
+                else if (pair.nType >= net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_START && pair.nType <= net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_END)
                 {
                     this.SetUlongAttribute(pair.nType, pair.stValue.ullValue);
                 }
-                else if (pair.nType >= 551 && pair.nType <= 700)
+                else if (pair.nType >= net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_UINT_START && pair.nType <= net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_UINT_END)
                 {
                     this.SetUintAttribute(pair.nType, pair.stValue.uiValue);
                 }
-                else if (pair.nType >= 801 && pair.nType <= 850)
+                else if (pair.nType >= net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_DATETIME_START && pair.nType <= net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_DATETIME_END)
                 {
                     // This range reads the tValue field of the union rather than ullValue, even
                     // though both end up in the ulong store.
                     this.SetUlongAttribute(pair.nType, pair.stValue.tValue);
                 }
-                else if (pair.nType >= 854 && pair.nType <= 899)
+                else if (pair.nType >= net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_DATE_START && pair.nType <= net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_DATE_END)
                 {
                     // This range reads the dValue field of the union but stores it as a uint.
                     this.SetUintAttribute(pair.nType, pair.stValue.dValue);
                 }
-                else if (pair.nType >= 900 && pair.nType <= 1000)
+                else if (pair.nType >= net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_START && pair.nType <= net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_END)
                 {
                     this.SetLongAttribute(pair.nType, pair.stValue.llValue);
                 }
-                else if (pair.nType >= 1001 && pair.nType <= 1100)
+                else if (pair.nType >= net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_CHAR_START && pair.nType <= net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_CHAR_END)
                 {
                     this.SetByteAttribute(pair.nType, pair.stValue.bValue);
                 }
-                else if (pair.nType >= 1101 && pair.nType <= 1200)
+                else if (pair.nType >= net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_SHORT_START && pair.nType <= net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_SHORT_END)
                 {
                     this.SetShortAttribute(pair.nType, pair.stValue.shValue);
                 }

@@ -475,7 +475,7 @@ namespace CyteTia
                 return;
             }
 
-            int holyWeaponId = m_OwnerActor.Attribute.GetIntAttribute(196);
+            int holyWeaponId = m_OwnerActor.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_SHENBING_EFFECT_ID);
             playerPort.ChangeHolyWeapon(0, holyWeaponId, m_OwnerActor);
         }
 

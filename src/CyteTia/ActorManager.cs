@@ -122,9 +122,9 @@ namespace CyteTia
 
         private void UpdateFmilyGrilNpc(SceneActor hostActor)
         {
-            ulong hostGilid = hostActor.Attribute.GetUlongAttribute(502);
+            ulong hostGilid = hostActor.Attribute.GetUlongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
 
-            int nFamilyID = hostActor.Attribute.GetIntAttribute(198);
+            int nFamilyID = hostActor.Attribute.GetIntAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_FAMILY_YUAN_ZHENG_BEAUTY_NO);
             int nGrilNpcId = 0;
             m_dicGrilInfo.TryGetValue(hostGilid, out nGrilNpcId);
 
@@ -169,9 +169,9 @@ namespace CyteTia
                 return;
             }
 
-            ulong hostGilid = hostActor.Attribute.GetUlongAttribute(502);
+            ulong hostGilid = hostActor.Attribute.GetUlongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
 
-            int nFamilyID = hostActor.Attribute.GetIntAttribute(198);
+            int nFamilyID = hostActor.Attribute.GetIntAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_FAMILY_YUAN_ZHENG_BEAUTY_NO);
             int nGrilNpcId = 0;
             m_dicGrilInfo.TryGetValue(hostGilid, out nGrilNpcId);
 
@@ -189,13 +189,13 @@ namespace CyteTia
 
         private void CreateFamilyGrilNpc(SceneActor hostActor)
         {
-            ulong hostGilid = hostActor.Attribute.GetUlongAttribute(502);
+            ulong hostGilid = hostActor.Attribute.GetUlongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
             if (m_dicGrilInfo.ContainsKey(hostGilid))
             {
                 return;
             }
 
-            int nFamilyID = hostActor.Attribute.GetIntAttribute(198);
+            int nFamilyID = hostActor.Attribute.GetIntAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_FAMILY_YUAN_ZHENG_BEAUTY_NO);
             if (nFamilyID <= 0)
             {
                 return;

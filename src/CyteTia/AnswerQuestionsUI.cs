@@ -97,7 +97,7 @@ namespace CyteTia
             SceneActor player = actorMgr.GetHero();
             if (player != null)
             {
-                m_sysPlayerLevel = player.Attribute.GetIntAttribute(89);
+                m_sysPlayerLevel = player.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
                 // Level section in tens; e.g. level 57 gives section 5, which selects the extra
                 // rewards below.
                 m_sysPlayerLevelSec = m_sysPlayerLevel / 10;

@@ -155,7 +155,7 @@ namespace CyteTia
         {
             get
             {
-                return m_MasterActor.Attribute.GetStringAttribute(1) + "的";
+                return m_MasterActor.Attribute.GetStringAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME) + "的";
             }
         }
 
@@ -164,7 +164,7 @@ namespace CyteTia
             get
             {
                 string abi = m_AssistantSys.GetAssistantBaseConfStringTable(m_AssistBaseInfo.AssistantName);
-                int star = m_OwnerActor.Attribute.GetIntAttribute(167);
+                int star = m_OwnerActor.Attribute.GetIntAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_ASSISTANT_STAR_NUM);
                 if (star > 0)
                 {
                     return abi + "(" + star + "星)";

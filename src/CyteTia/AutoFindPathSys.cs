@@ -645,7 +645,7 @@ namespace CyteTia
 									PathPoint destination = info.destination;
 									if (peekPoint != null && destination != null)
 									{
-										int actorCountry = info.m_Actor.Attribute.GetByteAttribute(1003);
+										int actorCountry = info.m_Actor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
 										int curCountry = m_SceneMgr.GetSceneCountryID();
 										eCountryType findCountry = info.destination.m_CountryType;
 										bool needCross = IsNeedCrossCountry((ENMCountryID)actorCountry, (ENMCountryID)curCountry, findCountry);
@@ -662,7 +662,7 @@ namespace CyteTia
 											}
 											else if (destination.m_CountryType == eCountryType.SelfCountry)
 											{
-												destCountryID = info.m_Actor.Attribute.GetByteAttribute(1003);
+												destCountryID = info.m_Actor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
 											}
 											if (destCountryID > 0)
 											{
@@ -933,7 +933,7 @@ namespace CyteTia
 			PathPoint dstPoint = kAutoFindPathInfo.destination;
 			kAutoFindPathInfo.Push(dstPoint);
 
-			int actorCountryId = kAutoFindPathInfo.m_Actor.Attribute.GetByteAttribute(1003);
+			int actorCountryId = kAutoFindPathInfo.m_Actor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
 			int curCountryId = m_SceneMgr.GetSceneCountryID();
 			// A scene country of 0 is treated as the actor's own country. Every later check
 			// therefore compares two real ids.
@@ -1029,7 +1029,7 @@ namespace CyteTia
 								{
 									//默认使用最近的马车
 									kTempCarterData = dataList[0];
-									long lGold = kAutoFindPathInfo.m_Actor.Attribute.GetLongAttribute(913);
+									long lGold = kAutoFindPathInfo.m_Actor.Attribute.GetLongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_SILVER);
 									//需要判断金币数量是否满足
 									if (lGold >= kTempCarterData.iCost)
 									{
@@ -1097,7 +1097,7 @@ namespace CyteTia
 						bool bCanGoCarter = false;
 						ClientNpcDistributionInfo kTempCarterInfo = null;
 						CarterData kTempCarterData = null;
-						int nHorseState = kAutoFindPathInfo.m_Actor.Attribute.GetIntAttribute(123);
+						int nHorseState = kAutoFindPathInfo.m_Actor.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_TRANS_ID);
 						ISavageAssaultSys savageAssaultSys = (ISavageAssaultSys)GameKernel.Get(EServiceType.SavageAssault);
 						if (savageAssaultSys != null && savageAssaultSys.IsNanmanKuafu())
 						{
@@ -1120,7 +1120,7 @@ namespace CyteTia
 								{
 									//默认使用最近的马车
 									kTempCarterData = dataList[0];
-									long lGold = kAutoFindPathInfo.m_Actor.Attribute.GetLongAttribute(913);
+									long lGold = kAutoFindPathInfo.m_Actor.Attribute.GetLongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_SILVER);
 									//需要判断金币数量是否满足
 									if (lGold >= kTempCarterData.iCost)
 									{

@@ -237,8 +237,8 @@ namespace CyteTia
             {
                 return false;
             }
-            long CurBloodValue = m_OwnerActor.Attribute.GetLongAttribute(901);
-            long MaxBloodValue = m_OwnerActor.Attribute.GetLongAttribute(902);
+            long CurBloodValue = m_OwnerActor.Attribute.GetLongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_HP);
+            long MaxBloodValue = m_OwnerActor.Attribute.GetLongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MAXHP);
             // Full health never counts as low, which also skips the division when both values are
             // 0.
             if (CurBloodValue == MaxBloodValue)
@@ -339,7 +339,7 @@ namespace CyteTia
             if (m_GamePropSys != null && m_Bag != null
                 && m_HpItemBaseInfoList.Count == HP_ITEM_ARR.Length)
             {
-                int level = m_OwnerActor.Attribute.GetIntAttribute(89);
+                int level = m_OwnerActor.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
 
                 for (int i = HP_ITEM_ARR.Length - 1; i >= 0; --i)
                 {
@@ -386,7 +386,7 @@ namespace CyteTia
             if (m_GamePropSys != null && m_Bag != null
                 && m_HpItemBaseInfoList.Count == HP_ITEM_ARR.Length)
             {
-                int level = m_OwnerActor.Attribute.GetIntAttribute(89);
+                int level = m_OwnerActor.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
 
                 for (int i = HP_ITEM_ARR.Length - 1; i >= 0; --i)
                 {

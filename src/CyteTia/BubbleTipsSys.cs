@@ -196,8 +196,8 @@ namespace CyteTia
                         }
                         else if(selectedNPC.m_PropertyInfo.BubbleTipsType == 2)
                         {
-                            long maxHP = selectedNPC.Attribute.GetLongAttribute(902);
-                            long currentHP = selectedNPC.Attribute.GetLongAttribute(901);
+                            long maxHP = selectedNPC.Attribute.GetLongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MAXHP);
+                            long currentHP = selectedNPC.Attribute.GetLongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_HP);
 
                             // Rounds to the nearest whole percent. For example, 333 of 1000 HP
                             // gives 33.3 + 0.5, which truncates to 33.

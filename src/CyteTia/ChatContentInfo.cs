@@ -57,8 +57,8 @@ namespace CyteTia
         {
             this.dwType = 6;
             SceneActor hero = (SceneActor) ((IActorManager) GameKernel.Get(EServiceType.ActorManager)).GetHero();
-            this.ullSpeakerRoleID = hero.Attribute.GetUlongAttribute(0x1f6);
-            this.bSpeakerCountryID = hero.Attribute.GetByteAttribute(0x3eb);
+            this.ullSpeakerRoleID = hero.Attribute.GetUlongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
+            this.bSpeakerCountryID = hero.Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
             this.strContent = strContent;
             this.strOriContent = strContent;
             this.strRichText = strContent;
@@ -267,7 +267,7 @@ namespace CyteTia
             SceneActor hero = (SceneActor) ((IActorManager) GameKernel.Get(EServiceType.ActorManager)).GetHero();
             if (hero != null)
             {
-                this.ullTargetRoleID = hero.Attribute.GetUlongAttribute(0x1f6);
+                this.ullTargetRoleID = hero.Attribute.GetUlongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
             }
             this.bSpeakerCountryID = 0;
             this.strContent = strContent;

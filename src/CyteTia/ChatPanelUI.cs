@@ -139,7 +139,7 @@ namespace CyteTia
                         {
                             // Hero attribute 1009 equal to 1 allows 261 characters. Any other
                             // value allows 40. This check runs only once, at start.
-                            byte byteAttribute = hero.Attribute.GetByteAttribute(1009);
+                            byte byteAttribute = hero.Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_GM_INVISIABLE);
                             if (byteAttribute == 1)
                             {
                                 this.m_inputField.characterLimit = 261;
@@ -934,7 +934,7 @@ namespace CyteTia
         /// </summary>
         private void OnModifyHeroByteAttr(int iAttrType, byte iOldValue, byte iNewValue)
         {
-            if (iAttrType == 1029)
+            if (iAttrType == net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_KUAFU_TYPE)
             {
                 if (iNewValue == 1)
                 {
@@ -1734,7 +1734,7 @@ namespace CyteTia
                 SceneActor hero = actorMgr.GetHero();
                 // The bonus button shows only when hero attribute 0x59 reaches
                 // LuckyMoneySys.iBonusLevel.
-                int intAttribute = hero.Attribute.GetIntAttribute(0x59);
+                int intAttribute = hero.Attribute.GetIntAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
                 if (intAttribute >= LuckyMoneySys.iBonusLevel)
                 {
                     this.m_GoBonusBtn.SetActive(true);
@@ -2034,7 +2034,7 @@ namespace CyteTia
                                     // Hero layouts are chosen by comparing the speaker's role ID
                                     // with hero attribute 0x1f6. Game-text entries never use a
                                     // hero layout.
-                                    bHero = hero.Attribute.GetUlongAttribute(0x1f6) == kInfo.SpeakerRoleID;
+                                    bHero = hero.Attribute.GetUlongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID) == kInfo.SpeakerRoleID;
                                     break;
                             }
                             oneInstChatContentFromPool = this.GetOneInstChatContentFromPool(bHero, kInfo.SpeakType);

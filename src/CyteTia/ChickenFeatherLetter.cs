@@ -384,7 +384,7 @@ namespace CyteTia
             SceneActor actor = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
             // Byte attribute 1008 is read as the membership level. Level 5 alone is refused with
             // message 270108, and no request is sent.
-            byte vipIxdefen = actor.Attribute.GetByteAttribute(1008);
+            byte vipIxdefen = actor.Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_JIMAO_COLOR);
             if (vipIxdefen == 5)
             {
                 GameKernel.Get<IUISys>(EServiceType.UISys).NotifyMessage

@@ -47,7 +47,7 @@ namespace CyteTia
             msg.stBody.stCSReqCheckBidCityWar.iMapID = iMapID;
             // Byte attribute 1003 of the hero is sent as the country ID. This assumes the hero
             // exists.
-            msg.stBody.stCSReqCheckBidCityWar.iCountryID = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero().Attribute.GetByteAttribute(1003);
+            msg.stBody.stCSReqCheckBidCityWar.iCountryID = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero().Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
             msg.stBody.stCSReqCheckBidCityWar.ullFamilyID = GameKernel.Get<IFamilySys>(EServiceType.FamilySys).familyGID;
             Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
 
@@ -88,7 +88,7 @@ namespace CyteTia
         public static void RequestCityWarTouKaoList()
         {
             net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CITY_WAR_TOUKAO_LIST, 0u);
-            msg.stBody.stCSReqCityWarTouKaoList.iCountryID = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero().Attribute.GetByteAttribute(1003);
+            msg.stBody.stCSReqCityWarTouKaoList.iCountryID = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero().Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
             msg.stBody.stCSReqCityWarTouKaoList.ullSelfFamilyID = GameKernel.Get<IFamilySys>(EServiceType.FamilySys).familyGID;
             Framework.Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
         }
@@ -100,7 +100,7 @@ namespace CyteTia
         public static void RequestCityWarPermitTouKao(ulong ullFamilyGID)
         {
             net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CITY_WAR_PERMIT_TOUKAO, 0u);
-            msg.stBody.stCSReqCityWarPermitTouKao.iCountryID = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero().Attribute.GetByteAttribute(1003);
+            msg.stBody.stCSReqCityWarPermitTouKao.iCountryID = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero().Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
             msg.stBody.stCSReqCityWarPermitTouKao.ullSelfFamilyID = GameKernel.Get<IFamilySys>(EServiceType.FamilySys).familyGID;
             // The ID of the family being approved goes in ullFamilyID. The player's own family
             // goes in ullSelfFamilyID.

@@ -72,7 +72,7 @@ namespace CyteTia
                 SceneActor hero = (Framework.GameKernel.Get(EServiceType.ActorManager) as IActorManager).GetHero();
                 // An entry whose camp equals the hero's byte attribute 0x3ef is drawn as our side,
                 // and any other as the enemy. If both entries match, both write the "My" widgets.
-                if (familyInfo.bCamp == hero.Attribute.GetByteAttribute(0x3ef))
+                if (familyInfo.bCamp == hero.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL))
                 {
                     if (this.MyFamilyIcon != null)
                     {

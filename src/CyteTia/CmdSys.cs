@@ -433,7 +433,7 @@ namespace CyteTia
                     SceneActor hero = ((IActorManager)GameKernel.Get(EServiceType.ActorManager)).GetHero();
                     if (hero != null)
                     {
-                        ulong ulongAttribute = hero.Attribute.GetUlongAttribute(0x1f6);
+                        ulong ulongAttribute = hero.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
                         // The notice text is skipped when the hero set the order, so only other
                         // players see who issued it.
                         if (ulongAttribute != stCSNotifyWarCmd.ullRoleID)
@@ -730,7 +730,7 @@ namespace CyteTia
         {
             EnmMonsterOccupyType none = EnmMonsterOccupyType.None;
             SceneActor hero = ((IActorManager) GameKernel.Get(EServiceType.ActorManager)).GetHero();
-            byte byteAttribute = hero.Attribute.GetByteAttribute(0x3ef);
+            byte byteAttribute = hero.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL);
             if (camp == ENMBattleModel.ENM_BATTLE_MODEL_NEUTRAL)
             {
                 return EnmMonsterOccupyType.Neutral;

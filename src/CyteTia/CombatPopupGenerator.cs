@@ -268,7 +268,7 @@ namespace CyteTia
                         // The table maps the current level to the experience needed for the next
                         // one. When the level is missing, no on-top priority is given.
                         Dictionary<uint, long> UpLevelTable = actorMgr.GetLevelUpInfo();
-                        int nCurLevel = actorMgr.GetHero().Attribute.GetIntAttribute(89); //AttributeType.AT_LEVEL == 89
+                        int nCurLevel = actorMgr.GetHero().Attribute.GetIntAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL); //AttributeType.AT_LEVEL == 89
                         long nNextLevelNeedExp = long.MaxValue;
                         
                         if(UpLevelTable.TryGetValue((uint)nCurLevel, out nNextLevelNeedExp))

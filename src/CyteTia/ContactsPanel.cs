@@ -57,10 +57,10 @@ namespace CyteTia
                 kHero.Attribute.OnModifyUlongAttributeEvent.RegisterHandler(OnModifyULongHeroAttr);
                 // The partner ID in attribute 506 is only read while byte attribute 1030 is
                 // nonzero.
-                byte bMarryState = kHero.Attribute.GetByteAttribute(1030);
+                byte bMarryState = kHero.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_MARITAL_STATUS);
                 if (0 != bMarryState)
                 {
-                    ullMarryTargetID = kHero.Attribute.GetUlongAttribute(506);
+                    ullMarryTargetID = kHero.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_MATE_ROLEID);
                 }
             }
         }
@@ -71,7 +71,7 @@ namespace CyteTia
         /// </summary>
         void OnModifyULongHeroAttr(int iAttrType, UInt64 iOldValue, UInt64 iNewValue)
         {
-            if (iAttrType == 506 && iOldValue != iNewValue)
+            if (iAttrType == MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_MATE_ROLEID && iOldValue != iNewValue)
             {
                 ullMarryTargetID = iNewValue;
             }

@@ -81,7 +81,7 @@ namespace CyteTia
             {
                 // Attribute 1003 is read as a byte and taken as the hero's country ID; an
                 // out-of-range value yields null.
-                int iCountryID = kActorManager.GetHero().Attribute.GetByteAttribute(1003);
+                int iCountryID = kActorManager.GetHero().Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
 
                 return GetCountryBaseData((ENMCountryID)iCountryID);
             }

@@ -319,7 +319,7 @@ namespace CyteTia
             if (hero != null)
             {
                 PlayerActor actor2 = hero as PlayerActor;
-                ENMCountryID bCountryID = (ENMCountryID) actor2.Attribute.GetByteAttribute(0x3eb);
+                ENMCountryID bCountryID = (ENMCountryID) actor2.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
                 this.OnReqGetCountryInfo(bCountryID);
             }
         }
@@ -374,11 +374,11 @@ namespace CyteTia
                     // Ally mode spares two groups: players whose byte attribute 0x3eb matches, and
                     // players whose values are allied according to CountryRelation.
                     case ENMPKModel.ENM_PK_MODEL_ALLY:
-                        if (actor3.Attribute.GetByteAttribute(0x3eb) == actor4.Attribute.GetByteAttribute(0x3eb))
+                        if (actor3.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY) == actor4.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY))
                         {
                             return false;
                         }
-                        if (this.m_kCountryRelation.IsAlliance((ENMCountryID) actor3.Attribute.GetByteAttribute(0x3eb), (ENMCountryID) actor4.Attribute.GetByteAttribute(0x3eb), false))
+                        if (this.m_kCountryRelation.IsAlliance((ENMCountryID) actor3.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY), (ENMCountryID) actor4.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY), false))
                         {
                             flag = false;
                         }
@@ -387,7 +387,7 @@ namespace CyteTia
                     // Country mode spares only players whose byte attribute 0x3eb matches.
                     // Alliances are not checked here.
                     case ENMPKModel.ENM_PK_MODEL_COUNTRY:
-                        if (actor3.Attribute.GetByteAttribute(0x3eb) == actor4.Attribute.GetByteAttribute(0x3eb))
+                        if (actor3.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY) == actor4.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY))
                         {
                             return false;
                         }
@@ -399,7 +399,7 @@ namespace CyteTia
                     // Family mode compares the ulong attribute 0x1f5 on both players, and equal
                     // values make the target not attackable.
                     case ENMPKModel.ENM_PK_MODEL_FAMILY:
-                        if (actor3.Attribute.GetUlongAttribute(0x1f5) == actor4.Attribute.GetUlongAttribute(0x1f5))
+                        if (actor3.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_FAMILY_GID) == actor4.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_FAMILY_GID))
                         {
                             return false;
                         }
@@ -445,7 +445,7 @@ namespace CyteTia
                     return false;
                 }
             }
-            ENMCountryID bCountryID = (ENMCountryID) actor.Attribute.GetByteAttribute(0x3eb);
+            ENMCountryID bCountryID = (ENMCountryID) actor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
             CountryBaseData countryBaseData = this.m_kCountryBase.GetCountryBaseData(bCountryID);
             if (countryBaseData != null)
             {
@@ -584,7 +584,7 @@ namespace CyteTia
             IActorManager manager = GameKernel.Get<IActorManager>(EServiceType.ActorManager);
             SceneActor hero = manager.GetHero();
             CSReqDoEmigrate emigrate = new CSReqDoEmigrate {
-                bSrcCountryID = hero.Attribute.GetByteAttribute(0x3eb),
+                bSrcCountryID = hero.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY),
                 bDestCountryID = Idex
             };
             CSPKG package = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_COUNTRY_REQ_DO_EMIGRATE, 0);

@@ -286,9 +286,9 @@ namespace CyteTia
             {
                 SceneActor actor = (GameKernel.Get(EServiceType.ActorManager) as IActorManager).GetHero();
 
-                int iLevel = actor.Attribute.GetIntAttribute(89);
+                int iLevel = actor.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
 
-                int iCountryID = actor.Attribute.GetByteAttribute(1003);
+                int iCountryID = actor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
                 EnmWarIdentity enmWarIdentity = EnmWarIdentity.None;
 
                 if (InCountryWarMap())
@@ -318,7 +318,7 @@ namespace CyteTia
 
         void OnHeroLevelChange(int iType, int iOld, int iNew)
         {
-            if (iType == 89)
+            if (iType == MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL)
             {
                 int attendLevel = GetCountryWarAttendLevel();
 
@@ -340,8 +340,8 @@ namespace CyteTia
             SceneActor actor = (GameKernel.Get(EServiceType.ActorManager) as IActorManager).GetHero();
 
 
-            int iCountryID = actor.Attribute.GetByteAttribute(1003);
-            int iLevel = actor.Attribute.GetIntAttribute(89);
+            int iCountryID = actor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
+            int iLevel = actor.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
             EnmWarIdentity enmWarIdentity = EnmWarIdentity.None;
 
             if (InCountryWarMap())
@@ -501,7 +501,7 @@ namespace CyteTia
 
             if (countryRelation != null && kCSResAllWarState != null && actor != null)
             {
-                byte iCountryID = actor.Attribute.GetByteAttribute(1003);
+                byte iCountryID = actor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
 
                 byte iAllyCountryID = 0;
 
@@ -924,7 +924,7 @@ namespace CyteTia
                 SceneActor heroActor = actorManager.GetHero();
                 if (heroActor != null)
                 {
-                    int iLevel = heroActor.Attribute.GetIntAttribute(89);
+                    int iLevel = heroActor.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
                     int attendLevel = GetCountryWarAttendLevel();
 
                     if (iLevel >= attendLevel)
@@ -944,7 +944,7 @@ namespace CyteTia
                                     }
                                     else if (m_kResAllWarState != null)
                                     {
-                                        int iCountryID = heroActor.Attribute.GetByteAttribute(1003);
+                                        int iCountryID = heroActor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
                                         for (int i = 0; i < m_kResAllWarState.iCnt; i++)
                                         {
                                             if (m_kResAllWarState.stSimpleWarInfo[i].bAttack == iCountryID || m_kResAllWarState.stSimpleWarInfo[i].bDefence == iCountryID)
@@ -966,7 +966,7 @@ namespace CyteTia
                                 }
                                 else if (m_kResAllWarState != null)
                                 {
-                                    int iCountryID = heroActor.Attribute.GetByteAttribute(1003);
+                                    int iCountryID = heroActor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
                                     for (int i = 0; i < m_kResAllWarState.iCnt; i++)
                                     {
                                         if (m_kResAllWarState.stSimpleWarInfo[i].bAttack == iCountryID || m_kResAllWarState.stSimpleWarInfo[i].bDefence == iCountryID)
@@ -1145,7 +1145,7 @@ namespace CyteTia
                     SceneActor actor = actorManager.GetHero();
                     if (actor != null)
                     {
-                        byte isCountryWarAttacker = actor.Attribute.GetByteAttribute(1007);
+                        byte isCountryWarAttacker = actor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL);
                         switch (isCountryWarAttacker)
                         {
                             // Attribute 1007 is the hero's side in the war. The same monster
@@ -1215,11 +1215,11 @@ namespace CyteTia
                     EnmWarIdentity ewi = EnmWarIdentity.None;
                     if (InCountryWarMap())
                     {
-                        ewi = GetCountryWarIdentityByCountryID(heroActor.Attribute.GetByteAttribute(1003), EnmCountryWarType.MyCountryWar);
+                        ewi = GetCountryWarIdentityByCountryID(heroActor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY), EnmCountryWarType.MyCountryWar);
                     }
                     else if (InAllyCountryWarMap())
                     {
-                        ewi = GetCountryWarIdentityByCountryID(heroActor.Attribute.GetByteAttribute(1003), EnmCountryWarType.AllyCountryWar);
+                        ewi = GetCountryWarIdentityByCountryID(heroActor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY), EnmCountryWarType.AllyCountryWar);
                     }
 
                     if (InCountryWarField() || InAllyCountryWarField())
@@ -1403,7 +1403,7 @@ namespace CyteTia
         public EnmWarIdentity GetHeroCountryWarIdentity()
         {
             SceneActor actor = (GameKernel.Get(EServiceType.ActorManager) as IActorManager).GetHero();
-            int iCountryID = actor.Attribute.GetByteAttribute(1003);
+            int iCountryID = actor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
 
             EnmWarIdentity wi = EnmWarIdentity.None;
 
@@ -1916,7 +1916,7 @@ namespace CyteTia
                         {
                             CenterMonster.Attribute.OnModifyByteAttributeEvent.RegisterHandler(_OnMonsterStateByteAttribute);
 
-                            byte bMonsterState = CenterMonster.Attribute.GetByteAttribute(1007);
+                            byte bMonsterState = CenterMonster.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL);
                             SetMonsterState(bMonsterState);
 
                         }
@@ -1927,7 +1927,7 @@ namespace CyteTia
 
         void _OnMonsterStateByteAttribute(int iType, byte bOld, byte bNew)
         {
-            if (iType == 1007)
+            if (iType == MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL)
             {
                 SetMonsterState(bNew);
             }
@@ -1967,7 +1967,7 @@ namespace CyteTia
             SceneActor actor = (GameKernel.Get(EServiceType.ActorManager) as IActorManager).GetHero();
             if (actor != null)
             {
-                int iCrossFlag = actor.Attribute.GetIntAttribute(123);
+                int iCrossFlag = actor.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_TRANS_ID);
                 // Chariot state is the inclusive range of cross flags from palace chariot attack
                 // to palace chariot defence.
                 if (iCrossFlag >= (int)ENMPLAYERCROSSFLAG.ENM_PLAYER_CROSS_FLAG_PALACE_CHARIOT_ATTACK && iCrossFlag <= (int)ENMPLAYERCROSSFLAG.ENM_PLAYER_CROSS_FLAG_PALACE_CHARIOT_DEFECE)
@@ -2005,7 +2005,7 @@ namespace CyteTia
                 SceneActor heroActor = actorManager.GetHero();
                 if (heroActor != null)
                 {
-                    int iLevel = heroActor.Attribute.GetIntAttribute(89);
+                    int iLevel = heroActor.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
                     int attendLevel = GetCountryWarAttendLevel();
                     if (iLevel >= attendLevel)
                     {
@@ -2084,7 +2084,7 @@ namespace CyteTia
                 if (heroActor != null)
                 {
                     int iNeedLevel = GetCountryWarAttendLevel();
-                    int level = heroActor.Attribute.GetIntAttribute(89);
+                    int level = heroActor.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
 
                     // A required level of 0 means there is no limit. Note that the attending
                     // checks below instead treat 0 as never attending.
@@ -2110,7 +2110,7 @@ namespace CyteTia
                 if (heroActor != null)
                 {
                     int iNeedLevel = GetCountryWarAttendLevel();
-                    int level = heroActor.Attribute.GetIntAttribute(89);
+                    int level = heroActor.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
 
                     if (iNeedLevel != 0 && level >= iNeedLevel)
                     {
@@ -2133,7 +2133,7 @@ namespace CyteTia
                 if (heroActor != null)
                 {
                     int iNeedLevel = GetCountryWarAttendLevel();
-                    int level = heroActor.Attribute.GetIntAttribute(89);
+                    int level = heroActor.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
 
                     if (iNeedLevel != 0 && level >= iNeedLevel)
                     {
@@ -2558,7 +2558,7 @@ namespace CyteTia
                 return null;
             }
 
-            byte iCountryId = actor.Attribute.GetByteAttribute(1003);
+            byte iCountryId = actor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
 
             if (m_kResAllWarState != null)
             {
@@ -2593,7 +2593,7 @@ namespace CyteTia
             CountryWarInfo info = null;
 
             SceneActor actor = (GameKernel.Get(EServiceType.ActorManager) as IActorManager).GetHero();
-            byte iCountryId = actor.Attribute.GetByteAttribute(1003);
+            byte iCountryId = actor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
             CountryRelation countryRelation = (GameKernel.Get(EServiceType.CountrySys) as ICountrySys).GetCountryRelation();
             List<AllyInfo> AlliesCountry = countryRelation.GetCountryAllies((ENMCountryID)iCountryId);
 
@@ -2961,7 +2961,7 @@ namespace CyteTia
             //弹出通知
             if (heroActor != null && m_kCSNotifyWarResult != null && uiSys != null)
             {
-                int iCountryId = heroActor.Attribute.GetByteAttribute(1003);
+                int iCountryId = heroActor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
                 CountryWarInfo info = null;
                 
                 // If the hero's country took part, the result UI uses the hero's own war info;
@@ -3013,7 +3013,7 @@ namespace CyteTia
             CSNotifyWarState kCSNotifyWarState = msg.stBody.stCSNotifyWarState;
 
             SceneActor actor = (GameKernel.Get(EServiceType.ActorManager) as IActorManager).GetHero();
-            int iCountryId = actor.Attribute.GetByteAttribute(1003);
+            int iCountryId = actor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
 
             int iAllyCountryID = 0;
 
@@ -3080,7 +3080,7 @@ namespace CyteTia
 
                     if (hero != null)
                     {
-                        int iCountryId = hero.Attribute.GetByteAttribute(1003);
+                        int iCountryId = hero.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
 
                         // Allies count with their side, so an allied attacker wins whenever either
                         // attacking country wins.
@@ -3116,7 +3116,7 @@ namespace CyteTia
         void OnAllianceChange()
         {
             SceneActor actor = (GameKernel.Get(EServiceType.ActorManager) as IActorManager).GetHero();
-            int iCountryId = actor.Attribute.GetByteAttribute(1003);
+            int iCountryId = actor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
             CountryRelation countryRelation = (GameKernel.Get(EServiceType.CountrySys) as ICountrySys).GetCountryRelation();
             List<AllyInfo> AlliesCountry = countryRelation.GetCountryAllies((ENMCountryID)iCountryId);
 
@@ -3525,7 +3525,7 @@ namespace CyteTia
             }
 
             SceneActor actor = (GameKernel.Get(EServiceType.ActorManager) as IActorManager).GetHero();
-            byte iCountryId = actor.Attribute.GetByteAttribute(1003);
+            byte iCountryId = actor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
             CountryRelation countryRelation = (GameKernel.Get(EServiceType.CountrySys) as ICountrySys).GetCountryRelation();
             List<AllyInfo> AlliesCountry = countryRelation.GetCountryAllies((ENMCountryID)iCountryId);
             

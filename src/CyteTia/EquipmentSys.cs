@@ -1068,14 +1068,14 @@ namespace CyteTia
         /// </summary>
         private void OnIntAttrChange(int iType, int iOld, int iNew)
         {
-            if (((iType == 0x5e) && (iOld > 0)) && (iNew > iOld))
+            if (((iType == MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_FIGHTING_POWER) && (iOld > 0)) && (iNew > iOld))
             {
                 // Any fight-value popup that is already open is destroyed first, so that only the
                 // newest gain is shown. The gain is passed as the load parameter.
                 GameKernel.Get<IUISys>(EServiceType.UISys).DestroyUI(UIID.UIID_FightValueUpUI, false);
                 GameKernel.Get<IUISys>(EServiceType.UISys).ReqLoadUI(UIID.UIID_FightValueUpUI, new UILoadOKDelegate(this.OnFightValueLoadOK), iNew - iOld, UILayer.UILayer_Illegal);
             }
-            if (((iType == 0x59) && (iOld > 0)) && (iNew > iOld))
+            if (((iType == MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL) && (iOld > 0)) && (iNew > iOld))
             {
                 // A rise in this attribute resets the red-point flag and rechecks the blood-mark
                 // state.

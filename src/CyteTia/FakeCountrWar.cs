@@ -237,7 +237,7 @@ namespace CyteTia
             {
                 SceneActor hero = Framework.GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
                
-                mycontry = hero.Attribute.GetByteAttribute(1003);
+                mycontry = hero.Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
 
                 enemycontry = mycontry;
 
@@ -366,7 +366,7 @@ namespace CyteTia
                     SceneActor hero = Framework.GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
 
                     // Puts back the hero's attribute 1007 saved in CreateTroop.
-                    hero.Attribute.SetByteAttribute(1007, s);
+                    hero.Attribute.SetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL, s);
 
                     isunload = true;
 
@@ -526,10 +526,10 @@ namespace CyteTia
             if(isally)
             {
                  SceneActor hero = Framework.GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
-                 mybraves.Add(hero.Attribute.GetStringAttribute(1));
-                s = hero.Attribute.GetByteAttribute(1007);
+                 mybraves.Add(hero.Attribute.GetStringAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME));
+                s = hero.Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL);
 
-                hero.Attribute.SetByteAttribute(1007, 1);
+                hero.Attribute.SetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL, 1);
             }
             // Only the latest CreateTroop call's handlers stay in this list; the allied troops'
             // list is dropped when the enemy troops are created.
@@ -581,12 +581,12 @@ namespace CyteTia
                             {
                                 allys.Add(stableid);
                             // Attribute 1007 marks the side: 1 for allies and 2 for enemies.
-                            player1.Attribute.SetByteAttribute(1007, 1);
+                            player1.Attribute.SetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL, 1);
                         }
                             else
                             {
                                 enemys.Add(stableid);
-                            player1.Attribute.SetByteAttribute(1007, 2);
+                            player1.Attribute.SetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL, 2);
                         }
                            
                     
@@ -636,7 +636,7 @@ namespace CyteTia
             ActorAttribute behina;
             if (shenshouinfo.TryGetValue(id, out behina))
             {
-                long current = shenshouinfo[id].GetLongAttribute(901);
+                long current = shenshouinfo[id].GetLongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_HP);
                 switch(id)
                 {
                     case 11011:
@@ -669,9 +669,9 @@ namespace CyteTia
             {
                 m_OnDispelWUdi();
             }
-            player.Attribute.SetByteAttribute(1007, 2);
+            player.Attribute.SetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL, 2);
 
-            player.Attribute.SetByteAttribute(1003, 3);
+            player.Attribute.SetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY, 3);
                 
                 
             
@@ -784,7 +784,7 @@ namespace CyteTia
                         bossserid = stableid;
                         // Attribute 1007 = 4 keeps the central beast out of the fight until
                         // FinalBoss sets it to 2.
-                        npc.Attribute.SetByteAttribute(1007, 4);
+                        npc.Attribute.SetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL, 4);
                     }
 
                 }

@@ -199,7 +199,7 @@ namespace CyteTia
 
             SceneActor mainHero = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
 
-            byte main_countryid = mainHero.Attribute.GetByteAttribute(1003);
+            byte main_countryid = mainHero.Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
 
             int monsnumber = 0;
             tempDieAction.Clear();

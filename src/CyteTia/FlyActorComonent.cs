@@ -53,7 +53,7 @@ namespace CyteTia
                 m_OwnerActor.Attribute.OnModifyIntAttributeEvent.RegisterHandler(OnModifyHeroIntAttr);
                 // Attribute 161 holds the path id; the mount type is read from it here so an actor
                 // created mid-flight starts with the right mount.
-                int curFlyPath = m_OwnerActor.Attribute.GetIntAttribute(161);
+                int curFlyPath = m_OwnerActor.Attribute.GetIntAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_FLY_BIRD_PATH_NO);
                 if(taskSys != null)
                 {
                     var flyBirdConf = taskSys.FindFlyBirdConfByPathId(curFlyPath);
@@ -196,7 +196,7 @@ namespace CyteTia
                     if (connector!=null && !connector.isConnected)
                     {
 
-                        m_OwnerActor.Attribute.SetByteAttribute(1018, (byte)bralevan.BirdState.BirdState_End);
+                        m_OwnerActor.Attribute.SetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_FLY_BIRD_STATE, (byte)bralevan.BirdState.BirdState_End);
   
                     }else
                     {
@@ -296,7 +296,7 @@ namespace CyteTia
                 m_OwnerActor.m_CurrentSkeletonType == (int)EnumSkeletonType.EST_PEEK_BOW ||
                 m_OwnerActor.m_CurrentSkeletonType == (int)EnumSkeletonType.EST_WALK_BOW)
             {
-                int curFlyPath = m_OwnerActor.Attribute.GetIntAttribute(161);
+                int curFlyPath = m_OwnerActor.Attribute.GetIntAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_FLY_BIRD_PATH_NO);
 
                 //改变角色动画
                 if (m_OwnerActor.playerPort != null)
@@ -357,7 +357,7 @@ namespace CyteTia
         {
             net.CSPKG package = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_CMD_REQ_BIRD_FLY);
             package.stBody.stCSReqBirdFly.bState = (byte)bralevan.BirdState.BirdState_End;
-            package.stBody.stCSReqBirdFly.iPathNO = m_OwnerActor.Attribute.GetIntAttribute(161);
+            package.stBody.stCSReqBirdFly.iPathNO = m_OwnerActor.Attribute.GetIntAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_FLY_BIRD_PATH_NO);
             Singleton<NetworkSys>.Instance.SendCSMsg(ref package, eYlmConnectorType.GameSvr);
         }
 
@@ -377,8 +377,8 @@ namespace CyteTia
             m_FlyAnimator = instanceObject.m_GameObject.GetComponentInChildren<Animator>();
             // Attributes 162 and 165 give the elapsed and total ride time, so a ride joined late
             // starts partway: 30 of 120 gives progress 0.25.
-            int curTime = m_OwnerActor.Attribute.GetIntAttribute(162);
-            int totalTime = m_OwnerActor.Attribute.GetIntAttribute(165);
+            int curTime = m_OwnerActor.Attribute.GetIntAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_FLY_BIRD_FLY_TIME);
+            int totalTime = m_OwnerActor.Attribute.GetIntAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_FLY_BIRD_TOTAL_TIME);
             float progress = 0.0f;
             if (totalTime > 0)
             {
@@ -458,7 +458,7 @@ namespace CyteTia
         /// </summary>
         void OnModifyHeroIntAttr(int iAttrType, int iOldValue, int iNewValue)
         {
-            if(iAttrType == 161)
+            if(iAttrType == net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_FLY_BIRD_PATH_NO)
             {
                 var flyBirdConf = taskSys.FindFlyBirdConfByPathId(iNewValue);
                 if(flyBirdConf != null)

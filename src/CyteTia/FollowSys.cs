@@ -510,11 +510,11 @@ namespace CyteTia
                 ulong gid = 0;
                 if(m_FollowType == (int)eFollowType.FOLLOW_TYPE_PLAYER)
                 {
-                    gid = m_TargetActor.Attribute.GetUlongAttribute(502);
+                    gid = m_TargetActor.Attribute.GetUlongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
                 }
                 else if(m_FollowType == (int) eFollowType.FOLLOW_TYPE_NPC)
                 {
-                    gid = m_TargetActor.Attribute.GetUlongAttribute(504);
+                    gid = m_TargetActor.Attribute.GetUlongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_NPC_GID);
                 }
 
                 if(m_TargetGId == gid)

@@ -768,7 +768,7 @@ namespace CyteTia
 			ulong uiHeroID = 0;
 			if (heroInfo != null) 
 			{
-				uiHeroID = heroInfo.Attribute.GetUlongAttribute(502);
+				uiHeroID = heroInfo.Attribute.GetUlongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
 			}
 			if (uiHeroID == _chatInfo.SpeakerRoleID)
 			{
@@ -889,7 +889,7 @@ namespace CyteTia
 			ulong uiHeroID = 0;
 			if (heroInfo != null) 
 			{
-				uiHeroID = heroInfo.Attribute.GetUlongAttribute(502);
+				uiHeroID = heroInfo.Attribute.GetUlongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
 			}
 
 			if (uiHeroID == _chatInfo.SpeakerRoleID)
@@ -1188,7 +1188,7 @@ namespace CyteTia
 			ulong uiHeroID = 0;
 			if (heroInfo != null)
 			{
-				uiHeroID = heroInfo.Attribute.GetUlongAttribute(502);
+				uiHeroID = heroInfo.Attribute.GetUlongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
 			}
 			// The hero's own ID is read from attribute 502. If there is no hero the ID stays 0.
 			if (uiHeroID == targetId)

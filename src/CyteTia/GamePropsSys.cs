@@ -3459,7 +3459,7 @@ namespace CyteTia
             if (bHasItemNum > 0)
             {
                 //显示修改确认框
-                CyteTia.Framework.Singleton<GameTextManager>.Instance.SetCustomStringData(1, MainActor.Attribute.GetIntAttribute(140).ToString());
+                CyteTia.Framework.Singleton<GameTextManager>.Instance.SetCustomStringData(1, MainActor.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_ASSIGNED_ATTR).ToString());
                 CyteTia.Framework.Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, (ENMGameTextID)100027, true
                     , ClickClearCallBack, null);
             }

@@ -339,8 +339,8 @@ namespace CyteTia
             bool bCountryMatched = false;
 
             // 获取NPC和角色的国家关系
-            ENMCountryID heroCntryID = (ENMCountryID)heroActor.Attribute.GetByteAttribute(1003);
-            ENMCountryID npcCtnryID = (ENMCountryID)npcActor.Attribute.GetByteAttribute(1003);
+            ENMCountryID heroCntryID = (ENMCountryID)heroActor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
+            ENMCountryID npcCtnryID = (ENMCountryID)npcActor.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
 
             eGatherCountryType gatherCountryType = (eGatherCountryType)npcActor.m_GatherInfo.CountryType;
 

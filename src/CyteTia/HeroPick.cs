@@ -503,7 +503,7 @@ namespace CyteTia
                     }
                     UINameLabelManager.GetInstance().SetRoleNameColor(fcAct, role_namecolor);
                     labelData.labelType = NameLabelType.OFFICIAL_NAME;
-                    string nickName = fcAct.Attribute.GetStringAttribute(4);
+                    string nickName = fcAct.Attribute.GetStringAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_OWNER_NAME);
                     if ( nickName!=null && nickName.Length > 0)
                     {
                         nickName = nickName + "的";

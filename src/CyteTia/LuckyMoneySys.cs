@@ -390,7 +390,7 @@ namespace CyteTia
             // The cue plays only when the sender's role id differs from the hero's ulong attribute
             // 502, so envelopes the player sends go silent. Screens are notified either way, after
             // the cue.
-            if (stCSNotifyNewBonus.ullSenderRoleID != m_ActorManager.GetHero().Attribute.GetUlongAttribute(502))
+            if (stCSNotifyNewBonus.ullSenderRoleID != m_ActorManager.GetHero().Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID))
             {
                 //别人
                 AudioManager.Instance.PlayEvent("Play_vox_hongbaolaile");
@@ -411,7 +411,7 @@ namespace CyteTia
             // Only changes to short attribute 1102 refresh the button. Every other attribute
             // change passes through untouched, so this handler stays cheap even though it fires on
             // each short attribute update.
-            if (iAttrType == 1102) {
+            if (iAttrType == MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_SHORT_TO_OPEN_BONUS_NUM) {
                 ReFreshLuckyMoneyBtn();
             }
         }

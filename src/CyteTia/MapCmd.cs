@@ -212,11 +212,11 @@ namespace CyteTia
                         {
                             // Attribute 1003 is read as a byte and passed as the hero's country
                             // ID.
-                            eWarIdentity = pCountryWar.GetCountryWarIdentityByCountryID(pHero.Attribute.GetByteAttribute(1003), EnmCountryWarType.MyCountryWar);
+                            eWarIdentity = pCountryWar.GetCountryWarIdentityByCountryID(pHero.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY), EnmCountryWarType.MyCountryWar);
                         }
                         else if (pCountryWar.InAllyCountryWarMap())
                         {
-                            eWarIdentity = pCountryWar.GetCountryWarIdentityByCountryID(pHero.Attribute.GetByteAttribute(1003), EnmCountryWarType.AllyCountryWar);
+                            eWarIdentity = pCountryWar.GetCountryWarIdentityByCountryID(pHero.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY), EnmCountryWarType.AllyCountryWar);
                         }
                         if (eWarIdentity == EnmWarIdentity.Attack || eWarIdentity == EnmWarIdentity.AttackAlly)
                         {

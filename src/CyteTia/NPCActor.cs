@@ -149,7 +149,7 @@ namespace CyteTia
 		public string GetRoleName()
 		{
 			INPCManager npcManager = (INPCManager)GameKernel.Get(EServiceType.NPCManager);
-			string text = base.Attribute.GetStringAttribute(1);
+			string text = base.Attribute.GetStringAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME);
 			// A name in string attribute 1 overrides the configured role name.
 			if (string.IsNullOrEmpty(text))
 			{
@@ -161,7 +161,7 @@ namespace CyteTia
 			{
 				text += this.m_szRoleNameSuffix;
 			}
-			int intAttribute = base.Attribute.GetIntAttribute(167);
+			int intAttribute = base.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_ASSISTANT_STAR_NUM);
 			if (intAttribute > 0)
 			{
 				text = text + "(" + intAttribute + "星)";
@@ -285,7 +285,7 @@ namespace CyteTia
 				if (iNewValue > 0uL && this.npcType == ENpcType.NpcType_Monster && this.npcSubType == ENpcMonsterSubType.NpcSubType_Silver_Car)
 				{
 					SceneActor actor = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
-					ulong ulongAttribute2 = actor.Attribute.GetUlongAttribute(502);
+					ulong ulongAttribute2 = actor.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
 					if (iNewValue == ulongAttribute2)
 					{
 						SilverCarActorComponent actorComponent2 = this.GetActorComponent<SilverCarActorComponent>();
@@ -306,7 +306,7 @@ namespace CyteTia
 			{
 				ulongAttribute = 0uL;
 				SceneActor actor2 = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
-				ulongAttribute = actor2.Attribute.GetUlongAttribute(502);
+				ulongAttribute = actor2.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
 				if (iNewValue2 == ulongAttribute)
 				{
 					if (npcFollowActorComponent == null)
@@ -499,12 +499,12 @@ namespace CyteTia
 					// The same label data object is reused for the official and family labels, so
 					// each overwrites Para and the colour before it is submitted.
 					namelabelData.labelType = NameLabelType.OFFICIAL_NAME;
-					string text2 = npcActor.Attribute.GetStringAttribute(4);
+					string text2 = npcActor.Attribute.GetStringAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_OWNER_NAME);
 					// Silver cars and track NPCs without string attribute 4 fall back to attribute
 					// 3 for the owner prefix.
 					if (string.IsNullOrEmpty(text2) && npcActor.npcType == ENpcType.NpcType_Monster && (npcActor.npcSubType == ENpcMonsterSubType.NpcSubType_Silver_Car || npcActor.npcSubType == ENpcMonsterSubType.NpcSubType_Track_Npc))
 					{
-						text2 = npcActor.Attribute.GetStringAttribute(3);
+						text2 = npcActor.Attribute.GetStringAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_SILVERCAR_OWNER_NAME);
 					}
 					if (text2 != null && text2.Length > 0)
 					{
@@ -513,7 +513,7 @@ namespace CyteTia
 						namelabelData.colorTableID = (int)this.CheckNpcNameColor(npcActor);
 						UINameLabelManager.GetInstance().SetLabelName(npcActor.serialID, namelabelData);
 					}
-					string stringAttribute = npcActor.Attribute.GetStringAttribute(2);
+					string stringAttribute = npcActor.Attribute.GetStringAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_FAMILY_NAME);
 					if (!string.IsNullOrEmpty(stringAttribute))
 					{
 						stringAttribute += "家族的";
@@ -527,9 +527,9 @@ namespace CyteTia
 					{
 						return;
 					}
-					int intAttribute = base.Attribute.GetIntAttribute(95);
+					int intAttribute = base.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_ACTIVE_TITLE);
 					((ITitleManager)GameKernel.Get(EServiceType.TitleManager)).SetActiveTitle(intAttribute, this, false);
-					int byteAttribute = base.Attribute.GetByteAttribute(1007);
+					int byteAttribute = base.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL);
 					// A battle state from 1 to 4 in attribute 1007 takes priority over the colour
 					// state.
 					if (byteAttribute > 0 && byteAttribute < 5)
@@ -538,7 +538,7 @@ namespace CyteTia
 					}
 					else if (npcActor.npcType != ENpcType.NpcType_Monster || npcActor.npcSubType != ENpcMonsterSubType.NpcSubType_Silver_Car)
 					{
-						ENMColorState colorState = (ENMColorState)base.Attribute.GetByteAttribute(1004);
+						ENMColorState colorState = (ENMColorState)base.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COLOR_STATE);
 						// Only colour states above ENMCS_RV_State override the name colour; silver
 						// car monsters keep their owner colour.
 						if (ENMColorState.ENMCS_RV_State < colorState)
@@ -550,7 +550,7 @@ namespace CyteTia
 				}
 				else
 				{
-					int byteAttribute2 = base.Attribute.GetByteAttribute(1007);
+					int byteAttribute2 = base.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL);
 					if (byteAttribute2 > 0 && byteAttribute2 < 5)
 					{
 						this.ChangeNameLabelInBattle();

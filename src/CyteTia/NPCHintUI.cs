@@ -167,7 +167,7 @@ namespace CyteTia
             if (actor != null && bTrigger == true)
             {
                 selectedActor = actor;
-                byte huser_usage = actor.Attribute.GetByteAttribute(1035);
+                byte huser_usage = actor.Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_CUOZAO_FLAG);
 
                 if (huser_usage != 0)
                 {
@@ -383,7 +383,7 @@ namespace CyteTia
             if (selectedActor != null && Singleton<StorySys>.Instance != null)
             {
                 // Sends the selected player's ulong attribute 502 with the request.
-                Singleton<StorySys>.Instance.ReqPeedTpgetherSpa(selectedActor.Attribute.GetUlongAttribute(502));
+                Singleton<StorySys>.Instance.ReqPeedTpgetherSpa(selectedActor.Attribute.GetUlongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID));
             }
         }
     }

@@ -360,7 +360,7 @@ namespace CyteTia
                     if (actor != null)
                     {
                         // 客户端事先知道 NPC 的血量，防止显示错误的血条
-                        actor.Attribute.SetLongAttribute(901,
+                        actor.Attribute.SetLongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_HP,
                                                           100);
 
                         // Init runs before Create in every creation path in this class.
@@ -902,7 +902,7 @@ namespace CyteTia
 
                     if (actor.npcType == ENpcType.NpcType_Monster)
                     {
-                        long lcurHP = actor.Attribute.GetLongAttribute(901);
+                        long lcurHP = actor.Attribute.GetLongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_HP);
                         // A monster that arrives with 0 or less HP is dropped before Init and
                         // Create. Its ID was already added to the map by _CreateNPCActor, so it
                         // has to be taken out again here.

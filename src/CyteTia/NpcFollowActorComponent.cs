@@ -70,7 +70,7 @@ namespace CyteTia
             m_MoveAction = m_OwnerActor.GetAction<MoveAction>(eActorActionType.eActionMove);
             // This assumes targetActor was set before Initialize runs.
             m_MasterMoveAction = m_TargetActor.GetAction<MoveAction>(eActorActionType.eActionMove);
-            m_CanBeControlled = m_OwnerActor.Attribute.GetIntAttribute(181);
+            m_CanBeControlled = m_OwnerActor.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_NPC_BIRTH_ANIMATION_TIME);
             m_StandSide = Random.Range(0, 2);
             m_StandDeg = Random.Range(0f, 90f);
 
@@ -173,7 +173,7 @@ namespace CyteTia
         {
             if (m_TargetActor != null)
             {
-                ulong followed_gid = m_TargetActor.Attribute.GetUlongAttribute(508);
+                ulong followed_gid = m_TargetActor.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_FOLLOWED_NPC_GID);
                 if (followed_gid > 0)
                 {
                     IFollowSys followSys = GameKernel.Get<IFollowSys>(EServiceType.FollowSys);
@@ -194,7 +194,7 @@ namespace CyteTia
             switch (arrId)
             {
                 case 181:
-                    m_CanBeControlled = m_OwnerActor.Attribute.GetIntAttribute(181);
+                    m_CanBeControlled = m_OwnerActor.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_NPC_BIRTH_ANIMATION_TIME);
                     break;
             }
         }
@@ -318,7 +318,7 @@ namespace CyteTia
             if (Time.time - m_LastChangePosTime < CHANGEPOS_INTERVAL) return;
 
             CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_CHANGE_NPC_POS, 0u);
-            msg.stBody.stCSReqChangeNpcPos.ullNpcGid = m_OwnerActor.Attribute.GetUlongAttribute(504);
+            msg.stBody.stCSReqChangeNpcPos.ullNpcGid = m_OwnerActor.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_NPC_GID);
             // Coordinates are sent as integers in hundredths: x 12.345 becomes 1235.
             msg.stBody.stCSReqChangeNpcPos.nPosition.x = Mathf.RoundToInt(m_TargetActor.position.x * 100);
             msg.stBody.stCSReqChangeNpcPos.nPosition.z = Mathf.RoundToInt(m_TargetActor.position.z * 100);

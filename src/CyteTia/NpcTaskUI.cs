@@ -602,7 +602,7 @@ namespace CyteTia
                                         {
                                             GamePropsEquip equip = props as GamePropsEquip;
                                             SceneActor hero = ((IActorManager)GameKernel.Get(EServiceType.ActorManager)).GetHero();
-                                            ENMGender byteAttribute = (ENMGender)hero.Attribute.GetByteAttribute(0x3ea);
+                                            ENMGender byteAttribute = (ENMGender)hero.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_GENDER);
                                             // Equipment is hidden when its gender field is neither
                                             // the hero's gender attribute nor 3. The continue
                                             // skips the activation at the end of the loop.

@@ -73,7 +73,7 @@ namespace CyteTia
 
                 // Attribute 1003 is read as the region id and mapped by _GetCountryNameByID; the
                 // hero is used here without a null check, unlike SetRoleInfo.
-                SetCountry(hero.Attribute.GetByteAttribute(1003));
+                SetCountry(hero.Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY));
 
                 SetScore(SelfScoreInfo.iAvgScore);
 
@@ -187,7 +187,7 @@ namespace CyteTia
         {
             if (null != m_RoleName && null != hero)
             {
-                m_RoleName.text = hero.Attribute.GetStringAttribute(1);
+                m_RoleName.text = hero.Attribute.GetStringAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME);
             }
         }
         /// <summary>

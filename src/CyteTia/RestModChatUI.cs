@@ -527,7 +527,7 @@ namespace CyteTia
                 {
                     objectChatContentClone = GetOneGameLogInstFromPool();
                 }
-                else if (hero.Attribute.GetUlongAttribute(502) == kInfo.SpeakerRoleID)
+                else if (hero.Attribute.GetUlongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID) == kInfo.SpeakerRoleID)
                 {
                     // 自己说话的内容
                     objectChatContentClone = GetOneInstChatContentFromPool(true, kInfo.SpeakType);

@@ -105,7 +105,7 @@ namespace CyteTia
 		/// </summary>
 		void OnActorIns(SceneActor actor)
 		{
-			actor.Attribute.SetIntAttribute(160, GetStarSuitID());
+			actor.Attribute.SetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_RIDE_STAR_SUITE_ID, GetStarSuitID());
 		}
 
 		public static eDummyPoint[] binds = new eDummyPoint[]{eDummyPoint.DM_Q_L_Foot,eDummyPoint.DM_Q_R_Foot,eDummyPoint.DM_H_L_Foot,eDummyPoint.DM_H_R_Foot };
@@ -1621,7 +1621,7 @@ namespace CyteTia
 				SceneActor hero = am != null ? am.GetHero() : null;
 				if (hero != null)
                 {
-					iPlayerLP = hero.Attribute.GetIntAttribute(89) ;
+					iPlayerLP = hero.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL) ;
 				}
 				RideGlobalInfo globalInfo = this.GetRideGlobalInfo();
                 IGameTextManager gtm = (IGameTextManager)GameKernel.Get(EServiceType.GameTextManager);
@@ -1824,7 +1824,7 @@ namespace CyteTia
 			net.CSInitBreed protocol = msg.stBody.stCSInitBreed;
 			IActorManager am = GameKernel.Get(EServiceType.ActorManager) as IActorManager;
 			SceneActor hero = am.GetHero();
-			ulong roldid = hero.Attribute.GetUlongAttribute(502);
+			ulong roldid = hero.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
 			// The player who started the pairing gets view A and the partner gets view B.
 			if (protocol.ullFirstRoleID == roldid)
 			{

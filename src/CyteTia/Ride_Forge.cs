@@ -1145,7 +1145,7 @@ namespace CyteTia
                 SceneActor hero = actorMgr.GetHero();
                 // Assumes the hero exists at this point; there is no null check here, unlike
                 // ToggleShowHide.
-                m_NameText.text = "LV:" + hero.Attribute.GetIntAttribute(89) + "  " +  selectedRideInfo.m_strRideName;
+                m_NameText.text = "LV:" + hero.Attribute.GetIntAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL) + "  " +  selectedRideInfo.m_strRideName;
                 m_NameText.color = GamePropsTipsHepler.GetTipsColor((EnmPropsColorType)selectedRideInfo.bColor);
                 m_CurSelectRide = selectedRideInfo.ullRideGID;
 

@@ -262,7 +262,7 @@ namespace CyteTia
             {
                 // 0x3eb is the byte attribute used as the hero's country ID. If it is still 0,
                 // _GetTransferPath will fetch it again next time.
-                this.m_nHeroCountryId = hero.Attribute.GetByteAttribute(0x3eb);
+                this.m_nHeroCountryId = hero.Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
             }
         }
 
@@ -474,7 +474,7 @@ namespace CyteTia
                     SceneActor hero = ((IActorManager) CyteTia.Framework.GameKernel.Get(EServiceType.ActorManager)).GetHero();
                     if (hero != null)
                     {
-                        long longAttribute = hero.Attribute.GetLongAttribute(0x389);
+                        long longAttribute = hero.Attribute.GetLongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_EXP);
                         if (longAttribute == 0L)
                         {
                             flag = true;

@@ -51,7 +51,7 @@ namespace CyteTia
                 transactorcomp.m_OnBeforeTransEnd.RegisterHandler(_OnBeforeTransEnd);
             }
 
-            m_CurPigType = m_OwnerActor.Attribute.GetByteAttribute(1006);
+            m_CurPigType = m_OwnerActor.Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_PIGTYPE);
             // Called before base.Initialize. It returns early if the actor has no game object or
             // playerPort yet.
             PerformChangePig();
@@ -93,7 +93,7 @@ namespace CyteTia
         {
             if (subTransState == pelnelix.EnmActorStateFlag.ENM_STATE_ID_STEAL_PIG)
             {
-                m_CurPigType = m_OwnerActor.Attribute.GetByteAttribute(1006);
+                m_CurPigType = m_OwnerActor.Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_PIGTYPE);
                 PerformChangePig();
             }
         }

@@ -1449,9 +1449,9 @@ namespace CyteTia
             if (hero != null)
             {
                 // 读取角色换装
-                int heroJob = hero.Attribute.GetIntAttribute(98);
-                net.ENMGender gender = (net.ENMGender)hero.Attribute.GetByteAttribute(1002);
-                int heroFashionID = hero.Attribute.GetIntAttribute(62);
+                int heroJob = hero.Attribute.GetIntAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_CLOTHES_NO);
+                net.ENMGender gender = (net.ENMGender)hero.Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_GENDER);
+                int heroFashionID = hero.Attribute.GetIntAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_CHARACTER_TYPE);
 
                 PlayerPort.ChangeGameObjectCloth(heroObj, heroJob, heroFashionID, (byte)gender, true);
             }
@@ -1704,7 +1704,7 @@ namespace CyteTia
                     }
                     if (hero != null)
                     {
-                        byte heroCountry = hero.Attribute.GetByteAttribute(1003);
+                        byte heroCountry = hero.Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
                         if (sceneMgr != null)
                         {
                             if (conf.iTriggerCountry == 1)

@@ -192,7 +192,7 @@ namespace CyteTia
             SceneActor hero = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
             // Attribute 94 is what this window shows as the fight value. The hero from the actor
             // manager is used without a null check.
-            int value = hero.Attribute.GetIntAttribute(94);
+            int value = hero.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_INT_FIGHTING_POWER);
             m_FightValue.text = value.ToString();
         }
 

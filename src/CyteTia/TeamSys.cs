@@ -353,7 +353,7 @@ namespace CyteTia
         {
             // GetHero is not null-checked here, so sorting needs a hero actor to exist.
             SceneActor hero = ((IActorManager)GameKernel.Get(EServiceType.ActorManager)).GetHero();
-            ulong heroRoleID = hero.Attribute.GetUlongAttribute(502);
+            ulong heroRoleID = hero.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
             if (m1.ullRoleID == heroRoleID)
             {
                 return -1;
@@ -573,7 +573,7 @@ namespace CyteTia
                 UInt64 ullRoleID = 0;
                 if (null != heroActor)
                 {
-                    ullRoleID = heroActor.Attribute.GetUlongAttribute(502);
+                    ullRoleID = heroActor.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
                 }
                 // When the removed role is the player's own hero, the whole team is dissolved
                 // locally. Any other removal only drops that one entry.
@@ -893,7 +893,7 @@ namespace CyteTia
             SceneActor selfActor = ((IActorManager)GameKernel.Get(EServiceType.ActorManager)).GetHero();
             if (selfActor == null) return false;
 
-            UInt64 roleID = selfActor.Attribute.GetUlongAttribute(502);
+            UInt64 roleID = selfActor.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
             if (roleID == 0)
             {
                 return false;
@@ -966,7 +966,7 @@ namespace CyteTia
             if (mHeroActor == null){
                 return null;
             }
-            UInt64 uiRoleID = mHeroActor.Attribute.GetUlongAttribute(502);
+            UInt64 uiRoleID = mHeroActor.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
             return GetMemberByRoleId(uiRoleID);
         }
 
@@ -1000,7 +1000,7 @@ namespace CyteTia
             {
                 return 0;
             }
-            UInt64 uiRoleID = mHeroActor.Attribute.GetUlongAttribute(502);
+            UInt64 uiRoleID = mHeroActor.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
             // This is the hero's rank among non-leader members, ordered by ascending role ID. With
             // members 30, 10 and leader 20, hero 30 gives 1. It returns -1 if the hero is the
             // leader or not in the team, and 0 if there is no hero.

@@ -54,10 +54,10 @@ namespace CyteTia
             // updating just continues until the next death.
             if ((Owner != null) && (Owner.DeadStatus && (Time.realtimeSinceStartup > this.m_fAutoReviveTime)))
             {
-                long longAttribute = Owner.Attribute.GetLongAttribute(0x386);
+                long longAttribute = Owner.Attribute.GetLongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_MAXHP);
                 // The same attribute 0x385 is read as the liveness check in FindAnEnermyCmd, so
                 // this restores the value that makes the actor targetable again.
-                Owner.Attribute.SetLongAttribute(0x385, longAttribute);
+                Owner.Attribute.SetLongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_HP, longAttribute);
                 CSPKG msg = SingletonT<VirtualMsgMgr>.Instance.GetMsg((uint)EnmCmdID.CS_NOTIFY_HERO_REVIVE);
                 CSNotifyHeroRevive cSNotifyHeroRevive = msg.stBody.stCSNotifyHeroRevive;
                 cSNotifyHeroRevive.iPlayerID = Owner.serialID;
@@ -212,7 +212,7 @@ namespace CyteTia
             {
                 // Drops actors whose attribute 0x385 is zero or below, and those the owner may not
                 // target with skills.
-                if ((this.m_actorList[i].Attribute.GetLongAttribute(0x385) <= 0L) || !this.m_actorList[i].CanBeSkillCastingTarget(eventOwner))
+                if ((this.m_actorList[i].Attribute.GetLongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_HP) <= 0L) || !this.m_actorList[i].CanBeSkillCastingTarget(eventOwner))
                 {
                     this.m_actorList.RemoveAt(i);
                 }

@@ -166,9 +166,9 @@ namespace CyteTia
             var hero = heroManager.GetHero();
             // Attribute ids come from the inline comments: 914 is silver, 89 is level and 905 is
             // experience.
-            long silver = hero.Attribute.GetLongAttribute(914); // 铜钱
-            int level = hero.Attribute.GetIntAttribute(89); // 等级
-            long exp = hero.Attribute.GetLongAttribute(905); // 经验值
+            long silver = hero.Attribute.GetLongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_BIND_SILVER); // 铜钱
+            int level = hero.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL); // 等级
+            long exp = hero.Attribute.GetLongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_EXP); // 经验值
             // The index into warBookItems is assumed to line up with the UI item at the same
             // index.
             var warBookItem = warbooksys.warBookItems[index];

@@ -120,7 +120,7 @@ namespace CyteTia
             }
 
             IActorManager actorManager = GameKernel.Get(EServiceType.ActorManager) as IActorManager;
-            int nCountry = actorManager.GetHero().Attribute.GetByteAttribute(1003);
+            int nCountry = actorManager.GetHero().Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
             
             int mapid = -1, x = -1, z = -1, iCountryType;
 
@@ -483,7 +483,7 @@ namespace CyteTia
                 if (autoFindPath == null || rkSceneMgr == null || player == null)
                     return false;
 
-                int nCountry = player.Attribute.GetByteAttribute(1003);
+                int nCountry = player.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
                 int nSceneID = rkSceneMgr.GetCurrentSceneID();
 
                 if((dst.m_MapId == ZhongLiQu && nSceneID == ZhongLiQu) ||
@@ -525,7 +525,7 @@ namespace CyteTia
 
             int CountryID = rkSceneMgr.GetSceneCountryID();
 
-            int nCountry = player.Attribute.GetByteAttribute(1003);
+            int nCountry = player.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
             int nSceneID = rkSceneMgr.GetCurrentSceneID();
 
             //不能在副本内提交传送
