@@ -152,26 +152,26 @@ public class EquipUpgrade : MonoBehaviour
     private const int SPECIAL_EQUIP_SLOT_INDEX = 10;
     private const uint PURPLE_HECHENG_TIMES = 21u;
 
-    private const ENMGameTextID Pack_HeCheng_QualityCantPlus = (ENMGameTextID)330250;
-    private const ENMGameTextID TEXTID_DAZAO_GIVEUP_MINGJIANG = (ENMGameTextID)330083;
-    private const ENMGameTextID TEXTID_CANT_OPERATE_SLOT = (ENMGameTextID)330076;
-    private const ENMGameTextID TEXTID_CANT_OPERATE_STAR = (ENMGameTextID)330077;
-    private const ENMGameTextID TEXTID_CANT_OPERATEMINGJIANG = (ENMGameTextID)330078;
-    private const ENMGameTextID TEXTID_CANT_OPERATE = (ENMGameTextID)330079;
-    private const ENMGameTextID TEXTID_CANT_OPERATE_INLAID = (ENMGameTextID)330081;
-    private const ENMGameTextID TEXTID_BAG_SELF_QAIR_QUALITY = (ENMGameTextID)330082;
+    private const ENMGameTextID Pack_HeCheng_QualityCantPlus = ENMGameTextID.TEXTID_330250;
+    private const ENMGameTextID TEXTID_DAZAO_GIVEUP_MINGJIANG = ENMGameTextID.TEXTID_330083;
+    private const ENMGameTextID TEXTID_CANT_OPERATE_SLOT = ENMGameTextID.TEXTID_330076;
+    private const ENMGameTextID TEXTID_CANT_OPERATE_STAR = ENMGameTextID.TEXTID_330077;
+    private const ENMGameTextID TEXTID_CANT_OPERATEMINGJIANG = ENMGameTextID.TEXTID_330078;
+    private const ENMGameTextID TEXTID_CANT_OPERATE = ENMGameTextID.TEXTID_330079;
+    private const ENMGameTextID TEXTID_CANT_OPERATE_INLAID = ENMGameTextID.TEXTID_330081;
+    private const ENMGameTextID TEXTID_BAG_SELF_QAIR_QUALITY = ENMGameTextID.TEXTID_330082;
     private const ENMGameTextID TEXTID_BIND_TIP_UPGARD_AND_STAR = (ENMGameTextID)330274;
-    private const ENMGameTextID PurprleMaxLevel = (ENMGameTextID)330008;
-    private const ENMGameTextID HeCheng_MaterialLack = (ENMGameTextID)330120;
-    private const ENMGameTextID HeCheng_CostNum = (ENMGameTextID)330132;
-    private const ENMGameTextID HeCheng_CostNumDif = (ENMGameTextID)330133;
-    private const ENMGameTextID HeCheng_PurpleEquipTip = (ENMGameTextID)330134;
-    private const ENMGameTextID HeCheng_PurpleSelectTip = (ENMGameTextID)330135;
-    private const ENMGameTextID HeCheng_PurpleRideTip = (ENMGameTextID)330138;
-    private const ENMGameTextID HeCheng_LowBuzhou = (ENMGameTextID)330139;
-    private const ENMGameTextID HeCheng_NeedHaveBagEquip = (ENMGameTextID)330266;
-    private const ENMGameTextID HeCheng_MaterialEnough = (ENMGameTextID)330267;
-    private const ENMGameTextID HeCheng_LeftTime = (ENMGameTextID)330439;
+    private const ENMGameTextID PurprleMaxLevel = ENMGameTextID.TEXTID_330008;
+    private const ENMGameTextID HeCheng_MaterialLack = ENMGameTextID.TEXTID_330120;
+    private const ENMGameTextID HeCheng_CostNum = ENMGameTextID.TEXTID_330132;
+    private const ENMGameTextID HeCheng_CostNumDif = ENMGameTextID.TEXTID_330133;
+    private const ENMGameTextID HeCheng_PurpleEquipTip = ENMGameTextID.TEXTID_330134;
+    private const ENMGameTextID HeCheng_PurpleSelectTip = ENMGameTextID.TEXTID_330135;
+    private const ENMGameTextID HeCheng_PurpleRideTip = ENMGameTextID.TEXTID_330138;
+    private const ENMGameTextID HeCheng_LowBuzhou = ENMGameTextID.TEXTID_330139;
+    private const ENMGameTextID HeCheng_NeedHaveBagEquip = ENMGameTextID.TEXTID_330266;
+    private const ENMGameTextID HeCheng_MaterialEnough = ENMGameTextID.TEXTID_330267;
+    private const ENMGameTextID HeCheng_LeftTime = ENMGameTextID.TEXTID_330439;
 
     [SerializeField]
     public ItemHCUI m_kItemHCUI;

@@ -725,7 +725,7 @@ public class PropRefineUI : LightWaiting {
             }
         }
 
-        LeftTimeText.text = Singleton<GameTextManager>.Instance.GetGameText((ENMGameTextID)330439, new string[] { iUseTime.ToString(), iMaxUseTime.ToString() });
+        LeftTimeText.text = Singleton<GameTextManager>.Instance.GetGameText(ENMGameTextID.TEXTID_330439, new string[] { iUseTime.ToString(), iMaxUseTime.ToString() });
     }
 
     void OnEquipRefined(CSResEquipRefineRefresh data) {

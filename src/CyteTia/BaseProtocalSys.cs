@@ -20,7 +20,7 @@ namespace CyteTia
         private const ApolloResult ApolloResultSuccess = 0;
         private const ApolloResult ApolloResultTimeout = (ApolloResult)3;
         private const ApolloResult ApolloResultAccessFailed = (ApolloResult)102;
-        private const ApolloResult ApolloResultPeerClosed = (ApolloResult)121;
+        private const ApolloResult ApolloResultPeerClosed = ApolloResult.PeerClosed;
         private const ApolloResult ApolloResultDecodeFailed = (ApolloResult)122;
         private const ApolloResult ApolloResultQueueJump = (ApolloResult)125;
 

@@ -282,7 +282,7 @@ namespace CyteTia
                     {
                         case pelnelix.BenefitTabType.BENEFIT_TYPE_TJBD_ACT:
                         case pelnelix.BenefitTabType.BENEFIT_TYPE_FUND:
-                        case (pelnelix.BenefitTabType)10:
+                        case pelnelix.BenefitTabType.BENEFIT_TYPE_CDK_EXCHANGE:
                         case pelnelix.BenefitTabType.BENEFIT_TYPE_NEWEST:
                         case pelnelix.BenefitTabType.BENEFIT_TYPE_TIMER:
                         case pelnelix.BenefitTabType.BENEFIT_TYPE_ANNIVERSARY_ACT:

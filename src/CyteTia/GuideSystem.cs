@@ -1595,7 +1595,7 @@ namespace CyteTia
             
             if (var1 == m_ignoreValue)
             {
-                return m_kPackBag.HaveItemInSubType((EnmPropsItemSubType)0);
+                return m_kPackBag.HaveItemInSubType(EnmPropsItemSubType.NONE);
             }
             else
             {
