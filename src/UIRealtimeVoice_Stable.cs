@@ -182,9 +182,9 @@ public class UIRealtimeVoice_Stable : MonoBehaviour
         if(Framework.Singleton<SceneMgr>.Instance != null)
         {
             int curSceneId = Framework.Singleton<SceneMgr>.Instance.GetCurrentSceneID();
-            // On scenes 1209 and 1211, the same values as XIYAN_MAP_1 and XIYAN_MAP_2, button 6
+            // On scenes XIYAN_MAP_1 and XIYAN_MAP_2, button 6
             // (the Xiyan room) is enabled. It is disabled everywhere else.
-            if(curSceneId == 1209 || curSceneId == 1211)
+            if(curSceneId == XIYAN_MAP_1 || curSceneId == XIYAN_MAP_2)
             {
                 m_ComboBox.SetComboBtnEnable(6, true);
             }
@@ -869,7 +869,7 @@ public class UIRealtimeVoice_Stable : MonoBehaviour
     {
         // This reapplies the Xiyan button rule after every map change, using the same scene IDs as
         // Start.
-        if (curSceneId == 1209 || curSceneId == 1211)
+        if (curSceneId == XIYAN_MAP_1 || curSceneId == XIYAN_MAP_2)
         {
             m_ComboBox.SetComboBtnEnable(6, true);
         }

@@ -501,8 +501,7 @@ public class VersionUpdateUI : MonoBehaviour
                                 // checks force a re-extract; after that the bundles are accepted
                                 // as they are.
                                 int iRetryCount = System.Convert.ToInt32(VersionHelper.ReadIfsExtractCount());
-                                // Same limit as MAX_RETRY_EXTRACT_COUNT.
-                                if (3 > iRetryCount)
+                                if (MAX_RETRY_EXTRACT_COUNT > iRetryCount)
                                 {
                                     CyteTia.Debug.Error("CheckBundleSize failed! RetryCount : " + iRetryCount);
                                     ++iRetryCount;

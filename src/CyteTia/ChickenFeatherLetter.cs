@@ -420,7 +420,7 @@ namespace CyteTia
                         IAchieveChannelSys achieveChannelSys = GameKernel.Get(EServiceType.AchieveChannelSys) as IAchieveChannelSys;
                         if (achieveChannelSys != null)
                         {
-                            achieveChannelSys.ShowAchieveChannel(110039, 0);
+                            achieveChannelSys.ShowAchieveChannel((int)ITEMID_JI_MAO_LING_JIAN, 0);
                         }
                     }
                 }

@@ -128,7 +128,7 @@ namespace CyteTia
 
 
         //替换符存储字符串数组
-        string[] m_arrCustomString = new string[8];
+        string[] m_arrCustomString = new string[MAX_CUSTOM_STRING_NUM];
 
         private BinStringTable m_TextBinStringTable;
 		

@@ -163,7 +163,7 @@ namespace CyteTia
                 Transform item = itemRoot.transform.GetChild(i);
                 if (item)
                 {
-                    if (i <= 3 || hasInitialized)
+                    if (i <= ORG_ITEM_COUNT || hasInitialized)
                         item.gameObject.SetActive(true);
                     else
                         item.gameObject.SetActive(false);

@@ -114,7 +114,7 @@ namespace CyteTia
         {
             // Unity stops coroutines when the object is disabled, so each enable starts one fresh
             // countdown loop from a full 6 seconds.
-            m_fCountDownTime = 6f;
+            m_fCountDownTime = COUNT_DOWN_TIME;
             base.StartCoroutine(this.NpcTaskCountDown());
         }
 
@@ -329,7 +329,7 @@ namespace CyteTia
                     this._ShowAwardData(data);
                     // Resets the countdown again after the award setup, which can select a reward
                     // and raise events.
-                    m_fCountDownTime = 6f;
+                    m_fCountDownTime = COUNT_DOWN_TIME;
                 }
             }
         }
@@ -473,8 +473,8 @@ namespace CyteTia
                     break;
             }
             // Every state change restarts the countdown at a full 6 and shows that value at once.
-            m_fCountDownTime = 6f;
-            this._SetCountDownText(6);
+            m_fCountDownTime = COUNT_DOWN_TIME;
+            this._SetCountDownText(COUNT_DOWN_TIME);
         }
 
         private void _ShowAwardData(TaskData data)

@@ -350,8 +350,8 @@ namespace CyteTia
 
             // Rounded ratio to 300, e.g. 150 of 1000 gives 45.5, shown as 45; a zero threshold
             // divides by zero in float, not an exception.
-            uint wishValue = (uint)((float)ss.curCumuMoneyNum / ss.wishValueThreshold * 300 + 0.5);
-            if (wishValue < 300)//未滿
+            uint wishValue = (uint)((float)ss.curCumuMoneyNum / ss.wishValueThreshold * MAX_SHOWED_WISH_VALUE + 0.5);
+            if (wishValue < MAX_SHOWED_WISH_VALUE)//未滿
             {
                 if (this.CurWishValueGO != null)
                 {
@@ -398,9 +398,9 @@ namespace CyteTia
             if (this.WishValueText != null)
             {
                 // Clamped so an overfull value still reads 300/300.
-                if (wishValue > 300)
+                if (wishValue > MAX_SHOWED_WISH_VALUE)
                 {
-                    wishValue = 300;
+                    wishValue = MAX_SHOWED_WISH_VALUE;
                 }
                 this.WishValueText.text = wishValue + "/" + MAX_SHOWED_WISH_VALUE;
             }

@@ -616,7 +616,7 @@ namespace CyteTia
                 }
 
                 // 刷新BUFF图标占据状态
-                if (i < 3 && m_BuffOccupyData[i] != iOccupyGroup)
+                if (i < MAX_BUFF_NUM && m_BuffOccupyData[i] != iOccupyGroup)
                 {
                     m_BuffOccupyData[i] = iOccupyGroup;
 
