@@ -11,7 +11,7 @@ using CyteTia.Framework;
 
 public class BloodWen : MonoBehaviour
 {
-    public MelbeRex m_melbeRex;
+    public ComboBox m_melbeRex;
     public GameObject m_btnDown;
     public GameObject m_btnOnce;
     public GameObject m_btnFifth;

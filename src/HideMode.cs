@@ -14,11 +14,11 @@ public class HideMode : MonoBehaviour {
 
     public static int m_Count;
         
-    public static MelbeRex HideModeBox;
+    public static ComboBox HideModeBox;
 
 	void Start () 
     {
-        HideModeBox = m_HideModeCombox.GetComponent<MelbeRex>();
+        HideModeBox = m_HideModeCombox.GetComponent<ComboBox>();
         IPKRelationMgr pkRelationMgr = (IPKRelationMgr)GameKernel.Get(EServiceType.PKRelationMgr);
         // The concrete PKRelationMgr is required here, because the cast fails for any other
         // IPKRelationMgr.

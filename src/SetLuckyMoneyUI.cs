@@ -12,9 +12,9 @@ using net;
 /// </summary>
 public class SetLuckyMoneyUI : MonoBehaviour
 {
-    public MelbeRex areaItem;
-    public MelbeRex levelItem;
-    public MelbeRex equipItem;
+    public ComboBox areaItem;
+    public ComboBox levelItem;
+    public ComboBox equipItem;
     public InputField numText;
     public InputField moneyText;
     public Text taxText;

@@ -10,7 +10,7 @@ public class SkillTreeUI : MonoBehaviour
     public SkillEleUIGroup m_skillGroup;
     public RunneEleUIGroup m_runneGroup;
     public Image[] m_carreerImglst;
-    public MelbeRex m_melbeRex;
+    public ComboBox m_melbeRex;
     public GameObject m_skillDescPanel;
     public GameObject m_runneDescPanel;
     public GameObject m_skillupeffectObj;

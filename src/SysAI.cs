@@ -17,7 +17,7 @@ public class SysAI : MonoBehaviour
     public Toggle m_uiItemBlue;
     public Toggle m_uiItemYellow;
     public Toggle m_uiItemPill;
-    public MelbeRex m_uiAutuKillMonster;
+    public ComboBox m_uiAutuKillMonster;
     public Toggle m_uiBackWorld;
     public Slider m_uiAutoBackWorld;
     public Text m_uiAutoBackWorldText;

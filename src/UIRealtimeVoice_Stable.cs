@@ -21,7 +21,7 @@ public class UIRealtimeVoice_Stable : MonoBehaviour
     public const int XIYAN_MAP_1 = 1209;
     public const int XIYAN_MAP_2 = 1211;
     //---------- members ----------//
-    public MelbeRex m_ComboBox;
+    public ComboBox m_ComboBox;
     public Image m_RealtimeVoiceSpeakingEffectImage;
     public UIRealtimeVoiceAttach m_VoiceAttach;
 

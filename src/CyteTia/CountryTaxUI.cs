@@ -6,7 +6,7 @@ namespace CyteTia
 {
     public class CountryTaxUI : MonoBehaviour
     {
-        public MelbeRex comboBox;
+        public ComboBox comboBox;
         public Text nameText;
         TaxInfo taxInfo = null;
         List<string> strArr = new List<string>();

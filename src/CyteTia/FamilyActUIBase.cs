@@ -19,9 +19,9 @@ namespace CyteTia
         [SerializeField]
         protected Text CanOpenTimeText;
         [SerializeField]
-        protected MelbeRex SetQualityComboBox;
+        protected ComboBox SetQualityComboBox;
         [SerializeField]
-        protected MelbeRex SetTimeComboBox;
+        protected ComboBox SetTimeComboBox;
         [SerializeField]
         protected Text OpenTimeText;
         [SerializeField]

@@ -25,8 +25,8 @@ namespace CyteTia
         [SerializeField] public DynamicScrollContent ApplyScrollContent;                    //申请者列表的滚动容器
         [SerializeField] private DynamicScrollContent SearchPlayerScrollContent;             //"搜索玩家"界面的滚动容器
         [SerializeField] private GameObject ToggleGroupPanelGO;   //承装toggle组的panel
-        [SerializeField] private MelbeRex RecruitStatComboBox;
-        [SerializeField] private MelbeRex ApplyLevelComboBox;
+        [SerializeField] private ComboBox RecruitStatComboBox;
+        [SerializeField] private ComboBox ApplyLevelComboBox;
         [SerializeField] private Toggle AroundToggle;
         [SerializeField] private Text NoteText;                   //用来提示没有玩家的Text
         public Toggle MemberListToggle;

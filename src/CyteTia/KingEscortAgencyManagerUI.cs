@@ -22,9 +22,9 @@ namespace CyteTia
 
 		private IEscortAgencySystem 		m_EscortAgencySystem;
 		private KingEscortAgencyOpenTime	m_KingEscortAgencyOpenTime;
-		private MelbeRex					m_OpenTimeComboBox1;
-		private MelbeRex					m_OpenTimeComboBox2;
-		private MelbeRex					m_OpenTimeComboBox3;
+		private ComboBox					m_OpenTimeComboBox1;
+		private ComboBox					m_OpenTimeComboBox2;
+		private ComboBox					m_OpenTimeComboBox3;
 		/// <summary>
 		/// Each slot holds seconds since midnight for one checkbox, with 0 meaning unset.
 		/// </summary>
@@ -52,11 +52,11 @@ namespace CyteTia
 			{
 				openTimeList.Add(TimeUtility.GetLeftTimeString(m_KingEscortAgencyOpenTime.m_arrCountryConveyOpenTime[i]));
 			}
-			m_OpenTimeComboBox1 = m_OpenTimeComboBoxGameObject1.GetComponent<MelbeRex>();
+			m_OpenTimeComboBox1 = m_OpenTimeComboBoxGameObject1.GetComponent<ComboBox>();
 			m_OpenTimeComboBox1.InitComboBoxList(openTimeList);
-			m_OpenTimeComboBox2 = m_OpenTimeComboBoxGameObject2.GetComponent<MelbeRex>();
+			m_OpenTimeComboBox2 = m_OpenTimeComboBoxGameObject2.GetComponent<ComboBox>();
 			m_OpenTimeComboBox2.InitComboBoxList(openTimeList);
-			m_OpenTimeComboBox3 = m_OpenTimeComboBoxGameObject3.GetComponent<MelbeRex>();
+			m_OpenTimeComboBox3 = m_OpenTimeComboBoxGameObject3.GetComponent<ComboBox>();
 			m_OpenTimeComboBox3.InitComboBoxList(openTimeList);
 			
 			// Already-set times fill the boxes in order. Switching each toggle on fires its

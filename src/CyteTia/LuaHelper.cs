@@ -548,7 +548,7 @@ namespace CyteTia
                         break;
                     case enmLuaUGUICtrlEvent.OnClickComboBox:
                         {
-                            MelbeRex box = ctrlObj.GetComponent<MelbeRex>();
+                            ComboBox box = ctrlObj.GetComponent<ComboBox>();
                             if (box == null)
                             {
                                 throw new Exception("box == null");
@@ -562,7 +562,7 @@ namespace CyteTia
                         break;
                     case enmLuaUGUICtrlEvent.OnClickComboBoxDownList:
                         {
-                            MelbeRex box = ctrlObj.GetComponent<MelbeRex>();
+                            ComboBox box = ctrlObj.GetComponent<ComboBox>();
                             if (box == null)
                             {
                                 throw new Exception("box == null");
@@ -676,7 +676,7 @@ namespace CyteTia
                         break;
                     case enmLuaUGUICtrlEvent.OnClickComboBox:
                         {
-                            MelbeRex box = ctrlObj.GetComponent<MelbeRex>();
+                            ComboBox box = ctrlObj.GetComponent<ComboBox>();
                             if (box == null)
                             {
                                 throw new Exception("box == null");
@@ -690,7 +690,7 @@ namespace CyteTia
                         break;
                     case enmLuaUGUICtrlEvent.OnClickComboBoxDownList:
                         {
-                            MelbeRex box = ctrlObj.GetComponent<MelbeRex>();
+                            ComboBox box = ctrlObj.GetComponent<ComboBox>();
                             if (box == null)
                             {
                                 throw new Exception("box == null");
@@ -831,7 +831,7 @@ namespace CyteTia
                     throw new Exception("table == null");
                 }
 
-                MelbeRex box = go.GetComponent<MelbeRex>();
+                ComboBox box = go.GetComponent<ComboBox>();
                 if (box == null)
                 {
                     throw new Exception("box == null");
@@ -865,7 +865,7 @@ namespace CyteTia
                     throw new Exception("luaTable == null");
                 }
 
-                MelbeRex box = ctrlObj.GetComponent<MelbeRex>();
+                ComboBox box = ctrlObj.GetComponent<ComboBox>();
                 if (box == null)
                 {
                     throw new Exception("box == null");

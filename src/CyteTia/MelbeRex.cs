@@ -19,19 +19,19 @@ namespace CyteTia
      * 1、此下拉框支持Button单个按钮最大数目为 30（代码中定义），如果要扩大，可以修改 MAX_BUTTON_NUM
      */
 
-    public class MelbeRex : MonoBehaviour
+    public class ComboBox : MonoBehaviour
     {
         [Header("点击下拉列表中的item将会触发的事件，只有在点击的时候会触发")]
         [SerializeField]
-        private MelbeRexEvent OnItemClick = new MelbeRexEvent();
+        private ComboBoxEvent OnItemClick = new ComboBoxEvent();
 
         [Serializable]
-        public class MelbeRexEvent : UnityEvent<int, string> { }
+        public class ComboBoxEvent : UnityEvent<int, string> { }
 
         private const int MAX_BUTTON_NUM = 30;
 
         [Header("要使用这个type，需要自己拖动DownList的位置，并设置DownList的锚点")]
-        public MelbeRexListType ListType = MelbeRexListType.TopToBottom;
+        public ComboBoxListType ListType = ComboBoxListType.TopToBottom;
 
         [Header("Mask区域最多能容纳多少个选项")]
         public int MaskButtonNum = 10;
@@ -99,12 +99,12 @@ namespace CyteTia
 
             if (DownListPanel != null)
             {
-                if (ListType == MelbeRexListType.TopToBottom)
+                if (ListType == ComboBoxListType.TopToBottom)
                 {
                     GridLayoutGroup gridLayout = DownListPanel.GetComponent<GridLayoutGroup>();
                     gridLayout.startCorner = GridLayoutGroup.Corner.UpperLeft;
                 }
-                else if (ListType == MelbeRexListType.BottomToTop)
+                else if (ListType == ComboBoxListType.BottomToTop)
                 {
                     GridLayoutGroup gridLayout = DownListPanel.GetComponent<GridLayoutGroup>();
                     gridLayout.startCorner = GridLayoutGroup.Corner.LowerLeft;
@@ -467,7 +467,7 @@ namespace CyteTia
         /// <summary>
         /// 下拉列表方向
         /// </summary>
-        public enum MelbeRexListType
+        public enum ComboBoxListType
         {
             TopToBottom,
             BottomToTop

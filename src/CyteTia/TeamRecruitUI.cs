@@ -26,12 +26,12 @@ namespace CyteTia
         /// 目标选择combobox
         /// </summary>
         [SerializeField]
-        private MelbeRex m_MelbeRex;
+        private ComboBox m_MelbeRex;
 
         /// <summary>
         /// 目标选择combobox
         /// </summary>
-        public MelbeRex targetComboBox
+        public ComboBox targetComboBox
         {
             get
             {

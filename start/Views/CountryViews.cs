@@ -162,10 +162,10 @@ namespace GameStart
         }
 
         /// <summary>A combo box: the shown choice, and the hidden down list its buttons are cloned into.</summary>
-        internal static MelbeRex Combo(string name, GameObject parent)
+        internal static ComboBox Combo(string name, GameObject parent)
         {
             Button button = Node(name, parent).AddComponent<Button>();
-            MelbeRex combo = button.gameObject.AddComponent<MelbeRex>();
+            ComboBox combo = button.gameObject.AddComponent<ComboBox>();
             UnityEventTools.AddPersistentListener(button.onClick, combo.ShowHideDownList);
             combo.ItemStringArray = new string[0];
             combo.ShowedText = Label("Text", combo.gameObject);

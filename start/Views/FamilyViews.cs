@@ -113,10 +113,10 @@ namespace GameStart
         }
 
         /// <summary>A combo box: its shown text, and the down list that clones OrigButton per item.</summary>
-        static MelbeRex Combo(string name, GameObject parent)
+        static ComboBox Combo(string name, GameObject parent)
         {
             Button button = Node(name, parent).AddComponent<Button>();
-            MelbeRex combo = button.gameObject.AddComponent<MelbeRex>();
+            ComboBox combo = button.gameObject.AddComponent<ComboBox>();
             UnityEventTools.AddPersistentListener(button.onClick, combo.ShowHideDownList);
             combo.ItemStringArray = new string[0];
             combo.ShowedText = Label("Text", button.gameObject);
@@ -343,7 +343,7 @@ namespace GameStart
             Tog("CanRecruitToggle", whom.gameObject, false, ui.OnCanRecruitToggleValChanged, whom);
             Inspector(ui, "NoteText", Label("Note", searchPage));
 
-            MelbeRex recruitStat = Combo("RecruitStatCombo", go);
+            ComboBox recruitStat = Combo("RecruitStatCombo", go);
             recruitStat.ItemStringArray = new string[] { "Approve", "Free", "Closed" };
             Inspector(ui, "RecruitStatComboBox", recruitStat);
             Inspector(ui, "ApplyLevelComboBox", Combo("ApplyLevelCombo", go));
@@ -586,11 +586,11 @@ namespace GameStart
             Inspector(ui, "ActNameText", Label("Name", go));
             Inspector(ui, "OpenLevelText", Label("OpenLevel", go));
             Inspector(ui, "CanOpenTimeText", Label("CanOpenTime", go));
-            MelbeRex quality = Combo("QualityCombo", go);
+            ComboBox quality = Combo("QualityCombo", go);
             quality.ItemStringArray = new string[] { "White", "Blue", "Yellow", "Green", "Purple" };
             UnityEventTools.AddPersistentListener(OnItemClick(quality), ui.OnChangeQuality);
             Inspector(ui, "SetQualityComboBox", quality);
-            MelbeRex time = Combo("TimeCombo", go);
+            ComboBox time = Combo("TimeCombo", go);
             UnityEventTools.AddPersistentListener(OnItemClick(time), ui.OnChangeTime);
             Inspector(ui, "SetTimeComboBox", time);
             Inspector(ui, "OpenTimeText", Label("OpenTime", go));
@@ -601,9 +601,9 @@ namespace GameStart
         }
 
         /// <summary>The event a combo box raises when an item of its down list is clicked, as the inspector shows it.</summary>
-        static MelbeRex.MelbeRexEvent OnItemClick(MelbeRex combo)
+        static ComboBox.ComboBoxEvent OnItemClick(ComboBox combo)
         {
-            return (MelbeRex.MelbeRexEvent)typeof(MelbeRex).GetField("OnItemClick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(combo);
+            return (ComboBox.ComboBoxEvent)typeof(ComboBox).GetField("OnItemClick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(combo);
         }
 
         /// <summary>

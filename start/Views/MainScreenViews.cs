@@ -359,7 +359,7 @@ namespace GameStart
             GameObject go = View("RealtimeVoice_Stable");
             UIRealtimeVoice_Stable ui = go.AddComponent<UIRealtimeVoice_Stable>();
             Button combo = Node("RoomComboBox", go).AddComponent<Button>();
-            ui.m_ComboBox = combo.gameObject.AddComponent<MelbeRex>();
+            ui.m_ComboBox = combo.gameObject.AddComponent<ComboBox>();
             UnityEventTools.AddPersistentListener(combo.onClick, ui.m_ComboBox.ShowHideDownList);
             ui.m_ComboBox.ItemStringArray = new string[7];
             for (int i = 0; i < ui.m_ComboBox.ItemStringArray.Length; i++)

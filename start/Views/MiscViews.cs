@@ -86,10 +86,10 @@ namespace GameStart
         /// <summary>
         /// A combo box: the shown text, the list under its mask and the button each item is cloned from.
         /// </summary>
-        static MelbeRex ComboBox(string name, GameObject parent, string[] items)
+        static ComboBox ComboBox(string name, GameObject parent, string[] items)
         {
             Button combo = Node(name, parent).AddComponent<Button>();
-            MelbeRex box = combo.gameObject.AddComponent<MelbeRex>();
+            ComboBox box = combo.gameObject.AddComponent<ComboBox>();
             UnityEventTools.AddPersistentListener(combo.onClick, box.ShowHideDownList);
             box.ItemStringArray = items;
             box.ShowedText = Label("Text", combo.gameObject);

@@ -97,13 +97,13 @@ namespace GameStart
         }
 
         /// <summary>
-        /// A MelbeRex combo box with no items of its own (its screen fills them): its shown text, and the drop-down
+        /// A combo box with no items of its own (its screen fills them): its shown text, and the drop-down
         /// list whose buttons are clones of OrigButton.
         /// </summary>
-        static MelbeRex ComboBox(string name, GameObject parent)
+        static ComboBox ComboBox(string name, GameObject parent)
         {
             Button combo = Node(name, parent).AddComponent<Button>();
-            MelbeRex box = combo.gameObject.AddComponent<MelbeRex>();
+            ComboBox box = combo.gameObject.AddComponent<ComboBox>();
             box.ItemStringArray = new string[0];
             UnityEventTools.AddPersistentListener(combo.onClick, box.ShowHideDownList);
             box.ShowedText = Label("Text", box.gameObject);
