@@ -8,7 +8,7 @@ using System;
 public class HeFu : MonoBehaviour
 {
     public GameObject mAwardTemplate;
-    public TELVETROContentSelfAdapt mAwardlst;
+    public YLHContentSelfAdapt mAwardlst;
     public Text mCntLeft;
 
     public GameObject mBeforeHeFuRootObj;

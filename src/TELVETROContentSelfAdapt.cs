@@ -6,7 +6,7 @@ using UnityEngine;
 /// <summary>
 /// Horizontal variant: the direction is fixed before the base Awake reads it.
 /// </summary>
-public class TELVETROContentSelfAdapt : YLContentSelfAdaptBase
+public class YLHContentSelfAdapt : YLContentSelfAdaptBase
 {
     protected override void BeforeAwake()
     {

@@ -68,7 +68,7 @@ namespace GameStart
             GameObject go = View("HeFuPanel");
             HeFu ui = go.AddComponent<HeFu>();
             GameObject awards = Node("AwardList", go);
-            ui.mAwardlst = awards.AddComponent<TELVETROContentSelfAdapt>();
+            ui.mAwardlst = awards.AddComponent<YLHContentSelfAdapt>();
             ui.mAwardlst.m_contents = Node("Content", awards).GetComponent<RectTransform>();
             ui.mAwardTemplate = Node("AwardItem", go, false);
             Icon("props", ui.mAwardTemplate);
