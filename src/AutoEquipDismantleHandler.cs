@@ -45,7 +45,7 @@ public class AutoEquipDismantleHandler
 
                 yield return null;
 
-                CyteTia.TelvoVex iconBox = rootScript.GetIconBoxLogicIndex(m_srcSlot);
+                CyteTia.IconBox iconBox = rootScript.GetIconBoxLogicIndex(m_srcSlot);
 
                 // Slots fill in after the panel appears. Keep polling until the box holds an item,
                 // because clicking an empty box selects nothing.

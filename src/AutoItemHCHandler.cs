@@ -45,7 +45,7 @@ public class AutoItemHCHandler
 
                 yield return null;
 
-                CyteTia.TelvoVex iconBox = rootScript.GetIconBoxLogicIndex(m_srcSlot);
+                CyteTia.IconBox iconBox = rootScript.GetIconBoxLogicIndex(m_srcSlot);
 
                 // Re-fetch the box each frame, since the slot may not have its item bound yet.
                 while (iconBox == null || iconBox.Props == null)

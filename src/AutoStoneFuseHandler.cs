@@ -45,7 +45,7 @@ public class AutoStoneFuseHandler
 
                 yield return null;
 
-                CyteTia.TelvoVex iconBox = rootScript.GetIconBoxLogicIndex(m_srcSlot);
+                CyteTia.IconBox iconBox = rootScript.GetIconBoxLogicIndex(m_srcSlot);
 
                 // Poll until the slot box exists and carries an item before passing it to the
                 // panel.

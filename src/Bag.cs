@@ -142,7 +142,7 @@ public class Bag : MonoBehaviour
 	private CyteTia.YLIconGrid             m_kToSellItemGrid;				//待出售物品网格
 	private EnmPropsClassify			    m_ePropsShowType;
 	private CyteTia.YLScrollView           m_YLScrollView;					//当前背包的滑动
-	private Dictionary<int, CyteTia.TelvoVex>        m_selectedToSellBoxDic = new Dictionary<int, CyteTia.TelvoVex>();			//已经选中待出售的物品iconbox
+	private Dictionary<int, CyteTia.IconBox>        m_selectedToSellBoxDic = new Dictionary<int, CyteTia.IconBox>();			//已经选中待出售的物品iconbox
 	public Text                 m_kPageText;
 
     private Dictionary<int, GameObject>     m_closeBtnDic = new Dictionary<int, GameObject>();
@@ -234,7 +234,7 @@ public class Bag : MonoBehaviour
         // would leave stale icons and close buttons after its last entry.
         for (int i = 0; i < PackBag.ms_iIconboxNumPerPage; ++i)
         {
-            CyteTia.TelvoVex iconBox = GetToSellIconBoxFromSlotID(i);
+            CyteTia.IconBox iconBox = GetToSellIconBoxFromSlotID(i);
             if (iconBox != null)
             {
                 iconBox.Clear(false);
@@ -251,7 +251,7 @@ public class Bag : MonoBehaviour
         var list = itConsignmentSys.GetToSellList();
         for (int i = 0; i < list.Count; ++i)
         {
-            CyteTia.TelvoVex iconBox = GetToSellIconBoxFromSlotID(i);
+            CyteTia.IconBox iconBox = GetToSellIconBoxFromSlotID(i);
             GameProps props = itPropsSys.GetProps(EnmBagType.BAG_TYPE_PROP, list[i]);
             if (iconBox != null)
             {
@@ -275,7 +275,7 @@ public class Bag : MonoBehaviour
 				{
 					// The iconBox is copied to a local so the lambda captures the box for this
 					// strip slot.
-					CyteTia.TelvoVex tempIconBox = iconBox;
+					CyteTia.IconBox tempIconBox = iconBox;
 					GameObject item = MonoBehaviour.Instantiate(m_kIconCloseBtnObj) as GameObject;
 					item.transform.SetParent(iconBox.transform);
 					RectTransform rt = item.GetComponent<RectTransform>();
@@ -308,7 +308,7 @@ public class Bag : MonoBehaviour
 	/// EnableBagIconBox looks the box up there. Removing the entry first would leave the bag icon
 	/// greyed out.
 	/// </summary>
-	public void CancelSelected(CyteTia.TelvoVex iconBox)
+	public void CancelSelected(CyteTia.IconBox iconBox)
 	{
         if (iconBox == null)
         {
@@ -508,7 +508,7 @@ public class Bag : MonoBehaviour
         // iGrid is treated as a display position. After filtering, a display box may hold a
         // different bag slot than iGrid, so the box cleared here is whatever sits at that
         // position.
-        CyteTia.TelvoVex iconBox = GetIconBoxFormSlotID(iGrid);
+        CyteTia.IconBox iconBox = GetIconBoxFormSlotID(iGrid);
         if (iconBox == null)
         {
             return;
@@ -576,13 +576,13 @@ public class Bag : MonoBehaviour
             }
         }
 	}
-	void SetIconBoxProps(CyteTia.TelvoVex kIconBox, CyteTia.GameProps kProps)
+	void SetIconBoxProps(CyteTia.IconBox kIconBox, CyteTia.GameProps kProps)
 	{
         if (kIconBox != null)
         {
 			// Base bit mask of the parts the icon shows. 256 is added for items with a cooldown,
 			// and 512 and 1024 for equipment. What each bit means is defined by
-			// TelvoVex.SetProps.
+			// IconBox.SetProps.
 			int iShowFlags = 29263;
 			if (kProps != null && (kProps.CooldownType > 0))
 			{
@@ -602,7 +602,7 @@ public class Bag : MonoBehaviour
     /// index 57 is page 2, cell 7. It returns null past the last page or where a page has no grid.
     /// This is a display position, not a bag slot.
     /// </summary>
-    public CyteTia.TelvoVex GetIconBoxFormSlotID(int iGrid)
+    public CyteTia.IconBox GetIconBoxFormSlotID(int iGrid)
     {
         int row = iGrid / CyteTia.PackBag.ms_iIconboxNumPerPage;
         if (row >= m_kIconGridList.Length)
@@ -621,7 +621,7 @@ public class Bag : MonoBehaviour
     /// Returns the first box whose item's PropsID equals the gid, or null. Only the current page
     /// set of boxes is searched, so an item filtered out of the current view is not found.
     /// </summary>
-    public CyteTia.TelvoVex SearchIconBox(ulong itemGid)
+    public CyteTia.IconBox SearchIconBox(ulong itemGid)
     {
         for (int i = 0; i < m_kIconGridList.Length; ++i)
         {
@@ -631,7 +631,7 @@ public class Bag : MonoBehaviour
                 int count = gridObj.GetIconBoxNum();
                 for (int j = 0; j < count; ++j)
                 {
-                    CyteTia.TelvoVex box = gridObj.GetIconBox(j);
+                    CyteTia.IconBox box = gridObj.GetIconBox(j);
                     if (box == null)
                     {
                         continue;
@@ -650,7 +650,7 @@ public class Bag : MonoBehaviour
         }
         return null;
     }
-	private CyteTia.TelvoVex GetToSellIconBoxFromSlotID(int grid)
+	private CyteTia.IconBox GetToSellIconBoxFromSlotID(int grid)
 	{
 		if (m_kToSellItemGrid != null)
 		{
@@ -905,7 +905,7 @@ public class Bag : MonoBehaviour
 		int iIndexShow = 0;
 		for (int i = 0, count = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage; i < count; ++i)
 		{
-			CyteTia.TelvoVex kIconBox = GetIconBoxFormSlotID(i);
+			CyteTia.IconBox kIconBox = GetIconBoxFormSlotID(i);
 			if (kIconBox == null)
 			{
 				// Stops at the first display index with no box. If a page grid is missing, slots
@@ -971,7 +971,7 @@ public class Bag : MonoBehaviour
 				}				
 				if (bCheckCondition)
 				{
-					CyteTia.TelvoVex kIconShowBox = GetIconBoxFormSlotID(iIndexShow);
+					CyteTia.IconBox kIconShowBox = GetIconBoxFormSlotID(iIndexShow);
 					if (kIconShowBox != null)
 					{
 						kIconShowBox.BagType = EnmBagType.BAG_TYPE_PROP;
@@ -999,7 +999,7 @@ public class Bag : MonoBehaviour
 		{
 			for (int i = 0; i < listIndex.Count; ++i)
 			{
-				CyteTia.TelvoVex box = GetIconBoxLogicIndex(listIndex[i]);
+				CyteTia.IconBox box = GetIconBoxLogicIndex(listIndex[i]);
 				if (box != null && box.Props != null)
 				{
 					box.DisableIconBox();
@@ -1371,7 +1371,7 @@ public class Bag : MonoBehaviour
 
         for (int i = 0, count = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage; i < count; ++i)
         {
-            CyteTia.TelvoVex kIconBox = GetIconBoxFormSlotID(i);
+            CyteTia.IconBox kIconBox = GetIconBoxFormSlotID(i);
             if (kIconBox != null && kIconBox.Props != null && kIconBox.Props.CooldownType > 0)
             {
                 kIconBox.RefreshCooldownTime();
@@ -1400,7 +1400,7 @@ public class Bag : MonoBehaviour
         }
         for (int i = 0, count = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage; i < count; ++i)
         {
-            CyteTia.TelvoVex kIconBox = GetIconBoxFormSlotID(i);
+            CyteTia.IconBox kIconBox = GetIconBoxFormSlotID(i);
             GameProps kHasProps = kIconBox.Props;
             if (kHasProps != null && !kIconBox.IsDisableIconBox())//已经禁用了的不用重复设置 
             {
@@ -1434,7 +1434,7 @@ public class Bag : MonoBehaviour
 
         for (int i = 0, count = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage; i < count; ++i)
         {
-            CyteTia.TelvoVex kIconBox = GetIconBoxFormSlotID(i);
+            CyteTia.IconBox kIconBox = GetIconBoxFormSlotID(i);
             GameProps kHasProps = kIconBox.Props;
             //已经禁用了的不用重复设置 
             if (kHasProps != null && !kIconBox.IsDisableIconBox())
@@ -1494,7 +1494,7 @@ public class Bag : MonoBehaviour
 
         for (int i = 0, count = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage; i < count; ++i)
         {
-            CyteTia.TelvoVex kIconBox = GetIconBoxFormSlotID(i);
+            CyteTia.IconBox kIconBox = GetIconBoxFormSlotID(i);
             GameProps kHasProps = kIconBox.Props;
             if (kHasProps != null && kIconBox.IsDisableIconBox())
             {
@@ -1530,7 +1530,7 @@ public class Bag : MonoBehaviour
         }
         for (int i = 0, count = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage; i < count; ++i)
         {
-            CyteTia.TelvoVex kIconBox = GetIconBoxFormSlotID(i);
+            CyteTia.IconBox kIconBox = GetIconBoxFormSlotID(i);
             kIconBox.m_eClickEventType = CyteTia.EnmuIconClickEventType.IconClick_EquipUpgrade;
         }
     }
@@ -1542,7 +1542,7 @@ public class Bag : MonoBehaviour
 		}
         for (int i = 0, count = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage; i < count; ++i)
         {
-            CyteTia.TelvoVex kIconBox = GetIconBoxFormSlotID(i);
+            CyteTia.IconBox kIconBox = GetIconBoxFormSlotID(i);
             kIconBox.m_eClickEventType = CyteTia.EnmuIconClickEventType.IconClick_BagHeCheng;
         }
 	}
@@ -1554,7 +1554,7 @@ public class Bag : MonoBehaviour
 		}
         for (int i = 0, count = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage; i < count; ++i)
         {
-            CyteTia.TelvoVex kIconBox = GetIconBoxFormSlotID(i);
+            CyteTia.IconBox kIconBox = GetIconBoxFormSlotID(i);
             kIconBox.m_eClickEventType = CyteTia.EnmuIconClickEventType.IconClick_Dismantle;
         }
 	}
@@ -1566,7 +1566,7 @@ public class Bag : MonoBehaviour
         }
         for (int i = 0, count = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage; i < count; ++i)
         {
-            CyteTia.TelvoVex kIconBox = GetIconBoxFormSlotID(i);
+            CyteTia.IconBox kIconBox = GetIconBoxFormSlotID(i);
             kIconBox.m_eClickEventType = CyteTia.EnmuIconClickEventType.IconClick_GoodsDispart;
         }
     }
@@ -1578,7 +1578,7 @@ public class Bag : MonoBehaviour
 		}
         for (int i = 0, count = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage; i < count; ++i)
         {
-            CyteTia.TelvoVex kIconBox = GetIconBoxFormSlotID(i);
+            CyteTia.IconBox kIconBox = GetIconBoxFormSlotID(i);
             kIconBox.m_eClickEventType = CyteTia.EnmuIconClickEventType.IconClick_Fuse;
         }
 	}
@@ -1611,7 +1611,7 @@ public class Bag : MonoBehaviour
         m_selectedToSellBoxDic.Clear();
         for (int i = 0; i < selectList.Count; ++i)
         {
-            CyteTia.TelvoVex iconBox = GetIconBoxLogicIndex(selectList[i]);
+            CyteTia.IconBox iconBox = GetIconBoxLogicIndex(selectList[i]);
             if (iconBox != null)
             {
                 m_selectedToSellBoxDic.Add(selectList[i], iconBox);
@@ -1680,7 +1680,7 @@ public class Bag : MonoBehaviour
             {
                 if (!list.Contains(dicEnumerator.Current.Key))
                 {
-                    CyteTia.TelvoVex iconBox = GetIconBoxLogicIndex(dicEnumerator.Current.Key);
+                    CyteTia.IconBox iconBox = GetIconBoxLogicIndex(dicEnumerator.Current.Key);
                     if (iconBox != null)
                     {
                         iconBox.EnableIconBox(EnmuIconClickEventType.IconClick_SelectToSellBindSilver);
@@ -1692,7 +1692,7 @@ public class Bag : MonoBehaviour
         m_selectedToSellBoxDic.Clear();
         for (int i = 0, count = list.Count; i < count; ++i)
         {
-            CyteTia.TelvoVex iconBox = GetIconBoxLogicIndex(list[i]);
+            CyteTia.IconBox iconBox = GetIconBoxLogicIndex(list[i]);
             if (iconBox != null )
             {
                 m_selectedToSellBoxDic.Add(list[i], iconBox);
@@ -1711,7 +1711,7 @@ public class Bag : MonoBehaviour
 
         for (int i = 0, count = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage; i < count; ++i)
         {
-            CyteTia.TelvoVex iconBox = GetIconBoxFormSlotID(i);
+            CyteTia.IconBox iconBox = GetIconBoxFormSlotID(i);
             GameProps prop = iconBox.Props;
             if (prop == null)
             {
@@ -1765,7 +1765,7 @@ public class Bag : MonoBehaviour
         var list = itConsignmentSys.GetToSellList();
         for (int i = 0; i < list.Count; i++)
         {
-            CyteTia.TelvoVex iconBox = GetIconBoxLogicIndex(list[i]);
+            CyteTia.IconBox iconBox = GetIconBoxLogicIndex(list[i]);
             if (iconBox != null)
             {
                 m_selectedToSellBoxDic.Add(list[i], iconBox);
@@ -1794,7 +1794,7 @@ public class Bag : MonoBehaviour
             CyteTia.YLIconGrid iconGrid = m_kIconGridList[i];
             for (int j = 0; j < PackBag.ms_iIconboxNumPerPage; ++j)
             {
-                CyteTia.TelvoVex iconBox = iconGrid.GetIconBox(j);
+                CyteTia.IconBox iconBox = iconGrid.GetIconBox(j);
                 if (iconBox != null)
                 {
                     iconBox.m_eClickEventType = clickType;
@@ -1810,7 +1810,7 @@ public class Bag : MonoBehaviour
 			CyteTia.YLIconGrid iconGrid = m_kIconGridList[i];
 			for (int j = 0; j < PackBag.ms_iIconboxNumPerPage; ++j)
 			{
-				CyteTia.TelvoVex iconBox = iconGrid.GetIconBox(j);
+				CyteTia.IconBox iconBox = iconGrid.GetIconBox(j);
 				if (iconBox != null)
 				{
 					iconBox.m_eClickEventType = iconGrid.m_eClickEventType;
@@ -1829,7 +1829,7 @@ public class Bag : MonoBehaviour
             CyteTia.YLIconGrid iconGrid = m_kIconGridList[i];
             for (int j = 0; j < PackBag.ms_iIconboxNumPerPage; ++j)
             {
-                CyteTia.TelvoVex iconBox = iconGrid.GetIconBox(j);
+                CyteTia.IconBox iconBox = iconGrid.GetIconBox(j);
                 if (iconBox != null && iconBox.Props != null)
                 {
                     // A level of 100 or more shows every stone. Otherwise, items whose stone level
@@ -1864,7 +1864,7 @@ public class Bag : MonoBehaviour
     /// bind status as prop are skipped, because that is taken to be the same stack. Returns null if
     /// there is none.
     /// </summary>
-    public CyteTia.TelvoVex GetStoneAuto(GameProps prop)
+    public CyteTia.IconBox GetStoneAuto(GameProps prop)
     {
         GamePropsSys itPropsSys = Singleton<GamePropsSys>.Instance;
         byte mainLevel = itPropsSys.GetStoneLevelById(prop.ItemConfigID);
@@ -1875,7 +1875,7 @@ public class Bag : MonoBehaviour
             CyteTia.YLIconGrid iconGrid = m_kIconGridList[i];
             for (int j = 0; j < PackBag.ms_iIconboxNumPerPage; ++j)
             {
-                CyteTia.TelvoVex iconBox = iconGrid.GetIconBox(j);
+                CyteTia.IconBox iconBox = iconGrid.GetIconBox(j);
                 if (iconBox != null && iconBox.Props != null)
                 {
                     if (prop.ItemConfigID == iconBox.Props.ItemConfigID && prop.BindStatus == iconBox.Props.BindStatus)
@@ -1905,12 +1905,12 @@ public class Bag : MonoBehaviour
         IEquipmentSys itEquipmentSys = GameKernel.Get<IEquipmentSys>(EServiceType.EquipmentSys);
 
         int count = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage;
-        List<CyteTia.TelvoVex> lstGrenderEquip = new List<CyteTia.TelvoVex>();
-        List<CyteTia.TelvoVex> lstOppositeEquip = new List<CyteTia.TelvoVex>();
+        List<CyteTia.IconBox> lstGrenderEquip = new List<CyteTia.IconBox>();
+        List<CyteTia.IconBox> lstOppositeEquip = new List<CyteTia.IconBox>();
         byte gender = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero().Attribute.GetByteAttribute((int)EnmAttribute.EnumGender);
         for (int i = 0; i < count; ++i)
         {
-            CyteTia.TelvoVex iconBox = GetIconBoxFormSlotID(i);
+            CyteTia.IconBox iconBox = GetIconBoxFormSlotID(i);
             if (iconBox.Props == null || iconBox.IsDisableIconBox())
             {
                 continue;
@@ -2027,7 +2027,7 @@ public class Bag : MonoBehaviour
         }
     }
 	//约束
-    private int ConSelect(GamePropsEquip mainEquip, ref List<CyteTia.TelvoVex> equList,EnmOptSelectCon con, int maxCount = 4)
+    private int ConSelect(GamePropsEquip mainEquip, ref List<CyteTia.IconBox> equList,EnmOptSelectCon con, int maxCount = 4)
     {
         int iCount = 0;
 
@@ -2038,7 +2038,7 @@ public class Bag : MonoBehaviour
 
 		CyteTia.EquipUpgrade equipUpgrade = objEquipUpgrade.GetComponent<CyteTia.EquipUpgrade>();
 
-        List < CyteTia.TelvoVex > lstTmep = new List<CyteTia.TelvoVex>();
+        List < CyteTia.IconBox > lstTmep = new List<CyteTia.IconBox>();
         for (int i = 0; i < equList.Count; ++i)
         {
             GamePropsEquip equTemp = equList[i].Props as GamePropsEquip;
@@ -2062,15 +2062,15 @@ public class Bag : MonoBehaviour
         return iCount;
     }
     //每个位置保留一件装备，
-    List<CyteTia.TelvoVex> KeepOneEquipEveryType(ref List<CyteTia.TelvoVex> equList)
+    List<CyteTia.IconBox> KeepOneEquipEveryType(ref List<CyteTia.IconBox> equList)
     {
         IGamePropsSys itPropsSys = (IGamePropsSys)GameKernel.Get(EServiceType.GamePropsSys);
 
         int maxEquip = 10;
-        List<CyteTia.TelvoVex> lstExpect = new List<CyteTia.TelvoVex>();
+        List<CyteTia.IconBox> lstExpect = new List<CyteTia.IconBox>();
         for (int i = 0; i < maxEquip; ++i)
         {
-            CyteTia.TelvoVex iconBox = null;
+            CyteTia.IconBox iconBox = null;
             //find
             for (int j = 0; j < equList.Count; ++j)
             {
@@ -2114,11 +2114,11 @@ public class Bag : MonoBehaviour
         return lstExpect;
     }
     //有条件的选择装备，剩余的按照等级品级评分这种
-    private int CondSelectEquip(GamePropsEquip mainEquip, ref List<CyteTia.TelvoVex> equList, int maxCount = 4)
+    private int CondSelectEquip(GamePropsEquip mainEquip, ref List<CyteTia.IconBox> equList, int maxCount = 4)
     {
-        List<CyteTia.TelvoVex> lstExpect = KeepOneEquipEveryType(ref equList);
+        List<CyteTia.IconBox> lstExpect = KeepOneEquipEveryType(ref equList);
 
-        equList.Sort(delegate(CyteTia.TelvoVex A, CyteTia.TelvoVex B)
+        equList.Sort(delegate(CyteTia.IconBox A, CyteTia.IconBox B)
             {
                 GamePropsEquip equipA = A.Props as GamePropsEquip;
                 GamePropsEquip equipB = B.Props as GamePropsEquip;
@@ -2187,7 +2187,7 @@ public class Bag : MonoBehaviour
     }
 
     //直接选择装备
-    private int SelectQeuip(ref List<CyteTia.TelvoVex> equList, int maxCount = 4)
+    private int SelectQeuip(ref List<CyteTia.IconBox> equList, int maxCount = 4)
     {
         int iCount = 0;
 		var itUISys = (CyteTia.IUISys)GameKernel.Get(EServiceType.UISys);
@@ -2214,11 +2214,11 @@ public class Bag : MonoBehaviour
     /// 根据indx索引找到slot不为默认值的物品
     /// </summary>
     /// <param name="iIndex"></param>
-    public CyteTia.TelvoVex GetIconBoxLogicIndex(int iIndex)
+    public CyteTia.IconBox GetIconBoxLogicIndex(int iIndex)
     {
         for (int i = 0, count = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage; i < count; ++i)
         {
-            CyteTia.TelvoVex iconBox = GetIconBoxFormSlotID(i);
+            CyteTia.IconBox iconBox = GetIconBoxFormSlotID(i);
             if (iIndex == iconBox.SlotIndex)
             {
                 return iconBox;
@@ -2231,7 +2231,7 @@ public class Bag : MonoBehaviour
     {
         for (int i = 0, count = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage; i < count; ++i)
         {
-            CyteTia.TelvoVex iconBox = GetIconBoxFormSlotID(i);
+            CyteTia.IconBox iconBox = GetIconBoxFormSlotID(i);
             if (iSlot == iconBox.SlotIndex)
             {
                 return i / CyteTia.PackBag.ms_iIconboxNumPerPage;
@@ -2244,7 +2244,7 @@ public class Bag : MonoBehaviour
     {
         for (int i = 0, count = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage; i < count; ++i)
         {
-            CyteTia.TelvoVex iconBox = GetIconBoxFormSlotID(i);
+            CyteTia.IconBox iconBox = GetIconBoxFormSlotID(i);
             if (iconBox != null && iconBox.Props != null && iconBox.Props.ItemConfigID == cfgId)
             {
                 if (ignorBind || iconBox.Props.BindStatus == bindStatus)
@@ -2293,7 +2293,7 @@ public class Bag : MonoBehaviour
     /// High-quality items ask for confirmation first, and the box is passed through as the callback
     /// argument to DoSelect.
     /// </summary>
-    public void SelectIconBoxToSellAsBindSilver(CyteTia.TelvoVex iconBox)
+    public void SelectIconBoxToSellAsBindSilver(CyteTia.IconBox iconBox)
 	{
         if (iconBox == null || iconBox.Props == null)
         {
@@ -2342,7 +2342,7 @@ public class Bag : MonoBehaviour
         }
         IGameTextManager itGameText = (IGameTextManager)GameKernel.Get(EServiceType.GameTextManager);
         
-        CyteTia.TelvoVex iconBox = (CyteTia.TelvoVex)o;
+        CyteTia.IconBox iconBox = (CyteTia.IconBox)o;
         var toSellList = itConsignmentSys.GetToSellList();
         // Selling is limited to one strip's worth of boxes (ms_iIconboxNumPerPage items).
         if (toSellList != null && toSellList.Count >= PackBag.ms_iIconboxNumPerPage)
@@ -2438,7 +2438,7 @@ public class Bag : MonoBehaviour
 		{
 			return;
 		}
-		CyteTia.TelvoVex kIconBox = null;
+		CyteTia.IconBox kIconBox = null;
 		m_selectedToSellBoxDic.TryGetValue(slot, out kIconBox);
 
 		if (kIconBox == null)

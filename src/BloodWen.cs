@@ -19,7 +19,7 @@ public class BloodWen : MonoBehaviour
 
     //UI
     public Text m_tips;
-    public TelvoVex m_mainIcon;
+    public IconBox m_mainIcon;
     public GameObject m_bloodWenEffect;
     public GameObject m_goFosterMax;
     public GameObject m_goFosterBase;

@@ -7,7 +7,7 @@ public class BloodWenItem : MonoBehaviour
     public GameObject goUsing;
     public GameObject goNoHaving;
 
-    public TelvoVex Icon;
+    public IconBox Icon;
     public Text Name;
     public Toggle m_toggle;
 

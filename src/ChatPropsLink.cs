@@ -147,7 +147,7 @@ public class ChatPropsLink : MonoBehaviour {
             int iNumFind = pack.GetPackSize();
             for (int iSlotIndex = 0; iSlotIndex < iNumFind; iSlotIndex++)
             {
-                TelvoVex iconBox = GetIconBoxFormSlotID(iSlotIndex);
+                IconBox iconBox = GetIconBoxFormSlotID(iSlotIndex);
                 if (iconBox == null)
                 {
                     // A null box means the pages are exhausted. Items beyond that are not shown.
@@ -159,7 +159,7 @@ public class ChatPropsLink : MonoBehaviour {
                 bool bIsValidClassify = IsValidClassify(enmPropsClassfiy, propsItem, true);
                 if (bIsValidClassify)
                 {
-                    TelvoVex iconBoxValid = GetIconBoxFormSlotID(iValidIconBoxIndex);
+                    IconBox iconBoxValid = GetIconBoxFormSlotID(iValidIconBoxIndex);
                     if (iconBoxValid != null)
                     {
                         iconBoxValid.BagType = EnmBagType.BAG_TYPE_EQUIP;
@@ -185,7 +185,7 @@ public class ChatPropsLink : MonoBehaviour {
             {
                 // This pass clears from the write cursor onward. Boxes left over from an earlier,
                 // longer list are emptied after the loop.
-                TelvoVex iconBox = GetIconBoxFormSlotID(iValidIconBoxIndex);
+                IconBox iconBox = GetIconBoxFormSlotID(iValidIconBoxIndex);
                 if (iconBox == null)
                 {
                     break;
@@ -196,7 +196,7 @@ public class ChatPropsLink : MonoBehaviour {
                 bool bIsValidClassify = IsValidClassify(enmPropsClassfiy, propsItem);
                 if (bIsValidClassify)
                 {
-                    TelvoVex iconBoxValid = GetIconBoxFormSlotID(iValidIconBoxIndex);
+                    IconBox iconBoxValid = GetIconBoxFormSlotID(iValidIconBoxIndex);
                     if (iconBoxValid != null)
                     {
                         iconBoxValid.BagType = EnmBagType.BAG_TYPE_PROP;
@@ -209,7 +209,7 @@ public class ChatPropsLink : MonoBehaviour {
 
             for (int iBoxIndex = iValidIconBoxIndex; iBoxIndex < iNumSlot; iBoxIndex++)
             {
-                TelvoVex iconBoxRest = GetIconBoxFormSlotID(iBoxIndex);
+                IconBox iconBoxRest = GetIconBoxFormSlotID(iBoxIndex);
                 if (iconBoxRest == null)
                 {
                     break;
@@ -231,7 +231,7 @@ public class ChatPropsLink : MonoBehaviour {
             // returns.
             for (int iSlotIndex = 0; iSlotIndex < iNumSlot; iSlotIndex++)
             {
-                TelvoVex iconBox = GetIconBoxFormSlotID(iSlotIndex);
+                IconBox iconBox = GetIconBoxFormSlotID(iSlotIndex);
                 if (iconBox == null)
                 {
                     break;
@@ -242,7 +242,7 @@ public class ChatPropsLink : MonoBehaviour {
                 bool bIsValidClassify = IsValidClassify(enmPropsClassfiy, propsItem);
                 if (bIsValidClassify)
                 {
-                    TelvoVex iconBoxValid = GetIconBoxFormSlotID(iValidIconBoxIndex);
+                    IconBox iconBoxValid = GetIconBoxFormSlotID(iValidIconBoxIndex);
                     if (iconBoxValid != null)
                     {
                         iconBoxValid.BagType = EnmBagType.BAG_TYPE_PROP;
@@ -255,7 +255,7 @@ public class ChatPropsLink : MonoBehaviour {
         }
     }//ClassifyShowProps
 
-    TelvoVex GetIconBoxFormSlotID(int iGrid)
+    IconBox GetIconBoxFormSlotID(int iGrid)
     {
         // Example with 21 per page: index 45 goes to page 2, box 3. A negative index gives a
         // negative page and would not pass this bounds check.
@@ -324,7 +324,7 @@ public class ChatPropsLink : MonoBehaviour {
     /// <summary>
     /// A null kIconBox is ignored. A null kProps is still passed on with the base flags.
     /// </summary>
-    void SetIconBoxProps(TelvoVex kIconBox, GameProps kProps, bool bEquiped = false)
+    void SetIconBoxProps(IconBox kIconBox, GameProps kProps, bool bEquiped = false)
     {
         if (kIconBox != null)
         {

@@ -8,7 +8,7 @@ using net;
 //==========================================================================================//
 public class ChooseBloodWen : MonoBehaviour
 {
-    public TelvoVex[] lstIcon;
+    public IconBox[] lstIcon;
     public Text[] lstName;
     public GameObject[] m_arrMatSelect;
     /// <summary>

@@ -9,7 +9,7 @@ public class ClimbTowerAwardCompUI : MonoBehaviour
 {
 	public static string PrefabPath = "Resources/UI/Prefabs/Dungeon/ClimbTowerAwardCompUI.prefab";
 	public Text m_LevelName;
-	public CyteTia.TelvoVex[] m_icons;
+	public CyteTia.IconBox[] m_icons;
 
 	private bool m_bInitFlag;
 	private uint m_uiPWorldID;
@@ -76,7 +76,7 @@ public class ClimbTowerAwardCompUI : MonoBehaviour
 		if ((iIndex < 0) || (iIndex >= m_icons.Length))
 			return;
 
-		CyteTia.TelvoVex iconBox = m_icons[iIndex];
+		CyteTia.IconBox iconBox = m_icons[iIndex];
 		if (null == iconBox)
 			return;
 

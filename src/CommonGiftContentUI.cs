@@ -11,7 +11,7 @@ using CyteTia.Framework;
 /// </summary>
 public class CommonGiftContentUI : MonoBehaviour
 {
-    public TelvoVex[] m_listIconBox;
+    public IconBox[] m_listIconBox;
     public Text m_texGiftName;
     
     List<ActivityExtraRewardItem> m_Reward = new List<ActivityExtraRewardItem>();

@@ -24,14 +24,14 @@ public class DazhaoRightUI : MonoBehaviour
     public Transform m_ItemParent;
     public ScrollRect m_itemsScroll;
 
-    public TelvoVex m_DazhaoIconBox;
+    public IconBox m_DazhaoIconBox;
     public Text m_UpTips;
     public Text m_CentralTips;
     public Text m_PropsDesc;
     public Text m_PropsProperty;
     public Text m_DownTips;
     public Text m_BuyLimitText;
-    public TelvoVex[] m_Materials;
+    public IconBox[] m_Materials;
     public GameObject m_MoneyParent;
     public Image m_MoneyImg;
     public Text m_MoneyText;

@@ -12,9 +12,9 @@ using net;
 public class DismantleUI : MonoBehaviour   
 {
 
-    public CyteTia.TelvoVex       m_kDismantleIconBox;
+    public CyteTia.IconBox       m_kDismantleIconBox;
     public GameObject m_kDismantleCloseBtn;
-    public CyteTia.TelvoVex[]     m_kDismantleMaterialIconBoxs;
+    public CyteTia.IconBox[]     m_kDismantleMaterialIconBoxs;
     public Button                   m_btnDismantle;
     public GameObject               m_objDismantleStartEffect;
     public GameObject               m_objDismantleMatEffect;
@@ -45,7 +45,7 @@ public class DismantleUI : MonoBehaviour
     /// after the bag is rebuilt.
     /// </summary>
     private int m_iDismantleIconSour_SlotIndex = -1;
-    private CyteTia.TelvoVex m_kDismantleIconSour = null;
+    private CyteTia.IconBox m_kDismantleIconSour = null;
 
     private int m_iDismantleMoneyNum = 0;
 
@@ -268,7 +268,7 @@ public class DismantleUI : MonoBehaviour
     /// A non-null icon slots that item and fills the preview; null empties the slot and gives the
     /// source icon back to the bag.
     /// </summary>
-    private void SetDismantleMainEquip(CyteTia.TelvoVex iconBoxSour)
+    private void SetDismantleMainEquip(CyteTia.IconBox iconBoxSour)
     {
         if (null != iconBoxSour)
         {
@@ -420,7 +420,7 @@ public class DismantleUI : MonoBehaviour
     /// Items whose base info has bCanDismantle 0 are refused. Otherwise only equipment of at least
     /// ENM_ITEM_COLOR_TYPE_R goes in, and only while the slot is empty.
     /// </summary>
-    public void OnClickEquip(CyteTia.TelvoVex iconBox)
+    public void OnClickEquip(CyteTia.IconBox iconBox)
     {
         CyteTia.GamePropsEquip kEquip = iconBox.Props as CyteTia.GamePropsEquip;
         if (kEquip != null&& kEquip.m_kEquipBaseInfo.bCanDismantle==0)

@@ -44,12 +44,12 @@ public class EngageUI:MonoBehaviour
 	public GameObject HongkuangLeft;
 	public GameObject HongkuangRight;
 
-	public TelvoVex ringIcon1;
-	public TelvoVex ringIcon2;
-	public TelvoVex ringIcon3;
+	public IconBox ringIcon1;
+	public IconBox ringIcon2;
+	public IconBox ringIcon3;
 	public Text[] ringNumTextArr;
-	public TelvoVex ringIconLeft;
-	public TelvoVex ringIconRight;
+	public IconBox ringIconLeft;
+	public IconBox ringIconRight;
 
 	public GameObject EngageCompleteEffect;
 	public GameObject OverButtonEffect;
@@ -778,7 +778,7 @@ public class EngageUI:MonoBehaviour
 	/// Id 0 leaves the icon box unchanged. The mode argument 3 differs from the 7 used by
 	/// SetExtraAwardWithNum.
 	/// </summary>
-	private void SetExtraAward(int _extraAwardID, TelvoVex m_IconBox)
+	private void SetExtraAward(int _extraAwardID, IconBox m_IconBox)
 	{
 		if (_extraAwardID != 0)
 		{
@@ -790,7 +790,7 @@ public class EngageUI:MonoBehaviour
 		}
 	}
 
-	private void SetExtraAwardWithNum(int _extraAwardID, TelvoVex m_IconBox)
+	private void SetExtraAwardWithNum(int _extraAwardID, IconBox m_IconBox)
 	{
 		if (_extraAwardID != 0)
 		{

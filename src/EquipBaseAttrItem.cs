@@ -158,7 +158,7 @@ public class HoleItem
     public Text HoleValue;
 
     [Header("装备宝石iconbox")]
-    public TelvoVex StoneIconBox;
+    public IconBox StoneIconBox;
 
     public HoleItem() { }
 

@@ -16,7 +16,7 @@ using pelnelix;
 /// </summary>
 public class EquipEquipUpUI : MonoBehaviour
 {
-	public TelvoVex m_kMainIconBox;
+	public IconBox m_kMainIconBox;
 	public GameObject m_objCloseBtn;
 	public GameObject m_objAttrChange;
 	public GameObject m_objLevChange;
@@ -41,12 +41,12 @@ public class EquipEquipUpUI : MonoBehaviour
 	public Text m_textSucRate;
 	public CanvasGroup MaterialCanvasGroup;
 	public GameObject m_CheckMark;
-	public TelvoVex Material;
+	public IconBox Material;
 	public Bag bagScirpt;
 	public GameObject maticon;
 	public Text MatNum;
 	public Text LeftTimeText;
-	private TelvoVex m_kMainIconSour;
+	private IconBox m_kMainIconSour;
 	private int m_iMainIconSour_SlotIndex;
 	private bool m_bTranStarMatlBind;
 	private EnmMoneyType m_eMoneyType;
@@ -134,7 +134,7 @@ public class EquipEquipUpUI : MonoBehaviour
 		this.LeftTimeText = null;
 	}
 
-	public void OnClickEquip(TelvoVex iconBox)
+	public void OnClickEquip(IconBox iconBox)
 	{
 		GamePropsEquip gamePropsEquip = iconBox.Props as GamePropsEquip;
 		if (gamePropsEquip != null)
@@ -225,7 +225,7 @@ public class EquipEquipUpUI : MonoBehaviour
 		}
 	}
 
-	private void SetMainEquip(TelvoVex iconBoxSour, bool bPlaySound = true)
+	private void SetMainEquip(IconBox iconBoxSour, bool bPlaySound = true)
 	{
 		if (iconBoxSour != null)
 		{

@@ -8,7 +8,7 @@ public class EquipMJUI : MonoBehaviour {
 
 
     //左侧界面主要控件
-    public TelvoVex m_kMingJiangMainIconBox = null;        //左侧装备栏位公用
+    public IconBox m_kMingJiangMainIconBox = null;        //左侧装备栏位公用
     public GameObject m_kMingJiangCloseBtn = null;       //左侧装备栏位关闭按键
 
     public Button m_btnMingJiangStart = null;
@@ -36,7 +36,7 @@ public class EquipMJUI : MonoBehaviour {
     public GameObject m_objMaterial = null;
     public Text m_textNoMaterial = null;
 
-    public TelvoVex[] m_arrObjIcon = null;
+    public IconBox[] m_arrObjIcon = null;
     public Text[] m_arrTextMatName = null;
     public GameObject[] m_arrMatSelect = null;
 
@@ -60,7 +60,7 @@ public class EquipMJUI : MonoBehaviour {
     public Bag bagScirpt = null;
     private Color c_normal = new Color(0.59607846f, 0.69411767f, 0.74509805f);
 
-    private TelvoVex m_kMingJiangMainIconSour = null;
+    private IconBox m_kMingJiangMainIconSour = null;
     private int m_iMingJiangMainIconSour_SlotIndex = -1;
     private net.EnmBagType m_iMingJiangMainIconSour_BagType = net.EnmBagType.BAG_TYPE_BEGIN;
     private int m_iMonryNum = 0;
@@ -272,7 +272,7 @@ public class EquipMJUI : MonoBehaviour {
     /// on equip click
     /// 左侧主装备栏位点击事件  
     /// iconBox  装备栏位IconBox对象
-    public void OnEquipClick(TelvoVex iconBox)
+    public void OnEquipClick(IconBox iconBox)
     {
         if (m_bIsEffetPlaying)
         {
@@ -322,7 +322,7 @@ public class EquipMJUI : MonoBehaviour {
     {
         ReqGiveUpNewMingJiangAttr();
 
-        TelvoVex ib = para as TelvoVex;
+        IconBox ib = para as IconBox;
         if (ib != null)
         {
             SetMingJiangMainEquip(ib);
@@ -590,7 +590,7 @@ public class EquipMJUI : MonoBehaviour {
     /// Passing a box first releases any previous source box so that two bag slots are never
     /// disabled at once.
     /// </summary>
-    private void SetMingJiangMainEquip(CyteTia.TelvoVex iconBoxSour, bool bPlaySound = true)
+    private void SetMingJiangMainEquip(CyteTia.IconBox iconBoxSour, bool bPlaySound = true)
     {
         if (iconBoxSour != null)
         {

@@ -18,7 +18,7 @@ public class EquipStarUI : MonoBehaviour
     //左侧操作界面
     public GameObject m_BtnUpStar;
     public GameObject m_MaterialIcons;//消耗材料的区域
-    public TelvoVex m_kStarMainIconBox;//主操作的装备格子
+    public IconBox m_kStarMainIconBox;//主操作的装备格子
     public GameObject m_objStarCloseEquipBtn;//焠鍊的物品关闭按钮
     //右侧基础焠星
     public Text m_textStarNumMain;//主星级
@@ -50,7 +50,7 @@ public class EquipStarUI : MonoBehaviour
 
     public GameObject m_MatIconRoot;
 
-    public TelvoVex m_LastSelectMaterial;
+    public IconBox m_LastSelectMaterial;
 
     public float[] m_MatIconRootPos;
 
@@ -69,7 +69,7 @@ public class EquipStarUI : MonoBehaviour
     /// re-enabled with IconClick_EquipUpgrade when it is replaced or removed, so there is at most
     /// one source at a time.
     /// </summary>
-    private TelvoVex m_kStarMainIconSour;//记录焠星物品来源，焠星成功或卸装后还原，
+    private IconBox m_kStarMainIconSour;//记录焠星物品来源，焠星成功或卸装后还原，
     /// <summary>
     /// Slot index of the source, kept apart from the box so that RefreshIconBoxOnBagRefresh can
     /// look the box up again after the bag rebuilds its icon boxes; -1 means no source.
@@ -247,7 +247,7 @@ public class EquipStarUI : MonoBehaviour
         m_NeedSendMsgToServer = needSend;
     }
     //点击装备后 会调用这里进行
-    public void ClickEquip(TelvoVex iconBox)
+    public void ClickEquip(IconBox iconBox)
     {
         // Selecting an equipment plays the select sound and keeps the material the player last
         // chose (bReselect false), when the new table still lists it.
@@ -297,7 +297,7 @@ public class EquipStarUI : MonoBehaviour
     }
 
     //成功表示有焠星记录
-    void SetStarMainEquip(TelvoVex iconBoxSour, bool bPlaySound = true, bool bReselect = true)
+    void SetStarMainEquip(IconBox iconBoxSour, bool bPlaySound = true, bool bReselect = true)
     {
         if (m_bIsPlayStarEff)
         {
@@ -681,7 +681,7 @@ public class EquipStarUI : MonoBehaviour
             m_arrStarMaterialIconBox[i].SetActive(false);
         }
 
-        TelvoVex selectbox = m_arrStarMaterialIconBox[0].transform.Find("Icon").GetComponent<TelvoVex>();
+        IconBox selectbox = m_arrStarMaterialIconBox[0].transform.Find("Icon").GetComponent<IconBox>();
 
         OnSelectMaterial(selectbox);
     }
@@ -704,7 +704,7 @@ public class EquipStarUI : MonoBehaviour
         uint[] arrNum = new uint[m_arrStarMaterialIconBox.Length];
         int index = 0;
         m_iStarMaterialID = 0;
-        TelvoVex selectbox = null;
+        IconBox selectbox = null;
         // Reads the previous choice before bReselect can clear it. The previous box must still
         // hold Props here.
         int lastStarMatID = m_LastSelectMaterial == null ? 0 : (int)m_LastSelectMaterial.Props.ItemConfigID;
@@ -729,7 +729,7 @@ public class EquipStarUI : MonoBehaviour
                     if (lastStarMatID == material.ItemNo)
                     {
                         m_iStarMaterialID = lastStarMatID;
-                        selectbox = m_arrStarMaterialIconBox[i].transform.Find("Icon").GetComponent<TelvoVex>();
+                        selectbox = m_arrStarMaterialIconBox[i].transform.Find("Icon").GetComponent<IconBox>();
                     }
                 }
 
@@ -743,7 +743,7 @@ public class EquipStarUI : MonoBehaviour
                     if (material.Property == (int)ENMEquipAddStarProperty.ENM_EquipAddStarProperty_Recommend)
                     {
                         m_iStarMaterialID = material.ItemNo;
-                        selectbox = m_arrStarMaterialIconBox[i].transform.Find("Icon").GetComponent<TelvoVex>();
+                        selectbox = m_arrStarMaterialIconBox[i].transform.Find("Icon").GetComponent<IconBox>();
                     }
                 }
             }
@@ -754,7 +754,7 @@ public class EquipStarUI : MonoBehaviour
             // Fallback: the first row entry. Material[0] must exist, so a row with an empty list
             // would throw here.
             m_iStarMaterialID = addStarRateData.Material[0].ItemNo;
-            selectbox = m_arrStarMaterialIconBox[0].transform.Find("Icon").GetComponent<TelvoVex>();
+            selectbox = m_arrStarMaterialIconBox[0].transform.Find("Icon").GetComponent<IconBox>();
         }
 
         int iCanUseNum = 0;
@@ -784,7 +784,7 @@ public class EquipStarUI : MonoBehaviour
                 {
                     int iOwnNum = GamePropsSys.Instance.GetItemNumInPack(arrGameProps[i].ItemConfigID, (int)EnmBagType.BAG_TYPE_PROP);
                     iOwnNum = iOwnNum + GamePropsSys.Instance.GetItemNumInPack(arrGameProps[i].ItemConfigID, (int)EnmBagType.BAG_TYPE_MATERIAL);
-                    TelvoVex box = tans.GetComponent<TelvoVex>();
+                    IconBox box = tans.GetComponent<IconBox>();
                     // Every slot except the one about to be selected is reset to a plain
                     // selectable look. The selected one is styled in OnSelectMaterial.
                     if (box != selectbox)
@@ -1171,7 +1171,7 @@ public class EquipStarUI : MonoBehaviour
     /// Marks box as the chosen material and updates cost, rate, enough flag and tips. Selecting the
     /// current box again only refreshes the enough flag and the tips.
     /// </summary>
-    public void OnSelectMaterial(TelvoVex box)
+    public void OnSelectMaterial(IconBox box)
     {
         if (box == m_LastSelectMaterial)
         {
@@ -1241,7 +1241,7 @@ public class EquipStarUI : MonoBehaviour
     /// materials or materials with CanUseBaoDi 0. Stores the protection material id and whether
     /// enough of it is owned, then shows the material's tip text.
     /// </summary>
-    void SetMaterialSuccessTips(TelvoVex material)
+    void SetMaterialSuccessTips(IconBox material)
     {
         AddStarMaterial kMaterial = null;
         bool bShowBaoDi = false;

@@ -720,7 +720,7 @@ public class EquipHoleAttrDescInfo
     [Header("装备孔")]
     public HoleItem[] HoleList;
     [Header("宝石展示")]
-    public TelvoVex[] HoleDisList;
+    public IconBox[] HoleDisList;
     [Header("宝石展示根节点")]
     public LayoutElement HoleDisListRoot;
 

@@ -20,16 +20,16 @@ public class EquipTransferUI : LightWaiting
 	private const float m_fTimeOut = 60f;
 	public Toggle m_toggleTransferStar;
 	public Toggle m_toggleTransferStone;
-	public TelvoVex[] m_srcEquipStoneHoles;
-	public TelvoVex[] m_dstEquipStoneHoles;
+	public IconBox[] m_srcEquipStoneHoles;
+	public IconBox[] m_dstEquipStoneHoles;
 	public Text[] m_srcStoneQualitys;
 	public Text[] m_dstStoneQualitys;
 	public GameObject[] m_srcHoleBgs;
 	public GameObject[] m_dstHoleBgs;
     public Image moneyimg;
-	public TelvoVex SrcEquip;
-	public TelvoVex DestEquip;
-	public TelvoVex Material;
+	public IconBox SrcEquip;
+	public IconBox DestEquip;
+	public IconBox Material;
 
 	private bool m_bTranStarMatlBind;
 
@@ -100,9 +100,9 @@ public class EquipTransferUI : LightWaiting
 	///hintId 结束
 	public EquipStarInfo EquipStarInfoSrc;
 	public EquipStarInfo EquipStarInfoDest;
-	private TelvoVex m_ibPackSrc = null;
+	private IconBox m_ibPackSrc = null;
 	private int m_ibPackSrc_SlotIndex = -1;
-	private TelvoVex m_ibPackDst = null;
+	private IconBox m_ibPackDst = null;
 	private int m_ibPackDst_SlotIndex = -1;
 	public Text MatNum;
 	public Text SuccessRate;
@@ -437,7 +437,7 @@ public class EquipTransferUI : LightWaiting
 	/// clicks only show the "slots full" message. The check results are not used to refuse the
 	/// click; InfoInit checks both again and hides the transfer panel if they fail.
 	/// </summary>
-	public void OnEquipClick(TelvoVex equip)
+	public void OnEquipClick(IconBox equip)
 	{
 		IUISys iUISys = GameKernel.Get(EServiceType.UISys) as IUISys;
 		if(SrcEquip.Props != null && DestEquip.Props != null)   //强化位置已满
@@ -466,7 +466,7 @@ public class EquipTransferUI : LightWaiting
     /// A null equip clears the source and returns every icon to the toggle-based filter. A non-null
     /// equip keeps the bag slot index, so RefreshIconBoxOnBagRefresh can find the icon box again.
     /// </summary>
-    void SetSrcEquip(TelvoVex equip)
+    void SetSrcEquip(IconBox equip)
 	{
 		SrcEquip.Clear(false);
 		m_ibPackSrc = equip;
@@ -550,7 +550,7 @@ public class EquipTransferUI : LightWaiting
 	/// have fewer stars than the source when stars move, and must have gem holes when only gems
 	/// move.
 	/// </summary>
-	bool CheckSrcInputCondition(TelvoVex equip, bool bMsg = true)
+	bool CheckSrcInputCondition(IconBox equip, bool bMsg = true)
 	{
 		IUISys iUISys = GameKernel.Get(EServiceType.UISys) as IUISys;
 		//添加没有星级的衣服，却选中了宝石转移
@@ -618,7 +618,7 @@ public class EquipTransferUI : LightWaiting
 	/// The target icon box is disabled in the bag so the same piece cannot be picked again as
 	/// source or target.
 	/// </summary>
-	void SetDstEquip(TelvoVex equip)
+	void SetDstEquip(IconBox equip)
 	{
 		DestEquip.Clear(false);
 		DestEquip.SetProps(equip.Props, ItemCommonUtl.GetIconBoxLayerMask() | (int)ENM_IconBoxLayerMask.EIbLM_HideEquipLv | (int)ENM_IconBoxLayerMask.EIbLM_HideEquipStar);
@@ -662,7 +662,7 @@ public class EquipTransferUI : LightWaiting
 	/// Each hole is cleared with the icon layer masks, and its child "Text" quality label is
 	/// emptied.
 	/// </summary>
-	private void ClearStoneInfo(TelvoVex[] holes)
+	private void ClearStoneInfo(IconBox[] holes)
 	{
 		if (holes == null)
 		{
@@ -690,7 +690,7 @@ public class EquipTransferUI : LightWaiting
 	/// Child rects are anchored to the center and given the parent's size, so the gem icons fill
 	/// the hole at any resolution.
 	/// </summary>
-	private void SetChildSizeFromParent(TelvoVex icon)
+	private void SetChildSizeFromParent(IconBox icon)
 	{
 		if(icon == null || icon.GetComponent<RectTransform>() == null)
 		{
@@ -722,7 +722,7 @@ public class EquipTransferUI : LightWaiting
     /// <param name="gemHoles"></param>
     /// <param name="gemQualityTexts"></param>
     /// <param name="holeBgs"></param>
-    private void SetStoneInfo(GameProps prop, TelvoVex[] gemHoles, Text[] gemQualityTexts, GameObject[] holeBgs)
+    private void SetStoneInfo(GameProps prop, IconBox[] gemHoles, Text[] gemQualityTexts, GameObject[] holeBgs)
     {
         if (prop == null || gemHoles == null || gemHoles.Length != 4 || gemQualityTexts == null || gemQualityTexts.Length != 4 || (holeBgs != null && holeBgs.Length != 4) || prop.PropsType != net.EnmItemType.ITEM_TYPE_EQUIP)
         {
@@ -806,7 +806,7 @@ public class EquipTransferUI : LightWaiting
 	/// Same rules as CheckSrcInputCondition, seen from the target side. A null or non-equipment
 	/// source counts as "not ride", and a target that is not GamePropsEquip passes every check.
 	/// </summary>
-	bool CheckDstInputCondition(TelvoVex equip, bool bMsg = true)
+	bool CheckDstInputCondition(IconBox equip, bool bMsg = true)
 	{
 		GamePropsEquip destProps = equip.Props as GamePropsEquip;
 		bool bCheckDstProps = false;
@@ -1589,7 +1589,7 @@ public class EquipTransferUI : LightWaiting
 			int nMaxEquipSlot = EquipScript.m_IconBoxs.Length;
 			while(slotIndex < nMaxEquipSlot)
 			{
-				TelvoVex equipIconBox = EquipScript.m_IconBoxs[slotIndex];
+				IconBox equipIconBox = EquipScript.m_IconBoxs[slotIndex];
 				if(equipIconBox.Props == null || !equipIconBox.IsDisableIconBox())
 				{
 					++slotIndex;
@@ -1605,7 +1605,7 @@ public class EquipTransferUI : LightWaiting
 			int nMaxRideSlot = RideEquipScript.m_IconBoxs.Length;
 			while(slotIndex < nMaxRideSlot)
 			{
-				TelvoVex rideIconBox = RideEquipScript.m_IconBoxs[slotIndex];
+				IconBox rideIconBox = RideEquipScript.m_IconBoxs[slotIndex];
 				if(rideIconBox.Props == null || !rideIconBox.IsDisableIconBox())
 				{
 					++slotIndex;
@@ -1632,7 +1632,7 @@ public class EquipTransferUI : LightWaiting
 			int nMaxEquipSlot = EquipScript.m_IconBoxs.Length;
 			while(slotIndex < nMaxEquipSlot)
 			{
-				TelvoVex equipIconBox = EquipScript.m_IconBoxs[slotIndex];
+				IconBox equipIconBox = EquipScript.m_IconBoxs[slotIndex];
 				if(equipIconBox.Props == null || equipIconBox.Props == prop || !equipIconBox.IsDisableIconBox())
 				{
 					++slotIndex;
@@ -1648,7 +1648,7 @@ public class EquipTransferUI : LightWaiting
 			int nMaxRideSlot = RideEquipScript.m_IconBoxs.Length;
 			while(slotIndex < nMaxRideSlot)
 			{
-				TelvoVex rideIconBox = RideEquipScript.m_IconBoxs[slotIndex];
+				IconBox rideIconBox = RideEquipScript.m_IconBoxs[slotIndex];
 				if(rideIconBox.Props == null || rideIconBox.Props == prop || !rideIconBox.IsDisableIconBox())
 				{
 					++slotIndex;
@@ -1696,7 +1696,7 @@ public class EquipTransferUI : LightWaiting
 		int totalSlot = BagScript.GetTotalIconBoxInBag();
 		for (int slotIndex = 0; slotIndex < totalSlot; slotIndex++) 			
 		{
-			TelvoVex pkIconBox = BagScript.GetIconBoxFormSlotID(slotIndex);
+			IconBox pkIconBox = BagScript.GetIconBoxFormSlotID(slotIndex);
 			GameProps unitProp = pkIconBox.Props;
 			if (unitProp != null && !pkIconBox.IsDisableIconBox()) 			
 			{					
@@ -1720,7 +1720,7 @@ public class EquipTransferUI : LightWaiting
 			int iMaxEquipSlot = EquipScript.m_IconBoxs.Length;
 			for(int i = 0; i < iMaxEquipSlot; ++i)
 			{
-				TelvoVex pkIconBox = EquipScript.m_IconBoxs[i];
+				IconBox pkIconBox = EquipScript.m_IconBoxs[i];
 				GamePropsEquip equipProps = pkIconBox.Props as GamePropsEquip;
 				if(( equipProps != null && (equipProps.m_kCSEquipAddStarAttr == null || equipProps.m_kCSEquipAddStarAttr.bCurrStar <= 0))
 						|| ( equipProps != null && EquipInlaidUI.GetEquipStoneNum(equipProps) == 0))
@@ -1734,7 +1734,7 @@ public class EquipTransferUI : LightWaiting
 			int iMaxRideEquipSlot = RideEquipScript.m_IconBoxs.Length;
 			for(int i = 0; i < iMaxRideEquipSlot; ++i)
 			{
-				TelvoVex pkIconBox = RideEquipScript.m_IconBoxs[i];
+				IconBox pkIconBox = RideEquipScript.m_IconBoxs[i];
 				GamePropsEquip equipProps = pkIconBox.Props as GamePropsEquip;
 				if(equipProps != null)
 				{
@@ -1757,7 +1757,7 @@ public class EquipTransferUI : LightWaiting
 		int totalSlot = BagScript.GetTotalIconBoxInBag();
 		for (int slotIndex = 0; slotIndex < totalSlot; slotIndex++) 			
 		{
-			TelvoVex pkIconBox = BagScript.GetIconBoxFormSlotID(slotIndex);
+			IconBox pkIconBox = BagScript.GetIconBoxFormSlotID(slotIndex);
 			GameProps unitProp = pkIconBox.Props;
 			if (unitProp != null && !pkIconBox.IsDisableIconBox()) 			
 			{					
@@ -1780,7 +1780,7 @@ public class EquipTransferUI : LightWaiting
 			int iMaxEquipSlot = EquipScript.m_IconBoxs.Length;
 			for(int i = 0; i < iMaxEquipSlot; ++i)
 			{
-				TelvoVex pkIconBox = EquipScript.m_IconBoxs[i];
+				IconBox pkIconBox = EquipScript.m_IconBoxs[i];
 				if(pkIconBox.Props != null && !pkIconBox.IsDisableIconBox() && EquipInlaidUI.GetEquipStoneNum(pkIconBox.Props) == 0)
 				{
 					pkIconBox.DisableIconBox();
@@ -1792,7 +1792,7 @@ public class EquipTransferUI : LightWaiting
 			int iMaxRideEquipSlot = RideEquipScript.m_IconBoxs.Length;
 			for(int i = 0; i < iMaxRideEquipSlot; ++i)
 			{
-				TelvoVex pkIconBox = RideEquipScript.m_IconBoxs[i];
+				IconBox pkIconBox = RideEquipScript.m_IconBoxs[i];
 				if(pkIconBox.Props != null && !pkIconBox.IsDisableIconBox() && EquipInlaidUI.GetEquipStoneNum(pkIconBox.Props) == 0)
 				{
 					pkIconBox.DisableIconBox();
@@ -1810,7 +1810,7 @@ public class EquipTransferUI : LightWaiting
 		int totalSlot = BagScript.GetTotalIconBoxInBag();
 		for (int slotIndex = 0; slotIndex < totalSlot; slotIndex++) 			
 		{
-			TelvoVex pkIconBox = BagScript.GetIconBoxFormSlotID(slotIndex);
+			IconBox pkIconBox = BagScript.GetIconBoxFormSlotID(slotIndex);
 			GameProps unitProp = pkIconBox.Props;
 			if (unitProp != null && !pkIconBox.IsDisableIconBox()) 			
 			{					
@@ -1835,7 +1835,7 @@ public class EquipTransferUI : LightWaiting
 			int iMaxEquipSlot = EquipScript.m_IconBoxs.Length;
 			for(int i = 0; i < iMaxEquipSlot; ++i)
 			{
-				TelvoVex pkIconBox = EquipScript.m_IconBoxs[i];
+				IconBox pkIconBox = EquipScript.m_IconBoxs[i];
 				GamePropsEquip equipProps = pkIconBox.Props as GamePropsEquip;
 				if(pkIconBox.Props != null && !pkIconBox.IsDisableIconBox() && equipProps != null)
 				{
@@ -1851,7 +1851,7 @@ public class EquipTransferUI : LightWaiting
 			int iMaxRideEquipSlot = RideEquipScript.m_IconBoxs.Length;
 			for(int i = 0; i < iMaxRideEquipSlot; ++i)
 			{
-				TelvoVex pkIconBox = RideEquipScript.m_IconBoxs[i];
+				IconBox pkIconBox = RideEquipScript.m_IconBoxs[i];
 				GamePropsEquip equipProps = pkIconBox.Props as GamePropsEquip;
 				if(pkIconBox.Props != null && !pkIconBox.IsDisableIconBox() && equipProps != null)
 				{
@@ -1875,7 +1875,7 @@ public class EquipTransferUI : LightWaiting
 		int totalSlot = BagScript.GetTotalIconBoxInBag();
 		for (int slotIndex = 0; slotIndex < totalSlot; slotIndex++) 			
 		{
-			TelvoVex pkIconBox = BagScript.GetIconBoxFormSlotID(slotIndex);
+			IconBox pkIconBox = BagScript.GetIconBoxFormSlotID(slotIndex);
 			GameProps unitProp = pkIconBox.Props;
 			if (unitProp != null && !pkIconBox.IsDisableIconBox()) 			
 			{					
@@ -1913,7 +1913,7 @@ public class EquipTransferUI : LightWaiting
 		}
 		for(int i = 0; i < EquipScript.m_IconBoxs.Length; ++i)
 		{
-			TelvoVex pkIconBox = EquipScript.m_IconBoxs[i];
+			IconBox pkIconBox = EquipScript.m_IconBoxs[i];
 			GamePropsEquip equipProps = pkIconBox.Props as GamePropsEquip;
 			
 			if(equipProps == null)
@@ -1961,7 +1961,7 @@ public class EquipTransferUI : LightWaiting
 		{
 			for(int i = 0; i < RideEquipScript.m_IconBoxs.Length; ++i)
 			{
-				TelvoVex pkIconBox = RideEquipScript.m_IconBoxs[i];
+				IconBox pkIconBox = RideEquipScript.m_IconBoxs[i];
 				GamePropsEquip equipProps = pkIconBox.Props as GamePropsEquip;
 				if(equipProps == null)
 				{
@@ -2007,7 +2007,7 @@ public class EquipTransferUI : LightWaiting
 		int totalSlot = BagScript.GetTotalIconBoxInBag();
 		for (int slotIndex = 0; slotIndex < totalSlot; slotIndex++) 			
 		{
-			TelvoVex pkIconBox = BagScript.GetIconBoxFormSlotID(slotIndex);
+			IconBox pkIconBox = BagScript.GetIconBoxFormSlotID(slotIndex);
 			GameProps unitProp = pkIconBox.Props;
 			if (unitProp != null && !pkIconBox.IsDisableIconBox()) 			
 			{					
@@ -2025,7 +2025,7 @@ public class EquipTransferUI : LightWaiting
 		int totalSlot = BagScript.GetTotalIconBoxInBag();
 		for (int slotIndex = 0; slotIndex < totalSlot; slotIndex++) 			
 		{
-			TelvoVex pkIconBox = BagScript.GetIconBoxFormSlotID(slotIndex);
+			IconBox pkIconBox = BagScript.GetIconBoxFormSlotID(slotIndex);
 			GameProps unitProp = pkIconBox.Props;
 			if (unitProp != null && !pkIconBox.IsDisableIconBox()) 			
 			{					
@@ -2037,7 +2037,7 @@ public class EquipTransferUI : LightWaiting
 			int iMaxEquipSize = EquipScript.m_IconBoxs.Length;
 			for(int i = 0; i < iMaxEquipSize; ++i)
 			{
-				TelvoVex equipIcon = EquipScript.m_IconBoxs[i];
+				IconBox equipIcon = EquipScript.m_IconBoxs[i];
 				if(equipIcon.Props != null && !equipIcon.IsDisableIconBox())
 				{
 					equipIcon.DisableIconBox();
@@ -2049,7 +2049,7 @@ public class EquipTransferUI : LightWaiting
 			int iMaxRideSize = RideEquipScript.m_IconBoxs.Length;
 			for(int i = 0; i < iMaxRideSize; ++i)
 			{
-				TelvoVex equipIcon = RideEquipScript.m_IconBoxs[i];
+				IconBox equipIcon = RideEquipScript.m_IconBoxs[i];
 				if(equipIcon.Props != null && !equipIcon.IsDisableIconBox())
 				{
 					equipIcon.DisableIconBox();

@@ -69,15 +69,15 @@ public class EquipUpgrade : MonoBehaviour
     public GameObject m_objPropRefine;
 
     [SerializeField]
-    public TelvoVex m_kMainIconBox;
+    public IconBox m_kMainIconBox;
     [SerializeField]
     public GameObject[] m_arrMaterialIconBox;
     [SerializeField]
-    public TelvoVex[] m_arrSpendIconBox;
+    public IconBox[] m_arrSpendIconBox;
     [SerializeField]
     public GameObject[] m_arrCloseBtn;
-    private TelvoVex m_kMainIconSour = null;
-    private TelvoVex[] m_arrSpendIconSour = null;
+    private IconBox m_kMainIconSour = null;
+    private IconBox[] m_arrSpendIconSour = null;
     /// <summary>
     /// -1 means no source. The indexes are used to look the boxes up again after a bag refresh.
     /// </summary>
@@ -206,7 +206,7 @@ public class EquipUpgrade : MonoBehaviour
         Framework.Singleton<EquipmentSys>.Instance.AddTabTrigger(this);
         // The source arrays are sized to the spend boxes before ClickIconClose(0) runs, because
         // clearing walks these arrays by the same index.
-        m_arrSpendIconSour = new TelvoVex[m_arrSpendIconBox.Length];
+        m_arrSpendIconSour = new IconBox[m_arrSpendIconBox.Length];
         m_iSpendIconSour_SlotIndex = new int[m_arrSpendIconBox.Length];
 
         ClickIconClose(0);
@@ -909,7 +909,7 @@ public class EquipUpgrade : MonoBehaviour
     /// <summary>
     /// 更新装备标识
     /// </summary>
-    private void InitRedMask(TelvoVex iconBox)
+    private void InitRedMask(IconBox iconBox)
     {
         if (iconBox == null)
             return;
@@ -950,7 +950,7 @@ public class EquipUpgrade : MonoBehaviour
         }
     }
 
-    public void ClickEquipIcon(TelvoVex iconBox)
+    public void ClickEquipIcon(IconBox iconBox)
     {
         // Slot SPECIAL_EQUIP_SLOT_INDEX in the equip bag and the ride's PRE_SLOT_MAC_INDEX slot
         // can never be worked on from any tab.
@@ -1119,7 +1119,7 @@ public class EquipUpgrade : MonoBehaviour
     /// 镶嵌界面用到：镶嵌上面的装备 不再从n个装备里面选择 S
     /// </summary>
     /// <param name="iconBox"></param>
-    public void ClickEquipIconForInlaid(TelvoVex iconBox)
+    public void ClickEquipIconForInlaid(IconBox iconBox)
     {
         // Same slot block as in ClickEquipIcon. There is no ride slot check here.
         if (iconBox.BagType == net.EnmBagType.BAG_TYPE_EQUIP && iconBox.SlotIndex == SPECIAL_EQUIP_SLOT_INDEX)
@@ -1175,7 +1175,7 @@ public class EquipUpgrade : MonoBehaviour
         }
     }
 
-    private void SetEquipIconProp(TelvoVex iconBoxDest, TelvoVex iconBoxSour, bool bPlaySound = true)
+    private void SetEquipIconProp(IconBox iconBoxDest, IconBox iconBoxSour, bool bPlaySound = true)
     {
         if (iconBoxDest == null)
             return;
@@ -1647,7 +1647,7 @@ public class EquipUpgrade : MonoBehaviour
         Transform g_ttIcon = objIcon.transform.Find("Icon");
         if (g_ttIcon != null)
         {
-            TelvoVex iconBox = g_ttIcon.gameObject.GetComponent<TelvoVex>();
+            IconBox iconBox = g_ttIcon.gameObject.GetComponent<IconBox>();
             iconBox.SetProps(prop, IconBoxShowParam.ITEMTIPS_COMMON);
         }
 
@@ -1968,7 +1968,7 @@ public class EquipUpgrade : MonoBehaviour
             {
                 // The box is looked up by logical slot, so the selection follows the bag's
                 // ordering after reset.
-                TelvoVex iconBox = bag.GetIconBoxLogicIndex(iSlot);
+                IconBox iconBox = bag.GetIconBoxLogicIndex(iSlot);
                 if (iconBox != null)
                 {
                     ClickEquipIcon(iconBox);
@@ -1981,7 +1981,7 @@ public class EquipUpgrade : MonoBehaviour
                 {
                     HeroEquip heroEquip = HeroEquipTransform.gameObject.GetComponent<HeroEquip>();
                     heroEquip.ResetAllEquipIconBoxsEquipUpgrade();
-                    TelvoVex iconBox = heroEquip.GetIconBox(iSlot);
+                    IconBox iconBox = heroEquip.GetIconBox(iSlot);
                     if (iconBox != null)
                     {
                         ClickEquipIcon(iconBox);
@@ -1996,7 +1996,7 @@ public class EquipUpgrade : MonoBehaviour
                 {
                     RideEquip heroEquip = HeroEquipTransform.gameObject.GetComponent<RideEquip>();
                     heroEquip.ResetAllEquipIconBoxsEquipUpgrade();
-                    TelvoVex iconBox = heroEquip.GetIconBox(iSlot);
+                    IconBox iconBox = heroEquip.GetIconBox(iSlot);
                     if (iconBox != null)
                     {
                         ClickEquipIcon(iconBox);
@@ -2183,7 +2183,7 @@ public class EquipUpgrade : MonoBehaviour
                 for (int i = 0; i < (int)PlayerEquipSlot.EQUIP_SLOT_MAXnum; i++)
                 {
                     // Slots without an icon box are skipped.
-                    TelvoVex iconbox = heroeQuip.GetIconBox(i);
+                    IconBox iconbox = heroeQuip.GetIconBox(i);
                     if (iconbox != null && iconbox.Props != null && iconbox.Props.PropsType == net.EnmItemType.ITEM_TYPE_EQUIP && iconbox.Props.Color == 5
                         && iconbox.Props.PropsUseLevel + 10 <= herolevel)
                     {
@@ -2210,7 +2210,7 @@ public class EquipUpgrade : MonoBehaviour
                 // Ride slots get the same arrow rule as hero slots.
                 for (int i = 0; i < (int)RideEquipSlot.RIDE_SLOT_MAX; i++)
                 {
-                    TelvoVex iconbox = rideeQuip.GetIconBox(i);
+                    IconBox iconbox = rideeQuip.GetIconBox(i);
                     if (iconbox != null && iconbox.Props != null && iconbox.Props.PropsType == net.EnmItemType.ITEM_TYPE_EQUIP && iconbox.Props.Color == 5
                         && iconbox.Props.PropsUseLevel + 10 <= herolevel)
                     {
@@ -2312,7 +2312,7 @@ public class EquipUpgrade : MonoBehaviour
     /// <summary>
     /// Returns null when the bag component is missing.
     /// </summary>
-    public TelvoVex GetIconBoxInBag(int islot)
+    public IconBox GetIconBoxInBag(int islot)
     {
         Bag bag = m_objBag.GetComponent<Bag>();
         if (bag != null)

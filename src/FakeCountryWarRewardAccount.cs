@@ -18,7 +18,7 @@ public class FakeCountryWarRewardAccount : MonoBehaviour {
     public Text[] m_enemybravesLabel = new Text[5];
     public Text m_WarTreasuryText;
 
-    public CyteTia.TelvoVex item1;
+    public CyteTia.IconBox item1;
 
     public string m_CountryWarWinSound = null;
     /// <summary>

@@ -8,7 +8,7 @@ public class FamilyEquipStarUI : MonoBehaviour
 {
       public GameObject m_BtnOnekeyHelp;
       public GameObject m_BtnUpStar;
-      public CyteTia.TelvoVex m_kStarMainIconBox;
+      public CyteTia.IconBox m_kStarMainIconBox;
       public GameObject m_objStarCloseEquipBtn;
       public Text m_textStarNumMain;
       public Text m_textStarNumPreview;
@@ -36,7 +36,7 @@ public class FamilyEquipStarUI : MonoBehaviour
       public DynamicScrollContent m_FamilyScroll;
       public Text m_TextListNull;
 
-      private CyteTia.TelvoVex m_kStarMainIconSour;
+      private CyteTia.IconBox m_kStarMainIconSour;
       private net.EnmMoneyType m_eMoneyType;
       private int m_iMoneyCount;
       private int m_iStarMaterialID;
@@ -144,7 +144,7 @@ public class FamilyEquipStarUI : MonoBehaviour
             m_NeedSendMsgToServer = needSend;
       }
 
-      public void ClickEquip(CyteTia.TelvoVex iconBox)
+      public void ClickEquip(CyteTia.IconBox iconBox)
       {
             if (iconBox != null && m_NeedSendMsgToServer)
             {
@@ -207,7 +207,7 @@ public class FamilyEquipStarUI : MonoBehaviour
             return equip != null && equip.m_kCSEquipAddStarAttr != null && equip.m_kCSEquipAddStarAttr.bStarBeforeMove > 0;
       }
 
-      private void SetStarMainEquip(CyteTia.TelvoVex iconBoxSour, bool bPlaySound = true, bool bReselect = true)
+      private void SetStarMainEquip(CyteTia.IconBox iconBoxSour, bool bPlaySound = true, bool bReselect = true)
       {
             // Placing or removing equipment is ignored while the start effect coroutine runs, so
             // the item cannot change between the effect and the add-star request.
@@ -406,7 +406,7 @@ public class FamilyEquipStarUI : MonoBehaviour
       }
 
       //An equipment whose star was moved may only go in if it is the one already owned by the family star
-      private bool CanPushonMovedStarEquip(CyteTia.TelvoVex iconBoxSour)
+      private bool CanPushonMovedStarEquip(CyteTia.IconBox iconBoxSour)
       {
             if (iconBoxSour == null)
             {

@@ -222,7 +222,7 @@ public class GameAppInstaller : UnityGameInstaller
 
         _AddService(binder, EServiceType.FuliSys, new FuliSys());
 
-        _AddService(binder, EServiceType.TelvoVexManager, new TelvoVexManager());
+        _AddService(binder, EServiceType.TelvoVexManager, new IconBoxManager());
 
 		_AddService(binder, EServiceType.MoneyManager, new MoneyManager());
 

@@ -62,7 +62,7 @@ public class GiftContentUI : MonoBehaviour
         {
             for (int i = 0; i < kList.Count; i++)
             {
-                TelvoVex kIconBox = GetIconBoxFormSlotID(i);
+                IconBox kIconBox = GetIconBoxFormSlotID(i);
                 GameProps kProps = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys).BuildGameProps(kList[i].stBaseAttr);
                 
                 if (kProps != null && kIconBox != null)
@@ -72,7 +72,7 @@ public class GiftContentUI : MonoBehaviour
             }
         }
     }
-    CyteTia.TelvoVex GetIconBoxFormSlotID(int iIndex)
+    CyteTia.IconBox GetIconBoxFormSlotID(int iIndex)
     {
         // Example: with 10 per page, index 13 maps to page 1, slot 3.
         int iPage = iIndex / ms_iIconboxNumPerPage;

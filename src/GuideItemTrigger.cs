@@ -121,7 +121,7 @@ public class GuideItemTrigger : NewGuideTrigger
         GetDynamicWidgetPath();
         if (GoClickTarget != null)
         {
-            CyteTia.TelvoVex icon = GoClickTarget.GetComponent<CyteTia.TelvoVex>();
+            CyteTia.IconBox icon = GoClickTarget.GetComponent<CyteTia.IconBox>();
             if (icon != null)
             {
                 // -1 means the slot is on no page, so the bag isn't turned.
@@ -310,7 +310,7 @@ public class GuideItemTrigger : NewGuideTrigger
         int totalNum = BagScript.GetTotalIconBoxInBag();
         for (int index = 0; index < totalNum; index++)
         {
-            CyteTia.TelvoVex iconBox = BagScript.GetIconBoxFormSlotID(index);
+            CyteTia.IconBox iconBox = BagScript.GetIconBoxFormSlotID(index);
             if (iconBox.Props != null && iconBox.Props.ItemConfigID == configId)
             {
                 GoClickTarget = iconBox.gameObject;
@@ -325,7 +325,7 @@ public class GuideItemTrigger : NewGuideTrigger
         int totalNum = BagScript.GetTotalIconBoxInBag();
         for (int index = 0; index < totalNum; index++)
         {
-            CyteTia.TelvoVex iconBox = BagScript.GetIconBoxFormSlotID(index);
+            CyteTia.IconBox iconBox = BagScript.GetIconBoxFormSlotID(index);
             CyteTia.GamePropsItem item = iconBox.Props as CyteTia.GamePropsItem;
             if (item == null)
             {
@@ -357,7 +357,7 @@ public class GuideItemTrigger : NewGuideTrigger
         int totalNum = BagScript.GetTotalIconBoxInBag();
         for (int index = 0; index < totalNum; index++)
         {
-            CyteTia.TelvoVex iconBox = BagScript.GetIconBoxFormSlotID(index);
+            CyteTia.IconBox iconBox = BagScript.GetIconBoxFormSlotID(index);
             CyteTia.GamePropsEquip equip = iconBox.Props as CyteTia.GamePropsEquip;
             if (equip == null)
             {

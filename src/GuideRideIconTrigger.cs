@@ -53,7 +53,7 @@ public class GuideRideIconTrigger : NewGuideTrigger
             value = -1;
         }
 
-        CyteTia.TelvoVex box = rideUI.GetIconBoxById(value);
+        CyteTia.IconBox box = rideUI.GetIconBoxById(value);
         if (box == null)
         {
             return;

@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class GuideRideTrigger : NewGuideTrigger
 {
-    public CyteTia.TelvoVex ItemBox;
+    public CyteTia.IconBox ItemBox;
 
     protected override bool CheckRightItem(CyteTia.NewGuideInfo info)
     {

@@ -146,7 +146,7 @@ public class Hero : MonoBehaviour
         }
     }
 
-    public void SelectIconBoxToSellAsBindSilver(TelvoVex iconBox)
+    public void SelectIconBoxToSellAsBindSilver(IconBox iconBox)
     {
         if (m_bagScript != null)
         {

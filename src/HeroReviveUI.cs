@@ -334,7 +334,7 @@ public class HeroReviveUI : MonoBehaviour, IPointerDownHandler
 
     public Text m_DaweiwanCount;
     public Text m_yinshenhint;
-    public TelvoVex m_DaweiWanSelectBTN;
+    public IconBox m_DaweiWanSelectBTN;
     private void DetectHideItem()
     {
         // Inside a dungeon, the hide option is never offered.

@@ -8,7 +8,7 @@ using UnityEngine.UI;
  */
 public class ItemDataUI : MonoBehaviour {
 
-    public TelvoVex m_iconbox;
+    public IconBox m_iconbox;
     public Text m_desc;
 
     void Awake()

@@ -21,9 +21,9 @@ public class ItemHCUI : LightWaiting
     private const float m_fTimeOut = 5f;
 
     #region property
-    public TelvoVex ItemNotBind;
-    public TelvoVex ItemBind;
-    public TelvoVex ItemHc;
+    public IconBox ItemNotBind;
+    public IconBox ItemBind;
+    public IconBox ItemHc;
 
     public Text MoneyTypeOnce;
     public Text MoneyOnce;
@@ -41,7 +41,7 @@ public class ItemHCUI : LightWaiting
     public CanvasGroup MoneyGroup;
     public GameObject GoBag;
 
-    public TelvoVex MaterialBox;
+    public IconBox MaterialBox;
 
     public Image IconOnce;
     public Image IconAll;
@@ -233,7 +233,7 @@ public class ItemHCUI : LightWaiting
     /// 物品监测
     /// </summary>
     /// <param name="item"></param>
-    public void OnPackItemClick(TelvoVex item)
+    public void OnPackItemClick(IconBox item)
     {
         Reset();
         Init(item);
@@ -247,7 +247,7 @@ public class ItemHCUI : LightWaiting
     /// 物品初始化
     /// </summary>
     /// <param name="item"></param>
-    private void Init_Backup(TelvoVex item)
+    private void Init_Backup(IconBox item)
     {
         m_curConfigid = item.Props.ItemConfigID;
         int numbind = GetNum(m_curConfigid, (byte)BindStatus.Bind);
@@ -294,7 +294,7 @@ public class ItemHCUI : LightWaiting
     /// 物品初始化（优先使用绑定物品）
     /// </summary>
     /// <param name="item"></param>
-    private void Init(TelvoVex item)
+    private void Init(IconBox item)
     {
         m_curConfigid = item.Props.ItemConfigID;
         int numnotbind = GetNum(m_curConfigid, (byte)BindStatus.NotBind);
@@ -361,7 +361,7 @@ public class ItemHCUI : LightWaiting
         return 0;
     }
 
-    private void SetBindIconBox(TelvoVex item, int num)
+    private void SetBindIconBox(IconBox item, int num)
     {
     }
 
@@ -385,11 +385,11 @@ public class ItemHCUI : LightWaiting
         }
     }
 
-    private void SetNotBindIconBox(TelvoVex item, int num)
+    private void SetNotBindIconBox(IconBox item, int num)
     {
     }
 
-    private void SetCombineInconBox(TelvoVex item, int bindNum, int notBindNum)
+    private void SetCombineInconBox(IconBox item, int bindNum, int notBindNum)
     {
         GameProps props = m_iGamePropsSys.BuildGameProps(item.Props.ItemConfigID);
         props.Count = bindNum + notBindNum;

@@ -125,7 +125,7 @@ public class ItemListCompUI : MonoBehaviour
             m_freeItemList.RemoveAt(0);
         }
 
-        // Without a style prefab, a cell is built in code with a background Image and a TelvoVex.
+        // Without a style prefab, a cell is built in code with a background Image and an IconBox.
         if (m_itemStyleObj != null)
         {
             if (itemobj == null)
@@ -178,10 +178,10 @@ public class ItemListCompUI : MonoBehaviour
             }
 
 
-            TelvoVex iconbox = itemobj.GetComponent<TelvoVex>();
+            IconBox iconbox = itemobj.GetComponent<IconBox>();
             if (iconbox == null)
             {
-                iconbox = itemobj.AddComponent<TelvoVex>();
+                iconbox = itemobj.AddComponent<IconBox>();
             }
             if (iconbox != null)
             {

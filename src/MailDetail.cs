@@ -17,7 +17,7 @@ public class MailDetail : MonoBehaviour
         get { return m_ullMailID; }
     }
 
-    public TelvoVex[] m_Icon;
+    public IconBox[] m_Icon;
 
     public Text m_SenderText;
     public Text m_TitleText;
@@ -142,7 +142,7 @@ public class MailDetail : MonoBehaviour
         }
     }
 
-    private void SetIconBoxEquip(TelvoVex kIconBox, GameProps kProps)
+    private void SetIconBoxEquip(IconBox kIconBox, GameProps kProps)
     {
         if (kIconBox != null)
         {
@@ -150,7 +150,7 @@ public class MailDetail : MonoBehaviour
         }
     }
 
-    private void SetIconBoxImg(TelvoVex kIconBox, string strImgPath)
+    private void SetIconBoxImg(IconBox kIconBox, string strImgPath)
     {
         if (kIconBox != null)
         {

@@ -437,7 +437,7 @@ public class MilitaryUI : MonoBehaviour
             else
             {
                 Text attributeValue = oneAward.transform.Find("Value").GetComponent<Text>();
-                TelvoVex extraItemBtn = oneAward.transform.Find("Scale/AwardIconBox").GetComponent<TelvoVex>();
+                IconBox extraItemBtn = oneAward.transform.Find("Scale/AwardIconBox").GetComponent<IconBox>();
                 SetExtraAward(cur.Awards[i].AwardNo, attributeValue, extraItemBtn, cur.Awards[i].AwardCount);
             }
         }
@@ -622,7 +622,7 @@ public class MilitaryUI : MonoBehaviour
 
     //设置额外奖励的信息
     //设置额外物品物品
-    private void SetExtraAward(int _extraAwardID, Text AwardText, TelvoVex m_IconBox, int num)
+    private void SetExtraAward(int _extraAwardID, Text AwardText, IconBox m_IconBox, int num)
     {
         if (_extraAwardID != 0)
         {

@@ -66,7 +66,7 @@ public class PWorldCommonEnterUI : MonoBehaviour
     /// <summary>
     /// 组队额外掉落物品
     /// </summary>
-    public TelvoVex m_TeamAward;
+    public IconBox m_TeamAward;
     /// <summary>
     /// 扫荡所需的物品
     /// </summary>

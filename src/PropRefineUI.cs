@@ -18,7 +18,7 @@ public class PropRefineUI : LightWaiting {
     private const float m_fTimeOut = 30;	// seconds
     private int strTimeOverID = 330067;
 
-    public CyteTia.TelvoVex SrcEquip;
+    public CyteTia.IconBox SrcEquip;
 
     public Text PropValue;
     public Text NewPropValue;
@@ -27,7 +27,7 @@ public class PropRefineUI : LightWaiting {
     public Text FightValue;
     public GameObject goFightVal;
 
-    public CyteTia.TelvoVex[] Mats;
+    public CyteTia.IconBox[] Mats;
     public Text[] MatNames;
     public Text[] MatNums;
 
@@ -69,7 +69,7 @@ public class PropRefineUI : LightWaiting {
     public Color CostNotEnoughColor;
 
     int m_selIndex = -1;
-    CyteTia.TelvoVex m_ibPackSrc;
+    CyteTia.IconBox m_ibPackSrc;
 
     IEquipmentSys m_iEquipmentSys;
     IGamePropsSys m_iGamePropsSys;
@@ -333,7 +333,7 @@ public class PropRefineUI : LightWaiting {
         }
     }
 
-    public void OnEquipClick(TelvoVex equip) {
+    public void OnEquipClick(IconBox equip) {
         // Switching equipment is refused while a request or the result display is in progress.
         if (bUILock) {
             Singleton<GameTextManager>.Instance.ShowGameText((ENMGameTextID)m_strLockError);
@@ -634,7 +634,7 @@ public class PropRefineUI : LightWaiting {
         return ((totalNum >= needNum) ? true : false);
     }
 
-    void SetSrcEquip(TelvoVex equip) {
+    void SetSrcEquip(IconBox equip) {
         SrcEquip.SetProps(equip.Props, ItemCommonUtl.GetIconBoxLayerMask());
         m_ibPackSrc = equip;
         m_ibPackSrcSlotIndex = equip.SlotIndex;
@@ -670,7 +670,7 @@ public class PropRefineUI : LightWaiting {
         }
     }
 
-    bool CheckSrcInputCondition(CyteTia.TelvoVex equip, bool bMsg = true) {
+    bool CheckSrcInputCondition(CyteTia.IconBox equip, bool bMsg = true) {
         GamePropsEquip props = equip.Props as GamePropsEquip;
         if (null != props) {
             // Gray and white equipment cannot be refined.

@@ -32,7 +32,7 @@ public class PropsCommonAttrDescInfo
     public Text propsPrice;
 
     [Header("道具图标")]
-    public TelvoVex propsIcon;
+    public IconBox propsIcon;
 
     [Header("不可出售提示")]
     public Text noSell;

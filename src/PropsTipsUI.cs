@@ -412,7 +412,7 @@ public class PropsTipsUI : MonoBehaviour
                     HoleItem kItem = equipTips.equipHoleAttr.HoleList[i];
                     // HoleDisList is indexed with HoleList's length, so both arrays must be at
                     // least that long.
-                    TelvoVex iconBox = equipTips.equipHoleAttr.HoleDisList[i];
+                    IconBox iconBox = equipTips.equipHoleAttr.HoleDisList[i];
                     if (kItem != null)
                     {
                         // Slots at or beyond the hole count are hidden and locked. For example,
@@ -1160,7 +1160,7 @@ public class PropsTipsUI : MonoBehaviour
                     Bag bagScirpt = euipScirpt.m_objBag.GetComponent<Bag>();
                     if (bagScirpt != null)
                     {
-                        TelvoVex iconBox = bagScirpt.GetIconBoxLogicIndex(m_siBagSlot);
+                        IconBox iconBox = bagScirpt.GetIconBoxLogicIndex(m_siBagSlot);
                         if (iconBox != null)
                         {
                             euipScirpt.ClickEquipIcon(iconBox);
@@ -1178,7 +1178,7 @@ public class PropsTipsUI : MonoBehaviour
                         HeroEquip script = tranHero.gameObject.GetComponent<HeroEquip>();
                         if (script != null)
                         {
-                            TelvoVex iconBox = script.GetIconBox(m_siBagSlot);
+                            IconBox iconBox = script.GetIconBox(m_siBagSlot);
                             if (iconBox != null)
                             {
                                 euipScirpt.ClickEquipIcon(iconBox);
@@ -1196,7 +1196,7 @@ public class PropsTipsUI : MonoBehaviour
                         RideEquip scirpt = tranRide.gameObject.GetComponent<RideEquip>();
                         if (scirpt != null)
                         {
-                            TelvoVex rideBox = scirpt.GetIconBox(m_siBagSlot);
+                            IconBox rideBox = scirpt.GetIconBox(m_siBagSlot);
                             if (rideBox != null)
                             {
                                 euipScirpt.ClickEquipIcon(rideBox);

@@ -11,7 +11,7 @@ public class RunneEleUIGroup
     public GameObject m_runneRootObj;
     public ScrollRect m_runneSrollRect;
     public Text   m_costTitle;
-    public TelvoVex m_costitem;
+    public IconBox m_costitem;
     public GameObject m_costMoneyObj;
     public GameObject m_costSilverObj;
     public Text m_costsilver;

@@ -59,7 +59,7 @@ public class SkillEleUIGroup
 
     //特殊技能的消耗
     public GameObject m_SpecialCostGroupObj; //特殊技能消耗group
-    public TelvoVex m_SpecialCostitem;
+    public IconBox m_SpecialCostitem;
 
     public GameObject m_SpecialCostMontyRoot;
     public GameObject m_SpecialCostSilverRoot;

@@ -40,9 +40,9 @@ public class StoneFuseUI : LightWaiting
 
     [HideInInspector]
 	public GameObject   stoneFuse;
-	public TelvoVex    icFuse0;
-	public TelvoVex    icFuse1;
-	public TelvoVex    icResult;
+	public IconBox    icFuse0;
+	public IconBox    icFuse1;
+	public IconBox    icResult;
 	public Button       btClose0;
 	public Button       btClose1;
 	public Button       btAuto;
@@ -61,38 +61,38 @@ public class StoneFuseUI : LightWaiting
     int level;
 
     /// <summary>
-    /// Never returns null: an empty slot or a missing bag gives a fresh TelvoVex, so callers test
+    /// Never returns null: an empty slot or a missing bag gives a fresh IconBox, so callers test
     /// only Props.
     /// </summary>
-    TelvoVex icon0
+    IconBox icon0
     {
         get
         {
             if (bagScript != null)
             {
-                TelvoVex icon = bagScript.GetIconBoxLogicIndex(slotIndex0);
+                IconBox icon = bagScript.GetIconBoxLogicIndex(slotIndex0);
                 if (icon != null)
                 {
                     return icon;
                 }
             }
-            return new TelvoVex();
+            return new IconBox();
         }
     }
 
-    TelvoVex icon1
+    IconBox icon1
     {
         get
         {
             if (bagScript != null)
             {
-                TelvoVex icon = bagScript.GetIconBoxLogicIndex(slotIndex1);
+                IconBox icon = bagScript.GetIconBoxLogicIndex(slotIndex1);
                 if (icon != null)
                 {
                     return icon;
                 }
             }
-            return new TelvoVex();
+            return new IconBox();
         }
     }
 
@@ -176,8 +176,8 @@ public class StoneFuseUI : LightWaiting
     {
         // Clears a slot index when the bag cell is gone or now holds a different config id, so
         // icon0 and icon1 stop pointing at a cell that no longer holds the chosen gem.
-        TelvoVex slot0 = bagScript.GetIconBoxLogicIndex(slotIndex0);
-        TelvoVex slot1 = bagScript.GetIconBoxLogicIndex(slotIndex1);
+        IconBox slot0 = bagScript.GetIconBoxLogicIndex(slotIndex0);
+        IconBox slot1 = bagScript.GetIconBoxLogicIndex(slotIndex1);
 
         if (slot0 == null || slot0.Props == null || slot0.Props.ItemConfigID != m_curConfigid0)
         {
@@ -268,7 +268,7 @@ public class StoneFuseUI : LightWaiting
         btClose1.interactable = true;
     }
 
-    public void OnPackItemClick(TelvoVex item)
+    public void OnPackItemClick(IconBox item)
     {
         OnClickIcon(item);
         if (Singleton<AudioManager>.Instance != null)
@@ -372,7 +372,7 @@ public class StoneFuseUI : LightWaiting
         level = level0 + level1;
     }
 
-    public void OnClickIcon(TelvoVex item)
+    public void OnClickIcon(IconBox item)
     {
         GameProps prop0 = icon0.Props;
         GameProps prop1 = icon1.Props;
@@ -733,7 +733,7 @@ public class StoneFuseUI : LightWaiting
     {
         GameProps prop0 = icon0.Props;
         GameProps prop1 = icon1.Props;
-        TelvoVex icon = null;
+        IconBox icon = null;
 
         if (prop0 == null && prop1 == null)
         {

@@ -22,7 +22,7 @@ public class UIFamilyPKResultNotify : MonoBehaviour
     public Text m_LostFamilySvrNameText;
     public DynamicScrollContent m_WinFighterContent;
     public DynamicScrollContent m_LoseFighterContent;
-    public TelvoVex[] m_RewardIconBoxArr;
+    public IconBox[] m_RewardIconBoxArr;
     //---------------------------------------------------------
     void OnDestroy()
     {
@@ -102,7 +102,7 @@ public class UIFamilyPKResultNotify : MonoBehaviour
                 if (props != null)
                 {
                     props.Count = awardData.ItemCnt;
-                    m_RewardIconBoxArr[i].SetProps(props, TelvoVex.BoxShowType.BoxStyleFamilyCupResult);
+                    m_RewardIconBoxArr[i].SetProps(props, IconBox.BoxShowType.BoxStyleFamilyCupResult);
                     m_RewardIconBoxArr[i].gameObject.SetActive(true);
                 }
             }

@@ -230,7 +230,7 @@ public class AutoTransferHandler
 
                 yield return null;
 
-                TelvoVex iconBox = rootScript.GetIconBoxInBag(m_srcSlot);
+                IconBox iconBox = rootScript.GetIconBoxInBag(m_srcSlot);
                 // Waits without a limit until the source icon and its item are loaded.
                 while (iconBox == null || iconBox.Props == null)
                 {
@@ -276,7 +276,7 @@ public class AutoTransferHandler
                         RideEquip script = tranRide.gameObject.GetComponent<RideEquip>();
                         if (script != null)
                         {
-                            TelvoVex iconBoxE = script.GetIconBox(m_dstSlot);
+                            IconBox iconBoxE = script.GetIconBox(m_dstSlot);
                             while (iconBoxE == null || iconBoxE.Props == null)
                             {
                                 yield return null;
@@ -295,7 +295,7 @@ public class AutoTransferHandler
                         HeroEquip script = tranHero.gameObject.GetComponent<HeroEquip>();
                         if (script != null)
                         {
-                            TelvoVex iconBoxE = script.GetIconBox(m_dstSlot);
+                            IconBox iconBoxE = script.GetIconBox(m_dstSlot);
                             while (iconBoxE == null || iconBoxE.Props == null)
                             {
                                 yield return null;
@@ -349,7 +349,7 @@ public class AutoGoodsDispaerHandler
 
                 yield return null;
 
-                TelvoVex iconBox = rootScript.GetIconBoxLogicIndex(m_srcSlot);
+                IconBox iconBox = rootScript.GetIconBoxLogicIndex(m_srcSlot);
                 // Waits without a limit until the chosen item's icon is populated.
                 while (iconBox == null || iconBox.Props == null)
                 {

@@ -11,8 +11,8 @@ using Debug = CyteTia.Debug;
 /// </summary>
 public class UIPropGuideCompose : UIPropGuide
 {
-    public TelvoVex leftPropIconBox;
-    public TelvoVex rightPropIconBox;
+    public IconBox leftPropIconBox;
+    public IconBox rightPropIconBox;
 
     /// <summary>
     /// 源装备游戏物品

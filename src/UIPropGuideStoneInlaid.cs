@@ -10,8 +10,8 @@ using Debug = CyteTia.Debug;
 /// </summary>
 public class UIPropGuideStoneInlaid : UIPropGuide
 {
-    public TelvoVex stoneIconBox;
-    public TelvoVex equipIconBox;
+    public IconBox stoneIconBox;
+    public IconBox equipIconBox;
 
     /// <summary>
     /// 要镶嵌的装备

@@ -12,7 +12,7 @@ using Debug = CyteTia.Debug;
 /// </summary>
 public class UIPropGuideUseItem : UIPropGuide
 {
-    public TelvoVex Icon;
+    public IconBox Icon;
     public Text Name;
     public Text Des;
     public GameObject UseTextGo;

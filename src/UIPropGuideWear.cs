@@ -18,7 +18,7 @@ public class UIPropGuideWear : UIPropGuide
 
     public Text propNameTitleText;
 
-    public TelvoVex propIconBox;
+    public IconBox propIconBox;
 
     public Text deltaFightValueText;
 

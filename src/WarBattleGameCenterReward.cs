@@ -19,7 +19,7 @@ public class WarBattleGameCenterReward : MonoBehaviour
     /// <summary>
     /// 连胜奖励图标
     /// </summary>
-    public TelvoVex m_RewardIcon;
+    public IconBox m_RewardIcon;
 
     /// <summary>
     /// 连胜奖励物品名称

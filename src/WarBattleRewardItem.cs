@@ -10,7 +10,7 @@ public class WarBattleRewardItem : MonoBehaviour
     public Text m_DescText;
     public Text m_DescDetail;
     public Text m_AwardText;
-    public CyteTia.TelvoVex[] m_AwardIcon;
+    public CyteTia.IconBox[] m_AwardIcon;
     // Use this for initialization
     private void Awake()
     {

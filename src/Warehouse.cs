@@ -138,7 +138,7 @@ public class Warehouse:MonoBehaviour {
 			// 0.
 			if (Choose_itemType == 91){
 				for (int i = 0;i<allNum;i++){
-					TelvoVex iconBox = GetIconBoxFormSlotID(i,m_wareIconGridList);
+					IconBox iconBox = GetIconBoxFormSlotID(i,m_wareIconGridList);
 					if (iconBox != null && iconBox.Props !=null){
 						GamePropsItem itemProp = iconBox.Props as GamePropsItem;
 						if (itemProp !=null && itemProp.m_kGoodsBaseInfo.SubType == 22){
@@ -150,7 +150,7 @@ public class Warehouse:MonoBehaviour {
 			}
 			else{
 				for (int i = 0;i<allNum;i++){
-					TelvoVex iconBox = GetIconBoxFormSlotID(i,m_wareIconGridList);
+					IconBox iconBox = GetIconBoxFormSlotID(i,m_wareIconGridList);
 					if (iconBox != null && iconBox.Props !=null){
 						// 检测装备的ID
 						if ((long)iconBox.Props.ItemConfigID == Choose_itemType) {
@@ -239,7 +239,7 @@ public class Warehouse:MonoBehaviour {
 		} else if (msg.iRetCode == 330312) {
             // 特殊处理m_iRetCode=330312的情况
             // 取出之后之后往仓库里面放装备，如果装备状态已经变化，表示操作失败，解除锁定状态
-            TelvoVex releaseMask=null;
+            IconBox releaseMask=null;
             // The source box is found by its logical slot, not by its grid position, because
             // refreshing packs items into the first free boxes.
             if (srcBagIndex == EnmBagType.BAG_TYPE_BANK) {
@@ -263,7 +263,7 @@ public class Warehouse:MonoBehaviour {
             Framework.Singleton<GameTextManager>.Instance.ShowGameText(ENMGameTextID.WAREHOUSE_MOVE_IN, Choose_itemName);
 		}
 
-        TelvoVex updateBox = null;
+        IconBox updateBox = null;
         // The receiving side is refreshed and scrolled to the page that holds the moved item IDs.
         // The sending side only loses its selection masks here.
         if (srcBagIndex == EnmBagType.BAG_TYPE_BANK) {
@@ -354,7 +354,7 @@ public class Warehouse:MonoBehaviour {
         if (enmBagType != EnmBagType.BAG_TYPE_BANK) 
             return;
         
-        TelvoVex mlcb = null; 
+        IconBox mlcb = null; 
         // 去掉开启
         for (int i = 0; i < totalNum; i++)
         {
@@ -408,7 +408,7 @@ public class Warehouse:MonoBehaviour {
         int packPropsIndex = 0;
         int allNum = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage;
         for (int j = 0; j < allNum; j++) {
-            TelvoVex iconBox = GetIconBoxFormSlotID(j,m_bagIconGridList);
+            IconBox iconBox = GetIconBoxFormSlotID(j,m_bagIconGridList);
 			if (iconBox == null) {
 				break;
 			}
@@ -422,7 +422,7 @@ public class Warehouse:MonoBehaviour {
             } else {
                 iconBox.Clear();
                 GameProps pProps = kGamePropsSys.GetProps(EnmBagType.BAG_TYPE_PROP, j);
-                TelvoVex iconBox1 = GetIconBoxFormSlotID(packPropsIndex, m_bagIconGridList);
+                IconBox iconBox1 = GetIconBoxFormSlotID(packPropsIndex, m_bagIconGridList);
                 if (iconBox1 != null && pProps != null) {
                     iconBox1.BagType = EnmBagType.BAG_TYPE_PROP;
                     iconBox1.m_eTipsType = EnmuTipsType.IconTips_Warehouse_In;
@@ -461,7 +461,7 @@ public class Warehouse:MonoBehaviour {
         // Only the first locked storage cell shows the unlock prompt; the rest show a plain lock.
         bool bTag = true;
         for (int j = 0; j < allNum; j++) {
-            TelvoVex iconBox = GetIconBoxFormSlotID(j,m_wareIconGridList);
+            IconBox iconBox = GetIconBoxFormSlotID(j,m_wareIconGridList);
 			if (iconBox == null) {
 				break;
 			}
@@ -479,7 +479,7 @@ public class Warehouse:MonoBehaviour {
             } else {
                 iconBox.Clear();
                 GameProps pProps = kGamePropsSys.GetProps(EnmBagType.BAG_TYPE_BANK, j);
-                TelvoVex iconBox1 = GetIconBoxFormSlotID(packPropsIndex, m_wareIconGridList);
+                IconBox iconBox1 = GetIconBoxFormSlotID(packPropsIndex, m_wareIconGridList);
                 if (iconBox1 != null && pProps != null) {
                     iconBox1.BagType = EnmBagType.BAG_TYPE_BANK;
                     iconBox1.SlotIndex = j;
@@ -510,7 +510,7 @@ public class Warehouse:MonoBehaviour {
     /// </summary>
     /// <param name="kIconBox">ICON</param>
     /// <param name="kProps">物品</param>
-    private void SetIconBoxProps(TelvoVex kIconBox,GameProps kProps)
+    private void SetIconBoxProps(IconBox kIconBox,GameProps kProps)
     {
         if(kIconBox != null){
 			int mask = (int)EnumIconBoxLayer.ItemType_Layer | 
@@ -526,14 +526,14 @@ public class Warehouse:MonoBehaviour {
     /// Returns every box whose config ID and bind state both match, across all pages. The list is
     /// empty when there is no match.
     /// </summary>
-    public List<TelvoVex> SearchIconBox(uint itemGid,byte bindState, YLIconGrid[] m_kIconGridList){
-		List<TelvoVex> outBoxList = new List<TelvoVex>();
+    public List<IconBox> SearchIconBox(uint itemGid,byte bindState, YLIconGrid[] m_kIconGridList){
+		List<IconBox> outBoxList = new List<IconBox>();
         for (int i = 0; i < m_kIconGridList.Length; i++) {
 			YLIconGrid grid = m_kIconGridList[i];
 			if (grid != null) {
 				int boxNum = grid.GetIconBoxNum();
 				for (int j = 0; j < boxNum; j++) {
-					TelvoVex iconBox = grid.GetIconBox(j);
+					IconBox iconBox = grid.GetIconBox(j);
 					if (iconBox == null) {
 						continue;
 					}
@@ -564,7 +564,7 @@ public class Warehouse:MonoBehaviour {
                 int boxNum = grid.GetIconBoxNum();
                 for (int j = 0; j < boxNum; j++)
                 {
-                    TelvoVex iconBox = grid.GetIconBox(j);
+                    IconBox iconBox = grid.GetIconBox(j);
                     if (iconBox == null)
                     {
                         continue;
@@ -593,7 +593,7 @@ public class Warehouse:MonoBehaviour {
 		int allNum = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage;
         for (int i = 0; i < allNum; i++)
         {
-            TelvoVex iconbox = GetIconBoxFormSlotID(i,m_kIconGridList);
+            IconBox iconbox = GetIconBoxFormSlotID(i,m_kIconGridList);
             if (iconbox != null)
             {
                 iconbox.ClearLayer(EnumIconBoxLayer.GoldMask_Layer, false);
@@ -604,10 +604,10 @@ public class Warehouse:MonoBehaviour {
     /// <summary>
     /// Linear search by logical slot; returns null if no box carries that SlotIndex.
     /// </summary>
-    public TelvoVex GetIconBoxLogicIndex(int iIndex,YLIconGrid[] m_kIconGridList) {
+    public IconBox GetIconBoxLogicIndex(int iIndex,YLIconGrid[] m_kIconGridList) {
 		int allNum = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage;
         for (int i = 0; i < allNum; i++) {
-			TelvoVex iconBox = GetIconBoxFormSlotID(i,m_kIconGridList);
+			IconBox iconBox = GetIconBoxFormSlotID(i,m_kIconGridList);
 			if (iconBox != null && iIndex == iconBox.SlotIndex) {
 				return iconBox;
 			}
@@ -621,7 +621,7 @@ public class Warehouse:MonoBehaviour {
     public int GetIconBoxPageBySlotIndex(int iSlot, YLIconGrid[] m_kIconGridList) {
 		int allNum = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage;
         for (int i = 0; i < allNum; i++) {
-			TelvoVex iconBox = GetIconBoxFormSlotID(i,m_kIconGridList);
+			IconBox iconBox = GetIconBoxFormSlotID(i,m_kIconGridList);
 			if (iconBox != null && iSlot == iconBox.SlotIndex) {
 				return i/PackBag.ms_iIconboxNumPerPage;
 			}
@@ -644,7 +644,7 @@ public class Warehouse:MonoBehaviour {
 	/// Maps a flat index to a page and box. Returns null for pages beyond the grid list or pages
 	/// with no grid.
 	/// </summary>
-	public TelvoVex GetIconBoxFormSlotID(int iGrid, YLIconGrid[] m_kIconGridList){
+	public IconBox GetIconBoxFormSlotID(int iGrid, YLIconGrid[] m_kIconGridList){
 		int listIndex = iGrid/PackBag.ms_iIconboxNumPerPage;
 		if (listIndex < m_kIconGridList.Length) {
 			YLIconGrid iconGrid = m_kIconGridList[listIndex];

@@ -32,7 +32,7 @@ public class WatchOtherPlayer : MonoBehaviour
     public Camera avatarCamera = null;
     public Text m_textPlayerName;
 
-    public TelvoVex[] m_IconBoxs;
+    public IconBox[] m_IconBoxs;
     public GameObject m_bloodWenEffect;//血纹效果
 
     //拖拽模型驱动
@@ -74,7 +74,7 @@ public class WatchOtherPlayer : MonoBehaviour
     /// InitPlayerData.
     /// </summary>
     private GameProps[] qianneng = new GameProps[4];
-    public TelvoVex[] qianengIcon = new TelvoVex[4];
+    public IconBox[] qianengIcon = new IconBox[4];
 
     StarSuiteEffectContext m_StarSuiteEffectContext;//星纹特效
 
@@ -113,7 +113,7 @@ public class WatchOtherPlayer : MonoBehaviour
                 // dropped instead of throwing.
                 if (szInfo.bGrid < m_IconBoxs.Length)
                 {
-                    TelvoVex kIconBox = m_IconBoxs[szInfo.bGrid];
+                    IconBox kIconBox = m_IconBoxs[szInfo.bGrid];
                     kIconBox.m_eClickEventType = EnmuIconClickEventType.IconClick_WatchOther;
                     kIconBox.BagType = EnmBagType.BAG_TYPE_EQUIP;
                     kIconBox.m_eTipsType = EnmuTipsType.Other_IconTips_NoBtn;
@@ -541,7 +541,7 @@ public class WatchOtherPlayer : MonoBehaviour
     /// </summary>
     /// <param name="kIconBox"></param>
     /// <param name="kProps"></param>
-    private void SetIconBoxEquip(TelvoVex kIconBox, GameProps kProps)
+    private void SetIconBoxEquip(IconBox kIconBox, GameProps kProps)
     {
         if (kIconBox != null)
         {

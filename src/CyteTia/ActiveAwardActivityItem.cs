@@ -17,7 +17,7 @@ namespace CyteTia
         public GameObject GetBtn;
         public GameObject FinishedTag;
         public GameObject RewardListGroup;
-        public TelvoVex[] RewardIcons;
+        public IconBox[] RewardIcons;
         public Text RewardNum;
 
         private ActiveAwardDetailInfo m_actInfo;

@@ -21,7 +21,7 @@ namespace CyteTia
         public Image m_ExtraRewardBox;
         public Star5 m_Start;
 
-        public TelvoVex[] m_RewardBox;
+        public IconBox[] m_RewardBox;
         
         public Text m_Vitality;
         public Text m_Limit;
@@ -883,7 +883,7 @@ namespace CyteTia
             m_root.SetActive(true);
         }
 
-        void SetReward(TelvoVex box, uint uItemID)
+        void SetReward(IconBox box, uint uItemID)
         {
             ClientGoodsBaseInfo cgbi = null;
             if (uItemID != 0)

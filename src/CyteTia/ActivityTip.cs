@@ -16,7 +16,7 @@ namespace CyteTia
         public Text            m_Content;           
         public Text            m_Notice;
         public Text            m_ActName;
-        public TelvoVex[]     m_Reward;
+        public IconBox[]     m_Reward;
         public int             m_iActivityID;
 
             
@@ -59,7 +59,7 @@ namespace CyteTia
         /// <summary>
         /// A zero item ID means the reward slot is empty and the icon is hidden.
         /// </summary>
-        void SetReward(TelvoVex box, uint uItemID)
+        void SetReward(IconBox box, uint uItemID)
         {
             if(uItemID != 0)
             {

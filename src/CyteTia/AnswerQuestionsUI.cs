@@ -38,10 +38,10 @@ namespace CyteTia
         public Text m_TexTotalMoney;
         public Text m_TexHelpTimes;
 
-        public TelvoVex m_IconExtraAward;
-        public TelvoVex m_IconExtraAward1;
+        public IconBox m_IconExtraAward;
+        public IconBox m_IconExtraAward1;
         public GameObject[] m_goExtraGet;
-        public TelvoVex[] m_IconExtraGet;
+        public IconBox[] m_IconExtraGet;
 
         public GameObject m_goStartPanel;
         public GameObject m_goCountDown;
@@ -177,7 +177,7 @@ namespace CyteTia
             }
         }
 
-        public void SetExtraAward(int _extraAwardID, Text AwardText, TelvoVex  m_IconBox)
+        public void SetExtraAward(int _extraAwardID, Text AwardText, IconBox  m_IconBox)
         {
             // ID 0 means no reward item, and the text and icon are left unchanged.
             if (_extraAwardID != 0)

@@ -15,7 +15,7 @@ namespace CyteTia
         public delegate void OnLoadEmpty();
 
         public int[] m_BreedItem;
-        public TelvoVex[] m_RideIcons;
+        public IconBox[] m_RideIcons;
         public Text[] m_ItemName;
         public Button[] m_SelectButton;
 

@@ -28,13 +28,13 @@ namespace CyteTia
         public Image[] m_GrowthStarImages = new Image[m_nMaxGrowthStars];
 
         // for the temp size, we use array instead of list
-        public TelvoVex[] m_RideIcons = new TelvoVex[m_nMaxRideSlots];
+        public IconBox[] m_RideIcons = new IconBox[m_nMaxRideSlots];
         public Text[] m_RideIconStandbyTexts = new Text[m_nMaxRideSlots];
-        public TelvoVex m_Selected;
-        public TelvoVex m_Matched;
-        public TelvoVex m_BreedItem;
-        public TelvoVex m_BreedItemOther;
-        public TelvoVex m_SmallHorse;
+        public IconBox m_Selected;
+        public IconBox m_Matched;
+        public IconBox m_BreedItem;
+        public IconBox m_BreedItemOther;
+        public IconBox m_SmallHorse;
         public Text m_SmallHorseName;
         public Text m_SelectedName;
         public Text m_MatchedName;
@@ -775,7 +775,7 @@ namespace CyteTia
                     }
                 }
 
-                TelvoVex pIcon = m_RideIcons[i];
+                IconBox pIcon = m_RideIcons[i];
                 if (null != pResInfo)
                 {
                     string iconFile = pResInfo.m_strIconFile;

@@ -9,7 +9,7 @@ namespace CyteTia
     /// </summary>
     public class ChooseAssistantItem : MonoBehaviour
     {        
-        public TelvoVex       m_IconBox;        
+        public IconBox       m_IconBox;        
         public Text            m_AssistantName;
 
         public void Init(int ItemNO)

@@ -11,7 +11,7 @@ namespace CyteTia
     public class ConsignSimpleItem : MonoBehaviour
     {
         public Text Name;
-        public TelvoVex Icon;
+        public IconBox Icon;
 
         void OnDestroy()
         {

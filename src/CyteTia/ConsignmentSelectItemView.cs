@@ -1227,7 +1227,7 @@ namespace CyteTia
                 // Every view box is cleared by bag index in order, while filled boxes use a
                 // separate packed counter. Showable items are therefore laid out without gaps, but
                 // each box keeps its real bag slot index.
-                TelvoVex pIconBox = GetToSellIconBoxFormSlotID(i);
+                IconBox pIconBox = GetToSellIconBoxFormSlotID(i);
                 if (null == pIconBox)
                     break;
                 pIconBox.Clear();
@@ -1236,7 +1236,7 @@ namespace CyteTia
 
                 if (pProps != null && CanBeShown(pProps))
                 {
-                    TelvoVex pViewIconBox = GetToSellIconBoxFormSlotID(slot);
+                    IconBox pViewIconBox = GetToSellIconBoxFormSlotID(slot);
                     if (null != pViewIconBox)
                     {
                         pViewIconBox.BagType = net.EnmBagType.BAG_TYPE_PROP;
@@ -1249,7 +1249,7 @@ namespace CyteTia
             }
         }
 
-        TelvoVex GetToSellIconBoxFormSlotID(int iGrid)
+        IconBox GetToSellIconBoxFormSlotID(int iGrid)
         {
 
             // Slot ids are split into a page and a position: with 16 boxes per page, slot 37 is
@@ -1268,7 +1268,7 @@ namespace CyteTia
             return null;
         }
 
-        void SetIconBoxProps(TelvoVex kIconBox, GameProps kProps)
+        void SetIconBoxProps(IconBox kIconBox, GameProps kProps)
         {
 
             if (null != kIconBox)

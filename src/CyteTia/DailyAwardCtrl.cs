@@ -12,7 +12,7 @@ namespace CyteTia
     public class DailyAwardCtrl : BackFlowActCtrl
     {
         public Button[] getBtns;
-        public TelvoVex[] awardIcons;
+        public IconBox[] awardIcons;
         public Text tipText;
 
         DailyAwardDetailInfo[] dailyInfos = null;

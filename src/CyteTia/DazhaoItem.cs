@@ -6,7 +6,7 @@ namespace CyteTia
 {
 	public class DazhaoItem : MonoBehaviour
 	{
-		public TelvoVex m_dstIconBox;
+		public IconBox m_dstIconBox;
 		public Text m_dstName;
 		public Text m_dstDesc;
 		public Toggle ToggleComponent;

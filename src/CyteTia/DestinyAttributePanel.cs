@@ -21,7 +21,7 @@ namespace CyteTia
         public Text moneyCountTxt;
         public Text succRatioTxt;
         public Text levelTxt;
-        public TelvoVex m_itemIcon;
+        public IconBox m_itemIcon;
         public Text m_itemCountTxt;
         public Text m_itemName;
         #endregion
@@ -81,7 +81,7 @@ namespace CyteTia
         /// untouched. The count label of the icon box is enlarged to font 30, height 50 and moved
         /// to y -20.
         /// </summary>
-        private void SetExtraAward(int _extraAwardID, Text AwardText, TelvoVex m_IconBox,int num)
+        private void SetExtraAward(int _extraAwardID, Text AwardText, IconBox m_IconBox,int num)
         {
             if (_extraAwardID != 0)
             {

@@ -420,7 +420,7 @@ namespace CyteTia
                                 else
                                 {
                                     child.gameObject.SetActive(true);
-                                    TelvoVex iconBox = child.GetComponent<TelvoVex>();
+                                    IconBox iconBox = child.GetComponent<IconBox>();
                                     if (iconBox != null)
                                     {
                                         var vGP = ((IGamePropsSys) GameKernel.Get(EServiceType.GamePropsSys)).BuildGameProps((uint) itemType.iItemNo);

@@ -19,9 +19,9 @@ namespace CyteTia
 	/// </summary>
 	public class EnhanceInfo : MonoBehaviour
 	{
-		public TelvoVex       m_starSuitIcon;
-		public TelvoVex       m_qualitySuitIcon;
-		public TelvoVex       m_stoneSuitIcone;
+		public IconBox       m_starSuitIcon;
+		public IconBox       m_qualitySuitIcon;
+		public IconBox       m_stoneSuitIcone;
 		
 		public SpriteNumber    m_starFightPower;
 		public SpriteNumber    m_qualityFightPower;

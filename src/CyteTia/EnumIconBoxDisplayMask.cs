@@ -1,6 +1,6 @@
 namespace CyteTia
 {
-    // Bits of TelvoVex.SetProps' layer mask, by where the layer sits on the box.
+    // Bits of IconBox.SetProps' layer mask, by where the layer sits on the box.
     public enum EnumIconBoxDisplayMask
     {
         Quality_Bottom = 3,

@@ -11,13 +11,13 @@ namespace CyteTia
     {
         #region private vars
         // 左側的裝備  
-        public TelvoVex m_mainEquip;
+        public IconBox m_mainEquip;
 
-        private TelvoVex m_sourMainEquip;
+        private IconBox m_sourMainEquip;
 
         // 裝備孔 
         // 0左上角，逆時針 
-        public TelvoVex[] m_gemIconBoxs;
+        public IconBox[] m_gemIconBoxs;
 
         // 裝備icon關閉按鈕 
         public GameObject m_mainCloseBtn;
@@ -91,7 +91,7 @@ namespace CyteTia
         /// This holds the source box for each hole and is kept disabled while its prop is shown in
         /// that hole.
         /// </summary>
-        protected TelvoVex[] m_sourGemIconBoxs = new TelvoVex[4];
+        protected IconBox[] m_sourGemIconBoxs = new IconBox[4];
 
         // 寶石列表  
         protected List<GameProps>[] m_gemsList = new List<GameProps>[4];
@@ -386,7 +386,7 @@ namespace CyteTia
                 int AllBagSlotNum = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage;
                 for (int i = 0; i < AllBagSlotNum; i++)
                 {
-                    TelvoVex tempBox = bagScript.GetIconBoxFormSlotID(i);
+                    IconBox tempBox = bagScript.GetIconBoxFormSlotID(i);
                     if (tempBox != null)
                     {
                         tempBox.EnableIconBox(EnmuIconClickEventType.IconClick_EquipUpgrade);
@@ -399,7 +399,7 @@ namespace CyteTia
                 int AllEquipNum = 20;
                 for (int j = 0; j < AllEquipNum; j++)
                 {
-                    TelvoVex tempBox = heroEquip.GetIconBox(j);
+                    IconBox tempBox = heroEquip.GetIconBox(j);
                     if (tempBox != null)
                     {
                         tempBox.EnableIconBox(EnmuIconClickEventType.IconClick_EquipUpgrade);
@@ -416,7 +416,7 @@ namespace CyteTia
                 int AllBagSlotNum = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage;
                 for (int i = 0; i < AllBagSlotNum; i++)
                 {
-                    TelvoVex tempBox = bagScript.GetIconBoxFormSlotID(i);
+                    IconBox tempBox = bagScript.GetIconBoxFormSlotID(i);
                     if (tempBox != null && tempBox.Props != null && GetEquipHoleNum(tempBox.Props) <= 0)
                     {
                         if (ifGrey)
@@ -437,7 +437,7 @@ namespace CyteTia
                 int AllEquipNum = 20;
                 for (int j = 0; j < AllEquipNum; j++)
                 {
-                    TelvoVex tempBox = heroEquip.GetIconBox(j);
+                    IconBox tempBox = heroEquip.GetIconBox(j);
                     if (tempBox != null && tempBox.Props != null && GetEquipHoleNum(tempBox.Props) <= 0)
                     {
                         if (ifGrey)
@@ -1043,7 +1043,7 @@ namespace CyteTia
         /// calls to InitGemsIconBoxs do not stack click handlers. The CanvasGroup is re-enabled so
         /// the locked box still takes clicks.
         /// </summary>
-        private void AddUnlockTips(TelvoVex iconbox, int index = -1)
+        private void AddUnlockTips(IconBox iconbox, int index = -1)
         {
             if (iconbox == null)
                 return;
@@ -1169,7 +1169,7 @@ namespace CyteTia
 
         #region setters
         // iconbox 類型為CommonBoxProps  
-        public void SelectIconBox(TelvoVex iconBox)
+        public void SelectIconBox(IconBox iconBox)
         {
             if (m_mainEquip != null)
             {
@@ -1199,7 +1199,7 @@ namespace CyteTia
         }
 
         // iconbox 類型為CommonBoxProps  
-        public void SelectGem(TelvoVex sour, int gridIndex)
+        public void SelectGem(IconBox sour, int gridIndex)
         {
             if (isIndexOutOfRange(gridIndex))
             {
@@ -1576,7 +1576,7 @@ namespace CyteTia
         {
             Text info = obj.transform.FindChild("Info").GetComponent<Text>();
             Text qualifyText = obj.transform.FindChild("GemQualityText").GetComponent<Text>();
-            TelvoVex iconBox = obj.transform.FindChild("IconBox").GetComponent<TelvoVex>();
+            IconBox iconBox = obj.transform.FindChild("IconBox").GetComponent<IconBox>();
             if (info == null || iconBox == null || qualifyText == null)
             {
                 Debug.Error("寶石鑲嵌模板錯誤！");
@@ -1895,7 +1895,7 @@ namespace CyteTia
         // sour == null 清空目標道具 
         // sour != null 將sour的道具設到目標上  
 
-        private void SetIconBoxProp(TelvoVex dest, TelvoVex sour)
+        private void SetIconBoxProp(IconBox dest, IconBox sour)
         {
             bool shouldClearProps = sour == null;
 

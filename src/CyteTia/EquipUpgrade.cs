@@ -50,9 +50,9 @@ namespace CyteTia
         public GameObject m_objRightEquipDazhao;
         public GameObject m_objPropRefine;
 
-        public TelvoVex        m_kMainIconBox;
+        public IconBox        m_kMainIconBox;
         public GameObject[]     m_arrMaterialIconBox;
-        public TelvoVex[]      m_arrSpendIconBox;
+        public IconBox[]      m_arrSpendIconBox;
 
         public GameObject[]     m_arrCloseBtn;
 
@@ -61,8 +61,8 @@ namespace CyteTia
         /// sources are disabled while they are referenced, so the same item cannot be placed twice.
         /// They are re-enabled when the slot is cleared.
         /// </summary>
-        private TelvoVex       m_kMainIconSour;
-        private TelvoVex[]     m_arrSpendIconSour;
+        private IconBox       m_kMainIconSour;
+        private IconBox[]     m_arrSpendIconSour;
         /// <summary>
         /// This is the bag slot of the main source icon, or -1 when empty. OnBagRefresh uses it to
         /// find the icon again after the bag rebuilds its icon boxes.
@@ -167,7 +167,7 @@ namespace CyteTia
 
             // These arrays must match m_arrSpendIconBox in length, because index i of the material
             // slots, sources and saved slot indices all refer to the same slot.
-            m_arrSpendIconSour = new TelvoVex[m_arrSpendIconBox.Length];
+            m_arrSpendIconSour = new IconBox[m_arrSpendIconBox.Length];
             m_iSpendIconSour_SlotIndex = new int[m_arrSpendIconBox.Length];
             ClickIconClose(0);
             // The order here is the order of m_moneyImage. Image i gets the icon of
@@ -885,7 +885,7 @@ namespace CyteTia
         /// null sprite to the red mask layer. Any other result leaves the layer unchanged. Null
         /// boxes and empty boxes are ignored.
         /// </summary>
-        private void InitRedMask(TelvoVex iconBox)
+        private void InitRedMask(IconBox iconBox)
         {
             if (iconBox == null)
             {
@@ -934,7 +934,7 @@ namespace CyteTia
         /// then forwarded to it. Hero-bag clicks on the ride slot and ride-bag clicks on the
         /// equipment slot are rejected up front.
         /// </summary>
-        public void ClickEquipIcon(TelvoVex iconBox)
+        public void ClickEquipIcon(IconBox iconBox)
         {
             if (iconBox.BagType == net.EnmBagType.BAG_TYPE_EQUIP
                 && iconBox.SlotIndex == (int)HandType.Ride)
@@ -1105,7 +1105,7 @@ namespace CyteTia
         /// 从inlaid窗口在点击时回调的函数，这个方法传出的不是iconbox的父物体，而是iconbox本身
         /// </summary>
         /// <param name="iconBox"></param>
-        public void ClickEquipIconForInlaid(TelvoVex iconBox)
+        public void ClickEquipIconForInlaid(IconBox iconBox)
         {
             if (iconBox.BagType == net.EnmBagType.BAG_TYPE_EQUIP
                 && iconBox.SlotIndex == (int)HandType.Ride)
@@ -1162,7 +1162,7 @@ namespace CyteTia
         /// null, and keeps the source bookkeeping in step. Every call ends by rebuilding the
         /// preview and the remaining-count text.
         /// </summary>
-        private void SetEquipIconProp(TelvoVex iconBoxDest, TelvoVex iconBoxSour, bool bPlaySound = true)
+        private void SetEquipIconProp(IconBox iconBoxDest, IconBox iconBoxSour, bool bPlaySound = true)
         {
             if (iconBoxDest == null)
             {
@@ -1671,7 +1671,7 @@ namespace CyteTia
             Transform transIcon = objIcon.transform.Find("Icon");
             if (transIcon != null)
             {
-                TelvoVex script = transIcon.gameObject.GetComponent<TelvoVex>();
+                IconBox script = transIcon.gameObject.GetComponent<IconBox>();
                 script.SetProps(prop);
             }
             #endregion
@@ -2022,7 +2022,7 @@ namespace CyteTia
 
                 if (iBagType == (int)namePackage.PK_ROLE_EQUIP)
                 {
-                    TelvoVex iconBox = bag.GetIconBoxLogicIndex(iSlot);
+                    IconBox iconBox = bag.GetIconBoxLogicIndex(iSlot);
                     if (iconBox != null)
                     {
                         ClickEquipIcon(iconBox);
@@ -2037,7 +2037,7 @@ namespace CyteTia
                         // 重置装备升级标识
                         heroEquip.ResetAllEquipIconBoxsEquipUpgrade();
 
-                        TelvoVex iconBox = heroEquip.GetIconBox(iSlot);
+                        IconBox iconBox = heroEquip.GetIconBox(iSlot);
                         if (iconBox != null)
                         {
                             ClickEquipIcon(iconBox);
@@ -2053,7 +2053,7 @@ namespace CyteTia
                         // 重置装备升级标识
                         script.ResetAllEquipIconBoxsEquipUpgrade();
 
-                        TelvoVex iconBox = script.GetIconBox(iSlot);
+                        IconBox iconBox = script.GetIconBox(iSlot);
                         if (iconBox != null)
                         {
                             ClickEquipIcon(iconBox);
@@ -2261,7 +2261,7 @@ namespace CyteTia
                     // before CONST_HOLE_1.
                     for (int i = 0; i <= (int)HandType.AttMax; i++)
                     {
-                        TelvoVex ib = heroEquip.GetIconBox(i);
+                        IconBox ib = heroEquip.GetIconBox(i);
                         if (ib != null && ib.Props != null &&
                             ib.Props.PropsType == EnmItemType.ITEM_TYPE_EQUIP &&
                             ib.Props.Color >= (int)ItemColor.PURPLE 
@@ -2292,7 +2292,7 @@ namespace CyteTia
                 {
                     for (int i = 0; i < (int)EquipRidePos.CONST_HOLE_1; i++)
                     {
-                        TelvoVex ib = rideEquip.GetIconBox(i);
+                        IconBox ib = rideEquip.GetIconBox(i);
                         if (ib != null
                             && ib.Props != null
                             && ib.Props.PropsType == EnmItemType.ITEM_TYPE_EQUIP
@@ -2333,7 +2333,7 @@ namespace CyteTia
                 {
                     for (int i = 0; i < m_arrSpendIconSour.Length; i++)
                     {
-                        TelvoVex iconBox = m_arrSpendIconSour[i];
+                        IconBox iconBox = m_arrSpendIconSour[i];
                         if (iconBox != null && iconBox.BagType == EnmBagType.BAG_TYPE_PROP)
                         {
                             m_arrSpendIconSour[i] = bag.GetIconBoxLogicIndex(m_iSpendIconSour_SlotIndex[i]);
@@ -2392,7 +2392,7 @@ namespace CyteTia
             CheckEquipUpgradeRedPointState();
         }
 
-        public TelvoVex GetIconBoxInBag(int islot)
+        public IconBox GetIconBoxInBag(int islot)
         {
             Bag bag = m_objBag.GetComponent<Bag>();
             if (bag != null)

@@ -1716,7 +1716,7 @@ namespace CyteTia
         /// Nothing is sent unless both boxes exist. A GID is filled in only when a box holds an
         /// item. bFengYin is set only when the source item reports that it is a star-transfer item.
         /// </summary>
-        public void ReqEquipTransfer(TelvoVex srcEquip, TelvoVex destEquip, TelvoVex material, bool isMoveStar, bool isMoveStone, bool usebaodifu)
+        public void ReqEquipTransfer(IconBox srcEquip, IconBox destEquip, IconBox material, bool isMoveStar, bool isMoveStone, bool usebaodifu)
         {
             if ((srcEquip != null) && (destEquip != null))
             {
@@ -1916,7 +1916,7 @@ namespace CyteTia
                 if (tranHero != null)
                 {
                     HeroEquip script = tranHero.gameObject.GetComponent<HeroEquip>();
-                    TelvoVex iconBox = script.GetIconBox(equipSlot);
+                    IconBox iconBox = script.GetIconBox(equipSlot);
                     if (iconBox != null)
                     {
                         equipScirpt.ClickEquipIconForInlaid(iconBox);
@@ -1942,7 +1942,7 @@ namespace CyteTia
                 if (tranHero != null)
                 {
                     HeroEquip script = tranHero.gameObject.GetComponent<HeroEquip>();
-                    TelvoVex iconBox = script.GetIconBox(iSlot);
+                    IconBox iconBox = script.GetIconBox(iSlot);
                     if (iconBox != null)
                     {
                         equipScirpt.ClickEquipIcon(iconBox);

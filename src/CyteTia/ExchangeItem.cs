@@ -10,8 +10,8 @@ namespace CyteTia
     public class ExchangeItem : MonoBehaviour
     {
         public Image m_moneyImg;
-        public TelvoVex[] m_costIcons;
-        public TelvoVex m_destIcon;
+        public IconBox[] m_costIcons;
+        public IconBox m_destIcon;
         public Text[] m_needTexts = null;
         public Text[] m_curTexts = null;
         public Text[] m_seps = null;

@@ -18,7 +18,7 @@ namespace CyteTia
         public GameObject ExpInfo;
         public Text ItemNum;
         public Image ItemIcon;
-        public TelvoVex IconBox;
+        public IconBox IconBox;
 
         public Text IconBoxNum;
         public Button FreeBtn;

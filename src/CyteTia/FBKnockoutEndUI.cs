@@ -214,7 +214,7 @@ namespace CyteTia
                 return obj;
             }
         }
-        private void SetProps(TelvoVex Item, uint id)
+        private void SetProps(IconBox Item, uint id)
         {
             var pServices = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
             if (pServices != null)
@@ -310,7 +310,7 @@ namespace CyteTia
                                                         if (record.items[j].ItemID != 0)
                                                         {
                                                             GameObject Item = CreateItem(j, showitemtpl, showitemroot);
-                                                            TelvoVex itemBox = Item.transform.FindChild("Ylicon").GetComponent<TelvoVex>();//图标 >                                         
+                                                            IconBox itemBox = Item.transform.FindChild("Ylicon").GetComponent<IconBox>();//图标 >                                         
                                                             SetProps(itemBox, (uint)(record.items[j].ItemID));
                                                             if (record.items[j].ItemCnt > 0)
                                                             {

@@ -8,7 +8,7 @@ namespace CyteTia
     {
 
         public Text time;
-        public TelvoVex item1;
+        public IconBox item1;
 
         static float m_passtime;
         static int itemid1;

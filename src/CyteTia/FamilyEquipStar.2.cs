@@ -286,7 +286,7 @@ namespace CyteTia
         /// Forwarded only after the equipment tab has been opened at least once; otherwise the
         /// click is ignored.
         /// </summary>
-        public void ClickEquipIcon(TelvoVex iconBox)
+        public void ClickEquipIcon(IconBox iconBox)
         {
             GameObject goEquipObj = null;
             if (m_DicSubWindow.TryGetValue((int)UIID.UIID_FamilyMyEquip, out goEquipObj))

@@ -206,7 +206,7 @@ namespace CyteTia
             // is looked up one frame after ChangeTab.
             yield return new WaitForEndOfFrame();
 
-                TelvoVex iconBox = GetIconBox(bagType, itemID);
+                IconBox iconBox = GetIconBox(bagType, itemID);
 
                 yield return new WaitForEndOfFrame();
                 if (iconBox != null)
@@ -286,7 +286,7 @@ namespace CyteTia
         }
         
         //家族星级装备发生变化
-        bool EquipHasChanged(TelvoVex currIconBox)
+        bool EquipHasChanged(IconBox currIconBox)
         {
             IFamilySys iFamilySys = GameKernel.Get(EServiceType.FamilySys) as IFamilySys;
             if (null == iFamilySys) {
@@ -316,7 +316,7 @@ namespace CyteTia
         }
 
         //根据背包类型 更新Icon
-        TelvoVex GetIconBox(net.EnmBagType type, ulong itemGid)
+        IconBox GetIconBox(net.EnmBagType type, ulong itemGid)
         {
             switch (type)
             {
@@ -335,11 +335,11 @@ namespace CyteTia
         /// The tab is selected again here because the hero equipment view looks up icons on the
         /// active tab.
         /// </summary>
-        TelvoVex GetEquipIconBox(ulong itemGid)
+        IconBox GetEquipIconBox(ulong itemGid)
         {
             m_ScriptTabControl.OnSelectEquipTable();
 
-            TelvoVex iconBox = m_ScHeroEquip.GetIconBoxWithGid(itemGid);
+            IconBox iconBox = m_ScHeroEquip.GetIconBoxWithGid(itemGid);
             if (iconBox != null)
             {
                 return iconBox;
@@ -348,11 +348,11 @@ namespace CyteTia
             return null;
         }
 
-        TelvoVex GetRideIconBox(ulong itemGid)
+        IconBox GetRideIconBox(ulong itemGid)
         {
             m_ScriptTabControl.OnSelectRideTable();
 
-            TelvoVex iconBox = m_ScRideEquip.GetIconBoxWithGid(itemGid);
+            IconBox iconBox = m_ScRideEquip.GetIconBoxWithGid(itemGid);
             if (iconBox != null)
             {
                 return iconBox;
@@ -362,10 +362,10 @@ namespace CyteTia
         }
 
 
-        TelvoVex GetBagIconBox(ulong itemGid)
+        IconBox GetBagIconBox(ulong itemGid)
         {
             m_ScriptTabControl.OnSelectBagTable();
-            TelvoVex iconBox = m_ScriptBag.SearchIconBox(itemGid);
+            IconBox iconBox = m_ScriptBag.SearchIconBox(itemGid);
             if (iconBox != null)
             {
                 return iconBox;
@@ -396,7 +396,7 @@ namespace CyteTia
         /// the equipment bag and any equipment whose base info forbids star upgrades, showing a
         /// message box in each case.
         /// </summary>
-        public void ClickEquipIcon(TelvoVex iconBox)
+        public void ClickEquipIcon(IconBox iconBox)
         {
             if (m_scriptUpStar != null)
             {

@@ -10,7 +10,7 @@ namespace CyteTia
     /// </summary>
     public class FamilyMemNeedHelpItem : DynamicScrollItem
     {
-        public TelvoVex m_Icon;
+        public IconBox m_Icon;
         public Text m_MemName;
         public Text m_Percent;
         public GameObject m_HelpBtn;

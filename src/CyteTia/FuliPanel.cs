@@ -45,7 +45,7 @@ namespace CyteTia
         /// <summary>
         /// 海报特殊的道具
         /// </summary>
-        public TelvoVex m_YlSpecialIcon;
+        public IconBox m_YlSpecialIcon;
 
          //WarAndFuliPanel
         public Button   m_btnWarFuli;
@@ -741,7 +741,7 @@ namespace CyteTia
                 {
                     if (oneFuliAward.iAwardItemNo != 0)
                     {
-                        TelvoVex iconRealAwardBox = m_goRealCountryWarItem.transform.FindChild("icon").GetComponent<TelvoVex>();
+                        IconBox iconRealAwardBox = m_goRealCountryWarItem.transform.FindChild("icon").GetComponent<IconBox>();
                         GameProps gp = iGameProSys.BuildGameProps((uint)oneFuliAward.iAwardItemNo);
                         if (gp != null)
                         {
@@ -797,7 +797,7 @@ namespace CyteTia
                     for (int i = 0; i < lstAwardItem.Count; i++)
                     {
                         GameObject goItem = m_goCountryWarAwardList.transform.GetChild(i).gameObject;
-                        TelvoVex iconBox = goItem.transform.FindChild("icon").GetComponent<TelvoVex>();
+                        IconBox iconBox = goItem.transform.FindChild("icon").GetComponent<IconBox>();
                         GameProps gp = iGameProSys.BuildGameProps((uint)lstAwardItem[i].ItemID);
                         if (gp != null)
                         {
@@ -868,7 +868,7 @@ namespace CyteTia
                     for (int i = 0; i < lstAwardItem.Count; i++)
                     {
                         GameObject goItem = m_goLevelSealAwardList.transform.GetChild(i).gameObject;
-                        TelvoVex iconBox = goItem.transform.FindChild("icon").GetComponent<TelvoVex>();
+                        IconBox iconBox = goItem.transform.FindChild("icon").GetComponent<IconBox>();
                         GameProps gp = gpSys.BuildGameProps((uint)lstAwardItem[i].ItemID);
                         if (gp != null)
                         {

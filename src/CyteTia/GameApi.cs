@@ -476,7 +476,7 @@ namespace CyteTia
             {
                 return;
             }
-            TelvoVex iconBox = node.GetComponent<TelvoVex>();
+            IconBox iconBox = node.GetComponent<IconBox>();
             if(iconBox == null)
             {
                 return;
@@ -508,7 +508,7 @@ namespace CyteTia
             {
                 return;
             }
-            TelvoVex iconBox = node.GetComponent<TelvoVex>();
+            IconBox iconBox = node.GetComponent<IconBox>();
             if (iconBox == null)
             {
                 return;
@@ -543,7 +543,7 @@ namespace CyteTia
             {
                 return;
             }
-            TelvoVex iconBox = node.GetComponent<TelvoVex>();
+            IconBox iconBox = node.GetComponent<IconBox>();
             if (iconBox == null)
             {
                 return;
@@ -586,7 +586,7 @@ namespace CyteTia
             {
                 return;
             }
-            TelvoVex iconBox = node.GetComponent<TelvoVex>();
+            IconBox iconBox = node.GetComponent<IconBox>();
             if (iconBox == null)
             {
                 return;

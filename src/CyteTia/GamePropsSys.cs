@@ -97,7 +97,7 @@ namespace CyteTia
             }
         }
 
-        public FastEvent<System.Action<int, TelvoVex, Bag>> EventOnSelectGoodsForDispart = new FastEvent<System.Action<int, TelvoVex, Bag>>();
+        public FastEvent<System.Action<int, IconBox, Bag>> EventOnSelectGoodsForDispart = new FastEvent<System.Action<int, IconBox, Bag>>();
 
         public GamePropsMgr PropsMgr
         {
@@ -3381,7 +3381,7 @@ namespace CyteTia
         IEnumerator DelayClickTanferItem(int iIconboxIndex, EquipUpgrade script)
         {
             yield return null;
-            TelvoVex iconScr = script.GetIconBoxInBag(iIconboxIndex);
+            IconBox iconScr = script.GetIconBoxInBag(iIconboxIndex);
             if (iconScr != null)
             {
                 script.ClickEquipIcon(iconScr);

@@ -17,7 +17,7 @@ namespace CyteTia
     {
         public float m_fAminTime = 2.0f;
 
-        public TelvoVex m_IconBox;
+        public IconBox m_IconBox;
         public Text m_NameText;
         public Transform m_RootItem;
         private Tweener m_Tweener;

@@ -31,7 +31,7 @@ namespace CyteTia
 
         public bool m_bIsBag;		//标记打开UI是不是背包的内容
 
-        public TelvoVex[] m_IconBoxs;
+        public IconBox[] m_IconBoxs;
         public GameObject m_addBloodWen;//增加血纹按钮
         public GameObject m_addBloodWenTips;//增加血纹按钮提示
         public GameObject m_bloodWenEffect;//血纹新产生时的光效父级
@@ -546,7 +546,7 @@ namespace CyteTia
             UpdateStrenthenSuitEff();
         }
 
-        private void SetIconBoxEquip(TelvoVex kIconBox, GameProps kProps, bool IsForEquipUpgradeUI = false)
+        private void SetIconBoxEquip(IconBox kIconBox, GameProps kProps, bool IsForEquipUpgradeUI = false)
         {
             if (kIconBox != null)
             {
@@ -601,7 +601,7 @@ namespace CyteTia
 
             // iGrid is used directly as an index into m_IconBoxs, so the bag's grid numbers must
             // match the array order.
-            TelvoVex kIconBox = m_IconBoxs[iGrid];
+            IconBox kIconBox = m_IconBoxs[iGrid];
             if (kIconBox == null)
                 return;
 
@@ -691,7 +691,7 @@ namespace CyteTia
 
         #region help
 
-        public TelvoVex GetIconBox(int iSlot)
+        public IconBox GetIconBox(int iSlot)
         {
             // Out-of-range slots return null instead of throwing.
             if (iSlot >= 0 && iSlot < m_IconBoxs.Length)
@@ -702,11 +702,11 @@ namespace CyteTia
         }
 
         // 通过Gid 获得对应的IconBox
-        public TelvoVex GetIconBoxWithGid(ulong itemGid)
+        public IconBox GetIconBoxWithGid(ulong itemGid)
         {
             for (int i = 0; i < m_IconBoxs.Length; ++i)
             {
-                TelvoVex one = m_IconBoxs[i];
+                IconBox one = m_IconBoxs[i];
                 if (one == null)
                     continue;
                 if (one.Props == null)

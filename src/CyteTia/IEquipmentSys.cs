@@ -90,7 +90,7 @@ namespace CyteTia
         // 两个同类型宝石融合请求
         void ReqFuseStone(int bag0, int slot0, ulong gid0, int bag1, int slot1, ulong gid1);
         // 装备转移请求
-        void ReqEquipTransfer(TelvoVex srcEquip, TelvoVex destEquip, TelvoVex material, bool isMoveStar, bool isMoveStone,bool usebaodifu);
+        void ReqEquipTransfer(IconBox srcEquip, IconBox destEquip, IconBox material, bool isMoveStar, bool isMoveStone,bool usebaodifu);
         /// <summary>
         /// Transfer configuration is looked up by star level and transfer type.
         /// </summary>

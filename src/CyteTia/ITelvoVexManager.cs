@@ -6,9 +6,9 @@ namespace CyteTia
     /// Pools for icon boxes, images, texts and UI effects. Objects taken here go back through the
     /// matching Destory method.
     /// </summary>
-    public interface ITelvoVexManager
+    public interface IIconBoxManager
     {
-        GameObject GetTelvoVexFromPool();
+        GameObject GetIconBoxFromPool();
         GameObject GetImageFromPool();
         GameObject GetTextFromPool();
         /// <summary>
@@ -16,12 +16,12 @@ namespace CyteTia
         /// </summary>
         GameObject GetUIEffectFromPool(int iColor);
 
-        void DestoryTelvoVex(GameObject obj);
+        void DestoryIconBox(GameObject obj);
         void DestoryImage(GameObject obj);
         void DestoryText(GameObject obj);
         void DestoryUIEffect(GameObject obj);
 
-        int GetTelvoVexPoolSize();
+        int GetIconBoxPoolSize();
         int GetImagePoolSize();
         int GetTextPoolSize();
         int GetUIEffectGreenPoolSize();

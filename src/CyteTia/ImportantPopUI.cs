@@ -11,7 +11,7 @@ namespace CyteTia
     {
         public Text m_Title;
         public Text m_CondDesc;
-        public TelvoVex[] m_IconBoxList;
+        public IconBox[] m_IconBoxList;
         public GameObject IconLine2;
         public GameObject MJPanel;
         public Text m_MjName;
@@ -103,7 +103,7 @@ namespace CyteTia
                         continue;
                     }
                 }
-                TelvoVex box = GetIconBox(iCount);
+                IconBox box = GetIconBox(iCount);
                 if (box != null)
                 {
                     box.gameObject.SetActive(true);
@@ -183,7 +183,7 @@ namespace CyteTia
 
         }
 
-        private TelvoVex GetIconBox(int index)
+        private IconBox GetIconBox(int index)
         {
             if (index < 0 || index >= m_IconBoxList.Length)
             {

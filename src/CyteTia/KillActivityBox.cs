@@ -13,7 +13,7 @@ namespace CyteTia
     {
         private const int m_ItemID = 110060;
         public Text m_Tips;
-        public TelvoVex m_Icon;
+        public IconBox m_Icon;
         public Text m_Cancel;
         private ActivityItemData m_data;
 

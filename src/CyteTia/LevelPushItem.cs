@@ -13,9 +13,9 @@ namespace CyteTia
         public Text TiTle;
         public Text Desc0;
         public Text Desc1;
-        public TelvoVex Icon_Exp;
-        public TelvoVex Icon_Silver;
-        public TelvoVex Icon_Gold;
+        public IconBox Icon_Exp;
+        public IconBox Icon_Silver;
+        public IconBox Icon_Gold;
 
         public Text tx_Exp;
         public Text tx_Silver;

@@ -16,8 +16,8 @@ namespace CyteTia
         public GameObject getLaterObj;
         public GameObject getNowObj;
 
-        public TelvoVex getLaterIcon;
-        public TelvoVex getNowIcon;
+        public IconBox getLaterIcon;
+        public IconBox getNowIcon;
 
         public Text getNowItemName;
         public Text getLaterItemName;
@@ -89,7 +89,7 @@ namespace CyteTia
             UpdateUI();
         }
 
-        void SetIcon(TelvoVex iconBox, GameProps props)
+        void SetIcon(IconBox iconBox, GameProps props)
         {
             iconBox.m_eClickEventType = EnmuIconClickEventType.IconClick_ShowTips;
             iconBox.m_eTipsType = EnmuTipsType.IconTips_NoBtn;

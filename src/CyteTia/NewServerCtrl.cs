@@ -40,7 +40,7 @@ namespace CyteTia
                     kv.Value.ItemNo > 0)
                 {
                     GameObject iconObj = RewardObjs[index].transform.FindChild("icon").gameObject;
-                    TelvoVex icon = iconObj.GetComponent<TelvoVex>();
+                    IconBox icon = iconObj.GetComponent<IconBox>();
                     if (icon != null)
                     {
                         Debug.Error("RewardIcon not null");

@@ -30,7 +30,7 @@ namespace CyteTia
         private float m_fOrigScrollImageAnchoredY;
         public GameObject AwardDescPanel;
         public GridLayoutGroup IconGroupGrid;
-        public TelvoVex[] IconBoxArray;
+        public IconBox[] IconBoxArray;
         public GameObject AwardPanelGO;
         public GameObject SelectAwardPanelGO;
         public Text[] CountDownTextArray;
@@ -575,7 +575,7 @@ namespace CyteTia
                         if (j < data.TaskBase.arrAwardItems.Length)
                         {
                             int iItemNo = data.TaskBase.arrAwardItems[j].iItemNo;
-                            TelvoVex iconBox = IconBoxArray[j];
+                            IconBox iconBox = IconBoxArray[j];
                             IGamePropsSys propsSys = (IGamePropsSys)GameKernel.Get(EServiceType.GamePropsSys);
                             if ((propsSys != null) && (iconBox != null))
                             {
@@ -671,7 +671,7 @@ namespace CyteTia
                     int boxCount = IconBoxArray.Length;
                     for (int k = 0; k < boxCount; k++)
                     {
-                        TelvoVex box = IconBoxArray[k];
+                        IconBox box = IconBoxArray[k];
                         if (box != null)
                         {
                             box.gameObject.SetActive(false);
@@ -869,7 +869,7 @@ namespace CyteTia
                 }
                 if (this.m_stTaskData.TaskBase.bIsSelectableAward == 1)
                 {
-                    foreach (TelvoVex box in this.IconBoxArray)
+                    foreach (IconBox box in this.IconBoxArray)
                     {
                         if (box != null)
                         {
@@ -884,7 +884,7 @@ namespace CyteTia
                         }
                     }
                 }
-                TelvoVex selectedBox = this.IconBoxArray[index];
+                IconBox selectedBox = this.IconBoxArray[index];
                 if (selectedBox != null)
                 {
                     // Clicking the already-selected box again opens its tips instead of
@@ -1020,7 +1020,7 @@ namespace CyteTia
                 // award count.
                 foreach (Transform transform in IconGroupGrid.transform)
                 {
-                    TelvoVex component = transform.GetComponent<TelvoVex>();
+                    IconBox component = transform.GetComponent<IconBox>();
                     if (component != null)
                     {
                         component.Clear(false);

@@ -13,7 +13,7 @@ namespace CyteTia
     /// </summary>
     public class OneFuliItem : MonoBehaviour
     {
-        public TelvoVex m_YLIcon;                                  // 道具图标
+        public IconBox m_YLIcon;                                  // 道具图标
         public GameObject m_goAwardItem;                            // 奖励图标预制体
         public GameObject m_goAwardList;                            // 奖励道具列表
         public Text m_texCondition;                                 // 领取条件
@@ -221,9 +221,9 @@ namespace CyteTia
                     {
                         GameObject goAwardItem = m_goAwardList.transform.GetChild(i).gameObject;
 
-                        // The icon prefab must contain an "icon" child with a TelvoVex, or this
+                        // The icon prefab must contain an "icon" child with an IconBox, or this
                         // throws.
-                        TelvoVex telvoVex = goAwardItem.transform.FindChild("icon").GetComponent<TelvoVex>();
+                        IconBox iconBox = goAwardItem.transform.FindChild("icon").GetComponent<IconBox>();
 
                         IGamePropsSys gps = GameKernel.Get(EServiceType.GamePropsSys) as IGamePropsSys;
                         int itemID = awardItemsList[i].ItemID;
@@ -232,7 +232,7 @@ namespace CyteTia
                         {
                             gp.Count = awardItemsList[i].ItemNum;
                             gp.SetBindStatus((int)Props_BIND.TYPE_BIND);
-                            telvoVex.SetProps(gp, (int)GameProps_TIP.TYPE_FULI_TIP);
+                            iconBox.SetProps(gp, (int)GameProps_TIP.TYPE_FULI_TIP);
                         }
                     }
                 }

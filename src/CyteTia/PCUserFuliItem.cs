@@ -15,7 +15,7 @@ namespace CyteTia
     {
         public Text m_texName;
         public Text m_Condition; //活动介绍
-        public TelvoVex[] m_AwardItems; //奖励图标
+        public IconBox[] m_AwardItems; //奖励图标
 
         public Button m_BtnGet;
         public Text m_BtnText;  //领取状态文字
@@ -180,7 +180,7 @@ namespace CyteTia
         /// <param name="itemID"></param>
         /// <param name="bind"></param>
         /// <param name="num"></param>
-        private void SetAwardItem(TelvoVex itemIcon, uint itemID, byte bind, int num)
+        private void SetAwardItem(IconBox itemIcon, uint itemID, byte bind, int num)
         {
             IGamePropsSys gamePropsSystem = Framework.GameKernel.Get(EServiceType.GamePropsSys) as IGamePropsSys;
 

@@ -12,10 +12,10 @@ namespace CyteTia
     /// </summary>
     public class PrivilegeUI : MonoBehaviour
     {
-        public TelvoVex[] VipItemList0;
-        public TelvoVex[] VipItemList1;
-        public TelvoVex[] SVipItemList0;
-        public TelvoVex[] SVipItemList1;
+        public IconBox[] VipItemList0;
+        public IconBox[] VipItemList1;
+        public IconBox[] SVipItemList0;
+        public IconBox[] SVipItemList1;
         public Transform TipListVip;
         public Transform TipListSVip;
         public Text m_txTitle;

@@ -14,7 +14,7 @@ namespace CyteTia
         public GameObject       GetBtn;
         public GameObject       FinishedTag;
         public GameObject       RewardListGroup;
-        public TelvoVex       RewardIcon;
+        public IconBox       RewardIcon;
         public Text             RewardNum;
         QiTianLeActDetailInfo actInfo;
 

@@ -16,7 +16,7 @@ namespace CyteTia
     {
         public Text activityStartTime;
         public Text activityEndTime;
-        public List<TelvoVex> totalAwardIcons;
+        public List<IconBox> totalAwardIcons;
         public Text totalAwardName;
         public Text totalAwardName2;
         public Text totalAvailable;

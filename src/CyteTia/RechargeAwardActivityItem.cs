@@ -18,7 +18,7 @@ namespace CyteTia
         public GameObject GetBtn;
         public GameObject FinishedTag;
 
-        public TelvoVex[] RewardIcons;
+        public IconBox[] RewardIcons;
 
         RechargeAwardDetailInfo m_actInfo;
         EnmBackflowActNo m_actType = EnmBackflowActNo.ENM_BACKFLOW_ACT_RECHARGE_AWARD;

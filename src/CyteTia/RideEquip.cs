@@ -23,7 +23,7 @@ namespace CyteTia
         public RawImage avatarRawImage;
         public Camera avatarCamera;
 
-        public TelvoVex[] m_IconBoxs;
+        public IconBox[] m_IconBoxs;
         public GameObject m_equip;
         public ColorSuiteButton m_ColorSuiteBtn;
         public StarSuiteButton m_StarSuiteBtn;
@@ -252,13 +252,13 @@ namespace CyteTia
         /// Returns the first slot whose props id equals itemGid, or null when no slot matches or
         /// the boxes are gone.
         /// </summary>
-        public TelvoVex GetIconBoxWithGid(ulong itemGid)
+        public IconBox GetIconBoxWithGid(ulong itemGid)
         {
             if (m_IconBoxs == null) return null;
 
             for (int i = 0; i < m_IconBoxs.Length; i++)
             {
-                TelvoVex iconbox = m_IconBoxs[i];
+                IconBox iconbox = m_IconBoxs[i];
                 if (iconbox == null)
                 {
                     continue;
@@ -381,7 +381,7 @@ namespace CyteTia
             hasEquip.Clear();
             for (int i = 0; i < m_equips.Length; i++)
             {
-                TelvoVex kIconBox = m_IconBoxs[i];
+                IconBox kIconBox = m_IconBoxs[i];
                 if (kIconBox != null)
                 {
                     // In Other usage boxes are not cleared first, so an empty slot keeps what it
@@ -460,7 +460,7 @@ namespace CyteTia
                 return;
             }
 
-            TelvoVex kIconBox = m_IconBoxs[iGrid];
+            IconBox kIconBox = m_IconBoxs[iGrid];
             if (kIconBox == null)
             {
                 return;
@@ -499,7 +499,7 @@ namespace CyteTia
         /// Own mount and other-player views use different tip types; layer bit 3 is shown only for
         /// the own mount.
         /// </summary>
-        private void SetIconBoxRideEquip(TelvoVex kIconBox, GameProps kProps)
+        private void SetIconBoxRideEquip(IconBox kIconBox, GameProps kProps)
         {
             bool isUpgradeOn = ((Singleton<EquipmentSys>.Instance != null) && Singleton<EquipmentSys>.Instance.IsTabOn(eEquipLianDingTab.eEquipUprade));
             if (kIconBox != null)
@@ -891,7 +891,7 @@ namespace CyteTia
         /// <summary>
         /// Returns null for any slot outside the icon box array.
         /// </summary>
-        public TelvoVex GetIconBox(int iSlot)
+        public IconBox GetIconBox(int iSlot)
         {
             if (iSlot >= 0 && iSlot < m_IconBoxs.Length)
             {

@@ -29,14 +29,14 @@ namespace CyteTia
 
         public Text m_RefineCost;
 
-        public TelvoVex m_srcSelected;
-        public TelvoVex m_dstSelected;
-        public TelvoVex m_srcSelectedForSkill;
-        public TelvoVex m_dstSelectedForSkill;
+        public IconBox m_srcSelected;
+        public IconBox m_dstSelected;
+        public IconBox m_srcSelectedForSkill;
+        public IconBox m_dstSelectedForSkill;
 
         public GameObject[] m_TabGroup;
-        public TelvoVex[] m_SrcSkillRidelIcon;
-        public TelvoVex[] m_DstSkillRideIcon;
+        public IconBox[] m_SrcSkillRidelIcon;
+        public IconBox[] m_DstSkillRideIcon;
         public Image[] m_SkillLockIcon;
 
         public Text m_SrcRefineRideName;
@@ -727,7 +727,7 @@ namespace CyteTia
             }
         }
 
-        protected RideInfo SetRideInfo(TelvoVex box, Text name, ulong uRideId, string strTips)
+        protected RideInfo SetRideInfo(IconBox box, Text name, ulong uRideId, string strTips)
         {
             IRideSystem rs = GameKernel.Get(EServiceType.RideSystem) as IRideSystem;
             if (null == rs) { return null; }
@@ -888,7 +888,7 @@ namespace CyteTia
 
         }
 
-        protected void UpdateRideSkill(ulong uRideId, TelvoVex[] Icon, Image[] lockIcon)
+        protected void UpdateRideSkill(ulong uRideId, IconBox[] Icon, Image[] lockIcon)
         {
             IRideSystem rs = GameKernel.Get(EServiceType.RideSystem) as IRideSystem;
             if (null == rs)

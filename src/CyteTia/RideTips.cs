@@ -76,7 +76,7 @@ namespace CyteTia
 
         public GameObject m_HorseNode;
 
-        public TelvoVex m_Icon;
+        public IconBox m_Icon;
 
         //綁定
         public Text m_BindStatus;
@@ -577,7 +577,7 @@ namespace CyteTia
 
         }
 
-        void SetRideIcon(TelvoVex box, uint uRideId)
+        void SetRideIcon(IconBox box, uint uRideId)
         {
             IRideSystem rsys = GameKernel.Get(EServiceType.RideSystem) as IRideSystem;
             if (rsys == null)

@@ -53,7 +53,7 @@ namespace CyteTia
         /// Every entry must be assigned; the icon loops dereference each slot without a null check,
         /// apart from _UpdateSelected.
         /// </summary>
-        public TelvoVex[] m_RideIcons = new TelvoVex[m_nMaxRideSlots];
+        public IconBox[] m_RideIcons = new IconBox[m_nMaxRideSlots];
         /// <summary>
         /// Sized to m_SubPanelNameList.Count in _InitUI; an entry stays null until its prefab has
         /// loaded.
@@ -614,7 +614,7 @@ namespace CyteTia
                 {
                     break;
                 }
-                TelvoVex iconBox = m_RideIcons[i];
+                IconBox iconBox = m_RideIcons[i];
                 rideInfo = m_RideSystem.GetRideInfo(i);
                 if (rideInfo == null || iconBox == null) continue;
                 if (rideInfo.ullRideGID == uGID)
@@ -819,7 +819,7 @@ namespace CyteTia
         /// id -1 returns the first slot. A slot past the ride count depends on what GetRideInfo
         /// returns there, since info is not checked for null.
         /// </summary>
-        public TelvoVex GetIconBoxById(int id)
+        public IconBox GetIconBoxById(int id)
         {
             for (int i = 0; i < m_nMaxRideSlots; i++)
             {
@@ -852,7 +852,7 @@ namespace CyteTia
             {
                 RideInfo rideInfo = null;
                 RideResInfo rideResInfo = null;
-                TelvoVex iconBox = m_RideIcons[i];
+                IconBox iconBox = m_RideIcons[i];
 
                 if (i < count)
                 {

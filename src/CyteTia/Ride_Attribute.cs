@@ -79,7 +79,7 @@ namespace CyteTia
         static bool displayother = false;
         static RideInfo Otherinfo = null;
 
-        public TelvoVex[] SkillIcons = new TelvoVex[10];
+        public IconBox[] SkillIcons = new IconBox[10];
 
         /// <summary>
         /// Call before the panel is enabled. OnEnable reads the flag and draws Otherinfo directly,

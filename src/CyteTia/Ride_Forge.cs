@@ -66,7 +66,7 @@ namespace CyteTia
         public Slider m_ConstitutionhSlider;
         RideInfo m_CurRideInfo;
         IRideSystem m_rideSystem;
-        public TelvoVex m_RideSelectBTN;
+        public IconBox m_RideSelectBTN;
         private ulong m_CurSelectRide = 0;
         private ulong m_CurEatRideID = 0;
         public GameObject m_SelectHint;
@@ -77,7 +77,7 @@ namespace CyteTia
         private bool isGoodRideMedel = false;
         private GameProps kPropsDaweiWan;
 
-        public TelvoVex m_DaweiWanSelectBTN;
+        public IconBox m_DaweiWanSelectBTN;
 
         /// <summary>
         /// Resolves the ride system and shows how many pills are in the bag. Red "0/1" means none;
@@ -451,7 +451,7 @@ namespace CyteTia
             Transform icon = item.transform.FindChild("Icon");
             if (icon != null)
             {
-                TelvoVex iconbox = icon.GetComponent<TelvoVex>();
+                IconBox iconbox = icon.GetComponent<IconBox>();
                 if (iconbox != null && iconbox.Props == null)
                 {
                     Text id = item.transform.FindChild("GId").GetComponent<Text>();
@@ -489,7 +489,7 @@ namespace CyteTia
             Transform icon = item.transform.FindChild("Icon");
             if (icon != null)
             {
-                TelvoVex iconbox = icon.GetComponent<TelvoVex>();
+                IconBox iconbox = icon.GetComponent<IconBox>();
                 if (iconbox != null)
                 {
                     Transform image = iconbox.transform.FindChild("PropsImage_Layer");
@@ -828,7 +828,7 @@ namespace CyteTia
             if (icon != null)
             {
 
-                TelvoVex iconBox = icon.GetComponent<TelvoVex>();
+                IconBox iconBox = icon.GetComponent<IconBox>();
                 iconBox.Clear();
                 iconBox.SetProps(item, 2);
                 iconBox.SelectionType = EnmuIconSelectionType.RadioSelection;
@@ -896,7 +896,7 @@ namespace CyteTia
             if (icon != null)
             {
 
-                TelvoVex iconBox = icon.GetComponent<TelvoVex>();
+                IconBox iconBox = icon.GetComponent<IconBox>();
                 iconBox.Clear();
                 if (resinfo != null)
                 {

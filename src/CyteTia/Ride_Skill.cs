@@ -19,9 +19,9 @@ namespace CyteTia
 		public GameObject m_SkillBookPanel;
 		public GameObject m_SkillBookItem;
 		public GameObject m_SkillBookScroolview;
-		public TelvoVex m_BookSelectBTN;
+		public IconBox m_BookSelectBTN;
 		public GameObject m_SelectHint;
-		public TelvoVex[] SkillIcons = new TelvoVex[10];
+		public IconBox[] SkillIcons = new IconBox[10];
 		public SkillTips m_SkillTips;
 		public Text m_SkillCost;
 		public Image m_SkillMoneyType;
@@ -324,7 +324,7 @@ namespace CyteTia
 			var iconchild = item.transform.FindChild("Icon");
 			if (iconchild != null)
 			{
-				TelvoVex box = iconchild.GetComponent<TelvoVex>();
+				IconBox box = iconchild.GetComponent<IconBox>();
 				if (box != null)
 				{
 					SetBookItem(box.Props);
@@ -456,7 +456,7 @@ namespace CyteTia
 			Transform icontrans = child.transform.FindChild("Icon");
 			if (icontrans != null)
 			{
-				TelvoVex icon = icontrans.GetComponent<TelvoVex>();
+				IconBox icon = icontrans.GetComponent<IconBox>();
 				icon.SetProps(item, 67);
 				if (item.Color <= 1)
 				{

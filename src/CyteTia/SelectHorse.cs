@@ -257,7 +257,7 @@ namespace CyteTia
 			Transform icontrans = child.transform.FindChild("Icon");
 			if (icontrans != null)
 			{
-				TelvoVex icon = icontrans.GetComponent<TelvoVex>();
+				IconBox icon = icontrans.GetComponent<IconBox>();
 				if (resinfo != null)
 				{
 					var url = resinfo.m_strIconFile;

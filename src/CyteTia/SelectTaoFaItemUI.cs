@@ -23,7 +23,7 @@ namespace CyteTia
         public EnmColorQuality m_Color;
 
         [SerializeField]
-        TelvoVex Item = null;
+        IconBox Item = null;
         [SerializeField]
         Text NameText = null;
         [SerializeField]

@@ -17,7 +17,7 @@ namespace CyteTia
 		/// </summary>
 		private const int MAX_VALUE = 99;
 
-		public TelvoVex m_Icon;
+		public IconBox m_Icon;
 		public Text m_Title;
 		public Text m_Brief;
 		public Text m_Price;

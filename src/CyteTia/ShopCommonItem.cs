@@ -21,7 +21,7 @@ namespace CyteTia
         public Text m_Discount;
         public Image m_Flag;
         public Image m_Currency;
-        public TelvoVex m_Icon;
+        public IconBox m_Icon;
         public GameObject m_DiscountLine;
         public Sprite[] m_FlagPool;
         public Text m_Brief;

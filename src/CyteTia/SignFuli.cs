@@ -12,7 +12,7 @@ namespace CyteTia
     public class SignFuli : MonoBehaviour
     {
         public GameObject[] m_goDays;//点亮第几天
-        public TelvoVex[] m_YLIcons;//该天 展示的道具icon
+        public IconBox[] m_YLIcons;//该天 展示的道具icon
         public GameObject m_goEffect;//签到后展示的特效
         //平台特权烟花
         public GameObject m_objWXCenter;

@@ -26,7 +26,7 @@ namespace CyteTia
             }
         }
 
-        public void SelectIconBox(TelvoVex iconBox)
+        public void SelectIconBox(IconBox iconBox)
         {
             // Both select methods assume the panel is child 0 and do nothing until it has loaded.
             if (this.transform.childCount > 0)
@@ -40,7 +40,7 @@ namespace CyteTia
                 }
             }
         }
-        public void SelectIconBoxAndHole(TelvoVex iconBox)
+        public void SelectIconBoxAndHole(IconBox iconBox)
         {
             if (this.transform.childCount > 0)
             {

@@ -172,7 +172,7 @@ namespace CyteTia
                 item.transform.localScale = Vector3.one;
                 item.transform.localPosition = new Vector3(item.transform.localPosition.x, item.transform.localPosition.y, 0);
 
-                TelvoVex ib = item.GetComponent<TelvoVex>();
+                IconBox ib = item.GetComponent<IconBox>();
                 if (ib != null)
                 {
                     // Fixed icon scale passed to SetProps.
@@ -193,7 +193,7 @@ namespace CyteTia
                 item.transform.localScale = Vector3.one;
                 item.transform.localPosition = new Vector3(item.transform.localPosition.x, item.transform.localPosition.y, 0);
 
-                TelvoVex ib = item.GetComponent<TelvoVex>();
+                IconBox ib = item.GetComponent<IconBox>();
                 if (ib != null)
                 {
                     int sacle = 7;

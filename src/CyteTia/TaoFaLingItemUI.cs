@@ -578,7 +578,7 @@ namespace CyteTia
         #endregion
 
         #region members
-        [SerializeField]  TelvoVex IconBox = null;
+        [SerializeField]  IconBox IconBox = null;
         [SerializeField] Text ColorText = null;
 
         [SerializeField] Button DirectlyToPurpleButton = null;

@@ -21,7 +21,7 @@ namespace CyteTia
         public GameObject[] AwardTextGoArray;
         
         public GameObject AwardItemGroup;
-        public TelvoVex[] IconBoxArray;
+        public IconBox[] IconBoxArray;
 
         public GameObject StarsGroup;
 
@@ -278,7 +278,7 @@ namespace CyteTia
                             if (i < m_stSingleTaskData.TaskBase.arrAwardItems.Length)
                             {
                                 uint id = (uint)m_stSingleTaskData.TaskBase.arrAwardItems[i].iItemNo;
-                                TelvoVex iconBox = IconBoxArray[i];
+                                IconBox iconBox = IconBoxArray[i];
                                 IGamePropsSys gamePropsSys = (IGamePropsSys)GameKernel.Get(EServiceType.GamePropsSys);
                                 
                                 if ((gamePropsSys != null) && (iconBox != null))
@@ -554,7 +554,7 @@ namespace CyteTia
             {
                 foreach(Transform trans in AwardItemGroup.transform)
                 {
-                    var iconBox = trans.GetComponent<TelvoVex>();
+                    var iconBox = trans.GetComponent<IconBox>();
 
                     if (iconBox != null)
                     {

@@ -19,10 +19,10 @@ namespace CyteTia
 
     /// <summary>
     /// One item slot. Each visual element is a child object on its own layer, taken from the
-    /// TelvoVexManager pools, named by GetLayerName and ordered by layer value. Taps are routed by
+    /// IconBoxManager pools, named by GetLayerName and ordered by layer value. Taps are routed by
     /// m_eClickEventType.
     /// </summary>
-    public class TelvoVex : MonoBehaviour, IPointerClickHandler
+    public class IconBox : MonoBehaviour, IPointerClickHandler
     {
         public static class BoxShowType
         {
@@ -168,7 +168,7 @@ namespace CyteTia
         public SelectedEvent onSelected { get { return m_OnSelected; } set { m_OnSelected = value; } }
         public UnselectedEvent onUnselected { get { return m_OnUnselected; } set { m_OnUnselected = value; } }
 
-        protected List<TelvoVex> m_SibilingIcons = new List<TelvoVex>();
+        protected List<IconBox> m_SibilingIcons = new List<IconBox>();
 
         /// <summary>
         /// 收集同级的图标框
@@ -187,7 +187,7 @@ namespace CyteTia
                     Transform t = parent.GetChild(i);
                     if (t != transform)
                     {
-                        TelvoVex icon = t.GetComponent<TelvoVex>();
+                        IconBox icon = t.GetComponent<IconBox>();
                         if (icon != null)
                         {
                             m_SibilingIcons.Add(icon);
@@ -859,7 +859,7 @@ namespace CyteTia
                     // later are not cleared.
                     for (int i = 0; i < m_SibilingIcons.Count; ++i)
                     {
-                        TelvoVex icon = m_SibilingIcons[i];
+                        IconBox icon = m_SibilingIcons[i];
                         if (icon != null)
                         {
                             icon.Selected = false;
@@ -1103,7 +1103,7 @@ namespace CyteTia
 			{
 				// New layers come from the shared pool and are found later by this name, so the
 				// name must match GetLayerName.
-				mGo = Singleton<TelvoVexManager>.Instance.GetImageFromPool();
+				mGo = Singleton<IconBoxManager>.Instance.GetImageFromPool();
 				mGo.name = GetLayerName(enmLayer);
 				mGo.transform.SetParent(gameObject.transform,false);
 			}
@@ -1135,7 +1135,7 @@ namespace CyteTia
 			GameObject mGo = GetChildObject(enmLayer);
 			if(mGo==null)
 			{
-				mGo = Singleton<TelvoVexManager>.Instance.GetTextFromPool();
+				mGo = Singleton<IconBoxManager>.Instance.GetTextFromPool();
 				mGo.name = GetLayerName(enmLayer);
 				mGo.transform.SetParent(gameObject.transform,false);
 			}
@@ -1232,7 +1232,7 @@ namespace CyteTia
 				//销毁特效，特殊处理
 				if (enmLayer == EnumIconBoxLayer.PropsEffect_Layer)
 				{
-					Singleton<TelvoVexManager>.Instance.DestoryUIEffect(mGo);
+					Singleton<IconBoxManager>.Instance.DestoryUIEffect(mGo);
 				}
 				else
 				{
@@ -1260,7 +1260,7 @@ namespace CyteTia
 						mImage.color = Color.white;
 						mImage.type = Image.Type.Simple;
 						if (!mImage.enabled) mImage.enabled = true;
-						Singleton<TelvoVexManager>.Instance.DestoryImage(mGo);
+						Singleton<IconBoxManager>.Instance.DestoryImage(mGo);
 						return;
 					}
 					Text mText = mGo.GetComponent<Text>();
@@ -1273,7 +1273,7 @@ namespace CyteTia
 						// this text from the pool.
 						var outline = mGo.GetComponent<Outline>();
 						if (outline != null && outline.enabled) outline.enabled = false;
-						Singleton<TelvoVexManager>.Instance.DestoryText(mGo);
+						Singleton<IconBoxManager>.Instance.DestoryText(mGo);
 						return;
 					}
 				}

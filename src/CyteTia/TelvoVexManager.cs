@@ -9,10 +9,10 @@ namespace CyteTia
     /// Pools UI objects under one root that survives scene loads; Get* takes from a pool or creates
     /// a new object when empty, Destory* hands objects back.
     /// </summary>
-    public class TelvoVexManager : Singleton<TelvoVexManager>,IInitializeable,ITelvoVexManager
+    public class IconBoxManager : Singleton<IconBoxManager>,IInitializeable,IIconBoxManager
     {
         private GameObject m_objPoolRoot = null;
-        private List<GameObject> m_lstTelvoVexPool = new List<GameObject>();
+        private List<GameObject> m_lstIconBoxPool = new List<GameObject>();
         private List<GameObject> m_lstImagePool = new List<GameObject>();
         private List<GameObject> m_lstTextPool = new List<GameObject>();
         private List<GameObject> m_lstUIEffectGreenPool = new List<GameObject>();
@@ -67,9 +67,9 @@ namespace CyteTia
 
             for (int i = 0; i < m_iconboxPoolDefaultSize; ++i)
             {
-                GameObject obj = GetNewTelvoVex();
+                GameObject obj = GetNewIconBox();
                 obj.transform.SetParent(m_objPoolRoot.transform , false);
-                m_lstTelvoVexPool.Add(obj);
+                m_lstIconBoxPool.Add(obj);
             }
 
             for (int i = 0; i < m_imagePoolDefaultSize; ++i)
@@ -102,7 +102,7 @@ namespace CyteTia
                 m_objPoolRoot = null;
             }
 
-            m_lstTelvoVexPool.Clear();
+            m_lstIconBoxPool.Clear();
             m_lstImagePool.Clear();
             m_lstTextPool.Clear();
             m_lstUIEffectGreenPool.Clear();
@@ -153,14 +153,14 @@ namespace CyteTia
             }
         }
 
-        public GameObject GetTelvoVexFromPool()
+        public GameObject GetIconBoxFromPool()
         {
-            if (m_lstTelvoVexPool.Count > 0)
+            if (m_lstIconBoxPool.Count > 0)
             {
-                GameObject resultObj = m_lstTelvoVexPool[0];
+                GameObject resultObj = m_lstIconBoxPool[0];
                 // Takes the front element; List.Remove shifts the rest, so each call costs time
                 // linear in the pool size.
-                m_lstTelvoVexPool.Remove(resultObj);
+                m_lstIconBoxPool.Remove(resultObj);
                 if (!resultObj.activeSelf)
                 {
                     resultObj.SetActive(true);
@@ -170,13 +170,13 @@ namespace CyteTia
 
             // An empty pool falls back to creating a new object, which is not parented under the
             // root.
-            return GetNewTelvoVex();
+            return GetNewIconBox();
         }
 
-        private GameObject GetNewTelvoVex()
+        private GameObject GetNewIconBox()
         {
             GameObject resultObj = new GameObject("TelvoVex");
-            resultObj.AddComponent<TelvoVex>();
+            resultObj.AddComponent<IconBox>();
             resultObj.transform.localScale = Vector3.one;
             resultObj.transform.localRotation = Quaternion.identity;
             resultObj.transform.localPosition = Vector3.zero;
@@ -321,7 +321,7 @@ namespace CyteTia
 
             return resultObj;
         }
-        public void DestoryTelvoVex(GameObject obj)
+        public void DestoryIconBox(GameObject obj)
         {
             if (obj == null)
             {
@@ -343,7 +343,7 @@ namespace CyteTia
             // worldPositionStays false keeps the local transform values instead of adjusting them
             // to keep the world position.
             obj.transform.SetParent(m_objPoolRoot.transform, false);
-            m_lstTelvoVexPool.Add(obj);
+            m_lstIconBoxPool.Add(obj);
         }
 
         public void DestoryImage(GameObject obj)
@@ -422,9 +422,9 @@ namespace CyteTia
 
         }
 
-        public int GetTelvoVexPoolSize()
+        public int GetIconBoxPoolSize()
         {
-            return m_lstTelvoVexPool.Count;
+            return m_lstIconBoxPool.Count;
         }
 
         public int GetImagePoolSize()

@@ -15,7 +15,7 @@ namespace CyteTia
             Source = 1,
             Dest = 2,
         }
-        public TelvoVex itemIcon;
+        public IconBox itemIcon;
         public GameObject plusIcon;
         public GameObject equalIcon;
         public Text ownTxt;

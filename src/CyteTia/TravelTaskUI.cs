@@ -24,9 +24,9 @@ namespace CyteTia
         public Text taskRewardExp;            // 任務經驗獎勵
         public Text taskRewardMoneyVal;       // 任務默認貨幣獎勵
         public Image taskRewardMoneyType;     // 任務默認貨幣類型
-        public TelvoVex[] taskRewardItemList; // 任務獎勵物品數組
+        public IconBox[] taskRewardItemList; // 任務獎勵物品數組
         public Text taskExtraRewardDesc;      // 多倍獎勵的標題
-        public TelvoVex[] taskExtraRewardItemList; // 任務獎勵（vip多倍獎勵）
+        public IconBox[] taskExtraRewardItemList; // 任務獎勵（vip多倍獎勵）
         public Text taskLeftCount;            // 剩余的任務獎勵個數
         public Text quickFinishMoneyVal;      // 快速完成的消耗，貨幣數值
         public Image quickFinsishMoneyType;   // 快速完成的消耗，貨幣類型
@@ -46,8 +46,8 @@ namespace CyteTia
 
         public GameObject NewTaskEffect;    // 表示刚刚收到一場遊歷任務的特效
 
-        private List<TelvoVex> m_rewardItemBoxList = new List<TelvoVex>(); //获得奖励的物品列表
-        private List<TelvoVex> m_extraRewardItemBoxList = new List<TelvoVex>(); //额外获得奖励的物品列表
+        private List<IconBox> m_rewardItemBoxList = new List<IconBox>(); //获得奖励的物品列表
+        private List<IconBox> m_extraRewardItemBoxList = new List<IconBox>(); //额外获得奖励的物品列表
 
 
         private eTravelTaskStat m_taskStat = eTravelTaskStat.UnAccept;
@@ -332,7 +332,7 @@ namespace CyteTia
                     // scroll plane.
                     iconBoxGameObj.transform.localPosition = new Vector3(iconBoxGameObj.transform.localPosition.x, iconBoxGameObj.transform.localPosition.y, 0);
 
-                    TelvoVex iconBox = iconBoxGameObj.GetComponent<TelvoVex>();
+                    IconBox iconBox = iconBoxGameObj.GetComponent<IconBox>();
                     if (iconBox != null)
                     {
                         if (gamePropsList[i] != null)
@@ -384,7 +384,7 @@ namespace CyteTia
                     iconBoxGameObj.transform.localScale = Vector3.one;
                     iconBoxGameObj.transform.localPosition = new Vector3(iconBoxGameObj.transform.localPosition.x, iconBoxGameObj.transform.localPosition.y, 0);
 
-                    TelvoVex iconBox = iconBoxGameObj.GetComponent<TelvoVex>();
+                    IconBox iconBox = iconBoxGameObj.GetComponent<IconBox>();
                     if (iconBox != null)
                     {
                         if (gamePropsList[i] != null)

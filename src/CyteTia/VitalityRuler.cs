@@ -21,7 +21,7 @@ namespace CyteTia
         /// </summary>
         public const int MAX_SECTION_NODE = 7;
         public GameObject[] m_DegreeRoot;
-        public TelvoVex[] m_Gift;
+        public IconBox[] m_Gift;
         public GameObject[] m_Effect; // 刻度节点上面的特效
         public Text[] m_DegreeValue;
         public Slider m_Vitality;			//活跃度进度条

@@ -19,7 +19,7 @@ namespace CyteTia
         public Image maxImage;
         public Image lockImage;
         public EnmBingShuNo id = EnmBingShuNo.ENM_BING_SHU_SUN_ZI_BING_FA;
-        public TelvoVex iconBoxBook;
+        public IconBox iconBoxBook;
 
         public event Action<int> OnBookSelectedAction;
 
@@ -54,8 +54,8 @@ namespace CyteTia
         public Text buttonText;
         public Button okButton;
         public Material disableButtonMaterial;
-        public TelvoVex iconBoxBook;
-        public TelvoVex iconBoxItem;
+        public IconBox iconBoxBook;
+        public IconBox iconBoxItem;
         public Slider progress;
         public GameObject templateObject;
         public GameObject m_ScrollRoot;

@@ -113,14 +113,14 @@ namespace CyteTia
             debugstringlist.Add(string.Format("Ping: {0:D}", NetworkSys.Instance.GetSendTimeOffsetmSec(eYlmConnectorType.GameSvr)));
 
             // Pool sizes are listed only when that service is registered.
-            ITelvoVexManager pTelvoVexManager = GameKernel.Get<ITelvoVexManager>(EServiceType.TelvoVexManager);
-            if (pTelvoVexManager != null)
+            IIconBoxManager pIconBoxManager = GameKernel.Get<IIconBoxManager>(EServiceType.TelvoVexManager);
+            if (pIconBoxManager != null)
             {
-                debugstringlist.Add(string.Format("GetTelvoVexPoolSize = {0}", pTelvoVexManager.GetTelvoVexPoolSize()));
-                debugstringlist.Add(string.Format("GetImagePoolSize = {0}", pTelvoVexManager.GetImagePoolSize()));
-                debugstringlist.Add(string.Format("GetTextPoolSize = {0}", pTelvoVexManager.GetTextPoolSize()));
-                debugstringlist.Add(string.Format("GetUIEffectGreenPoolSize = {0}", pTelvoVexManager.GetUIEffectGreenPoolSize()));
-                debugstringlist.Add(string.Format("GetUIEffecPurplePoolSize = {0}", pTelvoVexManager.GetUIEffecPurplePoolSize()));
+                debugstringlist.Add(string.Format("GetTelvoVexPoolSize = {0}", pIconBoxManager.GetIconBoxPoolSize()));
+                debugstringlist.Add(string.Format("GetImagePoolSize = {0}", pIconBoxManager.GetImagePoolSize()));
+                debugstringlist.Add(string.Format("GetTextPoolSize = {0}", pIconBoxManager.GetTextPoolSize()));
+                debugstringlist.Add(string.Format("GetUIEffectGreenPoolSize = {0}", pIconBoxManager.GetUIEffectGreenPoolSize()));
+                debugstringlist.Add(string.Format("GetUIEffecPurplePoolSize = {0}", pIconBoxManager.GetUIEffecPurplePoolSize()));
             }
 
             // The device memory lines appear only when a performance detector service exists.

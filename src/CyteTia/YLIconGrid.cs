@@ -79,7 +79,7 @@ namespace CyteTia
                     Destroy(childTransform.gameObject);
                 }
 
-                Singleton<TelvoVexManager>.Instance.DestoryTelvoVex(obj);
+                Singleton<IconBoxManager>.Instance.DestoryIconBox(obj);
             }
         }
 
@@ -106,8 +106,8 @@ namespace CyteTia
                     int index = i * m_iIconColNum + j;
                     // The pooled object must be given back through the same manager in OnDestroy;
                     // this grid owns it until then.
-                    var iconBox = Singleton<TelvoVexManager>.Instance.GetTelvoVexFromPool();
-                    var iconBoxSript = iconBox.GetComponent<TelvoVex>();
+                    var iconBox = Singleton<IconBoxManager>.Instance.GetIconBoxFromPool();
+                    var iconBoxSript = iconBox.GetComponent<IconBox>();
                     if (iconBoxSript != null) 
                     {
                         iconBoxSript.m_eClickEventType = m_eClickEventType;
@@ -137,7 +137,7 @@ namespace CyteTia
         /// <summary>
         /// 获取iconBox
         /// </summary>
-        public TelvoVex GetIconBox(int iIndex)
+        public IconBox GetIconBox(int iIndex)
         {
             if (m_kIconCellArray != null &&
                 iIndex >= 0 &&
@@ -146,7 +146,7 @@ namespace CyteTia
                 var iconBox = m_kIconCellArray[iIndex];
                 if (iconBox != null)
                 {
-                    var iconCtrl = iconBox.GetComponent<TelvoVex>();
+                    var iconCtrl = iconBox.GetComponent<IconBox>();
                     return iconCtrl;
                 }
             }
@@ -161,11 +161,11 @@ namespace CyteTia
             int num = GetIconBoxNum();
             for (int i = 0; i < num; ++i)
             {
-                var telvoVex = GetIconBox(i);
-                if (telvoVex)
+                var iconBox = GetIconBox(i);
+                if (iconBox)
                 {
                     // Clear(false) here only drops the selection look; teardown uses Clear(true).
-                    telvoVex.Clear(false);
+                    iconBox.Clear(false);
                 }
             }
         }

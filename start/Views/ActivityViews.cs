@@ -97,7 +97,7 @@ namespace GameStart
             ui.activityStartTime = Label("StartTime", go);
             ui.activityEndTime = Label("EndTime", go);
             GameObject total = Node("TotalAward", go);
-            ui.totalAwardIcons = new System.Collections.Generic.List<TelvoVex>(Parts<TelvoVex>("IconBox", total, 3));
+            ui.totalAwardIcons = new System.Collections.Generic.List<IconBox>(Parts<IconBox>("IconBox", total, 3));
             ui.totalAwardName = Label("AwardName", total);
             ui.totalAwardName2 = Label("AwardName2", total);
             ui.totalAvailable = Label("Available", total);
@@ -148,7 +148,7 @@ namespace GameStart
             GameObject page = Node("DailyAwardPanel", go, false);
             DailyAwardCtrl daily = page.AddComponent<DailyAwardCtrl>();
             daily.actType = net.EnmBackflowActNo.ENM_BACKFLOW_ACT_DAILY_AWARD;
-            daily.awardIcons = new TelvoVex[7];
+            daily.awardIcons = new IconBox[7];
             daily.getBtns = new Button[daily.awardIcons.Length];
             for (int i = 0; i < daily.awardIcons.Length; i++)
             {
@@ -175,12 +175,12 @@ namespace GameStart
             GameObject sign = ui.m_goFuliPanels[0] = Node("SignInPanel", ui.m_fuliContent, false);
             SignFuli signIn = sign.AddComponent<SignFuli>();
             signIn.m_goDays = new GameObject[8];
-            signIn.m_YLIcons = new TelvoVex[8];
+            signIn.m_YLIcons = new IconBox[8];
             for (int i = 0; i < signIn.m_goDays.Length; i++)
             {
                 int day = i < 7 ? i + 1 : 99;
                 signIn.m_goDays[i] = Node("Day" + day, sign);
-                signIn.m_YLIcons[i] = IntBtn("icon", signIn.m_goDays[i], signIn.OnSignButtonClick, day).gameObject.AddComponent<TelvoVex>();
+                signIn.m_YLIcons[i] = IntBtn("icon", signIn.m_goDays[i], signIn.OnSignButtonClick, day).gameObject.AddComponent<IconBox>();
                 Node("selectBg", signIn.m_goDays[i], false);
                 Label("dayNum", signIn.m_goDays[i]);
             }
@@ -191,7 +191,7 @@ namespace GameStart
             {
                 platform.SetActive(false);
             }
-            ui.m_YlSpecialIcon = Part<TelvoVex>("SpecialIcon", go);
+            ui.m_YlSpecialIcon = Part<IconBox>("SpecialIcon", go);
             OnlineLevelFamilyFuli lists = go.AddComponent<OnlineLevelFamilyFuli>();
             lists.m_goThreeTypeList = new GameObject[3];
             lists.m_goThreeTypeInstance = new GameObject[3];
@@ -249,7 +249,7 @@ namespace GameStart
             PcUserFuliItem award = row.AddComponent<PcUserFuliItem>();
             award.m_texName = Label("Name", row);
             award.m_Condition = Label("Condition", row);
-            award.m_AwardItems = new TelvoVex[] { Icon("Icon", row) };
+            award.m_AwardItems = new IconBox[] { Icon("Icon", row) };
             award.m_BtnGet = Btn("GetButton", row, award.OnClickGet);
             award.m_BtnText = Label("Text", award.m_BtnGet.gameObject);
             return page;
@@ -270,9 +270,9 @@ namespace GameStart
             return go;
         }
 
-        static TelvoVex Icon(string name, GameObject parent)
+        static IconBox Icon(string name, GameObject parent)
         {
-            return Part<TelvoVex>(name, parent);
+            return Part<IconBox>(name, parent);
         }
 
         /// <summary>
@@ -284,13 +284,13 @@ namespace GameStart
             GameObject go = View("LoginRewardUI");
             LoginRewardUI ui = go.AddComponent<LoginRewardUI>();
             ui.getNowObj = Node("GetNow", go);
-            ui.getNowIcon = Part<TelvoVex>("IconBox", ui.getNowObj);
+            ui.getNowIcon = Part<IconBox>("IconBox", ui.getNowObj);
             ui.getNowItemName = Label("ItemName", ui.getNowObj);
             ui.getNowTips = Label("Tips", ui.getNowObj);
             ui.getNowBtn = Btn("GetNowButton", ui.getNowObj, ui.OnClickGetRewardNow).gameObject;
             ui.getNowButtonText = Label("Text", ui.getNowBtn);
             ui.getLaterObj = Node("GetLater", go);
-            ui.getLaterIcon = Part<TelvoVex>("IconBox", ui.getLaterObj);
+            ui.getLaterIcon = Part<IconBox>("IconBox", ui.getLaterObj);
             ui.getLaterItemName = Label("ItemName", ui.getLaterObj);
             ui.getLaterTips = Label("Tips", ui.getLaterObj);
             ui.getLaterBtn = Node("GetLaterButton", ui.getLaterObj);
@@ -395,7 +395,7 @@ namespace GameStart
             row.m_root = go;
             Trigger(go, EventTriggerType.PointerClick, row.OnSeeTip);
             row.m_Start = Stars("Stars", go, 5);
-            row.m_RewardBox = Parts<TelvoVex>("RewardBox", Node("Rewards", go), 4);
+            row.m_RewardBox = Parts<IconBox>("RewardBox", Node("Rewards", go), 4);
             GameObject icons = Node("IconPool", go, false);
             row.m_IconPool = new Image[0];
             row.m_ExtraBoxSprite = new Sprite[3];
@@ -418,12 +418,12 @@ namespace GameStart
             ruler.m_RulerRoot = Node("Root", ruler.gameObject);
             ruler.m_Vitality = Part<Slider>("Bar", Node("BarHolder", ruler.m_RulerRoot));
             ruler.m_DegreeRoot = Nodes("Degree", ruler.m_RulerRoot, 7);
-            ruler.m_Gift = new TelvoVex[7];
+            ruler.m_Gift = new IconBox[7];
             ruler.m_Effect = new GameObject[7];
             ruler.m_DegreeValue = new Text[7];
             for (int i = 0; i < 7; i++)
             {
-                ruler.m_Gift[i] = IntBtn("Gift", ruler.m_DegreeRoot[i], ruler.OnClickGetGift, i).gameObject.AddComponent<TelvoVex>();
+                ruler.m_Gift[i] = IntBtn("Gift", ruler.m_DegreeRoot[i], ruler.OnClickGetGift, i).gameObject.AddComponent<IconBox>();
                 ruler.m_Effect[i] = Node("Effect", ruler.m_DegreeRoot[i], false);
                 ruler.m_DegreeValue[i] = Label("Value", ruler.m_DegreeRoot[i]);
             }
@@ -435,7 +435,7 @@ namespace GameStart
         {
             GameObject go = View("ActivityTip");
             ActivityTip ui = go.AddComponent<ActivityTip>();
-            ui.m_Reward = Parts<TelvoVex>("Reward", Node("Rewards", go), 4);
+            ui.m_Reward = Parts<IconBox>("Reward", Node("Rewards", go), 4);
             Btn("CloseButton", go, ui.OnClickClose);
             FillFields(ui);
             return go;
@@ -446,7 +446,7 @@ namespace GameStart
         {
             GameObject go = View("KillActivityBox");
             KillActivityBox ui = go.AddComponent<KillActivityBox>();
-            ui.m_Icon = Part<TelvoVex>("Icon", go);
+            ui.m_Icon = Part<IconBox>("Icon", go);
             Label("TextNum", ui.m_Icon.gameObject);
             ui.m_Cancel = Label("Text", Btn("CancelButton", go, ui.Cancel).gameObject);
             Btn("OKButton", go, ui.OnOK);
@@ -469,7 +469,7 @@ namespace GameStart
             GameObject template = Node("TaoFaItem", go, false);
             Inspector(ui, "TemplateTaoFaItem", template);
             TaoFaLingItemUI row = template.AddComponent<TaoFaLingItemUI>();
-            Inspector(row, "IconBox", Part<TelvoVex>("IconBox", template));
+            Inspector(row, "IconBox", Part<IconBox>("IconBox", template));
             Inspector(row, "FuncButton", Btn("FuncButton", template, row.OnClickFuncButton));
             Inspector(row, "DirectlyToPurpleButton", Btn("ToPurpleButton", template, row.OnClickDirectlyToPurpleButton));
             Inspector(row, "DirectlyFinishButton", Btn("FinishButton", template, row.OnClickDirectlyFinishButton));
@@ -501,7 +501,7 @@ namespace GameStart
             for (int i = 0; i < ui.arrTaoFaInfo.Length; i++)
             {
                 SelectTaoFaItemUI item = Part<SelectTaoFaItemUI>("TaoFa" + (i + 1), go);
-                Inspector(item, "Item", Part<TelvoVex>("Item", item.gameObject));
+                Inspector(item, "Item", Part<IconBox>("Item", item.gameObject));
                 Button use = Btn("UseButton", item.gameObject, item.OnClickUseButton);
                 use.image = use.gameObject.AddComponent<Image>();
                 Inspector(item, "UseButton", use);
@@ -521,10 +521,10 @@ namespace GameStart
             GameObject go = View("TravelTaskUI");
             TravelTaskUI ui = go.AddComponent<TravelTaskUI>();
             ui.starGroup = Parts<Image>("Star", Node("Stars", go), 5);
-            ui.taskRewardItemList = new TelvoVex[0];
-            ui.taskExtraRewardItemList = new TelvoVex[0];
+            ui.taskRewardItemList = new IconBox[0];
+            ui.taskExtraRewardItemList = new IconBox[0];
             ui.rewardItemPrefab = Node("RewardItem", go, false);
-            ui.rewardItemPrefab.AddComponent<TelvoVex>();
+            ui.rewardItemPrefab.AddComponent<IconBox>();
             ui.currencyUnit = CurrencyUnit("QuickFinishCost", go);
             ui.currencyUnitGray = CurrencyUnit("QuickFinishCostGray", go);
             ui.currencyRewardList = new CurrencyUnit[] { CurrencyUnit("RewardMoney1", go), CurrencyUnit("RewardMoney2", go) };
@@ -601,7 +601,7 @@ namespace GameStart
             Btn("SuiBoZhuLiuButton", ui.m_goAnswerPanel, ui.OnClickSuiBoZhuLiu);
             GameObject extra = Node("ExtraGet", ui.m_goEndPanel);
             ui.m_goExtraGet = Nodes("Extra", extra, 2);
-            ui.m_IconExtraGet = new TelvoVex[] { Part<TelvoVex>("Icon", ui.m_goExtraGet[0]), Part<TelvoVex>("Icon", ui.m_goExtraGet[1]) };
+            ui.m_IconExtraGet = new IconBox[] { Part<IconBox>("Icon", ui.m_goExtraGet[0]), Part<IconBox>("Icon", ui.m_goExtraGet[1]) };
             Btn("CloseButton", go, ui.OnClickClose);
             FillFields(ui);
             return go;

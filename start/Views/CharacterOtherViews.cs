@@ -93,7 +93,7 @@ namespace GameStart
                 ui.m_UIReviveData[i] = data;
             }
             ui.HideRevie = Btn("HideRevie", go, ui.OnClickHide).gameObject;
-            ui.m_DaweiWanSelectBTN = Part<TelvoVex>("DaweiWanSelectBTN", go);
+            ui.m_DaweiWanSelectBTN = Part<IconBox>("DaweiWanSelectBTN", go);
             FillFields(ui);
             return go;
         }
@@ -121,13 +121,13 @@ namespace GameStart
             GameObject root = Node("WatchOtherPlayer", go);
             WatchOtherPlayer ui = go.AddComponent<WatchOtherPlayer>();
             ui.avatarCamera = Part<Camera>("AvatarCamera", root);
-            ui.m_IconBoxs = new TelvoVex[12];
+            ui.m_IconBoxs = new IconBox[12];
             GameObject boxes = Node("IconBoxs", root);
             for (int i = 0; i < ui.m_IconBoxs.Length; i++)
             {
-                ui.m_IconBoxs[i] = Part<TelvoVex>("IconBox" + (i + 1), boxes);
+                ui.m_IconBoxs[i] = Part<IconBox>("IconBox" + (i + 1), boxes);
             }
-            ui.qianengIcon = new TelvoVex[0];
+            ui.qianengIcon = new IconBox[0];
             ui.m_ColorSuiteBtn = Part<ColorSuiteButton>("ColorSuiteBtn", root);
             FillFields(ui.m_ColorSuiteBtn);
             ui.m_StarSuiteBtn = Part<StarSuiteButton>("StarSuiteBtn", root);

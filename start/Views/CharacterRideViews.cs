@@ -50,13 +50,13 @@ namespace GameStart
             component.GetType().GetField(field).SetValue(component, value);
         }
 
-        static TelvoVex[] Boxes(string name, GameObject parent, int count)
+        static IconBox[] Boxes(string name, GameObject parent, int count)
         {
             GameObject holder = Node(name, parent);
-            TelvoVex[] boxes = new TelvoVex[count];
+            IconBox[] boxes = new IconBox[count];
             for (int i = 0; i < count; i++)
             {
-                boxes[i] = Part<TelvoVex>(name + (i + 1), holder);
+                boxes[i] = Part<IconBox>(name + (i + 1), holder);
             }
             return boxes;
         }
@@ -94,7 +94,7 @@ namespace GameStart
             {
                 GameObject slot = Node("RideSlot" + (i + 1), icons);
                 Button icon = IntBtn("RideIcon" + (i + 1), slot, ui.OnRideIconSelected, i);
-                ui.m_RideIcons[i] = icon.gameObject.AddComponent<TelvoVex>();
+                ui.m_RideIcons[i] = icon.gameObject.AddComponent<IconBox>();
                 Node("Lock", slot, false);
                 Node("Kuang", slot, false);
                 Node("JiaoBiao", icon.gameObject, false);
@@ -131,7 +131,7 @@ namespace GameStart
             Call("ConfirmBtn", rename, panel, "OnConfimrChangeName");
             Call("CancelBtn", rename, panel, "OnclickRenameCancel");
             Call("CloseBtn", rename, panel, "OnCloseChangeName");
-            TelvoVex[] skills = Boxes("SkillIcons", go, 10);
+            IconBox[] skills = Boxes("SkillIcons", go, 10);
             for (int i = 0; i < skills.Length; i++)
             {
                 Node("Lock", skills[i].gameObject, false);
@@ -155,9 +155,9 @@ namespace GameStart
             Label("Text", go.transform.Find("ForgeBTN").gameObject);
             Set(panel, "m_SaveBTN", Call("SaveBTN", go, panel, "OnClickSave").gameObject);
             Label("Text", go.transform.Find("SaveBTN").gameObject);
-            Set(panel, "m_RideSelectBTN", Call("RideSelectBTN", go, panel, "OnEatRideOpen").gameObject.AddComponent<TelvoVex>());
+            Set(panel, "m_RideSelectBTN", Call("RideSelectBTN", go, panel, "OnEatRideOpen").gameObject.AddComponent<IconBox>());
             Node("Image", go.transform.Find("RideSelectBTN").gameObject);
-            Set(panel, "m_DaweiWanSelectBTN", Call("DaweiWanSelectBTN", go, panel, "OnCheckDaWeiWan").gameObject.AddComponent<TelvoVex>());
+            Set(panel, "m_DaweiWanSelectBTN", Call("DaweiWanSelectBTN", go, panel, "OnCheckDaWeiWan").gameObject.AddComponent<IconBox>());
             GameObject eat = Node("EathorsePanel", go, false);
             Set(panel, "m_EathorsePanel", eat);
             Call("CloseBtn", eat, panel, "OnEatRideCloseBtn");
@@ -172,7 +172,7 @@ namespace GameStart
         {
             GameObject go = View("Ride_Skill");
             Component panel = SubPanel(go);
-            TelvoVex[] skills = Boxes("SkillIcons", go, 10);
+            IconBox[] skills = Boxes("SkillIcons", go, 10);
             for (int i = 0; i < skills.Length; i++)
             {
                 Node("Lock", skills[i].gameObject, false);
@@ -182,7 +182,7 @@ namespace GameStart
             Set(panel, "SkillIcons", skills);
             Set(panel, "m_SkillTips", Tips(go));
             Set(panel, "SkillComfirm", Call("SkillComfirm", go, panel, "OnComfirmLearn"));
-            Set(panel, "m_BookSelectBTN", Call("BookSelectBTN", go, panel, "OnSkillBookOpen").gameObject.AddComponent<TelvoVex>());
+            Set(panel, "m_BookSelectBTN", Call("BookSelectBTN", go, panel, "OnSkillBookOpen").gameObject.AddComponent<IconBox>());
             Call("HelpBtn", go, panel, "OnHelp");
             GameObject books = Node("SkillBookPanel", go, false);
             Set(panel, "m_SkillBookPanel", books);
@@ -201,10 +201,10 @@ namespace GameStart
             Set(panel, "m_RefineTab", Node("RefineTab", go));
             Set(panel, "m_SkillTab", Node("SkillTab", go, false));
             Set(panel, "m_TabGroup", new GameObject[] { IntCall("RefineTabBtn", go, panel, "OnChangeTab", 0).gameObject, IntCall("SkillTabBtn", go, panel, "OnChangeTab", 1).gameObject });
-            Set(panel, "m_srcSelected", Call("SrcSelected", go, panel, "OnClickSelectSrcHorse").gameObject.AddComponent<TelvoVex>());
-            Set(panel, "m_dstSelected", Call("DstSelected", go, panel, "OnClickSelectDstHorse").gameObject.AddComponent<TelvoVex>());
-            Set(panel, "m_srcSelectedForSkill", Call("SrcSelectedForSkill", go, panel, "OnClickSelectSrcHorseForSkill").gameObject.AddComponent<TelvoVex>());
-            Set(panel, "m_dstSelectedForSkill", Call("DstSelectedForSkill", go, panel, "OnClickSelectDstHorseForSkill").gameObject.AddComponent<TelvoVex>());
+            Set(panel, "m_srcSelected", Call("SrcSelected", go, panel, "OnClickSelectSrcHorse").gameObject.AddComponent<IconBox>());
+            Set(panel, "m_dstSelected", Call("DstSelected", go, panel, "OnClickSelectDstHorse").gameObject.AddComponent<IconBox>());
+            Set(panel, "m_srcSelectedForSkill", Call("SrcSelectedForSkill", go, panel, "OnClickSelectSrcHorseForSkill").gameObject.AddComponent<IconBox>());
+            Set(panel, "m_dstSelectedForSkill", Call("DstSelectedForSkill", go, panel, "OnClickSelectDstHorseForSkill").gameObject.AddComponent<IconBox>());
             Set(panel, "m_BtnRefineInherit", Call("BtnRefineInherit", go, panel, "OnClickRefine"));
             Set(panel, "m_BtnSkillInherit", Call("BtnSkillInherit", go, panel, "OnClickSkillInherit"));
             Set(panel, "m_SrcSkillRidelIcon", Boxes("SrcSkillIcons", go, 10));
@@ -222,7 +222,7 @@ namespace GameStart
             SelectHorse ui = go.AddComponent<SelectHorse>();
             ui.m_RideScroolview = Node("RideScroolview", go);
             ui.m_RideItem = Node("RideItem", go, false);
-            Part<TelvoVex>("Icon", ui.m_RideItem);
+            Part<IconBox>("Icon", ui.m_RideItem);
             Text id = Label("GId", ui.m_RideItem);
             Label("Name", ui.m_RideItem);
             Label("Power", ui.m_RideItem);
@@ -243,7 +243,7 @@ namespace GameStart
             tips.m_WarehouseInBtn = Btn("WarehouseInBtn", root, tips.OnBtnWarehouseIn).gameObject;
             tips.m_WarehouseOutBtn = Btn("WarehouseOutBtn", root, tips.OnBtnWarehouseOut).gameObject;
             Btn("CloseBtn", root, tips.OnCloseTips);
-            tips.m_Icon = Part<TelvoVex>("Icon", root);
+            tips.m_Icon = Part<IconBox>("Icon", root);
             tips.m_SkillRoot = Node("SkillRoot", root);
             tips.m_SkillList = new Text[10];
             for (int i = 0; i < tips.m_SkillList.Length; i++)
@@ -267,25 +267,25 @@ namespace GameStart
             GameObject go = View("BreedUI");
             BreedUI ui = go.AddComponent<BreedUI>();
             GameObject icons = Node("RideIcons", go);
-            ui.m_RideIcons = new TelvoVex[RideUI.m_nMaxRideSlots];
+            ui.m_RideIcons = new IconBox[RideUI.m_nMaxRideSlots];
             ui.m_RideIconStandbyTexts = new Text[ui.m_RideIcons.Length];
             ui.m_JiaoBiao = new GameObject[ui.m_RideIcons.Length];
             for (int i = 0; i < ui.m_RideIcons.Length; i++)
             {
                 GameObject slot = Node("RideSlot" + (i + 1), icons);
                 Button icon = IntBtn("RideIcon" + (i + 1), slot, ui.OnRideIconSelected, i);
-                ui.m_RideIcons[i] = icon.gameObject.AddComponent<TelvoVex>();
+                ui.m_RideIcons[i] = icon.gameObject.AddComponent<IconBox>();
                 ui.m_RideIconStandbyTexts[i] = Label("Standby", icon.gameObject);
                 Node("Kuang", slot, false);
                 Part<Image>("G", icon.gameObject, false);
                 ui.m_JiaoBiao[i] = Node("JiaoBiao", icon.gameObject, false);
             }
             ui.m_GrowthStarImages = Images("GrowthStars", go, (int)RideUI.m_nMaxGrowthStars);
-            ui.m_Selected = Btn("Selected", go, ui.OnSeeSelectedTips).gameObject.AddComponent<TelvoVex>();
-            ui.m_Matched = Btn("Matched", go, ui.OnSeeOtherTips).gameObject.AddComponent<TelvoVex>();
-            ui.m_BreedItem = Btn("BreedItem", go, ui.OnSelectItem).gameObject.AddComponent<TelvoVex>();
-            ui.m_BreedItemOther = Part<TelvoVex>("BreedItemOther", go);
-            ui.m_SmallHorse = Btn("SmallHorse", go, ui.OnClickGetSmallHorse).gameObject.AddComponent<TelvoVex>();
+            ui.m_Selected = Btn("Selected", go, ui.OnSeeSelectedTips).gameObject.AddComponent<IconBox>();
+            ui.m_Matched = Btn("Matched", go, ui.OnSeeOtherTips).gameObject.AddComponent<IconBox>();
+            ui.m_BreedItem = Btn("BreedItem", go, ui.OnSelectItem).gameObject.AddComponent<IconBox>();
+            ui.m_BreedItemOther = Part<IconBox>("BreedItemOther", go);
+            ui.m_SmallHorse = Btn("SmallHorse", go, ui.OnClickGetSmallHorse).gameObject.AddComponent<IconBox>();
             ui.m_BreedButton = Btn("BreedButton", go, ui.OnClickBreed);
             ui.m_AddFriendButton = Btn("AddFriendButton", go, ui.OnClickAddFriend).gameObject;
             ui.m_RemoveCryBtn = Btn("RemoveCryBtn", go, ui.OnRemoveCry).gameObject;
@@ -308,13 +308,13 @@ namespace GameStart
             GameObject go = View("BreedSelectItem");
             BreedSelectItem ui = go.AddComponent<BreedSelectItem>();
             int count = ui.m_BreedItem != null ? ui.m_BreedItem.Length : 3;
-            ui.m_RideIcons = new TelvoVex[count];
+            ui.m_RideIcons = new IconBox[count];
             ui.m_ItemName = new Text[count];
             ui.m_SelectButton = new Button[count];
             for (int i = 0; i < count; i++)
             {
                 GameObject item = Node("Item" + (i + 1), go);
-                ui.m_RideIcons[i] = Part<TelvoVex>("Icon", item);
+                ui.m_RideIcons[i] = Part<IconBox>("Icon", item);
                 ui.m_ItemName[i] = Label("Name", item);
                 ui.m_SelectButton[i] = IntBtn("SelectButton", item, ui.OnSelectItem, ui.m_BreedItem != null ? ui.m_BreedItem[i] : 0);
             }

@@ -84,7 +84,7 @@ namespace GameStart
             tree.m_skillGroup.m_upgradeBtn = Btn("UpgradeBtn", skills, tree.OnClickUpgradeSkillBtn);
             tree.m_skillGroup.m_upgradeMaxBtn = Btn("UpgradeMaxBtn", skills, tree.OnClickUpgradeSkillToMaxBtn);
             tree.m_skillGroup.m_unlockBtn = Btn("UnlockBtn", skills, tree.OnClickUpgradeSkillBtn);
-            tree.m_skillGroup.m_SpecialCostitem = Part<TelvoVex>("SpecialCostItem", skills);
+            tree.m_skillGroup.m_SpecialCostitem = Part<IconBox>("SpecialCostItem", skills);
             FillFields(tree.m_skillGroup, skills);
 
             GameObject runes = Node("RunneGroup", tree.m_runneDescPanel);
@@ -98,7 +98,7 @@ namespace GameStart
             }
             tree.m_runneGroup.m_upgradeBtn = Btn("UpgradeBtn", runes, tree.OnClickUpgradeRunneBtn);
             tree.m_runneGroup.m_runeExchangeButton = Btn("ExchangeBtn", runes, tree.OnClickRunneExchange);
-            tree.m_runneGroup.m_costitem = Part<TelvoVex>("CostItem", runes);
+            tree.m_runneGroup.m_costitem = Part<IconBox>("CostItem", runes);
             FillFields(tree.m_runneGroup, runes);
             tree.m_carreerImglst = Images("Carreer", go, 5);
             FillFields(tree);
@@ -141,11 +141,11 @@ namespace GameStart
             WarBookItemUI item = ui.templateObject.AddComponent<WarBookItemUI>();
             Toggle toggle = ui.templateObject.AddComponent<Toggle>();
             UnityEventTools.AddPersistentListener<bool>(toggle.onValueChanged, item.OnBookSelected);
-            item.iconBoxBook = Part<TelvoVex>("IconBoxBook", ui.templateObject);
+            item.iconBoxBook = Part<IconBox>("IconBoxBook", ui.templateObject);
             FillFields(item);
             ui.okButton = Btn("OKButton", go, ui.OnClickOK);
-            ui.iconBoxBook = Part<TelvoVex>("IconBoxBook", go);
-            ui.iconBoxItem = Part<TelvoVex>("IconBoxItem", go);
+            ui.iconBoxBook = Part<IconBox>("IconBoxBook", go);
+            ui.iconBoxItem = Part<IconBox>("IconBoxItem", go);
             FillFields(ui);
             return go;
         }
@@ -172,7 +172,7 @@ namespace GameStart
                 FillFields(main.attributePanel.attributeList[i]);
             }
             main.attributePanel.upgradeBtn = Btn("UpgradeBtn", attributes, main.attributePanel.OnClickBtnUpgradeDestiny);
-            main.attributePanel.m_itemIcon = Part<TelvoVex>("ItemIcon", attributes);
+            main.attributePanel.m_itemIcon = Part<IconBox>("ItemIcon", attributes);
             FillFields(main.attributePanel);
 
             GameObject totems = Node("TotemPanel", go);
@@ -235,7 +235,7 @@ namespace GameStart
         {
             GameObject go = View("BloodWen");
             BloodWen ui = go.AddComponent<BloodWen>();
-            ui.m_mainIcon = Part<TelvoVex>("MainIcon", go);
+            ui.m_mainIcon = Part<IconBox>("MainIcon", go);
             ui.toggle_base = Check("BaseTab", go, true);
             ui.toggle_foster = Check("FosterTab", go, false);
             ToggleGroup group = go.AddComponent<ToggleGroup>();
@@ -271,7 +271,7 @@ namespace GameStart
                 item.m_toggle = item.gameObject.AddComponent<Toggle>();
                 item.m_toggle.group = itemGroup;
                 UnityEventTools.AddIntPersistentListener(item.gameObject.AddComponent<Button>().onClick, ui.OnClickBloodWenItem, i);
-                item.Icon = Part<TelvoVex>("Icon", item.gameObject);
+                item.Icon = Part<IconBox>("Icon", item.gameObject);
                 FillFields(item);
                 ui.bloodWenItems[i] = item;
             }
@@ -280,7 +280,7 @@ namespace GameStart
             ui.m_costFoster1 = Cost("CostFoster1", go);
             foreach (string name in new string[] { "MatExchange0", "MatExchange1", "MatFoster0", "MatFoster1" })
             {
-                Part<TelvoVex>(name, go);
+                Part<IconBox>(name, go);
             }
             ui.m_matExchange0 = go.transform.Find("MatExchange0").gameObject;
             ui.m_matExchange1 = go.transform.Find("MatExchange1").gameObject;
@@ -303,13 +303,13 @@ namespace GameStart
         {
             GameObject go = View("ChooseBloodWen");
             ChooseBloodWen ui = go.AddComponent<ChooseBloodWen>();
-            ui.lstIcon = new TelvoVex[(int)BLOOD_TYPE.MAX];
+            ui.lstIcon = new IconBox[(int)BLOOD_TYPE.MAX];
             ui.lstName = new Text[ui.lstIcon.Length];
             ui.m_arrMatSelect = new GameObject[ui.lstIcon.Length];
             for (int i = 0; i < ui.lstIcon.Length; i++)
             {
                 GameObject material = IntBtn("Material" + (i + 1), go, ui.SelectMaterial, i).gameObject;
-                ui.lstIcon[i] = Part<TelvoVex>("Icon", material);
+                ui.lstIcon[i] = Part<IconBox>("Icon", material);
                 ui.lstName[i] = Label("Name", material);
                 ui.m_arrMatSelect[i] = Node("Select", material, false);
             }

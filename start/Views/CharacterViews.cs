@@ -107,10 +107,10 @@ namespace GameStart
             equip.m_equip = Node("Equip", go);
             Part<AvatarDrag>("Avatar_Image", equip.m_equip);
             GameObject boxes = Node("IconBoxs", go);
-            equip.m_IconBoxs = new TelvoVex[12];
+            equip.m_IconBoxs = new IconBox[12];
             for (int i = 0; i < equip.m_IconBoxs.Length; i++)
             {
-                equip.m_IconBoxs[i] = Part<TelvoVex>("IconBox" + (i + 1), boxes);
+                equip.m_IconBoxs[i] = Part<IconBox>("IconBox" + (i + 1), boxes);
             }
             equip.m_addBloodWen = Btn("AddBloodWen", go, equip.OnClickAddBlood).gameObject;
             equip.m_addBloodWenTips = Btn("AddBloodWenTips", go, equip.OnClickBloodWenTip).gameObject;
@@ -218,7 +218,7 @@ namespace GameStart
             Label("Id", military.m_AwardTemplate);
             Part<Image>("Image", military.m_AwardTemplate);
             Label("Value", military.m_AwardTemplate);
-            Part<TelvoVex>("AwardIconBox", Node("Scale", military.m_AwardTemplate));
+            Part<IconBox>("AwardIconBox", Node("Scale", military.m_AwardTemplate));
             military.m_RankTemplate = Node("RankTemplate", go, false);
             military.m_RankTemplate.AddComponent<Button>();
             Part<Image>("Icon", military.m_RankTemplate);
@@ -350,7 +350,7 @@ namespace GameStart
             ui.m_Grid1RectTrans.gameObject.AddComponent<GridLayoutGroup>();
             ui.m_AssistItemPrefab = Node("AssistItem", go, false);
             ChooseAssistantItem item = ui.m_AssistItemPrefab.AddComponent<ChooseAssistantItem>();
-            item.m_IconBox = Part<TelvoVex>("IconBox", ui.m_AssistItemPrefab);
+            item.m_IconBox = Part<IconBox>("IconBox", ui.m_AssistItemPrefab);
             FillFields(item);
             ui.m_ButtonIcons = new Image[3];
             ui.m_ButonPicArr = new Sprite[3];

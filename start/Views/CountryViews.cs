@@ -471,7 +471,7 @@ namespace GameStart
             ui.Grid2RectTrans = Node("Grid2", ui.ContentRectTrans.gameObject).GetComponent<RectTransform>();
             ui.glg = ui.Grid1RectTrans.gameObject.AddComponent<GridLayoutGroup>();
             ui.csf = ui.Grid2RectTrans.gameObject.AddComponent<ContentSizeFitter>();
-            ui.wishItemPrefab = Part<TelvoVex>("WishItem", go, false).gameObject;
+            ui.wishItemPrefab = Part<IconBox>("WishItem", go, false).gameObject;
             ui.wishConsume = Part<CurrencyUnit>("WishConsume", go);
             FillFields(ui.wishConsume);
             ui.wishBtn = Btn("WishButton", go, ui.OnClickWishBtn);

@@ -121,10 +121,10 @@ namespace GameStart
             CountryWarRewardAccount ui = Screen<CountryWarRewardAccount>("CountryWarRewardAccount");
             GameObject go = ui.gameObject;
             ui.kWarBattleGameCenterReward = Part<WarBattleGameCenterReward>("GameCenterReward", go);
-            ui.kWarBattleGameCenterReward.m_RewardIcon = Part<TelvoVex>("RewardIcon", ui.kWarBattleGameCenterReward.gameObject);
+            ui.kWarBattleGameCenterReward.m_RewardIcon = Part<IconBox>("RewardIcon", ui.kWarBattleGameCenterReward.gameObject);
             Done(ui.kWarBattleGameCenterReward);
             WarBattleRewardItem reward = Part<WarBattleRewardItem>("RewardItem", go, false);
-            reward.m_AwardIcon = new TelvoVex[] { Part<TelvoVex>("AwardIcon", reward.gameObject) };
+            reward.m_AwardIcon = new IconBox[] { Part<IconBox>("AwardIcon", reward.gameObject) };
             ui.m_RewardItem = Done(reward);
             ui.m_MyKillItem = Done(Part<WarBattleAchieve_KillRank>("MyKillItem", go, false));
             ui.m_EnemyKillItem = Done(Part<WarBattleAchieve_KillRank>("EnemyKillItem", go, false));

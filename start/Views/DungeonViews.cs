@@ -78,7 +78,7 @@ namespace GameStart
             list.m_contents.gameObject.AddComponent<HorizontalLayoutGroup>();
             list.m_itemStyleObj = Node("ItemStyle", go, false);
             ItemDataUI item = list.m_itemStyleObj.AddComponent<ItemDataUI>();
-            item.m_iconbox = Node("IconBox", list.m_itemStyleObj).AddComponent<TelvoVex>();
+            item.m_iconbox = Node("IconBox", list.m_itemStyleObj).AddComponent<IconBox>();
             item.m_desc = Label("Desc", list.m_itemStyleObj);
             return list;
         }
@@ -113,7 +113,7 @@ namespace GameStart
             PWorldCommonEnterUI ui = go.AddComponent<PWorldCommonEnterUI>();
             ui.m_awardGroup = AwardGroup("AwardGroup", go);
             ui.m_TeamObj = Node("Team", go, false);
-            ui.m_TeamAward = Node("TeamAward", ui.m_TeamObj).AddComponent<TelvoVex>();
+            ui.m_TeamAward = Node("TeamAward", ui.m_TeamObj).AddComponent<IconBox>();
             Btn("TeamButton", ui.m_TeamObj, ui.OnClickTeam);
             ui.m_saoDangBtn = Btn("SweepButton", go, ui.OnClickSweepBtn);
             ui.m_enterBtn = Btn("EnterButton", go, ui.OnClickEnterPWorldBtn);
@@ -246,10 +246,10 @@ namespace GameStart
             GameObject go = View("ClimbTowerAwardCompUI");
             ClimbTowerAwardCompUI ui = go.AddComponent<ClimbTowerAwardCompUI>();
             ui.m_LevelName = Label("LevelName", go);
-            ui.m_icons = new TelvoVex[4];
+            ui.m_icons = new IconBox[4];
             for (int i = 0; i < ui.m_icons.Length; i++)
             {
-                ui.m_icons[i] = Node("Icon" + (i + 1), go).AddComponent<TelvoVex>();
+                ui.m_icons[i] = Node("Icon" + (i + 1), go).AddComponent<IconBox>();
             }
             return go;
         }
@@ -277,7 +277,7 @@ namespace GameStart
             GameObject go = View("FakeDungeonFinish");
             FakeDungeonFinish ui = go.AddComponent<FakeDungeonFinish>();
             ui.time = Label("Time", go);
-            ui.item1 = Node("Item", go, false).AddComponent<TelvoVex>();
+            ui.item1 = Node("Item", go, false).AddComponent<IconBox>();
             Btn("LeaveButton", go, ui.OnClickBtn);
             return go;
         }
@@ -296,7 +296,7 @@ namespace GameStart
                 ui.m_enemybravesLabel[i] = Label("EnemyBrave" + (i + 1), go);
             }
             ui.m_WarTreasuryText = Label("WarTreasury", go);
-            ui.item1 = Node("Item", go, false).AddComponent<TelvoVex>();
+            ui.item1 = Node("Item", go, false).AddComponent<IconBox>();
             Btn("OKButton", go, ui.OnclickOK);
             return go;
         }

@@ -40,9 +40,9 @@ namespace GameStart
             return go;
         }
 
-        static TelvoVex Icon(string name, GameObject parent)
+        static IconBox Icon(string name, GameObject parent)
         {
-            return Node(name, parent).AddComponent<TelvoVex>();
+            return Node(name, parent).AddComponent<IconBox>();
         }
 
         /// <summary>
@@ -447,7 +447,7 @@ namespace GameStart
             ui.m_ItemParent = Node("Content", ui.m_itemsScroll.gameObject).transform;
             ui.m_TmpItem = Node("ExchangeItem", go, false);
             ExchangeItem item = ui.m_TmpItem.AddComponent<ExchangeItem>();
-            item.m_costIcons = new TelvoVex[3];
+            item.m_costIcons = new IconBox[3];
             item.m_needTexts = new Text[3];
             item.m_curTexts = new Text[3];
             item.m_seps = new Text[3];

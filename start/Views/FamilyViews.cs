@@ -713,7 +713,7 @@ namespace GameStart
         {
             DynamicScrollContent list = Scroll<FamilyMemNeedHelpItem>(name, parent);
             FamilyMemNeedHelpItem row = list.m_ItemTemplate.GetComponent<FamilyMemNeedHelpItem>();
-            row.m_Icon = Part<TelvoVex>("Icon", row.gameObject);
+            row.m_Icon = Part<IconBox>("Icon", row.gameObject);
             row.m_MemName = Label("Name", row.gameObject);
             row.m_Percent = Label("Percent", row.gameObject);
             row.m_HelpBtn = Btn("HelpButton", row.gameObject, row.OnClickHelpMem).gameObject;

@@ -102,7 +102,7 @@ namespace GameStart
             ui.m_objHero = Node("HeroPanel", go, false);
             HeroEquip heroEquip = CharacterViews.BuildHeroEquip(ui.m_objHero).GetComponent<HeroEquip>();
             // The worn equipment is picked for the tabs as the bag's is (the click HeroEquip gives its boxes back).
-            foreach (TelvoVex box in heroEquip.m_IconBoxs)
+            foreach (IconBox box in heroEquip.m_IconBoxs)
             {
                 box.m_eClickEventType = EnmuIconClickEventType.IconClick_EquipUpgrade;
             }
@@ -131,7 +131,7 @@ namespace GameStart
             // the rate, the new name and the buttons.
             GameObject heCheng = ui.m_objHeCheng = Node("HeCheng", go);
             ui.m_kMainIconBox = Box("MainIcon", heCheng);
-            ui.m_arrSpendIconBox = new TelvoVex[] { Box("SpendIcon1", heCheng), Box("SpendIcon2", heCheng) };
+            ui.m_arrSpendIconBox = new IconBox[] { Box("SpendIcon1", heCheng), Box("SpendIcon2", heCheng) };
             ui.m_arrMaterialIconBox = Materials("Material", heCheng, 2);
             ui.m_arrCloseBtn = new GameObject[3];
             for (int i = 0; i < ui.m_arrCloseBtn.Length; i++)
@@ -240,7 +240,7 @@ namespace GameStart
             ui.m_mainEquip = Box("MainEquip", go);
             ui.m_mainCloseBtn = Btn("MainCloseBtn", go, ui.DisSelectEquip).gameObject;
             GameObject holes = Node("Holes", go);
-            ui.m_gemIconBoxs = Parts<TelvoVex>("Gem", holes, 4);
+            ui.m_gemIconBoxs = Parts<IconBox>("Gem", holes, 4);
             ui.m_gemCloseBtns = Nodes("GemClose", holes, 4);
             ui.m_gemToggles = Parts<Toggle>("HoleToggle", holes, 4);
             ToggleGroup holeGroup = holes.AddComponent<ToggleGroup>();
@@ -286,8 +286,8 @@ namespace GameStart
             ui.DestEquip = Box("DestEquip", go);
             ui.Material = Box("Material", go);
             GameObject holes = Node("Holes", go);
-            ui.m_srcEquipStoneHoles = Parts<TelvoVex>("SrcHole", holes, 4);
-            ui.m_dstEquipStoneHoles = Parts<TelvoVex>("DstHole", holes, 4);
+            ui.m_srcEquipStoneHoles = Parts<IconBox>("SrcHole", holes, 4);
+            ui.m_dstEquipStoneHoles = Parts<IconBox>("DstHole", holes, 4);
             ui.m_srcStoneQualitys = Parts<Text>("SrcQuality", holes, 4);
             ui.m_dstStoneQualitys = Parts<Text>("DstQuality", holes, 4);
             ui.m_srcHoleBgs = Nodes("SrcHoleBg", holes, 4);
@@ -327,13 +327,13 @@ namespace GameStart
             ui.SrcEquip = Box("SrcEquip", go);
             Btn("EquipRemoveBtn", go, ui.EquipRemove);
             ui.MatCanvasGroup = Node("Mats", go).AddComponent<CanvasGroup>();
-            ui.Mats = new TelvoVex[4];
+            ui.Mats = new IconBox[4];
             ui.MatNames = new Text[4];
             ui.MatNums = new Text[4];
             for (int i = 0; i < ui.Mats.Length; i++)
             {
                 Button mat = IntBtn("Mat" + (i + 1), ui.MatCanvasGroup.gameObject, ui.YLIconClick, i);
-                ui.Mats[i] = mat.gameObject.AddComponent<TelvoVex>();
+                ui.Mats[i] = mat.gameObject.AddComponent<IconBox>();
                 ui.MatNames[i] = Label("Name", mat.gameObject);
                 ui.MatNums[i] = Label("Num", mat.gameObject);
             }
@@ -383,7 +383,7 @@ namespace GameStart
             ui.m_MatGrid = ui.m_objMaterial.AddComponent<GridLayoutGroup>();
             int count = ui.m_uiMaterialID.Length;
             ui.m_ParentMaterials = Nodes("Material", ui.m_objMaterial, count);
-            ui.m_arrObjIcon = new TelvoVex[count];
+            ui.m_arrObjIcon = new IconBox[count];
             ui.m_arrTextMatName = new Text[count];
             ui.m_arrMatSelect = new GameObject[count];
             for (int i = 0; i < count; i++)
@@ -467,7 +467,7 @@ namespace GameStart
                 ui.m_AttrVars[i] = Label("Value", ui.m_AttrHorizonGroup[i]);
             }
             GameObject[] materials = Nodes("Material", go, 3);
-            ui.m_Materials = new TelvoVex[3];
+            ui.m_Materials = new IconBox[3];
             ui.m_MaterialNumText = new Text[3];
             for (int i = 0; i < materials.Length; i++)
             {

@@ -55,7 +55,7 @@ namespace GameStart
             GameObject go = View("CommonGiftContentUI");
             CommonGiftContentUI ui = go.AddComponent<CommonGiftContentUI>();
             ui.m_texGiftName = Label("GiftName", go);
-            ui.m_listIconBox = Parts<TelvoVex>("Item", Node("Items", go), 5);
+            ui.m_listIconBox = Parts<IconBox>("Item", Node("Items", go), 5);
             Btn("SureBtn", go, ui.OnClickSure);
             return go;
         }
@@ -164,7 +164,7 @@ namespace GameStart
         {
             GameObject go = View("ImportantPopUI");
             ImportantPopUI ui = go.AddComponent<ImportantPopUI>();
-            ui.m_IconBoxList = Parts<TelvoVex>("Icon", Node("Icons", go), 8);
+            ui.m_IconBoxList = Parts<IconBox>("Icon", Node("Icons", go), 8);
             ui.MJPanel = Node("MJPanel", go, false);
             ui.m_MjName = Label("MjName", ui.MJPanel);
             ui.m_SuitAttrs = Parts<Text>("SuitAttr", ui.MJPanel, 4);

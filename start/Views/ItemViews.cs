@@ -33,9 +33,9 @@ namespace GameStart
             return go;
         }
 
-        static TelvoVex Box(string name, GameObject parent)
+        static IconBox Box(string name, GameObject parent)
         {
-            return Node(name, parent).AddComponent<TelvoVex>();
+            return Node(name, parent).AddComponent<IconBox>();
         }
 
         static Image Img(string name, GameObject parent)
@@ -327,7 +327,7 @@ namespace GameStart
             DismantleUI ui = go.AddComponent<DismantleUI>();
             ui.m_kDismantleIconBox = Box("Equip", go);
             ui.m_kDismantleCloseBtn = Btn("CloseBtn", go, ui.OnClickDismantleClose).gameObject;
-            ui.m_kDismantleMaterialIconBoxs = new TelvoVex[3];
+            ui.m_kDismantleMaterialIconBoxs = new IconBox[3];
             for (int i = 0; i < ui.m_kDismantleMaterialIconBoxs.Length; i++)
             {
                 ui.m_kDismantleMaterialIconBoxs[i] = Box("Material" + (i + 1), go);

@@ -212,10 +212,10 @@ namespace GameStart
         {
             GameObject go = View("MailDetailUI");
             MailDetail ui = go.AddComponent<MailDetail>();
-            ui.m_Icon = new TelvoVex[4];
+            ui.m_Icon = new IconBox[4];
             for (int i = 0; i < ui.m_Icon.Length; i++)
             {
-                ui.m_Icon[i] = Node("Icon" + (i + 1), go).AddComponent<TelvoVex>();
+                ui.m_Icon[i] = Node("Icon" + (i + 1), go).AddComponent<IconBox>();
             }
             GameObject get = Btn("GetButton", go, ui.OnGetBtnClick).gameObject;
             ui.m_BtnText = Label("Text", get);

@@ -187,12 +187,12 @@ namespace GameStart
             return go;
         }
 
-        static TelvoVex[] IconBoxes(string name, GameObject parent, int count)
+        static IconBox[] IconBoxes(string name, GameObject parent, int count)
         {
-            TelvoVex[] boxes = new TelvoVex[count];
+            IconBox[] boxes = new IconBox[count];
             for (int i = 0; i < count; i++)
             {
-                boxes[i] = Node(name + (i + 1), parent).AddComponent<TelvoVex>();
+                boxes[i] = Node(name + (i + 1), parent).AddComponent<IconBox>();
             }
             return boxes;
         }
@@ -289,10 +289,10 @@ namespace GameStart
             ui.Panel1 = Node("Panel1", go);
             ui.Panel2 = Node("Panel2", go, false);
             ui.PanelCommon = Node("PanelCommon", go);
-            ui.ringIcon1 = Node("Ring1", ui.Panel1).AddComponent<TelvoVex>();
-            ui.ringIcon2 = Node("Ring2", ui.Panel1).AddComponent<TelvoVex>();
-            ui.ringIcon3 = Node("Ring3", ui.Panel1).AddComponent<TelvoVex>();
-            TelvoVex[] rings = { ui.ringIcon1, ui.ringIcon2, ui.ringIcon3 };
+            ui.ringIcon1 = Node("Ring1", ui.Panel1).AddComponent<IconBox>();
+            ui.ringIcon2 = Node("Ring2", ui.Panel1).AddComponent<IconBox>();
+            ui.ringIcon3 = Node("Ring3", ui.Panel1).AddComponent<IconBox>();
+            IconBox[] rings = { ui.ringIcon1, ui.ringIcon2, ui.ringIcon3 };
             for (int i = 0; i < rings.Length; i++)
             {
                 UnityEventTools.AddIntPersistentListener(rings[i].gameObject.AddComponent<Button>().onClick, ui.OnClickSelectRingIndex, i + 1);
@@ -302,8 +302,8 @@ namespace GameStart
             ui.Ring1Gou = Node("Gou", ui.ringIcon1.gameObject, false);
             ui.Ring2Gou = Node("Gou", ui.ringIcon2.gameObject, false);
             ui.Ring3Gou = Node("Gou", ui.ringIcon3.gameObject, false);
-            ui.ringIconLeft = Btn("LeftRing", ui.PanelCommon, ui.OnClickLeftRingPos).gameObject.AddComponent<TelvoVex>();
-            ui.ringIconRight = Btn("RightRing", ui.PanelCommon, ui.OnClickRightRingPos).gameObject.AddComponent<TelvoVex>();
+            ui.ringIconLeft = Btn("LeftRing", ui.PanelCommon, ui.OnClickLeftRingPos).gameObject.AddComponent<IconBox>();
+            ui.ringIconRight = Btn("RightRing", ui.PanelCommon, ui.OnClickRightRingPos).gameObject.AddComponent<IconBox>();
             ui.ConfirmPutRingLeft = Btn("ConfirmPutRingLeft", ui.PanelCommon, ui.OnClickConfirmPutRing).gameObject;
             ui.CancelConfirmPutRingLeft = IntBtn("CancelPutRingLeft", ui.PanelCommon, ui.OnClickCancelConfirmPutRing, 1).gameObject;
             ui.ConfirmPutRingRight = Btn("ConfirmPutRingRight", ui.PanelCommon, ui.OnClickConfirmPutRing).gameObject;

@@ -225,7 +225,7 @@ namespace GameStart
                 ui.AwardNumTextArray[i] = Label("Num", ui.AwardTextGoArray[i]);
             }
             ui.AwardItemGroup = Node("AwardItems", ui.TaskAwardPanel);
-            ui.IconBoxArray = Parts<TelvoVex>("IconBox", ui.AwardItemGroup, 3);
+            ui.IconBoxArray = Parts<IconBox>("IconBox", ui.AwardItemGroup, 3);
             ui.StarsGroup = Node("Stars", go);
             Parts<Image>("Star", ui.StarsGroup, 3);
             ui.TaskImage = Part<Image>("NpcPortrait", go);
@@ -282,7 +282,7 @@ namespace GameStart
             task.AwardText = Label("Award", task.AwardDescPanel);
             task.AwardPanelGO = Node("AwardPanel", task.AwardDescPanel);
             task.IconGroupGrid = Part<GridLayoutGroup>("IconGroup", task.AwardPanelGO);
-            task.IconBoxArray = Parts<TelvoVex>("IconBox", task.IconGroupGrid.gameObject, 3);
+            task.IconBoxArray = Parts<IconBox>("IconBox", task.IconGroupGrid.gameObject, 3);
             task.SelectAwardPanelGO = Node("SelectAwardPanel", task.AwardDescPanel, false);
             task.AcceptButton = Btn("AcceptButton", ui.m_TaskPanel, task.OnClickAccpetnBtn);
             task.CommitButton = Btn("CommitButton", ui.m_TaskPanel, task.OnClickCommitBtn);

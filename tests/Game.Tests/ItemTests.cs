@@ -44,7 +44,7 @@ namespace Game.Tests
         }
 
         /// <summary>A player's click on the icon box shown at that place.</summary>
-        private static void ClickBox(TelvoVex box)
+        private static void ClickBox(IconBox box)
         {
             Assert.True(ExecuteEvents.Execute(box.gameObject, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler));
             Frames();
@@ -60,7 +60,7 @@ namespace Game.Tests
         }
 
         /// <summary>Clicks the box and waits for the item tips.</summary>
-        private static PropsTipsUI Tips(TelvoVex box)
+        private static PropsTipsUI Tips(IconBox box)
         {
             Close(UIID.UIID_PropsTipsUI);
             ClickBox(box);
@@ -205,7 +205,7 @@ namespace Game.Tests
             Warehouse warehouse = null;
             InGame.RunUntil(() => (warehouse = hero.m_objWarehouse.GetComponentInChildren<Warehouse>()) != null);
             Frames();
-            TelvoVex item = warehouse.m_kBagIconCellRoot.GetComponentInChildren<YLIconGrid>().GetIconBox(0);
+            IconBox item = warehouse.m_kBagIconCellRoot.GetComponentInChildren<YLIconGrid>().GetIconBox(0);
             Tips(item);
             CSReqMoveItemOfBank move = Sends(EnmCmdID.CS_REQ_MOVE_ITEM_OF_BANK, () => Assert.True(InGame.Click("WarehouseInBtn"))).stCSReqMoveItemOfBank;
             Assert.Equal((int)EnmBagType.BAG_TYPE_BANK, move.iDestBag);
@@ -413,7 +413,7 @@ namespace Game.Tests
             Frames();
             Assert.True(InGame.Click("TransferStarToggle"));
             Frames();
-            TelvoVex source = Enumerable.Range(0, bag.GetTotalIconBoxInBag()).Select(bag.GetIconBoxFormSlotID).First(box => box.SlotIndex == 20);
+            IconBox source = Enumerable.Range(0, bag.GetTotalIconBoxInBag()).Select(bag.GetIconBoxFormSlotID).First(box => box.SlotIndex == 20);
             ClickBox(source);
             Assert.Equal(100ul, screen.m_kTransferUI.SrcEquip.Props.PropsID);
             ClickBox(bag.GetIconBoxFormSlotID(0));

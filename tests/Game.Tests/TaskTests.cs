@@ -386,7 +386,7 @@ namespace Game.Tests
             FuliPanel ui = UI.GetUI<FuliPanel>(UIID.UIID_FuliPanel);
             Assert.Contains("40", ui.m_TexPoster.text);
             Assert.Equal(3, ui.m_goLevelSealAwardList.transform.childCount);
-            Assert.Equal(2, ui.m_goLevelSealAwardList.transform.GetChild(2).GetComponentInChildren<TelvoVex>().Props.Count);
+            Assert.Equal(2, ui.m_goLevelSealAwardList.transform.GetChild(2).GetComponentInChildren<IconBox>().Props.Count);
 
             int claimed = InGame.Sent(EnmCmdID.CS_BENEFIT_REQ_GET_AWARD).Count;
             Click("FuliPanel(Clone)/Content/LevelSealPanel/GetButton");

@@ -3,7 +3,7 @@ namespace CyteTia.Framework
     public class Define
     {
         /// <summary>
-        /// Show layer masks for TelvoVex.SetProps: HEROHEAD shows every layer, as its default
+        /// Show layer masks for IconBox.SetProps: HEROHEAD shows every layer, as its default
         /// does; PROPS the icon and colour frame, as SetPropsByItemID does.
         /// </summary>
         public static class ICON_TYPE
