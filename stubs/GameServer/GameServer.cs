@@ -556,7 +556,7 @@ namespace GameServer
                         }
                         rsp = Reply(req, EnmCmdID.CS_RES_ACC_LOGIN);
                         rsp.stBody.stCSResAccLogin.iPlayerID = session.m_PlayerID;
-                        rsp.stBody.stCSResAccLogin.bTotalCountryNum = (byte)MACROS_COMM_MACRO.MAX_COUNTRY_NUM;
+                        rsp.stBody.stCSResAccLogin.bTotalCountryNum = MACROS_COMM_MACRO.MAX_COUNTRY_NUM;
                         rsp.stBody.stCSResAccLogin.bSelectCountryID = (byte)ENMCountryID.ENM_CID_1;
                         rsp.stBody.stCSResAccLogin.iPayZoneID = ZoneID;
                         return rsp;
@@ -778,7 +778,7 @@ namespace GameServer
                             brief.ullMasterRoleID = m_Families[i].ullMasterRoleID;
                             brief.bRecruitStat = m_Families[i].bRecruitStat;
                             brief.shMemberNum = (short)m_Families[i].stFamilyMemberList.wMemberNum;
-                            brief.shTotalMemberNum = (short)MACROS_COMM_MACRO.MAX_FAMILY_MEMBER_NUM;
+                            brief.shTotalMemberNum = MACROS_COMM_MACRO.MAX_FAMILY_MEMBER_NUM;
                         }
                         return rsp;
                     case EnmCmdID.CS_REQ_LEAVE_FAMILY:
@@ -1866,7 +1866,7 @@ namespace GameServer
             foreach (ushort kind in ms_Rides)
             {
                 net.RideInfo ride = rides.stRideInfo[rides.bRideCnt];
-                ride.ullRideGID = (ulong)(++rides.bRideCnt);
+                ride.ullRideGID = ++rides.bRideCnt;
                 ride.szRideName = StringUtility.StringToUTF8Bytes("Mount " + rides.bRideCnt);
                 ride.iRideID = kind;
                 ride.bGeneration = 1;
