@@ -299,9 +299,8 @@ namespace GameServer
                 m_Log.WriteLine("account {0}", session.m_Account);
                 while ((data = Apollo.ApolloConnector.ReadPacket(stream)) != null)
                 {
-                    int len = data.Length;
                     CSPKG req = new CSPKG();
-                    TdrReadBuf reader = new TdrReadBuf(ref data, len);
+                    TdrReadBuf reader = new TdrReadBuf(ref data, data.Length);
                     TdrError.ErrorType ret = req.unpack(ref reader, 0);
                     m_Log.WriteLine("recv {0} {1} {2}{3}", req.stHead.dwCmdID, CmdName(req.stHead.dwCmdID), BodyType(req.stBody),
                         ret == TdrError.ErrorType.TDR_NO_ERROR ? "" : " decode error " + ret);
@@ -1571,8 +1570,7 @@ namespace GameServer
         /// </summary>
         private static CSPKG TaskInfo()
         {
-            CSPKG notify = Notify(EnmCmdID.CS_CMD_NOTIFY_TASK_INFO);
-            return notify;
+            return Notify(EnmCmdID.CS_CMD_NOTIFY_TASK_INFO);
         }
 
         /// <summary>That task done (3806): it waits to be handed in.</summary>
@@ -2411,8 +2409,7 @@ namespace GameServer
             {
                 return;
             }
-            int len = writer.getUsedSize();
-            byte[] packet = Apollo.ApolloConnector.Frame(writer.getBeginPtr(), len);
+            byte[] packet = Apollo.ApolloConnector.Frame(writer.getBeginPtr(), writer.getUsedSize());
             // A gather's end and the book-snatching's later notices are written from another thread.
             lock (stream)
             {
