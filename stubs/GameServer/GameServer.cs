@@ -961,8 +961,8 @@ namespace GameServer
                             listings.astItemList[i].iExpireTime = (int)DateTimeOffset.UtcNow.AddDays(1).ToUnixTimeSeconds();
                             listings.astItemList[i].stCSItemInfo.dwItemNo = (uint)ms_Consignments[i][0];
                             listings.astItemList[i].stCSItemInfo.iCount = ms_Consignments[i][1];
-                            listings.astItemList[i].stCSItemInfo.chSelectType = 1;
-                            listings.astItemList[i].stCSItemInfo.stDataDetail.construct(1);
+                            listings.astItemList[i].stCSItemInfo.chSelectType = (sbyte)EnmItemType.ITEM_TYPE_GOODS;
+                            listings.astItemList[i].stCSItemInfo.stDataDetail.construct((long)EnmItemType.ITEM_TYPE_GOODS);
                         }
                         return rsp;
                     case EnmCmdID.CS_REQ_OPEN_EXCHANGE_TAG:
@@ -1716,7 +1716,7 @@ namespace GameServer
                 CSOneBenefitAward reach = data.astAwardEntry[data.iAwardEntryCnt++];
                 reach.bAwardType = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_REACH_LEVEL;
                 reach.stKey.iRoleLevelGrade = level;
-                reach.bStatus = (byte)(level == 1 ? 1 : 0);
+                reach.bStatus = (byte)(level == 1 ? EnmBenefitAwardStatus.ENM_BENEFIT_AWARD_STATUS_REACH : EnmBenefitAwardStatus.ENM_BENEFIT_AWARD_STATUS_NONE);
                 reach.bSendType = (byte)(level == 1 ? 1 : 0);
                 reach.iAwardItemNo = 10001;
                 reach.nAwardItemCnt = 1;
@@ -1725,7 +1725,7 @@ namespace GameServer
             CSOneBenefitAward seal = data.astAwardEntry[data.iAwardEntryCnt++];
             seal.bAwardType = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_LEVEL_SEAL;
             seal.stKey.iLevelSealGrade = LevelSealLevel;
-            seal.bStatus = 1;
+            seal.bStatus = (byte)EnmBenefitAwardStatus.ENM_BENEFIT_AWARD_STATUS_REACH;
             seal.bSendType = 1;
             seal.iAwardItemNo = 10001;
             seal.nAwardItemCnt = 1;
