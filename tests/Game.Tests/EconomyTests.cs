@@ -232,8 +232,8 @@ namespace Game.Tests
                 list.astItemList[0].iUnitPrice = 50;
                 list.astItemList[0].stCSItemInfo.dwItemNo = 10003;
                 list.astItemList[0].stCSItemInfo.iCount = 3;
-                list.astItemList[0].stCSItemInfo.chSelectType = 1;
-                list.astItemList[0].stCSItemInfo.stDataDetail.construct(1);
+                list.astItemList[0].stCSItemInfo.chSelectType = (sbyte)EnmItemType.ITEM_TYPE_GOODS;
+                list.astItemList[0].stCSItemInfo.stDataDetail.construct((long)EnmItemType.ITEM_TYPE_GOODS);
             });
             Assert.True(rows.GetChild(0).gameObject.activeSelf);
             Assert.False(rows.GetChild(1).gameObject.activeSelf);
@@ -398,10 +398,10 @@ namespace Game.Tests
                 CSItemDetail material = body.stCSNotifyItems.stItemList.astItemDetail[body.stCSNotifyItems.stItemList.iNum++];
                 material.wBagType = (short)EnmBagType.BAG_TYPE_PROP;
                 material.stBaseAttr.dwItemNo = 10003;
-                material.stBaseAttr.chSelectType = 1;
+                material.stBaseAttr.chSelectType = (sbyte)EnmItemType.ITEM_TYPE_GOODS;
                 material.stBaseAttr.iCount = 3;
                 material.stBaseAttr.ullItemGID = 99;
-                material.stBaseAttr.stDataDetail.construct(1);
+                material.stBaseAttr.stDataDetail.construct((long)EnmItemType.ITEM_TYPE_GOODS);
             });
             InGame.Deliver(EnmCmdID.CS_BENEFIT_NOTIFY_TAB_LIST, body =>
             {
