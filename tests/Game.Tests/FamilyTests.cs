@@ -624,7 +624,7 @@ namespace Game.Tests
             InGame.Deliver(EnmCmdID.CS_COUNTRY_NOTIFY_UPDATE_CITY_DATA, body =>
             {
                 CountryCityDataForClient cities = body.stNotifyUpdateCityData.stCountryCityData;
-                cities.bCountryID = (byte)ActorUtility.GetHeroCountryID();
+                cities.bCountryID = ActorUtility.GetHeroCountryID();
                 cities.astOccupyCityData[0].iMapID = 1;
                 cities.astOccupyCityData[0].ullOccupyFamilyGID = FamilyGID;
                 cities.bOccupyCityNum = 1;

@@ -32,7 +32,7 @@ namespace Game.Tests
             {
                 body.stCSNotifyActorProp.dwPlayerID = (uint)hero.serialID;
                 ActorBaseAttrPair name = body.stCSNotifyActorProp.stActorProp.astAttr[body.stCSNotifyActorProp.stActorProp.bTotal++];
-                name.nType = (short)MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME;
+                name.nType = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME;
                 name.stValue.sValue = StringUtility.StringToUTF8Bytes("Renamed");
             });
             Assert.Equal("Renamed", head.m_textPlayerName.text);

@@ -29,7 +29,7 @@ namespace Game.Tests
             ((IInitializeable)GameKernel.Get(EServiceType.SavageAssault)).Initialize();
             ISavageAssaultSys savageSys = GameKernel.Get<ISavageAssaultSys>(EServiceType.SavageAssault);
             List<int[]> received = new List<int[]>();
-            savageSys.RecvNanManEventCallback.RegisterHandler((OnRecvNanManEventCallback)((type, result, zone) => received.Add(new int[] { (int)type, result, zone })));
+            savageSys.RecvNanManEventCallback.RegisterHandler((type, result, zone) => received.Add(new int[] { (int)type, result, zone }));
 
             // The reply as the server sends it, under its own id, to the handler the game-server connector holds for it.
             CSPKG msg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_RES_NANMAN_KING_CHOOSE_TARGET, 0);

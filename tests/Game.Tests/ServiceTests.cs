@@ -117,9 +117,9 @@ namespace Game.Tests
             int loaded = 0;
             List<bool> rewardActs = new List<bool>();
             List<uint> rewarded = new List<uint>();
-            operSys.EventOnQiTianLeActLoaded.RegisterHandler((QiTianLeActLoadedEvent)(() => loaded++));
+            operSys.EventOnQiTianLeActLoaded.RegisterHandler(() => loaded++);
             operSys.EventRewardActsChanged += rewardActs.Add;
-            operSys.EventOnQiTianLeActRewarded.RegisterHandler((QiTianLeActRewardedEvent)((actId, success) => { if (success) rewarded.Add(actId); }));
+            operSys.EventOnQiTianLeActRewarded.RegisterHandler((actId, success) => { if (success) rewarded.Add(actId); });
 
             Dispatch(EnmCmdID.CS_RSP_GET_QI_TIAN_LE_ACT_INFO, body =>
             {
@@ -178,7 +178,7 @@ namespace Game.Tests
             ActorAttribute.AllocNativeBuffer();
             ActorAttribute attribute = new ActorAttribute();
             List<int> oldLevels = new List<int>();
-            attribute.OnModifyIntAttributeEvent.RegisterHandler((ActorAttribute.OnModifyIntAttrCallback)((type, oldValue, newValue) => oldLevels.Add(oldValue)));
+            attribute.OnModifyIntAttributeEvent.RegisterHandler((type, oldValue, newValue) => oldLevels.Add(oldValue));
             try
             {
                 CuttingRoleBaseInfo info = new CuttingRoleBaseInfo();

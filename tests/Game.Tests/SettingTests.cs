@@ -62,7 +62,7 @@ namespace Game.Tests
             Click("SettingUI(Clone)/SubmitButton");
             CSUpdateClientSettingEx update = InGame.Next(EnmCmdID.CS_REQ_UPDATE_CLIENT_SETTING_EX, sent).stBody.stCSUpdateClientSettingEx;
             Assert.Equal(1, update.iSettingCnt);
-            Assert.Equal((int)ENMClientSettingFuncId.CLIENTSET_DRAW_FIRST, (int)update.astSettingNode[0].iFuncID);
+            Assert.Equal((int)ENMClientSettingFuncId.CLIENTSET_DRAW_FIRST, update.astSettingNode[0].iFuncID);
             Assert.Equal(2, update.astSettingNode[0].iFuncValue);
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_SystemSettingUI) == null);
         }

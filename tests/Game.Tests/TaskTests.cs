@@ -210,7 +210,7 @@ namespace Game.Tests
             {
                 body.stCSNotifyActorProp.dwPlayerID = (uint)hero.serialID;
                 ActorBaseAttrPair attr = body.stCSNotifyActorProp.stActorProp.astAttr[body.stCSNotifyActorProp.stActorProp.bTotal++];
-                attr.nType = (short)MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL;
+                attr.nType = MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL;
                 attr.stValue.iValue = 1;
             });
             InGame.Deliver(EnmCmdID.CS_CMD_NOTIFY_TASK_INFO, body => { });
