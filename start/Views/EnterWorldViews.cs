@@ -179,7 +179,7 @@ namespace GameStart
             {
                 GameObject go = Node("Country" + (i + 1), parent, false);
                 countries[i] = go.AddComponent<SelectCountry>();
-                countries[i].countryID = (ENMCountryID)(ENMCountryID.ENM_CID_1 + i);
+                countries[i].countryID = ENMCountryID.ENM_CID_1 + i;
                 countries[i].yangDescText = Label("Desc", go);
                 countries[i].activeImage = Node("Active", go).AddComponent<Image>();
                 countries[i].deactiveImage = Node("Deactive", go, false).AddComponent<Image>();
