@@ -69,14 +69,6 @@ namespace GameStart
             return slider;
         }
 
-        /// <summary>A button whose click passes a fixed number, as the inspector wires it.</summary>
-        static Button IntBtn(string name, GameObject parent, UnityAction<int> onClick, int argument)
-        {
-            Button button = Node(name, parent).AddComponent<Button>();
-            UnityEventTools.AddIntPersistentListener(button.onClick, onClick, argument);
-            return button;
-        }
-
         /// <summary>Sets a private field the inspector shows ([SerializeField]), as the prefab holds it.</summary>
         static void Inspector(object component, string field, object value)
         {
