@@ -265,7 +265,7 @@ namespace Game.Tests
                     CSMailDetail mail = body.stCSResGetMailList.astMailList[i];
                     mail.ullMailGID = 9401u + (ulong)i;
                     mail.szMailFromRoleName = Bytes("System");
-                    mail.stMailTempInfo.displayType = 1;
+                    mail.stMailTempInfo.displayType = (byte)EnmClientDisplayType.DISPLAY_TYPE_SYSTEM;
                     mail.stMailTempInfo.title = Bytes("Mail " + (i + 1));
                     mail.stMailTempInfo.content = Bytes("Text " + (i + 1));
                 }

@@ -374,7 +374,7 @@ namespace Game.Tests
                 data.bFullFlag = 1;
                 CSOneBenefitAward seal = data.astAwardEntry[data.iAwardEntryCnt++];
                 seal.bAwardType = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_LEVEL_SEAL;
-                seal.bStatus = 1;
+                seal.bStatus = (byte)EnmBenefitAwardStatus.ENM_BENEFIT_AWARD_STATUS_REACH;
                 seal.bSendType = (byte)CommonBool.COMMON_BOOL_YES;
                 seal.iAwardItemNo = 10001;
                 seal.nAwardItemCnt = 1;
@@ -436,7 +436,7 @@ namespace Game.Tests
                     CSOneBenefitAward reach = data.astAwardEntry[data.iAwardEntryCnt++];
                     reach.bAwardType = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_REACH_LEVEL;
                     reach.stKey.iRoleLevelGrade = level;
-                    reach.bStatus = (byte)(level == 1 ? 1 : 0);
+                    reach.bStatus = (byte)(level == 1 ? EnmBenefitAwardStatus.ENM_BENEFIT_AWARD_STATUS_REACH : EnmBenefitAwardStatus.ENM_BENEFIT_AWARD_STATUS_NONE);
                     reach.iGiftShowID = 2;
                 }
             });
