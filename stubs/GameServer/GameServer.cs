@@ -1726,7 +1726,7 @@ namespace GameServer
             seal.bAwardType = (byte)pelnelix.BenefitTabType.BENEFIT_TYPE_LEVEL_SEAL;
             seal.stKey.iLevelSealGrade = LevelSealLevel;
             seal.bStatus = (byte)EnmBenefitAwardStatus.ENM_BENEFIT_AWARD_STATUS_REACH;
-            seal.bSendType = 1;
+            seal.bSendType = (byte)CommonBool.COMMON_BOOL_YES;
             seal.iAwardItemNo = 10001;
             seal.nAwardItemCnt = 1;
             seal.iGiftShowID = 2;
