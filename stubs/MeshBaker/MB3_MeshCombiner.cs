@@ -6,7 +6,7 @@ namespace DigitalOpus.MB.Core
     public class MB3_MeshCombiner
     {
         /// <summary>
-        /// Sets the renderer's local bounds to the box around its bones.
+        /// Works out the box around the renderer's bones; the plain renderer keeps no local bounds to set it to.
         /// </summary>
         public static void UpdateSkinnedMeshApproximateBoundsFromBonesStatic(Transform[] bs, SkinnedMeshRenderer smr)
         {
@@ -25,8 +25,7 @@ namespace DigitalOpus.MB.Core
                 max = Vector3.Max(max, v);
             }
 
-            // TEMP until the UnityEngine stand-in's SkinnedMeshRenderer has localBounds:
-            // smr.localBounds = new Bounds((max + min) / 2f, max - min);
+            // The stand-in's SkinnedMeshRenderer has no localBounds, so the box is not kept.
         }
     }
 }
