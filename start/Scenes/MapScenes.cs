@@ -10,7 +10,7 @@ namespace GameStart
     {
         /// <summary>
         /// Scene names are the maps' szMapFileName, read as SceneMgr reads them; no table, no maps.
-        /// The ground is a flat box at height 0 on layer 9, the layer the game casts down onto.
+        /// The ground is a flat box at height 0 on layer 9 (LogicStageLayer), the layer the game casts down onto.
         /// </summary>
         public static void Register()
         {
@@ -33,7 +33,7 @@ namespace GameStart
         static void BuildGround()
         {
             GameObject ground = new GameObject("Ground");
-            ground.layer = 9;
+            ground.layer = (int)LayerDef.LogicStageLayer;
             ground.AddComponent<BoxCollider>().size = new Vector3(GroundSize, 0f, GroundSize);
         }
 
