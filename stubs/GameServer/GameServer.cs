@@ -1034,7 +1034,7 @@ namespace GameServer
                         for (int act = 2; acts.bPageType == 1 && act <= 3; act++)
                         {
                             acts.astOperationActBriefInfo[acts.nActTypeCount].iActType = act;
-                            acts.astOperationActBriefInfo[acts.nActTypeCount++].iLeftTime = act == 3 ? 86400 : 0;
+                            acts.astOperationActBriefInfo[acts.nActTypeCount++].iLeftTime = act == 3 ? SharedConstVal.SECOUNT_ONE_DAY : 0;
                         }
                         return rsp;
                     case EnmCmdID.CS_REQ_HERO_CANCEL_TRANSFORM:
@@ -1759,7 +1759,7 @@ namespace GameServer
         /// </summary>
         private void ReturnGifts(CSNotifyBackflowActInfo info, Session session)
         {
-            info.iActLeftTime = 7 * 86400;
+            info.iActLeftTime = 7 * SharedConstVal.SECOUNT_ONE_DAY;
             info.bActCnt = 1;
             info.astActList[0].bActNo = (byte)EnmBackflowActNo.ENM_BACKFLOW_ACT_DAILY_AWARD;
             info.astActList[0].bActStatus = 1;
