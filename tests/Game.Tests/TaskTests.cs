@@ -299,8 +299,8 @@ namespace Game.Tests
             InGame.Deliver(EnmCmdID.CS_RSP_GET_QI_TIAN_LE_ACT_INFO, body =>
             {
                 body.stCSRspGetQiTianLeActInfo.iActStartTime = now;
-                body.stCSRspGetQiTianLeActInfo.iActEndTime = now + 7 * 86400;
-                body.stCSRspGetQiTianLeActInfo.iFinalAwardTime = now + 7 * 86400;
+                body.stCSRspGetQiTianLeActInfo.iActEndTime = now + 7 * SharedConstVal.SECOUNT_ONE_DAY;
+                body.stCSRspGetQiTianLeActInfo.iFinalAwardTime = now + 7 * SharedConstVal.SECOUNT_ONE_DAY;
                 body.stCSRspGetQiTianLeActInfo.wCurScore = 30;
                 body.stCSRspGetQiTianLeActInfo.wTotalScore = 120;
             });
@@ -567,7 +567,7 @@ namespace Game.Tests
             InGame.Deliver(EnmCmdID.CS_NOTIFY_BACKFLOW_ACT_INFO, body =>
             {
                 CSNotifyBackflowActInfo info = body.stCSNotifyBackflowActInfo;
-                info.iActLeftTime = 86400;
+                info.iActLeftTime = SharedConstVal.SECOUNT_ONE_DAY;
                 info.bActCnt = 1;
                 info.astActList[0].bActNo = (byte)EnmBackflowActNo.ENM_BACKFLOW_ACT_DAILY_AWARD;
                 // Open: any status but inactive (0).
