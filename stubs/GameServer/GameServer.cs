@@ -744,7 +744,7 @@ namespace GameServer
                         family.szMasterRoleName = session.m_Role.szRolename;
                         family.stSelfData.ullRoleID = session.m_Role.ullUID;
                         family.stSelfData.szRoleName = session.m_Role.szRolename;
-                        family.stSelfData.bOnlineStat = 1;
+                        family.stSelfData.bOnlineStat = (byte)ENMOnlineStat.ENM_ONLINE_STAT_ONLINE;
                         family.stSelfData.iLevel = session.m_Role.iLevel;
                         family.stSelfData.bGender = session.m_Role.bGender;
                         family.stSelfData.bOfficialPos = (byte)ENMFamilyOfficialPosition.ENM_FAMILY_POS_MASTER;
@@ -1067,7 +1067,7 @@ namespace GameServer
                     case EnmCmdID.CS_REQ_GET_XGAME_BIND_STAT:
                         // Every account counts as bound to a PC account.
                         rsp = Reply(req, EnmCmdID.CS_RES_GET_XGAME_BIND_STAT);
-                        rsp.stBody.stCSResGetXGameBindStat.bBindStat = 1;
+                        rsp.stBody.stCSResGetXGameBindStat.bBindStat = MACROS_COMM_MACRO.ENM_XGAME_ACCOUNT_BIND_CURR;
                         return rsp;
                     case EnmCmdID.CS_REQ_GET_XGAME_BENEFIT_STAT:
                         return PCAwards(Reply(req, EnmCmdID.CS_RES_GET_XGAME_BENEFIT_STAT), session);
@@ -1748,7 +1748,7 @@ namespace GameServer
                 XGameBenefitStat award = awards.astBenefitStat[awards.bActNum++];
                 award.bActNo = act;
                 award.bGetStat = (byte)(act == PCAwardNotReached ? 2
-                    : session.m_Role != null && m_PCAwardsClaimed.Contains(Tuple.Create(session.m_Role.ullUID, act)) ? 1 : 0);
+                    : session.m_Role != null && m_PCAwardsClaimed.Contains(Tuple.Create(session.m_Role.ullUID, act)) ? MACROS_COMM_MACRO.ENM_XGAME_BENEFIT_GET : MACROS_COMM_MACRO.ENM_XGAME_BENEFIT_NOT_GET);
             }
             return rsp;
         }
@@ -1762,7 +1762,7 @@ namespace GameServer
             info.iActLeftTime = 7 * SharedConstVal.SECOUNT_ONE_DAY;
             info.bActCnt = 1;
             info.astActList[0].bActNo = (byte)EnmBackflowActNo.ENM_BACKFLOW_ACT_DAILY_AWARD;
-            info.astActList[0].bActStatus = 1;
+            info.astActList[0].bActStatus = MACROS_COMM_MACRO.ENM_BACKFLOW_ACT_STATUS_OPEN;
             for (int gift = 1; gift <= 2; gift++)
             {
                 BackflowDailyAwardItem item = info.stDailyAwardAct.astDailyAwardItemList[info.stDailyAwardAct.bItemCnt++];
