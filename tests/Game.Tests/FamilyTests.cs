@@ -147,7 +147,7 @@ namespace Game.Tests
         {
             member.ullRoleID = id;
             member.szRoleName = Bytes(name);
-            member.bOnlineStat = 1;
+            member.bOnlineStat = (byte)ENMOnlineStat.ENM_ONLINE_STAT_ONLINE;
             member.iLevel = 1;
             member.bOfficialPos = (byte)pos;
             return member;

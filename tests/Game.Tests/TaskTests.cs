@@ -527,7 +527,7 @@ namespace Game.Tests
             });
             // The bind state asks for the awards again: its answer comes before the awards below.
             CSResGetXGameBenefitStat asked = PCUserFuliSystem.Instance.m_AllStateInfo;
-            InGame.Deliver(EnmCmdID.CS_RES_GET_XGAME_BIND_STAT, body => body.stCSResGetXGameBindStat.bBindStat = 1);
+            InGame.Deliver(EnmCmdID.CS_RES_GET_XGAME_BIND_STAT, body => body.stCSResGetXGameBindStat.bBindStat = MACROS_COMM_MACRO.ENM_XGAME_ACCOUNT_BIND_CURR);
             InGame.RunUntil(() => PCUserFuliSystem.Instance.m_AllStateInfo != asked);
             InGame.Deliver(EnmCmdID.CS_RES_GET_XGAME_BENEFIT_STAT, body =>
             {
@@ -571,7 +571,7 @@ namespace Game.Tests
                 info.bActCnt = 1;
                 info.astActList[0].bActNo = (byte)EnmBackflowActNo.ENM_BACKFLOW_ACT_DAILY_AWARD;
                 // Open: any status but inactive (0).
-                info.astActList[0].bActStatus = 1;
+                info.astActList[0].bActStatus = MACROS_COMM_MACRO.ENM_BACKFLOW_ACT_STATUS_OPEN;
                 info.stDailyAwardAct.bItemCnt = 2;
                 for (int i = 0; i < 2; i++)
                 {
