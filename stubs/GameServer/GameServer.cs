@@ -1031,7 +1031,7 @@ namespace GameServer
                         rsp = Reply(req, EnmCmdID.CS_RES_OPERATION_ACT_BRIEF_INFO);
                         CSResOperationActBriefInfo acts = rsp.stBody.stCSResOperationActBriefInfo;
                         acts.bPageType = req.stBody.stCSReqOperationActBriefInfo.bPageType;
-                        for (int act = 2; acts.bPageType == 1 && act <= 3; act++)
+                        for (int act = 2; acts.bPageType == MACROS_COMM_MACRO.ENM_OPERATION_ACT_PAGE_TYPE_NEW_ACT && act <= 3; act++)
                         {
                             acts.astOperationActBriefInfo[acts.nActTypeCount].iActType = act;
                             acts.astOperationActBriefInfo[acts.nActTypeCount++].iLeftTime = act == 3 ? SharedConstVal.SECOUNT_ONE_DAY : 0;
@@ -1051,7 +1051,7 @@ namespace GameServer
                         // The servers are merged (2); items 10001 and 10002 to be had once, not yet claimed.
                         rsp = Reply(req, EnmCmdID.CS_RES_OPEN_HEFU_PANEL);
                         CSResOpenHefuPanel merge = rsp.stBody.stCSResOpenHefuPanel;
-                        merge.bActType = 2;
+                        merge.bActType = MACROS_COMM_MACRO.ENM_HEFU_ACT_TYPE_AFTER_HEFU;
                         merge.iActEndTm = (int)DateTimeOffset.UtcNow.AddDays(7).ToUnixTimeSeconds();
                         merge.iMaxGetItemCnt = 1;
                         for (merge.iItemCnt = 0; merge.iItemCnt < 2; merge.iItemCnt++)
