@@ -478,7 +478,7 @@ namespace Game.Tests
             Engine.Step();
             InGame.Deliver(EnmCmdID.CS_RES_OPERATION_ACT_BRIEF_INFO, body =>
             {
-                body.stCSResOperationActBriefInfo.bPageType = 1;
+                body.stCSResOperationActBriefInfo.bPageType = MACROS_COMM_MACRO.ENM_OPERATION_ACT_PAGE_TYPE_NEW_ACT;
                 body.stCSResOperationActBriefInfo.nActTypeCount = 1;
                 body.stCSResOperationActBriefInfo.astOperationActBriefInfo[0].iActType = 2;
             });
@@ -489,7 +489,7 @@ namespace Game.Tests
             InGame.Next(EnmCmdID.CS_REQ_OPEN_HEFU_PANEL, opened);
             InGame.Deliver(EnmCmdID.CS_RES_OPEN_HEFU_PANEL, body =>
             {
-                body.stCSResOpenHefuPanel.bActType = 2;
+                body.stCSResOpenHefuPanel.bActType = MACROS_COMM_MACRO.ENM_HEFU_ACT_TYPE_AFTER_HEFU;
                 body.stCSResOpenHefuPanel.iMaxGetItemCnt = 1;
             });
             Assert.Equal("0/1", ui.mCntLeft.text);
