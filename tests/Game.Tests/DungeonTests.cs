@@ -28,7 +28,6 @@ namespace Game.Tests
             for (int page = 0; page < 4 && !button.IsInteractable(); page++)
             {
                 Click("Button_SwitchFuncList");
-                InGame.RunUntil(() => true);
             }
         }
 

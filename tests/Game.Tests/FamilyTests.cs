@@ -120,7 +120,6 @@ namespace Game.Tests
             for (int page = 0; page < 4 && !button.IsInteractable(); page++)
             {
                 Click("Button_SwitchFuncList");
-                InGame.RunUntil(() => true);
                 for (int frame = 0; frame < 60 && !button.IsInteractable(); frame++)
                 {
                     Engine.Step();
@@ -229,7 +228,6 @@ namespace Game.Tests
                 Assert.False(InGame.Click("MessageBox(Clone)/OKButton"));
                 CloseBoxes();
             }
-            InGame.RunUntil(() => true);
             Assert.Equal(creates, InGame.Sent(EnmCmdID.CS_REQ_CREATE_FAMILY).Count);
         }
 
@@ -308,7 +306,6 @@ namespace Game.Tests
             Click("LeaveFamilyButton");
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_MessageBox) != null);
             Click("MessageBox(Clone)/MidOKButton");
-            InGame.RunUntil(() => true);
             Assert.Equal(leaves, InGame.Sent(EnmCmdID.CS_REQ_LEAVE_FAMILY).Count);
         }
 
