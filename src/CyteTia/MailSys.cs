@@ -182,24 +182,24 @@ namespace CyteTia
 
         public bool IsHaveAppendix()
         {
-            bool flag = false;
+            bool hasAppendix = false;
             if ((this.m_lstMailIDlst != null) && ((this.m_dicMailList != null) && (this.m_dicMailList.Count == this.m_lstMailIDlst.Count)))
             {
                 for (int i = 0; i < this.m_lstMailIDlst.Count; i++)
                 {
                     if (this.m_dicMailList[this.m_lstMailIDlst[i]].iAppendixNum > 0)
                     {
-                        flag = true;
+                        hasAppendix = true;
                         break;
                     }
                 }
             }
-            return flag;
+            return hasAppendix;
         }
 
         public bool IsHaveAppendixAndNeedNotRead()
         {
-            bool flag = false;
+            bool found = false;
             if ((this.m_lstMailIDlst != null) && ((this.m_dicMailList != null) && (this.m_dicMailList.Count == this.m_lstMailIDlst.Count)))
             {
                 for (int i = 0; i < this.m_lstMailIDlst.Count; i++)
@@ -208,13 +208,13 @@ namespace CyteTia
                     {
                         if ((this.m_dicMailList[this.m_lstMailIDlst[i]].bRead == 1) || !this.bMailNeedRead((uint) this.m_dicMailList[this.m_lstMailIDlst[i]].stMailTempInfo.iMailTemplateID,this.m_dicMailList[this.m_lstMailIDlst[i]].ullMailGID))
                         {
-                            flag = true;
+                            found = true;
                             break;
                         }
                     }
                 }
             }
-            return flag;
+            return found;
         }
 
         public CSMailDetail GetMailDetail(ulong ullMailID)
@@ -267,35 +267,35 @@ namespace CyteTia
 
         public void ShowOrHideMailRedPoint(bool bShow)
         {
-            bool flag = bShow;
+            bool showRedPoint = bShow;
             if (!bShow && this.IsMailBoxFull())
             {
-                flag = true;
+                showRedPoint = true;
             }
-            this.bRedPointNotify = flag;
+            this.bRedPointNotify = showRedPoint;
             IUISys uisys = (IUISys) GameKernel.Get(EServiceType.UISys);
             if (uisys != null)
             {
-                GameObject obj2 = uisys.GetUI(UIID.UIID_FriendUI);
-                if (obj2 != null)
+                GameObject friendUIObj = uisys.GetUI(UIID.UIID_FriendUI);
+                if (friendUIObj != null)
                 {
-                    FriendUI component = obj2.GetComponent<FriendUI>();
+                    FriendUI component = friendUIObj.GetComponent<FriendUI>();
                     if ((component != null) && (component.m_TogEmail != null))
                     {
                         if (component.m_TogEmail.isOn)
                         {
                             if (this.IsMailBoxFull())
                             {
-                                flag = true;
+                                showRedPoint = true;
                                 this.bRedPointNotify = true;
                             }
                             else
                             {
-                                flag = false;
+                                showRedPoint = false;
                                 this.bRedPointNotify = false;
                             }
                         }
-                        UI_Utl.ShowRedPoint(component.m_TogEmail.gameObject, flag, 10f, 13f);
+                        UI_Utl.ShowRedPoint(component.m_TogEmail.gameObject, showRedPoint, 10f, 13f);
                     }
                 }
             }
@@ -303,7 +303,7 @@ namespace CyteTia
 
         public EnmMailType GetMailViewTypeByMailID(uint uiMailID)
         {
-            EnmMailType none = EnmMailType.None;
+            EnmMailType viewType = EnmMailType.None;
             ClientMailTemplateConfig config;
             if (this.m_DicMailConfig.TryGetValue(uiMailID, out config))
             {
@@ -312,14 +312,14 @@ namespace CyteTia
             ClientYunyingMailTemplateConfig config2;
             if (this.m_DicYunyingMailConfig.TryGetValue(uiMailID, out config2))
             {
-                none = (EnmMailType) config2.ViewType;
+                viewType = (EnmMailType) config2.ViewType;
             }
-            return none;
+            return viewType;
         }
 
         public string GetWebURLByMailID(uint uiMailID)
         {
-            string empty = string.Empty;
+            string url = string.Empty;
             ClientMailTemplateConfig config;
             if (this.m_DicMailConfig.TryGetValue(uiMailID, out config))
             {
@@ -328,14 +328,14 @@ namespace CyteTia
             ClientYunyingMailTemplateConfig config2;
             if (this.m_DicYunyingMailConfig.TryGetValue(uiMailID, out config2))
             {
-                empty = this.m_YunyingMailConfigBinStringTable.GetStringByID(config2.strURL);
+                url = this.m_YunyingMailConfigBinStringTable.GetStringByID(config2.strURL);
             }
-            return empty;
+            return url;
         }
 
         public uint GetUIIDByMailID(uint uiMailID)
         {
-            uint num = 0;
+            uint uiid = 0;
             ClientMailTemplateConfig config;
             if (this.m_DicMailConfig.TryGetValue(uiMailID, out config))
             {
@@ -344,43 +344,43 @@ namespace CyteTia
             ClientYunyingMailTemplateConfig config2;
             if (this.m_DicYunyingMailConfig.TryGetValue(uiMailID, out config2))
             {
-                num = config2.UIID;
+                uiid = config2.UIID;
             }
-            return num;
+            return uiid;
         }
 
         public bool bMailNeedRead(uint uiMailConfigID,ulong ullMailID)
         {
-            bool flag = false;
+            bool needRead = false;
             ClientMailTemplateConfig config = null;
             if (this.m_DicMailConfig.TryGetValue(uiMailConfigID, out config))
             {
-                flag = config.bNeedRead == 1;
+                needRead = config.bNeedRead == 1;
             }
             else
             {
                 ClientYunyingMailTemplateConfig config2 = null;
                 if (this.m_DicYunyingMailConfig.TryGetValue(uiMailConfigID, out config2))
                 {
-                    flag = config2.bNeedRead == 1;
+                    needRead = config2.bNeedRead == 1;
                 }
             }
-            if (flag)
+            if (needRead)
             {
                 CSMailDetail detail = null;
                 this.m_dicMailList.TryGetValue(ullMailID, out detail);
                 if (detail == null)
                 {
-                    return flag;
+                    return needRead;
                 }
-                flag = detail.bRead != 1;
+                needRead = detail.bRead != 1;
             }
-            return flag;
+            return needRead;
         }
 
         public bool bAllMailNeedRead()
         {
-            bool flag = true;
+            bool allNeedRead = true;
             if ((this.m_dicMailList != null) && (this.m_dicMailList.Count > 0))
             {
                 Dictionary<ulong, CSMailDetail>.Enumerator enumerator = this.m_dicMailList.GetEnumerator();
@@ -388,14 +388,14 @@ namespace CyteTia
                 {
                     KeyValuePair<ulong, CSMailDetail> current = enumerator.Current;
                     CSMailDetail detail = current.Value;
-                    flag = this.bMailNeedRead((uint) detail.stMailTempInfo.iMailTemplateID,detail.ullMailGID);
-                    if (!flag)
+                    allNeedRead = this.bMailNeedRead((uint) detail.stMailTempInfo.iMailTemplateID,detail.ullMailGID);
+                    if (!allNeedRead)
                     {
                         break;
                     }
                 }
             }
-            return flag;
+            return allNeedRead;
         }
 
         private void OnResGetMailList(CSMsgResult result, CSPKG msg)
@@ -426,10 +426,10 @@ namespace CyteTia
                         IUISys uisys = (IUISys)GameKernel.Get(EServiceType.UISys);
                         if (uisys != null)
                         {
-                            GameObject obj2 = uisys.GetUI(UIID.UIID_FriendUI);
-                            if (obj2 != null)
+                            GameObject uiObj = uisys.GetUI(UIID.UIID_FriendUI);
+                            if (uiObj != null)
                             {
-                                MailPanel componentInChildren = obj2.GetComponentInChildren<MailPanel>();
+                                MailPanel componentInChildren = uiObj.GetComponentInChildren<MailPanel>();
                                 if (componentInChildren != null)
                                 {
                                     componentInChildren.UpdateMailPanel();
@@ -462,10 +462,10 @@ namespace CyteTia
                             IUISys uisys = (IUISys)GameKernel.Get(EServiceType.UISys);
                             if (uisys != null)
                             {
-                                GameObject obj2 = uisys.GetUI(UIID.UIID_FriendUI);
-                                if (obj2 != null)
+                                GameObject uiObj = uisys.GetUI(UIID.UIID_FriendUI);
+                                if (uiObj != null)
                                 {
-                                    MailPanel componentInChildren = obj2.GetComponentInChildren<MailPanel>();
+                                    MailPanel componentInChildren = uiObj.GetComponentInChildren<MailPanel>();
                                     if (componentInChildren != null)
                                     {
                                         componentInChildren.MailPanelDelMail(stCSNotifyNewMail.ullMailID);
@@ -510,10 +510,10 @@ namespace CyteTia
                         IUISys uisys = (IUISys)GameKernel.Get(EServiceType.UISys);
                         if (uisys != null)
                         {
-                            GameObject obj2 = uisys.GetUI(UIID.UIID_FriendUI);
-                            if (obj2 != null)
+                            GameObject uiObj = uisys.GetUI(UIID.UIID_FriendUI);
+                            if (uiObj != null)
                             {
-                                componentInChildren = obj2.GetComponentInChildren<MailPanel>();
+                                componentInChildren = uiObj.GetComponentInChildren<MailPanel>();
                             }
                         }
                         for (int k = 0; k < stCSResGetNewMail.iNewMailCount; k++)
@@ -579,19 +579,19 @@ namespace CyteTia
                         IUISys uisys = (IUISys)GameKernel.Get(EServiceType.UISys);
                         if (uisys != null)
                         {
-                            GameObject obj2 = uisys.GetUI(UIID.UIID_MailDetail_UI);
-                            if (obj2 != null)
+                            GameObject uiObj = uisys.GetUI(UIID.UIID_MailDetail_UI);
+                            if (uiObj != null)
                             {
-                                MailDetail component = obj2.GetComponent<MailDetail>();
+                                MailDetail component = uiObj.GetComponent<MailDetail>();
                                 if (component != null)
                                 {
                                     component.OnCloseBtnClick();
                                 }
                             }
-                            obj2 = uisys.GetUI(UIID.UIID_FriendUI);
-                            if (obj2 != null)
+                            uiObj = uisys.GetUI(UIID.UIID_FriendUI);
+                            if (uiObj != null)
                             {
-                                MailPanel componentInChildren = obj2.GetComponentInChildren<MailPanel>();
+                                MailPanel componentInChildren = uiObj.GetComponentInChildren<MailPanel>();
                                 if (componentInChildren != null)
                                 {
                                     componentInChildren.MailPanelDelMail(stCSResDelMail.ullMailID);
@@ -619,10 +619,10 @@ namespace CyteTia
                     IUISys uisys = (IUISys)GameKernel.Get(EServiceType.UISys);
                     if (uisys != null)
                     {
-                        GameObject obj2 = uisys.GetUI(UIID.UIID_FriendUI);
-                        if (obj2 != null)
+                        GameObject uiObj = uisys.GetUI(UIID.UIID_FriendUI);
+                        if (uiObj != null)
                         {
-                            MailPanel componentInChildren = obj2.GetComponentInChildren<MailPanel>();
+                            MailPanel componentInChildren = uiObj.GetComponentInChildren<MailPanel>();
                             if (componentInChildren != null)
                             {
                                 for (int i = 0; i < stCSResDelMailList.iDelMailCount; i++)
@@ -649,10 +649,10 @@ namespace CyteTia
                     IUISys uisys = (IUISys)GameKernel.Get(EServiceType.UISys);
                     if (uisys != null)
                     {
-                        GameObject obj2 = uisys.GetUI(UIID.UIID_FriendUI);
-                        if (obj2 != null)
+                        GameObject uiObj = uisys.GetUI(UIID.UIID_FriendUI);
+                        if (uiObj != null)
                         {
-                            MailPanel componentInChildren = obj2.GetComponentInChildren<MailPanel>();
+                            MailPanel componentInChildren = uiObj.GetComponentInChildren<MailPanel>();
                             if (componentInChildren != null)
                             {
                                 componentInChildren.MailPanelDelMail(stCSNotifyDelOldMail.ullMailID);
@@ -676,19 +676,19 @@ namespace CyteTia
                     IUISys uisys = (IUISys)GameKernel.Get(EServiceType.UISys);
                     if (uisys != null)
                     {
-                        GameObject obj2 = uisys.GetUI(UIID.UIID_MailDetail_UI);
-                        if (obj2 != null)
+                        GameObject uiObj = uisys.GetUI(UIID.UIID_MailDetail_UI);
+                        if (uiObj != null)
                         {
-                            MailDetail component = obj2.GetComponent<MailDetail>();
+                            MailDetail component = uiObj.GetComponent<MailDetail>();
                             if (component != null)
                             {
                                 component.OnCloseBtnClick();
                             }
                         }
-                        obj2 = uisys.GetUI(UIID.UIID_FriendUI);
-                        if (obj2 != null)
+                        uiObj = uisys.GetUI(UIID.UIID_FriendUI);
+                        if (uiObj != null)
                         {
-                            MailPanel componentInChildren = obj2.GetComponentInChildren<MailPanel>();
+                            MailPanel componentInChildren = uiObj.GetComponentInChildren<MailPanel>();
                             if (componentInChildren != null)
                             {
                                 componentInChildren.MailPanelDelMail(stCSResGetAppendix.ullMailID);
@@ -723,10 +723,10 @@ namespace CyteTia
                     IUISys uisys = (IUISys)GameKernel.Get(EServiceType.UISys);
                     if (uisys != null)
                     {
-                        GameObject obj2 = uisys.GetUI(UIID.UIID_FriendUI);
-                        if (obj2 != null)
+                        GameObject uiObj = uisys.GetUI(UIID.UIID_FriendUI);
+                        if (uiObj != null)
                         {
-                            MailPanel componentInChildren = obj2.GetComponentInChildren<MailPanel>();
+                            MailPanel componentInChildren = uiObj.GetComponentInChildren<MailPanel>();
                             if (componentInChildren != null)
                             {
                                 for (int i = 0; i < stCSResGetAppendixList.iDelMailCount; i++)
@@ -775,10 +775,10 @@ namespace CyteTia
                     IUISys uisys = (IUISys)GameKernel.Get(EServiceType.UISys);
                     if (uisys != null)
                     {
-                        GameObject obj2 = uisys.GetUI(UIID.UIID_FriendUI);
-                        if (obj2 != null)
+                        GameObject uiObj = uisys.GetUI(UIID.UIID_FriendUI);
+                        if (uiObj != null)
                         {
-                            MailPanel componentInChildren = obj2.GetComponentInChildren<MailPanel>();
+                            MailPanel componentInChildren = uiObj.GetComponentInChildren<MailPanel>();
                             if (componentInChildren != null)
                             {
                                 MailSnapShot[] componentsInChildren = componentInChildren.GetComponentsInChildren<MailSnapShot>();
