@@ -312,12 +312,12 @@ namespace CyteTia
         private string GenerateEnemyLianzhanRichText(net.CSNotifyEnemyLianZhan kCSNotifyEnemyLianZhan)
         {
             StringBuilder builder = new StringBuilder(0x100);
-            string empty = string.Empty;
+            string chatText = string.Empty;
             IGameTextManager manager = (IGameTextManager) GameKernel.Get(EServiceType.GameTextManager);
-            ISceneMgr manager2 = (ISceneMgr) GameKernel.Get(EServiceType.SceneMgr);
+            ISceneMgr sceneMgr = (ISceneMgr) GameKernel.Get(EServiceType.SceneMgr);
             // If either service is missing, the result is an empty string and the entry shows no
             // text.
-            if ((manager != null) && (manager2 != null))
+            if ((manager != null) && (sceneMgr != null))
             {
                 // One builder is reused for each coloured piece. Clearing it before each Append
                 // keeps a piece from carrying the text of the one before it.
@@ -330,11 +330,11 @@ namespace CyteTia
                 builder.Append(string.Format("<color=red>{0}</color>", strValue));
                 strValue = builder.ToString();
                 builder.Remove(0, builder.Length);
-                string str4 = kCSNotifyEnemyLianZhan.iLianZhanCnt.ToString();
-                builder.Append(string.Format("<color=red>{0}</color>", str4));
-                str4 = builder.ToString();
+                string killCount = kCSNotifyEnemyLianZhan.iLianZhanCnt.ToString();
+                builder.Append(string.Format("<color=red>{0}</color>", killCount));
+                killCount = builder.ToString();
                 builder.Remove(0, builder.Length);
-                string sceneNameByMapID = manager2.GetSceneNameByMapID(kCSNotifyEnemyLianZhan.iMapStaticID);
+                string sceneNameByMapID = sceneMgr.GetSceneNameByMapID(kCSNotifyEnemyLianZhan.iMapStaticID);
                 builder.Append(string.Format("<color=green>{0}</color>", sceneNameByMapID));
                 builder.Append("<color=green>");
                 builder.Append("[");
@@ -345,16 +345,16 @@ namespace CyteTia
                 builder.Append((kCSNotifyEnemyLianZhan.iPosZ / 100).ToString());
                 builder.Append("]");
                 builder.Append("</color>");
-                string str5 = builder.ToString();
+                string location = builder.ToString();
                 // The four custom slots must be filled before GetGameText, which reads them into
                 // the template. Slot 4 holds the scene name and coordinates as one string.
                 manager.SetCustomStringData(1, countryNameByID);
                 manager.SetCustomStringData(2, strValue);
-                manager.SetCustomStringData(3, str4);
-                manager.SetCustomStringData(4, str5);
-                empty = manager.GetGameText(ENMGameTextID.TEXTID_CHAT_ENEMY_LIANZHAN);
+                manager.SetCustomStringData(3, killCount);
+                manager.SetCustomStringData(4, location);
+                chatText = manager.GetGameText(ENMGameTextID.TEXTID_CHAT_ENEMY_LIANZHAN);
             }
-            return empty;
+            return chatText;
         }
 
         /// <summary>
@@ -364,15 +364,15 @@ namespace CyteTia
         private string GenerateEnemyLianzhanText(net.CSNotifyEnemyLianZhan kCSNotifyEnemyLianZhan)
         {
             StringBuilder builder = new StringBuilder(0x100);
-            string empty = string.Empty;
+            string chatText = string.Empty;
             IGameTextManager manager = (IGameTextManager) GameKernel.Get(EServiceType.GameTextManager);
-            ISceneMgr manager2 = (ISceneMgr) GameKernel.Get(EServiceType.SceneMgr);
-            if ((manager != null) && (manager2 != null))
+            ISceneMgr sceneMgr = (ISceneMgr) GameKernel.Get(EServiceType.SceneMgr);
+            if ((manager != null) && (sceneMgr != null))
             {
                 string countryNameByID = CountrySys.GetCountryNameByID((net.ENMCountryID) kCSNotifyEnemyLianZhan.iEnemyCountryID);
                 string strValue = StringUtility.UTF8BytesToString(ref kCSNotifyEnemyLianZhan.szEnemyName);
-                string str3 = kCSNotifyEnemyLianZhan.iLianZhanCnt.ToString();
-                string sceneNameByMapID = manager2.GetSceneNameByMapID(kCSNotifyEnemyLianZhan.iMapStaticID);
+                string killCount = kCSNotifyEnemyLianZhan.iLianZhanCnt.ToString();
+                string sceneNameByMapID = sceneMgr.GetSceneNameByMapID(kCSNotifyEnemyLianZhan.iMapStaticID);
                 builder.Remove(0, builder.Length);
                 builder.Append(sceneNameByMapID);
                 builder.Append("[");
@@ -380,14 +380,14 @@ namespace CyteTia
                 builder.Append(",");
                 builder.Append((kCSNotifyEnemyLianZhan.iPosZ / 100).ToString());
                 builder.Append("]");
-                string str4 = builder.ToString();
+                string location = builder.ToString();
                 manager.SetCustomStringData(1, countryNameByID);
                 manager.SetCustomStringData(2, strValue);
-                manager.SetCustomStringData(3, str3);
-                manager.SetCustomStringData(4, str4);
-                empty = manager.GetGameText(ENMGameTextID.TEXTID_CHAT_ENEMY_LIANZHAN);
+                manager.SetCustomStringData(3, killCount);
+                manager.SetCustomStringData(4, location);
+                chatText = manager.GetGameText(ENMGameTextID.TEXTID_CHAT_ENEMY_LIANZHAN);
             }
-            return empty;
+            return chatText;
         }
 
         /// <summary>
@@ -445,11 +445,11 @@ namespace CyteTia
         /// </summary>
         private EnmChatContentLinkType ParseLinkInChatText(string strText)
         {
-            EnmChatContentLinkType eChatContentLinkType_None = EnmChatContentLinkType.eChatContentLinkType_None;
-            object obj2 = MiniJSON.Json.Deserialize(strText);
-            if (obj2 != null)
+            EnmChatContentLinkType linkType = EnmChatContentLinkType.eChatContentLinkType_None;
+            object json = MiniJSON.Json.Deserialize(strText);
+            if (json != null)
             {
-                Dictionary<string, object> dictionary = obj2 as Dictionary<string, object>;
+                Dictionary<string, object> dictionary = json as Dictionary<string, object>;
                 if ((dictionary != null) && (dictionary.ContainsKey(ChatSys.strLinkTypeKeywords) && (dictionary[ChatSys.strLinkTypeKeywords] != null)))
                 {
                     int result = 0;
@@ -461,44 +461,44 @@ namespace CyteTia
                         {
                             result = 9;
                         }
-                        eChatContentLinkType_None = (EnmChatContentLinkType) result;
+                        linkType = (EnmChatContentLinkType) result;
                     }
-                    if (eChatContentLinkType_None == EnmChatContentLinkType.eChatMarryInvite)
+                    if (linkType == EnmChatContentLinkType.eChatMarryInvite)
                     {
                         // Without the chat system, the invite fields keep their previous values
                         // and the content stays as the raw JSON.
                         IChatSys sys = GameKernel.Get<IChatSys>(EServiceType.ChatSys);
                         if (sys != null)
                         {
-                            string chatLinkKeywords = sys.GetChatLinkKeywords(EnmChatContentLinkType.eChatMarryInvite, 0);
-                            string str2 = sys.GetChatLinkKeywords(EnmChatContentLinkType.eChatMarryInvite, 1);
-                            string str3 = sys.GetChatLinkKeywords(EnmChatContentLinkType.eChatMarryInvite, 2);
-                            string str4 = sys.GetChatLinkKeywords(EnmChatContentLinkType.eChatMarryInvite, 3);
+                            string dungeonIdKey = sys.GetChatLinkKeywords(EnmChatContentLinkType.eChatMarryInvite, 0);
+                            string zoneIdKey = sys.GetChatLinkKeywords(EnmChatContentLinkType.eChatMarryInvite, 1);
+                            string weddingTypeKey = sys.GetChatLinkKeywords(EnmChatContentLinkType.eChatMarryInvite, 2);
+                            string contentKey = sys.GetChatLinkKeywords(EnmChatContentLinkType.eChatMarryInvite, 3);
                             // Missing or null invite fields default to "0", and the message
                             // defaults to "default content". The keys are fetched from the chat
                             // system by index 0 to 3.
-                            this.strUllDungeonID = (!dictionary.ContainsKey(chatLinkKeywords) || (dictionary[chatLinkKeywords] == null)) ? "0" : dictionary[chatLinkKeywords].ToString();
-                            this.strZoneID = (!dictionary.ContainsKey(str2) || (dictionary[str2] == null)) ? "0" : dictionary[str2].ToString();
-                            this.strWeddingType = (!dictionary.ContainsKey(str3) || (dictionary[str3] == null)) ? "0" : dictionary[str3].ToString();
-                            this.strContent = (!dictionary.ContainsKey(str4) || (dictionary[str4] == null)) ? "default content" : dictionary[str4].ToString();
+                            this.strUllDungeonID = (!dictionary.ContainsKey(dungeonIdKey) || (dictionary[dungeonIdKey] == null)) ? "0" : dictionary[dungeonIdKey].ToString();
+                            this.strZoneID = (!dictionary.ContainsKey(zoneIdKey) || (dictionary[zoneIdKey] == null)) ? "0" : dictionary[zoneIdKey].ToString();
+                            this.strWeddingType = (!dictionary.ContainsKey(weddingTypeKey) || (dictionary[weddingTypeKey] == null)) ? "0" : dictionary[weddingTypeKey].ToString();
+                            this.strContent = (!dictionary.ContainsKey(contentKey) || (dictionary[contentKey] == null)) ? "default content" : dictionary[contentKey].ToString();
                         }
                     }
                 }
             }
             else if (strText.IndexOf("<UIID") != -1)
             {
-                eChatContentLinkType_None = EnmChatContentLinkType.eChatOpenOneUI;
+                linkType = EnmChatContentLinkType.eChatOpenOneUI;
             }
             // Lua is only asked when nothing else matched. Its double result is truncated to int,
             // and only 9 counts as a link.
-            if (eChatContentLinkType_None == EnmChatContentLinkType.eChatContentLinkType_None)
+            if (linkType == EnmChatContentLinkType.eChatContentLinkType_None)
             {
                 if ((int) LuaScriptMgr.Instance.InvokeFunc<double, string, string, string>("YlmCallSysFunc", false, "ChatSystem", "GetLinkType", strText) == 9)
                 {
-                    eChatContentLinkType_None = EnmChatContentLinkType.eChatContentLinkType_ParseInLua;
+                    linkType = EnmChatContentLinkType.eChatContentLinkType_ParseInLua;
                 }
             }
-            return eChatContentLinkType_None;
+            return linkType;
         }
 
         /// <summary>
