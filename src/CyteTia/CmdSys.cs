@@ -244,21 +244,21 @@ namespace CyteTia
         public ENMMapStat GetEnmMapStat()
         {
             ENMMapStat normal = ENMMapStat.Normal;
-            IEmperorSys sys = GameKernel.Get<IEmperorSys>(EServiceType.EmperorSys);
-            ICountrySys sys2 = (ICountrySys) GameKernel.Get(EServiceType.CountrySys);
-            ICityWarMgr mgr = GameKernel.Get(EServiceType.CityWarMgr) as ICityWarMgr;
-            if (((sys2 != null) && (sys != null)) && (sys2.GetCountryWar() != null))
+            IEmperorSys emperorSys = GameKernel.Get<IEmperorSys>(EServiceType.EmperorSys);
+            ICountrySys countrySys = (ICountrySys) GameKernel.Get(EServiceType.CountrySys);
+            ICityWarMgr cityWarMgr = GameKernel.Get(EServiceType.CityWarMgr) as ICityWarMgr;
+            if (((countrySys != null) && (emperorSys != null)) && (countrySys.GetCountryWar() != null))
             {
-                CountryWar countryWar = sys2.GetCountryWar();
+                CountryWar countryWar = countrySys.GetCountryWar();
                 if (countryWar.InCountryWarField() || countryWar.InAllyCountryWarField())
                 {
                     return ENMMapStat.CountryWarCommand;
                 }
-                if (sys.isInEmperorWar)
+                if (emperorSys.isInEmperorWar)
                 {
                     return ENMMapStat.EmperorWarCommand;
                 }
-                if ((mgr.bIsInCityWar && mgr.isInCityWarMap) == true)
+                if ((cityWarMgr.bIsInCityWar && cityWarMgr.isInCityWarMap) == true)
                 {
                     return ENMMapStat.CityWarCommand;
                 }
@@ -273,21 +273,21 @@ namespace CyteTia
         public ENMWarCmdType GetWarCmdType()
         {
             ENMWarCmdType none = ENMWarCmdType.None;
-            IEmperorSys sys = GameKernel.Get<IEmperorSys>(EServiceType.EmperorSys);
-            ICountrySys sys2 = (ICountrySys) GameKernel.Get(EServiceType.CountrySys);
-            ICityWarMgr mgr = GameKernel.Get(EServiceType.CityWarMgr) as ICityWarMgr;
-            if (((sys2 != null) && (sys != null)) && (sys2.GetCountryWar() != null))
+            IEmperorSys emperorSys = GameKernel.Get<IEmperorSys>(EServiceType.EmperorSys);
+            ICountrySys countrySys = (ICountrySys) GameKernel.Get(EServiceType.CountrySys);
+            ICityWarMgr cityWarMgr = GameKernel.Get(EServiceType.CityWarMgr) as ICityWarMgr;
+            if (((countrySys != null) && (emperorSys != null)) && (countrySys.GetCountryWar() != null))
             {
-                CountryWar countryWar = sys2.GetCountryWar();
+                CountryWar countryWar = countrySys.GetCountryWar();
                 if (countryWar.InAttendingCountryWar() || countryWar.InAttendingAllyCountryWar())
                 {
                     return ENMWarCmdType.CountryWarCommand;
                 }
-                if (sys.isInEmperorWar)
+                if (emperorSys.isInEmperorWar)
                 {
                     return ENMWarCmdType.EmperorWarCommand;
                 }
-                if ((mgr.bIsInCityWar && mgr.isInCityWarMap) == true)
+                if ((cityWarMgr.bIsInCityWar && cityWarMgr.isInCityWarMap) == true)
                 {
                     return ENMWarCmdType.CityWarCommand;
                 }
@@ -316,17 +316,17 @@ namespace CyteTia
             {
                 return false;
             }
-            bool flag = true;
+            bool allOccupied = true;
             Dictionary<uint, EnmMonsterOccupyType>.Enumerator enumerator = this.m_dicMonsterCamp.GetEnumerator();
             while (enumerator.MoveNext())
             {
                 if (enumerator.Current.Value != occupyType)
                 {
-                    flag = false;
+                    allOccupied = false;
                     break;
                 }
             }
-            return flag;
+            return allOccupied;
         }
 
         /// <summary>
@@ -730,12 +730,12 @@ namespace CyteTia
         {
             EnmMonsterOccupyType none = EnmMonsterOccupyType.None;
             SceneActor hero = ((IActorManager) GameKernel.Get(EServiceType.ActorManager)).GetHero();
-            byte byteAttribute = hero.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL);
+            byte heroCamp = hero.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL);
             if (camp == ENMBattleModel.ENM_BATTLE_MODEL_NEUTRAL)
             {
                 return EnmMonsterOccupyType.Neutral;
             }
-            if ((byte) camp == byteAttribute)
+            if ((byte) camp == heroCamp)
             {
                 return EnmMonsterOccupyType.MyOccupy;
             }
