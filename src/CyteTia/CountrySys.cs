@@ -338,35 +338,35 @@ namespace CyteTia
         /// </summary>
         public bool IsPlayerAttackable(int selfID, int tarRoleID)
         {
-            bool flag = true;
-            SceneActor actorByID = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetActorByID(selfID);
-            SceneActor actor2 = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetActorByID(tarRoleID);
-            if ((((actorByID != null) && (actorByID.type == eActorType.ePlayer)) && (actor2 != null)) && (actor2.type == eActorType.ePlayer))
+            bool canAttack = true;
+            SceneActor selfActor = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetActorByID(selfID);
+            SceneActor targetActor = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetActorByID(tarRoleID);
+            if ((((selfActor != null) && (selfActor.type == eActorType.ePlayer)) && (targetActor != null)) && (targetActor.type == eActorType.ePlayer))
             {
-                PlayerActor actor3 = actorByID as PlayerActor;
-                PlayerActor actor4 = actor2 as PlayerActor;
+                PlayerActor selfPlayer = selfActor as PlayerActor;
+                PlayerActor targetPlayer = targetActor as PlayerActor;
                 // These bounds are used only when PKRelationMgr has no instance. Otherwise its
                 // splitter range replaces them. The range is half-open, so with the defaults,
                 // modes 20 through 29 go to Lua and mode 30 does not.
-                int num3 = 20;
-                int num4 = 30;
+                int luaModeStart = 20;
+                int luaModeEnd = 30;
                 if (Singleton<PKRelationMgr>.Instance != null)
                 {
-                    num3 = Singleton<PKRelationMgr>.Instance.m_PKModeLuaSplitterStart;
-                    num4 = Singleton<PKRelationMgr>.Instance.m_PKModeLuaSplitterEnd;
+                    luaModeStart = Singleton<PKRelationMgr>.Instance.m_PKModeLuaSplitterStart;
+                    luaModeEnd = Singleton<PKRelationMgr>.Instance.m_PKModeLuaSplitterEnd;
                 }
                 // Modes inside the splitter range are decided by the Lua function. If LuaScriptMgr
                 // has no instance, the result stays true; the built-in switch below is never
                 // consulted for these modes.
-                if ((((int) actor3.PKMode) >= num3) && (((int) actor3.PKMode) < num4))
+                if ((((int) selfPlayer.PKMode) >= luaModeStart) && (((int) selfPlayer.PKMode) < luaModeEnd))
                 {
                     if (LuaScriptMgr.Instance != null)
                     {
-                        flag = LuaScriptMgr.Instance.InvokeFunc<bool, string, string, int, SceneActor, SceneActor>("YlmCallSysFunc", true, "YlmPKRelationSystem", "IsPlayerAttackable", (int) actor3.PKMode, actorByID, actor2);
+                        canAttack = LuaScriptMgr.Instance.InvokeFunc<bool, string, string, int, SceneActor, SceneActor>("YlmCallSysFunc", true, "YlmPKRelationSystem", "IsPlayerAttackable", (int) selfPlayer.PKMode, selfActor, targetActor);
                     }
-                    return flag;
+                    return canAttack;
                 }
-                switch (actor3.PKMode)
+                switch (selfPlayer.PKMode)
                 {
                     case ENMPKModel.ENM_PK_MODEL_PEACE:
                         return false;
@@ -374,24 +374,24 @@ namespace CyteTia
                     // Ally mode spares two groups: players whose byte attribute 0x3eb matches, and
                     // players whose values are allied according to CountryRelation.
                     case ENMPKModel.ENM_PK_MODEL_ALLY:
-                        if (actor3.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY) == actor4.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY))
+                        if (selfPlayer.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY) == targetPlayer.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY))
                         {
                             return false;
                         }
-                        if (this.m_kCountryRelation.IsAlliance((ENMCountryID) actor3.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY), (ENMCountryID) actor4.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY), false))
+                        if (this.m_kCountryRelation.IsAlliance((ENMCountryID) selfPlayer.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY), (ENMCountryID) targetPlayer.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY), false))
                         {
-                            flag = false;
+                            canAttack = false;
                         }
-                        return flag;
+                        return canAttack;
 
                     // Country mode spares only players whose byte attribute 0x3eb matches.
                     // Alliances are not checked here.
                     case ENMPKModel.ENM_PK_MODEL_COUNTRY:
-                        if (actor3.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY) == actor4.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY))
+                        if (selfPlayer.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY) == targetPlayer.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY))
                         {
                             return false;
                         }
-                        return flag;
+                        return canAttack;
 
                     case ENMPKModel.ENM_PK_MODEL_EVIL:
                         return true;
@@ -399,18 +399,18 @@ namespace CyteTia
                     // Family mode compares the ulong attribute 0x1f5 on both players, and equal
                     // values make the target not attackable.
                     case ENMPKModel.ENM_PK_MODEL_FAMILY:
-                        if (actor3.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_FAMILY_GID) == actor4.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_FAMILY_GID))
+                        if (selfPlayer.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_FAMILY_GID) == targetPlayer.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_FAMILY_GID))
                         {
                             return false;
                         }
-                        return flag;
+                        return canAttack;
 
                     // Unlisted PK modes fall through to true.
                     default:
-                        return flag;
+                        return canAttack;
                 }
             }
-            return flag;
+            return canAttack;
         }
 
         /// <summary>
@@ -512,15 +512,15 @@ namespace CyteTia
         /// </summary>
         public EnmWarIdentity GetWarIdentityByCountryID(int iCountryID, int iAttackCountryID, int iDefenceCountryID)
         {
-            EnmWarIdentity none = EnmWarIdentity.None;
+            EnmWarIdentity identity = EnmWarIdentity.None;
             if (iAttackCountryID == iCountryID)
             {
                 return EnmWarIdentity.Attack;
             }
             if (iDefenceCountryID == iCountryID)
             {
-                none = EnmWarIdentity.Defence;
-                return none;
+                identity = EnmWarIdentity.Defence;
+                return identity;
             }
             List<AllyInfo> countryAllies = this.m_kCountryRelation.GetCountryAllies((ENMCountryID) iCountryID);
             if (countryAllies != null)
@@ -529,17 +529,17 @@ namespace CyteTia
                 {
                     if (((int) countryAllies[i].m_AllyCountryId) == iAttackCountryID)
                     {
-                        none = EnmWarIdentity.AttackAlly;
+                        identity = EnmWarIdentity.AttackAlly;
                         break;
                     }
                     if (((int) countryAllies[i].m_AllyCountryId) == iDefenceCountryID)
                     {
-                        none = EnmWarIdentity.DefenceAlly;
+                        identity = EnmWarIdentity.DefenceAlly;
                         break;
                     }
                 }
             }
-            return none;
+            return identity;
         }
 
         public void Update()
