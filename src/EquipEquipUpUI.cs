@@ -311,25 +311,25 @@ public class EquipEquipUpUI : MonoBehaviour
 						// The count adds up unbound stock (0) and bound stock (1). For example, 2
 						// unbound plus 3 bound against MatNum 4 shows "5/4" in green. Any bound
 						// stock marks the material as bound, which later triggers the bind prompt.
-						int num2 = Singleton<GamePropsSys>.Instance.GetItemNumInPack(transferConfig.MatId, 0);
-						GameProps gameProps2 = Singleton<GamePropsSys>.Instance.BuildGameProps(transferConfig.MatId);
+						int matCount = Singleton<GamePropsSys>.Instance.GetItemNumInPack(transferConfig.MatId, 0);
+						GameProps matProps = Singleton<GamePropsSys>.Instance.BuildGameProps(transferConfig.MatId);
 						this.MaterialCanvasGroup.alpha = 1f;
-						int itemNumInPack = Singleton<GamePropsSys>.Instance.GetItemNumInPack(gameProps2.ItemConfigID, 1);
-						if (itemNumInPack > 0)
+						int boundMatCount = Singleton<GamePropsSys>.Instance.GetItemNumInPack(matProps.ItemConfigID, 1);
+						if (boundMatCount > 0)
 						{
-							gameProps2.SetBindStatus(1);
-							num2 += itemNumInPack;
+							matProps.SetBindStatus(1);
+							matCount += boundMatCount;
 							this.m_bTranStarMatlBind = true;
 						}
 						else
 						{
-							gameProps2.SetBindStatus(0);
-							gameProps2.BindAttr = 1;
+							matProps.SetBindStatus(0);
+							matProps.BindAttr = 1;
 							this.m_bTranStarMatlBind = false;
 						}
-						this.Material.SetProps(gameProps2, 75);
-						this.MatNum.text = num2 + "/" + transferConfig.MatNum;
-						if (num2 >= transferConfig.MatNum)
+						this.Material.SetProps(matProps, 75);
+						this.MatNum.text = matCount + "/" + transferConfig.MatNum;
+						if (matCount >= transferConfig.MatNum)
 						{
 							this.isMatEnough = true;
 							this.MatNum.color = Color.green;
@@ -340,7 +340,7 @@ public class EquipEquipUpUI : MonoBehaviour
 							this.MatNum.color = Color.red;
 						}
 						// A transfer entry that needs 0 material hides the material icon. With
-						// num2 >= 0 it also counts as enough, so protection is switched on by
+						// matCount >= 0 it also counts as enough, so protection is switched on by
 						// default.
 						if (transferConfig.MatNum == 0)
 						{
@@ -429,19 +429,19 @@ public class EquipEquipUpUI : MonoBehaviour
 				// at j-1 when j overruns the label arrays.
 				for (int j = 0; j < (int)clientLocalEquip.m_kEquipBaseAttr.bAttrNum; j++)
 				{
-					string empty = string.Empty;
-					string empty2 = string.Empty;
-					if (GamePropsTipsHepler.GetAttrValue(clientLocalEquip.m_kEquipBaseAttr.astAttr, (int)clientLocalEquip.m_kEquipBaseAttr.bAttrNum, ref j, ref empty, ref empty2, false))
+					string attrName = string.Empty;
+					string attrValue = string.Empty;
+					if (GamePropsTipsHepler.GetAttrValue(clientLocalEquip.m_kEquipBaseAttr.astAttr, (int)clientLocalEquip.m_kEquipBaseAttr.bAttrNum, ref j, ref attrName, ref attrValue, false))
 					{
 						if (j < this.m_textAttrNameOld.Length)
 						{
-							this.m_textAttrNameOld[j].text = empty;
-							this.m_textAttrNumOld[j].text = empty2;
+							this.m_textAttrNameOld[j].text = attrName;
+							this.m_textAttrNumOld[j].text = attrValue;
 						}
 						else if (j - 1 < this.m_textAttrNameOld.Length)
 						{
-							this.m_textAttrNameOld[j - 1].text = empty;
-							this.m_textAttrNumOld[j - 1].text = empty2;
+							this.m_textAttrNameOld[j - 1].text = attrName;
+							this.m_textAttrNumOld[j - 1].text = attrValue;
 						}
 					}
 					else if (j < this.m_textAttrNameOld.Length)
@@ -451,15 +451,15 @@ public class EquipEquipUpUI : MonoBehaviour
 					}
 					if (tenLevelUpEquip != null && tenLevelUpEquip.m_kEquipBaseAttr != null)
 					{
-						if (GamePropsTipsHepler.GetAttrValue(tenLevelUpEquip.m_kEquipBaseAttr.astAttr, (int)tenLevelUpEquip.m_kEquipBaseAttr.bAttrNum, ref j, ref empty, ref empty2, false))
+						if (GamePropsTipsHepler.GetAttrValue(tenLevelUpEquip.m_kEquipBaseAttr.astAttr, (int)tenLevelUpEquip.m_kEquipBaseAttr.bAttrNum, ref j, ref attrName, ref attrValue, false))
 						{
 							if (j < this.m_textAttrNumNew.Length)
 							{
-								this.m_textAttrNumNew[j].text = empty2;
+								this.m_textAttrNumNew[j].text = attrValue;
 							}
 							else if (j - 1 < this.m_textAttrNumNew.Length)
 							{
-								this.m_textAttrNumNew[j - 1].text = empty2;
+								this.m_textAttrNumNew[j - 1].text = attrValue;
 							}
 						}
 						else if (j < this.m_textAttrNumNew.Length)
@@ -536,9 +536,9 @@ public class EquipEquipUpUI : MonoBehaviour
 		{
 			// When both materials are short, the source channel opens for the first material.
 			// Otherwise it opens for whichever one is missing.
-			bool flag = this.m_bEnoughMaterials[1] && this.m_bEnoughMaterials[0];
+			bool enoughMaterials = this.m_bEnoughMaterials[1] && this.m_bEnoughMaterials[0];
 			int id = (!this.m_bEnoughMaterials[1]) ? this.m_iMaterialIDs[1] : this.m_iMaterialIDs[0];
-			if (!flag)
+			if (!enoughMaterials)
 			{
 				Singleton<AchieveChannelSys>.Instance.ShowAchieveChannel(id, 0);
 			}
