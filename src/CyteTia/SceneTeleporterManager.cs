@@ -147,10 +147,10 @@ namespace CyteTia
         /// </summary>
         private Dictionary<uint, int> _CalculateTransferPath(int nSrcMapID, Vector2 srcPosition, int nDstMapID, Vector2 dstPosition, int nDstCountryID)
         {
-            bool[] flagArray = new bool[this.m_nStaticTeleporterCount];
+            bool[] triedPortals = new bool[this.m_nStaticTeleporterCount];
             for (uint i = 0; i < this.m_nStaticTeleporterCount; i++)
             {
-                flagArray[i] = false;
+                triedPortals[i] = false;
             }
             // On the outermost call, depth 0 records the final destination. Each recursive call
             // moves one level deeper, and the caller steps back down after the call returns.
@@ -193,20 +193,20 @@ namespace CyteTia
                     TeleporterInfo info2;
                     if (this.m_dicStaticTeleporterInfos.TryGetValue(k, out info2))
                     {
-                        if ((info2.m_nDstMapID == nDstMapID) && !flagArray[k - 1] && _MatchesDstCountry(info2, nDstCountryID))
+                        if ((info2.m_nDstMapID == nDstMapID) && !triedPortals[k - 1] && _MatchesDstCountry(info2, nDstCountryID))
                         {
-                            bool flag = false;
+                            bool onChain = false;
                             // The source map already appears on the current chain, so recursing
                             // into it would loop.
-                            for (int num3 = 0; num3 <= this.m_nAccompanyIndex; num3++)
+                            for (int chainIndex = 0; chainIndex <= this.m_nAccompanyIndex; chainIndex++)
                             {
-                                if (info2.m_nSrcMapID == this.m_dicAccompanyDstMapID[num3])
+                                if (info2.m_nSrcMapID == this.m_dicAccompanyDstMapID[chainIndex])
                                 {
-                                    flag = true;
+                                    onChain = true;
                                     break;
                                 }
                             }
-                            if (!flag)
+                            if (!onChain)
                             {
                                 // This slot may hold a value left from an earlier branch at the
                                 // same depth, so it is overwritten instead of added.
@@ -218,16 +218,16 @@ namespace CyteTia
                                 {
                                     this.m_dicAccompanyDstMapID[this.m_nAccompanyIndex + 1] = info2.m_nSrcMapID;
                                 }
-                                Dictionary<uint, int> dictionary2 = this._CalculateTransferPath(nSrcMapID, srcPosition, info2.m_nSrcMapID, info2.m_vPosition, nDstCountryID);
+                                Dictionary<uint, int> subPath = this._CalculateTransferPath(nSrcMapID, srcPosition, info2.m_nSrcMapID, info2.m_vPosition, nDstCountryID);
                                 this.m_nAccompanyIndex--;
-                                if ((dictionary2 != null) && (dictionary2.Count > 0))
+                                if ((subPath != null) && (subPath.Count > 0))
                                 {
-                                    for (uint m = 0; m < dictionary2.Count; m++)
+                                    for (uint m = 0; m < subPath.Count; m++)
                                     {
-                                        int num5 = 0;
-                                        if (dictionary2.TryGetValue(m, out num5))
+                                        int teleporterID = 0;
+                                        if (subPath.TryGetValue(m, out teleporterID))
                                         {
-                                            dictionary.Add(m, num5);
+                                            dictionary.Add(m, teleporterID);
                                         }
                                     }
                                     // The step that reaches this level's destination is appended
@@ -236,18 +236,18 @@ namespace CyteTia
                                     dictionary.Add((uint) dictionary.Count, info2.m_nTeleporterID);
                                     break;
                                 }
-                                // flagArray is local to this call, so marks made here do not stop
+                                // triedPortals is local to this call, so marks made here do not stop
                                 // other recursion levels from trying the same portal.
-                                flagArray[k - 1] = true;
+                                triedPortals[k - 1] = true;
                             }
                             else
                             {
-                                flagArray[k - 1] = true;
+                                triedPortals[k - 1] = true;
                             }
                         }
                         else
                         {
-                            flagArray[k - 1] = true;
+                            triedPortals[k - 1] = true;
                         }
                     }
                 }
@@ -364,18 +364,18 @@ namespace CyteTia
         {
             if (resource != null)
             {
-                GameObject obj2 = UnityEngine.Object.Instantiate(resource) as GameObject;
-                if (obj2 != null)
+                GameObject teleporter = UnityEngine.Object.Instantiate(resource) as GameObject;
+                if (teleporter != null)
                 {
                     TeleporterInfo info = (TeleporterInfo) customParam;
                     // Table coordinates are in hundredths of a world unit. For example, iPosX 2550
                     // becomes x 25.5. The height comes from Scene.Get3DPos, sampled from 1000
                     // units up.
-                    obj2.transform.position = Scene.Get3DPos(new Vector3(info.m_vPosition.x / 100f, 0f, info.m_vPosition.y / 100f), 1000f);
-                    obj2.transform.eulerAngles = new Vector3(0f, info.m_fRotationY, 0f);
+                    teleporter.transform.position = Scene.Get3DPos(new Vector3(info.m_vPosition.x / 100f, 0f, info.m_vPosition.y / 100f), 1000f);
+                    teleporter.transform.eulerAngles = new Vector3(0f, info.m_fRotationY, 0f);
                     if (info.m_eTeleporterType == TeleporterType.TELEPORTER_TYPE_STATIC)
                     {
-                        this.m_listStaticTeleporters.Add(obj2);
+                        this.m_listStaticTeleporters.Add(teleporter);
                     }
                     else
                     {
@@ -388,7 +388,7 @@ namespace CyteTia
                         {
                             this.m_listDynamicTeleporterIDs.Add((uint) info.m_nTeleporterID);
                         }
-                        this.m_dicDynamicTeleporters[(uint) info.m_nTeleporterID] = obj2;
+                        this.m_dicDynamicTeleporters[(uint) info.m_nTeleporterID] = teleporter;
                     }
                 }
             }
@@ -464,7 +464,7 @@ namespace CyteTia
         public bool GetTeleporterCameraInfo(int nCurrentMapID, Vector3 heroPos, out TeleporterCameraInfo cameraInfo)
         {
             TeleporterInfo info = new TeleporterInfo();
-            bool flag = false;
+            bool useCamera = false;
             if (this.GetTeleporterByPos(nCurrentMapID, heroPos, ref info))
             {
                 // Portals with destination map 0 and index 0 only give camera settings while long
@@ -477,16 +477,16 @@ namespace CyteTia
                         long longAttribute = hero.Attribute.GetLongAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_LL_EXP);
                         if (longAttribute == 0L)
                         {
-                            flag = true;
+                            useCamera = true;
                         }
                     }
                 }
                 else
                 {
-                    flag = true;
+                    useCamera = true;
                 }
             }
-            if (flag)
+            if (useCamera)
             {
                 cameraInfo.m_fInitCameraRotation = info.m_fInitCameraRotationY;
                 cameraInfo.m_fInitCameraDistance = info.m_fInitCameraDistance;
@@ -496,7 +496,7 @@ namespace CyteTia
                 cameraInfo.m_fInitCameraRotation = 0f;
                 cameraInfo.m_fInitCameraDistance = 0f;
             }
-            return flag;
+            return useCamera;
         }
 
         public bool GetTeleporterByPos(int nCurrentMapID, Vector3 heroPos, ref TeleporterInfo findInfo)
@@ -506,19 +506,19 @@ namespace CyteTia
                 if (pair.Value.m_nSrcMapID == nCurrentMapID)
                 {
                     TeleporterInfo info = pair.Value;
-                    float num = 0f;
+                    float distance = 0f;
                     // A destination of (0,0) means "not set", so the portal's own position is used
                     // instead. Both positions are divided by 100 to match hero world units. The
                     // first portal in range wins.
                     if ((info.m_DstPosition.x == 0f) && (info.m_DstPosition.y == 0f))
                     {
-                        num = Vector2.Distance(info.m_vPosition / 100f, new Vector2(heroPos.x, heroPos.z));
+                        distance = Vector2.Distance(info.m_vPosition / 100f, new Vector2(heroPos.x, heroPos.z));
                     }
                     else
                     {
-                        num = Vector2.Distance(info.m_DstPosition / 100f, new Vector2(heroPos.x, heroPos.z));
+                        distance = Vector2.Distance(info.m_DstPosition / 100f, new Vector2(heroPos.x, heroPos.z));
                     }
-                    if (num <= info.m_nRadius)
+                    if (distance <= info.m_nRadius)
                     {
                         findInfo = info;
                         return true;
@@ -530,7 +530,7 @@ namespace CyteTia
 
         public bool FillStaticTeleporterInfo()
         {
-            bool flag = false;
+            bool filled = false;
             IDataCenter dataCenter = (IDataCenter) CyteTia.Framework.GameKernel.Get(EServiceType.DataCenter);
             if (dataCenter != null)
             {
@@ -544,7 +544,7 @@ namespace CyteTia
                         // The table size sets both the loop bound and the length of the
                         // path-search flag array, so keys must never be larger than this count.
                         this.m_nStaticTeleporterCount = table.GetSize();
-                        string strMapID = null;
+                        string prefabPath = null;
                         for (uint i = 1; i <= this.m_nStaticTeleporterCount; i++)
                         {
                             MapTransConf conf = (MapTransConf) table.GetData(i, 0);
@@ -562,10 +562,10 @@ namespace CyteTia
                                 info.m_vPosition = new Vector2((float) conf.iPosX, (float) conf.iPosZ);
                                 info.m_DstPosition = new Vector2((float) conf.iDstPosX, (float) conf.iDstPosZ);
                                 info.m_nRadius = conf.iRadius;
-                                strMapID = binStringTable.GetStringByID(conf.szTransEffectPrefab);
-                                if (strMapID != null)
+                                prefabPath = binStringTable.GetStringByID(conf.szTransEffectPrefab);
+                                if (prefabPath != null)
                                 {
-                                    info.m_strTeleporterPrefabPath = strMapID.Replace('\\', '/');
+                                    info.m_strTeleporterPrefabPath = prefabPath.Replace('\\', '/');
                                     info.m_strTeleporterPrefabPath = info.m_strTeleporterPrefabPath + ".prefab";
                                 }
                                 info.m_fRotationY = conf.fRotation;
@@ -574,11 +574,11 @@ namespace CyteTia
                                 this.m_dicStaticTeleporterInfos.Add(i, info);
                             }
                         }
-                        flag = true;
+                        filled = true;
                     }
                 }
             }
-            return flag;
+            return filled;
         }
 
         public void Init()
