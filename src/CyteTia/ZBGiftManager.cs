@@ -19,7 +19,7 @@ namespace CyteTia
         public FastEvent<OnGifeEffShowFinished> OnGiftEffShowFinishedEvent = new FastEvent<OnGifeEffShowFinished>();
         private const string ZHUBO_ATLAS = "UI/Texture/ZhuoBoZhenSong/ZhuoBoZhenSong_rgbs/ZhuoBoZhenSong_RGB_32";
         protected CyteTia.Framework.eServiceState m_eServiceState;
-        private ZBGiftManager.NewZhuBoGiftEvent bbc;
+        private ZBGiftManager.NewZhuBoGiftEvent m_ResZhuBoGiftHandlers;
         /// <summary>
         /// Oldest notice first. m_CurrShowingInfo is null whenever no notice is on screen.
         /// </summary>
@@ -36,12 +36,12 @@ namespace CyteTia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.bbc += value;
+                this.m_ResZhuBoGiftHandlers += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.bbc -= value;
+                this.m_ResZhuBoGiftHandlers -= value;
             }
         }
 
@@ -121,25 +121,25 @@ namespace CyteTia
                 return string.Empty;
             }
             StringBuilder builder = new StringBuilder();
-            ClientGoodsBaseInfo propsItemBaseAttrByItemID = Singleton<GamePropsSys>.Instance.GetPropsItemBaseAttrByItemID(this.m_CurrShowingInfo.csGiftInfo.dwItemID);
-            string str2 = string.Empty;
-            if (propsItemBaseAttrByItemID != null)
+            ClientGoodsBaseInfo itemInfo = Singleton<GamePropsSys>.Instance.GetPropsItemBaseAttrByItemID(this.m_CurrShowingInfo.csGiftInfo.dwItemID);
+            string itemName = string.Empty;
+            if (itemInfo != null)
             {
-                str2 = propsItemBaseAttrByItemID.ItemName;
+                itemName = itemInfo.ItemName;
             }
             if (this.m_CurrShowingInfo.confData.BeautyGiftID >= 3)
             {
-                builder.AppendFormat("<color=#F1E241>{0}</color>服務器的<color=#F1E241>{1}</color>送上<color=#F1E241>{2}</color>個<color=#F1E241>{3}</color>", new object[] { EnterGameData.GetSerVerNameByWorldID(this.m_CurrShowingInfo.csGiftInfo.dwSenderWorldID), StringUtility.UTF8BytesToString(ref this.m_CurrShowingInfo.csGiftInfo.szSenderRoleName), this.m_CurrShowingInfo.csGiftInfo.dwItemCnt, str2 });
+                builder.AppendFormat("<color=#F1E241>{0}</color>服務器的<color=#F1E241>{1}</color>送上<color=#F1E241>{2}</color>個<color=#F1E241>{3}</color>", new object[] { EnterGameData.GetSerVerNameByWorldID(this.m_CurrShowingInfo.csGiftInfo.dwSenderWorldID), StringUtility.UTF8BytesToString(ref this.m_CurrShowingInfo.csGiftInfo.szSenderRoleName), this.m_CurrShowingInfo.csGiftInfo.dwItemCnt, itemName });
             }
             else
             {
-                builder.AppendFormat("<color=#00963C>{0}</color>送上<color=#00963C>{1}</color>個<color=#00963C>{2}</color>", StringUtility.UTF8BytesToString(ref this.m_CurrShowingInfo.csGiftInfo.szSenderRoleName), this.m_CurrShowingInfo.csGiftInfo.dwItemCnt, str2);
+                builder.AppendFormat("<color=#00963C>{0}</color>送上<color=#00963C>{1}</color>個<color=#00963C>{2}</color>", StringUtility.UTF8BytesToString(ref this.m_CurrShowingInfo.csGiftInfo.szSenderRoleName), this.m_CurrShowingInfo.csGiftInfo.dwItemCnt, itemName);
             }
-            string str3 = StringUtility.UTF8BytesToString(ref this.m_CurrShowingInfo.csGiftInfo.szContent);
-            if (str3.Length > 0)
+            string content = StringUtility.UTF8BytesToString(ref this.m_CurrShowingInfo.csGiftInfo.szContent);
+            if (content.Length > 0)
             {
                 builder.AppendLine();
-                builder.AppendFormat("<color=#363239>{0}</color>", str3);
+                builder.AppendFormat("<color=#363239>{0}</color>", content);
             }
             return builder.ToString();
         }
@@ -246,9 +246,9 @@ namespace CyteTia
                     {
                         for (int i = 0; i < stCSNotifyBeautyGift.dwNSends; i++)
                         {
-                            if (this.bbc != null)
+                            if (this.m_ResZhuBoGiftHandlers != null)
                             {
-                                this.bbc(stCSNotifyBeautyGift);
+                                this.m_ResZhuBoGiftHandlers(stCSNotifyBeautyGift);
                             }
                         }
                     }
@@ -344,27 +344,27 @@ namespace CyteTia
                 {
                     if (!system.isAnchor)
                     {
-                        GameObject m_goEff = null;
+                        GameObject effObj = null;
                         // The effect is created once per path, and later notices reuse the
                         // buffered object.
-                        if (!this.m_goEffsBuff.TryGetValue(effName, out m_goEff))
+                        if (!this.m_goEffsBuff.TryGetValue(effName, out effObj))
                         {
-                            GameObject obj3 = GameObject.Find("UIRoot_YL");
-                            if (obj3 == null)
+                            GameObject uiRoot = GameObject.Find("UIRoot_YL");
+                            if (uiRoot == null)
                             {
                                 return;
                             }
-                            Transform transform = obj3.transform.Find("MessageBoxLayer");
-                            UI_Utl.AttachPrefabToUIObj(effName, transform.gameObject, delegate (GameObject attachedObj) {
+                            Transform messageBoxLayer = uiRoot.transform.Find("MessageBoxLayer");
+                            UI_Utl.AttachPrefabToUIObj(effName, messageBoxLayer.gameObject, delegate (GameObject attachedObj) {
                                 attachedObj.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
                                 attachedObj.transform.localPosition = new Vector3(0f, 150f, 0f);
-                                m_goEff = attachedObj;
+                                effObj = attachedObj;
                             });
-                            this.m_goEffsBuff.Add(effName, m_goEff);
+                            this.m_goEffsBuff.Add(effName, effObj);
                         }
-                        if (m_goEff != null)
+                        if (effObj != null)
                         {
-                            m_goEff.SetActive(true);
+                            effObj.SetActive(true);
                         }
                     }
                 }
