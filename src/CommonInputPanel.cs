@@ -153,7 +153,7 @@ public class CommonInputPanel : MonoBehaviour
         }
         for (int i = 0; (i < lstCommonInput.Count) && (i < childCount); i++)
         {
-            GameObject obj2;
+            GameObject inputTextObj;
             if (this.m_TextPanel != null)
             {
                 Transform child = this.m_TextPanel.transform.GetChild(i);
@@ -165,14 +165,14 @@ public class CommonInputPanel : MonoBehaviour
                 }
                 // GetChild throws rather than returning null for a bad index, and the loop keeps i
                 // below childCount, so this creation path is not taken.
-                obj2 = UnityEngine.Object.Instantiate(this.m_InputText) as GameObject;
-                obj2.SetActive(true);
-                obj2.transform.SetParent(this.m_TextPanel.transform);
-                obj2.transform.localPosition = Vector3.zero;
-                obj2.transform.localScale = Vector3.one;
-                obj2.transform.localRotation = Quaternion.identity;
-                Text text2 = obj2.GetComponentInChildren<Text>();
-                text2.text = lstCommonInput[i];
+                inputTextObj = UnityEngine.Object.Instantiate(this.m_InputText) as GameObject;
+                inputTextObj.SetActive(true);
+                inputTextObj.transform.SetParent(this.m_TextPanel.transform);
+                inputTextObj.transform.localPosition = Vector3.zero;
+                inputTextObj.transform.localScale = Vector3.one;
+                inputTextObj.transform.localRotation = Quaternion.identity;
+                Text inputText = inputTextObj.GetComponentInChildren<Text>();
+                inputText.text = lstCommonInput[i];
             }
         }
     }

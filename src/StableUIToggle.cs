@@ -125,20 +125,20 @@ public class StableUIToggle : MonoBehaviour
         float fRowHeight = m_RowHeight;
         for (int i = 0; i < m_DebugUIs.Count; ++i )
         {
-            DebugUI tmp2 = m_DebugUIs[i];
-            if(tmp2.m_GameObject == null)
+            DebugUI debugUI = m_DebugUIs[i];
+            if(debugUI.m_GameObject == null)
                 continue;
 
             // Reflects parent state too, so the box shows off while any parent is inactive.
-            bool bActive = tmp2.m_GameObject.activeInHierarchy;
+            bool bActive = debugUI.m_GameObject.activeInHierarchy;
             //! gui toggle
             Rect textRect = new Rect(m_WindowMargin, fOffsetY, m_WindowWidth, m_TextHeight);
             SysUtl.RescaleScreenRect(ref textRect, 1136, 640);
-            bool bNewActive = GUI.Toggle(textRect, bActive, tmp2.m_Name, m_Style);
+            bool bNewActive = GUI.Toggle(textRect, bActive, debugUI.m_Name, m_Style);
             // SetActive is called only on an actual click, not on every GUI event.
             if (bNewActive != bActive)
             {
-                tmp2.m_GameObject.SetActive(bNewActive);                
+                debugUI.m_GameObject.SetActive(bNewActive);                
             }
 
             fOffsetY += fRowHeight;
