@@ -1597,23 +1597,23 @@ namespace CyteTia
                 string[] arrData = null;
                 if (m_MllAddrDict.TryGetValue(freeflowMgr.freeType, out arrData) && arrData.Length > 0)
                 {
-                    string str1 = null;
-                    string str2 = null;
-                    string str3 = null;
+                    string url1 = null;
+                    string url2 = null;
+                    string url3 = null;
                     if (arrData.Length >= 1)
                     {
-                        str1 = arrData[0];
+                        url1 = arrData[0];
                         if (arrData.Length >= 2)
                         {
-                            str2 = arrData[1];
+                            url2 = arrData[1];
                             if (arrData.Length >= 3)
                             {
-                                str3 = arrData[2];
+                                url3 = arrData[2];
                             }
                         }
                     }
 
-                    res = m_ApolloVoiceSDK._JoinRoom(str1, str2, str3, m_lRoomID, m_lRoomKey, m_sMemberID, m_strOpenID, Mathf.RoundToInt(45000));
+                    res = m_ApolloVoiceSDK._JoinRoom(url1, url2, url3, m_lRoomID, m_lRoomKey, m_sMemberID, m_strOpenID, Mathf.RoundToInt(45000));
                     return res;
                 }
             }
