@@ -291,9 +291,9 @@ namespace CyteTia
         private void RefreshUiInfo()
         {
             int sum = 0;
-            string str1 = string.Empty;
-            string str2 = string.Empty;
-            Singleton<StrongLogicManger>.Instance.GetHeroUpInfo(m_CurrData.iBigType, m_CurrData.iSmallType, ref sum, ref str1, ref str2);
+            string strRecommend = string.Empty;
+            string strScore = string.Empty;
+            Singleton<StrongLogicManger>.Instance.GetHeroUpInfo(m_CurrData.iBigType, m_CurrData.iSmallType, ref sum, ref strRecommend, ref strScore);
             // A target of 0 is turned into -1, so the ratio becomes 0 or negative and the clamp
             // below shows 0%.
             if (sum == 0)
@@ -304,8 +304,8 @@ namespace CyteTia
             LoadIconSpriteAsync();
 
             m_ItemName.text = Singleton<StrongLogicManger>.Instance.GetSmallTypeName(m_CurrData.iBigType, m_CurrData.iSmallType);
-            m_ColorDesc.text = str2;
-            m_Recomment.text = str1;
+            m_ColorDesc.text = strScore;
+            m_Recomment.text = strRecommend;
             
             int curr = Singleton<StrongLogicManger>.Instance.GetHeroCurrValue(m_CurrData.iBigType, m_CurrData.iSmallType);
             // Example: curr 150 and sum 200 give a slider value of 0.75 and the text "75%". Values
