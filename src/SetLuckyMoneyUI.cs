@@ -238,24 +238,24 @@ public class SetLuckyMoneyUI : MonoBehaviour
     /// </summary>
     private void OnValueChangeHandle(string str)
     {
-        int num1;
-        bool ok1 = int.TryParse(numText.text, out num1);
-        if (ok1 && num1 >= maxNum)
+        int count;
+        bool countParsed = int.TryParse(numText.text, out count);
+        if (countParsed && count >= maxNum)
         {
             numText.text = maxNum.ToString();
         }
-        else if (ok1 && num1 <= 0)
+        else if (countParsed && count <= 0)
         {
             numText.text = "0";
         }
 
-        int num2;
-        bool ok2 = int.TryParse(moneyText.text, out num2);
-        if (ok2 && num2 >= maxMoney)
+        int money;
+        bool moneyParsed = int.TryParse(moneyText.text, out money);
+        if (moneyParsed && money >= maxMoney)
         {
             moneyText.text = maxMoney.ToString();
         }
-        else if (ok2 && num2 <= 0)
+        else if (moneyParsed && money <= 0)
         {
             moneyText.text = "0";
         }
