@@ -386,40 +386,40 @@ namespace CyteTia
                     // into the FindPathInfo object that was passed in.
                     if (info.bImmediatelyFindPos)
                     {
-                        ISceneMgr manager = GameKernel.Get<ISceneMgr>(EServiceType.SceneMgr);
-                        INPCManager manager2 = GameKernel.Get<INPCManager>(EServiceType.NPCManager);
-                        if ((manager != null) && (manager2 != null))
+                        ISceneMgr sceneMgr = GameKernel.Get<ISceneMgr>(EServiceType.SceneMgr);
+                        INPCManager npcMgr = GameKernel.Get<INPCManager>(EServiceType.NPCManager);
+                        if ((sceneMgr != null) && (npcMgr != null))
                         {
-                            bool flag = false;
-                            HashSet<int> nPCsByNumber = manager2.GetNPCsByNumber(info.uiNpcNo);
-                            if ((nPCsByNumber != null) && (nPCsByNumber.Count > 0))
+                            bool found = false;
+                            HashSet<int> npcIds = npcMgr.GetNPCsByNumber(info.uiNpcNo);
+                            if ((npcIds != null) && (npcIds.Count > 0))
                             {
-                                float num = -1f;
-                                net.Point2D pointd = new net.Point2D();
-                                IActorManager manager3 = GameKernel.Get<IActorManager>(EServiceType.ActorManager);
-                                SceneActor actor = manager3.GetHero();
-                                HashSet<int>.Enumerator enumerator = nPCsByNumber.GetEnumerator();
+                                float nearestDist = -1f;
+                                net.Point2D serverPos = new net.Point2D();
+                                IActorManager actorMgr = GameKernel.Get<IActorManager>(EServiceType.ActorManager);
+                                SceneActor hero = actorMgr.GetHero();
+                                HashSet<int>.Enumerator enumerator = npcIds.GetEnumerator();
                                 while (enumerator.MoveNext())
                                 {
-                                    SceneActor actor2 = manager3.GetActorByID(enumerator.Current);
-                                    if ((actor2 != null) && (actor2.gameObject != null))
+                                    SceneActor npc = actorMgr.GetActorByID(enumerator.Current);
+                                    if ((npc != null) && (npc.gameObject != null))
                                     {
-                                        float num2 = Scene.CalculateDist2D(actor2.gameObject.transform.position, actor.gameObject.transform.position);
+                                        float dist = Scene.CalculateDist2D(npc.gameObject.transform.position, hero.gameObject.transform.position);
                                         // -1 marks "no candidate yet", so the first valid actor is
                                         // always taken. After that, only a strictly closer one
                                         // replaces it.
-                                        if ((num == -1f) || (num2 < num))
+                                        if ((nearestDist == -1f) || (dist < nearestDist))
                                         {
-                                            num = num2;
-                                            pointd = Scene.Get2DPosForServer(actor2.gameObject.transform.position);
-                                            info.iX = pointd.x;
-                                            info.iZ = pointd.z;
-                                            flag = true;
+                                            nearestDist = dist;
+                                            serverPos = Scene.Get2DPosForServer(npc.gameObject.transform.position);
+                                            info.iX = serverPos.x;
+                                            info.iZ = serverPos.z;
+                                            found = true;
                                         }
                                     }
                                 }
                             }
-                            if (!flag)
+                            if (!found)
                             {
                                 FindPathInfo info2;
                                 if (TaskTextUtility.GetInstance().GetRandomNpcFindPathInfo(info.uiNpcNo, info.iMapID, info.eCountryLimit, out info2))
