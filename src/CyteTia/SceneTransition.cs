@@ -30,11 +30,11 @@ namespace CyteTia
                 this.timer += Time.deltaTime;
                 if (((this.timer > 0f) && !m_bReqTransSceneCD) && (hero != null))
                 {
-                    float num = Scene.CalculateSquaredDist2D(hero.position, base.transform.position);
+                    float sqrDist = Scene.CalculateSquaredDist2D(hero.position, base.transform.position);
                     // Squared trigger radius scaled by x only, compared to a 2D squared distance.
                     // The +1 adds margin, so radius 2 at scale 1 gives a limit of 5.
-                    float num2 = ((this.m_SphereCollider.radius * this.m_SphereCollider.radius) * base.transform.localScale.x) * base.transform.localScale.x;
-                    if (num < (num2 + 1f))
+                    float sqrRadius = ((this.m_SphereCollider.radius * this.m_SphereCollider.radius) * base.transform.localScale.x) * base.transform.localScale.x;
+                    if (sqrDist < (sqrRadius + 1f))
                     {
                         net.CSPKG msg = ProtocolUtility.BuildCSMsg((uint)net.EnmCmdID.CS_REQ_CHANGE_MAP, 0);
                         Singleton<NetworkSys>.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr, false, false, 0, 0f, NetExceptionProcessType.NO_PROCESS);
@@ -56,12 +56,12 @@ namespace CyteTia
                     {
                         if ((hero != null) && (hero.gameObject != null))
                         {
-                            Transform transform = hero.gameObject.transform;
-                            if (transform != null)
+                            Transform heroTransform = hero.gameObject.transform;
+                            if (heroTransform != null)
                             {
-                                float num = Scene.CalculateSquaredDist2D(transform.position, base.transform.position);
-                                float num2 = ((this.m_SphereCollider.radius * this.m_SphereCollider.radius) * base.transform.localScale.x) * base.transform.localScale.x;
-                                if (num > (num2 + 1f))
+                                float sqrDist = Scene.CalculateSquaredDist2D(heroTransform.position, base.transform.position);
+                                float sqrRadius = ((this.m_SphereCollider.radius * this.m_SphereCollider.radius) * base.transform.localScale.x) * base.transform.localScale.x;
+                                if (sqrDist > (sqrRadius + 1f))
                                 {
                                     this.m_bEnableTransition = true;
                                     this.timer = 1f;
