@@ -246,23 +246,23 @@ namespace CyteTia
                 position.y = 0f;
                 // Starts at the search radius, so an actor exactly at or beyond it from the owner
                 // never becomes the closest; index 0 is the default.
-                float num4 = this.m_fFindRadius;
-                int num5 = 0;
+                float nearestDist = this.m_fFindRadius;
+                int nearestIndex = 0;
                 for (int m = this.m_actorList.Count - 1; m >= 0; m--)
                 {
                     Vector3 vector2 = this.m_actorList[m].position;
                     vector2.y = 0f;
                     float magnitude = (vector2 - position).magnitude;
-                    if (magnitude < num4)
+                    if (magnitude < nearestDist)
                     {
-                        num4 = magnitude;
-                        num5 = m;
+                        nearestDist = magnitude;
+                        nearestIndex = m;
                     }
                 }
                 // Leaves exactly one actor, the closest, which OnEnd reads from index 0.
                 for (int n = this.m_actorList.Count - 1; n >= 0; n--)
                 {
-                    if (n != num5)
+                    if (n != nearestIndex)
                     {
                         this.m_actorList.RemoveAt(n);
                     }
@@ -499,12 +499,12 @@ namespace CyteTia
             {
                 return eActorCmdUpdateResult.eCmdSuccess;
             }
-            Vector3 position = this.m_target.position;
-            Vector3 vector2 = eventOwner.position;
-            position.y = 0f;
-            vector2.y = 0f;
-            float magnitude = (position - vector2).magnitude;
-            if (magnitude <= this.m_fAttackRadius)
+            Vector3 targetPos = this.m_target.position;
+            Vector3 ownerPos = eventOwner.position;
+            targetPos.y = 0f;
+            ownerPos.y = 0f;
+            float targetDist = (targetPos - ownerPos).magnitude;
+            if (targetDist <= this.m_fAttackRadius)
             {
                 if (!this.m_kCastAction.InEffecting())
                 {
@@ -520,10 +520,10 @@ namespace CyteTia
             else
             {
                 // The owner position here already has y zeroed, matching the flattened base point.
-                float num2 = (vector2 - this.m_vTraceBasePos).magnitude;
+                float traceDist = (ownerPos - this.m_vTraceBasePos).magnitude;
                 // A maximum trace distance of zero fails on the first out-of-range update, unlike
                 // TraceTargetCmd where zero turns the leash off.
-                if (num2 < this.m_fMaxTraceDis)
+                if (traceDist < this.m_fMaxTraceDis)
                 {
                     if (!this.m_kMoveAction.InEffecting())
                     {
