@@ -182,12 +182,12 @@ namespace CyteTia
 			// dialog still opens.
 			if (this.m_PropertyInfo.FunctionValue > 0L)
 			{
-				bool flag = false;
+				bool hasTalkTree = false;
 				INPCManager npcManager = (INPCManager)GameKernel.Get(EServiceType.NPCManager);
 				if (npcManager != null)
 				{
-					flag = npcManager.IsExistNpcTalkTree((uint)this.m_PropertyInfo.FunctionValue);
-					if (!flag)
+					hasTalkTree = npcManager.IsExistNpcTalkTree((uint)this.m_PropertyInfo.FunctionValue);
+					if (!hasTalkTree)
 					{
 						return;
 					}
@@ -238,16 +238,16 @@ namespace CyteTia
 			SceneActor hero = actorManager.GetHero();
 			if (hero != null)
 			{
-				Vector3 position = hero.position;
+				Vector3 heroPos = hero.position;
 				// ConversationRadius is divided by 100 and compared squared on the XZ plane only,
 				// so height is ignored: a radius of 300 allows a horizontal distance up to 3.
-				float num = this.m_PropertyInfo.ConversationRadius / 100f;
-				float num2 = num * num;
-				Vector3 position2 = this.position;
-				float num3 = position2.x - position.x;
-				float num4 = this.position.z - position.z;
-				float num5 = num3 * num3 + num4 * num4;
-				if (num5 <= num2)
+				float talkRadius = this.m_PropertyInfo.ConversationRadius / 100f;
+				float sqrTalkRadius = talkRadius * talkRadius;
+				Vector3 npcPos = this.position;
+				float dx = npcPos.x - heroPos.x;
+				float dz = this.position.z - heroPos.z;
+				float sqrDist = dx * dx + dz * dz;
+				if (sqrDist <= sqrTalkRadius)
 				{
 					return true;
 				}
@@ -472,15 +472,15 @@ namespace CyteTia
 						eGameTextColor nameColor = this.CheckNpcNameColor(npcActor);
 						nameColor = this.CheckNpcNameColorByOnwer(npcActor);
 						UINameLabelManager.GetInstance().SetRoleNameColor(this, nameColor, bEnable);
-						bool flag = false;
+						bool isGrey = false;
 						// The task icon label is gray when the lookup sets its out flag.
-						Sprite spriteByNpcNo = NpcTaskManager.GetInstance().GetSpriteByNpcNo(npcActor.m_PropertyInfo.NpcNO, ref flag);
+						Sprite spriteByNpcNo = NpcTaskManager.GetInstance().GetSpriteByNpcNo(npcActor.m_PropertyInfo.NpcNO, ref isGrey);
 						if (spriteByNpcNo != null)
 						{
 							NamelabelData namelabelData2 = new NamelabelData();
 							ImageNameLabelData imageNameLabelData = new ImageNameLabelData();
 							imageNameLabelData.m_sprite = spriteByNpcNo;
-							if (flag)
+							if (isGrey)
 							{
 								imageNameLabelData.m_Material = PublicResource.data.MainUIGreyMaterial;
 								imageNameLabelData.m_bGray = true;
@@ -499,17 +499,17 @@ namespace CyteTia
 					// The same label data object is reused for the official and family labels, so
 					// each overwrites Para and the colour before it is submitted.
 					namelabelData.labelType = NameLabelType.OFFICIAL_NAME;
-					string text2 = npcActor.Attribute.GetStringAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_OWNER_NAME);
+					string ownerName = npcActor.Attribute.GetStringAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_OWNER_NAME);
 					// Silver cars and track NPCs without string attribute 4 fall back to attribute
 					// 3 for the owner prefix.
-					if (string.IsNullOrEmpty(text2) && npcActor.npcType == ENpcType.NpcType_Monster && (npcActor.npcSubType == ENpcMonsterSubType.NpcSubType_Silver_Car || npcActor.npcSubType == ENpcMonsterSubType.NpcSubType_Track_Npc))
+					if (string.IsNullOrEmpty(ownerName) && npcActor.npcType == ENpcType.NpcType_Monster && (npcActor.npcSubType == ENpcMonsterSubType.NpcSubType_Silver_Car || npcActor.npcSubType == ENpcMonsterSubType.NpcSubType_Track_Npc))
 					{
-						text2 = npcActor.Attribute.GetStringAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_SILVERCAR_OWNER_NAME);
+						ownerName = npcActor.Attribute.GetStringAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_SILVERCAR_OWNER_NAME);
 					}
-					if (text2 != null && text2.Length > 0)
+					if (ownerName != null && ownerName.Length > 0)
 					{
-						text2 += "的";
-						namelabelData.Para = text2;
+						ownerName += "的";
+						namelabelData.Para = ownerName;
 						namelabelData.colorTableID = (int)this.CheckNpcNameColor(npcActor);
 						UINameLabelManager.GetInstance().SetLabelName(npcActor.serialID, namelabelData);
 					}
