@@ -461,13 +461,13 @@ namespace CyteTia
             int count = this.m_lstChatContentPool.Count;
             while (index < count)
             {
-                GameObject obj2 = this.m_lstChatContentPool[index];
+                GameObject pooled = this.m_lstChatContentPool[index];
                 // Only inactive items are free. DelOneInstContent marks an item free by
                 // deactivating it.
-                if (!obj2.activeSelf && (obj2.name == str))
+                if (!pooled.activeSelf && (pooled.name == str))
                 {
-                    obj2.SetActive(true);
-                    return obj2;
+                    pooled.SetActive(true);
+                    return pooled;
                 }
                 index++;
             }
@@ -484,18 +484,18 @@ namespace CyteTia
         /// </summary>
         private GameObject GetToggleNewTextGoByType(uint dwShowType)
         {
-            GameObject goFamilyNewContentNum = null;
+            GameObject badgeGo = null;
             switch (dwShowType)
             {
                 case 4:
-                    goFamilyNewContentNum = this.GoFamilyNewContentNum;
+                    badgeGo = this.GoFamilyNewContentNum;
                     break;
 
                 case 5:
-                    goFamilyNewContentNum = this.GoTeamNewContentNum;
+                    badgeGo = this.GoTeamNewContentNum;
                     break;
             }
-            return goFamilyNewContentNum;
+            return badgeGo;
         }
 
         private void HideAllChannelToggle()
@@ -515,13 +515,13 @@ namespace CyteTia
             transform = this.ToggleTextGroup.GetComponent<Transform>();
             if (transform != null)
             {
-                int num3 = 0;
-                int num4 = transform.childCount;
-                while (num3 < num4)
+                int textIndex = 0;
+                int textCount = transform.childCount;
+                while (textIndex < textCount)
                 {
-                    Transform transform3 = transform.GetChild(num3);
-                    transform3.gameObject.SetActive(false);
-                    num3++;
+                    Transform textChild = transform.GetChild(textIndex);
+                    textChild.gameObject.SetActive(false);
+                    textIndex++;
                 }
             }
         }
@@ -1374,19 +1374,19 @@ namespace CyteTia
         public void SetChannelToggle(EnmChatChannelType eType)
         {
             Transform transform = this.ToggleGroup.GetComponent<Transform>();
-            int num2;
+            int index;
 
             if (transform != null)
             {
-                num2 = 0;
-                while (num2 < transform.childCount)
+                index = 0;
+                while (index < transform.childCount)
                 {
-                    Toggle component = transform.GetChild(num2).GetComponent<Toggle>();
+                    Toggle component = transform.GetChild(index).GetComponent<Toggle>();
                     if ((component != null) && component.gameObject.activeInHierarchy)
                     {
                         component.isOn = false;
                     }
-                    num2++;
+                    index++;
                 }
             }
             switch (eType)
@@ -1672,17 +1672,17 @@ namespace CyteTia
         public void ShowMainChannelToggle()
         {
             Transform transform = this.ToggleGroup.GetComponent<Transform>();
-            int num;
-            int num2;
+            int toggleIndex;
+            int toggleCount;
             Transform transform2;
 
             if (transform != null)
             {
-                num = 0;
-                num2 = transform.childCount;
-                while (num < num2)
+                toggleIndex = 0;
+                toggleCount = transform.childCount;
+                while (toggleIndex < toggleCount)
                 {
-                    transform2 = transform.GetChild(num);
+                    transform2 = transform.GetChild(toggleIndex);
                     if ((transform2.gameObject == this.RegionToggle.gameObject) || (transform2.gameObject == this.SystemToggle.gameObject) || (transform2.gameObject == this.NanmanToggle.gameObject) || (transform2.gameObject == this.BattleMeToggle.gameObject) || (transform2.gameObject == this.BattleAllToggle.gameObject) || (transform2.gameObject == this.BattleSysToggle.gameObject))
                     {
                         transform2.gameObject.SetActive(false);
@@ -1691,7 +1691,7 @@ namespace CyteTia
                     {
                         transform2.gameObject.SetActive(true);
                     }
-                    num++;
+                    toggleIndex++;
                 }
             }
             // Channels that exist only in the Nanman or battle sets fall back to Country, so that
@@ -2002,7 +2002,7 @@ namespace CyteTia
                     }
                     // Type codes 10, 11, 13, 14, 15 and 0x10 are kept out of the combined tab.
                     // Messages of these types still show in their own channel.
-                    bool flag = true;
+                    bool showInCombinedTab = true;
                     switch (dwShowType)
                     {
                         case 10:
@@ -2011,14 +2011,14 @@ namespace CyteTia
                         case 14:
                         case 15:
                         case 0x10:
-                            flag = false;
+                            showInCombinedTab = false;
                             break;
                     }
                     // A message is built only when it belongs to the open channel, when the
                     // combined tab is open and its type is not one of the excluded types above, or
                     // when it is a type 8 message while World is open. Every other message only
                     // updates the unread counter.
-                    if (((dwShowType == ((uint)this.m_CurChannel)) || ((this.m_CurChannel == EnmChatChannelType.eChatChannelType_Zonghe) && flag)) || ((dwShowType == 8) && (this.m_CurChannel == EnmChatChannelType.eChatChannelType_World)))
+                    if (((dwShowType == ((uint)this.m_CurChannel)) || ((this.m_CurChannel == EnmChatChannelType.eChatChannelType_Zonghe) && showInCombinedTab)) || ((dwShowType == 8) && (this.m_CurChannel == EnmChatChannelType.eChatChannelType_World)))
                     {
                         GameObject oneInstChatContentFromPool = null;
                         SceneActor hero = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
@@ -2045,7 +2045,7 @@ namespace CyteTia
                         {
                             return;
                         }
-                        bool flag2 = true;
+                        bool notBonus = true;
                         switch (kInfo.SpeakType)
                         {
                             case EnmChatSpeakType.eChatSpeakType_Text:
@@ -2063,33 +2063,33 @@ namespace CyteTia
 
                             case EnmChatSpeakType.eChatSpeakType_Voip:
                                 {
-                                    ChatVoipContent content2 = oneInstChatContentFromPool.GetComponent<ChatVoipContent>();
-                                    if (content2 != null)
+                                    ChatVoipContent voipContent = oneInstChatContentFromPool.GetComponent<ChatVoipContent>();
+                                    if (voipContent != null)
                                     {
-                                        content2.kInfo = kInfo;
-                                        content2.UpdateVoipContent(this.m_CurChannel);
+                                        voipContent.kInfo = kInfo;
+                                        voipContent.UpdateVoipContent(this.m_CurChannel);
                                     }
                                     break;
                                 }
                             case EnmChatSpeakType.eChatSpeakType_GameText:
                                 {
-                                    GameLogItem item = oneInstChatContentFromPool.GetComponent<GameLogItem>();
-                                    if (item != null)
+                                    GameLogItem logItem = oneInstChatContentFromPool.GetComponent<GameLogItem>();
+                                    if (logItem != null)
                                     {
-                                        item.kInfo = kInfo;
-                                        item.UpdateLogItemUI();
+                                        logItem.kInfo = kInfo;
+                                        logItem.UpdateLogItemUI();
                                     }
                                     break;
                                 }
                             case EnmChatSpeakType.eChatSpeakType_Bonus:
                                 {
-                                    BonusItem item2 = oneInstChatContentFromPool.GetComponent<BonusItem>();
-                                    if (item2 != null)
+                                    BonusItem bonusItem = oneInstChatContentFromPool.GetComponent<BonusItem>();
+                                    if (bonusItem != null)
                                     {
-                                        item2.kInfo = kInfo;
-                                        item2.UpdateBonusItem(this.m_CurChannel);
+                                        bonusItem.kInfo = kInfo;
+                                        bonusItem.UpdateBonusItem(this.m_CurChannel);
                                     }
-                                    flag2 = false;
+                                    notBonus = false;
                                     break;
                                 }
                         }
@@ -2110,8 +2110,8 @@ namespace CyteTia
                             }
                             oneInstChatContentFromPool.transform.SetParent(this.m_HornChatContentRoot.transform);
                             // Every type except Bonus is placed at z = 1e6 before layout. Bonus
-                            // items stay at the origin, because flag2 is cleared only for Bonus.
-                            if (flag2)
+                            // items stay at the origin, because notBonus is cleared only for Bonus.
+                            if (notBonus)
                             {
                                 oneInstChatContentFromPool.transform.localPosition = new Vector3(0f, 0f, 1E+06f);
                             }
@@ -2133,7 +2133,7 @@ namespace CyteTia
                                 }
                             }
                             oneInstChatContentFromPool.transform.SetParent(this.m_ChatContentRoot.transform);
-                            if (flag2)
+                            if (notBonus)
                             {
                                 oneInstChatContentFromPool.transform.localPosition = new Vector3(0f, 0f, 1E+06f);
                             }
