@@ -113,13 +113,13 @@ namespace CyteTia
             // color-5 side is converted before subtracting.
             if ((color0 == 5) && (color1 == 6))
             {
-                int num = this.ConverQuality(color0, quality0);
-                return (num - quality1);
+                int convertedQuality0 = this.ConverQuality(color0, quality0);
+                return (convertedQuality0 - quality1);
             }
             if ((color0 == 6) && (color1 == 5))
             {
-                int num2 = this.ConverQuality(color1, quality1);
-                return (quality0 - num2);
+                int convertedQuality1 = this.ConverQuality(color1, quality1);
+                return (quality0 - convertedQuality1);
             }
             if (color0 == color1)
             {
@@ -272,12 +272,12 @@ namespace CyteTia
             }
             // Throughout this class, equipment type 2 means ride equipment and type 1 means
             // everything else.
-            int num = prop.IsRideEquip ? 2 : 1;
+            int equipType = prop.IsRideEquip ? 2 : 1;
             for (int i = 0; i < this.m_lstEquipComposeRateAndPrice.Count; i++)
             {
                 bralevan.EquipComposeRateAndPrice price = this.m_lstEquipComposeRateAndPrice[i];
-                int num3 = prop.PropsUseLevel / 10;
-                if (((price.EquipType == num) && (price.Color == prop.Color)) && (num3 == price.EquipLevelSec))
+                int levelSection = prop.PropsUseLevel / 10;
+                if (((price.EquipType == equipType) && (price.Color == prop.Color)) && (levelSection == price.EquipLevelSec))
                 {
                     return price;
                 }
@@ -335,15 +335,15 @@ namespace CyteTia
                 return null;
             }
             GamePropsEquip equip = arrEquip[0];
-            int num = equip.IsRideEquip ? 2 : 1;
+            int equipType = equip.IsRideEquip ? 2 : 1;
             bralevan.EquipComposeRate rate = null;
             for (int i = 0; i < this.m_lstEquipComposeRate.Count; i++)
             {
                 // The total score does not depend on i. It is recomputed on every pass but gives
                 // the same value each time.
-                int num3 = this.GetAllEquipSocre(arrEquip);
+                int totalScore = this.GetAllEquipSocre(arrEquip);
                 rate = this.m_lstEquipComposeRate[i];
-                if (((rate.EquipType == num) && (rate.Color == equip.Color)) && ((num3 >= rate.NumLower) && (num3 <= rate.NumUpper)))
+                if (((rate.EquipType == equipType) && (rate.Color == equip.Color)) && ((totalScore >= rate.NumLower) && (totalScore <= rate.NumUpper)))
                 {
                     // When a row matches, the loop exits with rate pointing at it. If no row
                     // matches, rate keeps whatever row was read last, so the result is null only
@@ -1444,30 +1444,30 @@ namespace CyteTia
             {
                 return null;
             }
-            int num = equip.IsRideEquip ? 2 : 1;
+            int equipType = equip.IsRideEquip ? 2 : 1;
             byte color = equip.Color;
-            byte num3 = equip.Color;
+            byte targetColor = equip.Color;
             if (eType == eEquipHeChengShowType.HeCheng_HighEquip)
             {
-                num3 = color;
+                targetColor = color;
                 if (bSelToPurple)
                 {
-                    num3 = 5;
+                    targetColor = 5;
                 }
                 if (bUpgradeOrange)
                 {
-                    num3 = 6;
+                    targetColor = 6;
                 }
             }
             else
             {
                 // The color is a byte, so color 255 would wrap to 0.
-                num3 = (byte) (color + 1);
+                targetColor = (byte) (color + 1);
             }
             for (int i = 0; i < this.m_lstEquipComposeWithSpar.Count; i++)
             {
                 bralevan.EquipComposeWithSpar spar = this.m_lstEquipComposeWithSpar[i];
-                if (((((spar.EquipType == num) && (spar.MainEquipColor == color)) && ((spar.MainEquipPreName == equip.Quality) && (equip.PropsUseLevel >= spar.MinLevel))) && (equip.PropsUseLevel <= spar.MaxLevel)) && (spar.TargetEquipColor == num3))
+                if (((((spar.EquipType == equipType) && (spar.MainEquipColor == color)) && ((spar.MainEquipPreName == equip.Quality) && (equip.PropsUseLevel >= spar.MinLevel))) && (equip.PropsUseLevel <= spar.MaxLevel)) && (spar.TargetEquipColor == targetColor))
                 {
                     return spar;
                 }
@@ -1488,11 +1488,11 @@ namespace CyteTia
             {
                 return null;
             }
-            int num = equip.IsRideEquip ? 2 : 1;
+            int equipType = equip.IsRideEquip ? 2 : 1;
             for (int i = 0; i < this.m_lstEquipUpgradeConf.Count; i++)
             {
                 bralevan.EquipUpgradeConf conf = this.m_lstEquipUpgradeConf[i];
-                if ((((conf.EquipType == num) && (conf.EquipColor == equip.Color)) && ((conf.EquipPreName == equip.Quality) && (equip.PropsUseLevel >= conf.MinLevel))) && (equip.PropsUseLevel <= conf.MaxLevel))
+                if ((((conf.EquipType == equipType) && (conf.EquipColor == equip.Color)) && ((conf.EquipPreName == equip.Quality) && (equip.PropsUseLevel >= conf.MinLevel))) && (equip.PropsUseLevel <= conf.MaxLevel))
                 {
                     return conf;
                 }
@@ -1505,11 +1505,11 @@ namespace CyteTia
         /// </summary>
         public int GetEquipmentUpgradeLimitLevel(bool bIsRideEquip)
         {
-            int num = bIsRideEquip ? 2 : 1;
+            int equipType = bIsRideEquip ? 2 : 1;
             for (int i = 0; i < this.m_lstEquipUpgradeLimitConf.Count; i++)
             {
                 bralevan.EquipUpgradeLimitConf conf = this.m_lstEquipUpgradeLimitConf[i];
-                if (num == conf.EquipType)
+                if (equipType == conf.EquipType)
                 {
                     return conf.LimitMaxLevel;
                 }
@@ -1625,9 +1625,9 @@ namespace CyteTia
             // The window is [main level - Min, main level + Max]. Example: main level 40, Min 5
             // and Max 10 allow levels 35 to 50. When the limit table is empty, both bounds are 0
             // and only the same level passes.
-            int num = mainEquip.PropsUseLevel + this.GetLowEquipLevelLimit_Max();
-            int num2 = mainEquip.PropsUseLevel - this.GetLowEquipLevelLimit_Min();
-            if (((otherEquip.PropsUseLevel >= num2) && (otherEquip.PropsUseLevel <= num)) && ((otherEquip.Color == mainEquip.Color) && (otherEquip.IsRideEquip == mainEquip.IsRideEquip)))
+            int maxLevel = mainEquip.PropsUseLevel + this.GetLowEquipLevelLimit_Max();
+            int minLevel = mainEquip.PropsUseLevel - this.GetLowEquipLevelLimit_Min();
+            if (((otherEquip.PropsUseLevel >= minLevel) && (otherEquip.PropsUseLevel <= maxLevel)) && ((otherEquip.Color == mainEquip.Color) && (otherEquip.IsRideEquip == mainEquip.IsRideEquip)))
             {
                 // Color 5 was already rejected above, so this branch always returns true.
                 if (mainEquip.Color != 5)
