@@ -390,17 +390,17 @@ namespace CyteTia
                 {
                     this.m_dicByteAttribute = new Dictionary<int, byte>();
                 }
-                byte num;
+                byte oldValue;
                 // A key that is missing counts as old value 0. So the first write of 0 raises no
                 // event, while the first write of any other value reports 0 as the old value.
-                if (!this.m_dicByteAttribute.TryGetValue(iAttrType, out num))
+                if (!this.m_dicByteAttribute.TryGetValue(iAttrType, out oldValue))
                 {
-                    num = 0;
+                    oldValue = 0;
                 }
                 this.m_dicByteAttribute[iAttrType] = bValue;
-                if (num != bValue && this.OnModifyByteAttributeEvent != null)
+                if (oldValue != bValue && this.OnModifyByteAttributeEvent != null)
                 {
-                    this.OnModifyByteAttributeEvent.Invoke(new object[] { iAttrType, num, bValue });
+                    this.OnModifyByteAttributeEvent.Invoke(new object[] { iAttrType, oldValue, bValue });
                 }
             }
             else
@@ -409,12 +409,12 @@ namespace CyteTia
                 {
                     return;
                 }
-                byte num2 = 0;
+                byte oldValue = 0;
                 // In native mode the library decides whether anything changed and supplies the old
                 // value. The event fires only when the native call returns true.
-                if (NativeLib.SetActorByteAttribute(this.m_nNativeSlot, iAttrType, bValue, out num2) && this.OnModifyByteAttributeEvent != null)
+                if (NativeLib.SetActorByteAttribute(this.m_nNativeSlot, iAttrType, bValue, out oldValue) && this.OnModifyByteAttributeEvent != null)
                 {
-                    this.OnModifyByteAttributeEvent.Invoke(new object[] { iAttrType, num2, bValue });
+                    this.OnModifyByteAttributeEvent.Invoke(new object[] { iAttrType, oldValue, bValue });
                 }
             }
         }
@@ -427,15 +427,15 @@ namespace CyteTia
                 {
                     this.m_dicIntAttribute = new Dictionary<int, int>();
                 }
-                int num;
-                if (!this.m_dicIntAttribute.TryGetValue(iAttrType, out num))
+                int oldValue;
+                if (!this.m_dicIntAttribute.TryGetValue(iAttrType, out oldValue))
                 {
-                    num = 0;
+                    oldValue = 0;
                 }
                 this.m_dicIntAttribute[iAttrType] = iValue;
-                if (num != iValue && this.OnModifyIntAttributeEvent != null)
+                if (oldValue != iValue && this.OnModifyIntAttributeEvent != null)
                 {
-                    this.OnModifyIntAttributeEvent.Invoke(new object[] { iAttrType, num, iValue });
+                    this.OnModifyIntAttributeEvent.Invoke(new object[] { iAttrType, oldValue, iValue });
                 }
             }
             else
@@ -444,10 +444,10 @@ namespace CyteTia
                 {
                     return;
                 }
-                int num2 = 0;
-                if (NativeLib.SetActorIntAttribute(this.m_nNativeSlot, iAttrType, iValue, out num2) && this.OnModifyIntAttributeEvent != null)
+                int oldValue = 0;
+                if (NativeLib.SetActorIntAttribute(this.m_nNativeSlot, iAttrType, iValue, out oldValue) && this.OnModifyIntAttributeEvent != null)
                 {
-                    this.OnModifyIntAttributeEvent.Invoke(new object[] { iAttrType, num2, iValue });
+                    this.OnModifyIntAttributeEvent.Invoke(new object[] { iAttrType, oldValue, iValue });
                 }
             }
         }
@@ -460,15 +460,15 @@ namespace CyteTia
                 {
                     this.m_dicLongAttribute = new Dictionary<int, long>();
                 }
-                long num;
-                if (!this.m_dicLongAttribute.TryGetValue(iAttrType, out num))
+                long oldValue;
+                if (!this.m_dicLongAttribute.TryGetValue(iAttrType, out oldValue))
                 {
-                    num = 0L;
+                    oldValue = 0L;
                 }
                 this.m_dicLongAttribute[iAttrType] = llValue;
-                if (num != llValue && this.OnModifyLongAttributeEvent != null)
+                if (oldValue != llValue && this.OnModifyLongAttributeEvent != null)
                 {
-                    this.OnModifyLongAttributeEvent.Invoke(new object[] { iAttrType, num, llValue });
+                    this.OnModifyLongAttributeEvent.Invoke(new object[] { iAttrType, oldValue, llValue });
                 }
             }
             else
@@ -477,10 +477,10 @@ namespace CyteTia
                 {
                     return;
                 }
-                long num2 = 0L;
-                if (NativeLib.SetActorLongAttribute(this.m_nNativeSlot, iAttrType, llValue, out num2) && this.OnModifyLongAttributeEvent != null)
+                long oldValue = 0L;
+                if (NativeLib.SetActorLongAttribute(this.m_nNativeSlot, iAttrType, llValue, out oldValue) && this.OnModifyLongAttributeEvent != null)
                 {
-                    this.OnModifyLongAttributeEvent.Invoke(new object[] { iAttrType, num2, llValue });
+                    this.OnModifyLongAttributeEvent.Invoke(new object[] { iAttrType, oldValue, llValue });
                 }
             }
         }
@@ -493,15 +493,15 @@ namespace CyteTia
                 {
                     this.m_dicShortAttribute = new Dictionary<int, short>();
                 }
-                short num;
-                if (!this.m_dicShortAttribute.TryGetValue(iAttrType, out num))
+                short oldValue;
+                if (!this.m_dicShortAttribute.TryGetValue(iAttrType, out oldValue))
                 {
-                    num = 0;
+                    oldValue = 0;
                 }
                 this.m_dicShortAttribute[iAttrType] = sValue;
-                if (num != sValue && this.OnModifyShortAttributeEvent != null)
+                if (oldValue != sValue && this.OnModifyShortAttributeEvent != null)
                 {
-                    this.OnModifyShortAttributeEvent.Invoke(new object[] { iAttrType, num, sValue });
+                    this.OnModifyShortAttributeEvent.Invoke(new object[] { iAttrType, oldValue, sValue });
                 }
             }
             else
@@ -510,10 +510,10 @@ namespace CyteTia
                 {
                     return;
                 }
-                short num2 = 0;
-                if (NativeLib.SetActorShortAttribute(this.m_nNativeSlot, iAttrType, sValue, out num2) && this.OnModifyShortAttributeEvent != null)
+                short oldValue = 0;
+                if (NativeLib.SetActorShortAttribute(this.m_nNativeSlot, iAttrType, sValue, out oldValue) && this.OnModifyShortAttributeEvent != null)
                 {
-                    this.OnModifyShortAttributeEvent.Invoke(new object[] { iAttrType, num2, sValue });
+                    this.OnModifyShortAttributeEvent.Invoke(new object[] { iAttrType, oldValue, sValue });
                 }
             }
         }
@@ -526,17 +526,17 @@ namespace CyteTia
                 {
                     this.m_dicStringAttribute = new Dictionary<int, string>();
                 }
-                string str;
-                if (!this.m_dicStringAttribute.TryGetValue(iAttrType, out str))
+                string oldValue;
+                if (!this.m_dicStringAttribute.TryGetValue(iAttrType, out oldValue))
                 {
-                    str = string.Empty;
+                    oldValue = string.Empty;
                 }
                 this.m_dicStringAttribute[iAttrType] = strValue;
                 // A missing string counts as empty, so storing an empty string for a new key
                 // raises no event.
-                if (string.Compare(str, strValue) != 0 && this.OnModifyStringAttributeEvent != null)
+                if (string.Compare(oldValue, strValue) != 0 && this.OnModifyStringAttributeEvent != null)
                 {
-                    this.OnModifyStringAttributeEvent.Invoke(new object[] { iAttrType, str, strValue });
+                    this.OnModifyStringAttributeEvent.Invoke(new object[] { iAttrType, oldValue, strValue });
                 }
             }
             else
@@ -549,10 +549,10 @@ namespace CyteTia
                 // The old text is read back from the shared buffer the native call wrote into.
                 if (NativeLib.SetActorStringAttribute(this.m_nNativeSlot, iAttrType, strValue, m_ptrNativeStringAttrBuffer, m_nNativeStringBufferSizeInBytes))
                 {
-                    string str2 = Marshal.PtrToStringAnsi(m_ptrNativeStringAttrBuffer);
+                    string oldValue = Marshal.PtrToStringAnsi(m_ptrNativeStringAttrBuffer);
                     if (this.OnModifyStringAttributeEvent != null)
                     {
-                        this.OnModifyStringAttributeEvent.Invoke(new object[] { iAttrType, str2, strValue });
+                        this.OnModifyStringAttributeEvent.Invoke(new object[] { iAttrType, oldValue, strValue });
                     }
                 }
             }
@@ -566,15 +566,15 @@ namespace CyteTia
                 {
                     this.m_dicUintAttribute = new Dictionary<int, uint>();
                 }
-                uint num;
-                if (!this.m_dicUintAttribute.TryGetValue(iAttrType, out num))
+                uint oldValue;
+                if (!this.m_dicUintAttribute.TryGetValue(iAttrType, out oldValue))
                 {
-                    num = 0;
+                    oldValue = 0;
                 }
                 this.m_dicUintAttribute[iAttrType] = uiValue;
-                if (num != uiValue && this.OnModifyUintAttributeEvent != null)
+                if (oldValue != uiValue && this.OnModifyUintAttributeEvent != null)
                 {
-                    this.OnModifyUintAttributeEvent.Invoke(new object[] { iAttrType, num, uiValue });
+                    this.OnModifyUintAttributeEvent.Invoke(new object[] { iAttrType, oldValue, uiValue });
                 }
             }
             else
@@ -583,10 +583,10 @@ namespace CyteTia
                 {
                     return;
                 }
-                uint num2 = 0;
-                if (NativeLib.SetActorUIntAttribute(this.m_nNativeSlot, iAttrType, uiValue, out num2) && this.OnModifyUintAttributeEvent != null)
+                uint oldValue = 0;
+                if (NativeLib.SetActorUIntAttribute(this.m_nNativeSlot, iAttrType, uiValue, out oldValue) && this.OnModifyUintAttributeEvent != null)
                 {
-                    this.OnModifyUintAttributeEvent.Invoke(new object[] { iAttrType, num2, uiValue });
+                    this.OnModifyUintAttributeEvent.Invoke(new object[] { iAttrType, oldValue, uiValue });
                 }
             }
         }
@@ -599,15 +599,15 @@ namespace CyteTia
                 {
                     this.m_dicUlongAttribute = new Dictionary<int, ulong>();
                 }
-                ulong num;
-                if (!this.m_dicUlongAttribute.TryGetValue(iAttrType, out num))
+                ulong oldValue;
+                if (!this.m_dicUlongAttribute.TryGetValue(iAttrType, out oldValue))
                 {
-                    num = 0L;
+                    oldValue = 0L;
                 }
                 this.m_dicUlongAttribute[iAttrType] = ullValue;
-                if (num != ullValue && this.OnModifyUlongAttributeEvent != null)
+                if (oldValue != ullValue && this.OnModifyUlongAttributeEvent != null)
                 {
-                    this.OnModifyUlongAttributeEvent.Invoke(new object[] { iAttrType, num, ullValue });
+                    this.OnModifyUlongAttributeEvent.Invoke(new object[] { iAttrType, oldValue, ullValue });
                 }
             }
             else
@@ -616,10 +616,10 @@ namespace CyteTia
                 {
                     return;
                 }
-                ulong num2 = 0L;
-                if (NativeLib.SetActorULongAttribute(this.m_nNativeSlot, iAttrType, ullValue, out num2) && this.OnModifyUlongAttributeEvent != null)
+                ulong oldValue = 0L;
+                if (NativeLib.SetActorULongAttribute(this.m_nNativeSlot, iAttrType, ullValue, out oldValue) && this.OnModifyUlongAttributeEvent != null)
                 {
-                    this.OnModifyUlongAttributeEvent.Invoke(new object[] { iAttrType, num2, ullValue });
+                    this.OnModifyUlongAttributeEvent.Invoke(new object[] { iAttrType, oldValue, ullValue });
                 }
             }
         }
