@@ -294,23 +294,23 @@ namespace CyteTia{
 					Text Text_label = Text_Transf.GetComponent<Text>();
 					MapConf mapConf = (MapConf)dataCenter.GetTableData<MapConf>((uint)data.iTargetMapID, 0);
 					BinStringTable binStrTable = dataCenter.GetBinStringTable<MapConf>();
-					string text4 =  binStrTable.GetStringByID(mapConf.szMapName);
+					string mapName =  binStrTable.GetStringByID(mapConf.szMapName);
 					// NPC 50082 uses a different label layout: country first, no cost, and an
 					// own-country label. For other NPCs an own-country entry gets no text.
 					bool isCarCarter = npcActor.npcNO == 50082;
 				    if (data.bTargetCountryID > 0)
                     {
-						string text3 = (iselfCountry != data.bTargetCountryID ? CountrySys.GetCountryNameByID((ENMCountryID)(data.bTargetCountryID)) : "本國");
+						string countryName = (iselfCountry != data.bTargetCountryID ? CountrySys.GetCountryNameByID((ENMCountryID)(data.bTargetCountryID)) : "本國");
                         if (isCarCarter)
                         {
-							stb1.Append(text3);
+							stb1.Append(countryName);
 						}else{
-							stb1.AppendFormat("({0})", text3);
+							stb1.AppendFormat("({0})", countryName);
 						}
 					}else{
 						stb1.Append(string.Empty);
 					}
-					string text3Str = stb1.ToString();
+					string countryStr = stb1.ToString();
 					// One StringBuilder is reused for each part of the label, so it is cleared
 					// after every ToString.
 					stb1.Remove(0,stb1.Length);
@@ -326,8 +326,8 @@ namespace CyteTia{
 					if(data.bTargetCountryID > 0){
 						if(iselfCountry == (byte)data.bTargetCountryID){//本国
 							if(isCarCarter){
-								stb1.Append(text3Str);
-								stb1.Append(text4);
+								stb1.Append(countryStr);
+								stb1.Append(mapName);
 								stb1.Append("<color=#ffffff> （本國） </color>");
 								// Only the 50082 carter registers own-country items, so
 								// GetOneTransItem(eSelfCountry) returns null for other NPCs.
@@ -335,22 +335,22 @@ namespace CyteTia{
 							}
 						}else if(((ICountrySys)GameKernel.Get(EServiceType.CountrySys)).GetCountryRelation().IsAlliance((ENMCountryID)iselfCountry,(ENMCountryID)data.bTargetCountryID,false)){//盟国
 							if(isCarCarter){
-								stb1.Append(text3Str);
-								stb1.Append(text4);
+								stb1.Append(countryStr);
+								stb1.Append(mapName);
 							}else{
-								stb1.Append(text4);
-								stb1.Append(text3Str);
+								stb1.Append(mapName);
+								stb1.Append(countryStr);
 								stb1.Append(textCostStr);
 							}
 							stb1.Append("<color=#00ff00> （盟國） </color>");
 							this._AddOneTransItem(EnumTransTargetCountry.eAllayCountry, item_go);
 						}else{//敌国
 							if(isCarCarter){
-								stb1.Append(text3Str);
-								stb1.Append(text4);
+								stb1.Append(countryStr);
+								stb1.Append(mapName);
 							}else{
-								stb1.Append(text4);
-								stb1.Append(text3Str);
+								stb1.Append(mapName);
+								stb1.Append(countryStr);
 								stb1.Append(textCostStr);
 							}
 							string tempFormat = "<color=#ff0000> （{0}） </color>";
@@ -358,8 +358,8 @@ namespace CyteTia{
 							this._AddOneTransItem(EnumTransTargetCountry.eEnemyCountry, item_go);
 						}
 					}else{
-						stb1.Append(text4);
-						stb1.Append(text3Str);
+						stb1.Append(mapName);
+						stb1.Append(countryStr);
 						stb1.Append(textCostStr);
 					}
 					
