@@ -650,8 +650,8 @@ namespace CyteTia
         //绑定物品确认
         public static bool BindConfirm(GameProps[] props, bool showTips = false, MessageboxCallBack okCallBack = null, MessageboxCallBack cancelCallBack = null)
         {
-            bool flag = false;
-            bool flag1 = false;
+            bool bindMismatch = false;
+            bool firstBound = false;
             // Fewer than two items cannot differ in binding, so the result is false and no prompt
             // is shown.
             if (props == null || props.Length < 2)
@@ -663,7 +663,7 @@ namespace CyteTia
             {
                 // Any non-zero bind status counts as bound. Only the bound/unbound distinction is
                 // compared, not the exact value.
-                flag1 = (props[0].BindStatus == 0 ? false : true);
+                firstBound = (props[0].BindStatus == 0 ? false : true);
             }
             else
             {
@@ -677,9 +677,9 @@ namespace CyteTia
             {
                 if (props[i] != null)
                 {
-                    if (((props[i].BindStatus == 0 ? false : true)) != flag1)
+                    if (((props[i].BindStatus == 0 ? false : true)) != firstBound)
                     {
-                        flag = true;
+                        bindMismatch = true;
                         break;
                     }
                 }
@@ -692,7 +692,7 @@ namespace CyteTia
 
             // The return value reports a mismatch even when showTips is false, so callers can
             // decide on their own how to warn.
-            if (flag)
+            if (bindMismatch)
             {
                 if (showTips == true)
                 {
@@ -710,7 +710,7 @@ namespace CyteTia
                 }
             }
 
-            return flag;
+            return bindMismatch;
         }
     }
 
@@ -945,7 +945,7 @@ namespace CyteTia
         /// </summary>
         public override bool IsCoolingdown(int cdType)
         {
-            bool flag = false;
+            bool coolingDown = false;
 
             IGamePropsSys gamePropsSys = (IGamePropsSys)GameKernel.Get(EServiceType.GamePropsSys);
             if (gamePropsSys != null)
@@ -953,11 +953,11 @@ namespace CyteTia
                 float remainTime = gamePropsSys.GetCooldownInfoByType(CooldownType);
                 if (remainTime > 0)
                 {
-                    flag = true;
+                    coolingDown = true;
                 }
             }
 
-            return flag;
+            return coolingDown;
         }
 
         public int GetFuncID()
