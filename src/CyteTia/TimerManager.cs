@@ -415,11 +415,11 @@ namespace CyteTia
             }
             else
             {
-                List<YLTimer> list1 = new List<YLTimer>();
+                List<YLTimer> newTimerList = new List<YLTimer>();
                 timer = new CountDownTimer();
                 timer.RegistTimer(eID, deletegateParam, para, fTime, bShow, szName);
-                list1.Add(timer);
-                m_MapTimer.Add(EnmTimerType.CountDown, list1);
+                newTimerList.Add(timer);
+                m_MapTimer.Add(EnmTimerType.CountDown, newTimerList);
             }
 
             // Only a newly created timer is sent to the panel. A reused one is assumed to be shown
@@ -489,11 +489,11 @@ namespace CyteTia
             }
             else
             {
-                List<YLTimer> list1 = new List<YLTimer>();
+                List<YLTimer> newTimerList = new List<YLTimer>();
                 timer = new IntervalTimer();
                 timer.RegistTimer(eID, deletegateParam, para, fTime);
-                list1.Add(timer);
-                m_MapTimer.Add(EnmTimerType.Interval, list1);
+                newTimerList.Add(timer);
+                m_MapTimer.Add(EnmTimerType.Interval, newTimerList);
             }
         }
 
@@ -581,11 +581,11 @@ namespace CyteTia
             }
             else
             {
-                List<YLTimer> list1 = new List<YLTimer>();
+                List<YLTimer> newTimerList = new List<YLTimer>();
                 timer = new CountDownTimer();
                 timer.RegistTimerForLua(eID, selfTable, luaFunc, paraTable, fTime, bShow, szName);
-                list1.Add(timer);
-                m_MapTimer.Add(EnmTimerType.CountDown, list1);
+                newTimerList.Add(timer);
+                m_MapTimer.Add(EnmTimerType.CountDown, newTimerList);
             }
 
             if (bShow)
@@ -627,11 +627,11 @@ namespace CyteTia
             }
             else
             {
-                List<YLTimer> list1 = new List<YLTimer>();
+                List<YLTimer> newTimerList = new List<YLTimer>();
                 timer = new IntervalTimer();
                 timer.RegistTimerForLua(eID, selfTable, luaFunc, paraTable, fTime);
-                list1.Add(timer);
-                m_MapTimer.Add(EnmTimerType.Interval, list1);
+                newTimerList.Add(timer);
+                m_MapTimer.Add(EnmTimerType.Interval, newTimerList);
             }
         }
 
