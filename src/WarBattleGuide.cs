@@ -907,65 +907,65 @@ public class WarBattleGuide : MonoBehaviour
 
         if ( null != gameTextManager )
         {
-            string id1 = string.Empty;
-            string str2 = string.Empty;
+            string areaName = string.Empty;
+            string npcName = string.Empty;
 
             switch ( iMonsterType )
             {
                 case 1:
                     {
-                        id1 = "王城內城";
-                        str2 = "青龍";
+                        areaName = "王城內城";
+                        npcName = "青龍";
                         break;
                     }
                 case 2:
                     {
-                        id1 = "王城內城";
-                        str2 = "白虎";
+                        areaName = "王城內城";
+                        npcName = "白虎";
                         break;
                     }
                 case 3:
                     {
-                        id1 = "王城內城";
-                        str2 = "朱雀";
+                        areaName = "王城內城";
+                        npcName = "朱雀";
                         break;
                     }
                 case 4:
                     {
-                        id1 = "王城內城";
-                        str2 = "玄武";
+                        areaName = "王城內城";
+                        npcName = "玄武";
                         break;
                     }
                 case 5:
                     {
-                        id1 = "王城內城";
-                        str2 = "中央神獸";
+                        areaName = "王城內城";
+                        npcName = "中央神獸";
                         break;
                     }
                 case 6:
                     {
-                        id1 = "王城郊外";
-                        str2 = "金甲將軍";
+                        areaName = "王城郊外";
+                        npcName = "金甲將軍";
                         break;
                     }
                 case 7:
                     {
-                        id1 = "陽平關";
-                        str2 = "鎮關將軍";
+                        areaName = "陽平關";
+                        npcName = "鎮關將軍";
                         break;
                     }
                 case 8:
                     {
-                        id1 = "邊境";
-                        str2 = "鎮邊將軍";
+                        areaName = "邊境";
+                        npcName = "鎮邊將軍";
                         break;
                     }
             }
 
             // The custom string data must be set before GetGameText so the text template picks up
             // the area and target names.
-            gameTextManager.SetCustomStringData( 1, id1 );
-            gameTextManager.SetCustomStringData( 2, str2 );
+            gameTextManager.SetCustomStringData( 1, areaName );
+            gameTextManager.SetCustomStringData( 2, npcName );
             if ( gameTextManager.GetGameText( ENMGameTextID.TEXTID_COUNTRYWAR_FINDNPCPATH, out szText ) )
             {
                 return szText;
