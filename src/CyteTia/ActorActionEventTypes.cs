@@ -280,46 +280,46 @@ namespace CyteTia
 		/// </summary>
 		public int MarkHit(int iTarget, bool permitAdd = false)
 		{
-			int num = 0;
-			int num2 = -1;
-			bool flag = false;
+			int recentHitCount = 0;
+			int targetIndex = -1;
+			bool targetHitRecently = false;
 			for (int i = 0; i < this.m_hitPoints.Count; i++)
 			{
 				HitDescription hitDescription = this.m_hitPoints[i];
 				// A zero m_fLastHitTime means never hit, so fresh entries never count as recently
 				// hit.
-				bool flag2 = hitDescription.m_fLastHitTime > 0f && Time.time - hitDescription.m_fLastHitTime < 1.0 / (double)this.m_skillReferenced.maxHitCount;
-				if (flag2)
+				bool hitRecently = hitDescription.m_fLastHitTime > 0f && Time.time - hitDescription.m_fLastHitTime < 1.0 / (double)this.m_skillReferenced.maxHitCount;
+				if (hitRecently)
 				{
-					num++;
+					recentHitCount++;
 				}
-				if (!flag && this.m_Targets[i] == iTarget && flag2)
+				if (!targetHitRecently && this.m_Targets[i] == iTarget && hitRecently)
 				{
-					flag = true;
+					targetHitRecently = true;
 				}
 				if (this.m_Targets[i] == iTarget)
 				{
-					num2 = i;
+					targetIndex = i;
 				}
 			}
-			if (flag)
+			if (targetHitRecently)
 			{
 				return -1;
 			}
 			// New targets are added only while fewer than maxEffectNum targets were hit inside the
 			// window; AddTarget returns the existing index if the target is already listed.
-			if (num < (int)this.m_skillReferenced.maxEffectNum && permitAdd)
+			if (recentHitCount < (int)this.m_skillReferenced.maxEffectNum && permitAdd)
 			{
-				num2 = this.AddTarget(iTarget, 0, 0);
+				targetIndex = this.AddTarget(iTarget, 0, 0);
 			}
-			else if (num2 < 0)
+			else if (targetIndex < 0)
 			{
 				return -1;
 			}
-			HitDescription value = this.m_hitPoints[num2];
+			HitDescription value = this.m_hitPoints[targetIndex];
 			value.m_iHitCount++;
 			value.m_fLastHitTime = Time.time;
-			this.m_hitPoints[num2] = value;
+			this.m_hitPoints[targetIndex] = value;
 			return value.m_iHitCount;
 		}
 		private int AddTarget(int iTarget, int hppoint, int mppoint)
