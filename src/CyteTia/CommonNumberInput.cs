@@ -48,16 +48,16 @@ namespace CyteTia
             // Writing the field text can fire the change event again; the value is already
             // clamped, so the repeat call settles on the same text.
             this.m_InputField.text = result.ToString();
-            bool flag = result > 0;
-            bool flag2 = result < maxValue;
-            this.m_ButtonSub.enabled = flag;
+            bool canSub = result > 0;
+            bool canAdd = result < maxValue;
+            this.m_ButtonSub.enabled = canSub;
             Selectable subSelectable = this.m_ButtonSub;
-            subSelectable.interactable = flag;
-            this.m_ButtonAdd.enabled = flag2;
+            subSelectable.interactable = canSub;
+            this.m_ButtonAdd.enabled = canAdd;
             Selectable addSelectable = this.m_ButtonAdd;
-            addSelectable.interactable = flag2;
-            UI_Utl.SetButtonGrey(this.m_ButtonAdd.gameObject, !flag2, null);
-            UI_Utl.SetButtonGrey(this.m_ButtonSub.gameObject, !flag, null);
+            addSelectable.interactable = canAdd;
+            UI_Utl.SetButtonGrey(this.m_ButtonAdd.gameObject, !canAdd, null);
+            UI_Utl.SetButtonGrey(this.m_ButtonSub.gameObject, !canSub, null);
         }
 
         public void OnClickAdd()
