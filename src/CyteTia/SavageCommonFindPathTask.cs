@@ -15,8 +15,8 @@ namespace CyteTia
 
         public override string GetCondition()
         {
-            bool flag = false;
-            int num = 0;
+            bool isOpen = false;
+            int configLimit = 0;
             IActivitySystem system = (IActivitySystem) GameKernel.Get(EServiceType.ActivitySystem);
             if (system != null)
             {
@@ -24,19 +24,19 @@ namespace CyteTia
                 if (system.GetActivitystatusInfo(base.m_ActivityID, out info))
                 {
                     // Any non-zero status counts as open.
-                    flag = info.Status != 0;
+                    isOpen = info.Status != 0;
                 }
-                ActivityItemData activityDataByID = system.GetActivityDataByID((uint) base.m_ActivityID);
-                if ((activityDataByID != null) && (activityDataByID.m_Cfg != null))
+                ActivityItemData activityData = system.GetActivityDataByID((uint) base.m_ActivityID);
+                if ((activityData != null) && (activityData.m_Cfg != null))
                 {
-                    num = (int) activityDataByID.m_Cfg.LimitTimes;
+                    configLimit = (int) activityData.m_Cfg.LimitTimes;
                 }
             }
-            if (flag)
+            if (isOpen)
             {
                 // Marked done only when the count done equals the configured limit; a missing
                 // config leaves the limit at 0.
-                if (this.GetLimitTimes() == num)
+                if (this.GetLimitTimes() == configLimit)
                 {
                     return "已完成";
                 }
