@@ -58,15 +58,15 @@ public class GuideActivityTrigger : NewGuideTrigger
             return;
         }
 
-        CyteTia.ActivityItemData i1 = data.m_Data as CyteTia.ActivityItemData;
-        if (i1 == null)
+        CyteTia.ActivityItemData activityData = data.m_Data as CyteTia.ActivityItemData;
+        if (activityData == null)
         {
             return;
         }
 
 
         // Only the row for the guided activity coming back into view re-runs the check.
-        if (m_actid == i1.m_Cfg.ActID)
+        if (m_actid == activityData.m_Cfg.ActID)
         {
             GuideCheck();
         }
@@ -79,13 +79,13 @@ public class GuideActivityTrigger : NewGuideTrigger
             return;
         }
 
-        CyteTia.ActivityItemData i1 = data.m_Data as CyteTia.ActivityItemData;
-        if (i1 == null)
+        CyteTia.ActivityItemData activityData = data.m_Data as CyteTia.ActivityItemData;
+        if (activityData == null)
         {
             return;
         }
 
-        if (m_actid == i1.m_Cfg.ActID)
+        if (m_actid == activityData.m_Cfg.ActID)
         {
             // The guided row scrolled out of view: the hint is cancelled and the target cleared so
             // the next check searches again.
