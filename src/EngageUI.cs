@@ -171,9 +171,9 @@ public class EngageUI:MonoBehaviour
 	/// Runs after a mall purchase. Only the three ring goods ids refresh the counts. Panel2 is
 	/// closed and reopened so the slot and selection marks reset against the new stock.
 	/// </summary>
-	private void HandleShopRes(int arg1, int arg2, int arg3)
+	private void HandleShopRes(int productId, int playerLeftCnt, int worldLeftCnt)
 	{
-		if (arg1 == 25113 || arg1 == 25114 || arg1 == 22124) {
+		if (productId == 25113 || productId == 25114 || productId == 22124) {
 			RefreshRingNum ();
 			closePanel2 ();
 
