@@ -687,32 +687,32 @@ namespace CyteTia
                 int fixedRight = left + 19;
                 int fixedLeft2 = left + 20;
 
-                string str0 = left + "級以下";
-                string str1 = left + "-" + right + "級";
-                string str2 = fixedLeft + "-" + fixedRight + "級";
-                string str4 = fixedLeft2 + "級以上";
-                string str5 = "全部等級";
+                string belowStr = left + "級以下";
+                string lowerRangeStr = left + "-" + right + "級";
+                string upperRangeStr = fixedLeft + "-" + fixedRight + "級";
+                string aboveStr = fixedLeft2 + "級以上";
+                string allLevelsStr = "全部等級";
 
                 // The text branches check div==1 before the cap, while the value branches check
                 // the cap first, so the two orders differ.
                 if (div == 0)
                 {
-                    string[] levelStringArr = { "1-10級", str4, str5 };
+                    string[] levelStringArr = { "1-10級", aboveStr, allLevelsStr };
                     m_filterTextDic.Add(EN_FilterType.EN_ConsignmentFilter_StartLevel, levelStringArr);
                 }
                 else if (div == 1)
                 {
-                    string[] levelStringArr = { "1-10級", str2, str4, str5 };
+                    string[] levelStringArr = { "1-10級", upperRangeStr, aboveStr, allLevelsStr };
                     m_filterTextDic.Add(EN_FilterType.EN_ConsignmentFilter_StartLevel, levelStringArr);
                 }
                 else if (myLevel == currentMaxLevel)
                 {
-                    string[] levelStringArr = { str0, str1, currentMaxLevel + "級以上", str5 };
+                    string[] levelStringArr = { belowStr, lowerRangeStr, currentMaxLevel + "級以上", allLevelsStr };
                     m_filterTextDic.Add(EN_FilterType.EN_ConsignmentFilter_StartLevel, levelStringArr);
                 }
                 else
                 {
-                    string[] levelStringArr = { str0, str1, str2, str4, str5 };
+                    string[] levelStringArr = { belowStr, lowerRangeStr, upperRangeStr, aboveStr, allLevelsStr };
                     m_filterTextDic.Add(EN_FilterType.EN_ConsignmentFilter_StartLevel, levelStringArr);
                 }
             }
