@@ -589,10 +589,10 @@ namespace CyteTia
                     IGamePropsSys ipSys = CyteTia.Framework.GameKernel.Get(EServiceType.GamePropsSys) as IGamePropsSys;
                     if (ipSys == null)
                         return;
-                    for (int i1 = 0; i1 < holeNum; i1++)
+                    for (int holeIndex = 0; holeIndex < holeNum; holeIndex++)
                     {
-                        net.CSEquipStoneDetail subStone = GetStoneDetailByHole(ref stoneAttr.astStone, i1, stoneAttr.bStoneNum);
-                        Text tex1 = m_gemHoleQuality[i1];
+                        net.CSEquipStoneDetail subStone = GetStoneDetailByHole(ref stoneAttr.astStone, holeIndex, stoneAttr.bStoneNum);
+                        Text qualityText = m_gemHoleQuality[holeIndex];
                         // A hole counts as filled only when an entry exists for it with a non-zero
                         // item number and a non-zero attribute count. Anything else is drawn empty
                         // and switches the central tip to the add-gem prompt.
@@ -600,7 +600,7 @@ namespace CyteTia
                         {
                             GameProps gems = ipSys.BuildGameProps(subStone.dwItemNo);
 
-                            m_gemIconBoxs[i1].SetProps(gems, (int)yClientIcons.ySmallIcon);
+                            m_gemIconBoxs[holeIndex].SetProps(gems, (int)yClientIcons.ySmallIcon);
 
                             // 品質顯示 
                             if (gems != null)
@@ -608,20 +608,20 @@ namespace CyteTia
 
                                 pelnelix.C_StoneAttr stoneAttr1 = ipSys.GetStoneAttrById(gems.ItemConfigID);
 
-                                if (stoneAttr1 != null && tex1 != null)
+                                if (stoneAttr1 != null && qualityText != null)
                                 {
-                                    tex1.text = GetQualityStr(stoneAttr1.ItemQuality);
-                                    tex1.gameObject.SetActive(true);
+                                    qualityText.text = GetQualityStr(stoneAttr1.ItemQuality);
+                                    qualityText.gameObject.SetActive(true);
                                 }
                             }
                         }
                         else
                         {
                             needSetCentalText = true;
-                            m_gemIconBoxs[i1].SetProps(null, (int)yClientIcons.ySmallIcon);
-                            if (tex1 != null)
+                            m_gemIconBoxs[holeIndex].SetProps(null, (int)yClientIcons.ySmallIcon);
+                            if (qualityText != null)
                             {
-                                tex1.gameObject.SetActive(false);
+                                qualityText.gameObject.SetActive(false);
                             }
                         }
 
