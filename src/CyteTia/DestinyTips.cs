@@ -175,14 +175,14 @@ namespace CyteTia
 
 			gameTextMgr.GetGameText (ENMGameTextID.TEXTID_DESTINY_GET_SEAL_ROLE_NAME, out getSealRoleName);
 
-			string str2 = string.Format ("{0}", count);
-			string getSealRoleName2 = string.Empty;
+			string countStr = string.Format ("{0}", count);
+			string sealPlayerCountText = string.Empty;
 			if (isFullLevel == (byte)0) {
-				gameTextMgr.SetCustomStringData (1, str2);
-				gameTextMgr.GetGameText (ENMGameTextID.TEXTID_DESTINY_CURRENT_SEAL_PLAYER, out getSealRoleName2);
+				gameTextMgr.SetCustomStringData (1, countStr);
+				gameTextMgr.GetGameText (ENMGameTextID.TEXTID_DESTINY_CURRENT_SEAL_PLAYER, out sealPlayerCountText);
 			}
 			// m_SealRoleName is not part of the null check at the top.
-			m_SealRoleName.text = getSealRoleName + getSealRoleName2;
+			m_SealRoleName.text = getSealRoleName + sealPlayerCountText;
 
 
 
@@ -195,11 +195,11 @@ namespace CyteTia
 			// Heroes at or above the sealed level see their progress and the seal's experience
 			// reduction. Heroes below it see the normal experience bonus.
 			if (heroLevel >= level) {
-				string str4 = string.Format ("{0}", GetExpPercent ());
-				string str5 = string.Format ("{0}", GetReduceValue (sealExpReduce));
+				string expPercent = string.Format ("{0}", GetExpPercent ());
+				string reduceValue = string.Format ("{0}", GetReduceValue (sealExpReduce));
 				string expReduce = string.Empty;
-				gameTextMgr.SetCustomStringData (1, str4);
-				gameTextMgr.SetCustomStringData (2, str5);
+				gameTextMgr.SetCustomStringData (1, expPercent);
+				gameTextMgr.SetCustomStringData (2, reduceValue);
 				gameTextMgr.GetGameText (ENMGameTextID.TEXTID_DESTINY_GET_EXP_REDUCE, out expReduce);
 				expAddTxt.text = expReduce;
 			} else {
