@@ -357,30 +357,30 @@ namespace CyteTia
             ButtonList = new Button[containerLen];
             for (int i = 0; i < containerLen; i++)
             {
-                Button tmp = Instantiate(OrigButton) as Button;
-                if (tmp != null)
+                Button button = Instantiate(OrigButton) as Button;
+                if (button != null)
                 {
-                    tmp.transform.SetParent(parent);
-                    tmp.transform.localPosition = UnityEngine.Vector3.zero;
-                    tmp.transform.localScale = UnityEngine.Vector3.one;
+                    button.transform.SetParent(parent);
+                    button.transform.localPosition = UnityEngine.Vector3.zero;
+                    button.transform.localScale = UnityEngine.Vector3.one;
 
-                    tmp.name = "Button" + i.ToString();
-                    tmp.gameObject.SetActive(true);
+                    button.name = "Button" + i.ToString();
+                    button.gameObject.SetActive(true);
 
-                    Transform str = tmp.transform.Find("Text");
-                    if (str != null)
+                    Transform textTrans = button.transform.Find("Text");
+                    if (textTrans != null)
                     {
-                        Text txt = str.GetComponent<Text>();
+                        Text txt = textTrans.GetComponent<Text>();
                         txt.text = ItemStringArray[i];
                     }
 
-                    SetButtonOnClickFunc(tmp, i);
-                    ButtonList[i] = tmp;
+                    SetButtonOnClickFunc(button, i);
+                    ButtonList[i] = button;
 
                     //得到按钮的回调
                     if (onInitItemEvent != null)
                     {
-                        onInitItemEvent(i, tmp.gameObject);
+                        onInitItemEvent(i, button.gameObject);
                     }
                 }
             }
