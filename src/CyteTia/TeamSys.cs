@@ -581,23 +581,23 @@ namespace CyteTia
                 {
                     // The remaining members' IDs are copied out before the roster is cleared, so
                     // each one can still be reported as having left afterward.
-                    List<ulong> temp = new List<ulong>();
+                    List<ulong> leftRoleIds = new List<ulong>();
                     for(int i = 0; i < m_lstMyTeam.Count; i++)
                     {
                         if (m_lstMyTeam[i].ullRoleID != notify.ullDelRoleID)
                         {
-                            temp.Add(m_lstMyTeam[i].ullRoleID);
+                            leftRoleIds.Add(m_lstMyTeam[i].ullRoleID);
 
                         }
                     }
                     m_lstMyTeam.Clear();
                     m_ullMyTeamID = 0;
                     m_ullTeamLeaderRoleID = 0;
-                    for (int i = 0; i < temp.Count; i++)
+                    for (int i = 0; i < leftRoleIds.Count; i++)
                     {
                         if (eventOnTeamMemberLeave != null)
                         {
-                            eventOnTeamMemberLeave.Invoke(new object[] { temp[i] });
+                            eventOnTeamMemberLeave.Invoke(new object[] { leftRoleIds[i] });
                         }
                     }
                 }
