@@ -96,17 +96,17 @@ namespace CyteTia
                 //如果有新消息，就添加实体
                 for (int i = iOldCount; i < iNewCount; i++)
                 {
-                    GameObject tmp = null;
-                    tmp = Instantiate(m_GoMessageInstance) as GameObject;
-                    if (tmp == null)
+                    GameObject messageObj = null;
+                    messageObj = Instantiate(m_GoMessageInstance) as GameObject;
+                    if (messageObj == null)
                         return;
                     // New rows are appended last, so the fill loops below reach them by child
                     // index.
-                    tmp.transform.SetParent(m_GoMessageList.transform);
-                    tmp.SetActive(true);
-                    tmp.transform.localPosition = Vector3.zero;
-                    tmp.transform.localScale = Vector3.one;
-                    tmp.transform.localRotation = Quaternion.identity;
+                    messageObj.transform.SetParent(m_GoMessageList.transform);
+                    messageObj.SetActive(true);
+                    messageObj.transform.localPosition = Vector3.zero;
+                    messageObj.transform.localScale = Vector3.one;
+                    messageObj.transform.localRotation = Quaternion.identity;
                 }
                 //如果用戶自己刪除了一項，就減少這個實體
                 for (int i = iNewCount; i < iOldCount; i++)
