@@ -31,14 +31,14 @@ namespace CyteTia
             GameObject targetObj;
             try
             {
-                GameObject tmp = Resources.Load(gameObjPath) as GameObject;
-                targetObj = MonoBehaviour.Instantiate(tmp) as GameObject;
+                GameObject prefabObj = Resources.Load(gameObjPath) as GameObject;
+                targetObj = MonoBehaviour.Instantiate(prefabObj) as GameObject;
 
                 if (targetObj != null)
                 {
                     // Keeps the prefab name, so the instance does not carry Unity's "(Clone)"
                     // suffix.
-                    targetObj.name = tmp.name;
+                    targetObj.name = prefabObj.name;
                     Transform subRoot = UIManager.UISubLayerRoot(this.layerType).transform;
                     Image rootImage = subRoot.GetComponent<Image>();
                     // Ensures the layer root has an Image before any screen is attached. The root
