@@ -320,52 +320,52 @@ namespace CyteTia
                 AudioManager.Instance.PlayEvent("Play_QTE_tishi");
             }
 
-            Button tmp = null;
-            bool again = m_DicTogetherSpaButtons.TryGetValue(QTEIndex, out tmp);
+            Button button = null;
+            bool again = m_DicTogetherSpaButtons.TryGetValue(QTEIndex, out button);
             if (!again)
             {
-                tmp = GameObject.Instantiate(m_TmpTogetherSpaButton) as Button;
-                tmp.transform.SetParent(this.transform);
-                tmp.transform.localScale = Vector3.one;
-                tmp.transform.localRotation = Quaternion.identity;
-                tmp.transform.localPosition = Vector3.zero;
-                tmp.gameObject.name = string.Format("TogetherButton_{0}", QTEIndex);
-                m_DicTogetherSpaButtons.Add(QTEIndex, tmp);
+                button = GameObject.Instantiate(m_TmpTogetherSpaButton) as Button;
+                button.transform.SetParent(this.transform);
+                button.transform.localScale = Vector3.one;
+                button.transform.localRotation = Quaternion.identity;
+                button.transform.localPosition = Vector3.zero;
+                button.gameObject.name = string.Format("TogetherButton_{0}", QTEIndex);
+                m_DicTogetherSpaButtons.Add(QTEIndex, button);
             }
 
             RectTransform rectTrans = null;
-            if (tmp != null)
+            if (button != null)
             {
-                var text = tmp.transform.FindChild("Text").GetComponent<Text>();
+                var text = button.transform.FindChild("Text").GetComponent<Text>();
                 text.text = extraString;
                 var iType = (int)eType;
                 if (iType >= 0 && iType < 5)
                 {
-                    tmp.GetComponent<Image>().sprite = m_TogetherSpaButtonSprite[iType];
+                    button.GetComponent<Image>().sprite = m_TogetherSpaButtonSprite[iType];
                 }
 
-                tmp.onClick.RemoveAllListeners();
-                tmp.onClick.AddListener(() =>
+                button.onClick.RemoveAllListeners();
+                button.onClick.AddListener(() =>
                 {
                     OnClickTogetherSpaButton(QTEIndex);
                 });
-                rectTrans = tmp.GetComponent<RectTransform>();
+                rectTrans = button.GetComponent<RectTransform>();
                 if (rectTrans != null)
                 {
                     rectTrans.anchoredPosition = new Vector2(xPos, yPos);
                 }
-                tmp.enabled = true;
-                tmp.interactable = true;
-                tmp.gameObject.SetActive(true);
+                button.enabled = true;
+                button.interactable = true;
+                button.gameObject.SetActive(true);
             }
         }
 
         public void HideTogetherSpaButton(int iIndex)
         {
-            Button tmp = null;
-            if (m_DicTogetherSpaButtons.TryGetValue(iIndex, out tmp))
+            Button button = null;
+            if (m_DicTogetherSpaButtons.TryGetValue(iIndex, out button))
             {
-                tmp.gameObject.SetActive(false);
+                button.gameObject.SetActive(false);
             }
         }
 
@@ -520,16 +520,16 @@ namespace CyteTia
 
         public void OnClickTogetherSpaButton(int iIndex)
         {
-            Button tmp = null;
+            Button button = null;
 
-            if (m_DicTogetherSpaButtons.TryGetValue(iIndex, out tmp))
+            if (m_DicTogetherSpaButtons.TryGetValue(iIndex, out button))
             {
                 m_QteBoomEffect.transform.SetParent(CyteTia.Framework.Singleton<UISys>.Instance.GetDynamicUIRoot());
-                m_QteBoomEffect.transform.localPosition = tmp.transform.localPosition;
+                m_QteBoomEffect.transform.localPosition = button.transform.localPosition;
                 m_QteBoomEffect.transform.SetParent(transform, true);
                 m_QteBoomEffect.SetActive(true);
                 GameKernel.StartMonoCoroutine(DelayHide(m_QteBoomEffect, 0.5f));
-                tmp.gameObject.SetActive(false);
+                button.gameObject.SetActive(false);
             }
 
             if (m_RengFeiZaoIds.Contains(iIndex))
