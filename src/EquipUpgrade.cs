@@ -922,12 +922,12 @@ public class EquipUpgrade : MonoBehaviour
         // listed cases. Other items are left as they are.
         if (prop.PropsType == net.EnmItemType.ITEM_TYPE_EQUIP)
         {
-            GamePropsEquip tmp = prop as GamePropsEquip;
-            if (tmp != null && tmp.IsRideEquip)
+            GamePropsEquip equip = prop as GamePropsEquip;
+            if (equip != null && equip.IsRideEquip)
             {
                 ret = m_gameProSys.CompareWithCurRideEquip(prop as GamePropsEquip); ;
             }
-            else if (tmp != null && !tmp.IsRideEquip)
+            else if (equip != null && !equip.IsRideEquip)
             {
                 ret = m_gameProSys.CompareWithCurEquip(prop as GamePropsEquip);
             }
