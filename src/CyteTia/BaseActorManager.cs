@@ -2346,10 +2346,10 @@ namespace CyteTia
 
             for (int i = 0; i < iTotal; ++i)
             {
-                CLevelUpConf tmp = gdc.GetTableData<CLevelUpConf>((uint)(i + 1)) as CLevelUpConf;
-                if (tmp != null)
+                CLevelUpConf levelUpConf = gdc.GetTableData<CLevelUpConf>((uint)(i + 1)) as CLevelUpConf;
+                if (levelUpConf != null)
                 {
-                    m_dicLevelupInfo.Add(tmp.Level, tmp.TopRenderExp);
+                    m_dicLevelupInfo.Add(levelUpConf.Level, levelUpConf.TopRenderExp);
                 }
             }
         }
