@@ -296,14 +296,14 @@ public class EquipCompareTips
                     if (valueTranObj != null)
                     {
                         Text valueObj = valueTranObj.GetComponent<Text>();
-                        long tmp = otherInfo[key] - bodyinfo[key];
-                        if (tmp > 0)
+                        long diff = otherInfo[key] - bodyinfo[key];
+                        if (diff > 0)
                         {
                             // On a reused row the text and colour change only when both Text
                             // components exist. On a cloned row, below, each is set independently.
                             if (valueObj != null && nameobj != null)
                             {
-                                valueObj.text = "+" + GamePropsTipsHepler.FormatAttrValue(key, (int)tmp);
+                                valueObj.text = "+" + GamePropsTipsHepler.FormatAttrValue(key, (int)diff);
                                 valueObj.color = Color.green;
                                 nameobj.color = Color.green;
                             }
@@ -312,7 +312,7 @@ public class EquipCompareTips
                         {
                             if (valueObj != null && nameobj != null)
                             {
-                                valueObj.text = GamePropsTipsHepler.FormatAttrValue(key, (int)tmp);
+                                valueObj.text = GamePropsTipsHepler.FormatAttrValue(key, (int)diff);
                                 valueObj.color = Color.red;
                                 nameobj.color = Color.red;
                             }
@@ -344,12 +344,12 @@ public class EquipCompareTips
                         if (valueTranObj != null)
                         {
                             Text valueObj = valueTranObj.GetComponent<Text>();
-                            long tmp = otherInfo[key] - bodyinfo[key];
-                            if (tmp > 0)
+                            long diff = otherInfo[key] - bodyinfo[key];
+                            if (diff > 0)
                             {
                                 if (valueObj != null)
                                 {
-                                    valueObj.text = "+" + GamePropsTipsHepler.FormatAttrValue(key, (int)tmp);
+                                    valueObj.text = "+" + GamePropsTipsHepler.FormatAttrValue(key, (int)diff);
                                     valueObj.color = Color.green;
                                 }
 
@@ -362,7 +362,7 @@ public class EquipCompareTips
                             {
                                 if (valueObj != null)
                                 {
-                                    valueObj.text = GamePropsTipsHepler.FormatAttrValue(key, (int)tmp);
+                                    valueObj.text = GamePropsTipsHepler.FormatAttrValue(key, (int)diff);
                                     valueObj.color = Color.red;
                                 }
 
