@@ -310,9 +310,9 @@ namespace CyteTia
             int curr = Singleton<StrongLogicManger>.Instance.GetHeroCurrValue(m_CurrData.iBigType, m_CurrData.iSmallType);
             // Example: curr 150 and sum 200 give a slider value of 0.75 and the text "75%". Values
             // over the target are capped at 100% only in the text.
-            float temp = curr / (float)sum;
-            m_Slider.value = temp;
-            float per = temp * 100;
+            float ratio = curr / (float)sum;
+            m_Slider.value = ratio;
+            float per = ratio * 100;
             int ii = (int)per;
             if (ii > 100)
             {
