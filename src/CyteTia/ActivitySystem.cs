@@ -1089,10 +1089,10 @@ namespace CyteTia
 
             for (int i = 0; i < platIDs.Length; i++)
             {
-                int temp = 0;
+                int platId = 0;
 
                 // Returning false on the first match keeps the entry.
-                if (Int32.TryParse(platIDs[i], out temp) && temp == (int)EnterGameData.m_ePlatForm)
+                if (Int32.TryParse(platIDs[i], out platId) && platId == (int)EnterGameData.m_ePlatForm)
                 {
                     return false;
                 }
