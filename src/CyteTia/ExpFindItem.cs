@@ -272,9 +272,9 @@ namespace CyteTia
         {
             ItemNum.text = "0";
 
-            string temp = TextUnFinCountText.text;
+            string oldCountText = TextUnFinCountText.text;
             TextUnFinCountText.text = "0";
-            if (temp.Contains("分"))
+            if (oldCountText.Contains("分"))
             {
                 TextUnFinCountText.text = "0分";
             }
@@ -312,9 +312,9 @@ namespace CyteTia
             else if (m_info.getTimes == 2)
             {
                 ItemNum.text = "0";
-                string temp = TextUnFinCountText.text;
+                string oldCountText = TextUnFinCountText.text;
                 TextUnFinCountText.text = "0";
-                if (temp.Contains("分"))
+                if (oldCountText.Contains("分"))
                 {
                     TextUnFinCountText.text = "0分";
                 }
