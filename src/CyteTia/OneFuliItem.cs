@@ -252,10 +252,10 @@ namespace CyteTia
                 if (leftTime > 0)
                 {
                     leftTime -= Time.deltaTime;
-                    int temp = (int)leftTime;
-                    if (temp != lefttimeInSeconds)
+                    int leftSeconds = (int)leftTime;
+                    if (leftSeconds != lefttimeInSeconds)
                     {
-                        lefttimeInSeconds = temp;
+                        lefttimeInSeconds = leftSeconds;
                     }
                     // At exactly 60 s or less only seconds are shown; for example, 125.7 s shows
                     // as 2 min 5 s.
