@@ -1475,14 +1475,14 @@ namespace CyteTia
             }
             else
             {
-                GameObject tmp = null;
+                GameObject found = null;
                 for (int i = 0; i < obj.transform.childCount; ++i)
                 {
                     Transform trans = obj.transform.GetChild(i);
-                    tmp = GetChildByTag(trans.gameObject, tagName);
-                    if (tmp != null)
+                    found = GetChildByTag(trans.gameObject, tagName);
+                    if (found != null)
                     {
-                        return tmp;
+                        return found;
                     }
                 }
             }
@@ -1894,15 +1894,15 @@ namespace CyteTia
 
             if (m_CurStoryObj != null)
             {
-                Transform tmp = m_CurStoryObj.transform.FindChild(zhengmianNode);
-                if (tmp != null)
+                Transform modelNode = m_CurStoryObj.transform.FindChild(zhengmianNode);
+                if (modelNode != null)
                 {
-                    objs[0] = tmp.gameObject;
+                    objs[0] = modelNode.gameObject;
                 }
-                tmp = m_CurStoryObj.transform.FindChild(beimianNode);
-                if (tmp != null)
+                modelNode = m_CurStoryObj.transform.FindChild(beimianNode);
+                if (modelNode != null)
                 {
-                    objs[1] = tmp.gameObject;
+                    objs[1] = modelNode.gameObject;
                 }
             }
             return objs;
