@@ -348,16 +348,16 @@ namespace CyteTia
                         {
                             for (int i = 0; i < sptArray.Length; i++)
                             {
-                                Sprite temp = sptArray[i];
+                                Sprite sprite = sptArray[i];
                                 // A name already present is kept as it is, and the duplicate is
                                 // only logged.
-                                if (multipleInfo.m_dicSprite.ContainsKey(temp.name) == false)
+                                if (multipleInfo.m_dicSprite.ContainsKey(sprite.name) == false)
                                 {
-                                    multipleInfo.m_dicSprite.Add(temp.name, temp);
+                                    multipleInfo.m_dicSprite.Add(sprite.name, sprite);
                                 }
                                 else
                                 {
-                                    Debug.Error("Try To Find {0} From Path: {1}, But Got In There:{2}" + temp.name + ", where SptArrayLen: " + sptArray.Length);
+                                    Debug.Error("Try To Find {0} From Path: {1}, But Got In There:{2}" + sprite.name + ", where SptArrayLen: " + sptArray.Length);
                                 }
                             }
                         }
@@ -391,10 +391,10 @@ namespace CyteTia
                     {
                         for (int i = 0; i < sptArray.Length; i++)
                         {
-                            Sprite temp = sptArray[i];
-                            if (temp.name == strSingleName)
+                            Sprite sprite = sptArray[i];
+                            if (sprite.name == strSingleName)
                             {
-                                sptSinglePic = temp;
+                                sptSinglePic = sprite;
                                 break;
                             }
                         }
