@@ -1384,19 +1384,19 @@ namespace CyteTia
 			{
 				ClientNpcDistributionInfo kInfo = kInfoList[0];
 
-				PathPoint temp = new PathPoint();
-				temp.m_CountryType = (eCountryType)curCountryId;
-				temp.m_MapId = kInfo.iMapID;
-				temp.m_PosX = kInfo.iBirthPosX;
-				temp.m_PosZ = kInfo.iBirthPosZ;
+				PathPoint pathPoint = new PathPoint();
+				pathPoint.m_CountryType = (eCountryType)curCountryId;
+				pathPoint.m_MapId = kInfo.iMapID;
+				pathPoint.m_PosX = kInfo.iBirthPosX;
+				pathPoint.m_PosZ = kInfo.iBirthPosZ;
 				// Arriving at the NPC point opens that NPC's dialog, with the NPC number as the
 				// callback parameter.
-				temp.m_EpsDistance = 3.0f;
-				temp.m_OnFindPathFinished = _OnFindPathFinishedToOpenNpcDialog;
-				temp.m_OnFindPathFinishedParams = kInfo.uiNpcNumber;
-				temp.m_IsTeleporter = true;
+				pathPoint.m_EpsDistance = 3.0f;
+				pathPoint.m_OnFindPathFinished = _OnFindPathFinishedToOpenNpcDialog;
+				pathPoint.m_OnFindPathFinishedParams = kInfo.uiNpcNumber;
+				pathPoint.m_IsTeleporter = true;
 
-				pointList.Add(temp);
+				pointList.Add(pathPoint);
 
 				//目的地和当前位置不在同一地图, 则先寻找传送点
 				if (kInfo.iMapID != curMapId)
