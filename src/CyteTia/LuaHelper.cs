@@ -1403,16 +1403,16 @@ namespace CyteTia
                 Debug.Error("找不到坐骑ID" + uRideId);
                 return;
             }
-            RideTipParam temp = new RideTipParam();
-            temp.iTipType = 0;
-            temp.kRideInfo = info;
+            RideTipParam tipParam = new RideTipParam();
+            tipParam.iTipType = 0;
+            tipParam.kRideInfo = info;
 
             IUISys ui_sys = ((IUISys)GameKernel.Get(EServiceType.UISys));
             if (ui_sys == null)
             {
                 return;
             }
-            ui_sys.ReqLoadUI(UIID.UIID_RIDE_TIPS, new UILoadOKDelegate(OnRideTipsLoaded), temp, UILayer.UILayer_Illegal, null, null);
+            ui_sys.ReqLoadUI(UIID.UIID_RIDE_TIPS, new UILoadOKDelegate(OnRideTipsLoaded), tipParam, UILayer.UILayer_Illegal, null, null);
         }
 
         /// <summary>
