@@ -595,11 +595,11 @@ namespace CyteTia
             }
         }
 
-        public void UpdateRoleConsignmentItemList(byte num1, net.ClientConsignmentMoneyInfo[] list1, byte num2, net.ClientConsignmentItemInfo[] list2)
+        public void UpdateRoleConsignmentItemList(byte moneyNum, net.ClientConsignmentMoneyInfo[] moneyList, byte itemNum, net.ClientConsignmentItemInfo[] itemList)
         {
             if (saledListView == null)
                 return;
-            saledListView.UpdateRoleConsignmentItemList(list1, num1, list2, num2);
+            saledListView.UpdateRoleConsignmentItemList(moneyList, moneyNum, itemList, itemNum);
         }
 
         public void UpdateRoleConsignmentItemList(byte num, net.CSItemInfo[] list)
