@@ -56,10 +56,10 @@ namespace CyteTia
             {
                 system.eventOnTaskNotifyEscort.RegisterHandler(new OnTaskEscortEvent(this._OnTaskNotifyEscort));
             }
-            IFollowSys sys2 = GameKernel.Get<IFollowSys>(EServiceType.FollowSys);
-            if (sys2 != null)
+            IFollowSys followSys = GameKernel.Get<IFollowSys>(EServiceType.FollowSys);
+            if (followSys != null)
             {
-                sys2.m_OnFollowFailedEvent += new Action<int>(this._OnFollowFailed);
+                followSys.m_OnFollowFailedEvent += new Action<int>(this._OnFollowFailed);
             }
         }
 
@@ -75,10 +75,10 @@ namespace CyteTia
             {
                 system.eventOnTaskNotifyEscort.UnregisterHandler(new OnTaskEscortEvent(this._OnTaskNotifyEscort));
             }
-            IFollowSys sys2 = GameKernel.Get<IFollowSys>(EServiceType.FollowSys);
-            if (sys2 != null)
+            IFollowSys followSys = GameKernel.Get<IFollowSys>(EServiceType.FollowSys);
+            if (followSys != null)
             {
-                sys2.m_OnFollowFailedEvent -= new Action<int>(this._OnFollowFailed);
+                followSys.m_OnFollowFailedEvent -= new Action<int>(this._OnFollowFailed);
             }
         }
 
@@ -130,9 +130,9 @@ namespace CyteTia
         /// </summary>
         public void AutoTask(int iTaskID)
         {
-            IFollowArmySys sys = GameKernel.Get<IFollowArmySys>(EServiceType.FollowArmySys);
-            // sys is used here without a null check, unlike in TaskAutoFindPath.
-            if (!sys.isFollowArmy)
+            IFollowArmySys followArmySys = GameKernel.Get<IFollowArmySys>(EServiceType.FollowArmySys);
+            // followArmySys is used here without a null check, unlike in TaskAutoFindPath.
+            if (!followArmySys.isFollowArmy)
             {
                 IActorManager manager = GameKernel.Get<IActorManager>(EServiceType.ActorManager);
                 if (manager != null)
@@ -147,14 +147,14 @@ namespace CyteTia
                         }
                         else
                         {
-                            IAutoFindPathSys sys2 = GameKernel.Get<IAutoFindPathSys>(EServiceType.AutoFindPathSys);
-                            if (sys2 != null)
+                            IAutoFindPathSys findPathSys = GameKernel.Get<IAutoFindPathSys>(EServiceType.AutoFindPathSys);
+                            if (findPathSys != null)
                             {
                                 ITaskSystem system = GameKernel.Get<ITaskSystem>(EServiceType.TaskSystem);
                                 if (system != null)
                                 {
-                                    INPCManager manager2 = GameKernel.Get(EServiceType.NPCManager) as INPCManager;
-                                    if (manager2 != null)
+                                    INPCManager npcMgr = GameKernel.Get(EServiceType.NPCManager) as INPCManager;
+                                    if (npcMgr != null)
                                     {
                                         int currentSceneID = (GameKernel.Get(EServiceType.SceneMgr) as ISceneMgr).GetCurrentSceneID();
                                         IDataCenter center = GameKernel.Get(EServiceType.DataCenter) as IDataCenter;
@@ -181,10 +181,10 @@ namespace CyteTia
                                         {
                                             if ((stTaskData.TaskState == 2) && ((stInfo.astDoingFindPathInfo != null) && (stInfo.astDoingFindPathInfo.Length > 0)))
                                             {
-                                                ulong num;
-                                                IFollowSys sys3;
+                                                ulong escortNpcId;
+                                                IFollowSys followSys;
                                                 List<ClientNpcDistributionInfo> clientNpcDistributionInfos;
-                                                ClientNpcDistributionInfo info2;
+                                                ClientNpcDistributionInfo distributionInfo;
                                                 IActivitySystem system2;
                                                 CountryConvey convey;
                                                 // A single sub-task is routed by its task type.
@@ -195,25 +195,25 @@ namespace CyteTia
                                                     switch (((TaskType) stTaskData.TaskBase.bTaskType))
                                                     {
                                                         case TaskType.TASK_TYPE_ESCORT:
-                                                            if (system.GetEscortNpcIdByTaskId(iTaskID, out num))
+                                                            if (system.GetEscortNpcIdByTaskId(iTaskID, out escortNpcId))
                                                             {
-                                                                sys3 = GameKernel.Get<IFollowSys>(EServiceType.FollowSys);
-                                                                if (sys3 != null)
+                                                                followSys = GameKernel.Get<IFollowSys>(EServiceType.FollowSys);
+                                                                if (followSys != null)
                                                                 {
-                                                                    sys3.ReqFollow(num, 1, 5f);
+                                                                    followSys.ReqFollow(escortNpcId, 1, 5f);
                                                                     this.m_iCurTaskID = iTaskID;
                                                                 }
                                                             }
                                                             break;
 
                                                         case TaskType.TASK_TYPE_KILL_PLAYER:
-                                                            clientNpcDistributionInfos = manager2.GetNpcDistributionInfos(0xc3a2);
+                                                            clientNpcDistributionInfos = npcMgr.GetNpcDistributionInfos(0xc3a2);
                                                             if ((clientNpcDistributionInfos != null) && (clientNpcDistributionInfos.Count > 0))
                                                             {
-                                                                info2 = clientNpcDistributionInfos[0];
+                                                                distributionInfo = clientNpcDistributionInfos[0];
                                                                 // Goes to the first listed spawn of NPC 0xc3a2 and
                                                                 // opens its dialog.
-                                                                this.m_stCurFindPathInfo = new FindPathInfo(info2.iMapID, info2.iBirthPosX, info2.iBirthPosZ, eTaskNpcCountryLimit.MyCountryPlayer, eFindPathType.NPC, 0xc3a2, false);
+                                                                this.m_stCurFindPathInfo = new FindPathInfo(distributionInfo.iMapID, distributionInfo.iBirthPosX, distributionInfo.iBirthPosZ, eTaskNpcCountryLimit.MyCountryPlayer, eFindPathType.NPC, 0xc3a2, false);
                                                                 type = eOperationOnDestination.InteractWithNpc;
                                                             }
                                                             break;
@@ -290,12 +290,12 @@ namespace CyteTia
                                                             }
                                                             else
                                                             {
-                                                                ClientNpcPropertyInfo npcPropertyInfo = manager2.GetNpcPropertyInfo(this.m_stCurFindPathInfo.uiNpcNo);
+                                                                ClientNpcPropertyInfo npcPropertyInfo = npcMgr.GetNpcPropertyInfo(this.m_stCurFindPathInfo.uiNpcNo);
                                                                 if ((npcPropertyInfo != null) && (npcPropertyInfo.NpcType == 1))
                                                                 {
                                                                     type = eOperationOnDestination.Combat;
                                                                 }
-                                                                else if (manager2.IsGatherNpc(this.m_stCurFindPathInfo.uiNpcNo))
+                                                                else if (npcMgr.IsGatherNpc(this.m_stCurFindPathInfo.uiNpcNo))
                                                                 {
                                                                     type = eOperationOnDestination.Gather;
                                                                 }
@@ -378,8 +378,8 @@ namespace CyteTia
         {
             if (info != null)
             {
-                IFollowArmySys sys = GameKernel.Get<IFollowArmySys>(EServiceType.FollowArmySys);
-                if ((sys == null) || !sys.isFollowArmy)
+                IFollowArmySys followArmySys = GameKernel.Get<IFollowArmySys>(EServiceType.FollowArmySys);
+                if ((followArmySys == null) || !followArmySys.isFollowArmy)
                 {
                     // When set, the stored coordinates are replaced with the nearest loaded NPC of
                     // this number, or with a random spawn point if none is loaded. This writes
@@ -430,8 +430,8 @@ namespace CyteTia
                             }
                         }
                     }
-                    IAutoFindPathSys sys2 = GameKernel.Get<IAutoFindPathSys>(EServiceType.AutoFindPathSys);
-                    if (sys2 != null)
+                    IAutoFindPathSys findPathSys = GameKernel.Get<IAutoFindPathSys>(EServiceType.AutoFindPathSys);
+                    if (findPathSys != null)
                     {
                         switch (type)
                         {
@@ -439,11 +439,11 @@ namespace CyteTia
                                 // These three NPC numbers get a stop distance of 6 instead of 0.
                                 if ((info.uiNpcNo == 60027) || (info.uiNpcNo == 60028) || (info.uiNpcNo == 60029))
                                 {
-                                    sys2.AutoFindPath(info.iX, info.iZ, info.iMapID, this.GetCountryType(info.eCountryLimit), null, null, null, 6f, 0f, 0f);
+                                    findPathSys.AutoFindPath(info.iX, info.iZ, info.iMapID, this.GetCountryType(info.eCountryLimit), null, null, null, 6f, 0f, 0f);
                                 }
                                 else
                                 {
-                                    sys2.AutoFindPath(info.iX, info.iZ, info.iMapID, this.GetCountryType(info.eCountryLimit), null, null, null, 0f, 0f, 0f);
+                                    findPathSys.AutoFindPath(info.iX, info.iZ, info.iMapID, this.GetCountryType(info.eCountryLimit), null, null, null, 0f, 0f, 0f);
                                 }
                                 break;
 
@@ -453,17 +453,17 @@ namespace CyteTia
                             {
                                 List<uint> list = new List<uint>();
                                 list.Add(info.uiNpcNo);
-                                sys2.AutoFindPathAndCombat(info.iX, info.iZ, info.iMapID, this.GetCountryType(info.eCountryLimit), (SceneActor) null, list, 2f, 0f, 0f);
-                                sys2.SetFailedCallback(new Action(this._OnFindMonsPathFailed), null);
+                                findPathSys.AutoFindPathAndCombat(info.iX, info.iZ, info.iMapID, this.GetCountryType(info.eCountryLimit), (SceneActor) null, list, 2f, 0f, 0f);
+                                findPathSys.SetFailedCallback(new Action(this._OnFindMonsPathFailed), null);
                                 break;
                             }
                             case eOperationOnDestination.InteractWithNpc:
-                                sys2.AutoFindPathAndOpenNPCDialog(info.iX, info.iZ, info.uiNpcNo, info.iMapID, this.GetCountryType(info.eCountryLimit), null, 3f, 0f, 0f);
+                                findPathSys.AutoFindPathAndOpenNPCDialog(info.iX, info.iZ, info.uiNpcNo, info.iMapID, this.GetCountryType(info.eCountryLimit), null, 3f, 0f, 0f);
                                 break;
 
                             case eOperationOnDestination.Gather:
-                                sys2.AutoFindPathAndGather(info.iX, info.iZ, info.iMapID, this.GetCountryType(info.eCountryLimit), null, 3f, 0f, 0f);
-                                sys2.SetFailedCallback(new Action(this._OnFindGatherPathFailed), null);
+                                findPathSys.AutoFindPathAndGather(info.iX, info.iZ, info.iMapID, this.GetCountryType(info.eCountryLimit), null, 3f, 0f, 0f);
+                                findPathSys.SetFailedCallback(new Action(this._OnFindGatherPathFailed), null);
                                 break;
                         }
                     }
