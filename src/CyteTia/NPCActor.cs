@@ -284,8 +284,8 @@ namespace CyteTia
 				// removed here.
 				if (iNewValue > 0uL && this.npcType == ENpcType.NpcType_Monster && this.npcSubType == ENpcMonsterSubType.NpcSubType_Silver_Car)
 				{
-					SceneActor actor = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
-					ulong ulongAttribute2 = actor.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
+					SceneActor hero = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
+					ulong ulongAttribute2 = hero.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
 					if (iNewValue == ulongAttribute2)
 					{
 						SilverCarActorComponent actorComponent2 = this.GetActorComponent<SilverCarActorComponent>();
@@ -305,21 +305,21 @@ namespace CyteTia
 			if (iNewValue2 > 0uL)
 			{
 				ulongAttribute = 0uL;
-				SceneActor actor2 = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
-				ulongAttribute = actor2.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
+				SceneActor hero = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
+				ulongAttribute = hero.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
 				if (iNewValue2 == ulongAttribute)
 				{
 					if (npcFollowActorComponent == null)
 					{
 						npcFollowActorComponent = new NpcFollowActorComponent();
 						npcFollowActorComponent.followedGid = iNewValue2;
-						npcFollowActorComponent.targetActor = actor2;
+						npcFollowActorComponent.targetActor = hero;
 						this.AddActorComponent(npcFollowActorComponent);
 					}
 					else
 					{
 						npcFollowActorComponent.followedGid = iNewValue2;
-						npcFollowActorComponent.targetActor = actor2;
+						npcFollowActorComponent.targetActor = hero;
 					}
 				}
 			}
