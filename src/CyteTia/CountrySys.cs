@@ -318,8 +318,8 @@ namespace CyteTia
             SceneActor hero = GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
             if (hero != null)
             {
-                PlayerActor actor2 = hero as PlayerActor;
-                ENMCountryID bCountryID = (ENMCountryID) actor2.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
+                PlayerActor heroPlayer = hero as PlayerActor;
+                ENMCountryID bCountryID = (ENMCountryID) heroPlayer.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY);
                 this.OnReqGetCountryInfo(bCountryID);
             }
         }
