@@ -68,11 +68,11 @@ public class CommonInputPanel : MonoBehaviour
     /// </summary>
     public void OnClickCommonInputBtn(int iIndex)
     {
-        IChatSys sys = Framework.GameKernel.Get(EServiceType.ChatSys) as IChatSys;
-        IUISys sys2 = Framework.GameKernel.Get(EServiceType.UISys) as IUISys;
-        if ((sys != null) && (sys2 != null))
+        IChatSys chatSys = Framework.GameKernel.Get(EServiceType.ChatSys) as IChatSys;
+        IUISys uiSys = Framework.GameKernel.Get(EServiceType.UISys) as IUISys;
+        if ((chatSys != null) && (uiSys != null))
         {
-            ChatContentMgr mgr = sys.GetChatContentMgr();
+            ChatContentMgr mgr = chatSys.GetChatContentMgr();
             if (mgr != null)
             {
                 List<string> lstCommonInput = mgr.lstCommonInput;
@@ -80,7 +80,7 @@ public class CommonInputPanel : MonoBehaviour
                 // negative indices are not checked.
                 if ((lstCommonInput != null) && (lstCommonInput.Count > iIndex))
                 {
-                    GameObject uI = sys2.GetUI(UIID.UIID_ChatPanelUI);
+                    GameObject uI = uiSys.GetUI(UIID.UIID_ChatPanelUI);
                     if (uI != null)
                     {
                         ChatPanelUI component = uI.GetComponent<ChatPanelUI>();
@@ -92,7 +92,7 @@ public class CommonInputPanel : MonoBehaviour
                     }
                     else
                     {
-                        uI = sys2.GetUI(UIID.UIID_FriendUI);
+                        uI = uiSys.GetUI(UIID.UIID_FriendUI);
                         if (uI != null)
                         {
                             FriendUI oui = uI.GetComponent<FriendUI>();
@@ -111,7 +111,7 @@ public class CommonInputPanel : MonoBehaviour
                         }
                         else
                         {
-                            uI = sys2.GetUI(UIID.UIID_ChatHornUI);
+                            uI = uiSys.GetUI(UIID.UIID_ChatHornUI);
                             if (uI != null)
                             {
                                 HornChat component = uI.GetComponent<HornChat>();
