@@ -46,13 +46,13 @@ namespace CyteTia
 			actor.ActorOutSightEvent.RegisterHandler(new SceneActorStageEvent(this.OnActorOutOfSight));
 			actor.ActorInSightEvent.RegisterHandler(new SceneActorStageEvent(this.OnActorInSight));
 			actor.ActorInstEvent.RegisterHandler(new SceneActorStageEvent(this.OnNpcInst));
-			Camera main = Camera.main;
+			Camera mainCamera = Camera.main;
 			// Camera.main must exist here, or this line throws.
-			ThirdPersonFreeCamera component2 = main.GetComponent<ThirdPersonFreeCamera>();
-			if (component2 != null)
+			ThirdPersonFreeCamera freeCamera = mainCamera.GetComponent<ThirdPersonFreeCamera>();
+			if (freeCamera != null)
 			{
-				actor.ActorInSightEvent.RegisterHandler(new SceneActorStageEvent(component2.OnNpcInSight));
-				actor.ActorOutSightEvent.RegisterHandler(new SceneActorStageEvent(component2.OnNpcOutSight));
+				actor.ActorInSightEvent.RegisterHandler(new SceneActorStageEvent(freeCamera.OnNpcInSight));
+				actor.ActorOutSightEvent.RegisterHandler(new SceneActorStageEvent(freeCamera.OnNpcOutSight));
 			}
 		}
 
