@@ -203,44 +203,44 @@ namespace CyteTia
         /// </summary>
         private bool _CheckVoiceChannelPermission(bool bPointerDown)
         {
-            bool flag = false;
+            bool cannotSpeak = false;
             if (this.m_CurChannel == EnmChatChannelType.eChatChannelType_Team)
             {
-                ITeamSys sys = GameKernel.Get<ITeamSys>(EServiceType.TeamSys);
-                if (sys != null)
+                ITeamSys teamSys = GameKernel.Get<ITeamSys>(EServiceType.TeamSys);
+                if (teamSys != null)
                 {
-                    net.TeamMemberInfo heroMemberInfo = sys.GetHeroMemberInfo();
+                    net.TeamMemberInfo heroMemberInfo = teamSys.GetHeroMemberInfo();
                     if (heroMemberInfo == null)
                     {
                         if (bPointerDown)
                         {
-                            IGameTextManager manager = GameKernel.Get<IGameTextManager>(EServiceType.GameTextManager);
-                            if (manager != null)
+                            IGameTextManager textMgr = GameKernel.Get<IGameTextManager>(EServiceType.GameTextManager);
+                            if (textMgr != null)
                             {
-                                manager.ShowGameText(ENMGameTextID.TEXTID_CHAT_NOSPEAK_TEAM);
+                                textMgr.ShowGameText(ENMGameTextID.TEXTID_CHAT_NOSPEAK_TEAM);
                             }
                         }
-                        flag = true;
+                        cannotSpeak = true;
                     }
                 }
             }
             else if (this.m_CurChannel == EnmChatChannelType.eChatChannelType_Family)
             {
-                IFamilySys sys2 = GameKernel.Get<IFamilySys>(EServiceType.FamilySys);
-                if ((sys2 != null) && !sys2.IfHasFamily())
+                IFamilySys familySys = GameKernel.Get<IFamilySys>(EServiceType.FamilySys);
+                if ((familySys != null) && !familySys.IfHasFamily())
                 {
                     if (bPointerDown)
                     {
-                        IGameTextManager manager2 = GameKernel.Get<IGameTextManager>(EServiceType.GameTextManager);
-                        if (manager2 != null)
+                        IGameTextManager textMgr = GameKernel.Get<IGameTextManager>(EServiceType.GameTextManager);
+                        if (textMgr != null)
                         {
-                            manager2.ShowGameText(ENMGameTextID.TEXTID_CHAT_NOSPEAK_FAMILY);
+                            textMgr.ShowGameText(ENMGameTextID.TEXTID_CHAT_NOSPEAK_FAMILY);
                         }
                     }
-                    flag = true;
+                    cannotSpeak = true;
                 }
             }
-            return flag;
+            return cannotSpeak;
         }
 
         private void _OnChatLinkPanelLoaded(object para, GameObject go)
@@ -1525,19 +1525,19 @@ namespace CyteTia
         /// </summary>
         private void ShowChannelToggle()
         {
-            IChatSys sys = GameKernel.Get<IChatSys>(EServiceType.ChatSys);
-            if ((sys != null) && sys.bChatSheild)
+            IChatSys chatSys = GameKernel.Get<IChatSys>(EServiceType.ChatSys);
+            if ((chatSys != null) && chatSys.bChatSheild)
             {
                 this.ShowBattleToggle();
             }
             else
             {
-                bool flag = false;
-                ISavageAssaultSys sys2 = GameKernel.Get<ISavageAssaultSys>(EServiceType.SavageAssault);
-                if (sys2 != null)
+                bool isNanmanKuafu = false;
+                ISavageAssaultSys savageSys = GameKernel.Get<ISavageAssaultSys>(EServiceType.SavageAssault);
+                if (savageSys != null)
                 {
-                    flag = sys2.IsNanmanKuafu(null);
-                    if (flag)
+                    isNanmanKuafu = savageSys.IsNanmanKuafu(null);
+                    if (isNanmanKuafu)
                     {
                         this.ShowNanmanChannelToggle();
                     }
