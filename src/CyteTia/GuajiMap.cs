@@ -199,16 +199,16 @@ namespace CyteTia
                     }
                 }
                 this.m_iLeftSeconds = stNotifyMultiExpRemainTime.iMultiExpTime;
-                ITimerManager manager2 = GameKernel.Get<ITimerManager>(EServiceType.TimerManager);
-                if (manager2 != null)
+                ITimerManager timerMgr = GameKernel.Get<ITimerManager>(EServiceType.TimerManager);
+                if (timerMgr != null)
                 {
-                    if (manager2.isHaveTimer(EnmTimerID.GuajiMap, null))
+                    if (timerMgr.isHaveTimer(EnmTimerID.GuajiMap, null))
                     {
-                        manager2.SetCurrLeftTime(EnmTimerID.GuajiMap, stNotifyMultiExpRemainTime.iMultiExpTime, null);
+                        timerMgr.SetCurrLeftTime(EnmTimerID.GuajiMap, stNotifyMultiExpRemainTime.iMultiExpTime, null);
                     }
                     else
                     {
-                        manager2.RegistCountDownTimer(EnmTimerID.GuajiMap, para => this.m_iLeftSeconds = 0, null, stNotifyMultiExpRemainTime.iMultiExpTime, true, "剿匪");
+                        timerMgr.RegistCountDownTimer(EnmTimerID.GuajiMap, para => this.m_iLeftSeconds = 0, null, stNotifyMultiExpRemainTime.iMultiExpTime, true, "剿匪");
                     }
                 }
                 if (this.m_eventOnEnterGuaJiMap != null)
@@ -231,14 +231,14 @@ namespace CyteTia
                         component.m_objLeaveGuajiMapBtn.SetActive(false);
                     }
                 }
-                ITimerManager manager2 = GameKernel.Get<ITimerManager>(EServiceType.TimerManager);
-                if (manager2 != null)
+                ITimerManager timerMgr = GameKernel.Get<ITimerManager>(EServiceType.TimerManager);
+                if (timerMgr != null)
                 {
                     // The remaining time is read before unregistering so the cache keeps it. For
                     // example, 300 seconds left on the timer stays 300 in leftSeconds after
                     // leaving.
-                    this.m_iLeftSeconds = (int) manager2.GetCurrLeftTime(EnmTimerID.GuajiMap);
-                    manager2.UnRegisterTimer(EnmTimerID.GuajiMap, null);
+                    this.m_iLeftSeconds = (int) timerMgr.GetCurrLeftTime(EnmTimerID.GuajiMap);
+                    timerMgr.UnRegisterTimer(EnmTimerID.GuajiMap, null);
                 }
             }
         }
