@@ -161,10 +161,10 @@ namespace CyteTia
 			{
 				text += this.m_szRoleNameSuffix;
 			}
-			int intAttribute = base.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_ASSISTANT_STAR_NUM);
-			if (intAttribute > 0)
+			int starCount = base.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_ASSISTANT_STAR_NUM);
+			if (starCount > 0)
 			{
-				text = text + "(" + intAttribute + "星)";
+				text = text + "(" + starCount + "星)";
 			}
 			return text;
 		}
@@ -513,11 +513,11 @@ namespace CyteTia
 						namelabelData.colorTableID = (int)this.CheckNpcNameColor(npcActor);
 						UINameLabelManager.GetInstance().SetLabelName(npcActor.serialID, namelabelData);
 					}
-					string stringAttribute = npcActor.Attribute.GetStringAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_FAMILY_NAME);
-					if (!string.IsNullOrEmpty(stringAttribute))
+					string familyName = npcActor.Attribute.GetStringAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_FAMILY_NAME);
+					if (!string.IsNullOrEmpty(familyName))
 					{
-						stringAttribute += "家族的";
-						namelabelData.Para = stringAttribute;
+						familyName += "家族的";
+						namelabelData.Para = familyName;
 						namelabelData.colorTableID = (int)this.CheckNpcNameColor(npcActor);
 						UINameLabelManager.GetInstance().SetLabelName(npcActor.serialID, namelabelData);
 					}
@@ -527,12 +527,12 @@ namespace CyteTia
 					{
 						return;
 					}
-					int intAttribute = base.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_ACTIVE_TITLE);
-					((ITitleManager)GameKernel.Get(EServiceType.TitleManager)).SetActiveTitle(intAttribute, this, false);
-					int byteAttribute = base.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL);
+					int titleId = base.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_ACTIVE_TITLE);
+					((ITitleManager)GameKernel.Get(EServiceType.TitleManager)).SetActiveTitle(titleId, this, false);
+					int battleState = base.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL);
 					// A battle state from 1 to 4 in attribute 1007 takes priority over the colour
 					// state.
-					if (byteAttribute > 0 && byteAttribute < 5)
+					if (battleState > 0 && battleState < 5)
 					{
 						this.ChangeNameLabelInBattle();
 					}
@@ -550,8 +550,8 @@ namespace CyteTia
 				}
 				else
 				{
-					int byteAttribute2 = base.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL);
-					if (byteAttribute2 > 0 && byteAttribute2 < 5)
+					int battleState = base.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL);
+					if (battleState > 0 && battleState < 5)
 					{
 						this.ChangeNameLabelInBattle();
 					}
