@@ -413,8 +413,8 @@ public class EquipEquipUpUI : MonoBehaviour
 					// Hero attribute 89 is compared with the level after the upgrade. A lower
 					// value turns the new level red, and in MakeSureBind it selects the "cannot
 					// use after upgrade" messages.
-					int intAttribute = hero.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
-					if (intAttribute >= equipLevelUpResultLevel)
+					int heroLevel = hero.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
+					if (heroLevel >= equipLevelUpResultLevel)
 					{
 						this.m_textNewLev.color = GamePropsTipsHepler.GetTipsColor(EnmPropsColorType.COLOR_PURPLE);
 					}
@@ -625,9 +625,9 @@ public class EquipEquipUpUI : MonoBehaviour
 			if (iactorManager != null)
 			{
 				SceneActor hero = iactorManager.GetHero();
-				int intAttribute = hero.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
+				int heroLevel = hero.Attribute.GetIntAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
 				int equipLevelUpResultLevel = Singleton<EquipmentSys>.Instance.GetEquipLevelUpResultLevel(gamePropsEquip);
-				if (intAttribute < equipLevelUpResultLevel)
+				if (heroLevel < equipLevelUpResultLevel)
 				{
 					// A level shortfall cancels the earlier skip, so the warning always shows
 					// unless it is the unprotected ride case below.
