@@ -1734,8 +1734,8 @@ namespace CyteTia
                 SceneActor hero = actorMgr.GetHero();
                 // The bonus button shows only when hero attribute 0x59 reaches
                 // LuckyMoneySys.iBonusLevel.
-                int intAttribute = hero.Attribute.GetIntAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
-                if (intAttribute >= LuckyMoneySys.iBonusLevel)
+                int heroLevel = hero.Attribute.GetIntAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_INT_LEVEL);
+                if (heroLevel >= LuckyMoneySys.iBonusLevel)
                 {
                     this.m_GoBonusBtn.SetActive(true);
                 }
