@@ -433,10 +433,10 @@ namespace CyteTia
                     SceneActor hero = ((IActorManager)GameKernel.Get(EServiceType.ActorManager)).GetHero();
                     if (hero != null)
                     {
-                        ulong ulongAttribute = hero.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
+                        ulong heroRoleID = hero.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_ROLEID);
                         // The notice text is skipped when the hero set the order, so only other
                         // players see who issued it.
-                        if (ulongAttribute != stCSNotifyWarCmd.ullRoleID)
+                        if (heroRoleID != stCSNotifyWarCmd.ullRoleID)
                         {
                             IGameTextManager manager = (IGameTextManager) GameKernel.Get(EServiceType.GameTextManager);
                             if (manager != null)
