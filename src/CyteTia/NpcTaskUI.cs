@@ -602,11 +602,11 @@ namespace CyteTia
                                         {
                                             GamePropsEquip equip = props as GamePropsEquip;
                                             SceneActor hero = ((IActorManager)GameKernel.Get(EServiceType.ActorManager)).GetHero();
-                                            ENMGender byteAttribute = (ENMGender)hero.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_GENDER);
+                                            ENMGender heroGender = (ENMGender)hero.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_GENDER);
                                             // Equipment is hidden when its gender field is neither
                                             // the hero's gender attribute nor 3. The continue
                                             // skips the activation at the end of the loop.
-                                            if (((equip == null) || (equip.m_kEquipBaseInfo == null)) || ((equip.m_kEquipBaseInfo.Gender != (byte)byteAttribute) && (equip.m_kEquipBaseInfo.Gender != 3)))
+                                            if (((equip == null) || (equip.m_kEquipBaseInfo == null)) || ((equip.m_kEquipBaseInfo.Gender != (byte)heroGender) && (equip.m_kEquipBaseInfo.Gender != 3)))
                                             {
                                                 iconBox.gameObject.SetActive(false);
                                                 continue;
