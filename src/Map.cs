@@ -1192,9 +1192,9 @@ public class Map : MonoBehaviour
         int iIndex = 0;
         for (int i = 0; i < m_lstPathpoint.Count; ++i)
         {
-            Vector2 vec1 = new Vector2(m_lstPathpoint[i].transform.localPosition.x, m_lstPathpoint[i].transform.localPosition.y);
-            Vector2 vec2 = new Vector2(m_imageHeroIcon.transform.localPosition.x, m_imageHeroIcon.transform.localPosition.y);
-            float fDistance = (vec1 - vec2).magnitude;
+            Vector2 markerPos = new Vector2(m_lstPathpoint[i].transform.localPosition.x, m_lstPathpoint[i].transform.localPosition.y);
+            Vector2 heroIconPos = new Vector2(m_imageHeroIcon.transform.localPosition.x, m_imageHeroIcon.transform.localPosition.y);
+            float fDistance = (markerPos - heroIconPos).magnitude;
             if (fDistance < minLen)
             {
                 minLen = fDistance;
@@ -1401,13 +1401,13 @@ public class Map : MonoBehaviour
 
             float fX = m_imageHeroIcon.transform.localPosition.x;
             float fY = m_imageHeroIcon.transform.localPosition.y;
-            Vector2 vec2 = new Vector2(fX, fY);
+            Vector2 heroIconPos = new Vector2(fX, fY);
 
             int iIndex = 0;
             float minLen = 30000;
             for (int i = 0; i < m_lstPath.Count; ++i)
             {
-                float fDistance = (vec2 - m_lstPath[i]).magnitude;
+                float fDistance = (heroIconPos - m_lstPath[i]).magnitude;
                 if (fDistance < minLen)
                 {
                     minLen = fDistance;
