@@ -279,10 +279,10 @@ namespace CyteTia
                 GameObject friendUIObj = uisys.GetUI(UIID.UIID_FriendUI);
                 if (friendUIObj != null)
                 {
-                    FriendUI component = friendUIObj.GetComponent<FriendUI>();
-                    if ((component != null) && (component.m_TogEmail != null))
+                    FriendUI friendUI = friendUIObj.GetComponent<FriendUI>();
+                    if ((friendUI != null) && (friendUI.m_TogEmail != null))
                     {
-                        if (component.m_TogEmail.isOn)
+                        if (friendUI.m_TogEmail.isOn)
                         {
                             if (this.IsMailBoxFull())
                             {
@@ -295,7 +295,7 @@ namespace CyteTia
                                 this.bRedPointNotify = false;
                             }
                         }
-                        UI_Utl.ShowRedPoint(component.m_TogEmail.gameObject, showRedPoint, 10f, 13f);
+                        UI_Utl.ShowRedPoint(friendUI.m_TogEmail.gameObject, showRedPoint, 10f, 13f);
                     }
                 }
             }
@@ -429,10 +429,10 @@ namespace CyteTia
                             GameObject uiObj = uisys.GetUI(UIID.UIID_FriendUI);
                             if (uiObj != null)
                             {
-                                MailPanel componentInChildren = uiObj.GetComponentInChildren<MailPanel>();
-                                if (componentInChildren != null)
+                                MailPanel mailPanel = uiObj.GetComponentInChildren<MailPanel>();
+                                if (mailPanel != null)
                                 {
-                                    componentInChildren.UpdateMailPanel();
+                                    mailPanel.UpdateMailPanel();
                                 }
                             }
                         }
@@ -465,12 +465,12 @@ namespace CyteTia
                                 GameObject uiObj = uisys.GetUI(UIID.UIID_FriendUI);
                                 if (uiObj != null)
                                 {
-                                    MailPanel componentInChildren = uiObj.GetComponentInChildren<MailPanel>();
-                                    if (componentInChildren != null)
+                                    MailPanel mailPanel = uiObj.GetComponentInChildren<MailPanel>();
+                                    if (mailPanel != null)
                                     {
-                                        componentInChildren.MailPanelDelMail(stCSNotifyNewMail.ullMailID);
-                                        componentInChildren.UpdateMailBtn();
-                                        componentInChildren.UpdateMailDesc();
+                                        mailPanel.MailPanelDelMail(stCSNotifyNewMail.ullMailID);
+                                        mailPanel.UpdateMailBtn();
+                                        mailPanel.UpdateMailDesc();
                                     }
                                 }
                             }
@@ -506,14 +506,14 @@ namespace CyteTia
                     if (stCSResGetNewMail.bResult == 0)
                     {
                         List<ulong> list = new List<ulong>();
-                        MailPanel componentInChildren = null;
+                        MailPanel mailPanel = null;
                         IUISys uisys = (IUISys)GameKernel.Get(EServiceType.UISys);
                         if (uisys != null)
                         {
                             GameObject uiObj = uisys.GetUI(UIID.UIID_FriendUI);
                             if (uiObj != null)
                             {
-                                componentInChildren = uiObj.GetComponentInChildren<MailPanel>();
+                                mailPanel = uiObj.GetComponentInChildren<MailPanel>();
                             }
                         }
                         for (int k = 0; k < stCSResGetNewMail.iNewMailCount; k++)
@@ -525,9 +525,9 @@ namespace CyteTia
                                 if ((this.m_dicMailList != null) && this.m_dicMailList.ContainsKey(ullMailGID))
                                 {
                                     this.m_dicMailList.Remove(ullMailGID);
-                                    if (componentInChildren != null)
+                                    if (mailPanel != null)
                                     {
-                                        componentInChildren.MailPanelDelMail(ullMailGID);
+                                        mailPanel.MailPanelDelMail(ullMailGID);
                                     }
                                 }
                                 if ((this.m_lstMailIDlst != null) && (this.m_lstMailIDlst.IndexOf(ullMailGID) != -1))
@@ -557,9 +557,9 @@ namespace CyteTia
                                 list.Add(stCSResGetNewMail.astNewMailList[j].ullMailGID);
                             }
                         }
-                        if (componentInChildren != null)
+                        if (mailPanel != null)
                         {
-                            componentInChildren.MailPanelAddNew(list);
+                            mailPanel.MailPanelAddNew(list);
                         }
                     }
                 }
@@ -582,21 +582,21 @@ namespace CyteTia
                             GameObject uiObj = uisys.GetUI(UIID.UIID_MailDetail_UI);
                             if (uiObj != null)
                             {
-                                MailDetail component = uiObj.GetComponent<MailDetail>();
-                                if (component != null)
+                                MailDetail mailDetail = uiObj.GetComponent<MailDetail>();
+                                if (mailDetail != null)
                                 {
-                                    component.OnCloseBtnClick();
+                                    mailDetail.OnCloseBtnClick();
                                 }
                             }
                             uiObj = uisys.GetUI(UIID.UIID_FriendUI);
                             if (uiObj != null)
                             {
-                                MailPanel componentInChildren = uiObj.GetComponentInChildren<MailPanel>();
-                                if (componentInChildren != null)
+                                MailPanel mailPanel = uiObj.GetComponentInChildren<MailPanel>();
+                                if (mailPanel != null)
                                 {
-                                    componentInChildren.MailPanelDelMail(stCSResDelMail.ullMailID);
-                                    componentInChildren.UpdateMailBtn();
-                                    componentInChildren.UpdateMailDesc();
+                                    mailPanel.MailPanelDelMail(stCSResDelMail.ullMailID);
+                                    mailPanel.UpdateMailBtn();
+                                    mailPanel.UpdateMailDesc();
                                 }
                             }
                         }
@@ -622,15 +622,15 @@ namespace CyteTia
                         GameObject uiObj = uisys.GetUI(UIID.UIID_FriendUI);
                         if (uiObj != null)
                         {
-                            MailPanel componentInChildren = uiObj.GetComponentInChildren<MailPanel>();
-                            if (componentInChildren != null)
+                            MailPanel mailPanel = uiObj.GetComponentInChildren<MailPanel>();
+                            if (mailPanel != null)
                             {
                                 for (int i = 0; i < stCSResDelMailList.iDelMailCount; i++)
                                 {
-                                    componentInChildren.MailPanelDelMail(stCSResDelMailList.aDelMailID[i]);
+                                    mailPanel.MailPanelDelMail(stCSResDelMailList.aDelMailID[i]);
                                 }
-                                componentInChildren.UpdateMailBtn();
-                                componentInChildren.UpdateMailDesc();
+                                mailPanel.UpdateMailBtn();
+                                mailPanel.UpdateMailDesc();
                             }
                         }
                     }
@@ -652,12 +652,12 @@ namespace CyteTia
                         GameObject uiObj = uisys.GetUI(UIID.UIID_FriendUI);
                         if (uiObj != null)
                         {
-                            MailPanel componentInChildren = uiObj.GetComponentInChildren<MailPanel>();
-                            if (componentInChildren != null)
+                            MailPanel mailPanel = uiObj.GetComponentInChildren<MailPanel>();
+                            if (mailPanel != null)
                             {
-                                componentInChildren.MailPanelDelMail(stCSNotifyDelOldMail.ullMailID);
-                                componentInChildren.UpdateMailBtn();
-                                componentInChildren.UpdateMailDesc();
+                                mailPanel.MailPanelDelMail(stCSNotifyDelOldMail.ullMailID);
+                                mailPanel.UpdateMailBtn();
+                                mailPanel.UpdateMailDesc();
                             }
                         }
                     }
@@ -679,21 +679,21 @@ namespace CyteTia
                         GameObject uiObj = uisys.GetUI(UIID.UIID_MailDetail_UI);
                         if (uiObj != null)
                         {
-                            MailDetail component = uiObj.GetComponent<MailDetail>();
-                            if (component != null)
+                            MailDetail mailDetail = uiObj.GetComponent<MailDetail>();
+                            if (mailDetail != null)
                             {
-                                component.OnCloseBtnClick();
+                                mailDetail.OnCloseBtnClick();
                             }
                         }
                         uiObj = uisys.GetUI(UIID.UIID_FriendUI);
                         if (uiObj != null)
                         {
-                            MailPanel componentInChildren = uiObj.GetComponentInChildren<MailPanel>();
-                            if (componentInChildren != null)
+                            MailPanel mailPanel = uiObj.GetComponentInChildren<MailPanel>();
+                            if (mailPanel != null)
                             {
-                                componentInChildren.MailPanelDelMail(stCSResGetAppendix.ullMailID);
-                                componentInChildren.UpdateMailBtn();
-                                componentInChildren.UpdateMailDesc();
+                                mailPanel.MailPanelDelMail(stCSResGetAppendix.ullMailID);
+                                mailPanel.UpdateMailBtn();
+                                mailPanel.UpdateMailDesc();
                             }
                         }
                     }
@@ -726,15 +726,15 @@ namespace CyteTia
                         GameObject uiObj = uisys.GetUI(UIID.UIID_FriendUI);
                         if (uiObj != null)
                         {
-                            MailPanel componentInChildren = uiObj.GetComponentInChildren<MailPanel>();
-                            if (componentInChildren != null)
+                            MailPanel mailPanel = uiObj.GetComponentInChildren<MailPanel>();
+                            if (mailPanel != null)
                             {
                                 for (int i = 0; i < stCSResGetAppendixList.iDelMailCount; i++)
                                 {
-                                    componentInChildren.MailPanelDelMail(stCSResGetAppendixList.aDelMailID[i]);
+                                    mailPanel.MailPanelDelMail(stCSResGetAppendixList.aDelMailID[i]);
                                 }
-                                componentInChildren.UpdateMailBtn();
-                                componentInChildren.UpdateMailDesc();
+                                mailPanel.UpdateMailBtn();
+                                mailPanel.UpdateMailDesc();
                             }
                         }
                     }
@@ -778,21 +778,21 @@ namespace CyteTia
                         GameObject uiObj = uisys.GetUI(UIID.UIID_FriendUI);
                         if (uiObj != null)
                         {
-                            MailPanel componentInChildren = uiObj.GetComponentInChildren<MailPanel>();
-                            if (componentInChildren != null)
+                            MailPanel mailPanel = uiObj.GetComponentInChildren<MailPanel>();
+                            if (mailPanel != null)
                             {
-                                MailSnapShot[] componentsInChildren = componentInChildren.GetComponentsInChildren<MailSnapShot>();
-                                if ((componentsInChildren != null) && (componentsInChildren.Length > 0))
+                                MailSnapShot[] snapShots = mailPanel.GetComponentsInChildren<MailSnapShot>();
+                                if ((snapShots != null) && (snapShots.Length > 0))
                                 {
-                                    for (int i = 0; i < componentsInChildren.Length; i++)
+                                    for (int i = 0; i < snapShots.Length; i++)
                                     {
-                                        MailSnapShot shot2 = componentsInChildren[i];
+                                        MailSnapShot shot2 = snapShots[i];
                                         if ((shot2 != null) && (shot2.m_ullMailID == stCSResReadMail.ullMailID))
                                         {
                                             shot2.UpdateSnapShot();
                                         }
                                     }
-                                    componentInChildren.UpdateMailBtn();
+                                    mailPanel.UpdateMailBtn();
                                 }
                             }
                         }
