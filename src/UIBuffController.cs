@@ -235,22 +235,22 @@ public class UIBuffController : MonoBehaviour {
             Vector2 s02RectSizeV2 = m_Situation02_RectTrans.sizeDelta;
             // Rows are the buff count divided by the column count, rounded up. Example: 5 buffs
             // with 4 columns give (4 / 4) + 1 = 2 rows, so the height is 2 * cellSize.y + 10.
-            int childCount = (buffList.Count - 1) / m_Situation02_GridLayout.constraintCount + 1;
-            m_Situation02_RectTrans.sizeDelta = new Vector2(s02RectSizeV2.x, childCount * m_Situation02_GridLayout.cellSize.y + 10);
+            int rowCount = (buffList.Count - 1) / m_Situation02_GridLayout.constraintCount + 1;
+            m_Situation02_RectTrans.sizeDelta = new Vector2(s02RectSizeV2.x, rowCount * m_Situation02_GridLayout.cellSize.y + 10);
 
-            int i2 = 0;
-            UIBuffItemBtn tempBuffItemBtn3;
-            for(; i2 < buffList.Count; ++i2)
+            int itemIndex = 0;
+            UIBuffItemBtn buffItemBtn;
+            for(; itemIndex < buffList.Count; ++itemIndex)
             {
-                tempBuffItemBtn3 = uiS02BuffItemList[i2];
-                tempBuffItemBtn3.buff = buffList[i2];
-                tempBuffItemBtn3.buffIcon.sprite = m_BuffDataMgr.GetBuffIcon(tempBuffItemBtn3.buff.iconPath);
-                tempBuffItemBtn3.selfGo.SetActive(true);
+                buffItemBtn = uiS02BuffItemList[itemIndex];
+                buffItemBtn.buff = buffList[itemIndex];
+                buffItemBtn.buffIcon.sprite = m_BuffDataMgr.GetBuffIcon(buffItemBtn.buff.iconPath);
+                buffItemBtn.selfGo.SetActive(true);
             }
 
-            for (; i2 < uiS02BuffItemList.Count; ++i2)
+            for (; itemIndex < uiS02BuffItemList.Count; ++itemIndex)
             {
-                uiS02BuffItemList[i2].selfGo.SetActive(false);
+                uiS02BuffItemList[itemIndex].selfGo.SetActive(false);
             }
         }
     }
