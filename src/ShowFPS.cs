@@ -59,25 +59,25 @@ public class ShowFPS : MonoBehaviour
 
 		Rect rcFPS = new Rect(0, 0, m_WindowWidth, m_WindowHeight);
 		// "0.#" keeps at most one decimal, so 29.94 shows as 29.9 and 29.96 shows as 30.
-		string text0 = string.Format("{0:0.#} FPS", fFPS);
+		string fpsText = string.Format("{0:0.#} FPS", fFPS);
 
-		GUI.Label(SysUtl.RescaleScreenRect(ref rcFPS, 1136, 640), text0, m_Style);
+		GUI.Label(SysUtl.RescaleScreenRect(ref rcFPS, 1136, 640), fpsText, m_Style);
 
 		Rect rcAvgFPS = new Rect(0, 14, m_WindowWidth, m_WindowHeight);
-		string text1 = string.Format("{0:0.#} AvgFPS", fAverageFPS);
+		string avgFpsText = string.Format("{0:0.#} AvgFPS", fAverageFPS);
 
-		GUI.Label(SysUtl.RescaleScreenRect(ref rcAvgFPS, 1136, 640), text1, m_Style);
+		GUI.Label(SysUtl.RescaleScreenRect(ref rcAvgFPS, 1136, 640), avgFpsText, m_Style);
 
 		// Reset to white so the resolution and quality lines are not tinted by the rate colour.
 		GUI.color = Color.white;
 
 		Rect rcFPSS = new Rect(0, 28, m_WindowWidth, m_WindowHeight);
-		string text4 = string.Format("Resolution {0}x{1}", Screen.width, Screen.height);
-		GUI.Label(SysUtl.RescaleScreenRect(ref rcFPSS, 1136, 640), text4, m_Style);
+		string resolutionText = string.Format("Resolution {0}x{1}", Screen.width, Screen.height);
+		GUI.Label(SysUtl.RescaleScreenRect(ref rcFPSS, 1136, 640), resolutionText, m_Style);
 
 		Rect rcDevice = new Rect(0, 42, m_WindowWidth, m_WindowHeight);
-		string text5 = "Quality " + (Singleton<PerformanceDetector>.Instance != null ? Singleton<PerformanceDetector>.Instance.GraphicQualityLevel.ToString() : "");
-		GUI.Label(SysUtl.RescaleScreenRect(ref rcDevice, 1136, 640), text5, m_Style);
+		string qualityText = "Quality " + (Singleton<PerformanceDetector>.Instance != null ? Singleton<PerformanceDetector>.Instance.GraphicQualityLevel.ToString() : "");
+		GUI.Label(SysUtl.RescaleScreenRect(ref rcDevice, 1136, 640), qualityText, m_Style);
 	}
 
 	void OnDestroy()
