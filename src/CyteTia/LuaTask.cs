@@ -105,14 +105,14 @@ namespace CyteTia
             // throws here.
             cfg.iTimeType = (TimeTipsType)((int)System.Convert.ToDouble(tp));
 
-            object v1 = tb["iTimeValue"];
-            if (v1 == null) return TimeTipCfg.Empty;
-            cfg.iTimeValue = (int)System.Convert.ToDouble(v1);
+            object timeValue = tb["iTimeValue"];
+            if (timeValue == null) return TimeTipCfg.Empty;
+            cfg.iTimeValue = (int)System.Convert.ToDouble(timeValue);
 
 
-            object v2 = tb["iTimeValue2"];
-            if (v2 == null) return TimeTipCfg.Empty;
-            cfg.iTimeValue2 = (int)System.Convert.ToDouble(v2);
+            object timeValue2 = tb["iTimeValue2"];
+            if (timeValue2 == null) return TimeTipCfg.Empty;
+            cfg.iTimeValue2 = (int)System.Convert.ToDouble(timeValue2);
 
 
             object f = tb["strCountDownFormat"];
