@@ -53,8 +53,8 @@ public class ParticleMask : MonoBehaviour
         // A 200x100 rect centred at 0 gives local corners (-100,-50) and (100,50), which are then
         // taken to world space.
         var extents = size * 0.5f;
-        var p1 = maskArea.localToWorldMatrix.MultiplyPoint(center + new Vector3(-extents.x, -extents.y, 0));
-        var p2 = maskArea.localToWorldMatrix.MultiplyPoint(center + new Vector3(extents.x, extents.y, 0));
+        var minCorner = maskArea.localToWorldMatrix.MultiplyPoint(center + new Vector3(-extents.x, -extents.y, 0));
+        var maxCorner = maskArea.localToWorldMatrix.MultiplyPoint(center + new Vector3(extents.x, extents.y, 0));
         Material sourceMat = ps.renderer.sharedMaterial;
         if (sourceMat != null)
         {
@@ -70,10 +70,10 @@ public class ParticleMask : MonoBehaviour
                 newMat.SetInt("TwoSide", sourceMat.GetInt("_TwoSide"));
                 newMat.SetFloat("_MainBright", sourceMat.GetFloat("_MainBright"));
                 ps.renderer.sharedMaterial = newMat;
-                ps.renderer.sharedMaterial.SetFloat("_MinX", p1.x);
-                ps.renderer.sharedMaterial.SetFloat("_MinY", p1.y);
-                ps.renderer.sharedMaterial.SetFloat("_MaxX", p2.x);
-                ps.renderer.sharedMaterial.SetFloat("_MaxY", p2.y);
+                ps.renderer.sharedMaterial.SetFloat("_MinX", minCorner.x);
+                ps.renderer.sharedMaterial.SetFloat("_MinY", minCorner.y);
+                ps.renderer.sharedMaterial.SetFloat("_MaxX", maxCorner.x);
+                ps.renderer.sharedMaterial.SetFloat("_MaxY", maxCorner.y);
                 init = true;
             }
         }
