@@ -131,23 +131,23 @@ namespace CyteTia
                 return;
             }
 
-            List<string> list1 = new List<string>();
-            list1.Add("_Splat0");
-            list1.Add("_Splat1");
-            list1.Add("_Splat2");
-            list1.Add("_Splat3");
-            list1.Add("_Control");
-            list1.Add("_MainTex");
-            m_dicShaderTexs.Add("T4MShaders/ShaderModel2/MobileLM/T4M 4 Textures for Mobile", list1);
+            List<string> listT4MMobile = new List<string>();
+            listT4MMobile.Add("_Splat0");
+            listT4MMobile.Add("_Splat1");
+            listT4MMobile.Add("_Splat2");
+            listT4MMobile.Add("_Splat3");
+            listT4MMobile.Add("_Control");
+            listT4MMobile.Add("_MainTex");
+            m_dicShaderTexs.Add("T4MShaders/ShaderModel2/MobileLM/T4M 4 Textures for Mobile", listT4MMobile);
 
-            List<string> list2 = new List<string>();
-            list2.Add("_Splat0");
-            list2.Add("_Splat1");
-            list2.Add("_Splat2");
-            list2.Add("_Splat3");
-            list2.Add("_Control");
-            list2.Add("_MainTex");
-            m_dicShaderTexs.Add("T4MShaders/ShaderModel2/Diffuse/T4M 4 Textures", list2);
+            List<string> listT4MDiffuse = new List<string>();
+            listT4MDiffuse.Add("_Splat0");
+            listT4MDiffuse.Add("_Splat1");
+            listT4MDiffuse.Add("_Splat2");
+            listT4MDiffuse.Add("_Splat3");
+            listT4MDiffuse.Add("_Control");
+            listT4MDiffuse.Add("_MainTex");
+            m_dicShaderTexs.Add("T4MShaders/ShaderModel2/Diffuse/T4M 4 Textures", listT4MDiffuse);
 
             List<string> listWaterReflect = new List<string>();
             listWaterReflect.Add("_FresnelMap");
