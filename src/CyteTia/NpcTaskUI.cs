@@ -58,19 +58,19 @@ namespace CyteTia
             // OnDestroy.
             Singleton<UISys>.Instance.UIOpenEventHander.RegisterHandler(new UISys.UIOpenDelegate(this._UIFakeStart));
             Singleton<UISys>.Instance.UIDestroyEventHander.RegisterHandler(new UISys.UIDestroyDelegate(this._UIFakeDestroy));
-            bool flag = false;
+            bool gotContentPos = false;
             if (SelfScrollRect != null)
             {
                 RectTransform content = SelfScrollRect.content;
                 if (content != null)
                 {
                     m_SelfScrollContentPos = content.anchoredPosition;
-                    flag = true;
+                    gotContentPos = true;
                 }
             }
             // Falls back to a fixed content position when there is no scroll rect or content to
             // read one from.
-            if (!flag)
+            if (!gotContentPos)
             {
                 m_SelfScrollContentPos = new Vector2(-166f, 34.8f);
             }
@@ -370,17 +370,17 @@ namespace CyteTia
                     MainTextMask.rectTransform.sizeDelta = new Vector2(MainTextMask.rectTransform.sizeDelta.x, 94f);
                     num = 3;
                 }
-                bool flag = MainText.cachedTextGenerator.lineCount > num;
+                bool needScroll = MainText.cachedTextGenerator.lineCount > num;
                 if (SelfScrollRect != null)
                 {
-                    SelfScrollRect.enabled = flag;
+                    SelfScrollRect.enabled = needScroll;
                 }
                 if (ScrollImage != null)
                 {
-                    ScrollImage.gameObject.SetActive(flag);
+                    ScrollImage.gameObject.SetActive(needScroll);
                     if (m_ScrollTweener != null)
                     {
-                        if (flag)
+                        if (needScroll)
                         {
                             // Restart plays the loop from the original position; Rewind parks it
                             // there paused while the hint is hidden.
@@ -690,7 +690,7 @@ namespace CyteTia
         /// </summary>
         private bool CheckIfSelect(GameProps props, int index)
         {
-            bool flag = false;
+            bool shouldSelect = false;
             switch (props.PropsType)
             {
                 case EnmItemType.ITEM_TYPE_EQUIP:
@@ -704,7 +704,7 @@ namespace CyteTia
                                 EnmActorJobType jobType = ActorUtility.GetJobType(equip.m_kEquipBaseInfo.Job);
                                 if (((heroJobTypeByWeapon != EnmActorJobType.ENM_ACTOR_JOB_TYPE_NONE) && (jobType != EnmActorJobType.ENM_ACTOR_JOB_TYPE_NONE)) && (jobType == heroJobTypeByWeapon))
                                 {
-                                    flag = true;
+                                    shouldSelect = true;
                                 }
                             }
                             else
@@ -719,7 +719,7 @@ namespace CyteTia
                                             case EnmActorJobType.ENM_ACTOR_JOB_TYPE_GONGJIAN:
                                             case EnmActorJobType.ENM_ACTOR_JOB_TYPE_YINQIANG:
                                             case EnmActorJobType.ENM_ACTOR_JOB_TYPE_NONE:
-                                                flag = true;
+                                                shouldSelect = true;
                                                 break;
                                         }
                                         break;
@@ -728,13 +728,13 @@ namespace CyteTia
                                     case ePropsAttribute.MagicAttackBlood:
                                         if ((heroJobTypeByWeapon == EnmActorJobType.ENM_ACTOR_JOB_TYPE_SHANZI) || (heroJobTypeByWeapon == EnmActorJobType.ENM_ACTOR_JOB_TYPE_ZHONGJIAN))
                                         {
-                                            flag = true;
+                                            shouldSelect = true;
                                         }
                                         break;
 
                                     case ePropsAttribute.PhysicsMagicDeffense:
                                     case ePropsAttribute.PhysicsDeffenseBlood:
-                                        flag = true;
+                                        shouldSelect = true;
                                         break;
                                 }
                             }
@@ -749,7 +749,7 @@ namespace CyteTia
                             EnmActorJobType heroJobType = ActorUtility.GetHeroJobTypeByWeapon();
                             if (item.m_kGoodsBaseInfo.Job == ((byte)heroJobType))
                             {
-                                flag = true;
+                                shouldSelect = true;
                             }
                         }
                         break;
@@ -757,11 +757,11 @@ namespace CyteTia
                 default:
                     if (index == 0)
                     {
-                        flag = true;
+                        shouldSelect = true;
                     }
                     break;
             }
-            return flag;
+            return shouldSelect;
         }
 
         /// <summary>
