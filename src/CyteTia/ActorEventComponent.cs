@@ -73,14 +73,14 @@ namespace CyteTia
         private bool CheckValid(BaseActionEvent actorEvent)
         {
             Type type = actorEvent.GetType();
-            bool flag = this.CheckValid(type);
+            bool valid = this.CheckValid(type);
             // Even when the states allow it, damage is refused if the owner's m_bInterruptGather
             // is false.
-            if (flag && ((type == typeof(DamageEvent)) && !this.m_OwnerActor.m_bInterruptGather))
+            if (valid && ((type == typeof(DamageEvent)) && !this.m_OwnerActor.m_bInterruptGather))
             {
-                flag = false;
+                valid = false;
             }
-            return flag;
+            return valid;
         }
 
         private bool CanDoEvent(byte value)
@@ -141,22 +141,22 @@ namespace CyteTia
 
         public bool TrySetCmd(BaseActionEvent actorEvent)
         {
-            bool flag = false;
+            bool canSet = false;
             if (this.CheckValid(actorEvent) || this.bIgnoreCheckValid)
             {
-                flag = true;
+                canSet = true;
             }
-            return flag;
+            return canSet;
         }
 
         public bool TrySetCmd(Type actorEventType)
         {
-            bool flag = false;
+            bool canSet = false;
             if (this.CheckValid(actorEventType) || this.bIgnoreCheckValid)
             {
-                flag = true;
+                canSet = true;
             }
-            return flag;
+            return canSet;
         }
 
         public override void UnInitialize()
