@@ -172,27 +172,27 @@ namespace CyteTia
         /// </summary>
         private bool ShowHighMaterial(GameObject objIcon, GameProps prop, uint uiNeedNum)
         {
-            bool flag = false;
-            Transform transform = objIcon.transform.Find("TextNum");
-            if (transform != null)
+            bool enough = false;
+            Transform textNumTrans = objIcon.transform.Find("TextNum");
+            if (textNumTrans != null)
             {
                 // This default is always replaced below and is never shown.
                 string text = "<color=lime>10/10</color>";
                 PackBag pack = (GameKernel.Get(EServiceType.GamePropsSys) as IGamePropsSys).GetPack(net.EnmBagType.BAG_TYPE_PROP) as PackBag;
-                int propsNumByPropsID = pack.GetPropsNumByPropsID((prop as GamePropsItem).m_kGoodsBaseInfo.ItemId);
-                if (propsNumByPropsID >= uiNeedNum)
+                int ownedNum = pack.GetPropsNumByPropsID((prop as GamePropsItem).m_kGoodsBaseInfo.ItemId);
+                if (ownedNum >= uiNeedNum)
                 {
-                    text = string.Format("<color=lime>{0}/{1}</color>", propsNumByPropsID, uiNeedNum);
-                    flag = true;
+                    text = string.Format("<color=lime>{0}/{1}</color>", ownedNum, uiNeedNum);
+                    enough = true;
                 }
                 else
                 {
-                    text = string.Format("<color=red>{0}/{1}</color>", propsNumByPropsID, uiNeedNum);
+                    text = string.Format("<color=red>{0}/{1}</color>", ownedNum, uiNeedNum);
                 }
-                Text component = transform.gameObject.GetComponent<Text>();
+                Text component = textNumTrans.gameObject.GetComponent<Text>();
                 component.text = text;
             }
-            return flag;
+            return enough;
         }
     }
 }
