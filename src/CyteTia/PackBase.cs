@@ -365,7 +365,7 @@ namespace CyteTia
 		/// <returns>返回True代表可以</returns>
 		public bool CheckEquipCanUpgrade()
 		{
-			bool flag = false;
+			bool canUpgrade = false;
 			int level = ActorUtility.GetHeroLevel();
 
 			for (int i = 0; i < m_kPackCellDesArray.Length; i++)
@@ -380,13 +380,13 @@ namespace CyteTia
 					// lower qualifies; the first one found ends the scan.
 					if (gameProps.PropsType == net.EnmItemType.ITEM_TYPE_EQUIP && gameProps.Color >= 5 && gameProps.PropsUseLevel + 10 <= level)
 					{
-						flag = true;
+						canUpgrade = true;
 						break;
 					}
 				}
 			}
 
-			return flag;
+			return canUpgrade;
 		}
 		
 
