@@ -1641,11 +1641,11 @@ namespace CyteTia
 
         public bool IsTabOn(eEquipLianDingTab eTab)
         {
-            bool flag = false;
-            if (this.m_dicTabActive.TryGetValue((int) eTab, out flag))
+            bool isOn = false;
+            if (this.m_dicTabActive.TryGetValue((int) eTab, out isOn))
             {
             }
-            return flag;
+            return isOn;
         }
 
         /// <summary>
