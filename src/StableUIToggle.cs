@@ -71,8 +71,7 @@ public class StableUIToggle : MonoBehaviour
 
         // Margin is added on both sides. At the 1136x640 design size this is 162 by 262 before
         // rescaling.
-        Rect tmp = new Rect(m_WindowLeft, m_WindowTop, m_WindowWidth + m_WindowMargin * 2, m_WindowHeight + m_WindowMargin * 2);
-        m_WindowRect = tmp;
+        m_WindowRect = new Rect(m_WindowLeft, m_WindowTop, m_WindowWidth + m_WindowMargin * 2, m_WindowHeight + m_WindowMargin * 2);
         SysUtl.RescaleScreenRect(ref m_WindowRect, 1136, 640);
         // Window id 3 must not be used by any other GUI.Window call.
         GUI.Window(3, m_WindowRect, DoStableUIToggleWindow, GUIContent.none);
@@ -113,7 +112,7 @@ public class StableUIToggle : MonoBehaviour
         debugUi.m_GameObject = m_CombatPopupGameObj;
         m_DebugUIs.Add(debugUi);
 
-        //! UI的切換菜單  {寬度/高度/margin要跟 OnGUI的 tmp基本一致}
+        //! UI的切換菜單  {寬度/高度/margin要跟 OnGUI的 m_WindowRect基本一致}
         Rect scrollViewRect = new Rect(m_WindowMargin, m_WindowMargin, m_WindowWidth, m_WindowHeight);
         // Content height is one row per entry, e.g. 10 entries give 180 design units. The scroll
         // bar appears only past the 250 view height.

@@ -272,8 +272,7 @@ public class VersionUpdateUI : MonoBehaviour
             AndroidJavaClass jc = new AndroidJavaClass("tw.com.dranoren.yld.ApolloTest");
             if (jc != null)
             {
-                string str1 = "GotoGooglePlay";
-                jc.CallStatic(str1);
+                jc.CallStatic("GotoGooglePlay");
                 jc.Dispose(); jc = null;
                 CyteTia.Debug.Error("Call JumpToGooglePlayOK From Jar");
             }

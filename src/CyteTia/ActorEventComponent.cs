@@ -91,7 +91,6 @@ namespace CyteTia
 
         public bool DoCmd(ActionBehaviorEvent actorEvent)
         {
-            bool flag = false;
             // bIgnoreCheckValid lets the command run on any check result, but CheckValid is still
             // evaluated first, so the fail callback can still fire.
             if (this.CheckValid(actorEvent) || this.bIgnoreCheckValid)
@@ -100,7 +99,7 @@ namespace CyteTia
                 return true;
             }
             actorEvent.ExecuteCmdFaild();
-            return flag;
+            return false;
         }
 
         public override void Initialize()

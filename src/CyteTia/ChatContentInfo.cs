@@ -298,7 +298,6 @@ namespace CyteTia
             // The sender name, count and item name are each wrapped in the same green colour tag.
             // An unknown item id gives an empty item name rather than failing.
             StringBuilder builder = new StringBuilder(0x100);
-            string empty = string.Empty;
             string itemName = string.Empty;
             ClientGoodsBaseInfo info = Singleton<GamePropsSys>.Instance.GetPropsItemBaseAttrByItemID(giftInfo.dwItemID);
             if (info != null)

@@ -168,8 +168,7 @@ namespace CyteTia
 			breakTimeTxt.text = breakTimeInfo;
 
 			string roleName = StringUtility.UTF8BytesToString (ref sealRoleName);
-			string str1 = roleName;
-			gameTextMgr.SetCustomStringData (1, str1);
+			gameTextMgr.SetCustomStringData (1, roleName);
 			gameTextMgr.SetCustomStringData (2, levelStr);
 			string getSealRoleName = string.Empty;
 
