@@ -699,10 +699,9 @@ namespace CyteTia
                     }
                     if (stCSResGetAppendix.bResult == 2)
                     {
-                        IUISys sys4 = GameKernel.Get(EServiceType.UISys) as IUISys;
-                        if (sys4 != null)
+                        if (uisys != null)
                         {
-                            sys4.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_MAILBOX_CLEANBAG, true, new MessageboxCallBack(this.OKCallBack), null, null, null, false, true, 30, null, null, false, null, true);
+                            uisys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_MAILBOX_CLEANBAG, true, new MessageboxCallBack(this.OKCallBack), null, null, null, false, true, 30, null, null, false, null, true);
                         }
                     }
                 }
@@ -740,10 +739,9 @@ namespace CyteTia
                     }
                     if (stCSResGetAppendixList.bResult == 2)
                     {
-                        IUISys sys4 = GameKernel.Get(EServiceType.UISys) as IUISys;
-                        if (sys4 != null)
+                        if (uisys != null)
                         {
-                            sys4.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_MAILBOX_CLEANBAG, true, new MessageboxCallBack(this.OKCallBack), null, null, null, false, true, 30, null, null, false, null, true);
+                            uisys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_MAILBOX_CLEANBAG, true, new MessageboxCallBack(this.OKCallBack), null, null, null, false, true, 30, null, null, false, null, true);
                         }
                     }
                 }
