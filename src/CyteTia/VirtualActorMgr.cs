@@ -51,11 +51,11 @@ namespace CyteTia
             // A pooled packet keeps its previous attribute list, so the count is reset before
             // appending; each Set*Attr call then appends at index bTotal.
             tmpHeroAttrInfo.bTotal = 0;
-            // Raw attribute types 1002, 1003 and 1005 are written as bytes, so the param values
+            // The gender, country and PK-mode attribute types are written as bytes, so the param values
             // are truncated to 0-255.
-            CuttingRoleBaseInfoHelper.SetByteAttr(ref tmpHeroAttrInfo, 1002, (byte)param.m_bGender);
-            CuttingRoleBaseInfoHelper.SetByteAttr(ref tmpHeroAttrInfo, 1003, (byte)param.m_bCountID);
-            CuttingRoleBaseInfoHelper.SetByteAttr(ref tmpHeroAttrInfo, 1005, (byte)param.m_bPkMode);
+            CuttingRoleBaseInfoHelper.SetByteAttr(ref tmpHeroAttrInfo, net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_GENDER, (byte)param.m_bGender);
+            CuttingRoleBaseInfoHelper.SetByteAttr(ref tmpHeroAttrInfo, net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY, (byte)param.m_bCountID);
+            CuttingRoleBaseInfoHelper.SetByteAttr(ref tmpHeroAttrInfo, net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_PK_MODEL, (byte)param.m_bPkMode);
 
             CuttingRoleBaseInfoHelper.SetIntAttr(ref tmpHeroAttrInfo, (int)RareAttr.enDataType, param.m_iCharacterType);
             CuttingRoleBaseInfoHelper.SetIntAttr(ref tmpHeroAttrInfo, (int)RareAttr.enRoleLevel, param.m_iLevel);
@@ -104,7 +104,7 @@ namespace CyteTia
             // attribute count.
             tmpMonsterNpcInfo.bTotal = 0;
 
-            CuttingRoleBaseInfoHelper.SetByteAttr(ref tmpMonsterNpcInfo, 1003, (byte)param.m_bCountID);
+            CuttingRoleBaseInfoHelper.SetByteAttr(ref tmpMonsterNpcInfo, net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY, (byte)param.m_bCountID);
 
             CuttingRoleBaseInfoHelper.SetIntAttr(ref tmpMonsterNpcInfo, (int)RareAttr.enRoleLevel, param.m_iLevel);
             CuttingRoleBaseInfoHelper.SetIntAttr(ref tmpMonsterNpcInfo, (int)BasicAttribute.enSpeed, param.m_iSpeed);
