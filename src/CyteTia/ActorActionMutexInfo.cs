@@ -80,11 +80,11 @@ namespace CyteTia
 
         private static bool CheckTypeEsxistInList(Type srcT, ref List<Type> listTyps)
         {
-            for (int num = 0; num < listTyps.Count; num++)
+            for (int i = 0; i < listTyps.Count; i++)
             {
                 // Compares Type objects by reference, which is exact type identity. A subclass
                 // does not match an entry registered for its base class.
-                if ((object)listTyps[num] == (object)srcT)
+                if ((object)listTyps[i] == (object)srcT)
                 {
                     return true;
                 }

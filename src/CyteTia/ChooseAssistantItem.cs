@@ -21,11 +21,11 @@ namespace CyteTia
             {
                 if (null != m_IconBox)
                 {
-                    int num = (int)EnmPropsOpType.Use;
+                    int showLayerMask = (int)EnmPropsOpType.Use;
                     // The icon tips are set without buttons, so the chooser shows information
                     // only.
                     m_IconBox.m_eTipsType = EnmuTipsType.IconTips_NoBtn;
-                    m_IconBox.SetProps(PropsInfo, num);
+                    m_IconBox.SetProps(PropsInfo, showLayerMask);
                 }
                 // m_AssistantName has no null check, unlike m_IconBox, so it must be assigned.
                 m_AssistantName.text = PropsInfo.PropsName;

@@ -28,15 +28,15 @@ namespace CyteTia
 
         public void OnOKButtonClicked()
         {
-            IFamilySys sys = Framework.GameKernel.Get<IFamilySys>(EServiceType.FamilySys);
+            IFamilySys familySys = Framework.GameKernel.Get<IFamilySys>(EServiceType.FamilySys);
             // A nonzero iOccupyMapID sends the bid through an OK/Cancel confirmation first;
             // otherwise it is placed at once.
-            if ((sys != null) && (sys.familyData.iOccupyMapID != 0))
+            if ((familySys != null) && (familySys.familyData.iOccupyMapID != 0))
             {
-                IUISys sys2 = Framework.GameKernel.Get<IUISys>(EServiceType.UISys);
-                if (sys2 != null)
+                IUISys uiSys = Framework.GameKernel.Get<IUISys>(EServiceType.UISys);
+                if (uiSys != null)
                 {
-                    sys2.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_CITY_WAR_BID_ENSURE, true, new MessageboxCallBack(this._OnClickOK), null, null, null, false, true, 30, null, null, false, null, true);
+                    uiSys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_CITY_WAR_BID_ENSURE, true, new MessageboxCallBack(this._OnClickOK), null, null, null, false, true, 30, null, null, false, null, true);
                 }
             }
             else
@@ -49,10 +49,10 @@ namespace CyteTia
         {
             if (this.BidInputField != null)
             {
-                string s = this.BidInputField.text;
+                string bidText = this.BidInputField.text;
                 // Input is scaled by 10000 (0x2710), so typing 15 bids 150000. int.Parse throws on
                 // empty or non-numeric text, and inputs above 214748 overflow int.
-                int bidPrice = int.Parse(s) * 0x2710;
+                int bidPrice = int.Parse(bidText) * 0x2710;
                 // Guild fund and treasury money are pooled; the bid only has to fit within their
                 // sum.
                 int totalFund = Framework.Singleton<FamilySys>.Instance.familyData.iFamilyFund + Framework.Singleton<FamilySys>.Instance.familyData.iTreasuryMoney;
