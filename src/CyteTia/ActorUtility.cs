@@ -59,8 +59,8 @@ namespace CyteTia
                         {
 							if (LuaScriptMgr.Instance != null)
 							{
-							    Ylm_LuaInt64 num = (Ylm_LuaInt64)LuaScriptMgr.Instance.InvokeFunc<object, string, string, int>("YlmCallSysFunc", false, "YlmGameDataSystem", "GetHeroMoneyByType", (int)eType);
-							    value = num.getValue();
+							    Ylm_LuaInt64 luaMoney = (Ylm_LuaInt64)LuaScriptMgr.Instance.InvokeFunc<object, string, string, int>("YlmCallSysFunc", false, "YlmGameDataSystem", "GetHeroMoneyByType", (int)eType);
+							    value = luaMoney.getValue();
 							}
                         }
                         break;

@@ -462,7 +462,7 @@ namespace CyteTia
 			}
 
 			string price;
-			int num = 0;
+			int shownCount = 0;
 			// item
 			if (ConsignSellTab.CurSellTabID == EN_ConsignSell.ITEM)
 			{
@@ -470,22 +470,22 @@ namespace CyteTia
 				// a price of 325 and a count of 2 display as 65000 silver units. These int
 				// products can overflow for large price times count values.
 				price = TextUtility.GetPriceNumStr(net.EnmMoneyType.ENM_MONEY_TYPE_SILVER, (int)m_price * 100 * m_count) + TextUtility.GetCurrencyTypeStr(net.EnmMoneyType.ENM_MONEY_TYPE_SILVER);
-				num = m_count;
+				shownCount = m_count;
 			}
 			// gold
 			else if (ConsignSellTab.CurSellTabID == EN_ConsignSell.GOLD)
 			{
 				price = TextUtility.GetPriceNumStr(net.EnmMoneyType.ENM_MONEY_TYPE_SILVER,(int)m_price * 100 * m_count) + TextUtility.GetCurrencyTypeStr(net.EnmMoneyType.ENM_MONEY_TYPE_SILVER);
-				num = 1;
+				shownCount = 1;
 			}
 			else
 			{
 				// silver
 				price = TextUtility.GetPriceNumStr(net.EnmMoneyType.ENM_MONEY_TYPE_BIND_GOLD, (int)m_price  * m_count) + TextUtility.GetCurrencyTypeStr(net.EnmMoneyType.ENM_MONEY_TYPE_BIND_GOLD);
-				num = 1;
+				shownCount = 1;
 			}
 			pManager.SetCustomStringData(1, price);
-			pManager.SetCustomStringData(2, num.ToString());
+			pManager.SetCustomStringData(2, shownCount.ToString());
 			pManager.SetCustomStringData(3, Name.text);
 			pManager.GetGameText(ENMGameTextID.TEXTID_CONSIGNMENT_CONSIGN_CONFIRM, out _tip);
 			pUISys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, _tip, true, OnConfirmBuy);

@@ -225,13 +225,13 @@ namespace CyteTia
 				int chineseChar = 0;
 				int englishChar = 0;
 				StringUtility.CalculateUTF8ChineseCharNum(targetStr, out chineseChar, out englishChar);
-				int num = chineseChar * 2 + englishChar - fixLen;
-				if (num <= 0)
+				int excess = chineseChar * 2 + englishChar - fixLen;
+				if (excess <= 0)
 				{
 					return targetStr;
 				}
 				// An excess of 1 still removes one character, so the loop always ends.
-				int delNum = num / 2;
+				int delNum = excess / 2;
 				if (delNum < 1)
 				{
 					delNum = 1;

@@ -178,20 +178,20 @@ namespace CyteTia
             if (currencyUI != null)
             {
                 // Only increases are shown. Decreases and unchanged values are ignored.
-                long num = newValue - oldValue;
-                if (num > 0)
+                long gain = newValue - oldValue;
+                if (gain > 0)
                 {
 
                     if (m_isShowing)
                     {
                         CurrencyInfo info;
                         info.moneyType = moneyType;
-                        info.num = num;
+                        info.num = gain;
                         m_QueCurrency.Enqueue(info);
                     }
                     else
                     {
-                        currencyUI.AddCurrentTipsInfo(moneyType, num);
+                        currencyUI.AddCurrentTipsInfo(moneyType, gain);
                     }
                 }
             }
