@@ -477,12 +477,12 @@ namespace CyteTia
             }
             else if(list.Count>0)
             {
-                int num = list.Count;
+                int count = list.Count;
                 // Sorting happens only when the counts match and the list is non-empty; a list
                 // stored after a count mismatch stays unsorted, which can make the next
                 // equal-count comparison report a change and fire the event once more.
                 list.Sort();
-                for(int i = 0; i < num; ++i)
+                for(int i = 0; i < count; ++i)
                 {
                     if(list[i]!=m_RedPointList[i])
                     {
@@ -539,11 +539,11 @@ namespace CyteTia
 
             // 刷新界面
             net.CSResTianmingInfo info = new net.CSResTianmingInfo();
-            // The array is sized to DESTINY_MAX_TYPE while num counts entries of
+            // The array is sized to DESTINY_MAX_TYPE while monsterCount counts entries of
             // m_destinyOpenInfoDic; if the server ever reports more types than that, the write
             // below throws IndexOutOfRangeException.
             info.astTianmingMonster = new net.CSOneTianmingMonster[DestinyCommDef.DESTINY_MAX_TYPE];
-            byte num = 0;
+            byte monsterCount = 0;
             Dictionary<byte, net.CSOneTianmingMonster>.Enumerator enumer = m_destinyOpenInfoDic.GetEnumerator();
             while (enumer.MoveNext())
             {
@@ -553,10 +553,10 @@ namespace CyteTia
                 mon.bOrder = enumer.Current.Value.bOrder;
                 mon.iTodayUpgadeNum = enumer.Current.Value.iTodayUpgadeNum;
                 mon.iMaxUpgadeNumPerDay = enumer.Current.Value.iMaxUpgadeNumPerDay;
-                info.astTianmingMonster[num] = mon;
-                num++;
+                info.astTianmingMonster[monsterCount] = mon;
+                monsterCount++;
             }
-            info.bNum = num;
+            info.bNum = monsterCount;
             // The final flag is true only when the real quality rose by exactly one since
             // ReqUpgradeDestinyInfo stored m_oldQuality; an upgrade within the same quality (order
             // only) or several responses in flight compare against the last stored value.

@@ -171,16 +171,16 @@ namespace CyteTia
 
             // Caps the IDs at four: with 6 cars nearby only the first 4 are sent, and with 2 the
             // count is 2.
-            int num = 4;
-            num = Mathf.Min(num, lstModel.Count);
+            int npcCount = 4;
+            npcCount = Mathf.Min(npcCount, lstModel.Count);
 
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < npcCount; i++)
             {
                 msg.stBody.stCSReqUseBiaoshiSkill.aiNpcID[i] = lstModel[i].serialID;
             }
 
             // The count is written after the IDs so it always equals the number of filled slots.
-            msg.stBody.stCSReqUseBiaoshiSkill.bNpcNum = (sbyte)num;
+            msg.stBody.stCSReqUseBiaoshiSkill.bNpcNum = (sbyte)npcCount;
 
             NetworkSys.Instance.SendCSMsg(ref msg, eYlmConnectorType.GameSvr);
         }

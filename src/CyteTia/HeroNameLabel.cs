@@ -149,7 +149,7 @@ namespace CyteTia
             // This is the span between the first and last centre: 3 effects at 50 units apart give
             // 100, so x goes -50, 0, 50.
             float TotalWidth=(m_EffectCount-1)* EffectWidth;//得到总宽度
-            int num = 0;
+            int placedCount = 0;
             for (int i = titleStartIndex; i < titleEndIndex; i++)
             {
                 int key = i;
@@ -166,9 +166,9 @@ namespace CyteTia
                         }
                         if (this.DictSubNameLabels[key].SubNameLabel != null)
                         {
-                            posStart.x = x + num * EffectWidth - TotalWidth / 2;
+                            posStart.x = x + placedCount * EffectWidth - TotalWidth / 2;
                             this.DictSubNameLabels[key].SubNameLabel.transform.localPosition=posStart;
-                            num++;
+                            placedCount++;
                         }
                     }
                 }

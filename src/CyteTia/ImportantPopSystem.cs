@@ -183,7 +183,7 @@ namespace CyteTia
         /// </summary>
         private ResFullscreenTip GetTipsRecord(EnumFullscreenTipsType type, int cond, int cond2)
         {
-            int cond3 = cond;
+            int recordCond = cond;
             switch (type)
             {
                 case EnumFullscreenTipsType.ENUM_EQUIP_PZ:          //品阶
@@ -191,13 +191,13 @@ namespace CyteTia
                     {
                         // Quality rows store both values in one key: quality 2 with color 5 gives
                         // 2 * 100 + 5 = 205. This only holds while color stays below 100.
-                        cond3 = cond2 * 100 + cond;
+                        recordCond = cond2 * 100 + cond;
                     }
                     break;
                 case EnumFullscreenTipsType.ENUM_STORE_MJ:          //名将
                     {
                         // For this type the key is the count passed in cond2, not the id in cond.
-                        cond3 = cond2;   //cond用于保存名将得到数量，显示的时候因为cond3和cond的值不一样，所以外面调用的时候需要重新换成名将数量(Num)。
+                        recordCond = cond2;   //cond用于保存名将得到数量，显示的时候因为recordCond和cond的值不一样，所以外面调用的时候需要重新换成名将数量(Num)。
                     }
                     break;
                 default:
@@ -213,7 +213,7 @@ namespace CyteTia
                 {
                     continue;
                 }
-                if (Data.iType == (int)type && Data.iCond == cond3)
+                if (Data.iType == (int)type && Data.iCond == recordCond)
                 {
                     return Data;
                 }
@@ -585,7 +585,7 @@ namespace CyteTia
                 eBagType = net.EnmBagType.BAG_TYPE_RIDE;
             }
 
-            int num = 0;
+            int equipCount = 0;
             for (int i = 0; i < MaxSlotNum; i++)
             {
                 GamePropsEquip pProps = gamePropsSys.GetProps(eBagType, i) as GamePropsEquip;
@@ -595,10 +595,10 @@ namespace CyteTia
                 }
                 if (EquipCondOk(pProps, type, currValue, currValue2))
                 {
-                    num++;
+                    equipCount++;
                 }
             }
-            return num;
+            return equipCount;
         }
 
         private bool EquipCondOk(GamePropsEquip Equip, EnumFullscreenTipsType type, int currValue, int currValue2)
