@@ -405,8 +405,8 @@ namespace CyteTia
         /// <summary>
         /// 添加额外的属性描述节点
         /// </summary>
-        /// <param name="num"></param>
-        private void AddAttrNodeGameObject(int num,AssistantLevelUpAttr AttrTemp, List<AssistantLevelUpAttr> AttrList)
+        /// <param name="rowsToAdd"></param>
+        private void AddAttrNodeGameObject(int rowsToAdd,AssistantLevelUpAttr AttrTemp, List<AssistantLevelUpAttr> AttrList)
         {
             // Without a template, no rows are created, and the loop that follows fills only as
             // many rows as the pool already holds.
@@ -415,7 +415,7 @@ namespace CyteTia
                 return;
             }
             
-            for (var index = 0; index < num; index++)
+            for (var index = 0; index < rowsToAdd; index++)
             {
                 //生成一个新的副本
                 GameObject go = Object.Instantiate(AttrTemp.gameObject) as GameObject;

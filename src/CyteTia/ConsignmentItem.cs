@@ -444,12 +444,12 @@ namespace CyteTia
         }
 
         /// <summary>
-        /// Multiplies price by num in int before display. With the defaults, priceType 3 is cast
+        /// Multiplies price by count in int before display. With the defaults, priceType 3 is cast
         /// straight to EnmMoneyType.
         /// </summary>
-        void SetTotalPrice(CurrencyUnit cu, int price, int num, int priceType = 3)
+        void SetTotalPrice(CurrencyUnit cu, int price, int count, int priceType = 3)
         {
-            int totalPrice = price * num;
+            int totalPrice = price * count;
 
             cu.UpdateCurrencyUnit((EnmMoneyType)priceType, totalPrice);
         }

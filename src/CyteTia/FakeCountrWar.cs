@@ -57,7 +57,7 @@ namespace CyteTia
         /// Hero's byte attribute 1007 before CreateTroop set it to 1; restored on leaving the
         /// dungeon.
         /// </summary>
-        private byte s;
+        private byte oldBattleModel;
         private bool isunload = true;
 
         private int dieshenshoucount;
@@ -366,7 +366,7 @@ namespace CyteTia
                     SceneActor hero = Framework.GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
 
                     // Puts back the hero's attribute 1007 saved in CreateTroop.
-                    hero.Attribute.SetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL, s);
+                    hero.Attribute.SetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL, oldBattleModel);
 
                     isunload = true;
 
@@ -527,7 +527,7 @@ namespace CyteTia
             {
                  SceneActor hero = Framework.GameKernel.Get<IActorManager>(EServiceType.ActorManager).GetHero();
                  mybraves.Add(hero.Attribute.GetStringAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_STR_ROLE_NAME));
-                s = hero.Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL);
+                oldBattleModel = hero.Attribute.GetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL);
 
                 hero.Attribute.SetByteAttribute(net.MACROS_CUTTING_ACTOR_MACRO.ACTOR_TEMP_ATTR_BYTE_BATTLE_MODEL, 1);
             }
