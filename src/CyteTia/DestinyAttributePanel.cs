@@ -81,7 +81,7 @@ namespace CyteTia
         /// untouched. The count label of the icon box is enlarged to font 30, height 50 and moved
         /// to y -20.
         /// </summary>
-        private void SetExtraAward(int _extraAwardID, Text AwardText, IconBox m_IconBox,int num)
+        private void SetExtraAward(int _extraAwardID, Text AwardText, IconBox m_IconBox,int awardCount)
         {
             if (_extraAwardID != 0)
             {
@@ -93,7 +93,7 @@ namespace CyteTia
 
                 IGamePropsSys propsSys = (IGamePropsSys)CyteTia.Framework.GameKernel.Get(EServiceType.GamePropsSys);
                 GameProps props = propsSys.BuildGameProps((uint)_extraAwardID);                
-                props.Count = num;                
+                props.Count = awardCount;                
                 m_IconBox.SetProps(props, (int)EUIType.singleLayer);
 
                 var PropsNum = m_IconBox.transform.Find("PropsNum_Layer");

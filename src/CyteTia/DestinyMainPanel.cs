@@ -349,18 +349,18 @@ namespace CyteTia
 				}
 			}
         }
-        void UpdateToggleInfo(byte num, CSOneTianmingMonster[] destinyList)
+        void UpdateToggleInfo(byte monsterCount, CSOneTianmingMonster[] destinyList)
         {
             IDestinySys destinySys = GameKernel.Get<IDestinySys>(EServiceType.DestinySys);
-            // The loop walks toggleList by index up to num, so num must not be larger than either
+            // The loop walks toggleList by index up to monsterCount, so monsterCount must not be larger than either
             // array. Only destinyList is checked against it.
             if (null == destinySys || toggleList == null || toggleList.Length <= 0 || destinyList == null || destinyList.Length <= 0 ||
-                num <= 0 || destinyList.Length < num)
+                monsterCount <= 0 || destinyList.Length < monsterCount)
             {
                 return;
             }
 
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < monsterCount; i++)
             {
                 byte quality = 0;
                 byte leftOrder = 0;
