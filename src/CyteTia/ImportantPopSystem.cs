@@ -409,18 +409,18 @@ namespace CyteTia
             return strAttrs;
         }
 
-        private net.EnmMingJiangSuiteType GetMjSuitType(int num)
+        private net.EnmMingJiangSuiteType GetMjSuitType(int pieceCount)
         {
             net.EnmMingJiangSuiteType mjType = net.EnmMingJiangSuiteType.MING_JIANG_SUITE_TYPE_INVALID;
-            if (num == 4)
+            if (pieceCount == 4)
             {
                 mjType = net.EnmMingJiangSuiteType.MING_JIANG_SUITE_TYPE_4;
             }
-            else if (num == 8)
+            else if (pieceCount == 8)
             {
                 mjType = net.EnmMingJiangSuiteType.MING_JIANG_SUITE_TYPE_8;
             }
-            else if (num == 10)
+            else if (pieceCount == 10)
             {
                 mjType = net.EnmMingJiangSuiteType.MING_JIANG_SUITE_TYPE_10;
             }
@@ -483,7 +483,7 @@ namespace CyteTia
             return minLevel;
         }
 
-        private void GetTitleAndDesc(EnumFullscreenTipsType type, TipsTypeData data, int num, ref string strTitle, ref string strCondDesc)
+        private void GetTitleAndDesc(EnumFullscreenTipsType type, TipsTypeData data, int equipCount, ref string strTitle, ref string strCondDesc)
         {
             switch (type)
             {
@@ -491,20 +491,20 @@ namespace CyteTia
                 case EnumFullscreenTipsType.ENUM_RIDE_EQUIP_STAR:// 坐骑星级
                     {
                         strTitle = string.Format("恭喜達成{0}星焠鍊套裝", TextUtility.GetChineseNum(data.value1));
-                        strCondDesc = string.Format("穿戴至少{0}件裝備達到星級即可達成", num);
+                        strCondDesc = string.Format("穿戴至少{0}件裝備達到星級即可達成", equipCount);
                     }
                     break;
                 case EnumFullscreenTipsType.ENUM_EQUIP_PZ://装备品阶
                 case EnumFullscreenTipsType.ENUM_RIDE_EQUIP_PZ:// 坐骑阶品阶
                     {
                         strTitle = string.Format("恭喜達成{0}{1}套裝", GetQualityName(data.value2), GetColorName(data.value1));
-                        strCondDesc = string.Format("穿戴至少{0}件裝備達到品質即可達成", num);
+                        strCondDesc = string.Format("穿戴至少{0}件裝備達到品質即可達成", equipCount);
                     }
                     break;
                 case EnumFullscreenTipsType.ENUM_STORE_MJ://名将类型
                     {
                         string mjName = Singleton<GamePropsSys>.Instance.GetMingJiangNameByID(data.value1);
-                        strTitle = string.Format("恭喜達成{0}名將{1}件套", mjName, TextUtility.GetChineseNum(num));
+                        strTitle = string.Format("恭喜達成{0}名將{1}件套", mjName, TextUtility.GetChineseNum(equipCount));
                         strCondDesc = string.Empty;
                     }
                     break;
@@ -544,12 +544,12 @@ namespace CyteTia
         /// The same range check as EquipNumIsMathToTips, but for the general-set type it looks rows
         /// up by item count.
         /// </summary>
-        private bool EquipHasEnough(EnumFullscreenTipsType type, int currValue, int num, int currValue2)
+        private bool EquipHasEnough(EnumFullscreenTipsType type, int currValue, int equipCount, int currValue2)
         {
             int cond = currValue;
             if (type == EnumFullscreenTipsType.ENUM_STORE_MJ)
             {
-                cond = num;    //当类型为名将时，cond为获得名将的
+                cond = equipCount;    //当类型为名将时，cond为获得名将的
             }
 
             ResFullscreenTip pTipsData = GetTipsRecord(type, cond, currValue2);
@@ -558,8 +558,8 @@ namespace CyteTia
                 return false;
             }
 
-            if (pTipsData.iEquipNumMin <= num &&
-                num <= pTipsData.iEquipNumMax)
+            if (pTipsData.iEquipNumMin <= equipCount &&
+                equipCount <= pTipsData.iEquipNumMax)
             {
                 return true;
             }
