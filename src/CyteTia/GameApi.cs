@@ -871,7 +871,7 @@ namespace CyteTia
 
         public static bool IsAlliance(ulong roleid)
         {
-            bool b = false;
+            bool sameAttackMode = false;
             IActorManager manager = GameKernel.Get<IActorManager>(EServiceType.ActorManager);
             if(null != manager)
             {
@@ -887,13 +887,13 @@ namespace CyteTia
                 byte targetCountryId = target.Attribute.GetByteAttribute((int)PropertyDefine.ATTACKMODE);
                 if(heroCountryId == targetCountryId)
                 {
-                    b = true;
+                    sameAttackMode = true;
                 }else
                 {
-                    b = false;
+                    sameAttackMode = false;
                 }
             }
-            return b;
+            return sameAttackMode;
         }
 
         public static bool IsHeroInOtherCountry()
@@ -967,32 +967,32 @@ namespace CyteTia
 
         public static uint GetHeroUIntAttribute(int iAttrType)
         {
-            uint i = 0;
+            uint value = 0;
             IActorManager actorMana = GameKernel.Get(EServiceType.ActorManager) as IActorManager;
             if (null != actorMana)
             {
                 SceneActor actor = actorMana.GetHero();
                 if (null != actor)
                 {
-                    i = actor.Attribute.GetUintAttribute(iAttrType);
+                    value = actor.Attribute.GetUintAttribute(iAttrType);
                 }
             }
-            return i;
+            return value;
         }
 
         public static long GetHeroLongAttribute(int iAttrType)
         {
-            long l = 0;
+            long value = 0;
             IActorManager actorMana = GameKernel.Get(EServiceType.ActorManager) as IActorManager;
             if (null != actorMana)
             {
                 SceneActor actor = actorMana.GetHero();
                 if (null != actor)
                 {
-                    l = actor.Attribute.GetLongAttribute(iAttrType);
+                    value = actor.Attribute.GetLongAttribute(iAttrType);
                 }
             }
-            return l;
+            return value;
         }
 
         public static ulong GetHeroULongAttribute(int iAttrType)
