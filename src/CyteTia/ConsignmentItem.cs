@@ -418,10 +418,10 @@ namespace CyteTia
 
                 priceText.gameObject.SetActive(true);
                 unitPrcie.gameObject.SetActive(false);
-                int temp = (int)item.llMoneyCount / 10000;
+                int dingCount = (int)item.llMoneyCount / 10000;
                 // The unit price is per ding for silver and per 100 for gold, matching the full
                 // row above.
-                int price = (int)item.llPrice / temp;
+                int price = (int)item.llPrice / dingCount;
                 priceText.text = GetSpecUniPriceString(price, 1);
                 nameTxt.text = (item.llMoneyCount / 10000) + "錠銀子";
             }
@@ -436,8 +436,8 @@ namespace CyteTia
 
                 priceText.gameObject.SetActive(true);
                 unitPrcie.gameObject.SetActive(false);
-                int temp = (int)item.llMoneyCount / 100;
-                int price = (int)item.llPrice / temp;
+                int hundredCount = (int)item.llMoneyCount / 100;
+                int price = (int)item.llPrice / hundredCount;
                 priceText.text = GetSpecUniPriceString(price, 3);
                 nameTxt.text = item.llMoneyCount + "金券";
             }

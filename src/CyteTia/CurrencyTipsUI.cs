@@ -397,9 +397,9 @@ namespace CyteTia
 			// starts from the original look.
 			m_CurrencyIcon.rectTransform.localPosition = m_IconOriPos;
 			m_CurrencyIcon.rectTransform.localScale = Vector3.one;
-			var temp = m_CurrencyIcon.color;
-			temp.a = 1;
-			m_CurrencyIcon.color = temp;
+			var iconColor = m_CurrencyIcon.color;
+			iconColor.a = 1;
+			m_CurrencyIcon.color = iconColor;
 			
 			m_isShowing = false;
 		}
