@@ -217,8 +217,7 @@ namespace CyteTia {
                 // office that grants the right wins.
                 int index = (int) appointOfficialId - 1;
                 if (data != null && index >= 0 && index < data.AppointPermission.Length) {
-                    byte temp = data.AppointPermission[index];
-                    if (temp == 1) {
+                    if (data.AppointPermission[index] == 1) {
                         return true;
                     }
                 }
