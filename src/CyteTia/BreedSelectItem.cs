@@ -278,8 +278,8 @@ namespace CyteTia
         private bool ShowHighMaterial(GameObject objIcon, GameProps prop, uint uiNeedNum)
         {
             bool isShow = false;
-            Transform tra = objIcon.transform.Find("TextNum");
-            if (tra != null)
+            Transform numTrans = objIcon.transform.Find("TextNum");
+            if (numTrans != null)
             {
                 // This initial text is always replaced by one of the two formatted strings below.
                 string strNumText = "<color=lime>10/10</color>";
@@ -300,7 +300,7 @@ namespace CyteTia
                 {
                     strNumText = string.Format("<color=red>{0}/{1}</color>", iHaveMaterialNum, uiNeedNum);
                 }
-                Text text = tra.gameObject.GetComponent<Text>();
+                Text text = numTrans.gameObject.GetComponent<Text>();
                 text.text = strNumText;
             }
             return isShow;

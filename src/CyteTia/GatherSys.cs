@@ -113,8 +113,8 @@ namespace CyteTia
 						IEffectManager effectMgr =  GameKernel.Get<IEffectManager>(EServiceType.EffectManager);
 						if(effectMgr != null)
 						{
-							int n = info.m_EffectObjList.Count;
-							for(int j = 0; j < n; ++j)
+							int effectCount = info.m_EffectObjList.Count;
+							for(int j = 0; j < effectCount; ++j)
 							{
 								effectMgr.DestroyEffect(info.m_EffectObjList[j]);
 							}
@@ -860,8 +860,8 @@ namespace CyteTia
 					GatherSceneEffectInfo info = m_SceneEffectInfoList[i];
 					if(effectMgr != null)
 					{
-						int n = info.m_EffectObjList.Count;
-						for(int j = 0; j < n; ++j)
+						int effectCount = info.m_EffectObjList.Count;
+						for(int j = 0; j < effectCount; ++j)
 						{
 							effectMgr.DestroyEffect(info.m_EffectObjList[j]);
 						}

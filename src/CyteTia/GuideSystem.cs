@@ -2395,8 +2395,8 @@ namespace CyteTia
             if (groupInfo == null || groupInfo.GuideList == null)
                 return;
             bool allend = true;
-            int c = groupInfo.GuideList.Count;
-            for (int i = 0; i < c; i++)
+            int guideCount = groupInfo.GuideList.Count;
+            for (int i = 0; i < guideCount; i++)
             {
                 if (groupInfo.GuideList[i].State != GuideState.End)
                 {
