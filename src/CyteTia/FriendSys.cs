@@ -177,17 +177,17 @@ namespace CyteTia
 				// record and logs an error, so a second full list does not replace stale friends.
 				for(int i = 0;i < friendListInfo.iFriendCnt; i++)
 				{
-					net.CSOneFriendInfo data1 = friendListInfo.astFriendInfo[i] ;
+					net.CSOneFriendInfo friendInfo = friendListInfo.astFriendInfo[i] ;
 
-					if(data1 != null)
+					if(friendInfo != null)
 					{
-						if(m_DicFriendListInfo.ContainsKey(data1.ullRoleID))
+						if(m_DicFriendListInfo.ContainsKey(friendInfo.ullRoleID))
 						{
-							Debug.Error("好友玩家ID" + data1.ullRoleID.ToString() + "重復" );
+							Debug.Error("好友玩家ID" + friendInfo.ullRoleID.ToString() + "重復" );
 						}
 						else
 						{
-							m_DicFriendListInfo.Add(data1.ullRoleID,data1);
+							m_DicFriendListInfo.Add(friendInfo.ullRoleID,friendInfo);
 						}
 					}
 
@@ -210,17 +210,17 @@ namespace CyteTia
 
 				for(int i = 0;i < blackListInfo.iBlackPlayerCnt; i++)
 				{
-					net.CSOneBlackPlayerInfo data1 = blackListInfo.astBlackPlayerInfo[i] ;
+					net.CSOneBlackPlayerInfo blackInfo = blackListInfo.astBlackPlayerInfo[i] ;
 
-					if(data1 != null)
+					if(blackInfo != null)
 					{
-						if(m_DicBlackListInfo.ContainsKey(data1.ullRoleID))
+						if(m_DicBlackListInfo.ContainsKey(blackInfo.ullRoleID))
 						{
-							Debug.Error("黑名單玩家ID" + data1.ullRoleID.ToString() + "重復" );
+							Debug.Error("黑名單玩家ID" + blackInfo.ullRoleID.ToString() + "重復" );
 						}
 						else
 						{
-							m_DicBlackListInfo.Add(data1.ullRoleID,data1);
+							m_DicBlackListInfo.Add(blackInfo.ullRoleID,blackInfo);
 						}
 					}
 
@@ -243,20 +243,20 @@ namespace CyteTia
 
 				for(int i = 0;i < inviteListInfo.bCnt; i++)
 				{
-					net.OneInviteInfo data1 = inviteListInfo.astInviteInfo[i] ;
+					net.OneInviteInfo inviteInfo = inviteListInfo.astInviteInfo[i] ;
 
 					// Invites from players who are already friends are ignored. A repeat invite
 					// from the same player replaces the earlier one, so each inviter keeps only
 					// one entry.
-					if(!m_DicFriendListInfo.ContainsKey(data1.ullInviterRoleID))
+					if(!m_DicFriendListInfo.ContainsKey(inviteInfo.ullInviterRoleID))
 					{
-						if(m_DicSysMessageInfo.ContainsKey(data1.ullInviterRoleID))
+						if(m_DicSysMessageInfo.ContainsKey(inviteInfo.ullInviterRoleID))
 						{
-							m_DicSysMessageInfo[data1.ullInviterRoleID] = data1;
+							m_DicSysMessageInfo[inviteInfo.ullInviterRoleID] = inviteInfo;
 						}
 						else
 						{
-							m_DicSysMessageInfo.Add(data1.ullInviterRoleID,data1);
+							m_DicSysMessageInfo.Add(inviteInfo.ullInviterRoleID,inviteInfo);
 						}
 
 						// While the system message panel is open it is refreshed directly.
@@ -1595,10 +1595,10 @@ namespace CyteTia
                 net.CSSnsNotifyReceiveAllGiftInfo getGiftList = SysUtl.Clone<net.CSSnsNotifyReceiveAllGiftInfo>(ref msg.stBody.stCSSnsNotifyReceiveAllGiftInfo, net.CSSnsNotifyReceiveAllGiftInfo.CURRVERSION);
 
                 //先全部设置为0
-                var enumerator1 = m_DicRelaFriendInfo.GetEnumerator();
-                while (enumerator1.MoveNext())
+                var enumerator = m_DicRelaFriendInfo.GetEnumerator();
+                while (enumerator.MoveNext())
                 {
-                    enumerator1.Current.Value.iGiftValue = 0;
+                    enumerator.Current.Value.iGiftValue = 0;
                 }
 
                 for (int i = 0; i < getGiftList.iFriendCnt; i++ )
