@@ -67,23 +67,23 @@ namespace CyteTia
 
             for (int i = 0; i < m_iconboxPoolDefaultSize; ++i)
             {
-                GameObject obj = GetNewIconBox();
-                obj.transform.SetParent(m_objPoolRoot.transform , false);
-                m_lstIconBoxPool.Add(obj);
+                GameObject iconBoxObj = GetNewIconBox();
+                iconBoxObj.transform.SetParent(m_objPoolRoot.transform , false);
+                m_lstIconBoxPool.Add(iconBoxObj);
             }
 
             for (int i = 0; i < m_imagePoolDefaultSize; ++i)
             {
-                GameObject obj = GetNewImage();
-                obj.transform.SetParent(m_objPoolRoot.transform, false);
-                m_lstImagePool.Add(obj);
+                GameObject imageObj = GetNewImage();
+                imageObj.transform.SetParent(m_objPoolRoot.transform, false);
+                m_lstImagePool.Add(imageObj);
             }
 
             for (int i = 0; i < m_textPoolDefaultSize; ++i)
             {
-                GameObject obj = GetNewText();
-                obj.transform.SetParent(m_objPoolRoot.transform, false);
-                m_lstTextPool.Add(obj);
+                GameObject textObj = GetNewText();
+                textObj.transform.SetParent(m_objPoolRoot.transform, false);
+                m_lstTextPool.Add(textObj);
             }
 
             // State is set only after all three pools are prefilled.
@@ -129,9 +129,9 @@ namespace CyteTia
 
             for (int i = 0; i < m_uieffectPoolDefaultSize; ++i)
             {
-                GameObject obj = GetNewUIEffect((int)EnmItemColor.IC_PURPLE);
-                obj.transform.SetParent(m_objPoolRoot.transform, false);
-                m_lstUIEffecPurplePool.Add(obj);
+                GameObject effectObj = GetNewUIEffect((int)EnmItemColor.IC_PURPLE);
+                effectObj.transform.SetParent(m_objPoolRoot.transform, false);
+                m_lstUIEffecPurplePool.Add(effectObj);
             }
         }
 
@@ -147,9 +147,9 @@ namespace CyteTia
 
             for (int i = 0; i < m_uieffectPoolDefaultSize; ++i)
             {
-                GameObject obj = GetNewUIEffect((int)EnmItemColor.IC_GREEN);
-                obj.transform.SetParent(m_objPoolRoot.transform, false);
-                m_lstUIEffectGreenPool.Add(obj);
+                GameObject effectObj = GetNewUIEffect((int)EnmItemColor.IC_GREEN);
+                effectObj.transform.SetParent(m_objPoolRoot.transform, false);
+                m_lstUIEffectGreenPool.Add(effectObj);
             }
         }
 
