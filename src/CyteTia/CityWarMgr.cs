@@ -879,10 +879,10 @@ namespace CyteTia
                 IUISys uiSys = (IUISys)GameKernel.Get(EServiceType.UISys);
                 if (uiSys != null)
                 {
-                    GameObject obj = uiSys.GetUI(UIID.UIID_NPCDialog);
-                    if (obj != null)
+                    GameObject dialogObj = uiSys.GetUI(UIID.UIID_NPCDialog);
+                    if (dialogObj != null)
                     {
-                        obj.GetComponent<NPCDialog>().CloseDlg();
+                        dialogObj.GetComponent<NPCDialog>().CloseDlg();
                     }
                 }
             }

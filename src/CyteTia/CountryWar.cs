@@ -3312,10 +3312,10 @@ namespace CyteTia
             IUISys uiManager = GameKernel.Get(EServiceType.UISys) as IUISys;
             if (uiManager != null)
             {
-                GameObject obj = uiManager.GetUI(UIID.UIID_WarBattleGuide);
-                if (obj != null)
+                GameObject guideObj = uiManager.GetUI(UIID.UIID_WarBattleGuide);
+                if (guideObj != null)
                 {
-                    WarBattleGuide warBattleGuide = obj.GetComponent<WarBattleGuide>();
+                    WarBattleGuide warBattleGuide = guideObj.GetComponent<WarBattleGuide>();
                     if (warBattleGuide != null)
                     {
                         warBattleGuide.UpdateWarBattleGuideInfo();
@@ -3373,10 +3373,10 @@ namespace CyteTia
             IUISys uiManager = GameKernel.Get(EServiceType.UISys) as IUISys;
             if (uiManager != null)
             {
-                GameObject obj = uiManager.GetUI(UIID.UIID_WarBattleGuide);
-                if (obj != null)
+                GameObject guideObj = uiManager.GetUI(UIID.UIID_WarBattleGuide);
+                if (guideObj != null)
                 {
-                    WarBattleGuide warBattleGuide = obj.GetComponent<WarBattleGuide>();
+                    WarBattleGuide warBattleGuide = guideObj.GetComponent<WarBattleGuide>();
                     if (warBattleGuide != null)
                     {
                         warBattleGuide.UpdateCenterMonsterState();
@@ -3453,13 +3453,13 @@ namespace CyteTia
 
             IUISys uiManager = GameKernel.Get<IUISys>(EServiceType.UISys);
 
-            GameObject obj = null;
+            GameObject uiObj = null;
             if (uiManager != null)
             {
-                obj = uiManager.GetUI(UIID.UIID_WarBattleGuide);
-                if (obj != null)
+                uiObj = uiManager.GetUI(UIID.UIID_WarBattleGuide);
+                if (uiObj != null)
                 {
-                    WarBattleGuide warBattleGuide = obj.GetComponent<WarBattleGuide>();
+                    WarBattleGuide warBattleGuide = uiObj.GetComponent<WarBattleGuide>();
                     if (warBattleGuide != null)
                     {
                         warBattleGuide.UpdateWarBattleGuideInfo();
@@ -3477,10 +3477,10 @@ namespace CyteTia
             {
                 if (InCountryWarField() || InAllyCountryWarField())
                 {
-                    obj = uiManager.GetUI(UIID.UIID_WarBattleGuide);
-                    if (obj != null)
+                    uiObj = uiManager.GetUI(UIID.UIID_WarBattleGuide);
+                    if (uiObj != null)
                     {
-                        WarBattleGuide warBattleGuide = obj.GetComponent<WarBattleGuide>();
+                        WarBattleGuide warBattleGuide = uiObj.GetComponent<WarBattleGuide>();
                         if (warBattleGuide != null)
                         {
                             warBattleGuide.UpdateWarBattleGuideInfo();
@@ -3488,8 +3488,8 @@ namespace CyteTia
                     }
                     else
                     {
-                        obj = uiManager.GetUI(UIID.UIID_FuncListUI);
-                        if (obj != null)
+                        uiObj = uiManager.GetUI(UIID.UIID_FuncListUI);
+                        if (uiObj != null)
                         {
                             uiManager.ReqLoadUI(UIID.UIID_WarBattleGuide, _OnCountryWarLoaded);
                         }
@@ -3497,10 +3497,10 @@ namespace CyteTia
 
                     // The task panel is refreshed again only in the field, in addition to the
                     // cached panel above.
-                    obj = uiManager.GetUI(UIID.UIID_TaskUI);
-                    if (obj != null && obj.GetComponent<TaskUI_Stable>() )
+                    uiObj = uiManager.GetUI(UIID.UIID_TaskUI);
+                    if (uiObj != null && uiObj.GetComponent<TaskUI_Stable>() )
                     {
-                        obj.GetComponent<TaskUI_Stable>().UpdateCountryWarAchievePanel();
+                        uiObj.GetComponent<TaskUI_Stable>().UpdateCountryWarAchievePanel();
                     }
                 }
             }

@@ -73,10 +73,10 @@ namespace CyteTia
 			IUISys uiSys = (IUISys)GameKernel.Get(EServiceType.UISys);
 			if (uiSys != null)
 			{
-				GameObject obj = uiSys.GetUI(UIID.UIID_ExchangeUI);
-				if (obj != null)
+				GameObject exchangeObj = uiSys.GetUI(UIID.UIID_ExchangeUI);
+				if (exchangeObj != null)
 				{
-					m_exchangeUI = obj.GetComponent<ExchangeUI>();
+					m_exchangeUI = exchangeObj.GetComponent<ExchangeUI>();
 				}
 			}
 			isStart = true;

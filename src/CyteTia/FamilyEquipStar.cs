@@ -137,11 +137,11 @@ namespace CyteTia
                 IUISys iUisys = GameKernel.Get(EServiceType.UISys) as IUISys;
                 if (iUisys != null)
                 {
-                    GameObject obj = iUisys.GetUI(UIID.UIID_FamilyStarMainUI);
-                    if (obj != null)
+                    GameObject starUIObj = iUisys.GetUI(UIID.UIID_FamilyStarMainUI);
+                    if (starUIObj != null)
                     {
                         //更新 红点状态
-                        FamilyStarMainUI equipStarScript = obj.GetComponent<FamilyStarMainUI>();
+                        FamilyStarMainUI equipStarScript = starUIObj.GetComponent<FamilyStarMainUI>();
                         if (equipStarScript != null)
                         {
                             equipStarScript.OnUpdateRedPoint();
