@@ -70,17 +70,17 @@ namespace CyteTia
             System.Globalization.TextElementEnumerator Enumerator = System.Globalization.StringInfo.GetTextElementEnumerator(input);
             while (Enumerator.MoveNext())
             {
-                string Temp = Enumerator.GetTextElement();
+                string element = Enumerator.GetTextElement();
 
-                byte[] temp = new byte[3];
-                temp[0] = 239;
-                temp[1] = 191;
-                temp[2] = 189;
+                byte[] replacementBytes = new byte[3];
+                replacementBytes[0] = 239;
+                replacementBytes[1] = 191;
+                replacementBytes[2] = 189;
                 
-                string defaultStr2 = StringUtility.UTF8BytesToString(ref temp);                
-                if (defaultStr2 != Temp)
+                string replacementChar = StringUtility.UTF8BytesToString(ref replacementBytes);                
+                if (replacementChar != element)
                 {
-                    Builder.Append(Temp);
+                    Builder.Append(element);
                 }
             }
             return Builder.ToString();
