@@ -207,8 +207,8 @@ namespace CyteTia
             string strBasePath = _GetPlatformBasePath(false);
             AkSoundEngine.SetBasePath(strBasePath);
 
-            string strBasePath2 = _GetPlatformBasePath(true);
-            AkSoundEngine.AddBasePath(strBasePath2);
+            string strPersistentBasePath = _GetPlatformBasePath(true);
+            AkSoundEngine.AddBasePath(strPersistentBasePath);
 
             // Set the current language before loading the init.bnk.
             AkSoundEngine.SetCurrentLanguage(m_strLanguage);

@@ -303,13 +303,13 @@ namespace CyteTia
             TdrError.ErrorType tdrError = TdrError.ErrorType.TDR_NO_ERROR;
 			byte[] rawBytes = null;
 
-			string fullFilePath1 = Path.Combine (UnityEngine.Application.streamingAssetsPath, strFilePath);
+			string fullFilePath = Path.Combine (UnityEngine.Application.streamingAssetsPath, strFilePath);
 			// On URL-style streaming paths File.Exists is false, so this returns null there.
-			if (File.Exists (fullFilePath1)) {
+			if (File.Exists (fullFilePath)) {
 
 				try
 				{
-					rawBytes = File.ReadAllBytes(fullFilePath1);
+					rawBytes = File.ReadAllBytes(fullFilePath);
 				}
 				catch(Exception)                //错误处理
 				{
