@@ -250,10 +250,10 @@ namespace CyteTia
 
         public void OnClickHelpAnswer()
         {
-            IVoiceSystem manager = GameKernel.Get<IVoiceSystem>(EServiceType.VoiceSystem);
-            if (manager != null)
+            IVoiceSystem voiceSys = GameKernel.Get<IVoiceSystem>(EServiceType.VoiceSystem);
+            if (voiceSys != null)
             {
-                manager.RequestChangeVoiceRoom(ENMVoiceRoomType.ENM_VOICE_ROOM_TYPE_BEAUTY);
+                voiceSys.RequestChangeVoiceRoom(ENMVoiceRoomType.ENM_VOICE_ROOM_TYPE_BEAUTY);
             }
         }
 
