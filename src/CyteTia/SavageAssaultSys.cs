@@ -363,15 +363,15 @@ namespace CyteTia
             TimeSpan ts = dt.Subtract(TimeUtility.GetServerCurrentDateTime());
             // Fractional seconds are truncated; an end time 90.7 s away yields 90.
             iLefTime = (int)ts.TotalSeconds;
-            string str = String.Empty;
+            string leftTimeStr = String.Empty;
             if (iLefTime > 0)
             {
-                str = TimeUtility.GetLeftTimeString(iLefTime);
+                leftTimeStr = TimeUtility.GetLeftTimeString(iLefTime);
                 // iRemainTotalSecond is written only when time remains; otherwise the caller's
                 // value is left as it was.
                 iRemainTotalSecond = iLefTime;
             }
-            return str;
+            return leftTimeStr;
         }
         public net.EnmNanmanStat CurNanmanStat
         {
@@ -924,18 +924,18 @@ namespace CyteTia
 
             this.m_eNanmanStat = (net.EnmNanmanStat)this._CSResNanmanInfo.NanManStat;
 
-            IUISys sys = (IUISys)GameKernel.Get(EServiceType.UISys);
-            if (sys == null) return;
+            IUISys uiSys = (IUISys)GameKernel.Get(EServiceType.UISys);
+            if (uiSys == null) return;
 
             // The waiting screen is always closed first, so only the CLOSE branch brings it back.
-            sys.DestroyUI(UIID.UIID_SAVAGE_WAITTINGNEXTWARUI, false);
+            uiSys.DestroyUI(UIID.UIID_SAVAGE_WAITTINGNEXTWARUI, false);
 
             switch (this.m_eNanmanStat)
             {
                 case net.EnmNanmanStat.ENM_NANMAN_STAT_CLOSE:
                     {
                         // 倒计时
-                        sys.ReqLoadUI(UIID.UIID_SAVAGE_WAITTINGNEXTWARUI);                       
+                        uiSys.ReqLoadUI(UIID.UIID_SAVAGE_WAITTINGNEXTWARUI);                       
                     }
                     break;
                 case net.EnmNanmanStat.ENM_NANMAN_STAT_KING_BID:
@@ -945,13 +945,13 @@ namespace CyteTia
                     {
                         // The screen is destroyed and then reloaded so it rebuilds from the new
                         // info rather than keeping old data.
-                        sys.DestroyUI(UIID.UIID_KINGSIGNUPSAVAGEASSAULTWAR, false);
-                        sys.ReqLoadUI(UIID.UIID_KINGSIGNUPSAVAGEASSAULTWAR);                       
+                        uiSys.DestroyUI(UIID.UIID_KINGSIGNUPSAVAGEASSAULTWAR, false);
+                        uiSys.ReqLoadUI(UIID.UIID_KINGSIGNUPSAVAGEASSAULTWAR);                       
                     }
                     break;
                 case net.EnmNanmanStat.ENM_NANMAN_STAT_FIGHT:
                     {
-                        sys.DestroyUI(UIID.UIID_KINGSIGNUPSAVAGEASSAULTWAR, false);
+                        uiSys.DestroyUI(UIID.UIID_KINGSIGNUPSAVAGEASSAULTWAR, false);
 
                         IGameTextManager pTextMgr = (IGameTextManager)GameKernel.Get(EServiceType.GameTextManager);
                         // If the text manager is missing, the method returns before the battle
@@ -963,7 +963,7 @@ namespace CyteTia
                     break;
                 default:
                     {
-                        sys.DestroyUI(UIID.UIID_KINGSIGNUPSAVAGEASSAULTWAR, false);
+                        uiSys.DestroyUI(UIID.UIID_KINGSIGNUPSAVAGEASSAULTWAR, false);
                     }
                     break;
             }
@@ -1199,12 +1199,12 @@ namespace CyteTia
                 this.m_RecvNanManEventCallback.Invoke(ERecvSAInfoType.EM_SA_REFRESHWORLDLIST, 0, 0);
             }
 
-            IUISys sys = GameKernel.Get<IUISys>(EServiceType.UISys);
-            if (null == sys)
+            IUISys uiSys = GameKernel.Get<IUISys>(EServiceType.UISys);
+            if (null == uiSys)
                 return;
             // The zone choice screen opens only after listeners have seen the refreshed world
             // list.
-            sys.ReqLoadUI(UIID.UIID_SAVAGEASSULTCHOOSEZONE);
+            uiSys.ReqLoadUI(UIID.UIID_SAVAGEASSULTCHOOSEZONE);
         }
 
         public void RequestWarServer()
@@ -1214,9 +1214,9 @@ namespace CyteTia
         }
         public void RequestLeaveWarServer()
         {
-            IUISys sys = (IUISys)GameKernel.Get(EServiceType.UISys);
-            if (sys != null)
-                sys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, "是否返回本服", true, LeaveWarServer);
+            IUISys uiSys = (IUISys)GameKernel.Get(EServiceType.UISys);
+            if (uiSys != null)
+                uiSys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, "是否返回本服", true, LeaveWarServer);
         }
         private void LeaveWarServer(object para)
         {
@@ -1253,14 +1253,14 @@ namespace CyteTia
 
         public string GetSerVerNameByWorldID(int uiWorldID)
         {
-            string str = "Nil";
-            // TryGetValue sets str to null on a miss, so the "Nil" default never survives; an
+            string serverName = "Nil";
+            // TryGetValue sets serverName to null on a miss, so the "Nil" default never survives; an
             // unknown id falls back to the login server list.
-            if (!m_ServerNameList.TryGetValue(uiWorldID, out str))
+            if (!m_ServerNameList.TryGetValue(uiWorldID, out serverName))
             {
-                str = EnterGameData.GetSerVerNameByWorldID(uiWorldID);
+                serverName = EnterGameData.GetSerVerNameByWorldID(uiWorldID);
             }
-            return str;
+            return serverName;
         }
 
         void _OnNotifyNanManStateWar(CSMsgResult result, net.CSPKG msg)
@@ -1331,9 +1331,9 @@ namespace CyteTia
                                     // only the flag is set and no prompt appears.
                                     if (0 == this._CSNotifyNanmanStat.FinishOpt)
                                     {
-                                        IUISys sys = (IUISys)GameKernel.Get(EServiceType.UISys);
-                                        if (sys != null)
-                                            sys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_SAWAR_NOTE_STAT_KING_BID, true, OpenKingBIDUI);
+                                        IUISys uiSys = (IUISys)GameKernel.Get(EServiceType.UISys);
+                                        if (uiSys != null)
+                                            uiSys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_SAWAR_NOTE_STAT_KING_BID, true, OpenKingBIDUI);
                                     }
                                     this.mStateNoteKingBID = true;
                                 }
@@ -1355,9 +1355,9 @@ namespace CyteTia
 
                                 if (false == this.mStateNoteSignUp)
                                 {
-                                    IUISys sys = (IUISys)GameKernel.Get(EServiceType.UISys);
-                                    if (sys != null)
-                                        sys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_SAWAR_NOTE_STAT_SIGN_UP, true, OpenKingBIDUI);
+                                    IUISys uiSys = (IUISys)GameKernel.Get(EServiceType.UISys);
+                                    if (uiSys != null)
+                                        uiSys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_SAWAR_NOTE_STAT_SIGN_UP, true, OpenKingBIDUI);
                                     this.mStateNoteSignUp = true;
                                 }
                             }
@@ -1390,9 +1390,9 @@ namespace CyteTia
                                     pTextMgr.SetCustomStringData(3, dt.Minute.ToString("D2"));
                                     string sText = String.Empty;
                                     pTextMgr.GetGameText(ENMGameTextID.TEXTID_SAWAR_NOTE_STAT_PRE_FIGHT, out sText);
-                                    IUISys sys = (IUISys)GameKernel.Get(EServiceType.UISys);
-                                    if (sys != null)
-                                        sys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, sText, true, OpenKingBIDUI);
+                                    IUISys uiSys = (IUISys)GameKernel.Get(EServiceType.UISys);
+                                    if (uiSys != null)
+                                        uiSys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, sText, true, OpenKingBIDUI);
                                     this.mStateNotePreFight = true;
                                 }
                             }
@@ -1405,9 +1405,9 @@ namespace CyteTia
 
                             if (false == this.mStateNoteFight)
                             {
-                                IUISys sys = (IUISys)GameKernel.Get(EServiceType.UISys);
-                                if (sys != null)
-                                    sys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_SAWAR_NOTE_STAT_FIGHT, true, OpenFightCallback);
+                                IUISys uiSys = (IUISys)GameKernel.Get(EServiceType.UISys);
+                                if (uiSys != null)
+                                    uiSys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, ENMGameTextID.TEXTID_SAWAR_NOTE_STAT_FIGHT, true, OpenFightCallback);
                                 this.mStateNoteFight = true;
                             }
 
@@ -1578,11 +1578,11 @@ namespace CyteTia
 
              this._CSNotifyInvadeCommand = msg.stBody.stCSNotifyInvadeCommand;
 
-             IUISys sys = (IUISys)GameKernel.Get(EServiceType.UISys);
-            if (sys == null)
+             IUISys uiSys = (IUISys)GameKernel.Get(EServiceType.UISys);
+            if (uiSys == null)
                 return;
 
-            sys.ReqLoadUI(UIID.UIID_SA_InvadeCommand);
+            uiSys.ReqLoadUI(UIID.UIID_SA_InvadeCommand);
                       
         }
         // 获取南蛮战斗信息
@@ -1600,12 +1600,12 @@ namespace CyteTia
 
             this._CSResNanManBattleInfo = msg.stBody.stCSResNanManBattleInfo;
 
-            IUISys sys = (IUISys)GameKernel.Get(EServiceType.UISys);
-            if (sys == null)
+            IUISys uiSys = (IUISys)GameKernel.Get(EServiceType.UISys);
+            if (uiSys == null)
                 return;
 
             // 打开南蛮战斗UI
-            sys.ReqLoadUI(UIID.UIID_FightInfSavageAssaultWar);
+            uiSys.ReqLoadUI(UIID.UIID_FightInfSavageAssaultWar);
         }
         public void OpenFightCallback(object para = null)
         {
@@ -1872,10 +1872,10 @@ namespace CyteTia
 
         void OnHandleEndWar()
         {
-            IUISys sys = GameKernel.Get<IUISys>(EServiceType.UISys);
-			if( null != sys )
+            IUISys uiSys = GameKernel.Get<IUISys>(EServiceType.UISys);
+			if( null != uiSys )
 			{
-				sys.DestroyUI(UIID.UIID_WarBattleGuide);
+				uiSys.DestroyUI(UIID.UIID_WarBattleGuide);
 			}
 
             // 关闭Map图标ui！
