@@ -355,16 +355,16 @@ namespace CyteTia
 
             #region 界面处理
             eWarBattleType warBattleType;
-            string name1, name2;
-            int time2;
+            string attackFamilyName, defenseFamilyName;
+            int endTime;
             if (notifyData.bAttackStat == 1)
             {
                 warBattleType = eWarBattleType.eCutFlagAttack;
                 // Names and end time come from the cached info of the matching side. This handler
                 // relies on the info message for that side having arrived before it.
-                name1 = m_AttackCutFlagInfo.szAttackFamilyName;
-                name2 = m_AttackCutFlagInfo.szDefenseFamilyName;
-                time2 = m_AttackCutFlagInfo.iEndTime;
+                attackFamilyName = m_AttackCutFlagInfo.szAttackFamilyName;
+                defenseFamilyName = m_AttackCutFlagInfo.szDefenseFamilyName;
+                endTime = m_AttackCutFlagInfo.iEndTime;
                 m_bInAttackStat = true;
                 m_bInAttackReadyStat = false;
 
@@ -389,9 +389,9 @@ namespace CyteTia
             else
             {
                 warBattleType = eWarBattleType.eCutFlagDefense;
-                name1 = m_DefenseCutFlagInfo.szAttackFamilyName;
-                name2 = m_DefenseCutFlagInfo.szDefenseFamilyName;
-                time2 = m_DefenseCutFlagInfo.iEndTime;
+                attackFamilyName = m_DefenseCutFlagInfo.szAttackFamilyName;
+                defenseFamilyName = m_DefenseCutFlagInfo.szDefenseFamilyName;
+                endTime = m_DefenseCutFlagInfo.iEndTime;
                 m_bInDefenseStat = true;
                 m_bInDefenseReadyStat = false;
                 IUISys uiSys = GameKernel.Get(EServiceType.UISys) as IUISys;
@@ -451,9 +451,9 @@ namespace CyteTia
                 warBtnStatus.m_iWarBattleType = (int)warBattleType;
                 warBtnStatus.m_iWarBattleStatus = (int)eWarBattleStatus.eGoBattleTime;
 
-                warBtnStatus.m_bAttackerName = name1;
-                warBtnStatus.m_bDefenserName = name2;
-                warBtnStatus.m_iTime = time2;
+                warBtnStatus.m_bAttackerName = attackFamilyName;
+                warBtnStatus.m_bDefenserName = defenseFamilyName;
+                warBtnStatus.m_iTime = endTime;
                 // Clicking the banner during battle repeats the same auto-path as the confirm
                 // dialog.
                 warBtnStatus.m_OnClickHandler = (para)=>
