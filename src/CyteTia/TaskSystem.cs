@@ -575,52 +575,52 @@ namespace CyteTia
             // and the UI never see it as both acceptable and in progress.
             this.m_dicCanAccpetTask.Remove(taskID);
 
-            TaskData task1;
+            TaskData acceptedTask;
             // Main-line tasks become the current main task and are not added to m_dicDoingTask.
             // Only other tasks go there, so code that walks the doing list never sees the main
             // task.
-            if (this.m_dicMainTaskData.TryGetValue(taskID, out task1))
+            if (this.m_dicMainTaskData.TryGetValue(taskID, out acceptedTask))
             {
-                task1.TaskState = 2;
-                task1.SubTaskNum = resAcceptTaskMsgBody.stTaskInfo.bStepNum;
-                task1.SubTaskProgressArray = new TaskProgressData[resAcceptTaskMsgBody.stTaskInfo.bStepNum];
+                acceptedTask.TaskState = 2;
+                acceptedTask.SubTaskNum = resAcceptTaskMsgBody.stTaskInfo.bStepNum;
+                acceptedTask.SubTaskProgressArray = new TaskProgressData[resAcceptTaskMsgBody.stTaskInfo.bStepNum];
                 // Takes bStepNum entries from astProgress; the server array is assumed to hold at
                 // least that many.
                 for (int i = 0; i < resAcceptTaskMsgBody.stTaskInfo.bStepNum; i++)
                 {
-                    task1.SubTaskProgressArray[i] = new TaskProgressData();
-                    task1.SubTaskProgressArray[i].iCurProgress = resAcceptTaskMsgBody.stTaskInfo.astProgress[i].iCurrProgress;
-                    task1.SubTaskProgressArray[i].iTotalProgress = resAcceptTaskMsgBody.stTaskInfo.astProgress[i].iTotalProgress;
+                    acceptedTask.SubTaskProgressArray[i] = new TaskProgressData();
+                    acceptedTask.SubTaskProgressArray[i].iCurProgress = resAcceptTaskMsgBody.stTaskInfo.astProgress[i].iCurrProgress;
+                    acceptedTask.SubTaskProgressArray[i].iTotalProgress = resAcceptTaskMsgBody.stTaskInfo.astProgress[i].iTotalProgress;
                 }
-                task1.TaskBase = task1.TaskBase;
-                this.m_stCurMainTaskData = task1;
+                acceptedTask.TaskBase = acceptedTask.TaskBase;
+                this.m_stCurMainTaskData = acceptedTask;
             }
-            else if (this.m_dicOtherTaskData.TryGetValue(resAcceptTaskMsgBody.stTaskInfo.iTaskID, out task1))
+            else if (this.m_dicOtherTaskData.TryGetValue(resAcceptTaskMsgBody.stTaskInfo.iTaskID, out acceptedTask))
             {
-                task1.TaskState = 2;
-                task1.SubTaskNum = resAcceptTaskMsgBody.stTaskInfo.bStepNum;
-                task1.SubTaskProgressArray = new TaskProgressData[resAcceptTaskMsgBody.stTaskInfo.bStepNum];
+                acceptedTask.TaskState = 2;
+                acceptedTask.SubTaskNum = resAcceptTaskMsgBody.stTaskInfo.bStepNum;
+                acceptedTask.SubTaskProgressArray = new TaskProgressData[resAcceptTaskMsgBody.stTaskInfo.bStepNum];
                 for (int i = 0; i < resAcceptTaskMsgBody.stTaskInfo.bStepNum; i++)
                 {
-                    task1.SubTaskProgressArray[i] = new TaskProgressData();
-                    task1.SubTaskProgressArray[i].iCurProgress = resAcceptTaskMsgBody.stTaskInfo.astProgress[i].iCurrProgress;
-                    task1.SubTaskProgressArray[i].iTotalProgress = resAcceptTaskMsgBody.stTaskInfo.astProgress[i].iTotalProgress;
+                    acceptedTask.SubTaskProgressArray[i] = new TaskProgressData();
+                    acceptedTask.SubTaskProgressArray[i].iCurProgress = resAcceptTaskMsgBody.stTaskInfo.astProgress[i].iCurrProgress;
+                    acceptedTask.SubTaskProgressArray[i].iTotalProgress = resAcceptTaskMsgBody.stTaskInfo.astProgress[i].iTotalProgress;
                 }
                 // Add throws if the ID is already present, so a repeated accept response for a
                 // task already in progress would throw here.
-                this.m_dicDoingTask.Add(resAcceptTaskMsgBody.stTaskInfo.iTaskID, task1);
+                this.m_dicDoingTask.Add(resAcceptTaskMsgBody.stTaskInfo.iTaskID, acceptedTask);
             }
 
-            // task1 is null only when the ID is in neither dictionary, because TryGetValue sets
+            // acceptedTask is null only when the ID is in neither dictionary, because TryGetValue sets
             // its out value to null when it fails.
-            if (task1 == null)
+            if (acceptedTask == null)
             {
                 Debug.Error("接受任务响应中的任务ID无法找到数据，任务ID：" + taskID);
             }
             else
             {
 				//一键完成，则紧接着提交任务
-				if (task1.TaskBase.bTaskClassify == (byte)eTaskClass.TaskType_Travel)
+				if (acceptedTask.TaskBase.bTaskClassify == (byte)eTaskClass.TaskType_Travel)
 				{
 					// A quick-finish request is sent straight back as a finish request and the
 					// method returns. The rest of this handler is skipped for that task, including
@@ -628,13 +628,13 @@ namespace CyteTia
 					if (TravelTaskMgr.Instance.quickFinishing)
 					{
                         TravelTaskMgr.Instance.quickFinishing = false;
-						TaskMsgSender.RequestMianZuoTask(task1.TaskBase.iTaskID);
+						TaskMsgSender.RequestMianZuoTask(acceptedTask.TaskBase.iTaskID);
 						return;
 					}
 					else if (TravelTaskMgr.Instance.autoTask)
 					{
 						TravelTaskMgr.Instance.autoTask = false;
-                        AutoTaskMgr.Instance.AutoTask(task1.TaskBase.iTaskID);						
+                        AutoTaskMgr.Instance.AutoTask(acceptedTask.TaskBase.iTaskID);						
 					}
 
 					TravelTaskUI travelTaskUI = TravelTaskUI.GetTravelTaskUI();
@@ -642,14 +642,14 @@ namespace CyteTia
 						travelTaskUI.UpdateTravelTaskUI();
 				}
 
-                NpcTaskManager.GetInstance().UpdateHeaderEffectByNo(task1.TaskBase.uiReleaseNpcNo);
-                NpcTaskManager.GetInstance().UpdateHeaderEffectByNo(task1.TaskBase.uiCommitNpcNo);
+                NpcTaskManager.GetInstance().UpdateHeaderEffectByNo(acceptedTask.TaskBase.uiReleaseNpcNo);
+                NpcTaskManager.GetInstance().UpdateHeaderEffectByNo(acceptedTask.TaskBase.uiCommitNpcNo);
 
-                if (task1.TaskBase.bTaskType == (byte)eTaskType.Npc_Talk)
+                if (acceptedTask.TaskBase.bTaskType == (byte)eTaskType.Npc_Talk)
                 {
                     // A talk task's target NPC is parsed from its description, index 0, and stored
                     // so the dialog can send the talk request when that NPC is opened.
-                    string compressedBinStr = GetCompressedBinString(task1.TaskBase.szTaskDesc, taskID);
+                    string compressedBinStr = GetCompressedBinString(acceptedTask.TaskBase.szTaskDesc, taskID);
                     uint retNpcNo;
 
                     if (TaskTextUtility.GetInstance().GetNpcNoInText(compressedBinStr, out retNpcNo, 0))
@@ -664,28 +664,28 @@ namespace CyteTia
                 if (dlg != null)
                 {
                     //使用传送羽毛接取说话任务特殊处理
-                    if ((task1.TaskBase.bTaskType == (byte)eTaskType.Condition &&        //条件类型任务
-                        task1.TaskBase.iTaskFuncID == (int)eTaskFuncID.ConditionOpt)     //传送羽毛羽毛任务
-                        || (task1.TaskBase.bTaskType == (byte)eTaskType.ChickenFeatherLetter))//宝箱类型任务
+                    if ((acceptedTask.TaskBase.bTaskType == (byte)eTaskType.Condition &&        //条件类型任务
+                        acceptedTask.TaskBase.iTaskFuncID == (int)eTaskFuncID.ConditionOpt)     //传送羽毛羽毛任务
+                        || (acceptedTask.TaskBase.bTaskType == (byte)eTaskType.ChickenFeatherLetter))//宝箱类型任务
                     {
                         dlg.CloseDlg();
                     }
-                    else if (dlg.m_npcActor.m_PropertyInfo.NpcNO == task1.TaskBase.uiReleaseNpcNo)
+                    else if (dlg.m_npcActor.m_PropertyInfo.NpcNO == acceptedTask.TaskBase.uiReleaseNpcNo)
                     {
-                        if (task1.TaskBase.bTaskType == (byte)eTaskType.Npc_Talk)
+                        if (acceptedTask.TaskBase.bTaskType == (byte)eTaskType.Npc_Talk)
                         {
                             uint retNpcNo;
 
-                            if (TaskTextUtility.GetInstance().GetNpcNoInText(GetCompressedBinString(task1.TaskBase.szTaskDesc, taskID), out retNpcNo, 0))
+                            if (TaskTextUtility.GetInstance().GetNpcNoInText(GetCompressedBinString(acceptedTask.TaskBase.szTaskDesc, taskID), out retNpcNo, 0))
                             {
                                 // When the talk target is the NPC that released the task, the talk
                                 // request is sent at once and the dialog switches to the
                                 // unfinished view. Only the first task ID listed for that NPC is
                                 // sent.
-                                if (retNpcNo == task1.TaskBase.uiReleaseNpcNo)
+                                if (retNpcNo == acceptedTask.TaskBase.uiReleaseNpcNo)
                                 {
                                     List<int> taskIdList;
-                                    if (m_dicTalkNpc != null && m_dicTalkNpc.TryGetValue(task1.TaskBase.uiReleaseNpcNo, out taskIdList))
+                                    if (m_dicTalkNpc != null && m_dicTalkNpc.TryGetValue(acceptedTask.TaskBase.uiReleaseNpcNo, out taskIdList))
                                     {
                                         TaskMsgSender.RequestNpcTalk(taskIdList[0]);
                                     }
@@ -697,7 +697,7 @@ namespace CyteTia
                                     // A value of 1 means the hero path-finds after the task is
                                     // accepted; TaskCloseDlg is used instead of CloseDlg for that
                                     // case.
-                                    if (task1.TaskBase.bAutoFindPathAfterAcceptTask == (byte)1)
+                                    if (acceptedTask.TaskBase.bAutoFindPathAfterAcceptTask == (byte)1)
                                     {
                                         dlg.TaskCloseDlg();
                                     }
@@ -710,7 +710,7 @@ namespace CyteTia
                         }
                         else
                         {
-                            if (task1.TaskBase.bAutoFindPathAfterAcceptTask == (byte)1)
+                            if (acceptedTask.TaskBase.bAutoFindPathAfterAcceptTask == (byte)1)
                             {
                                 dlg.TaskCloseDlg();
                             }
@@ -724,7 +724,7 @@ namespace CyteTia
                     {
                         // The open dialog belongs to another NPC, so it is left open and only
                         // auto-pathing starts.
-                        if (task1.TaskBase.bAutoFindPathAfterAcceptTask == (byte)1)
+                        if (acceptedTask.TaskBase.bAutoFindPathAfterAcceptTask == (byte)1)
                         {
 
                             AutoTaskMgr.Instance.AutoTask(taskID);
@@ -732,30 +732,30 @@ namespace CyteTia
                     }
                 }
                 //接任务并寻路
-                else if (task1.TaskBase.bAutoFindPathAfterAcceptTask == (byte)1)
+                else if (acceptedTask.TaskBase.bAutoFindPathAfterAcceptTask == (byte)1)
                 {
                     AutoTaskMgr.Instance.AutoTask(taskID);
                 }
             }
 
             // iTaskLastSec is a time limit in seconds; 0 means the task has no countdown.
-            if (task1 != null && task1.TaskBase.iTaskLastSec != 0)
+            if (acceptedTask != null && acceptedTask.TaskBase.iTaskLastSec != 0)
             {
-                string desc = GetCompressedBinString(task1.TaskBase.szCountDownText, taskID);
+                string desc = GetCompressedBinString(acceptedTask.TaskBase.szCountDownText, taskID);
                 if (desc != null)
                 {
                     ITimerManager timerMgr = GameKernel.Get(EServiceType.TimerManager) as ITimerManager;
                     //国运护送为服务器下发，本地不倒计时
-                    if (task1.TaskBase.iTaskID != TaskSystem.COUNTRY_CONVEY_TASK_ID)
+                    if (acceptedTask.TaskBase.iTaskID != TaskSystem.COUNTRY_CONVEY_TASK_ID)
                     {
-                        timerMgr.RegistCountDownTimer(EnmTimerID.TaskLastSec, null, null, task1.TaskBase.iTaskLastSec, true, desc);
+                        timerMgr.RegistCountDownTimer(EnmTimerID.TaskLastSec, null, null, acceptedTask.TaskBase.iTaskLastSec, true, desc);
                     }
                 }
             }
 
-            if (this.eventOnTaskAccept != null && task1 != null)
+            if (this.eventOnTaskAccept != null && acceptedTask != null)
             {
-                this.eventOnTaskAccept.Invoke(new object[] { task1 });
+                this.eventOnTaskAccept.Invoke(new object[] { acceptedTask });
             }
         }
 
@@ -775,12 +775,12 @@ namespace CyteTia
                 {
                     gameTextMgr.ShowGameText((ENMGameTextID)resCommitTaskMsgBody.iResult);
                 }
-                NPCDialog dlg1 = NPCDialog.GetNpcDialog();
-                TaskData task1;
-                if (dlg1 != null && this.GetTaskDataByID(resCommitTaskMsgBody.iTaskID, out task1)
-                    && task1.TaskBase.uiCommitNpcNo == dlg1.m_npcActor.npcNO)
+                NPCDialog npcDialog = NPCDialog.GetNpcDialog();
+                TaskData commitTask;
+                if (npcDialog != null && this.GetTaskDataByID(resCommitTaskMsgBody.iTaskID, out commitTask)
+                    && commitTask.TaskBase.uiCommitNpcNo == npcDialog.m_npcActor.npcNO)
                 {
-                    dlg1.CloseDlg();
+                    npcDialog.CloseDlg();
                 }
                 return;
             }
@@ -1835,20 +1835,20 @@ namespace CyteTia
             if (result != CSMsgResult.NoError)
                 return;
 
-            int num = msg.stBody.stCSNotifyLiXianExpInfo.bNum;
+            int infoCount = msg.stBody.stCSNotifyLiXianExpInfo.bNum;
 
             // An empty notice returns early, so data from an earlier notice stays in place.
-            if (num == 0)
+            if (infoCount == 0)
                 return;
 
-            m_lixanExpInfos = new net.LiXianExpItemInfo[num];
+            m_lixanExpInfos = new net.LiXianExpItemInfo[infoCount];
 
-            for (int i = 0; i < num; ++i)
+            for (int i = 0; i < infoCount; ++i)
             {
                 m_lixanExpInfos[i] = msg.stBody.stCSNotifyLiXianExpInfo.astLiXianInfo[i];
             }
 
-            for (int i = 0; i < num; ++i)
+            for (int i = 0; i < infoCount; ++i)
             {
                 net.LiXianExpItemInfo item = m_lixanExpInfos[i];
 
@@ -2520,7 +2520,7 @@ namespace CyteTia
 
         public uint CalAllMoney()
         {
-            uint num = 0;
+            uint totalMoney = 0;
             net.LiXianExpItemInfo[] liXianExpInfos = this.GetLiXianExpInfos();
             for (int i = 0; i < liXianExpInfos.Length; i++)
             {
@@ -2541,9 +2541,9 @@ namespace CyteTia
                 {
                     single *= (uint)info.unFinCout;
                 }
-                num += single;
+                totalMoney += single;
             }
-            return num;
+            return totalMoney;
         }
         #endregion
 
