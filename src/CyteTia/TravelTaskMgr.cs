@@ -197,7 +197,7 @@ namespace CyteTia
 
         public byte GetMaxTravelTaskStep()                      //获取玩家当前等级可接的周游列国任务总数
         {
-            byte num = 0;
+            byte maxStep = 0;
             // Unlike the other lookups this assumes the actor manager, hero and attributes all
             // exist and throws if any is null.
             int iLevel = ((IActorManager)GameKernel.Get(EServiceType.ActorManager)).GetHero().Attribute.GetIntAttribute((int)eActorAttr.eActorAttr_Lv);
@@ -205,9 +205,9 @@ namespace CyteTia
             {
                 // The level argument is only checked for nonzero; the lookup itself uses
                 // m_levelStage.
-                num = GetMaxTravelTaskStepByLevel(iLevel);
+                maxStep = GetMaxTravelTaskStepByLevel(iLevel);
             }
-            return num;
+            return maxStep;
         }
 
         public byte GetStepNumToExtraReward()               //获取再完成多少个任务获取额外奖励
@@ -599,11 +599,11 @@ namespace CyteTia
 
         byte GetMaxTravelTaskStepByLevel(int iLevel)
         {
-            byte num = 0;
+            byte totalStep = 0;
 
             if (m_travelTaskExtraAwardList == null)
             {
-                return num;
+                return totalStep;
             }
             TravelTaskExtraAward levelExtraReward = null;
             for (int i = 0; i < m_travelTaskExtraAwardList.Count; i++)
@@ -617,9 +617,9 @@ namespace CyteTia
 
             if (levelExtraReward != null)
             {
-                num = levelExtraReward.bTotalStep;
+                totalStep = levelExtraReward.bTotalStep;
             }
-            return num;
+            return totalStep;
         }
         //获取下一个能得到奖励的步骤
         public byte GetNextExtraRewardStep()
