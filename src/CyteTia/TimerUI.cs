@@ -254,10 +254,10 @@ namespace CyteTia
             // 只有展开显示副计时器
             if (m_bIfShowSubTime)
             {
-                int num = m_lstTimer.Count;// 获取计时器的个数
+                int timerCount = m_lstTimer.Count;// 获取计时器的个数
                 int subStartIdx = 0;
 
-                for (int i = 0; i < num; ++i)
+                for (int i = 0; i < timerCount; ++i)
                 {
                     CountDownTimer subTimer = m_lstTimer[i];
                     if (m_CurMainTimer == m_lstTimer[i])
