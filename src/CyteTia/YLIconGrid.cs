@@ -68,18 +68,18 @@ namespace CyteTia
                     }
                 }
 
-                var obj = m_kIconCellArray[i];
+                var cellObj = m_kIconCellArray[i];
 
                 // Children added under a cell are destroyed before the cell itself is returned, so
                 // the pool never hands out a cell still holding this grid's content. Destroy is
                 // deferred to frame end, so the childCount bound stays fixed while looping.
-                for (int j = 0; j < obj.transform.childCount; ++j)
+                for (int j = 0; j < cellObj.transform.childCount; ++j)
                 {
-                    var childTransform = obj.transform.GetChild(j);
+                    var childTransform = cellObj.transform.GetChild(j);
                     Destroy(childTransform.gameObject);
                 }
 
-                Singleton<IconBoxManager>.Instance.DestoryIconBox(obj);
+                Singleton<IconBoxManager>.Instance.DestoryIconBox(cellObj);
             }
         }
 
@@ -158,8 +158,8 @@ namespace CyteTia
         {
             // Loops over rows times columns and relies on GetIconBox range checks, so it is safe
             // before BuildCells, when the array is still null.
-            int num = GetIconBoxNum();
-            for (int i = 0; i < num; ++i)
+            int iconBoxNum = GetIconBoxNum();
+            for (int i = 0; i < iconBoxNum; ++i)
             {
                 var iconBox = GetIconBox(i);
                 if (iconBox)
