@@ -139,12 +139,12 @@ namespace CyteTia
             {
                 // Example: holding 0 tokens with a need of 1 shows "0/1" in red with a Get button;
                 // holding 3 shows "3/1" in green with Use.
-                int num = iPropsSys.GetItemNum(itemID);
+                int ownedNum = iPropsSys.GetItemNum(itemID);
                 int needNum = _GetMaxUseNumByColor(m_Color);
 
                 if(NumText != null)
                 {
-                    NumText.text = num.ToString() + "/" + needNum.ToString();
+                    NumText.text = ownedNum.ToString() + "/" + needNum.ToString();
                 }
 
                 
@@ -152,7 +152,7 @@ namespace CyteTia
                 
                 // Use needs at least needNum tokens in the bag; below that the button switches to
                 // Get.
-                if(num >= needNum)
+                if(ownedNum >= needNum)
                 {
                     m_eButtonStat = ENMButtonStat.Use;
                 }
