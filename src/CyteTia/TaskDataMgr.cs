@@ -583,8 +583,8 @@ namespace CyteTia
             {
                 // Entries with type 0 are skipped, not treated as a stop, so later non-zero
                 // entries in both award arrays are still listed.
-                int num = taskdata.TaskBase.arrCommitAwardNumbric.Length;
-                for (int i = 0; i < num; i++)
+                int awardCount = taskdata.TaskBase.arrCommitAwardNumbric.Length;
+                for (int i = 0; i < awardCount; i++)
                 {
                     if (taskdata.TaskBase.arrCommitAwardNumbric[i].bNumType != 0)
                     {
@@ -597,8 +597,8 @@ namespace CyteTia
                     }
                 }
 
-                num = taskdata.TaskBase.arrCommitAwardMoney.Length;
-                for (int i = 0; i < num; i++)
+                awardCount = taskdata.TaskBase.arrCommitAwardMoney.Length;
+                for (int i = 0; i < awardCount; i++)
                 {
                     if (taskdata.TaskBase.arrCommitAwardMoney[i].MoneyType != 0)
                     {
