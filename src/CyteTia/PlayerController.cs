@@ -927,9 +927,9 @@ namespace CyteTia
             CSPKG movemsg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_MOVE_HERO, 0);
 
             // Corner 0 is the hero's current position, so path length is Count - 1, capped at 8.
-            int num = m_MeshPath.Count - 1;
-            num = num <= 8 ? num : 8;
-            movemsg.stBody.stCSReqHeroMove.nPathLen = (short)num;
+            int pathLen = m_MeshPath.Count - 1;
+            pathLen = pathLen <= 8 ? pathLen : 8;
+            movemsg.stBody.stCSReqHeroMove.nPathLen = (short)pathLen;
 
             movemsg.stBody.stCSReqHeroMove.cWalkStatus = 3;
 
@@ -969,8 +969,8 @@ namespace CyteTia
             CSPKG movemsg = ProtocolUtility.BuildCSMsg((uint)EnmCmdID.CS_REQ_MOVE_HERO, 0);
 
             int n = m_restMoveList.Count;
-            int num = n <= 8 ? n : 8;
-            movemsg.stBody.stCSReqHeroMove.nPathLen = (short)num;
+            int pathLen = n <= 8 ? n : 8;
+            movemsg.stBody.stCSReqHeroMove.nPathLen = (short)pathLen;
 
             movemsg.stBody.stCSReqHeroMove.cWalkStatus = 3;
 
