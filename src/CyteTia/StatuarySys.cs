@@ -683,9 +683,9 @@ namespace CyteTia
                 return;
             }
 
-            CSNoitfyStatuaryCanBaiNum num = msg.stBody.stCSNoitfyStatuaryCanBaiNum;
-            m_respectTime = num.iCanbaiNumToday;
-            m_maxRespectTime = num.iMaxCanbaiNumOneday;
+            CSNoitfyStatuaryCanBaiNum canBaiInfo = msg.stBody.stCSNoitfyStatuaryCanBaiNum;
+            m_respectTime = canBaiInfo.iCanbaiNumToday;
+            m_maxRespectTime = canBaiInfo.iMaxCanbaiNumOneday;
         }
 
         /// <summary>
@@ -1217,8 +1217,8 @@ namespace CyteTia
 
             // The loop is bounded by both the array length and the reported count, so a count
             // larger than the array cannot index past its end.
-            int num = Mathf.Min(items.Length, roleData.iNum);
-            for (int i = 0; i < num; i++)
+            int itemCount = Mathf.Min(items.Length, roleData.iNum);
+            for (int i = 0; i < itemCount; i++)
             {
                 if (items[i].bGrid == (byte)MasterInvSystem.enmMasterEquip.Weapon && items[i].wBagType == 2)
                 {
