@@ -826,8 +826,8 @@ namespace CyteTia
         {
             IActorManager actorMgr = GameKernel.Get<IActorManager>(EServiceType.ActorManager);
             SceneActor hero = actorMgr == null ? null : actorMgr.GetHero();
-            byte flag = Attribute.GetByteAttribute((int)EntityAttr.BASE_BATTLE_FLAG_STATE);
-            bool bSameSide = hero != null && hero.Attribute.GetByteAttribute((int)EntityAttr.BASE_BATTLE_FLAG_STATE) == flag;
+            byte battleFlag = Attribute.GetByteAttribute((int)EntityAttr.BASE_BATTLE_FLAG_STATE);
+            bool bSameSide = hero != null && hero.Attribute.GetByteAttribute((int)EntityAttr.BASE_BATTLE_FLAG_STATE) == battleFlag;
             UINameLabelManager.GetInstance().SetRoleNameColor(this, bSameSide ? eGameTextColor.Blue : eGameTextColor.Red, true);
         }
 
