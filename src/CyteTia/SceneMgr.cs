@@ -828,9 +828,9 @@ namespace CyteTia
             // Here, we can't do GameState.OnStateTransitionActionDone(1.0f) directly because the local NPCs are still not loaded 
             // and the local NPCs will be loaded after LoadMapFinish in server.
             // Here, we treat the scene loading with 100% progress until the local NPC loading is also 100% progress.
-            float fProgress2 = fProgress < (int)(0.99 * 100) / 100.0f ? fProgress : (int)(0.99 * 100) / 100.0f; // we cannot pretend that finished because local NPC is not loaded at the time
+            float cappedProgress = fProgress < (int)(0.99 * 100) / 100.0f ? fProgress : (int)(0.99 * 100) / 100.0f; // we cannot pretend that finished because local NPC is not loaded at the time
             IGameState gameState = (IGameState)GameKernel.Get(EServiceType.GameState);
-            gameState.OnStateTransitionActionDone(fProgress2);
+            gameState.OnStateTransitionActionDone(cappedProgress);
         }
 
         protected void _CheckDynamicSceneLoadingCallbackEX(string sceneName, string error, float fProgress, bool bIsDone)
@@ -861,8 +861,8 @@ namespace CyteTia
 
         protected void OnLoadingWndLoaded(object para, GameObject go)
         {
-            IUISys sys = GameKernel.Get<IUISys>(EServiceType.UISys);
-            GameObject goWnd = sys.GetUI(UIID.UIID_PrepareFly_UI);
+            IUISys uiSys = GameKernel.Get<IUISys>(EServiceType.UISys);
+            GameObject goWnd = uiSys.GetUI(UIID.UIID_PrepareFly_UI);
             UIPrepareFly rp = goWnd.GetComponent<UIPrepareFly>();
             rp.StartFlyAction -= OnStartPreView;
             rp.StartFlyAction += OnStartPreView;
@@ -877,8 +877,8 @@ namespace CyteTia
                 PreloadScene(heroActor.position, false, false, ValueUtl.m_iPreviewSceneRadius, ValueUtl.m_iPreviewSceneRadius, ValueUtl.m_iPreviewSceneRadius, ValueUtl.m_iPreviewSceneRadius);
             }
 
-            IUISys sys = GameKernel.Get<IUISys>(EServiceType.UISys);
-            GameObject goWnd = sys.GetUI(UIID.UIID_PrepareFly_UI);
+            IUISys uiSys = GameKernel.Get<IUISys>(EServiceType.UISys);
+            GameObject goWnd = uiSys.GetUI(UIID.UIID_PrepareFly_UI);
             UIPrepareFly rp = goWnd.GetComponent<UIPrepareFly>();
             rp.StartFlyAction -= OnStartPreView;
         }
@@ -896,10 +896,10 @@ namespace CyteTia
         {
             if (!bHasLoadingPanel)
             {
-                IUISys sys = GameKernel.Get<IUISys>(EServiceType.UISys);
-                if (sys != null)
+                IUISys uiSys = GameKernel.Get<IUISys>(EServiceType.UISys);
+                if (uiSys != null)
                 {
-                    sys.ReqLoadUI(UIID.UIID_PrepareFly_UI, null, null, UILayer.UILayer_Illegal, OnLoadingWndLoaded, null);
+                    uiSys.ReqLoadUI(UIID.UIID_PrepareFly_UI, null, null, UILayer.UILayer_Illegal, OnLoadingWndLoaded, null);
                 }
             }
 
@@ -1737,10 +1737,10 @@ namespace CyteTia
                         {
                             m_bIsInSpeMusicR = true;
 
-                            string str = audioMng.GetSpeMusicEventName(oBgm.szBGMusicEventName);
-                            if (!string.IsNullOrEmpty(str))
+                            string musicEventName = audioMng.GetSpeMusicEventName(oBgm.szBGMusicEventName);
+                            if (!string.IsNullOrEmpty(musicEventName))
                             {
-                                audioMng.PlayEvent(str);
+                                audioMng.PlayEvent(musicEventName);
                             }
                         }
 
