@@ -17,10 +17,10 @@ namespace CyteTia
             }
             for (int i = 0; i < strs.Length; i++)
             {
-                int num;
-                if (int.TryParse(strs[i], out num))
+                int part;
+                if (int.TryParse(strs[i], out part))
                 {
-                    if (num < 0 || num > 255)
+                    if (part < 0 || part > 255)
                     {
                         return false;
                     }

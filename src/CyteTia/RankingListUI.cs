@@ -1918,29 +1918,29 @@ namespace CyteTia
 		/// <param name="byCountryID">By country I.</param>
 		private string		_GetCountryNameByID(byte byCountryID)
 		{
-			string str = string.Empty;
+			string countryName = string.Empty;
 			
 			// An unknown ID yields an empty string.
 			switch (byCountryID)
 			{
 			case (byte)EYumen.YUMEN_QINGZHOU:
-				str = "青州";
+				countryName = "青州";
 				break;
 			case (byte)EYumen.YUMEN_YANGZHOU:
-				str = "揚州";
+				countryName = "揚州";
 				break;
 			case (byte)EYumen.YUMEN_JINGZHOU:
-				str = "荊州";
+				countryName = "荊州";
 				break;
 			case (byte)EYumen.YUMEN_YIZHOU:
-				str = "益州";
+				countryName = "益州";
 				break;
 			case (byte)EYumen.YUMEN_YUZHOU:
-				str = "豫州";
+				countryName = "豫州";
 				break;
 			}
 			
-			return str;
+			return countryName;
 		}
 		
 		/// <summary>

@@ -54,13 +54,13 @@ namespace CyteTia
         /// </summary>
         public static string GetTdirNameByID(int id)
         {
-            string str = string.Empty;
-            m_dicNodeNameConf.TryGetValue(id, out str);
-            if (str == null)
+            string nodeName = string.Empty;
+            m_dicNodeNameConf.TryGetValue(id, out nodeName);
+            if (nodeName == null)
             {
-                str = string.Empty;
+                nodeName = string.Empty;
             }
-            return str;
+            return nodeName;
         }
     }
 }

@@ -237,8 +237,8 @@ namespace CyteTia
                         goName.GetComponent<Text>().text = StringUtility.UTF8BytesToString(ref kFamilyInfo.stFamilyMemberBattleInfoList[i].szRoleName);
                     }
 
-                    Transform goText2 = goTemp.transform.Find("Text2");
-                    if (goText2.GetComponent<Text>() != null)
+                    Transform goSceneName = goTemp.transform.Find("Text2");
+                    if (goSceneName.GetComponent<Text>() != null)
                     {
                         // A battlefield ID takes precedence over a plain map ID. When both are 0
                         // the row keeps the prefab's own text.
@@ -246,12 +246,12 @@ namespace CyteTia
                         {
                             //战场
                             int iMapID = GetMapIDByBattleFieldID((int)kFamilyInfo.stFamilyMemberBattleInfoList[i].uBattleFieldID);
-                            goText2.GetComponent<Text>().text = Scene.GetSceneNameByID(iMapID);
+                            goSceneName.GetComponent<Text>().text = Scene.GetSceneNameByID(iMapID);
                         }
                         else if (kFamilyInfo.stFamilyMemberBattleInfoList[i].iMapID != 0)
                         {
                             //非战场
-                            goText2.GetComponent<Text>().text = Scene.GetSceneNameByID((int)kFamilyInfo.stFamilyMemberBattleInfoList[i].iMapID);
+                            goSceneName.GetComponent<Text>().text = Scene.GetSceneNameByID((int)kFamilyInfo.stFamilyMemberBattleInfoList[i].iMapID);
                         }
                     }
 
@@ -705,8 +705,8 @@ namespace CyteTia
             IGameTextManager gameTextManager = (IGameTextManager)CyteTia.Framework.GameKernel.Get(EServiceType.GameTextManager);
             if (gameTextManager != null)
             {
-                string str = string.Empty;
-                if (gameTextManager.GetGameText(enmTextID, out str))
+                string gameText = string.Empty;
+                if (gameTextManager.GetGameText(enmTextID, out gameText))
                 {
                     gameTextManager.ShowGameText(enmTextID);
                 }
