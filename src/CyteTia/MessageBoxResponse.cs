@@ -82,10 +82,10 @@ namespace CyteTia
 			IUISys UISystem = GameKernel.Get<IUISys>(EServiceType.UISys);
 			if (UISystem != null)
 			{
-				GameObject obj = UISystem.GetUI(UIID.UIID_MessageBox);
-				if (obj != null)
+				GameObject messageBoxObj = UISystem.GetUI(UIID.UIID_MessageBox);
+				if (messageBoxObj != null)
 				{
-					return obj.GetComponent<MessageBoxResponse>();
+					return messageBoxObj.GetComponent<MessageBoxResponse>();
 				}
 			}
 			return null;
