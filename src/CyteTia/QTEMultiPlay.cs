@@ -109,10 +109,10 @@ namespace CyteTia
 			{
 				for (int i = 0; i < m_LstQteAniObj.Count; ++i)
 				{
-					GameObject obj = m_LstQteAniObj[i];
-					if (obj != null)
+					GameObject aniObj = m_LstQteAniObj[i];
+					if (aniObj != null)
 					{
-						Destroy(obj);
+						Destroy(aniObj);
 					}
 					m_LstQteAniObj[i] = null;
 				}
@@ -124,10 +124,10 @@ namespace CyteTia
 			{
 				for (int i = 0; i < m_LstQteEffectObj.Count; ++i)
 				{
-					GameObject obj = m_LstQteEffectObj[i];
-					if (obj != null)
+					GameObject effectObj = m_LstQteEffectObj[i];
+					if (effectObj != null)
 					{
-						Destroy(obj);
+						Destroy(effectObj);
 					}
 					m_LstQteEffectObj[i] = null;
 				}
