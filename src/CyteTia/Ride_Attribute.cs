@@ -242,18 +242,18 @@ namespace CyteTia
         {
             if (m_InputField != null)
             {
-                InputField obj = m_InputField.GetComponent<InputField>();
-                if (obj != null)
+                InputField inputField = m_InputField.GetComponent<InputField>();
+                if (inputField != null)
                 {
-                    string fullkey = obj.text;
-                    float width = StringUtility.GetStringWidth(fullkey, obj.textComponent.fontSize, FontsType.DroidSansFallback);
+                    string fullkey = inputField.text;
+                    float width = StringUtility.GetStringWidth(fullkey, inputField.textComponent.fontSize, FontsType.DroidSansFallback);
                     // The limit is eight full characters wide, measured against the font size.
                     // Truncation keeps the first 8 chars, so narrow characters can total more than
                     // 8 and still pass, and a string over the width is cut to 8 characters.
-                    if (width > 8 * obj.textComponent.fontSize)//最多8个字
+                    if (width > 8 * inputField.textComponent.fontSize)//最多8个字
                     {
                         fullkey = fullkey.Substring(0, 8);
-                        obj.text = fullkey;
+                        inputField.text = fullkey;
                     }
                 }
             }
@@ -403,11 +403,11 @@ namespace CyteTia
 
             // Both panels are destroyed before BreedUI.Show, so the breed screen opens fresh and
             // the ride UI is not left open underneath it.
-            IUISys sys = GameKernel.Get<IUISys>(EServiceType.UISys);
-            if (sys != null)
+            IUISys uiSys = GameKernel.Get<IUISys>(EServiceType.UISys);
+            if (uiSys != null)
             {
-                sys.DestroyUI(UIID.UIID_BreedUI);
-                sys.DestroyUI(UIID.UIID_RideUI);
+                uiSys.DestroyUI(UIID.UIID_BreedUI);
+                uiSys.DestroyUI(UIID.UIID_RideUI);
             }
 
             BreedUI.Show(BreedShowType.Single);
@@ -431,11 +431,11 @@ namespace CyteTia
                 if (npcInfo != null)
                 {
                     autoFindImp.AutoFindPathAndOpenNPCDialog((int)npcInfo.iBirthPosX, (int)npcInfo.iBirthPosZ, 50210, npcInfo.iMapID, eCountryType.SelfCountry, null, 3.0F);
-                    IUISys sys = GameKernel.Get<IUISys>(EServiceType.UISys);
-                    if (sys != null)
+                    IUISys uiSys = GameKernel.Get<IUISys>(EServiceType.UISys);
+                    if (uiSys != null)
                     {
-                        sys.DestroyUI(UIID.UIID_BreedUI);
-                        sys.DestroyUI(UIID.UIID_RideUI);
+                        uiSys.DestroyUI(UIID.UIID_BreedUI);
+                        uiSys.DestroyUI(UIID.UIID_RideUI);
                     }
                 }
             }
