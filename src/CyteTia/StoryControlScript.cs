@@ -376,10 +376,10 @@ namespace CyteTia
                     Transform feizaoObj = hospringObj.transform.FindChild("feizao");
                     if (feizaoObj != null)
                     {
-                        Animator obj = feizaoObj.GetComponent<Animator>();
-                        if (obj != null)
+                        Animator animator = feizaoObj.GetComponent<Animator>();
+                        if (animator != null)
                         {
-                            obj.Update(0f);
+                            animator.Update(0f);
                         }
                         feizaoObj.gameObject.SetActive(iHide != 0 ? true : false);
                     }
@@ -447,13 +447,13 @@ namespace CyteTia
                     type = EnmScrollTextType.eBToT;
                     break;
             }
-            int num1 = 2;
-            // If parsing fails, TryParse sets num1 to 0, so the starting value of 2 is always
+            int stayTime = 2;
+            // If parsing fails, TryParse sets stayTime to 0, so the starting value of 2 is always
             // overwritten.
-            int.TryParse(numStr,out num1);
+            int.TryParse(numStr,out stayTime);
             if (StorySys.Instance != null)
             {
-                StorySys.Instance.LoadScreenScrollText(para.intParameter, type, para.floatParameter, num1);
+                StorySys.Instance.LoadScreenScrollText(para.intParameter, type, para.floatParameter, stayTime);
             }
         }
 
