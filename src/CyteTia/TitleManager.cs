@@ -434,10 +434,10 @@ namespace CyteTia
             int colorIndex = (int)eGameTextColor.Effect_1;
             ImageNameLabelData imageData = null;
             //装饰图片
-            ImageNameLabelData imageData2 = null;
+            ImageNameLabelData flipImageData = null;
             NameLabelSourceType labelSourceType = NameLabelSourceType.TEXT;
-            EffectObject resObj1 = null;
-            EffectObject resObj2 = null;
+            EffectObject effectObj = null;
+            EffectObject flipEffectObj = null;
             if (titleConf.Effect > 0)
             {
                 System.Object EffectData = null;
@@ -462,12 +462,12 @@ namespace CyteTia
 
                                 // Effects are created with automatic destruction and auto play.
                                 // The label manager receives the EffectObject and takes it over.
-                                resObj1 = Singleton<EffectManager>.Instance.CreateEffect(effectDesc, null, true);
+                                effectObj = Singleton<EffectManager>.Instance.CreateEffect(effectDesc, null, true);
 
                                 //如果类型是3，生成对称的翻转特效
                                 if (titleConf.ClientType == 3)
                                 {
-                                    resObj2 = Singleton<EffectManager>.Instance.CreateEffect(effectDesc, null, true);
+                                    flipEffectObj = Singleton<EffectManager>.Instance.CreateEffect(effectDesc, null, true);
                                 }
                             }
                         }
@@ -492,9 +492,9 @@ namespace CyteTia
                                 if (titleConf.ClientType == 3)
                                 {
                                     //如果类型是3，创建对称的装饰图片
-                                    imageData2 = new ImageNameLabelData();
-                                    imageData2.m_sprite = sprite;
-                                    imageData2.m_Material = imageData.m_Material;
+                                    flipImageData = new ImageNameLabelData();
+                                    flipImageData.m_sprite = sprite;
+                                    flipImageData.m_Material = imageData.m_Material;
                                 }
                             }
                         }
@@ -578,7 +578,7 @@ namespace CyteTia
             else if (labelSourceType == NameLabelSourceType.EFFECT)
                 {
                     data.sourceType = labelSourceType;
-                    data.Para = resObj1;
+                    data.Para = effectObj;
                 }
             else if (labelSourceType == NameLabelSourceType.ImageAndText || labelSourceType == NameLabelSourceType.EffectAndText)
             {
@@ -587,9 +587,9 @@ namespace CyteTia
                 data.colorTableID = colorIndex;
                 effectAndName.m_name = name;
                 effectAndName.m_ImageData = imageData;
-                effectAndName.m_EffectObj = resObj1;
-                effectAndName.m_ImageFlipData = imageData2;
-                effectAndName.m_EffectFlipObj = resObj2;
+                effectAndName.m_EffectObj = effectObj;
+                effectAndName.m_ImageFlipData = flipImageData;
+                effectAndName.m_EffectFlipObj = flipEffectObj;
                 data.Para = effectAndName;
             }
 
@@ -743,7 +743,7 @@ namespace CyteTia
             {
                 if (resourceManager != null)
                 {
-                    GameObject obj = null;
+                    GameObject carrierObj = null;
                     // The resource is loaded as a GameObject prefab, not as a Sprite. The sprite
                     // is taken from the Image component on an instantiated copy.
                     resourceManager.LoadResource(path, typeof(UnityEngine.GameObject), (resource, error, resourcePath, customParam) =>
@@ -751,16 +751,16 @@ namespace CyteTia
                         if (resource != null)
                         {
                             // 加入到池中时不能加入gameobject,只能加入sprite；
-                            obj = MonoBehaviour.Instantiate(resource) as GameObject;
+                            carrierObj = MonoBehaviour.Instantiate(resource) as GameObject;
                         }
                     });
 
                     // The sprite is read and cached only if the load callback has already run by
-                    // the time LoadResource returns. If it has not, obj is still null, nothing is
+                    // the time LoadResource returns. If it has not, carrierObj is still null, nothing is
                     // cached, and this call returns null.
-                    if (obj != null)
+                    if (carrierObj != null)
                     {
-                        Image img = obj.GetComponent<Image>();
+                        Image img = carrierObj.GetComponent<Image>();
                         if (img != null)
                         {
                             sprite = img.sprite;
@@ -768,7 +768,7 @@ namespace CyteTia
                         }
                         // The instantiated copy is only a carrier for its Image sprite. The sprite
                         // stays referenced in m_dictSprite after the GameObject is destroyed.
-                        MonoBehaviour.Destroy(obj);   //这里只是为了拿图片资源，所以之后就不需要了，销毁即可
+                        MonoBehaviour.Destroy(carrierObj);   //这里只是为了拿图片资源，所以之后就不需要了，销毁即可
                     }
                 }
             }
