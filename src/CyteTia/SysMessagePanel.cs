@@ -63,10 +63,10 @@ namespace CyteTia
                 int iIndex = 0;
                 foreach(KeyValuePair<ulong,net.OneInviteInfo> var in friendSys.m_DicSysMessageInfo )
                 {
-                    GameObject obj = m_GoSysMessageList.transform.GetChild(iIndex).gameObject;
-                    if (obj != null)
+                    GameObject rowObj = m_GoSysMessageList.transform.GetChild(iIndex).gameObject;
+                    if (rowObj != null)
                     {
-                        SysMessageItem item = obj.GetComponent<SysMessageItem>();
+                        SysMessageItem item = rowObj.GetComponent<SysMessageItem>();
                         // Rows are expected to carry SysMessageItem from the template; none is
                         // added here.
                         if (item != null)
