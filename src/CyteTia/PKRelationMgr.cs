@@ -853,12 +853,12 @@ namespace CyteTia
             {
                 int SrcPlayerTransID = SrcActor.Attribute.GetIntAttribute(actor_creator.packet.PRO_BASE_TRANSFORMID);
                 int targetPlayerTransID = targetActor.Attribute.GetIntAttribute(actor_creator.packet.PRO_BASE_TRANSFORMID);
-                object obj = null;
+                object forbidResObj = null;
                 if(m_TransformForbidPKRes != null 
-                    && m_TransformForbidPKRes.TryGetValue((uint)SrcPlayerTransID, out obj) 
-                    && obj != null)
+                    && m_TransformForbidPKRes.TryGetValue((uint)SrcPlayerTransID, out forbidResObj) 
+                    && forbidResObj != null)
                 {
-                     ClientTransformForbidPKRes ForbidTransRes = (ClientTransformForbidPKRes)obj;
+                     ClientTransformForbidPKRes ForbidTransRes = (ClientTransformForbidPKRes)forbidResObj;
                      if (ForbidTransRes != null)
                      {
                          for (int i = 0; i < ForbidTransRes.ForbidPKTransCount; i++)
