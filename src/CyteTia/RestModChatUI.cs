@@ -603,8 +603,8 @@ namespace CyteTia
                 // most 260 characters. Input that fails this check is kept in the box.
                 if (!bIsInputNull && bCanPublish && nCount < 261)
                 {
-                    string str = m_inputField.text;
-                    GameKernel.Get<IChatSys>(EServiceType.ChatSys).OnSendSpeak((uint)m_CurChannel, 0, string.Empty, str, 0);
+                    string content = m_inputField.text;
+                    GameKernel.Get<IChatSys>(EServiceType.ChatSys).OnSendSpeak((uint)m_CurChannel, 0, string.Empty, content, 0);
                     // 滚动滚动条到最底部
                     ScrollCurChanelToButtom();
 

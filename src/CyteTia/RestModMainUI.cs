@@ -149,10 +149,10 @@ namespace CyteTia
 
                     IGameTextManager textMgr = CyteTia.Framework.GameKernel.Get(EServiceType.GameTextManager) as IGameTextManager;
                     // The label keeps its previous text when the lookup returns null or empty.
-                    string str = textMgr.GetGameText(ENMGameTextID.TEXTID_REST_EXP_UPPER_LIMIT);
-                    if (!string.IsNullOrEmpty(str))
+                    string upperLimitText = textMgr.GetGameText(ENMGameTextID.TEXTID_REST_EXP_UPPER_LIMIT);
+                    if (!string.IsNullOrEmpty(upperLimitText))
                     {
-                        m_texUpperLmt.text = str;
+                        m_texUpperLmt.text = upperLimitText;
                     }
                 }
             }

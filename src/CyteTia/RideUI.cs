@@ -376,10 +376,10 @@ namespace CyteTia
                     pMgr.ShowGameText(ENMGameTextID.TEXTID_BREEDINGRIDE_CANT_FREE);
                     return;
                 }
-                string str = ((IGameTextManager)GameKernel.Get(EServiceType.GameTextManager)).GetGameText(ENMGameTextID.TEXTID_FREE_RIDE_CONIFIRM);
+                string confirmText = ((IGameTextManager)GameKernel.Get(EServiceType.GameTextManager)).GetGameText(ENMGameTextID.TEXTID_FREE_RIDE_CONIFIRM);
                 // The GID is captured now, so confirmation releases the ride chosen here even if
                 // the selection changes while the box is open.
-                UISys.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, str, true, ComfirmFree, rideInfo.ullRideGID);
+                UISys.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL, confirmText, true, ComfirmFree, rideInfo.ullRideGID);
             }
         }
 

@@ -244,12 +244,12 @@ namespace CyteTia
 
             m_txtNumStep.text = GetNumStepString();
 
-            String str = m_BinStringTable.GetStringByID(cfg.szDefaultChatMsg);
-            if (str == null)
+            String defaultChatMsg = m_BinStringTable.GetStringByID(cfg.szDefaultChatMsg);
+            if (defaultChatMsg == null)
             {
-                str = string.Empty;
+                defaultChatMsg = string.Empty;
             }
-            m_TalkText.text = str;
+            m_TalkText.text = defaultChatMsg;
             
             m_TxtNum.text = cfg.ItemCnt.ToString();
 
