@@ -721,30 +721,30 @@ namespace CyteTia
             // not remain in the scene with nothing attached.
             if (label == null || data == null)
             {
-                EffectObject tmpObj = null;
-                EffectObject tmpObj1 = null;
+                EffectObject effectObj = null;
+                EffectObject flipEffectObj = null;
                 if (data != null && data.sourceType == NameLabelSourceType.EFFECT)
                 {
-                    tmpObj = data.Para as EffectObject;
+                    effectObj = data.Para as EffectObject;
                 }
                 if (data != null && data.sourceType == NameLabelSourceType.EffectAndText)
                 {
                     EffectAndTextLabelData effAndTextData = data.Para as EffectAndTextLabelData;
-                    tmpObj = effAndTextData.m_EffectObj;
-                    tmpObj1 = effAndTextData.m_EffectFlipObj;
+                    effectObj = effAndTextData.m_EffectObj;
+                    flipEffectObj = effAndTextData.m_EffectFlipObj;
                     
                 }
-                if (tmpObj != null)
+                if (effectObj != null)
                 {
                     // Puts the effect back on the Default layer before the effect manager takes
                     // it. This undoes the UI layer set by SetHeroNameEffect.
-                    Scene.SetGameObjectLayer(tmpObj.m_GameObject, LayerDef.Default);
-                    iEffectMgr.DestroyEffect(tmpObj);
+                    Scene.SetGameObjectLayer(effectObj.m_GameObject, LayerDef.Default);
+                    iEffectMgr.DestroyEffect(effectObj);
                 }
-                if (tmpObj1 != null)
+                if (flipEffectObj != null)
                 {
-                    Scene.SetGameObjectLayer(tmpObj1.m_GameObject, LayerDef.Default);
-                    iEffectMgr.DestroyEffect(tmpObj1);
+                    Scene.SetGameObjectLayer(flipEffectObj.m_GameObject, LayerDef.Default);
+                    iEffectMgr.DestroyEffect(flipEffectObj);
                 }
                 return;
             }
@@ -1001,26 +1001,26 @@ namespace CyteTia
             // moves them to the UI layer.
             if (label == null || data == null)
             {
-                EffectObject tmpObj = null;
-                EffectObject tmpObj1 = null;
+                EffectObject effectObj = null;
+                EffectObject flipEffectObj = null;
                 if (data != null && data.sourceType == NameLabelSourceType.EFFECT)
                 {
-                    tmpObj = data.Para as EffectObject;
+                    effectObj = data.Para as EffectObject;
                 }
                 if (data != null && data.sourceType == NameLabelSourceType.EffectAndText)
                 {
                     EffectAndTextLabelData effAndTextData = data.Para as EffectAndTextLabelData;
-                    tmpObj = effAndTextData.m_EffectObj;
-                    tmpObj1 = effAndTextData.m_EffectFlipObj;
+                    effectObj = effAndTextData.m_EffectObj;
+                    flipEffectObj = effAndTextData.m_EffectFlipObj;
 
                 }
-                if (tmpObj != null)
+                if (effectObj != null)
                 {
-                    iEffectMgr.DestroyEffect(tmpObj);
+                    iEffectMgr.DestroyEffect(effectObj);
                 }
-                if (tmpObj1 != null)
+                if (flipEffectObj != null)
                 {
-                    iEffectMgr.DestroyEffect(tmpObj1);
+                    iEffectMgr.DestroyEffect(flipEffectObj);
                 }
                 return;
             }
@@ -1354,8 +1354,8 @@ namespace CyteTia
 			switch (sourceType)
 			{
 				case NameLabelSourceType.TEXT:
-					string str = Para as string;
-					if (str == null || str == string.Empty)
+					string text = Para as string;
+					if (text == null || text == string.Empty)
 					{
 						isEmpty = true;
 					}
