@@ -782,13 +782,13 @@ namespace CyteTia
                     };
                     UINameLabelManager.GetInstance().SetLabelName(this.serialID, stLabelData);
 
-                    NamelabelData stLabelData2 = new NamelabelData
+                    NamelabelData officialLabelData = new NamelabelData
                     {
                         labelType = NameLabelType.OFFICIAL_NAME,
                         Para = GetActorComponent<AssistActorComponent>().assistTitleName,
                         colorTableID = (int)CheckPlayerNameColor(this)
                     };
-                    UINameLabelManager.GetInstance().SetLabelName(this.serialID, stLabelData2);
+                    UINameLabelManager.GetInstance().SetLabelName(this.serialID, officialLabelData);
                     int battleFlagState = Attribute.GetByteAttribute(EntityAttr.BASE_BATTLE_FLAG_STATE);
                     if (battleFlagState > 0 && battleFlagState < (int)ENMBattleFlagState.ENM_BATTLEFLAGSTATE_COUNT)
                     {
@@ -805,13 +805,13 @@ namespace CyteTia
                     };
                     UINameLabelManager.GetInstance().SetLabelName(this.serialID, stLabelData);
 
-                    NamelabelData stLabelData2 = new NamelabelData
+                    NamelabelData officialLabelData = new NamelabelData
                     {
                         labelType = NameLabelType.OFFICIAL_NAME,
                         Para = GetActorComponent<FamilyYuanZhenGrilComponent>().GeHostPreName(),
                         colorTableID = (int)CheckPlayerNameColor(this)
                     };
-                    UINameLabelManager.GetInstance().SetLabelName(this.serialID, stLabelData2);
+                    UINameLabelManager.GetInstance().SetLabelName(this.serialID, officialLabelData);
                 }
                 else
                 {
@@ -869,11 +869,11 @@ namespace CyteTia
                     //头衔显示
                     if (battleBaseConf == null || !battleBaseConf.m_bTitleShield)
                     {
-                        int id1 = Attribute.GetIntAttribute(EntityAttr.BASE_CURRENT_TITLE_ID);
+                        int titleId = Attribute.GetIntAttribute(EntityAttr.BASE_CURRENT_TITLE_ID);
                         var titleMgr = (ITitleManager) GameKernel.Get(EServiceType.TitleManager);
-                        titleMgr.SetActiveTitle(id1, this, false);
-                        int id2 = Attribute.GetIntAttribute(EntityAttr.BASE_CURRENT_OFFICALTITLE_ID);
-                        titleMgr.SetActiveTitle(id2, this, true);
+                        titleMgr.SetActiveTitle(titleId, this, false);
+                        int officialTitleId = Attribute.GetIntAttribute(EntityAttr.BASE_CURRENT_OFFICALTITLE_ID);
+                        titleMgr.SetActiveTitle(officialTitleId, this, true);
 
                         //南蛮之后的设置
                         var nanSys = (ISavageAssaultSys)GameKernel.Get(EServiceType.SavageAssault);
