@@ -127,10 +127,10 @@ namespace CyteTia
 		void OnLearnOk(int CurSkillCount)
 		{
 			//删除缓存的技能书
-			IGamePropsSys sys = (IGamePropsSys)GameKernel.Get(EServiceType.GamePropsSys);
-			if (sys != null)
+			IGamePropsSys propsSys = (IGamePropsSys)GameKernel.Get(EServiceType.GamePropsSys);
+			if (propsSys != null)
 			{
-				var pack = sys.GetPack(net.EnmBagType.BAG_TYPE_PROP) as PackBag;
+				var pack = propsSys.GetPack(net.EnmBagType.BAG_TYPE_PROP) as PackBag;
 				if (pack != null)
 				{
 					m_BookSelectBTN.Props.Count--;
@@ -210,8 +210,8 @@ namespace CyteTia
 					{
 						if (m_uiCurLearnId == CurRideInfo.iSkillList[i])
 						{
-							IGameTextManager sys = (IGameTextManager)GameKernel.Get(EServiceType.GameTextManager);
-							sys.ShowGameText(ENMGameTextID.MESSAGEBOX_LEARNED_SKILL);
+							IGameTextManager textMgr = (IGameTextManager)GameKernel.Get(EServiceType.GameTextManager);
+							textMgr.ShowGameText(ENMGameTextID.MESSAGEBOX_LEARNED_SKILL);
 							return;
 						}
 					}
@@ -253,10 +253,10 @@ namespace CyteTia
 
 		public void OnHelp()
 		{
-			IHelpSys sys = GameKernel.Get<IHelpSys>(EServiceType.HelpSys);
-			if (sys != null)
+			IHelpSys helpSys = GameKernel.Get<IHelpSys>(EServiceType.HelpSys);
+			if (helpSys != null)
 			{
-				sys.ActiveHelpPage(403);
+				helpSys.ActiveHelpPage(403);
 			}
 		}
 
@@ -353,10 +353,10 @@ namespace CyteTia
 				textSys.ShowGameText(ENMGameTextID.MESSAGEBOX_RIDE_TRAVEL);
 				return;
 			}
-			IGamePropsSys sys = (IGamePropsSys)GameKernel.Get(EServiceType.GamePropsSys);
-			if (sys != null)
+			IGamePropsSys propsSys = (IGamePropsSys)GameKernel.Get(EServiceType.GamePropsSys);
+			if (propsSys != null)
 			{
-				var pack = sys.GetPack(net.EnmBagType.BAG_TYPE_PROP) as PackBag;
+				var pack = propsSys.GetPack(net.EnmBagType.BAG_TYPE_PROP) as PackBag;
 				if (pack != null)
 				{
 					List<GamePropsItem> AllPropsBySubType = pack.GetAllPropsBySubType(EnmPropsItemSubType.eItemStoneRideSkill);

@@ -33,8 +33,8 @@ namespace CyteTia
 		//-----------------Public Methods-------------------
 		public static void Show(UILoadOKDelegate loadOK = null)
 		{
-			IUISys sys = (IUISys)GameKernel.Get(EServiceType.UISys);
-			if (sys != null)
+			IUISys uiSys = (IUISys)GameKernel.Get(EServiceType.UISys);
+			if (uiSys != null)
 			{
 				// Each Show overload resets the configuration of the other, so no settings from a
 				// previous caller carry over.
@@ -42,29 +42,29 @@ namespace CyteTia
 				ms_Filter = null;
 				ms_CustomEvent = null;
 				ms_EmptyEvent = null;
-				sys.ReqLoadUI(UIID.UIID_SelectHorseUI, _OnUILoaded);
+				uiSys.ReqLoadUI(UIID.UIID_SelectHorseUI, _OnUILoaded);
 			}
 		}
 
 		public static void Show(OnHorseSelectItemEvent selectEvent, HorseFilter filter = null, OnLoadEmpty emptyEvent = null)
 		{
-			IUISys sys = (IUISys)GameKernel.Get(EServiceType.UISys);
-			if (sys != null)
+			IUISys uiSys = (IUISys)GameKernel.Get(EServiceType.UISys);
+			if (uiSys != null)
 			{
 				ms_CustomEvent = selectEvent;
 				ms_loadOK = null;
 				ms_Filter = filter;
 				ms_EmptyEvent = emptyEvent;
-				sys.ReqLoadUI(UIID.UIID_SelectHorseUI, _OnUILoaded);
+				uiSys.ReqLoadUI(UIID.UIID_SelectHorseUI, _OnUILoaded);
 			}
 		}
 
 		public static void Close()
 		{
-			IUISys sys = (IUISys)GameKernel.Get(EServiceType.UISys);
-			if (sys != null)
+			IUISys uiSys = (IUISys)GameKernel.Get(EServiceType.UISys);
+			if (uiSys != null)
 			{
-				sys.DestroyUI(UIID.UIID_SelectHorseUI);
+				uiSys.DestroyUI(UIID.UIID_SelectHorseUI);
 			}
 			ms_loadOK = null;
 			ms_CustomEvent = null;
@@ -96,8 +96,8 @@ namespace CyteTia
 			var selectUI = go.GetComponent<SelectHorse>();
 			if (selectUI != null)
 			{
-				IRideSystem sys = (IRideSystem)GameKernel.Get(EServiceType.RideSystem);
-				if (sys != null)
+				IRideSystem rideSys = (IRideSystem)GameKernel.Get(EServiceType.RideSystem);
+				if (rideSys != null)
 				{
 					selectUI._InitUI();
 

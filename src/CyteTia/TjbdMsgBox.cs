@@ -44,10 +44,10 @@ namespace CyteTia
 		{
 			// The countdown always starts from the full 30 seconds.
 			m_fLeftTime = m_fTotalTime;
-			FuliSys sys = GameKernel.Get<FuliSys>(EServiceType.FuliSys);
-			if (null != sys)
+			FuliSys fuliSys = GameKernel.Get<FuliSys>(EServiceType.FuliSys);
+			if (null != fuliSys)
 			{
-				posInfo = sys.GetTjbdPosInfo();
+				posInfo = fuliSys.GetTjbdPosInfo();
 			}
 
 			// A nonzero dungeon ID means the hero is inside a dungeon, so the other button set is
@@ -101,9 +101,9 @@ namespace CyteTia
 		/// </summary>
 		public void ClosePanel()
 		{
-			IUISys sys = (IUISys)GameKernel.Get(EServiceType.UISys);
-			if (sys == null) return;
-			sys.DestroyUI(UIID.UIID_Tjbdmsg, false);
+			IUISys uiSys = (IUISys)GameKernel.Get(EServiceType.UISys);
+			if (uiSys == null) return;
+			uiSys.DestroyUI(UIID.UIID_Tjbdmsg, false);
 		}
 
 		/// <summary>
