@@ -51,23 +51,23 @@ namespace CyteTia
         private static readonly Color m_DefenseColor = new Color(21.0f / 255, 230.0f / 255, 255.0f / 255); //蓝
         void Start()
         {
-            IEmperorSys sys = GameKernel.Get<IEmperorSys>(EServiceType.EmperorSys);
-            if (sys != null)
+            IEmperorSys emperorSys = GameKernel.Get<IEmperorSys>(EServiceType.EmperorSys);
+            if (emperorSys != null)
             {
                 // The handler is removed before it is added so that calling Start again cannot
                 // subscribe it twice.
-                sys.m_OnEmperorBattleEnd -= OnEmperorBattleEnd;
-                sys.m_OnEmperorBattleEnd += OnEmperorBattleEnd;
+                emperorSys.m_OnEmperorBattleEnd -= OnEmperorBattleEnd;
+                emperorSys.m_OnEmperorBattleEnd += OnEmperorBattleEnd;
             }
         }
         void OnDestroy()
         {
-            IEmperorSys sys = GameKernel.Get<IEmperorSys>(EServiceType.EmperorSys);
-            if (sys != null)
+            IEmperorSys emperorSys = GameKernel.Get<IEmperorSys>(EServiceType.EmperorSys);
+            if (emperorSys != null)
             {
                 // The subscription is removed here because the emperor system keeps the delegate,
                 // and it would otherwise call into this destroyed component.
-                sys.m_OnEmperorBattleEnd -= OnEmperorBattleEnd;
+                emperorSys.m_OnEmperorBattleEnd -= OnEmperorBattleEnd;
             }
             m_imgAttackCmd = null;
             m_imgGatherCmd = null;

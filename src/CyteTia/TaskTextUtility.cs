@@ -877,8 +877,8 @@ namespace CyteTia
         {
             List<uint> res       = new List<uint>();
 
-            ITaskSystem sys      = GameKernel.Get<ITaskSystem>(EServiceType.TaskSystem);
-            string binDesc       = sys.GetCompressedBinString(data.TaskBase.szTaskDesc, data.TaskBase.iTaskID);
+            ITaskSystem taskSys  = GameKernel.Get<ITaskSystem>(EServiceType.TaskSystem);
+            string binDesc       = taskSys.GetCompressedBinString(data.TaskBase.szTaskDesc, data.TaskBase.iTaskID);
             uint uiNpcNo         = 0;
             int start            = 0;
             while (GetGatherNpcNoInText(binDesc, out uiNpcNo, ref start))
@@ -911,8 +911,8 @@ namespace CyteTia
                             IActivitySystem actSys = (IActivitySystem)GameKernel.Get(EServiceType.ActivitySystem);
                             if (actSys != null)
                             {
-                                CountryConvey sys = actSys.GetCountryConvey();
-                                currentTimes = sys.GetJoinedActivityNumber();
+                                CountryConvey countryConvey = actSys.GetCountryConvey();
+                                currentTimes = countryConvey.GetJoinedActivityNumber();
                             }
                             break;
                         case eTaskFuncID.PlantSeries:
