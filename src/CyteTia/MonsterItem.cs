@@ -132,8 +132,8 @@ namespace CyteTia
             IAutoFindPathSys kPathSys = CyteTia.Framework.GameKernel.Get(EServiceType.AutoFindPathSys) as IAutoFindPathSys;
             if (kPathSys != null)
             {
-                ITaskSystem sys = CyteTia.Framework.GameKernel.Get<ITaskSystem>(EServiceType.TaskSystem);
-                Dictionary<uint, List<bralevan.ClientMonstorDistrubuteInfo>> dict = sys.GetMonsDistributeInfo();
+                ITaskSystem taskSys = CyteTia.Framework.GameKernel.Get<ITaskSystem>(EServiceType.TaskSystem);
+                Dictionary<uint, List<bralevan.ClientMonstorDistrubuteInfo>> dict = taskSys.GetMonsDistributeInfo();
                 List<bralevan.ClientMonstorDistrubuteInfo> pos;
                 // Only the first spawn point is used. A missing or empty entry skips the pathing,
                 // but the click action still fires.

@@ -521,8 +521,8 @@ namespace CyteTia
         /// </summary>
         private int GetComposeGuidePos(int i)
         {
-            IDataCenter sys = (IDataCenter)CyteTia.Framework.GameKernel.Get(EServiceType.DataCenter);			
-			bralevan.EquipComposeSort polyItem = sys.GetTableData<bralevan.EquipComposeSort>((uint)(i + 101), 0) as bralevan.EquipComposeSort;			
+            IDataCenter dataCenter = (IDataCenter)CyteTia.Framework.GameKernel.Get(EServiceType.DataCenter);			
+			bralevan.EquipComposeSort polyItem = dataCenter.GetTableData<bralevan.EquipComposeSort>((uint)(i + 101), 0) as bralevan.EquipComposeSort;			
 
             return polyItem.PosId - 1;
         }

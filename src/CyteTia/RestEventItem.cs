@@ -310,10 +310,10 @@ namespace CyteTia
 
         public void OnClickEventIcon()
         {
-            IUISys sys = CyteTia.Framework.GameKernel.Get<IUISys>(EServiceType.UISys);
-            if (sys != null)
+            IUISys uiSys = CyteTia.Framework.GameKernel.Get<IUISys>(EServiceType.UISys);
+            if (uiSys != null)
             {
-                GameObject go = sys.GetUI(UIID.UIID_RestModMessageBox);
+                GameObject go = uiSys.GetUI(UIID.UIID_RestModMessageBox);
                 if (go != null)
                 {
                     if (!go.activeInHierarchy)
@@ -325,7 +325,7 @@ namespace CyteTia
                 {
                     // The box is loaded only if it does not exist yet; an existing box is
                     // reactivated instead, so only one instance is kept.
-                    sys.ReqLoadUI(UIID.UIID_RestModMessageBox, null, null, UILayer.UILayer_Illegal, null, null);
+                    uiSys.ReqLoadUI(UIID.UIID_RestModMessageBox, null, null, UILayer.UILayer_Illegal, null, null);
                 }
             }
         }

@@ -200,11 +200,11 @@ namespace CyteTia
                     if (bHeroAction)
                     {
                         CurCastEvent.SelectMainTarget();
-                        ISkillSys sys = (ISkillSys)GameKernel.Get(EServiceType.SkillSys);
+                        ISkillSys skillSys = (ISkillSys)GameKernel.Get(EServiceType.SkillSys);
                         SkillDescriptor descriptor = CurCastEvent.m_skillReferenced;
-                        if (sys != null)
+                        if (skillSys != null)
                         {
-                            sys.SkillCooldwonProcess((uint)descriptor.gid, descriptor.coldDown);
+                            skillSys.SkillCooldwonProcess((uint)descriptor.gid, descriptor.coldDown);
                         }
                     }
                 }
@@ -659,8 +659,8 @@ namespace CyteTia
                 return;
             }
 
-            ISkillSys sys = (ISkillSys)GameKernel.Get(EServiceType.SkillSys);
-            if (sys == null)
+            ISkillSys skillSys = (ISkillSys)GameKernel.Get(EServiceType.SkillSys);
+            if (skillSys == null)
             {
                 return;
             }
@@ -696,7 +696,7 @@ namespace CyteTia
             sd.gid = (int)uiSpellID;
             sd.miSlot = iSlot;
 
-            if (!sys.SetupSkillBySpellID(ref sd))
+            if (!skillSys.SetupSkillBySpellID(ref sd))
             {
                 Debug.Error("技能id: {0}， 沒有讀取到對應的配置.", sd.gid);
             }

@@ -34,11 +34,11 @@ namespace CyteTia
        {
            // Without the statuary service there is nothing to show, so the empty tip is returned
            // instead of a half-filled one.
-           var sys = GameKernel.Get<IStatuarySys>(EServiceType.StatuarySys);
-           if (sys == null)
+           var statuarySys = GameKernel.Get<IStatuarySys>(EServiceType.StatuarySys);
+           if (statuarySys == null)
                return TimeTipCfg.Empty;
 
-           bool freeNow = sys.ifFree;
+           bool freeNow = statuarySys.ifFree;
 
            TimeTipCfg cfg = new TimeTipCfg();
            if (freeNow)
