@@ -1055,12 +1055,12 @@ namespace CyteTia
         {
             yield return null;
             IActorManager actorManager = (IActorManager)GameKernel.Get(EServiceType.ActorManager);
-            string list = string.Empty;
+            string monsterIdList = string.Empty;
             int count = 0;
-            list = actorManager.GetCurrentMonsterIdList(ref count);
+            monsterIdList = actorManager.GetCurrentMonsterIdList(ref count);
 
             sb.Append("[AllMonster]").Append("count=").Append(count.ToString()).Append(",")
-                .Append("list=").Append(list);
+                .Append("list=").Append(monsterIdList);
             Debug.Error(sb.ToString());
 
         }
