@@ -1015,10 +1015,10 @@ namespace CyteTia
             // The first argument distinguishes the source list: 0 is sent for nearby teams and 1
             // for recruiting teams.
             TeamMsgSender.RequestFastJoinTeam(0, temTeamsList);
-            var text = GameKernel.Get(EServiceType.GameTextManager) as IGameTextManager;
+            var textMgr = GameKernel.Get(EServiceType.GameTextManager) as IGameTextManager;
             // The notice is shown as soon as the request is handed to the sender. It does not wait
             // for any reply, and it appears even when no team qualified and the list is empty.
-            text.ShowGameText(ENMGameTextID.TEXTID_ALREADY_SEND_INVITE);
+            textMgr.ShowGameText(ENMGameTextID.TEXTID_ALREADY_SEND_INVITE);
         }
 
         /// <summary>
@@ -1052,8 +1052,8 @@ namespace CyteTia
                 }
             }
             TeamMsgSender.RequestFastJoinTeam(1, temTeamsList);
-            var text = GameKernel.Get(EServiceType.GameTextManager) as IGameTextManager;
-            text.ShowGameText(ENMGameTextID.TEXTID_ALREADY_SEND_INVITE);
+            var textMgr = GameKernel.Get(EServiceType.GameTextManager) as IGameTextManager;
+            textMgr.ShowGameText(ENMGameTextID.TEXTID_ALREADY_SEND_INVITE);
         }
 
         private string GetPlayerTeamStatusName(byte state)
