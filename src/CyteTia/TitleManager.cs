@@ -658,17 +658,17 @@ namespace CyteTia
                 Singleton<NetworkSys>.Instance.ProcessRecieveErrorMsg(result);
                 return;
             }
-            CSResGetTitleList list = msg.stBody.stCSResGetTitleList;
-            m_TotleCnt = list.iRecordCnt;
-            m_TitleTotalPower = list.iTitlePower;
-            m_ActivateTitleID = list.iActivateAttrTitleID;
-            m_ActivateViewTitleID = list.iActivateViewTitleID;
+            CSResGetTitleList titleListRes = msg.stBody.stCSResGetTitleList;
+            m_TotleCnt = titleListRes.iRecordCnt;
+            m_TitleTotalPower = titleListRes.iTitlePower;
+            m_ActivateTitleID = titleListRes.iActivateAttrTitleID;
+            m_ActivateViewTitleID = titleListRes.iActivateViewTitleID;
             // The new-title array is kept as the server sent it. Its length is not checked against
             // bNewTitleCnt.
-            m_newTitleCount = list.bNewTitleCnt;
-            m_NewTitles = list.astNewTitleIDArr;
+            m_newTitleCount = titleListRes.bNewTitleCnt;
+            m_NewTitles = titleListRes.astNewTitleIDArr;
 
-            SetTitleData(list.astTitleRecord);
+            SetTitleData(titleListRes.astTitleRecord);
 
             if(m_onReFreshTitleUI != null)
             {
