@@ -673,10 +673,10 @@ namespace CyteTia
                 PackBag kAckBag = pSys.GetPack(net.EnmBagType.BAG_TYPE_PROP) as PackBag;
                 if (kAckBag != null)
                 {
-                    List<GamePropsItem> list = kAckBag.GetAllPropsBySubType(EnmPropsItemSubType.eItemRide);
-                    for (int i = 0; i < list.Count; ++i)
+                    List<GamePropsItem> rideItems = kAckBag.GetAllPropsBySubType(EnmPropsItemSubType.eItemRide);
+                    for (int i = 0; i < rideItems.Count; ++i)
                     {
-                        Int32 itemType = list[i].m_kGoodsBaseInfo.FuncParams[0].FauncID;
+                        Int32 itemType = rideItems[i].m_kGoodsBaseInfo.FuncParams[0].FauncID;
                         String name = String.Empty;
                         UInt32 rideid = 0;
                         // Function type 5 reads the ride ID from the item config; type 12 reads it
@@ -684,18 +684,18 @@ namespace CyteTia
                         // is skipped if no resource is found.
                         if (itemType == 5)
                         {
-                            rideid = (UInt32)list[i].m_kGoodsBaseInfo.FuncParams[0].value[0];
+                            rideid = (UInt32)rideItems[i].m_kGoodsBaseInfo.FuncParams[0].value[0];
                         }
                         else if (itemType == 12)
                         {
-                            rideid = (UInt32)list[i].m_kCSGoodsDetail.stDataDetail.stRideMedalAttr.iRideID;
+                            rideid = (UInt32)rideItems[i].m_kCSGoodsDetail.stDataDetail.stRideMedalAttr.iRideID;
                         }
                         RideResInfo res = m_rideSystem.GetRideResInfo(rideid);
                         if (res != null)
                         {
                             String prefix = m_rideSystem.GetRidePrefix(res.m_LimitLevel);
                             name = prefix + "·" + res.m_strName;
-                            AddEatRideItem(addcount, name, list[i]);
+                            AddEatRideItem(addcount, name, rideItems[i]);
                             addcount++;
                         }
                     }
