@@ -3147,8 +3147,8 @@ namespace CyteTia
                         bool bDestroyVictim = true;
                         if (victim.IsVirutalActor())
                         {
-                            VirtualActorComponent component = victim.GetActorComponent<VirtualActorComponent>();
-                            if (component != null && component.HasBehavior<AutoReviveBehavior>())
+                            VirtualActorComponent virtualComp = victim.GetActorComponent<VirtualActorComponent>();
+                            if (virtualComp != null && virtualComp.HasBehavior<AutoReviveBehavior>())
                             {
                                 bDestroyVictim = false;
                             }
