@@ -182,8 +182,7 @@ namespace CyteTia
 			m_kBytesDecoder.Set(ref m_CurMsgBuff, m_CurMsgLength);
 
 			CSPKG pkg = Network.CSPkgInstance;
-			bool bRet = m_kBytesDecoder.DecodeCSPKGHead(ref pkg.stHead);
-			if (bRet)
+			if (m_kBytesDecoder.DecodeCSPKGHead(ref pkg.stHead))
 			{ 
 				m_iCurMsgHeadSize = m_kBytesDecoder.GetUsedSize();
 			

@@ -1641,8 +1641,7 @@ namespace CyteTia
                 return;
             }
 
-            bool rslt = ReplacePartSkin(param.m_GameObject, param.m_Mesh, param.m_Material, "Body");
-            if (!rslt)
+            if (!ReplacePartSkin(param.m_GameObject, param.m_Mesh, param.m_Material, "Body"))
             {
                 return;
             }
