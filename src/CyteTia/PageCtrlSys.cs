@@ -468,32 +468,32 @@ namespace CyteTia
             }
             List<CanvasGroup> groups = new List<CanvasGroup>();
 
-            FunclistUI_Stable tempUI = FunclistUI_Stable.GetFunclistUI();
-            if(tempUI != null)
+            FunclistUI_Stable funclistUI = FunclistUI_Stable.GetFunclistUI();
+            if(funclistUI != null)
             {
-                for(int i = 0; i < tempUI.m_pages.Length; i ++)
+                for(int i = 0; i < funclistUI.m_pages.Length; i ++)
                 {
-                    if(tempUI.m_pages[i] != null)
+                    if(funclistUI.m_pages[i] != null)
                     {
-                        groups.Add(tempUI.m_pages[i].GetComponent<CanvasGroup>());
+                        groups.Add(funclistUI.m_pages[i].GetComponent<CanvasGroup>());
                     }
                 }
             }
 
             int parenIndex = -1;
-            var temp = obj.transform;
+            var node = obj.transform;
             // Walks up from obj itself until a page root is hit.
-            while (temp != null)
+            while (node != null)
             {
                 for (int i = 0; i < groups.Count; i++)
                 {
-                    if (temp == groups[i].transform)
+                    if (node == groups[i].transform)
                     {
                         parenIndex = i;
                         break;
                     }
                 }
-                temp = temp.parent;
+                node = node.parent;
                 if(parenIndex >= 0)
                 {
                     break;
@@ -505,14 +505,14 @@ namespace CyteTia
             }
             for (int i = 0; i < groups.Count; i++)
             {
-                var temp1 = groups[i];
+                var pageGroup = groups[i];
                 if (i == parenIndex)
                 {
                     // Alpha alone would leave the hidden pages clickable, so raycasts and
                     // interaction are switched along with it.
-                    temp1.alpha = 1.0f;
-                    temp1.blocksRaycasts = true;
-                    temp1.interactable = true;
+                    pageGroup.alpha = 1.0f;
+                    pageGroup.blocksRaycasts = true;
+                    pageGroup.interactable = true;
                     if (eventOnHomePageChange != null)
                     {
                         eventOnHomePageChange.Invoke(i);
@@ -520,9 +520,9 @@ namespace CyteTia
                 }
                 else
                 {
-                    temp1.alpha = 0.0f;
-                    temp1.blocksRaycasts = false;
-                    temp1.interactable = false;
+                    pageGroup.alpha = 0.0f;
+                    pageGroup.blocksRaycasts = false;
+                    pageGroup.interactable = false;
                 }
             }
         }
