@@ -1727,12 +1727,12 @@ namespace CyteTia
             return resultData;
         }
 
-        private bool GetToken(string strTips, int iStart, out int iNextStart, out int iTokenValue, out string str)
+        private bool GetToken(string strTips, int iStart, out int iNextStart, out int iTokenValue, out string strBefore)
         {
             iTokenValue = 0;
             iNextStart = iStart;
-            str = string.Empty;
-            // Scans for the next "<value_N>" tag at or after iStart. On success, str is the text
+            strBefore = string.Empty;
+            // Scans for the next "<value_N>" tag at or after iStart. On success, strBefore is the text
             // before the tag, iTokenValue is N, and iNextStart is the index just past '>'. Other
             // tags stay in the text, because the search moves on to the next '<'.
             for (int i = iStart; i < strTips.Length; i++)
@@ -1751,7 +1751,7 @@ namespace CyteTia
                                 // "<value_x>" would abort the whole tooltip.
                                 iTokenValue = int.Parse(strValueNum);
                                 iNextStart = j + 1;
-                                str = strTips.Substring(iStart, i - iStart);
+                                strBefore = strTips.Substring(iStart, i - iStart);
                                 return true;
                             }
                         }
