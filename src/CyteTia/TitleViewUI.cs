@@ -109,8 +109,8 @@ namespace CyteTia
             EffectPos = -1;
             for (int i = 0; i < m_TypeCount; i++)
             {
-                List<int> list = new List<int>();
-                m_ReadListByType.Add(list);
+                List<int> readList = new List<int>();
+                m_ReadListByType.Add(readList);
             }
             m_titleMgr.ReqTitleList();
         }
@@ -132,12 +132,12 @@ namespace CyteTia
                 // their new titles unreported.
                 for (int i = 0; i < m_TypeCount; i++)
                 {
-                    List<int> list = m_ReadListByType[i];
-                    if (m_RedPointsBoolArry != null && !m_RedPointsBoolArry[i] && list != null && list.Count > 0)
+                    List<int> readList = m_ReadListByType[i];
+                    if (m_RedPointsBoolArry != null && !m_RedPointsBoolArry[i] && readList != null && readList.Count > 0)
                     {
-                        for (int j = 0; j < list.Count; j++)
+                        for (int j = 0; j < readList.Count; j++)
                         {
-                            int id = list[j];
+                            int id = readList[j];
                             if (m_ReadedList != null)
                             {
                                 m_ReadedList.Add(id);
@@ -160,12 +160,12 @@ namespace CyteTia
             {
                 for (int i = 0; i < m_TypeCount; i++)
                 {
-                    List<int> list = m_ReadListByType[i];
-                    if (m_RedPointsBoolArry != null && !m_RedPointsBoolArry[i] && list != null && list.Count > 0)
+                    List<int> readList = m_ReadListByType[i];
+                    if (m_RedPointsBoolArry != null && !m_RedPointsBoolArry[i] && readList != null && readList.Count > 0)
                     {
-                        for (int j = 0; j < list.Count; j++)
+                        for (int j = 0; j < readList.Count; j++)
                         {
-                            int id = list[j];
+                            int id = readList[j];
                             if (m_ReadedList != null)
                             {
                                 m_ReadedList.Add(id);
