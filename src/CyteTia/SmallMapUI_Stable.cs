@@ -537,7 +537,7 @@ public class SmallMapUI_Stable : MonoBehaviour
             return;
         }
 
-        GameObject comp1 = UnityEngine.Object.Instantiate(resource) as GameObject;
+        GameObject mapObj = UnityEngine.Object.Instantiate(resource) as GameObject;
 
         // 判断是不是皇城战场景
         bool bInHuangchengScene = WarBattleSystem.IsInQunYingBattle();
@@ -565,7 +565,7 @@ public class SmallMapUI_Stable : MonoBehaviour
                 m_objDungeonLeaveBtn.transform.localPosition = new Vector3(pos.x, pos.y - 5, pos.z);
             }
 
-            comp1.transform.SetParent(m_objSpecialMapRoot.transform);
+            mapObj.transform.SetParent(m_objSpecialMapRoot.transform);
         }
         else
         {
@@ -574,15 +574,15 @@ public class SmallMapUI_Stable : MonoBehaviour
             m_objSmallMapBG.SetActive(!(IsMapHide > 0));
             m_objResetCamera.SetActive(!(IsMapHide > 0));
             m_textPos.gameObject.SetActive(!(IsMapHide > 0));
-            comp1.transform.SetParent(m_objSmallMap.transform);
+            mapObj.transform.SetParent(m_objSmallMap.transform);
         }
         // Set after SetParent because Unity keeps the world position when reparenting by default.
         // The local values have to be applied afterwards.
-        comp1.transform.localPosition = new Vector3(130, 25);
-        comp1.transform.localRotation = UnityEngine.Quaternion.identity;
-        comp1.transform.localScale = Vector3.one;
+        mapObj.transform.localPosition = new Vector3(130, 25);
+        mapObj.transform.localRotation = UnityEngine.Quaternion.identity;
+        mapObj.transform.localScale = Vector3.one;
 
-        Map map = comp1.GetComponent<Map>();
+        Map map = mapObj.GetComponent<Map>();
         m_MapScript = map;
         map.m_bIsSmallMap = true;
         map.SetQunYingMap(bInHuangchengScene);
@@ -604,9 +604,9 @@ public class SmallMapUI_Stable : MonoBehaviour
 
         // Only the child named exactly "MiniMap" stays active. Renaming that child in the prefab
         // would blank the small map.
-        for (int i = 0; i < comp1.transform.childCount; i++)
+        for (int i = 0; i < mapObj.transform.childCount; i++)
         {
-            Transform tmpTrans = comp1.transform.GetChild(i);
+            Transform tmpTrans = mapObj.transform.GetChild(i);
             if (tmpTrans != null && tmpTrans.gameObject.name != "MiniMap")
             {
                 tmpTrans.gameObject.SetActive(false);
