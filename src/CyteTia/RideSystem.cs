@@ -1692,25 +1692,25 @@ namespace CyteTia
 			{
 				return;
 			}
-			net.CSSyncRideInfo c = msg.stBody.stCSSyncRideInfo;
-			m_uBreedDuaration = c.iTotalBreedTime;
-			m_XiLianCfg.bXiLianMoneyType = (net.EnmMoneyType)c.bXiLianMoneyType;
-			m_XiLianCfg.iXiLianMoneyCnt= c.iXiLianMoneyCnt;
-			m_XiLianCfg.iXiLianItemNO = c.iXiLianItemNO;
-			m_XiLianCfg.iXiLianItemCnt = c.iXiLianItemCnt;
-			m_XiLianCfg.iCurXiLianCnt = c.iCurXiLianCnt;
-			m_XiLianCfg.iMaxXiLianCnt = c.iMaxXiLianCnt;
+			net.CSSyncRideInfo syncInfo = msg.stBody.stCSSyncRideInfo;
+			m_uBreedDuaration = syncInfo.iTotalBreedTime;
+			m_XiLianCfg.bXiLianMoneyType = (net.EnmMoneyType)syncInfo.bXiLianMoneyType;
+			m_XiLianCfg.iXiLianMoneyCnt= syncInfo.iXiLianMoneyCnt;
+			m_XiLianCfg.iXiLianItemNO = syncInfo.iXiLianItemNO;
+			m_XiLianCfg.iXiLianItemCnt = syncInfo.iXiLianItemCnt;
+			m_XiLianCfg.iCurXiLianCnt = syncInfo.iCurXiLianCnt;
+			m_XiLianCfg.iMaxXiLianCnt = syncInfo.iMaxXiLianCnt;
 
-			switch ((net.ENMSyncRideType)c.bType)
+			switch ((net.ENMSyncRideType)syncInfo.bType)
 			{
 			case net.ENMSyncRideType.ENM_SYNC_RIDE_COVER_TYPE:
 			{
 				m_RideInfos.Clear();
 
-				for (byte i = 0; i < c.bRideCnt; ++i)
+				for (byte i = 0; i < syncInfo.bRideCnt; ++i)
 				{
-					net.RideInfo bc = c.stRideInfo[i];
-					RideInfo rideinfo = new RideInfo(bc);
+					net.RideInfo netRideInfo = syncInfo.stRideInfo[i];
+					RideInfo rideinfo = new RideInfo(netRideInfo);
 					m_RideInfos.Add(rideinfo);
 					IsBreeded(rideinfo);
 				}
@@ -1718,10 +1718,10 @@ namespace CyteTia
 				break;
 			case net.ENMSyncRideType.ENM_SYNC_RIDE_ADD_TYPE:
 			{
-				for (byte i = 0; i < c.bRideCnt; ++i)
+				for (byte i = 0; i < syncInfo.bRideCnt; ++i)
 				{
-					net.RideInfo bc = c.stRideInfo[i];
-					RideInfo rideinfo = new RideInfo(bc);
+					net.RideInfo netRideInfo = syncInfo.stRideInfo[i];
+					RideInfo rideinfo = new RideInfo(netRideInfo);
 					m_RideInfos.Add(rideinfo);
 					IsBreeded(rideinfo);
 				}
@@ -1729,8 +1729,8 @@ namespace CyteTia
 				break;
 			}
 			// Remaining breeds equal the maximum minus the used count, truncated to a byte.
-			m_byLeftBreedCnt = (byte)(c.bMaxBreedCnt - c.bBreedCnt);
-			m_byMaxBreeedCnt = c.bMaxBreedCnt;
+			m_byLeftBreedCnt = (byte)(syncInfo.bMaxBreedCnt - syncInfo.bBreedCnt);
+			m_byMaxBreeedCnt = syncInfo.bMaxBreedCnt;
 
 			if (OnUpdateRideInfoCallback != null)
 			{
@@ -1739,9 +1739,9 @@ namespace CyteTia
 
 			// The major mount is set before the ride state, so state listeners see the current
 			// major mount.
-			m_MajorRideGID = c.ullMajorRide;
+			m_MajorRideGID = syncInfo.ullMajorRide;
 			_OnMajorRideChanged();
-			m_RideState = (ERideState) c.bState;
+			m_RideState = (ERideState) syncInfo.bState;
 			_OnRideStateChanged();
 			if (OnCheckRedPointEvent != null)
 			{
