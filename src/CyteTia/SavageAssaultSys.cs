@@ -1036,8 +1036,8 @@ namespace CyteTia
                 net.NanmanInfoSignUp signupInfo = (null == this._CSResNanmanInfo) ? null : this._CSResNanmanInfo.NanmanInfo.NanmanInfoSignUp;
                 if (null != signupInfo)
                 {
-                    int c = signupInfo.SignUpInfo.Length;
-                    for (int i = 0; i < c; i++)
+                    int signUpCount = signupInfo.SignUpInfo.Length;
+                    for (int i = 0; i < signUpCount; i++)
                     {
                         if (iHeroCountryID == signupInfo.SignUpInfo[i].CountryID)
                         {
@@ -1151,8 +1151,8 @@ namespace CyteTia
             {
                 // With no cached info the count is 0 and the loop is skipped, so a successful bid
                 // then leaves nothing to update.
-                int n = (null == this._CSResNanmanInfo) ? 0 : this._CSResNanmanInfo.NanmanInfo.NanmanInfoKingBid.Count;
-                for (int i = 0; i < n; i++)
+                int bidCount = (null == this._CSResNanmanInfo) ? 0 : this._CSResNanmanInfo.NanmanInfo.NanmanInfoKingBid.Count;
+                for (int i = 0; i < bidCount; i++)
                 {
                     if (iHeroCountryID == this._CSResNanmanInfo.NanmanInfo.NanmanInfoKingBid.BidInfo[i].CountryID)
                     {
