@@ -455,16 +455,16 @@ namespace CyteTia
                 case eCharactorHideMode.HideAlliance:
                     if (actor.type == eActorType.ePlayer)
                     {
-                        bool b;
+                        bool cannotAttack;
                         if (!IsAttackable(heroActor, actor))
                         {
-                            b=true;
+                            cannotAttack=true;
                         }
                         else
                         {
-                            b=false;
+                            cannotAttack=false;
                         }
-                        bHide = b;
+                        bHide = cannotAttack;
                     }
                     break;
                 case eCharactorHideMode.HideCar:

@@ -561,11 +561,11 @@ namespace CyteTia
             {
                 return;
             }
-            int n = Math.Min((int)moveInfo.nPathLen, moveInfo.nPath.Length);
-            Point2D[] path = new Point2D[n > 0 ? n : 1];
-            if (n > 0)
+            int pathLen = Math.Min((int)moveInfo.nPathLen, moveInfo.nPath.Length);
+            Point2D[] path = new Point2D[pathLen > 0 ? pathLen : 1];
+            if (pathLen > 0)
             {
-                Array.Copy(moveInfo.nPath, path, n);
+                Array.Copy(moveInfo.nPath, path, pathLen);
             }
             else
             {

@@ -184,7 +184,7 @@ namespace CyteTia
             if (m_LastCamera != null)
             {
                 // if is main camera disable culling mask.
-                Animator a;
+                Animator animator;
                 if (m_LastCamera == m_MainSceneCamera)
                 {
                     // The main camera stays enabled but renders nothing, so its mask is cleared
@@ -195,10 +195,10 @@ namespace CyteTia
                 {
                     m_LastCamera.cullingMask = 0;
                     m_LastCamera.enabled = false;
-                    a = m_LastCamera.GetComponent<Animator>();
-                    if (a != null)
+                    animator = m_LastCamera.GetComponent<Animator>();
+                    if (animator != null)
                     {
-                        a.enabled = false;
+                        animator.enabled = false;
                     }
                 }
                 // Only one AudioListener should be active at a time, so the outgoing one is turned

@@ -81,10 +81,10 @@ namespace CyteTia
                 SceneActor heroActor = kActorMgr.GetHero();
                 if(heroActor != null)
                 {
-                    byte n = heroActor.Attribute.GetByteAttribute((int)eClientProperty.NUMSERVER);
+                    byte numServer = heroActor.Attribute.GetByteAttribute((int)eClientProperty.NUMSERVER);
                     // Only a NUMSERVER value of exactly 1 counts as cross-server. With no actor
                     // manager or hero, this returns false.
-                    return n == 1;
+                    return numServer == 1;
                 }
             }
             return false;
