@@ -26,27 +26,27 @@ public class WarBattleGuideMonsterInfo : MonoBehaviour
     /// </summary>
     public void FindPath()
     {
-        ITaskSystem sys = Framework.GameKernel.Get<ITaskSystem>(EServiceType.TaskSystem);
-        var info = sys.GetMonsDistributeInfo();
+        ITaskSystem taskSys = Framework.GameKernel.Get<ITaskSystem>(EServiceType.TaskSystem);
+        var info = taskSys.GetMonsDistributeInfo();
         if (info != null)
         {
-            List<bralevan.ClientMonstorDistrubuteInfo> r;
-            if (info.TryGetValue((uint)shenshouid, out r))
+            List<bralevan.ClientMonstorDistrubuteInfo> spawnInfos;
+            if (info.TryGetValue((uint)shenshouid, out spawnInfos))
             {
                 // A single spawn entry is expected per beast. Other counts are only logged, and
                 // the first entry is still used below.
-                if (r.Count != 1)
+                if (spawnInfos.Count != 1)
                     CyteTia.Debug.Error("fuck shenshou");
 
                 // The target list holds only this one monster number, so auto-combat on arrival is
                 // limited to the beast.
                 var list = new List<uint>();
-                list.Add(r[0].MonstorNo);
+                list.Add(spawnInfos[0].MonstorNo);
                 IAutoFindPathSys autoFindPathSys = Framework.GameKernel.Get(EServiceType.AutoFindPathSys) as IAutoFindPathSys;
                 // The path is built from the entry's map and x/z position, with the map taken as
                 // the player's own country. The trailing 0, 4 and 5 are passed to the path system
                 // as given.
-                autoFindPathSys.AutoFindPathAndCombat(r[0].x, r[0].z, r[0].MapID, eCountryType.SelfCountry, null, list, 0f, 4f, 5f);
+                autoFindPathSys.AutoFindPathAndCombat(spawnInfos[0].x, spawnInfos[0].z, spawnInfos[0].MapID, eCountryType.SelfCountry, null, list, 0f, 4f, 5f);
             }
         }
     }
