@@ -804,9 +804,9 @@ namespace CyteTia
             if (selectedRideInfo == null) return;
             if (m_RideAvatarGameObj == null) return;
 
-            PlayerPort pp = m_RideAvatarGameObj.GetComponent<PlayerPort>();
+            PlayerPort playerPort = m_RideAvatarGameObj.GetComponent<PlayerPort>();
             DestroyUIStarEffect();
-            UpdateRideUIEffect(pp, selectedRideInfo.ullRideGID);
+            UpdateRideUIEffect(playerPort, selectedRideInfo.ullRideGID);
         }
 
         /// <summary>
@@ -830,7 +830,7 @@ namespace CyteTia
                     m_RideAvatarGameObj = m_RideAvatarInstance.m_GameObject;
                     m_RideAvatarGameObj.SetActive(true);
 
-                    PlayerPort pp = m_RideAvatarGameObj.GetComponent<PlayerPort>();
+                    PlayerPort playerPort = m_RideAvatarGameObj.GetComponent<PlayerPort>();
                     IRideSystem ridesys = (IRideSystem)CyteTia.Framework.GameKernel.Get(EServiceType.RideSystem);
                     int rideclothID = 0;
                     if (!displayMyRide)
@@ -839,15 +839,15 @@ namespace CyteTia
                     {
                         rideclothID = rideclothid;
                     }
-                    pp.ChangeRidePrefab(null, selectedRideInfo.iRideID, rideclothID);
+                    playerPort.ChangeRidePrefab(null, selectedRideInfo.iRideID, rideclothID);
 
                     // Must run after m_RideAvatarGameObj is assigned, since UpdateStarEffect
                     // returns early without it.
                     UpdateStarEffect();
 
-                    pp.InitDummyObjects();
+                    playerPort.InitDummyObjects();
                     DestroyClothEffect();
-                    pp.SetRideClothEffect(rideclothID);
+                    playerPort.SetRideClothEffect(rideclothID);
 
                     // Parented with a local offset under the preview camera so it renders there;
                     // the scale of 40 and the offset set its size and place in view.

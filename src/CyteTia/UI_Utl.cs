@@ -367,8 +367,8 @@ namespace CyteTia
             Sprite spt = null;
             // Returns null when the resource manager service is missing, even though the sprites
             // themselves come from PublicResource.data. Unknown qualities use the white frame.
-            var r = GameKernel.Get(EServiceType.ResourceManager) as IResourceManager;
-            if (r != null)
+            var resMgr = GameKernel.Get(EServiceType.ResourceManager) as IResourceManager;
+            if (resMgr != null)
             {
                 switch (color)
                 {
