@@ -122,21 +122,21 @@ namespace CyteTia
             {
                 return;
             }
-            IStatuarySys ss = GameKernel.Get<IStatuarySys>(EServiceType.StatuarySys);
-            if (ss == null)
+            IStatuarySys statuarySys = GameKernel.Get<IStatuarySys>(EServiceType.StatuarySys);
+            if (statuarySys == null)
             {
                 return;
             }
 
             List<GameProps> propsList = null;
             //免費許願已開啟
-            if (ss.ifFree && ss.wishFreeType == net.ENMStatuaryWishFreeType.ENM_STATUARY_WISH_FREE_TYPE_CD)
+            if (statuarySys.ifFree && statuarySys.wishFreeType == net.ENMStatuaryWishFreeType.ENM_STATUARY_WISH_FREE_TYPE_CD)
             {
-                propsList = ss.GetShownGamePropsList(StatuarySys.enmWishItemType.Free);
+                propsList = statuarySys.GetShownGamePropsList(StatuarySys.enmWishItemType.Free);
             }
             else
             {
-                propsList = ss.GetShownGamePropsList(StatuarySys.enmWishItemType.Pay);
+                propsList = statuarySys.GetShownGamePropsList(StatuarySys.enmWishItemType.Pay);
             }
 
             if (propsList == null)
@@ -227,15 +227,15 @@ namespace CyteTia
             }
             bool bIsEmperor = false;
 
-            IStatuarySys ss = GameKernel.Get<IStatuarySys>(EServiceType.StatuarySys);
-            if (ss == null)
+            IStatuarySys statuarySys = GameKernel.Get<IStatuarySys>(EServiceType.StatuarySys);
+            if (statuarySys == null)
             {
                 return;
             }
 
             string strCountryName = string.Empty;
             string fCreateStr = string.Empty;
-            ss.GetSelectedStatuaryInfo(enmStatuaryType.WangChengKing, ref fCreateStr, ref strCountryName, ref bIsEmperor);
+            statuarySys.GetSelectedStatuaryInfo(enmStatuaryType.WangChengKing, ref fCreateStr, ref strCountryName, ref bIsEmperor);
             
             if (bIsEmperor)
             {
@@ -285,8 +285,8 @@ namespace CyteTia
 
         private void _UpdateWishTimeString()
         {
-            IStatuarySys ss = GameKernel.Get<IStatuarySys>(EServiceType.StatuarySys);
-            if (ss == null)
+            IStatuarySys statuarySys = GameKernel.Get<IStatuarySys>(EServiceType.StatuarySys);
+            if (statuarySys == null)
             {
                 return;
             }
@@ -303,10 +303,10 @@ namespace CyteTia
 
             // Free state comes from ifFree; the countdown's own free flag is computed but not used
             // below.
-            bool free = ss.ifFree;
+            bool free = statuarySys.ifFree;
             if (free)
             {
-                if (ss.wishFreeType == net.ENMStatuaryWishFreeType.ENM_STATUARY_WISH_FREE_TYPE_CHANCE)
+                if (statuarySys.wishFreeType == net.ENMStatuaryWishFreeType.ENM_STATUARY_WISH_FREE_TYPE_CHANCE)
                 {
                      freeDescTxt.text = gmtxtsys.GetGameText(ENMGameTextID.TEXTID_STATUARY_WISH_FREE_2);
                 }
@@ -318,20 +318,20 @@ namespace CyteTia
                 wishConsume.gameObject.SetActive(false);
                 // The next wish cost is written back into the system, 0 while a free wish is
                 // available.
-                ss.nextWishConsumeCount = 0;
+                statuarySys.nextWishConsumeCount = 0;
 
             }
             else
             {
                 int leftSec = 0;
-                string text = StatuaryCommdef.GetNextFreeWishTimeStr(ss.nextFreeWishTime, ref free, ref leftSec);
+                string text = StatuaryCommdef.GetNextFreeWishTimeStr(statuarySys.nextFreeWishTime, ref free, ref leftSec);
 
                 freeDescTxt.text = gmtxtsys.GetGameText(ENMGameTextID.TEXTID_STATUARY_WISH_BAO_STR, new string[] { text });
 
                 wishFreeTxt.gameObject.SetActive(false);
                 wishConsume.gameObject.SetActive(true);
-                wishConsume.UpdateCurrencyUnit(ss.wishMoneyType, ss.wishConsumeCount);
-                ss.nextWishConsumeCount = ss.wishConsumeCount;
+                wishConsume.UpdateCurrencyUnit(statuarySys.wishMoneyType, statuarySys.wishConsumeCount);
+                statuarySys.nextWishConsumeCount = statuarySys.wishConsumeCount;
             }
         }
 
@@ -342,15 +342,15 @@ namespace CyteTia
 
         public void UpdateWishInfo()
         {
-            IStatuarySys ss = GameKernel.Get<IStatuarySys>(EServiceType.StatuarySys);
-            if (ss == null)
+            IStatuarySys statuarySys = GameKernel.Get<IStatuarySys>(EServiceType.StatuarySys);
+            if (statuarySys == null)
             {
                 return;
             }
 
             // Rounded ratio to 300, e.g. 150 of 1000 gives 45.5, shown as 45; a zero threshold
             // divides by zero in float, not an exception.
-            uint wishValue = (uint)((float)ss.curCumuMoneyNum / ss.wishValueThreshold * MAX_SHOWED_WISH_VALUE + 0.5);
+            uint wishValue = (uint)((float)statuarySys.curCumuMoneyNum / statuarySys.wishValueThreshold * MAX_SHOWED_WISH_VALUE + 0.5);
             if (wishValue < MAX_SHOWED_WISH_VALUE)//未滿
             {
                 if (this.CurWishValueGO != null)
@@ -407,7 +407,7 @@ namespace CyteTia
             if (this.LeftCntText != null)
             {
                 // Remaining wishes today over the daily cap, e.g. 5 of 8 used shows 3/8.
-                this.LeftCntText.text = (ss.maxWishCntPerDay - ss.todayWishCnt).ToString() + "/" + ss.maxWishCntPerDay;
+                this.LeftCntText.text = (statuarySys.maxWishCntPerDay - statuarySys.todayWishCnt).ToString() + "/" + statuarySys.maxWishCntPerDay;
             }
         }
 
@@ -418,20 +418,20 @@ namespace CyteTia
         // 許願，點擊參拜按鈕
         public void OnClickWishBtn()
         {
-            IStatuarySys ss = GameKernel.Get<IStatuarySys>(EServiceType.StatuarySys);
-            if (ss != null)
+            IStatuarySys statuarySys = GameKernel.Get<IStatuarySys>(EServiceType.StatuarySys);
+            if (statuarySys != null)
             {
                 // The request is sent only from the callback once the money check passes.
-                Singleton<MoneyManager>.Instance.CheckMoneyIsEnough(ss.wishMoneyType, (int)ss.wishConsumeCount, _OnMoneyEnoughCallback);
+                Singleton<MoneyManager>.Instance.CheckMoneyIsEnough(statuarySys.wishMoneyType, (int)statuarySys.wishConsumeCount, _OnMoneyEnoughCallback);
             }
         }
         void _OnMoneyEnoughCallback()
         {
             // 下发参拜协议
-            IStatuarySys ss = GameKernel.Get<IStatuarySys>(EServiceType.StatuarySys);
-            if (ss != null)
+            IStatuarySys statuarySys = GameKernel.Get<IStatuarySys>(EServiceType.StatuarySys);
+            if (statuarySys != null)
             {
-                ss.ReqWishStatuary();
+                statuarySys.ReqWishStatuary();
             }
             // The button is disabled for 1.5 seconds after a wish to stop repeat requests.
             m_checkBtnStatus = true;
