@@ -45,7 +45,7 @@ namespace CyteTia
 			reportNetworkReconnectEvent.m_strRetryNum = count.ToString();
 			// Status is the app-pause flag from ReportSystem, written as "True" or "False".
 			reportNetworkReconnectEvent.m_strStatus = Singleton<ReportSystem>.Instance.isPause.ToString();
-			string m_strErrorCode;
+			string errorCode1;
 			// The errcode fields carry the numeric ApolloResult and the errinfo fields carry its
 			// enum name. Slots beyond the recorded count become empty strings, so the event always
 			// has all six keys.
@@ -53,58 +53,58 @@ namespace CyteTia
 			{
 				ReconnectInfo reconnectInfo = reconnInfos[0];
 				int result = (int)reconnectInfo.result;
-				m_strErrorCode = result.ToString();
+				errorCode1 = result.ToString();
 			}
 			else
 			{
-				m_strErrorCode = string.Empty;
+				errorCode1 = string.Empty;
 			}
-			reportNetworkReconnectEvent.m_strErrorCode1 = m_strErrorCode;
-			string m_strErrorCode2;
+			reportNetworkReconnectEvent.m_strErrorCode1 = errorCode1;
+			string errorCode2;
 			if (reconnInfos.Count > 1)
 			{
-				ReconnectInfo reconnectInfo2 = reconnInfos[1];
-				int result2 = (int)reconnectInfo2.result;
-				m_strErrorCode2 = result2.ToString();
+				ReconnectInfo reconnectInfo = reconnInfos[1];
+				int result = (int)reconnectInfo.result;
+				errorCode2 = result.ToString();
 			}
 			else
 			{
-				m_strErrorCode2 = string.Empty;
+				errorCode2 = string.Empty;
 			}
-			reportNetworkReconnectEvent.m_strErrorCode2 = m_strErrorCode2;
-			string m_strErrorCode3;
+			reportNetworkReconnectEvent.m_strErrorCode2 = errorCode2;
+			string errorCode3;
 			if (reconnInfos.Count > 2)
 			{
-				ReconnectInfo reconnectInfo3 = reconnInfos[2];
-				m_strErrorCode3 = ((int)reconnectInfo3.result).ToString();
+				ReconnectInfo reconnectInfo = reconnInfos[2];
+				errorCode3 = ((int)reconnectInfo.result).ToString();
 			}
 			else
 			{
-				m_strErrorCode3 = string.Empty;
+				errorCode3 = string.Empty;
 			}
-			reportNetworkReconnectEvent.m_strErrorCode3 = m_strErrorCode3;
-			string m_strErrorInfo;
+			reportNetworkReconnectEvent.m_strErrorCode3 = errorCode3;
+			string errorInfo1;
 			if (reconnInfos.Count > 0)
 			{
-				ReconnectInfo reconnectInfo4 = reconnInfos[0];
-				m_strErrorInfo = reconnectInfo4.result.ToString();
+				ReconnectInfo reconnectInfo = reconnInfos[0];
+				errorInfo1 = reconnectInfo.result.ToString();
 			}
 			else
 			{
-				m_strErrorInfo = string.Empty;
+				errorInfo1 = string.Empty;
 			}
-			reportNetworkReconnectEvent.m_strErrorInfo1 = m_strErrorInfo;
-			string m_strErrorInfo2;
+			reportNetworkReconnectEvent.m_strErrorInfo1 = errorInfo1;
+			string errorInfo2;
 			if (reconnInfos.Count > 1)
 			{
-				ReconnectInfo reconnectInfo5 = reconnInfos[1];
-				m_strErrorInfo2 = reconnectInfo5.result.ToString();
+				ReconnectInfo reconnectInfo = reconnInfos[1];
+				errorInfo2 = reconnectInfo.result.ToString();
 			}
 			else
 			{
-				m_strErrorInfo2 = string.Empty;
+				errorInfo2 = string.Empty;
 			}
-			reportNetworkReconnectEvent.m_strErrorInfo2 = m_strErrorInfo2;
+			reportNetworkReconnectEvent.m_strErrorInfo2 = errorInfo2;
 			reportNetworkReconnectEvent.m_strErrorInfo3 = ((reconnInfos.Count <= 2) ? string.Empty : reconnInfos[2].result.ToString());
 			// ReportService accumulates segments per event until Report() is called, so every
 			// segment has to be added before the final call.
