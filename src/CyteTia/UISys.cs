@@ -118,11 +118,11 @@ namespace CyteTia
         private List<UICallBackPara> m_lstSheildDelayShowCache = new List<UICallBackPara>();
         #endregion
         #region 跨区战集结号，数据表配置: BinFile_Nanman\c_UICrossZoneControl.bytes
-        private Dictionary<UIID, uint> dic_UIShowRights2 = new Dictionary<UIID, uint>();
+        private Dictionary<UIID, uint> dic_UIShowRights = new Dictionary<UIID, uint>();
 
         private void LoadUICrossZoneControlBinConf()
         {
-            // The load completes in the callback. Until then dic_UIShowRights2 is empty, so
+            // The load completes in the callback. Until then dic_UIShowRights is empty, so
             // QueryUIIsLoadByCrossedState refuses every screen outside the local zone.
             BinFileLoader.LoadBinFileData<c_UICrossZoneControl>( "BinFile/nanman/c_UICrossZoneControl.bytes" , LoadUICrossZoneControlBinConfFinished );
         }
@@ -134,7 +134,7 @@ namespace CyteTia
                 Debug.Error( error );
                 return;
             }
-            dic_UIShowRights2.Clear();
+            dic_UIShowRights.Clear();
             for ( int i = 0 , iCount = listLoadedBinData.Count ; i < iCount ; i++ )
             {
                 var conf = listLoadedBinData[ i ] as c_UICrossZoneControl;
@@ -162,7 +162,7 @@ namespace CyteTia
                 // throws on a repeated name. Either one stops the loop, leaving the later rows
                 // unloaded.
                 UIID uID = ( UIID ) System.Enum.Parse( typeof( UIID ) , strUIID );
-                dic_UIShowRights2.Add( uID , uiRights );
+                dic_UIShowRights.Add( uID , uiRights );
             }
         }
         #endregion 跨区战集结号，数据表配置: BinFile_Nanman\c_UICrossZoneControl.bytes
@@ -698,7 +698,7 @@ namespace CyteTia
             if( shieldMap != EnmKuaFuShieldBitMap.LocalZone )
             {
                 uint uiSheildValue;
-                if ( dic_UIShowRights2.TryGetValue( uID , out uiSheildValue ) == true )
+                if ( dic_UIShowRights.TryGetValue( uID , out uiSheildValue ) == true )
                 {
                     // For example, NanMan is bit 1, giving a mask of 2. A rights value of 6
                     // (0b110) passes, and 1 (0b001) does not.
