@@ -79,12 +79,12 @@ namespace CyteTia
             SetPlayerHeadInfo();
             SetRealTimeVoicePos();
             UpdateEventUI();
-            IUISys ui = CyteTia.Framework.GameKernel.Get<IUISys>(EServiceType.UISys);
-            if(ui != null)
+            IUISys uiSys = CyteTia.Framework.GameKernel.Get<IUISys>(EServiceType.UISys);
+            if(uiSys != null)
             {
                 // The popup manager is moved to another layer while rest mode is open. OnDestroy
                 // moves it back to the message-box layer.
-                ui.SetUILayer(UIID.UIID_PopupManager, UILayer.UILayer_Juhua);
+                uiSys.SetUILayer(UIID.UIID_PopupManager, UILayer.UILayer_Juhua);
             }
         }
         
@@ -398,14 +398,14 @@ namespace CyteTia
             {
                 hero.Attribute.OnModifyIntAttributeEvent.UnregisterHandler(OnChangeIntAttr);
             }
-            IUISys ui = CyteTia.Framework.GameKernel.Get<IUISys>(EServiceType.UISys);
-            if (ui != null)
+            IUISys uiSys = CyteTia.Framework.GameKernel.Get<IUISys>(EServiceType.UISys);
+            if (uiSys != null)
             {
                 // This restores the layers changed while the screen was open. Start moved the
                 // popup manager, and SetRealTimeVoicePos reparented the voice widget under this
                 // screen.
-                ui.SetUILayer(UIID.UIID_RealtimeVoice_Stable, UILayer.UILayer_Stable);
-                ui.SetUILayer(UIID.UIID_PopupManager, UILayer.UILayer_MessageBox, true);
+                uiSys.SetUILayer(UIID.UIID_RealtimeVoice_Stable, UILayer.UILayer_Stable);
+                uiSys.SetUILayer(UIID.UIID_PopupManager, UILayer.UILayer_MessageBox, true);
 
             }
             UIRealtimeVoice_Stable DataVoice = UIRealtimeVoice_Stable.GetInstance();

@@ -462,12 +462,12 @@ namespace CyteTia
                     RideTipParam para = new RideTipParam();
                     para.iTipType = 0;
                     para.kRideInfo = info;
-                    IUISys ui = GameKernel.Get<IUISys>(EServiceType.UISys);
-                    if (ui == null)
+                    IUISys uiSys = GameKernel.Get<IUISys>(EServiceType.UISys);
+                    if (uiSys == null)
                     {
                         return;
                     }
-                    ui.ReqLoadUI(UIID.UIID_RIDE_TIPS, OnRideTipsLoaded, para);
+                    uiSys.ReqLoadUI(UIID.UIID_RIDE_TIPS, OnRideTipsLoaded, para);
                 }
             }
         }

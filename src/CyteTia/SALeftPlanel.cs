@@ -90,10 +90,10 @@ namespace CyteTia
 
         public static SALeftPlanel GetSALeftPlanel()
         {
-            CyteTia.IUISys ui = (CyteTia.IUISys)CyteTia.Framework.GameKernel.Get(EServiceType.UISys);
-            if (ui != null)
+            CyteTia.IUISys uiSys = (CyteTia.IUISys)CyteTia.Framework.GameKernel.Get(EServiceType.UISys);
+            if (uiSys != null)
             {
-                UnityEngine.GameObject go = ui.GetUI(CyteTia.UIID.UIID_TaskUI);
+                UnityEngine.GameObject go = uiSys.GetUI(CyteTia.UIID.UIID_TaskUI);
                 if (go != null)
                 {
                     // This path is relative to the task UI; it returns null if that UI is not
@@ -110,10 +110,10 @@ namespace CyteTia
 
         public void OnBuyShenyi()
         {
-            CyteTia.IUISys ui = (CyteTia.IUISys)CyteTia.Framework.GameKernel.Get(EServiceType.UISys);
-            if (ui != null)
+            CyteTia.IUISys uiSys = (CyteTia.IUISys)CyteTia.Framework.GameKernel.Get(EServiceType.UISys);
+            if (uiSys != null)
             {
-                ui.ReqLoadUI(CyteTia.UIID.UIID_SAVAGE_CLOTHES, null, null);
+                uiSys.ReqLoadUI(CyteTia.UIID.UIID_SAVAGE_CLOTHES, null, null);
             }
         }
 

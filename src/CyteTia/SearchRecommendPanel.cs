@@ -212,8 +212,8 @@ namespace CyteTia
             }
             else
             {
-                UISys sys = Singleton<UISys>.Instance;
-                sys.NotifyMessage(ENMMessageBoxType.OK, "請至少輸入兩個字元後搜索",
+                UISys uiSys = Singleton<UISys>.Instance;
+                uiSys.NotifyMessage(ENMMessageBoxType.OK, "請至少輸入兩個字元後搜索",
                     true, null, null, null);
             }
             // The input is cleared in both branches, so a rejected entry has to be typed again.
