@@ -424,12 +424,12 @@ namespace CyteTia
             {
                 for (int i = 0; i < taskActionInfos.Count; ++i)
                 {
-                    TaskActionInfo t = taskActionInfos[i];
+                    TaskActionInfo actionInfo = taskActionInfos[i];
                     TaskData taskData;
 
-                    if ((GameKernel.Get(EServiceType.TaskSystem) as ITaskSystem).GetTaskDataByID(t.m_nTaskID, out taskData) && taskData.TaskBase.bTaskClassify == (byte)enmTaskClassify.enmTC_Weekly && t.m_bAutoShow == true)
+                    if ((GameKernel.Get(EServiceType.TaskSystem) as ITaskSystem).GetTaskDataByID(actionInfo.m_nTaskID, out taskData) && taskData.TaskBase.bTaskClassify == (byte)enmTaskClassify.enmTC_Weekly && actionInfo.m_bAutoShow == true)
                     {
-                        NpcTaskManager.GetInstance().OnTaskActionClicked(m_npcActor, t.m_nTaskID, (int)stat);
+                        NpcTaskManager.GetInstance().OnTaskActionClicked(m_npcActor, actionInfo.m_nTaskID, (int)stat);
                         return;
                     }
                 }

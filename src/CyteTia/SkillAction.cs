@@ -504,14 +504,14 @@ namespace CyteTia
             //continue skill
             else if (actionType == typeof(SkillAction))
             {
-                CastSkillEvent e = actionEvent as CastSkillEvent;
+                CastSkillEvent castEvent = actionEvent as CastSkillEvent;
                 //if the same skill
-                if (e == null || skill.gid != e.m_skillReferenced.gid || CurCastEvent.m_iCurrentActiveAnmID == e.m_iCurrentActiveAnmID)
+                if (castEvent == null || skill.gid != castEvent.m_skillReferenced.gid || CurCastEvent.m_iCurrentActiveAnmID == castEvent.m_iCurrentActiveAnmID)
                 {
                     return;
                 }
 
-                ComboCastEvent = e;
+                ComboCastEvent = castEvent;
             }
         }
 
