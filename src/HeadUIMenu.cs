@@ -513,7 +513,7 @@ public class HeadUIMenu : MonoBehaviour
 
         bCountryID = kInfo.bCountryID;
         ullFamilyID = kInfo.ullFamilyGID;
-        SceneActor actor1 = ((IActorManager)GameKernel.Get(EServiceType.ActorManager)).GetHero();
+        SceneActor hero = ((IActorManager)GameKernel.Get(EServiceType.ActorManager)).GetHero();
         IFamilySys familySys = (IFamilySys)(GameKernel.Get(EServiceType.FamilySys));
         ITeamSys teamSys = (ITeamSys)(GameKernel.Get(EServiceType.TeamSys));
         IFriendSys friendSys = (IFriendSys)GameKernel.Get(EServiceType.FriendSys);
@@ -521,9 +521,9 @@ public class HeadUIMenu : MonoBehaviour
         CountryOfficial official = ((ICountrySys)GameKernel.Get(EServiceType.CountrySys)).GetCountryOfficial();
         CountryRelation relation = ((ICountrySys)GameKernel.Get(EServiceType.CountrySys)).GetCountryRelation();
         byte bHeroCountryId = 0;
-        if (actor1 != null)
+        if (hero != null)
         {
-            bHeroCountryId = (byte)actor1.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY); 
+            bHeroCountryId = (byte)hero.Attribute.GetByteAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_BYTE_COUNTRY); 
         }
 
         List<AllyInfo> AllyCounty = relation.GetCountryAllies((ENMCountryID)bHeroCountryId);
@@ -536,9 +536,9 @@ public class HeadUIMenu : MonoBehaviour
         {
             bCancelEngage = false;
             bHideEngage = false;
-            if (actor1 != null)
+            if (hero != null)
             {
-                ullEngageId = actor1.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_MATE_ROLEID);
+                ullEngageId = hero.Attribute.GetUlongAttribute(MACROS_CUTTING_ACTOR_MACRO.ACTOR_BASE_ATTR_ULL_MATE_ROLEID);
             }
             if (ullEngageId == ullRoleID)
             {
@@ -550,7 +550,7 @@ public class HeadUIMenu : MonoBehaviour
             }
         }
 
-        if (familySys != null && actor1 != null && teamSys != null && friendSys != null && official != null)
+        if (familySys != null && hero != null && teamSys != null && friendSys != null && official != null)
         {
             eFamilyBtnType = FamilyBtnType.None;
             bAddTeamBtn = bAddBreedBtn = bAddFriendBtn = bDelFriend = bAddBlackBtn = bAddBanSpeakBtn = false;
@@ -592,7 +592,7 @@ public class HeadUIMenu : MonoBehaviour
                 bAddBlackBtn = true;
             }
             IChatSys chatSys = (IChatSys)GameKernel.Get(EServiceType.ChatSys);
-            if (chatSys.GetCurChannel() == EnmChatChannelType.eChatChannelType_Country && official.Permission(actor1, ENMCountryOfficialPowerID.ENM_COUNTRY_OFFICIAL_POWER_ID_BAN_TALK))
+            if (chatSys.GetCurChannel() == EnmChatChannelType.eChatChannelType_Country && official.Permission(hero, ENMCountryOfficialPowerID.ENM_COUNTRY_OFFICIAL_POWER_ID_BAN_TALK))
             {
                 bAddBanSpeakBtn = true;
             }
