@@ -635,7 +635,7 @@ public class EquipStarUI : MonoBehaviour
         }
 
         GameProps gameProps = null;
-        uint num;
+        uint needCount;
         m_iStarMaterialID = 0;
 
         AddStarMaterial material = null;
@@ -649,14 +649,14 @@ public class EquipStarUI : MonoBehaviour
             if (material.ItemNo != 0)
             {
                 gameProps = GamePropsSys.Instance.BuildGameProps((uint)material.ItemNo);
-                num = (uint)material.ItemCount;
+                needCount = (uint)material.ItemCount;
 
                 if (material.Property == (int)ENMEquipAddStarProperty.ENM_EquipAddStarProperty_Recommend)
                 {
                     m_iStarMaterialID = material.ItemNo;
 
                     m_arrStarMaterialIconBox[0].SetActive(true);
-                    if (EquipUpgrade.ShowMaterialIconNum(m_arrStarMaterialIconBox[0], gameProps, num, false))
+                    if (EquipUpgrade.ShowMaterialIconNum(m_arrStarMaterialIconBox[0], gameProps, needCount, false))
                     {
                     }
 
