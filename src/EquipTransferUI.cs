@@ -949,7 +949,7 @@ public class EquipTransferUI : LightWaiting
 						// The owned count adds unbound and bound copies. If any bound copy exists,
 						// the material icon shows as bound and m_bTranStarMatlBind is set;
 						// ReqEquipTransfer uses that flag for the bind warning.
-						int num = Singleton<GamePropsSys>.Instance.GetItemNumInPack (trans.MatId, (int)EnmBindStatus.NoBind);
+						int ownedNum = Singleton<GamePropsSys>.Instance.GetItemNumInPack (trans.MatId, (int)EnmBindStatus.NoBind);
 						GameProps prop = Singleton<GamePropsSys>.Instance.BuildGameProps (trans.MatId);
 						MaterialCanvasGroup.alpha = 1;
 						MaterialCanvasGroup.blocksRaycasts = true;
@@ -957,7 +957,7 @@ public class EquipTransferUI : LightWaiting
 						if (bindnum>0) 
 						{
 							prop.SetBindStatus((int)EnmBindStatus.IsBind);
-							num += bindnum;
+							ownedNum += bindnum;
 							m_bTranStarMatlBind = true;
 						} 
 						else 
@@ -972,15 +972,15 @@ public class EquipTransferUI : LightWaiting
 						UI_Utl.SetButtonGrey(BtnTransfer.gameObject, false);
 						// For example, 3 owned and 5 needed shows "3/5" in red and leaves the mark
 						// off, so the configured rate applies.
-						MatNum.text = num + "/" + trans.MatNum;
-						// A material count of 0 hides the material panel. num >= 0 then always
+						MatNum.text = ownedNum + "/" + trans.MatNum;
+						// A material count of 0 hides the material panel. ownedNum >= 0 then always
 						// holds, so the mark stays on.
 						if (trans.MatNum == 0) {
 							MaterialCanvasGroup.alpha = 0;
 							MaterialCanvasGroup.blocksRaycasts = false;
 						} 
 						//不足变红
-						if (num >= trans.MatNum) {
+						if (ownedNum >= trans.MatNum) {
 							isMatEnough = true;								
 							MatNum.color = Color.green;
 						} else {
