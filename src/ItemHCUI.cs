@@ -419,11 +419,11 @@ public class ItemHCUI : LightWaiting
         {
             return;
         }
-        int num = bindNum + notBindNum;
-        if (num > 0)
+        int totalNum = bindNum + notBindNum;
+        if (totalNum > 0)
         {
-            ItemNotBind.Props.Count = num;
-            ItemNotBind.SetIconText(EnumIconBoxLayer.PropsNum_Layer, num.ToString());
+            ItemNotBind.Props.Count = totalNum;
+            ItemNotBind.SetIconText(EnumIconBoxLayer.PropsNum_Layer, totalNum.ToString());
             EnableItems(m_curConfigid, 0, false, false);
             // Once no bound copies remain, the lock layer is cleared so the slot no longer shows
             // as bound.
@@ -477,14 +477,14 @@ public class ItemHCUI : LightWaiting
 
         m_curComposeId = config.ComposeID;
         uint destConfigID = config.DstItemID;
-        int num = 0;
+        int destNum = 0;
         if (config.Materials[0].Num != 0)
         {
             // Target count scales the held stack by output per batch over input per batch, using
             // integer division, so it rounds down. For example, 25 held with 5 in and 1 out gives
             // 25*1/5 = 5, and 7 held gives 1. The guard above leaves the count at 0 when the
             // config asks for zero inputs.
-            num = (bindNum + notBindNum) * (int)config.DstItemNum / (int)config.Materials[0].Num;
+            destNum = (bindNum + notBindNum) * (int)config.DstItemNum / (int)config.Materials[0].Num;
         }
 
         bool ret = true;
@@ -532,7 +532,7 @@ public class ItemHCUI : LightWaiting
             // 7 held with 2 per set gives 3, and the lower of this and the stack-based count wins.
             // This division runs without a zero check on the per-set amount.
             int num_Material_max = num_Material_can_use / needExMatNum;
-            num =  num<=num_Material_max ?num :  num_Material_max;
+            destNum =  destNum<=num_Material_max ?destNum :  num_Material_max;
 
             #endregion
         }else{
@@ -556,7 +556,7 @@ public class ItemHCUI : LightWaiting
         ItemNotBind.SetIconText(EnumIconBoxLayer.PropsNum_Layer, strItemInfoFmt7);
 
         // 配置高级物品
-        if (num <= 0)
+        if (destNum <= 0)
         {
             ret = false;
         }
@@ -564,7 +564,7 @@ public class ItemHCUI : LightWaiting
         if (ItemHc.Props == null)
         {
             GameProps hccfg = m_iGamePropsSys.BuildGameProps(destConfigID);
-            hccfg.Count = num;
+            hccfg.Count = destNum;
             // The result is shown as bound if any bound input or bound extra material is held,
             // since it may be consumed. Otherwise it shows the innate bind attribute.
             if (bindNum > 0|| bind_Material>0)
@@ -577,11 +577,11 @@ public class ItemHCUI : LightWaiting
                 hccfg.SetBindAttr((int)EnmItemBindAttr.EnmItemBindAttr_Innate);
             }
             ItemHc.SetProps(hccfg, ItemCommonUtl.GetIconBoxLayerMask());
-            ItemHc.SetIconText(EnumIconBoxLayer.PropsNum_Layer, num.ToString());
+            ItemHc.SetIconText(EnumIconBoxLayer.PropsNum_Layer, destNum.ToString());
         }
         else
         {
-            ItemHc.Props.Count = num;
+            ItemHc.Props.Count = destNum;
             // An existing result icon takes its bind state from the live bound count and not from
             // the bindNum argument. This keeps the lock right after Refresh, which passes 0 bound.
             bindNum = GetNum(m_curConfigid, (byte)BindStatus.Bind);
@@ -595,19 +595,19 @@ public class ItemHCUI : LightWaiting
                 ItemHc.Props.SetBindAttr((int)EnmItemBindAttr.EnmItemBindAttr_Innate);
                 ItemHc.ClearLayer(EnumIconBoxLayer.PropsLock_Layer, false);
             }
-            ItemHc.SetIconText(EnumIconBoxLayer.PropsNum_Layer, num.ToString());
+            ItemHc.SetIconText(EnumIconBoxLayer.PropsNum_Layer, destNum.ToString());
         }
 
-        InitMoney(config.MoneyType, config.Cost, num);
+        InitMoney(config.MoneyType, config.Cost, destNum);
         return ret;
     }
 
     /// <summary>
     /// 初始化货币
     /// </summary>
-    private void InitMoney(byte moneyType, int cost, int num)
+    private void InitMoney(byte moneyType, int cost, int destNum)
     {
-        m_destNum = num;
+        m_destNum = destNum;
         var typeString = ItemCommonUtl.GetTextByID(strSingleFmtID);
         MoneyTypeOnce.text = typeString;
         MoneyOnce.text = GetMoney(EnmMoneyType.ENM_MONEY_TYPE_BIND_SILVER, cost);
@@ -619,7 +619,7 @@ public class ItemHCUI : LightWaiting
         // The full-run cost is the unit cost times the target count. For example, 150 per combine
         // and 5 targets gives 750. Both colours compare against bound silver, whatever money type
         // the config gives.
-        m_allcost = cost * num;
+        m_allcost = cost * destNum;
         MoneyAll.text = GetMoney(EnmMoneyType.ENM_MONEY_TYPE_BIND_SILVER, m_allcost);
         MoneyGroup.alpha = 1f;
 
@@ -1073,7 +1073,7 @@ public class ItemHCUI : LightWaiting
 
     private void Refresh()
     {
-        int num = 0;
+        int itemNum = 0;
         if (ItemNotBind.Props != null)
         {
             int bindnum = GetNum(m_curConfigid, (byte)BindStatus.Bind);
@@ -1082,12 +1082,12 @@ public class ItemHCUI : LightWaiting
             // therefore sees the whole stack, but its new-icon path in the branch below no longer
             // marks the result as bound from the items. The existing-icon path re-reads the bound
             // count itself.
-            num = m_iGamePropsSys.GetItemNum(m_curConfigid);
+            itemNum = m_iGamePropsSys.GetItemNum(m_curConfigid);
             UpdateNotBindIconBox(bindnum, notbindnum);
         }
-        // The target is recomputed even when the input slot is empty. In that case num stays 0,
+        // The target is recomputed even when the input slot is empty. In that case itemNum stays 0,
         // and GetHCItem clears the result and material slots and returns false.
-        if (GetHCItem(m_curConfigid, 0, num))
+        if (GetHCItem(m_curConfigid, 0, itemNum))
         {
             // 打开，可以
             UI_Utl.SetButtonGrey(BtnOnce.gameObject, false);
