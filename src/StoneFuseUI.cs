@@ -610,7 +610,7 @@ public class StoneFuseUI : LightWaiting
         GameProps prop0 = icon0.Props;
         GameProps prop1 = icon1.Props;
 
-        int num = 0;
+        int packNum = 0;
 
         if (prop0 == null && prop1 == null)
         {
@@ -623,10 +623,10 @@ public class StoneFuseUI : LightWaiting
         {
             // Recounts the stack after a fuse or a reconnect. When none are left, the slot is
             // emptied and its index is cleared.
-            num = m_iGamePropsSys.GetItemNumInPack(prop0.ItemConfigID, prop0.BindStatus);
-            if (num > 0)
+            packNum = m_iGamePropsSys.GetItemNumInPack(prop0.ItemConfigID, prop0.BindStatus);
+            if (packNum > 0)
             {
-                icFuse0.SetIconText(EnumIconBoxLayer.PropsNum_Layer, num.ToString());
+                icFuse0.SetIconText(EnumIconBoxLayer.PropsNum_Layer, packNum.ToString());
                 EnableItems(prop0.ItemConfigID, prop0.BindStatus, false, false);
             }
             else
@@ -645,10 +645,10 @@ public class StoneFuseUI : LightWaiting
 
         if (prop1 != null)
         {
-            num = m_iGamePropsSys.GetItemNumInPack(prop1.ItemConfigID, prop1.BindStatus);
-            if (num > 0)
+            packNum = m_iGamePropsSys.GetItemNumInPack(prop1.ItemConfigID, prop1.BindStatus);
+            if (packNum > 0)
             {
-                icFuse1.SetIconText(EnumIconBoxLayer.PropsNum_Layer, num.ToString());
+                icFuse1.SetIconText(EnumIconBoxLayer.PropsNum_Layer, packNum.ToString());
                 EnableItems(prop1.ItemConfigID, prop1.BindStatus, false, false);
             }
             else
@@ -674,7 +674,7 @@ public class StoneFuseUI : LightWaiting
         GameProps prop0 = icon0.Props;
         GameProps prop1 = icon1.Props;
 
-        int num = 0;
+        int gemCount = 0;
         if (prop0 == null && prop1 == null)
         {
             tipsNoItem.gameObject.SetActive(true);
@@ -687,7 +687,7 @@ public class StoneFuseUI : LightWaiting
 
         if (prop0 != null)
         {
-            num += prop0.Count;
+            gemCount += prop0.Count;
             btClose0.gameObject.SetActive(true);
         }
         else
@@ -697,7 +697,7 @@ public class StoneFuseUI : LightWaiting
 
         if (prop1 != null)
         {
-            num += prop1.Count;
+            gemCount += prop1.Count;
             btClose1.gameObject.SetActive(true);
         }
         else
@@ -707,7 +707,7 @@ public class StoneFuseUI : LightWaiting
 
         // Two or more gems in total, from one stack or from both slots, show the Fuse button;
         // fewer show Auto-pick.
-        if (num >= 2)
+        if (gemCount >= 2)
         {
             tipsNoItem.gameObject.SetActive(false);
 
@@ -796,7 +796,7 @@ public class StoneFuseUI : LightWaiting
         GameProps prop0 = icon0.Props;
         GameProps prop1 = icon1.Props;
 
-        int num = 0;
+        int bindCount = 0;
         if (icon0.Props != null)
         {
             if (icon1.Props != null)
@@ -814,8 +814,8 @@ public class StoneFuseUI : LightWaiting
             {
                 // Counts the bound copies of the single chosen gem. A count of exactly 1 triggers
                 // the bound-item warning before fusing.
-                num = m_iGamePropsSys.GetItemNumInPack(prop0.ItemConfigID, 1);
-                if (num == 1)
+                bindCount = m_iGamePropsSys.GetItemNumInPack(prop0.ItemConfigID, 1);
+                if (bindCount == 1)
                 {
                     Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL,
                         ENMGameTextID.TEXTID_BIND_TIP, true, BindCallBack);
@@ -828,8 +828,8 @@ public class StoneFuseUI : LightWaiting
         }
         else
         {
-            num = m_iGamePropsSys.GetItemNumInPack(prop1.ItemConfigID, 1);
-            if (num == 1)
+            bindCount = m_iGamePropsSys.GetItemNumInPack(prop1.ItemConfigID, 1);
+            if (bindCount == 1)
             {
                 Singleton<UISys>.Instance.NotifyMessage(ENMMessageBoxType.OK_CANCEL,
                     ENMGameTextID.TEXTID_BIND_TIP, true, BindCallBack);
