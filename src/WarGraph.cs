@@ -163,13 +163,13 @@ public class WarGraph : MonoBehaviour
             {
                 if (m_TripOdImg != null)
                 {
-                    int num = Mathf.Min(tripOdNum, m_TripOdImg.Length);
-                    for (int i = 0; i < num; i++)
+                    int shownNum = Mathf.Min(tripOdNum, m_TripOdImg.Length);
+                    for (int i = 0; i < shownNum; i++)
                     {
                         m_TripOdImg[i].SetActive(true);
                     }
 
-                    for (int i = num; i < m_TripOdImg.Length; i++)
+                    for (int i = shownNum; i < m_TripOdImg.Length; i++)
                     {
                         m_TripOdImg[i].SetActive(false);
                     }
