@@ -2385,8 +2385,7 @@ public class Bag : MonoBehaviour
                 }
                 return;
             }
-            bool bTrue = itConsignmentSys.ContainHighQualityProps();
-            if (bTrue)
+            if (itConsignmentSys.ContainHighQualityProps())
             {
                 string sGameText = string.Empty;
                 itGameText.GetGameText(ENMGameTextID.TEXTID_CONSIGNMENT_SELL_BIND_SILVER_CONFIRM, out sGameText);
