@@ -1868,7 +1868,7 @@ public class Bag : MonoBehaviour
     {
         GamePropsSys itPropsSys = Singleton<GamePropsSys>.Instance;
         byte mainLevel = itPropsSys.GetStoneLevelById(prop.ItemConfigID);
-        byte temp = 0;
+        byte stoneLevel = 0;
 
         for (int i = 0; i < PackBag.ms_iNumPage; ++i)
         {
@@ -1882,8 +1882,8 @@ public class Bag : MonoBehaviour
                     {
                         continue;
                     }
-                    temp = itPropsSys.GetStoneLevelById(iconBox.Props.ItemConfigID);
-                    if (temp == mainLevel)
+                    stoneLevel = itPropsSys.GetStoneLevelById(iconBox.Props.ItemConfigID);
+                    if (stoneLevel == mainLevel)
                     {
                         return iconBox;
                     }
