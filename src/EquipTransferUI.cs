@@ -728,10 +728,9 @@ public class EquipTransferUI : LightWaiting
         {
             return;
         }
-        GamePropsEquip tmp = prop as GamePropsEquip;
-        if (tmp == null)
+        GamePropsEquip equipProp = prop as GamePropsEquip;
+        if (equipProp == null)
             return;
-        GamePropsEquip equipProp = tmp;
         int holeNum = EquipInlaidUI.GetEquipHoleNum(prop);
         Text t;
         for (byte i = 0; i < 4; i++)
