@@ -182,10 +182,9 @@ public class QuickTrans : MonoBehaviour
     private void NormalTrans()
     {
         if (aSys == null) return;
-        int currDst,unkonw3,unkonw2,unkonw1;
-        // The out parameters are filled in the order 1, 2, 3 but the locals are declared 3, 2, 1;
-        // only currDst is used.
-        if (!aSys.GetDstInfo(out currDst, out unkonw1, out unkonw2, out unkonw3)) return;
+        int currDst,dstCountryId,dstY,dstX;
+        // GetDstInfo also gives the destination x, y and country; only currDst (the map id) is used.
+        if (!aSys.GetDstInfo(out currDst, out dstX, out dstY, out dstCountryId)) return;
         // Destinations above 1000 cannot be teleported to, and the player only gets a message.
         // HomeTrans uses the same 1000 boundary on scene IDs.
         if (currDst > 1000)
