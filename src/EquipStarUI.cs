@@ -343,7 +343,7 @@ public class EquipStarUI : MonoBehaviour
                 }
             }
             // Only Props is read here; iconBoxSour.Props is assumed to be GamePropsEquip, because
-            // gle below is dereferenced without a null check.
+            // starEquip below is dereferenced without a null check.
             m_kStarMainIconBox.SetProps(iconBoxSour.Props, (int)UI_DEPTH_TYPE.UIDT_ITEM_ICON);
             if (bPlaySound)
             {
@@ -357,19 +357,19 @@ public class EquipStarUI : MonoBehaviour
             iconBoxSour.DisableIconBox();//关闭原有界面的功能
             m_objStarCloseEquipBtn.SetActive(true);
             m_textStarDes.gameObject.SetActive(false);//关闭描述
-            GamePropsEquip gle = iconBoxSour.Props as GamePropsEquip;
+            GamePropsEquip starEquip = iconBoxSour.Props as GamePropsEquip;
             // Config type key: 2 for riding equipment, 1 otherwise. The same rule is repeated in
             // OnSelectMaterial, SetEnoughFlag and SetMaterialSuccessTips and must stay the same in
             // all of them.
-            int iRidingType = gle.IsRideEquip == true ? 2 : 1;
+            int iRidingType = starEquip.IsRideEquip == true ? 2 : 1;
             int star = 0;
-            if (gle.m_kCSEquipAddStarAttr != null)
+            if (starEquip.m_kCSEquipAddStarAttr != null)
             {
-                m_textStarNumMain.text = GetStarName((int)gle.m_kCSEquipAddStarAttr.bCurrStar);
+                m_textStarNumMain.text = GetStarName((int)starEquip.m_kCSEquipAddStarAttr.bCurrStar);
                 // The preview shows one star above the current one, for example current 3 gives
                 // preview 4. An equipment with no star record is shown as 0 going to 1.
-                m_textStarNumPreview.text = GetStarName((int)gle.m_kCSEquipAddStarAttr.bCurrStar + 1);
-                star = gle.m_kCSEquipAddStarAttr.bCurrStar;
+                m_textStarNumPreview.text = GetStarName((int)starEquip.m_kCSEquipAddStarAttr.bCurrStar + 1);
+                star = starEquip.m_kCSEquipAddStarAttr.bCurrStar;
             }
             else
             {
@@ -1193,12 +1193,12 @@ public class EquipStarUI : MonoBehaviour
         // This must come before ShowMoneyAndRation, which looks up the rate by m_iStarMaterialID.
         m_iStarMaterialID = (int)box.Props.ItemConfigID;
 
-        GamePropsEquip gle = m_kStarMainIconSour.Props as GamePropsEquip;
-        int iRidingType = gle.IsRideEquip == true ? 2 : 1;
+        GamePropsEquip starEquip = m_kStarMainIconSour.Props as GamePropsEquip;
+        int iRidingType = starEquip.IsRideEquip == true ? 2 : 1;
         int star = 0;
-        if (gle.m_kCSEquipAddStarAttr != null)
+        if (starEquip.m_kCSEquipAddStarAttr != null)
         {
-            star = (int)gle.m_kCSEquipAddStarAttr.bCurrStar;
+            star = (int)starEquip.m_kCSEquipAddStarAttr.bCurrStar;
         }
         else
         {
@@ -1337,12 +1337,12 @@ public class EquipStarUI : MonoBehaviour
         int iOwnNum = GamePropsSys.Instance.GetItemNumInPack(uMaterialNo, (int)EnmBagType.BAG_TYPE_PROP);
         iOwnNum = iOwnNum + GamePropsSys.Instance.GetItemNumInPack(uMaterialNo, (int)EnmBagType.BAG_TYPE_MATERIAL);
 
-        GamePropsEquip gle = m_kStarMainIconSour.Props as GamePropsEquip;
-        int iRidingType = gle.IsRideEquip == true ? 2 : 1;
+        GamePropsEquip starEquip = m_kStarMainIconSour.Props as GamePropsEquip;
+        int iRidingType = starEquip.IsRideEquip == true ? 2 : 1;
         int star = 0;
-        if (gle.m_kCSEquipAddStarAttr != null)
+        if (starEquip.m_kCSEquipAddStarAttr != null)
         {
-            star = (int)gle.m_kCSEquipAddStarAttr.bCurrStar;
+            star = (int)starEquip.m_kCSEquipAddStarAttr.bCurrStar;
         }
         else
         {
@@ -1472,10 +1472,10 @@ public class EquipStarUI : MonoBehaviour
 		int maxTimes = GamePropsSys.Instance.m_EquipMaxOpTimes.iMaxStarTimes;
 		if (m_kStarMainIconSour != null && m_kStarMainIconSour.Props != null)
         {
-			GamePropsEquip gle = m_kStarMainIconSour.Props as GamePropsEquip;
-			if(gle != null)
+			GamePropsEquip starEquip = m_kStarMainIconSour.Props as GamePropsEquip;
+			if(starEquip != null)
 			{
-				starUseTime = gle.StarUseTime;
+				starUseTime = starEquip.StarUseTime;
 			}
 			// Visible only when there is a config row for the current star.
 			LeftTimeText.gameObject.SetActive(hasRecord);
