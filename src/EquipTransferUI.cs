@@ -732,10 +732,10 @@ public class EquipTransferUI : LightWaiting
         if (equipProp == null)
             return;
         int holeNum = EquipInlaidUI.GetEquipHoleNum(prop);
-        Text t;
+        Text qualityText;
         for (byte i = 0; i < 4; i++)
         {
-            t = gemQualityTexts[i];
+            qualityText = gemQualityTexts[i];
             if (i >= holeNum)
             {
                 gemHoles[i].SetLockInfo(true, null);
@@ -743,9 +743,9 @@ public class EquipTransferUI : LightWaiting
                 {
                     holeBgs[i].SetActive(false);
                 }
-                if (t != null)
+                if (qualityText != null)
                 {
-                    t.gameObject.SetActive(false);
+                    qualityText.gameObject.SetActive(false);
                 }
                 continue;
             }
@@ -768,7 +768,7 @@ public class EquipTransferUI : LightWaiting
                 // The gem detail is looked up by hole index within the first bStoneNum entries. An
                 // empty hole gets a null icon and a hidden quality label.
                 CSEquipStoneDetail item = EquipInlaidUI.GetStoneDetailByHole(ref info.astStone, i, info.bStoneNum);
-                Text t1 = gemQualityTexts[i];
+                Text gemQualityText = gemQualityTexts[i];
                 if (item != null && item.bAttrNum != 0 && item.dwItemNo != 0)
                 {
                     GameProps gemProps = itemSrv.BuildGameProps(item.dwItemNo);
@@ -777,19 +777,19 @@ public class EquipTransferUI : LightWaiting
                     {
                         C_StoneAttr stoneAttr = itemSrv.GetStoneAttrById(gemProps.ItemConfigID);
 
-                        if (stoneAttr != null && t1 != null)
+                        if (stoneAttr != null && gemQualityText != null)
                         {
-                            t1.text = EquipInlaidUI.GetQualityStr(stoneAttr.ItemQuality);
-                            t1.gameObject.SetActive(true);
+                            gemQualityText.text = EquipInlaidUI.GetQualityStr(stoneAttr.ItemQuality);
+                            gemQualityText.gameObject.SetActive(true);
                         }
                     }
                 }
                 else
                 {
                     gemHoles[i].SetProps(null, (int)ENM_IconBoxLayerMask.EIbLM_ICON | (int)ENM_IconBoxLayerMask.EIbLM_ICON_EXT);
-                    if (t1 != null)
+                    if (gemQualityText != null)
                     {
-                        t1.gameObject.SetActive(false);
+                        gemQualityText.gameObject.SetActive(false);
                     }
                 }
             }
