@@ -91,11 +91,11 @@ public class MemberItemOnInfoPanel : DynamicScrollItem
             }
             else
             {
-                DateTime dt1 = CyteTia.TimeUtility.GetDateTime(memberInfo.iLastLogoutTime);
-                DateTime dt2 = CyteTia.TimeUtility.GetDateTime((int)CyteTia.Framework.GameKernel.Get<CyteTia.INetworkSys>(EServiceType.NetworkSys).GetServerSecond(CyteTia.eYlmConnectorType.GameSvr));
+                DateTime logoutTime = CyteTia.TimeUtility.GetDateTime(memberInfo.iLastLogoutTime);
+                DateTime serverNow = CyteTia.TimeUtility.GetDateTime((int)CyteTia.Framework.GameKernel.Get<CyteTia.INetworkSys>(EServiceType.NetworkSys).GetServerSecond(CyteTia.eYlmConnectorType.GameSvr));
 
                 // Whole days between the last logout and the current server time.
-                TimeSpan span = dt2 - dt1;
+                TimeSpan span = serverNow - logoutTime;
                 int days = span.Days;
 
                 // 0 to 3 days gives the recent label, 4 to 7 days the 3-day label, and 8 or more
@@ -230,10 +230,10 @@ public class MemberItemOnManagePanel : DynamicScrollItem
                 }
                 else
                 {
-                    DateTime dt1 = CyteTia.TimeUtility.GetDateTime(memberInfo.iLastLogoutTime);
-                    DateTime dt2 = CyteTia.TimeUtility.GetDateTime((int)CyteTia.Framework.GameKernel.Get<CyteTia.INetworkSys>(EServiceType.NetworkSys).GetServerSecond(CyteTia.eYlmConnectorType.GameSvr));
+                    DateTime logoutTime = CyteTia.TimeUtility.GetDateTime(memberInfo.iLastLogoutTime);
+                    DateTime serverNow = CyteTia.TimeUtility.GetDateTime((int)CyteTia.Framework.GameKernel.Get<CyteTia.INetworkSys>(EServiceType.NetworkSys).GetServerSecond(CyteTia.eYlmConnectorType.GameSvr));
 
-                    TimeSpan span = dt2 - dt1;
+                    TimeSpan span = serverNow - logoutTime;
                     int days = span.Days;
 
                     // Same buckets as the info row: up to 3 days, up to 7 days, then anything
