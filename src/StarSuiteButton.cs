@@ -163,8 +163,8 @@ public class StarSuiteButton : MonoBehaviour
         int shi = num / 10;
         int ge = num % 10;
 
-        string m1 = string.Empty;
-        string m2 = string.Empty;
+        string tensText = string.Empty;
+        string onesText = string.Empty;
 
         if (num == 10)
         {
@@ -173,43 +173,43 @@ public class StarSuiteButton : MonoBehaviour
 
         if (shi == 1)
         {
-            m1 = "十";
+            tensText = "十";
         }
 
         switch (ge)
         {
             case 1:
-                m2 = "一";
+                onesText = "一";
                 break;
             case 2:
-                m2 = "二";
+                onesText = "二";
                 break;
             case 3:
-                m2 = "三";
+                onesText = "三";
                 break;
             case 4:
-                m2 = "四";
+                onesText = "四";
                 break;
             case 5:
-                m2 = "五";
+                onesText = "五";
                 break;
             case 6:
-                m2 = "六";
+                onesText = "六";
                 break;
             case 7:
-                m2 = "七";
+                onesText = "七";
                 break;
             case 8:
-                m2 = "八";
+                onesText = "八";
                 break;
             case 9:
-                m2 = "九";
+                onesText = "九";
                 break;
             default:
                 break;
         }
 
-        retStr = m1 + m2;
+        retStr = tensText + onesText;
 
         return retStr;
     }
