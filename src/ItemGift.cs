@@ -334,7 +334,7 @@ public class ItemGift : MonoBehaviour
 
             // The flying effect travels from IniIconVec to the slot, and its completion reveals
             // the real icon and decides whether to show a card.
-            Tweener t = m_IconEffectGroup[iCurEffectIcon].transform.DOLocalMove(goPos, IconGroupMoveTime).OnComplete(OnIconBkgEffectEnd);
+            m_IconEffectGroup[iCurEffectIcon].transform.DOLocalMove(goPos, IconGroupMoveTime).OnComplete(OnIconBkgEffectEnd);
         }
     }
 
@@ -406,8 +406,8 @@ public class ItemGift : MonoBehaviour
         }
 
         // The card appears only after this 0.6 s move and scale finish, then fades in its parts.
-        Tweener t1 = m_CardEffect.transform.DOLocalMove(new Vector3(0, 0, 1), 0.6f).OnComplete(OnCardBkgEffectEnd);
-        Tweener t2 = m_CardEffect.transform.DOScale(new Vector3(1.3f, 1.3f, 1.3f), 0.6f);
+        m_CardEffect.transform.DOLocalMove(new Vector3(0, 0, 1), 0.6f).OnComplete(OnCardBkgEffectEnd);
+        m_CardEffect.transform.DOScale(new Vector3(1.3f, 1.3f, 1.3f), 0.6f);
     }
 
     void InitiateCardColor()
@@ -436,7 +436,7 @@ public class ItemGift : MonoBehaviour
 
     void CardStop()
     {
-        Tweener t = m_CardLeft.DOColor(CardColorVec, 0.5f).OnComplete(OnCardFadeInEnd);
+        m_CardLeft.DOColor(CardColorVec, 0.5f).OnComplete(OnCardFadeInEnd);
     }
 
     void OnCardBkgEffectEnd()
@@ -446,14 +446,14 @@ public class ItemGift : MonoBehaviour
 
         // Only the left card image carries the completion callback; the other two fades run in
         // parallel for the same duration.
-        Tweener t1 = m_CardLeft.DOColor(CardColorVec, CardColorTime).OnComplete(CardStop);
-        Tweener t2 = m_CardIcon.DOColor(CardColorVec, CardColorTime);
-        Tweener t3 = m_CardIconColor.DOColor(CardColorVec, CardColorTime);
+        m_CardLeft.DOColor(CardColorVec, CardColorTime).OnComplete(CardStop);
+        m_CardIcon.DOColor(CardColorVec, CardColorTime);
+        m_CardIconColor.DOColor(CardColorVec, CardColorTime);
     }
 
     void OnCardFadeInEnd()
     {
-        Tweener t = m_Card.transform.DOScale(CardScaleVec, CardScaleTime).OnComplete(OnCardScaleEnd);
+        m_Card.transform.DOScale(CardScaleVec, CardScaleTime).OnComplete(OnCardScaleEnd);
     }
 
     void OnCardScaleEnd()
