@@ -795,8 +795,8 @@ public class PropRefineUI : LightWaiting {
         // The fight power gain is shown only when it went up. The check also keeps the unsigned
         // subtraction from wrapping.
         if (m_Data.ullNewFightPower > m_Data.ullOldFightPower) {
-            ulong val = m_Data.ullNewFightPower - m_Data.ullOldFightPower;
-            FightValue.text = val.ToString();
+            ulong fightPowerGain = m_Data.ullNewFightPower - m_Data.ullOldFightPower;
+            FightValue.text = fightPowerGain.ToString();
             goFightVal.SetActive(true);
         }
 
