@@ -251,10 +251,10 @@ public class DismantleUI : MonoBehaviour
         ulong ullGID = 0;
         if (null != m_kDismantleIconSour)
         {
-            CyteTia.GamePropsEquip g = (m_kDismantleIconSour.Props) as CyteTia.GamePropsEquip;
-            if( null != g)
+            CyteTia.GamePropsEquip equip = (m_kDismantleIconSour.Props) as CyteTia.GamePropsEquip;
+            if( null != equip)
             {
-                ullGID = g.PropsID;
+                ullGID = equip.PropsID;
             }
         }
 
