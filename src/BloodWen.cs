@@ -823,23 +823,23 @@ public class BloodWen : MonoBehaviour
         {
             for (int i = 0; i < fosterItems.Length; i++)
             {
-                int fv = 0;
+                int fosterValue = 0;
                 for (int j = 0; j < fosterAttr.bAttrNum; j++)
                 {
                     if (fosterAttr.astAttr[j].iAttrId == propSys.GetServerAttrIDFromConfAttrID((EnmResActorAttrType)curItemConf.Attrs[i].AttrID))
                     {
-                        fv = fosterAttr.astAttr[j].iValue;
+                        fosterValue = fosterAttr.astAttr[j].iValue;
                         break;
                     }
                 }
-                fv = GetConvertValue(fv, i);
-                fosterItems[i].tx_value.text = fv.ToString();
+                fosterValue = GetConvertValue(fosterValue, i);
+                fosterItems[i].tx_value.text = fosterValue.ToString();
                 // Progress is the displayed value over the displayed cap; an AttrMax of 0 would
                 // make a NaN or infinite ratio.
-                fosterItems[i].slider_attr.value = (float)fv / (float)curItemConf.Attrs[i].AttrMax;
-                fosterItems[i].tx_proc.text = fv + "/" + curItemConf.Attrs[i].AttrMax;
+                fosterItems[i].slider_attr.value = (float)fosterValue / (float)curItemConf.Attrs[i].AttrMax;
+                fosterItems[i].tx_proc.text = fosterValue + "/" + curItemConf.Attrs[i].AttrMax;
 
-                fosterItems[i].attrVal = fv;
+                fosterItems[i].attrVal = fosterValue;
             }
         }
         else
