@@ -816,9 +816,6 @@ public class BloodWen : MonoBehaviour
         }
 
         //foster
-        string name = string.Empty;
-        string val = string.Empty;
-        string cfg = string.Empty;
         if (isCurWearing && fosterAttr != null)
         {
             for (int i = 0; i < fosterItems.Length; i++)
