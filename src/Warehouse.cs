@@ -413,21 +413,21 @@ public class Warehouse:MonoBehaviour {
 				break;
 			}
             if (pBag.IsCellLocked(j)) {
-                string text = kPropsMgr == null ? null : kPropsMgr.GetCellUnlockTips(EnmBagType.BAG_TYPE_PROP, j, nPlayerLevel);
+                string unlockTips = kPropsMgr == null ? null : kPropsMgr.GetCellUnlockTips(EnmBagType.BAG_TYPE_PROP, j, nPlayerLevel);
                 iconBox.BagType = EnmBagType.BAG_TYPE_PROP;
                 iconBox.m_eTipsType = EnmuTipsType.IconTips_Warehouse_In;
                 iconBox.SlotIndex = j;
-                iconBox.SetLockInfo(true, text);
+                iconBox.SetLockInfo(true, unlockTips);
                 continue;
             } else {
                 iconBox.Clear();
                 GameProps pProps = kGamePropsSys.GetProps(EnmBagType.BAG_TYPE_PROP, j);
-                IconBox iconBox1 = GetIconBoxFormSlotID(packPropsIndex, m_bagIconGridList);
-                if (iconBox1 != null && pProps != null) {
-                    iconBox1.BagType = EnmBagType.BAG_TYPE_PROP;
-                    iconBox1.m_eTipsType = EnmuTipsType.IconTips_Warehouse_In;
-                    iconBox1.SlotIndex = j;
-                    SetIconBoxProps(iconBox1, pProps);
+                IconBox packedBox = GetIconBoxFormSlotID(packPropsIndex, m_bagIconGridList);
+                if (packedBox != null && pProps != null) {
+                    packedBox.BagType = EnmBagType.BAG_TYPE_PROP;
+                    packedBox.m_eTipsType = EnmuTipsType.IconTips_Warehouse_In;
+                    packedBox.SlotIndex = j;
+                    SetIconBoxProps(packedBox, pProps);
                     packPropsIndex++;
                     continue;
                 }
@@ -459,7 +459,7 @@ public class Warehouse:MonoBehaviour {
         int packPropsIndex = 0;
         int allNum = PackBag.ms_iNumPage * PackBag.ms_iIconboxNumPerPage;
         // Only the first locked storage cell shows the unlock prompt; the rest show a plain lock.
-        bool bTag = true;
+        bool bFirstLocked = true;
         for (int j = 0; j < allNum; j++) {
             IconBox iconBox = GetIconBoxFormSlotID(j,m_wareIconGridList);
 			if (iconBox == null) {
@@ -469,9 +469,9 @@ public class Warehouse:MonoBehaviour {
                 iconBox.BagType = EnmBagType.BAG_TYPE_BANK;
                 iconBox.m_eTipsType = EnmuTipsType.IconTips_Warehouse_Out;
                 iconBox.SlotIndex = j;
-                if (bTag) {
+                if (bFirstLocked) {
                     iconBox.SetLockInfo(true, "開啓");
-                    bTag = false;
+                    bFirstLocked = false;
                 } else {                    
                     iconBox.SetLockInfo(true, null);
                 }
@@ -479,12 +479,12 @@ public class Warehouse:MonoBehaviour {
             } else {
                 iconBox.Clear();
                 GameProps pProps = kGamePropsSys.GetProps(EnmBagType.BAG_TYPE_BANK, j);
-                IconBox iconBox1 = GetIconBoxFormSlotID(packPropsIndex, m_wareIconGridList);
-                if (iconBox1 != null && pProps != null) {
-                    iconBox1.BagType = EnmBagType.BAG_TYPE_BANK;
-                    iconBox1.SlotIndex = j;
-                    iconBox1.m_eTipsType = EnmuTipsType.IconTips_Warehouse_Out;
-                    SetIconBoxProps(iconBox1, pProps);
+                IconBox packedBox = GetIconBoxFormSlotID(packPropsIndex, m_wareIconGridList);
+                if (packedBox != null && pProps != null) {
+                    packedBox.BagType = EnmBagType.BAG_TYPE_BANK;
+                    packedBox.SlotIndex = j;
+                    packedBox.m_eTipsType = EnmuTipsType.IconTips_Warehouse_Out;
+                    SetIconBoxProps(packedBox, pProps);
                     packPropsIndex++;
                     continue;
                 }
