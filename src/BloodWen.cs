@@ -530,16 +530,16 @@ public class BloodWen : MonoBehaviour
 
     public void OnClickExchange()
     {
-        UInt32 cost0 = (uint)curItemConf.ExchangeItemID1;
-        UInt32 cost1 = (uint)curItemConf.ExchangeItemID2;
-        if (propSys.GetItemNum(cost0) < needNum0)
+        UInt32 costItemId0 = (uint)curItemConf.ExchangeItemID1;
+        UInt32 costItemId1 = (uint)curItemConf.ExchangeItemID2;
+        if (propSys.GetItemNum(costItemId0) < needNum0)
         {
-            Framework.Singleton<AchieveChannelSys>.Instance.ShowAchieveChannel((int)cost0);
+            Framework.Singleton<AchieveChannelSys>.Instance.ShowAchieveChannel((int)costItemId0);
             return;
         }
-        if (propSys.GetItemNum(cost1) < needNum1)
+        if (propSys.GetItemNum(costItemId1) < needNum1)
         {
-            Framework.Singleton<AchieveChannelSys>.Instance.ShowAchieveChannel((int)cost1);
+            Framework.Singleton<AchieveChannelSys>.Instance.ShowAchieveChannel((int)costItemId1);
             return;
         }
         Framework.Singleton<MoneyManager>.Instance.CheckMoneyIsEnough(
