@@ -71,7 +71,7 @@ public class BloodWen : MonoBehaviour
     public static bool canExchangeBloodWen = false;
     public static int canFosterBloodWen = 0;
     private int openCount;
-    private List<int> tmpLst = new List<int>();
+    private List<int> bloodWenLevels = new List<int>();
 
     private string str_basic;
     private string str_foster;
@@ -102,7 +102,7 @@ public class BloodWen : MonoBehaviour
         IActorManager actorSys = GameKernel.Get<IActorManager>(EServiceType.ActorManager);
         monmgr = (IMoneyManager)GameKernel.Get(EServiceType.MoneyManager);
         myLevel = ActorUtility.GetHeroLevel();
-        tmpLst = equipSys.GetBloodWenLevels();
+        bloodWenLevels = equipSys.GetBloodWenLevels();
         lstItemConf = equipSys.GetBloodWenItemList();
         fosterConf = equipSys.GetBloodWenFosterConf();
         setDefaultPage();
@@ -998,48 +998,48 @@ public class BloodWen : MonoBehaviour
         var myBloodWen = GetMyBloodWen();
         // An empty tier table leaves recommendLevel untouched and yields an empty list; Start and
         // setDefaultPage both tolerate an empty list.
-        if (tmpLst.Count == 0)
+        if (bloodWenLevels.Count == 0)
         {
             return lst;
         }
         // Below the first tier nothing fits yet: the first three tiers are offered and
         // recommendLevel is reset to 0, which later marks every listed level above it as locked.
-        if (myLevel < tmpLst[0])
+        if (myLevel < bloodWenLevels[0])
         {
-            for (int i = 0; i < 3 && i < tmpLst.Count; i++)
+            for (int i = 0; i < 3 && i < bloodWenLevels.Count; i++)
             {
-                lst.Add(tmpLst[i]);
+                lst.Add(bloodWenLevels[i]);
             }
             recommendLevel = 0;
             return lst;
         }
         // Finds the highest tier not above the hero level. Example with tiers 30,40,50,60 and hero
         // level 45: tiers 40 and 50 bracket it, so recommendLevel becomes 40.
-        for (int i = 0; i < tmpLst.Count - 1; i++)
+        for (int i = 0; i < bloodWenLevels.Count - 1; i++)
         {
-            if (tmpLst[i] <= myLevel &&
-                tmpLst[i + 1] > myLevel)
+            if (bloodWenLevels[i] <= myLevel &&
+                bloodWenLevels[i + 1] > myLevel)
             {
-                recommendLevel = tmpLst[i];
+                recommendLevel = bloodWenLevels[i];
                 break;
             }
-            else if (i == tmpLst.Count - 2)
+            else if (i == bloodWenLevels.Count - 2)
             {
                 if (myBloodWen == null)
                 {
-                    lst.Add(tmpLst[0]);
+                    lst.Add(bloodWenLevels[0]);
                 }
                 else
                 {
                     // With a mark worn, lists every tier from the worn mark's use level upward, so
                     // lower tiers never appear as swap targets.
-                    for (int j = 0; j < tmpLst.Count; j++)
+                    for (int j = 0; j < bloodWenLevels.Count; j++)
                     {
-                        if (myBloodWen.PropsUseLevel <= tmpLst[j])
-                            lst.Add(tmpLst[j]);
+                        if (myBloodWen.PropsUseLevel <= bloodWenLevels[j])
+                            lst.Add(bloodWenLevels[j]);
                     }
                 }
-                recommendLevel = tmpLst[i + 1];
+                recommendLevel = bloodWenLevels[i + 1];
                 return lst;
             }
         }
@@ -1049,13 +1049,13 @@ public class BloodWen : MonoBehaviour
             // recommendLevel 40 in 30,40,50,60: the list is 40,50,60.
             if (recommendLevel == myBloodWen.PropsUseLevel)
             {
-                for (int i = 0; i < tmpLst.Count; i++)
+                for (int i = 0; i < bloodWenLevels.Count; i++)
                 {
-                    if (recommendLevel == tmpLst[i])
+                    if (recommendLevel == bloodWenLevels[i])
                     {
-                        for (int j = i; j < i + 3 && j < tmpLst.Count; j++)
+                        for (int j = i; j < i + 3 && j < bloodWenLevels.Count; j++)
                         {
-                            lst.Add(tmpLst[j]);
+                            lst.Add(bloodWenLevels[j]);
                         }
                         break;
                     }
@@ -1066,17 +1066,17 @@ public class BloodWen : MonoBehaviour
                 // Wearing some other tier: list from the worn tier up to recommendLevel, plus the
                 // single tier just past it. If the worn level is not in the table, nothing is
                 // added.
-                for (int i = 0; i < tmpLst.Count; i++)
+                for (int i = 0; i < bloodWenLevels.Count; i++)
                 {
-                    if (myBloodWen.PropsUseLevel == tmpLst[i])
+                    if (myBloodWen.PropsUseLevel == bloodWenLevels[i])
                     {
-                        for (int j = i; j < tmpLst.Count; j++)
+                        for (int j = i; j < bloodWenLevels.Count; j++)
                         {
-                            if (tmpLst[j] <= recommendLevel)
-                                lst.Add(tmpLst[j]);
+                            if (bloodWenLevels[j] <= recommendLevel)
+                                lst.Add(bloodWenLevels[j]);
                             else
                             {
-                                lst.Add(tmpLst[j]);
+                                lst.Add(bloodWenLevels[j]);
                                 break;
                             }
                         }
@@ -1085,25 +1085,25 @@ public class BloodWen : MonoBehaviour
                 }
             }
         }
-        else if (recommendLevel == tmpLst[0])
+        else if (recommendLevel == bloodWenLevels[0])
         {
-            for (int i = 0; i < 3 && i < tmpLst.Count; i++)
+            for (int i = 0; i < 3 && i < bloodWenLevels.Count; i++)
             {
-                lst.Add(tmpLst[i]);
+                lst.Add(bloodWenLevels[i]);
             }
         }
         else
         {
             // No mark worn: the first tier, then the recommended tier and the one after it.
             // Example with recommendLevel 40: the list is 30,40,50.
-            lst.Add(tmpLst[0]);
-            for (int i = 0; i < tmpLst.Count; i++)
+            lst.Add(bloodWenLevels[0]);
+            for (int i = 0; i < bloodWenLevels.Count; i++)
             {
-                if (recommendLevel == tmpLst[i])
+                if (recommendLevel == bloodWenLevels[i])
                 {
-                    for (int j = i; j < i + 2 && j < tmpLst.Count; j++)
+                    for (int j = i; j < i + 2 && j < bloodWenLevels.Count; j++)
                     {
-                        lst.Add(tmpLst[j]);
+                        lst.Add(bloodWenLevels[j]);
                     }
                     break;
                 }
