@@ -184,15 +184,15 @@ public class PropsTipsUI : MonoBehaviour
                         // Dismantle is shown only when the item has the dismantle function and the
                         // grey-out switch for that function is off; the switch is read only when
                         // the function is present.
-                        bool isOk = ItemCommonUtl.ItemHasFunID(goods, (int)Bag_FuncType.FUNC_TYPE_ITEM_FENJIE);
+                        bool showDismantle = ItemCommonUtl.ItemHasFunID(goods, (int)Bag_FuncType.FUNC_TYPE_ITEM_FENJIE);
                         //功能屏蔽
-                        if (isOk)
+                        if (showDismantle)
                         {
                             bool isGray = GameApi.IsGrayFunction((int)GrayBtn.Item_FuJiDecompose);
-                            isOk = isOk && !isGray;
+                            showDismantle = showDismantle && !isGray;
                          }
                         
-                        btnGroup.DispartBtn.SetActive(isOk);
+                        btnGroup.DispartBtn.SetActive(showDismantle);
                     }
 
                     IGamePropsSys gamePropsSys = GameKernel.Get<IGamePropsSys>(EServiceType.GamePropsSys);
