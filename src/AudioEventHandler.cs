@@ -75,21 +75,21 @@ public class AudioEventHandler
 
         for (int i = 0; i < _audioEventData.AudioEventList.Count; i++)
         {
-            List<AudioEventData.AudioEventInfo> tmpList = null;
-            var tmpEventInfo = _audioEventData.AudioEventList[i];
-            _audioEventMap.TryGetValue(tmpEventInfo.eventID, out tmpList);
-            if (tmpList == null)
+            List<AudioEventData.AudioEventInfo> eventInfos = null;
+            var eventInfo = _audioEventData.AudioEventList[i];
+            _audioEventMap.TryGetValue(eventInfo.eventID, out eventInfos);
+            if (eventInfos == null)
             {
-                tmpList = new List<AudioEventData.AudioEventInfo>();
-                tmpList.Add(tmpEventInfo);
-                _audioEventMap.Add(tmpEventInfo.eventID, tmpList);
+                eventInfos = new List<AudioEventData.AudioEventInfo>();
+                eventInfos.Add(eventInfo);
+                _audioEventMap.Add(eventInfo.eventID, eventInfos);
                 // Registration happens only when an eventID's list is first created, so OnEvent is
                 // registered once per ID however many cues share it.
                 GuideEventMgr.Register((GuideEventID)_audioEventData.AudioEventList[i].eventID, OnEvent);
             }
             else
             {
-                tmpList.Add(tmpEventInfo);
+                eventInfos.Add(eventInfo);
             }
         }
     }
@@ -101,30 +101,30 @@ public class AudioEventHandler
 
     void OnEvent(int eventId, int param1, int param2)
     {
-        List<AudioEventData.AudioEventInfo> tmpEvent;
-        _audioEventMap.TryGetValue(eventId, out tmpEvent);
+        List<AudioEventData.AudioEventInfo> eventInfos;
+        _audioEventMap.TryGetValue(eventId, out eventInfos);
         
-        if (tmpEvent == null)
+        if (eventInfos == null)
         {
             return;
         }
 
         // Every entry whose params both match plays. With entries (5,1,0) and (5,1,2), event 5
         // raised with 1,0 plays only the first; no match plays nothing.
-        for (int i = 0; i < tmpEvent.Count; i++)
+        for (int i = 0; i < eventInfos.Count; i++)
         {
-            var tmpInfo = tmpEvent[i];
-            if (tmpInfo.param1 != param1)
+            var eventInfo = eventInfos[i];
+            if (eventInfo.param1 != param1)
             {
                 continue;
             }
 
-            if (tmpInfo.param2 != param2)
+            if (eventInfo.param2 != param2)
             {
                 continue;
             }
 
-            CyteTia.Framework.Singleton<AudioManager>.Instance.PlayEvent(tmpInfo.eventName, (GameObject)null, net.ENMGender.ENM_GENDER_INVALID, false);
+            CyteTia.Framework.Singleton<AudioManager>.Instance.PlayEvent(eventInfo.eventName, (GameObject)null, net.ENMGender.ENM_GENDER_INVALID, false);
         }
     }
 
