@@ -671,12 +671,12 @@ public class MilitaryUI : MonoBehaviour
         //按钮置灰
         long TarNum = m_MilitaryMgr.m_CurWuXunExp;
 
-        long benum = (long)(cur.ArmMeritNum);
+        long needWuxun = (long)(cur.ArmMeritNum);
 
 
         // Uses the current rank's ArmMeritNum as the level-up threshold. At the maximum level the
         // button stays grey whatever the merit.
-        if (TarNum < benum || m_MilitaryMgr.m_MaxLevelNum == m_CurMilitaryLevel) //武勋不足或已满级
+        if (TarNum < needWuxun || m_MilitaryMgr.m_MaxLevelNum == m_CurMilitaryLevel) //武勋不足或已满级
         {
             UI_Utl.SetButtonGrey(m_ReqLevelUp.gameObject, true);
         }
