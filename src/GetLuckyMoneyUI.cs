@@ -188,9 +188,7 @@ public class GetLuckyMoneyUI : MonoBehaviour
     {
         // vec.y near 0 means the scroll view is at or near the bottom; for example 0.05 triggers a
         // load, 0.5 rearms the latch.
-        bool falg = vec.y <= 0.1f;
-
-        if (falg)
+        if (vec.y <= 0.1f)
         {
             if (!m_slidering )
             {
