@@ -85,10 +85,10 @@ public class BonusItem : MonoBehaviour
                 NameText.text = GenerateTextHead(kInfo, eChannelType);
             }
 
-            SceneActor acotr = ((IActorManager)(Framework.GameKernel.Get(EServiceType.ActorManager))).GetHero();            
+            SceneActor hero = ((IActorManager)(Framework.GameKernel.Get(EServiceType.ActorManager))).GetHero();            
             IChatSys chatsys = Framework.GameKernel.Get(EServiceType.ChatSys) as IChatSys;
 
-            if (kInfo == null || chatsys == null || acotr == null)
+            if (kInfo == null || chatsys == null || hero == null)
             {
                 return;
             }
