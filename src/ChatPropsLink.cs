@@ -144,8 +144,8 @@ public class ChatPropsLink : MonoBehaviour {
             int iValidIconBoxIndex = 0;
             // Each pass clears box iSlotIndex ahead of the write cursor iValidIconBoxIndex. The
             // cursor never runs ahead of the pass, so boxes already filled stay intact.
-            int iNumFind = pack.GetPackSize();
-            for (int iSlotIndex = 0; iSlotIndex < iNumFind; iSlotIndex++)
+            int iEquipPackSize = pack.GetPackSize();
+            for (int iSlotIndex = 0; iSlotIndex < iEquipPackSize; iSlotIndex++)
             {
                 IconBox iconBox = GetIconBoxFormSlotID(iSlotIndex);
                 if (iconBox == null)
@@ -180,8 +180,8 @@ public class ChatPropsLink : MonoBehaviour {
                 return;
             }
 
-            int iNumFind2 = pack.GetPackSize();
-            for (int iSlotIndex = 0; iSlotIndex < iNumFind2; iSlotIndex++)
+            int iPropPackSize = pack.GetPackSize();
+            for (int iSlotIndex = 0; iSlotIndex < iPropPackSize; iSlotIndex++)
             {
                 // This pass clears from the write cursor onward. Boxes left over from an earlier,
                 // longer list are emptied after the loop.
