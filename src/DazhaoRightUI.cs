@@ -1098,9 +1098,9 @@ public class DazhaoRightUI : MonoBehaviour
 			string strValue = string.Empty;
 			// GetAttrValue takes j by ref and may move it forward past hidden attributes, so the
 			// loop index and the slot written to can jump.
-			bool isOK = GamePropsTipsHepler.GetAttrValue(equip.m_kEquipBaseAttr.astAttr, equip.m_kEquipBaseAttr.bAttrNum, ref j, ref strName, ref strValue);
+			bool bGetValue = GamePropsTipsHepler.GetAttrValue(equip.m_kEquipBaseAttr.astAttr, equip.m_kEquipBaseAttr.bAttrNum, ref j, ref strName, ref strValue);
 			Transform t = m_AttrIds[j].transform.parent;
-			if (isOK)
+			if (bGetValue)
 			{
 				nextIndex = j;
 				m_AttrIds[j].text = strName;
