@@ -914,10 +914,10 @@ public class Bag : MonoBehaviour
 			}
 			if (itPack.IsCellLocked(i))
 			{
-				string sStr = propsMgr == null ? null : propsMgr.GetCellUnlockTips(EnmBagType.BAG_TYPE_PROP, i, iPlayerLevel);
+				string unlockTips = propsMgr == null ? null : propsMgr.GetCellUnlockTips(EnmBagType.BAG_TYPE_PROP, i, iPlayerLevel);
 				kIconBox.BagType = EnmBagType.BAG_TYPE_PROP;
 				kIconBox.SlotIndex = i;
-				kIconBox.SetLockInfo(true, sStr);
+				kIconBox.SetLockInfo(true, unlockTips);
 			}
 			else
 			{
