@@ -1916,10 +1916,10 @@ public class Bag : MonoBehaviour
                 continue;
             }
 
-            GamePropsEquip equipTemp = iconBox.Props as GamePropsEquip;
-            if (itEquipmentSys.IsFitHeChengCondition(equipProp, equipTemp))
+            GamePropsEquip bagEquip = iconBox.Props as GamePropsEquip;
+            if (itEquipmentSys.IsFitHeChengCondition(equipProp, bagEquip))
             {
-                if (gender == equipTemp.m_kEquipBaseInfo.Gender || equipTemp.m_kEquipBaseInfo.Gender == 3)
+                if (gender == bagEquip.m_kEquipBaseInfo.Gender || bagEquip.m_kEquipBaseInfo.Gender == 3)
                 {
                     lstGrenderEquip.Add(iconBox);
                 }
@@ -1963,8 +1963,8 @@ public class Bag : MonoBehaviour
         {
             case EnmOptSelectCon.AttakType:
                 {
-                    byte typeTemp = bagEquip.m_kEquipBaseInfo.Attribute;
-                    switch (typeTemp)
+                    byte bagType = bagEquip.m_kEquipBaseInfo.Attribute;
+                    switch (bagType)
                     {
                         case (byte)EnmEquipAttributeType.PHYSICAL_ATTACK:
                         case (byte)EnmEquipAttributeType.PhysicalSuiteEquip:
@@ -1972,17 +1972,17 @@ public class Bag : MonoBehaviour
                         case (byte)EnmEquipAttributeType.MagicSuiteEquip:
                             {
                                 byte mainType = mainEquip.m_kEquipBaseInfo.Attribute;
-                                if (mainType == typeTemp)
+                                if (mainType == bagType)
                                 {
                                     return false;
                                 }
                                 if (mainType == (byte)EnmEquipAttributeType.PHYSICAL_ATTACK &&
-                                    typeTemp == (byte)EnmEquipAttributeType.PhysicalSuiteEquip)
+                                    bagType == (byte)EnmEquipAttributeType.PhysicalSuiteEquip)
                                 {
                                     return false;
                                 }
                                 if (mainType == (byte)EnmEquipAttributeType.MAGIC &&
-                                    typeTemp == (byte)EnmEquipAttributeType.MagicSuiteEquip)
+                                    bagType == (byte)EnmEquipAttributeType.MagicSuiteEquip)
                                 {
                                     return false;
                                 }
@@ -2038,14 +2038,14 @@ public class Bag : MonoBehaviour
 
 		CyteTia.EquipUpgrade equipUpgrade = objEquipUpgrade.GetComponent<CyteTia.EquipUpgrade>();
 
-        List < CyteTia.IconBox > lstTmep = new List<CyteTia.IconBox>();
+        List < CyteTia.IconBox > lstSelected = new List<CyteTia.IconBox>();
         for (int i = 0; i < equList.Count; ++i)
         {
-            GamePropsEquip equTemp = equList[i].Props as GamePropsEquip;
+            GamePropsEquip bagEquip = equList[i].Props as GamePropsEquip;
            
-            if (isNeedSelect(mainEquip, equTemp, con) || equList.Count <= maxCount)
+            if (isNeedSelect(mainEquip, bagEquip, con) || equList.Count <= maxCount)
             {
-                lstTmep.Add(equList[i]);
+                lstSelected.Add(equList[i]);
                     equipUpgrade.ClickEquipIcon(equList[i]);
                     iCount++;
                     if (iCount >= maxCount)
@@ -2055,9 +2055,9 @@ public class Bag : MonoBehaviour
             }
         }
 
-        for (int i = 0; i < lstTmep.Count; i++)
+        for (int i = 0; i < lstSelected.Count; i++)
         {
-            equList.Remove(lstTmep[i]);
+            equList.Remove(lstSelected[i]);
         }
         return iCount;
     }
