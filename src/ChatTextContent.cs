@@ -561,29 +561,29 @@ public class ChatTextContent : MonoBehaviour
 
         // Uses ChatContent and ChatTextVerticalLayoutGroup without a null check, so both must be
         // assigned whenever ItemID is positive.
-        Vector2 vTmp = ChatContent.anchoredPosition;
+        Vector2 vItemImagePos = ChatContent.anchoredPosition;
         if (kHero.Attribute.GetUlongAttribute((int)AttributeCreature.eCrt_RoleID) == kInfo.SpeakerRoleID)
         {
             // Example, own message: text width 200, padding 20 and 45 puts the icon at x - 200 -
             // 20 - 45 - 10 = x - 275.
-            vTmp.x -= ChatTextRect.sizeDelta.x;
-            vTmp.x -= ChatTextVerticalLayoutGroup.padding.left;
-            vTmp.x -= ChatTextVerticalLayoutGroup.padding.right;
-            vTmp.x -= 10;
+            vItemImagePos.x -= ChatTextRect.sizeDelta.x;
+            vItemImagePos.x -= ChatTextVerticalLayoutGroup.padding.left;
+            vItemImagePos.x -= ChatTextVerticalLayoutGroup.padding.right;
+            vItemImagePos.x -= 10;
         }
         else
         {
             // Example, other speaker: text width 200 and left padding 20 puts the icon at x + 225.
-            vTmp.x += ChatTextRect.sizeDelta.x;
-            vTmp.x += ChatTextVerticalLayoutGroup.padding.left;
-            vTmp.x += 5;
+            vItemImagePos.x += ChatTextRect.sizeDelta.x;
+            vItemImagePos.x += ChatTextVerticalLayoutGroup.padding.left;
+            vItemImagePos.x += 5;
         }
 
-        vTmp.y = -23;
+        vItemImagePos.y = -23;
 
         if (m_itemImageRect != null)
         {
-            m_itemImageRect.anchoredPosition = vTmp;
+            m_itemImageRect.anchoredPosition = vItemImagePos;
         }
     }
 
