@@ -779,12 +779,12 @@ public class EquipStarUI : MonoBehaviour
                 m_arrStarMaterialIconBox[i].transform.Find("MaterialName").GetComponent<Text>().text = strMaterialName;
                 m_arrStarMaterialIconBox[i].transform.Find("Flag").GetComponent<Text>().text = PropertyToFlag(addStarRateData.Material[i].Property);
 
-                Transform tans = m_arrStarMaterialIconBox[i].transform.Find("Icon");
-                if (tans != null)
+                Transform iconTrans = m_arrStarMaterialIconBox[i].transform.Find("Icon");
+                if (iconTrans != null)
                 {
                     int iOwnNum = GamePropsSys.Instance.GetItemNumInPack(arrGameProps[i].ItemConfigID, (int)EnmBagType.BAG_TYPE_PROP);
                     iOwnNum = iOwnNum + GamePropsSys.Instance.GetItemNumInPack(arrGameProps[i].ItemConfigID, (int)EnmBagType.BAG_TYPE_MATERIAL);
-                    IconBox box = tans.GetComponent<IconBox>();
+                    IconBox box = iconTrans.GetComponent<IconBox>();
                     // Every slot except the one about to be selected is reset to a plain
                     // selectable look. The selected one is styled in OnSelectMaterial.
                     if (box != selectbox)
