@@ -888,10 +888,10 @@ public class PropsTipsUI : MonoBehaviour
                 }
                 else if (m_enmBagType == EnmBagType.BAG_TYPE_EQUIP)
                 {
-                    PackBase packTmp = gameSys.GetPack(EnmBagType.BAG_TYPE_PROP);
-                    if (null != packTmp)
+                    PackBase propPack = gameSys.GetPack(EnmBagType.BAG_TYPE_PROP);
+                    if (null != propPack)
                     {
-                        int iEmptyCell = packTmp.GetFirstEmptyCell();
+                        int iEmptyCell = propPack.GetFirstEmptyCell();
                         // A negative cell index means the prop bag is full, so the player is told
                         // instead of a move being made.
                         if (iEmptyCell >= 0)
@@ -910,10 +910,10 @@ public class PropsTipsUI : MonoBehaviour
                 }
                 else if (m_enmBagType == EnmBagType.BAG_TYPE_RIDE)
                 {
-                    PackBase packTmp = gameSys.GetPack(EnmBagType.BAG_TYPE_PROP);
-                    if (null != packTmp)
+                    PackBase propPack = gameSys.GetPack(EnmBagType.BAG_TYPE_PROP);
+                    if (null != propPack)
                     {
-                        int iEmptyCell = packTmp.GetFirstEmptyCell();
+                        int iEmptyCell = propPack.GetFirstEmptyCell();
                         if (iEmptyCell >= 0)
                         {
                             gameSys.OnReqMoveItem(m_enmBagType, m_siBagSlot, EnmBagType.BAG_TYPE_PROP, (short)iEmptyCell);
