@@ -118,9 +118,9 @@ public class FightInfSavageAssaultWarUI : MonoBehaviour
 
 				// The same flag picks both the title text and, further down, which travel button
 				// is shown on the attack side.
-				bool isTrue = lsas.IsNanmanKuafu();
+				bool isNanmanKuafu = lsas.IsNanmanKuafu();
 				System.Text.StringBuilder stb = new System.Text.StringBuilder ();
-				if (isTrue == true)
+				if (isNanmanKuafu == true)
 				{
 					stb.AppendFormat ("正在入侵<color=#E1C265>【{0}】</color>",invadingName);
 				} 
@@ -155,7 +155,7 @@ public class FightInfSavageAssaultWarUI : MonoBehaviour
 			    // as commander state and hides both.
 			    if (nmbi.bPlayerSide == 1) 
 			    {
-			       	if(isTrue == true)
+			       	if(isNanmanKuafu == true)
 					{
 						m_btnGoNewWorld.SetActive (false);
 						m_btnGoHomeWorld.SetActive (true);
