@@ -175,8 +175,8 @@ class GamePropsTipsHepler
         {
             // The cast to float happens before the division, so fractions survive. For example,
             // 1250 becomes "12.5%", while integer division would give 12.
-            float iTempValue = (float)iAttrValue / 100;
-            strAttrValue = string.Format( "{0}%", iTempValue );
+            float fPercent = (float)iAttrValue / 100;
+            strAttrValue = string.Format( "{0}%", fPercent );
         }
         else
         {
