@@ -495,8 +495,8 @@ public class WatchOtherPlayer : MonoBehaviour
 
 
 
-            IEquipSuiteSys equipTemp = (IEquipSuiteSys)GameKernel.Get(EServiceType.EquipSuiteSys);
-            if(equipTemp!= null)
+            IEquipSuiteSys equipSuiteSys = (IEquipSuiteSys)GameKernel.Get(EServiceType.EquipSuiteSys);
+            if(equipSuiteSys!= null)
             {
                 eEuipJob job       = eEuipJob.EuipJob_Common;
                 if (otherPlayer.iWeaponNO > 0)
@@ -510,7 +510,7 @@ public class WatchOtherPlayer : MonoBehaviour
 
                 // The returned context is kept so the effect can be undone on a reload or on
                 // destroy.
-                m_StarSuiteEffectContext = equipTemp.PlayOtherActorSuiteEffectInUI(actorInstance.m_GameObject, job, otherPlayer.iStarSuiteID, otherPlayer.bGender);
+                m_StarSuiteEffectContext = equipSuiteSys.PlayOtherActorSuiteEffectInUI(actorInstance.m_GameObject, job, otherPlayer.iStarSuiteID, otherPlayer.bGender);
             }
 
         }
