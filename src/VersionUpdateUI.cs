@@ -775,10 +775,10 @@ public class VersionUpdateUI : MonoBehaviour
 
     private void VersionUpdateReport( eUpdateType enmUpdateType , bool bUpdateSucceed , int errCode = 0  , string errType = "" )
     {
-        var means = (IPerformanceDetector)GameKernel.Get(EServiceType.PerformanceDetector);
-        if (null != means)
+        var perfDetector = (IPerformanceDetector)GameKernel.Get(EServiceType.PerformanceDetector);
+        if (null != perfDetector)
         {
-            ReportService report_instance = means.GetReportServiceInstance();
+            ReportService report_instance = perfDetector.GetReportServiceInstance();
             if (null != report_instance)
             {
                 ReportVersionUpdateEvent report_version_update_event;
