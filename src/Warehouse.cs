@@ -354,21 +354,21 @@ public class Warehouse:MonoBehaviour {
         if (enmBagType != EnmBagType.BAG_TYPE_BANK) 
             return;
         
-        IconBox mlcb = null; 
+        IconBox iconBox = null; 
         // 去掉开启
         for (int i = 0; i < totalNum; i++)
         {
-            mlcb = GetIconBoxFormSlotID(i,m_wareIconGridList);
-            if (mlcb != null)
+            iconBox = GetIconBoxFormSlotID(i,m_wareIconGridList);
+            if (iconBox != null)
             {
-                mlcb.SetLockInfo(false, null);
+                iconBox.SetLockInfo(false, null);
             }
         }
         // 增加开启
-        mlcb = GetIconBoxFormSlotID(totalNum, m_wareIconGridList);
-        if (mlcb != null)
+        iconBox = GetIconBoxFormSlotID(totalNum, m_wareIconGridList);
+        if (iconBox != null)
         {
-            mlcb.SetLockInfo(true, "開啓");
+            iconBox.SetLockInfo(true, "開啓");
         }
     }
     	
