@@ -43,8 +43,6 @@ public class WarBattleRewardItem : MonoBehaviour
                     m_DescText.text = war.GetCompressedBinString(resHonor.HonorTitle);
                     m_DescDetail.text = war.GetCompressedBinString(resHonor.HonorDesc);
 
-                    string strTmpDebug = string.Empty;
-
                     // nIndex counts filled icon slots, separate from i, so non-prop rewards leave
                     // no gaps between shown icons.
                     int nIndex = 0;
