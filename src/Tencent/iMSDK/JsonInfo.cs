@@ -34,8 +34,8 @@ namespace Tencent.iMSDK
 
 			foreach (FieldInfo info in type.GetFields(BindingFlags.Public | BindingFlags.Instance)) {
 				if (info.IsPublic) {
-					object[] temp = info.GetCustomAttributes (typeof(JsonProp), true);
-					if (temp != null && temp.Length >= 1) {
+					object[] jsonPropAttrs = info.GetCustomAttributes (typeof(JsonProp), true);
+					if (jsonPropAttrs != null && jsonPropAttrs.Length >= 1) {
 						result.AddLast (new LinkedListNode<FieldInfo> (info));
 					}
 				}
