@@ -251,7 +251,7 @@ public  class TriggerSkill : MonoBehaviour
 
     void OnSkillUnLockHandler(bool bLearnSkill, uint uiSpellID, string strSpellName, int iSlot, int iDefaultSlot, Image kImg)
     {
-        bool used = false;
+        bool bPlayFly = false;
         // iDefaultSlot is 1-based against the 0-based iSlot. Example: default slot 2 matches iSlot
         // 1. The fly animation plays only for a newly learned skill at level 0 in its default
         // slot.
@@ -260,11 +260,11 @@ public  class TriggerSkill : MonoBehaviour
             uint uiSpellLevel = SkillSys.GetSpellLevelBySpellID(uiSpellID);
             if (uiSpellLevel == 0)
             {
-                used = true;
+                bPlayFly = true;
             }
         }
 
-        if (used)
+        if (bPlayFly)
         {
             SkillUnLockFlyDesc flyDesc = new SkillUnLockFlyDesc();
             flyDesc.uiSpellNo = SkillSys.GetSpellNoBySpellID(uiSpellID);
