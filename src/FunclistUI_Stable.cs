@@ -2812,12 +2812,12 @@ public class FunclistUI_Stable : MonoBehaviour
             bool bRedPoint = false;
             foreach (var item in m_dicHuoDongRP)
             {
-                int key = item.Key;
-                bool value = item.Value;
+                int actId = item.Key;
+                bool bActRedPoint = item.Value;
 
                 // A HuoDong dot counts only while its activity is active, so flags left from ended
                 // activities are ignored.
-                if (value && pActCtrl.isActActive(key))
+                if (bActRedPoint && pActCtrl.isActActive(actId))
                 {
                     bRedPoint = true;
                     break;
