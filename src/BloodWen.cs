@@ -1167,11 +1167,11 @@ public class BloodWen : MonoBehaviour
                 var attr = info.stBreedAttr.astAttr[j];
                 if (attr.iAttrId == fosterItems[i].attrKey)
                 {
-                    int val = GetConvertValue(attr.iValue, i);
+                    int shownValue = GetConvertValue(attr.iValue, i);
                     // Only a rise over the last shown value gets the popup. attrVal was cached by
                     // refreshUIDate before this response, which is why the refreshUIDate call
                     // comes last.
-                    if (val > fosterItems[i].attrVal)
+                    if (shownValue > fosterItems[i].attrVal)
                     {
                         if (baojiAttr.ContainsKey(fosterItems[i].attrKey))
                         {
@@ -1188,7 +1188,7 @@ public class BloodWen : MonoBehaviour
                             fosterItems[i].tx_Up.color = green;
                             fosterItems[i].go_Baoji.SetActive(false);
                         }
-                        fosterItems[i].tx_Up.text = (val - fosterItems[i].attrVal).ToString();
+                        fosterItems[i].tx_Up.text = (shownValue - fosterItems[i].attrVal).ToString();
                     }
                     break;
                 }
