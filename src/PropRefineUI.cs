@@ -487,7 +487,7 @@ public class PropRefineUI : LightWaiting {
 
                 int totalNum = m_iGamePropsSys.GetItemNumInPack(pair.CfgId, (int)net.EnmBagType.BAG_TYPE_PROP);
                 int bindNum = m_iGamePropsSys.GetItemNumInPack(pair.CfgId, (int)net.EnmBagType.BAG_TYPE_BIND_PROP);
-                int uiNum = totalNum + bindNum;
+                int ownedNum = totalNum + bindNum;
 
                 GameProps gameProps = m_iGamePropsSys.BuildGameProps(pair.CfgId);
                 // The shown material's bind status depends on stock in the ordinary prop bag.
@@ -509,14 +509,14 @@ public class PropRefineUI : LightWaiting {
                 }
 
                 string strNum;
-                if (pair.Num > uiNum) {
-                    strNum = string.Format(strFmtFail, uiNum, pair.Num);
+                if (pair.Num > ownedNum) {
+                    strNum = string.Format(strFmtFail, ownedNum, pair.Num);
 
                     if (-1 == backupIndex)
                         backupIndex = i;
                 }
                 else {
-                    strNum = string.Format(strFmtPass, uiNum, pair.Num);
+                    strNum = string.Format(strFmtPass, ownedNum, pair.Num);
                     if (-1 == index)
                         index = i;
                 }
