@@ -327,19 +327,19 @@ public class SignUpSavageAssaultWarUI : MonoBehaviour
     /// <returns></returns>
     GameObject GetbrothersNodeByName(GameObject goCurNode, string strName)
     {
-        GameObject goTmpNode = null;
+        GameObject goFound = null;
 
         Transform transParent = goCurNode.transform.parent;
         if (null != transParent)
         {
-            Transform transTmp = transParent.FindChild(strName);
-            if (null != transTmp)
+            Transform transFound = transParent.FindChild(strName);
+            if (null != transFound)
             {
-                goTmpNode = transTmp.gameObject;
+                goFound = transFound.gameObject;
             }
         }
 
-        return goTmpNode;
+        return goFound;
     }
 
     /// <summary>
@@ -350,19 +350,19 @@ public class SignUpSavageAssaultWarUI : MonoBehaviour
     /// <returns></returns>
     GameObject GetChildNodeByName(GameObject goCurNode, string strName)
     {
-        GameObject goTmpNode = null;
+        GameObject goFound = null;
 
         Transform transChild = goCurNode.transform;
         if (null != transChild)
         {
-            Transform transTmp = transChild.FindChild(strName);
-            if (null != transTmp)
+            Transform transFound = transChild.FindChild(strName);
+            if (null != transFound)
             {
-                goTmpNode = transTmp.gameObject;
+                goFound = transFound.gameObject;
             }
         }
 
-        return goTmpNode;
+        return goFound;
     }
 
     /// <summary>
