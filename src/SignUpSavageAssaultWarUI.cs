@@ -394,13 +394,13 @@ public class SignUpSavageAssaultWarUI : MonoBehaviour
                     m_KingsName[i].text = StringUtility.UTF8BytesToString(ref kCSResNanmanInfo.NanmanInfo.NanmanInfoKingBid.BidInfo[i].Name);
 
                     //根据人物类型取国王头像
-                    Sprite sprTmp = ActorUtility.GetPortrait(kCSResNanmanInfo.NanmanInfo.NanmanInfoKingBid.BidInfo[i].CharacterType);
+                    Sprite sprPortrait = ActorUtility.GetPortrait(kCSResNanmanInfo.NanmanInfo.NanmanInfoKingBid.BidInfo[i].CharacterType);
                     // With no portrait, the whole head frame is hidden instead of showing a stale
                     // sprite.
-                    if (null != sprTmp)
+                    if (null != sprPortrait)
                     {
                         m_kingHeadIcons[i].transform.parent.gameObject.SetActive(true);
-                        m_kingHeadIcons[i].sprite = sprTmp;
+                        m_kingHeadIcons[i].sprite = sprPortrait;
                     }
                     else
                     {
@@ -454,10 +454,10 @@ public class SignUpSavageAssaultWarUI : MonoBehaviour
                         }
 
                         //显示本国的标记图片
-                        GameObject goTmp = GetbrothersNodeByName(m_AuctionPriceDesc[i].gameObject, "FinishImage");
-                        if (null != goTmp)
+                        GameObject goFinishImage = GetbrothersNodeByName(m_AuctionPriceDesc[i].gameObject, "FinishImage");
+                        if (null != goFinishImage)
                         {
-                            goTmp.SetActive(true);
+                            goFinishImage.SetActive(true);
                         }
 
                     }
@@ -480,10 +480,10 @@ public class SignUpSavageAssaultWarUI : MonoBehaviour
                     //没有角色的国家 隐藏图标
                     if (0 == kCSResNanmanInfo.NanmanInfo.NanmanInfoKingBid.BidInfo[i].RoleID)
                     {
-                        GameObject goTmp = GetbrothersNodeByName(m_AuctionPriceDesc[i].gameObject, "ActIcon");
-                        if (null != goTmp)
+                        GameObject goActIcon = GetbrothersNodeByName(m_AuctionPriceDesc[i].gameObject, "ActIcon");
+                        if (null != goActIcon)
                         {
-                            goTmp.SetActive(false);
+                            goActIcon.SetActive(false);
                         }
                     }
 
@@ -623,10 +623,10 @@ public class SignUpSavageAssaultWarUI : MonoBehaviour
                     m_ChooseZone_kingname.text = StringUtility.UTF8BytesToString(ref kTmpNanmanInfoSignUp.LeaderKing);
 
                     //领导国国王头像
-                    Sprite sprTmp = ActorUtility.GetPortrait(kTmpNanmanInfoSignUp.LeaderCharacterType);
-                    if (null != sprTmp)
+                    Sprite sprPortrait = ActorUtility.GetPortrait(kTmpNanmanInfoSignUp.LeaderCharacterType);
+                    if (null != sprPortrait)
                     {
-                        m_ChooseZone_LeadkingIcon.sprite = sprTmp;
+                        m_ChooseZone_LeadkingIcon.sprite = sprPortrait;
                     }
 
                     //领导国阵营名字
@@ -725,10 +725,10 @@ public class SignUpSavageAssaultWarUI : MonoBehaviour
                 m_ChooseZone_kingname.text = StringUtility.UTF8BytesToString(ref kTmpNanmanInfoPreFight.LeaderKing);
 
                 //领导国国王头像
-                Sprite sprTmp = ActorUtility.GetPortrait(kTmpNanmanInfoPreFight.LeaderCharacterType);
-                if (null != sprTmp)
+                Sprite sprPortrait = ActorUtility.GetPortrait(kTmpNanmanInfoPreFight.LeaderCharacterType);
+                if (null != sprPortrait)
                 {
-                    m_ChooseZone_LeadkingIcon.sprite = sprTmp;
+                    m_ChooseZone_LeadkingIcon.sprite = sprPortrait;
                 }
 
                 //领导国阵营名字
@@ -845,10 +845,10 @@ public class SignUpSavageAssaultWarUI : MonoBehaviour
                 }
 
                 //领导国国王头像
-                Sprite sprTmp = ActorUtility.GetPortrait(kTmpNanmanInfoStop.LeaderCharacterType);
-                if (null != sprTmp)
+                Sprite sprPortrait = ActorUtility.GetPortrait(kTmpNanmanInfoStop.LeaderCharacterType);
+                if (null != sprPortrait)
                 {
-                    m_lunkong_LeadkingIcon.sprite = sprTmp;
+                    m_lunkong_LeadkingIcon.sprite = sprPortrait;
                 }
 
                 //领导国阵营名字
