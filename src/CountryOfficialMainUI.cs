@@ -170,17 +170,17 @@ public class CountryOfficialMainUI : MonoBehaviour
             return;
         // The list is passed through a filter that drops the royal city. After that, list indices
         // no longer match the source list.
-        List<TaiChangCityInfo> tmp_taiCangCityList = mTaiChgMgr.GetTaiChangList(-1);
-        if(tmp_taiCangCityList == null)
+        List<TaiChangCityInfo> allTaiCangCityList = mTaiChgMgr.GetTaiChangList(-1);
+        if(allTaiCangCityList == null)
             return;
 
         //去掉王城太常显示
         List<TaiChangCityInfo> taiCangCityList = new List<TaiChangCityInfo>();
-        for(int i = 0; i < tmp_taiCangCityList.Count; i++)
+        for(int i = 0; i < allTaiCangCityList.Count; i++)
         {
-            if (tmp_taiCangCityList[i].iMapID != COUNRY_CITY_MAP_WANGCHENG)
+            if (allTaiCangCityList[i].iMapID != COUNRY_CITY_MAP_WANGCHENG)
             {
-                taiCangCityList.Add(tmp_taiCangCityList[i]);
+                taiCangCityList.Add(allTaiCangCityList[i]);
             }
         }
 
@@ -211,14 +211,14 @@ public class CountryOfficialMainUI : MonoBehaviour
                 //副城主名称显示
                 for (int j = 0; j < 3; j++ )
                 {
-                    Transform tmp_txtDeputyOwner = taiChgInfo.FindChild("TextPos2Owner" + (j + 1));
+                    Transform txtDeputyOwner = taiChgInfo.FindChild("TextPos2Owner" + (j + 1));
                     if(j == 0)
                     {
-                        tmp_txtDeputyOwner.GetComponent<Text>().text = "虛位以待";
+                        txtDeputyOwner.GetComponent<Text>().text = "虛位以待";
                     }
                     else
                     {
-                        tmp_txtDeputyOwner.GetComponent<Text>().text = string.Empty;
+                        txtDeputyOwner.GetComponent<Text>().text = string.Empty;
                     }                    
                 }
 
@@ -252,20 +252,20 @@ public class CountryOfficialMainUI : MonoBehaviour
                         {
                             if(taiChgOfficialInfo.astRecordList[j].astRecordList[k].bPos == 1)
                             {
-                                Transform tmp_txtDeputyOwner = taiChgInfo.FindChild("TextPos1Owner" + (wuMuCount + 1));
-                                if (tmp_txtDeputyOwner != null)
+                                Transform txtDeputyOwner = taiChgInfo.FindChild("TextPos1Owner" + (wuMuCount + 1));
+                                if (txtDeputyOwner != null)
                                 {
-                                    tmp_txtDeputyOwner.GetComponent<Text>().text = StringUtility.UTF8BytesToString(ref taiChgOfficialInfo.astRecordList[j].astRecordList[k].szRoleName);
+                                    txtDeputyOwner.GetComponent<Text>().text = StringUtility.UTF8BytesToString(ref taiChgOfficialInfo.astRecordList[j].astRecordList[k].szRoleName);
                                 }
                                 wuMuCount++;
                                 
                             }
                             else if(taiChgOfficialInfo.astRecordList[j].astRecordList[k].bPos == 2)
                             {
-                                Transform tmp_txtDeputyOwner = taiChgInfo.FindChild("TextPos2Owner" + (deputyCount + 1));
-                                if (tmp_txtDeputyOwner != null)
+                                Transform txtDeputyOwner = taiChgInfo.FindChild("TextPos2Owner" + (deputyCount + 1));
+                                if (txtDeputyOwner != null)
                                 {
-                                    tmp_txtDeputyOwner.GetComponent<Text>().text = StringUtility.UTF8BytesToString(ref taiChgOfficialInfo.astRecordList[j].astRecordList[k].szRoleName);
+                                    txtDeputyOwner.GetComponent<Text>().text = StringUtility.UTF8BytesToString(ref taiChgOfficialInfo.astRecordList[j].astRecordList[k].szRoleName);
                                 }
                                 deputyCount++;
                                 
@@ -656,16 +656,16 @@ public class CountryOfficialMainUI : MonoBehaviour
             bool bOnline = resGlobalMail.astOfficialRoleOnlineInfo[i].bOnline == 1 ? true : false;
             for (int j = 0; j < m_CurOfficialRowList.Count; j++)
             {
-                OfficialRow tmp_row = m_CurOfficialRowList[j];
-                if (tmp_row.m_RoleName.Equals(roleName))
+                OfficialRow officialRow = m_CurOfficialRowList[j];
+                if (officialRow.m_RoleName.Equals(roleName))
                 {
                     if (bOnline)
                     {
-                        tmp_row.m_Online = OfficialRow.eOnlineStatus.Online;
+                        officialRow.m_Online = OfficialRow.eOnlineStatus.Online;
                     }
                     else
                     {
-                        tmp_row.m_Online = OfficialRow.eOnlineStatus.Offline;
+                        officialRow.m_Online = OfficialRow.eOnlineStatus.Offline;
                     }
                     break;
                 }
