@@ -41,13 +41,13 @@ public class QGameKitUIPanel : MonoBehaviour
     void Awake()
     {
         // 注册事件监听
-        QGameKitSys tmpQGameKitSys = GameKernel.Get<QGameKitSys>(EServiceType.QGameKitSys);
-        if(tmpQGameKitSys!=null)
+        QGameKitSys qGameKitSys = GameKernel.Get<QGameKitSys>(EServiceType.QGameKitSys);
+        if(qGameKitSys!=null)
         {
-            tmpQGameKitSys.m_LiveWebViewStatusEvent.RegisterHandler(OnLiveWebViewStatusChangedHandler);
+            qGameKitSys.m_LiveWebViewStatusEvent.RegisterHandler(OnLiveWebViewStatusChangedHandler);
             // Registration comes first, so no status change is missed between the read and the
             // subscription.
-            OnLiveWebViewStatusChangedHandler(tmpQGameKitSys.mCurWebViewStatus);
+            OnLiveWebViewStatusChangedHandler(qGameKitSys.mCurWebViewStatus);
 
             if(this.mMinObj!= null)
             {
@@ -59,7 +59,7 @@ public class QGameKitUIPanel : MonoBehaviour
                 this.mMaxObj.SetActive(false);
             }
 
-            bool isSupportCamera = tmpQGameKitSys.IsSupportCamera();
+            bool isSupportCamera = qGameKitSys.IsSupportCamera();
             UI_Utl.SetButtonGrey(this.mShowCameraObj, !isSupportCamera, null);
             UI_Utl.SetButtonGrey(this.mHideCameraObj, !isSupportCamera, null);
         }
@@ -71,10 +71,10 @@ public class QGameKitUIPanel : MonoBehaviour
     /// </summary>
     void OnDestroy()
     {
-        QGameKitSys tmpQGameKitSys = GameKernel.Get<QGameKitSys>(EServiceType.QGameKitSys);
-        if (tmpQGameKitSys != null)
+        QGameKitSys qGameKitSys = GameKernel.Get<QGameKitSys>(EServiceType.QGameKitSys);
+        if (qGameKitSys != null)
         {
-            tmpQGameKitSys.m_LiveWebViewStatusEvent.UnregisterHandler(this.OnLiveWebViewStatusChangedHandler);
+            qGameKitSys.m_LiveWebViewStatusEvent.UnregisterHandler(this.OnLiveWebViewStatusChangedHandler);
         }
 
         mMinObj = null;
@@ -254,20 +254,20 @@ public class QGameKitUIPanel : MonoBehaviour
         // 自动关闭界面
         if(iNewStatus == 1)
         {
-            QGameKitSys tmpQGameKitSys = GameKernel.Get<QGameKitSys>(EServiceType.QGameKitSys);
-            if(tmpQGameKitSys!=null)
+            QGameKitSys qGameKitSys = GameKernel.Get<QGameKitSys>(EServiceType.QGameKitSys);
+            if(qGameKitSys!=null)
             {
-                int iCurLiveStatus = tmpQGameKitSys.mCurLiveStatus;
+                int iCurLiveStatus = qGameKitSys.mCurLiveStatus;
                 if(iCurLiveStatus!=3
                     && iCurLiveStatus!=4
                     && iCurLiveStatus!=5
                     && iCurLiveStatus!=6
                     )
                 {
-                    IUISys tmpUISys = GameKernel.Get<IUISys>(EServiceType.UISys);
-                    if (tmpUISys != null)
+                    IUISys uiSys = GameKernel.Get<IUISys>(EServiceType.UISys);
+                    if (uiSys != null)
                     {
-                        tmpUISys.DestroyUI(UIID.UIID_QGameKitUIPanel, false);
+                        uiSys.DestroyUI(UIID.UIID_QGameKitUIPanel, false);
                     }
                 }
             }
@@ -283,16 +283,16 @@ public class QGameKitUIPanel : MonoBehaviour
     public void OnClickClose()
     {
         // 关闭界面
-        QGameKitSys tmpQGameKitSys = GameKernel.Get<QGameKitSys>(EServiceType.QGameKitSys);
-        if(tmpQGameKitSys!=null)
+        QGameKitSys qGameKitSys = GameKernel.Get<QGameKitSys>(EServiceType.QGameKitSys);
+        if(qGameKitSys!=null)
         {
-            tmpQGameKitSys.StopLiveBroadCast();
+            qGameKitSys.StopLiveBroadCast();
         }
 
-        IUISys tmpUISys = GameKernel.Get<IUISys>(EServiceType.UISys);
-        if (tmpUISys != null)
+        IUISys uiSys = GameKernel.Get<IUISys>(EServiceType.UISys);
+        if (uiSys != null)
         {
-            tmpUISys.DestroyUI(UIID.UIID_QGameKitUIPanel, false);
+            uiSys.DestroyUI(UIID.UIID_QGameKitUIPanel, false);
         }
     }
 
@@ -301,10 +301,10 @@ public class QGameKitUIPanel : MonoBehaviour
     /// </summary>
     public void OnClickOpenCamera()
     {
-        QGameKitSys tmpQGameKitSys = GameKernel.Get<QGameKitSys>(EServiceType.QGameKitSys);
-        if (tmpQGameKitSys != null)
+        QGameKitSys qGameKitSys = GameKernel.Get<QGameKitSys>(EServiceType.QGameKitSys);
+        if (qGameKitSys != null)
         {
-            if (tmpQGameKitSys.ShowCamera())
+            if (qGameKitSys.ShowCamera())
             {
                 if(this.mShowCameraObj!=null)
                 {
@@ -332,10 +332,10 @@ public class QGameKitUIPanel : MonoBehaviour
             this.mHideCameraObj.SetActive(false);
         }
 
-        QGameKitSys tmpQGameKitSys = GameKernel.Get<QGameKitSys>(EServiceType.QGameKitSys);
-        if (tmpQGameKitSys != null)
+        QGameKitSys qGameKitSys = GameKernel.Get<QGameKitSys>(EServiceType.QGameKitSys);
+        if (qGameKitSys != null)
         {
-            tmpQGameKitSys.HideCamera();
+            qGameKitSys.HideCamera();
         }
     }
 
@@ -345,10 +345,10 @@ public class QGameKitUIPanel : MonoBehaviour
     public void OnClickShare()
     {
         // 分享当前视频
-        QGameKitSys tmpQGameKitSys = GameKernel.Get<QGameKitSys>(EServiceType.QGameKitSys);
-        if (tmpQGameKitSys != null)
+        QGameKitSys qGameKitSys = GameKernel.Get<QGameKitSys>(EServiceType.QGameKitSys);
+        if (qGameKitSys != null)
         {
-            tmpQGameKitSys.ShareLiveBroadcast();
+            qGameKitSys.ShareLiveBroadcast();
         }
     }
 
