@@ -52,10 +52,10 @@ public class SpriteNumber : MonoBehaviour {
 
         if(parentPool.childCount > 0)
         {
-            Transform tempTS = parentPool.GetChild(0);
-            if (tempTS != null)
+            Transform digitTS = parentPool.GetChild(0);
+            if (digitTS != null)
             {
-                return tempTS.gameObject;
+                return digitTS.gameObject;
             }
         }
 
@@ -89,8 +89,8 @@ public class SpriteNumber : MonoBehaviour {
         // value.
         while (numberPanel.childCount > 0)
         {
-            Transform tempTS = numberPanel.GetChild(0);
-            tempTS.SetParent(parentPool,false);
+            Transform digitTS = numberPanel.GetChild(0);
+            digitTS.SetParent(parentPool,false);
         }
         
         string strNum = num.ToString();
