@@ -66,8 +66,7 @@ public class SpriteNumber : MonoBehaviour {
         }
 
         // The new instance has no parent until SetPower moves it under the grid.
-        GameObject tempObj = Instantiate(m_objNumberT) as GameObject; 
-        return tempObj;
+        return Instantiate(m_objNumberT) as GameObject;
     }
 
     public void SharePoolTo(SpriteNumber sn)
