@@ -2086,18 +2086,18 @@ public class Bag : MonoBehaviour
                 }
                 else
                 {
-                    GamePropsEquip tmpEquipProps = iconBox.Props as GamePropsEquip;
-                    if (equipProps.LevelSec > tmpEquipProps.LevelSec)
+                    GamePropsEquip bestEquipProps = iconBox.Props as GamePropsEquip;
+                    if (equipProps.LevelSec > bestEquipProps.LevelSec)
                     {
                         iconBox = equList[j];
                     }
-                    else if (equipProps.LevelSec == tmpEquipProps.LevelSec)
+                    else if (equipProps.LevelSec == bestEquipProps.LevelSec)
                     {
-                        if (tmpEquipProps.Quality < equipProps.Quality)
+                        if (bestEquipProps.Quality < equipProps.Quality)
                         {
                             iconBox = equList[j];
                         }
-                        else if (tmpEquipProps.FightPower < equipProps.FightPower)
+                        else if (bestEquipProps.FightPower < equipProps.FightPower)
                         {
                             iconBox = equList[j];
                         }
