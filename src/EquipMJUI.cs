@@ -722,12 +722,12 @@ public class EquipMJUI : MonoBehaviour {
             {
                 for (int i = 0; i < m_objMingJiangAttr_L.Length; ++i)
                 {
-                    Vector3 v = m_objMingJiangAttr_L[i].transform.localPosition;
-                    m_objMingJiangAttr_L[i].transform.localPosition = new Vector3(-55, v.y, v.z);
+                    Vector3 attrPos = m_objMingJiangAttr_L[i].transform.localPosition;
+                    m_objMingJiangAttr_L[i].transform.localPosition = new Vector3(-55, attrPos.y, attrPos.z);
                 }
 
-                Vector3 vv = m_textTitle_L.transform.localPosition;
-                m_textTitle_L.transform.localPosition = new Vector3(-153, vv.y, vv.z);
+                Vector3 titlePos = m_textTitle_L.transform.localPosition;
+                m_textTitle_L.transform.localPosition = new Vector3(-153, titlePos.y, titlePos.z);
 
                 m_objMingJiangImageBG.SetActive(true);
                 SetSoulAttr(m_textMingJiangAttrName_R, m_textMingJiangAttrValue_R, m_textTitle_R, m_kMingJiangNewAttr);
@@ -736,12 +736,12 @@ public class EquipMJUI : MonoBehaviour {
             {
                 for (int i = 0; i < m_objMingJiangAttr_L.Length; ++i)
                 {
-                    Vector3 v = m_objMingJiangAttr_L[i].transform.localPosition;
-                    m_objMingJiangAttr_L[i].transform.localPosition = new Vector3(80, v.y, v.z);
+                    Vector3 attrPos = m_objMingJiangAttr_L[i].transform.localPosition;
+                    m_objMingJiangAttr_L[i].transform.localPosition = new Vector3(80, attrPos.y, attrPos.z);
                 }
 
-                Vector3 vv = m_textTitle_L.transform.localPosition;
-                m_textTitle_L.transform.localPosition = new Vector3(-18, vv.y, vv.z);
+                Vector3 titlePos = m_textTitle_L.transform.localPosition;
+                m_textTitle_L.transform.localPosition = new Vector3(-18, titlePos.y, titlePos.z);
 
                 SetSoulAttr(m_textMingJiangAttrName_L, m_textMingJiangAttrValue_L, m_textTitle_L, m_kMingJiangNewAttr);
             }
@@ -778,12 +778,12 @@ public class EquipMJUI : MonoBehaviour {
         {
             for (int i = 0; i < m_objMingJiangAttr_L.Length; ++i)
             {
-                Vector3 v = m_objMingJiangAttr_L[i].transform.localPosition;
-                m_objMingJiangAttr_L[i].transform.localPosition = new Vector3(80, v.y, v.z);
+                Vector3 attrPos = m_objMingJiangAttr_L[i].transform.localPosition;
+                m_objMingJiangAttr_L[i].transform.localPosition = new Vector3(80, attrPos.y, attrPos.z);
             }
 
-            Vector3 vv = m_textTitle_L.transform.localPosition;
-            m_textTitle_L.transform.localPosition = new Vector3(-18, vv.y, vv.z);
+            Vector3 titlePos = m_textTitle_L.transform.localPosition;
+            m_textTitle_L.transform.localPosition = new Vector3(-18, titlePos.y, titlePos.z);
 
             SetSoulAttr(m_textMingJiangAttrName_R, m_textMingJiangAttrValue_R, m_textTitle_R, null);
             m_objMingJiangImageBG.SetActive(false);
