@@ -89,11 +89,11 @@ public class BatchUseGoodsUI
             return;
         }
 
-        int tempNum = 0;
+        int parsedNum = 0;
         // Text that does not parse keeps the previous count, and the field is rewritten with it.
-        if(int.TryParse(m_SelNumText.text, out tempNum))
+        if(int.TryParse(m_SelNumText.text, out parsedNum))
         {
-            currNum = tempNum;
+            currNum = parsedNum;
         }
         if (currNum > maxNum)
         {
