@@ -1543,14 +1543,14 @@ public class EquipTransferUI : LightWaiting
 		{
 			for(int i = 0; i < RideEquipScript.m_IconBoxs.Length; ++i)
 			{
-				GamePropsEquip tempProp = RideEquipScript.m_IconBoxs[i].Props as GamePropsEquip;
-				if(tempProp == null)
+				GamePropsEquip boxEquip = RideEquipScript.m_IconBoxs[i].Props as GamePropsEquip;
+				if(boxEquip == null)
 				{
 					continue;
 				}
 				// When gem transfer is on, every ride slot is disabled, not only the ones of the
 				// other kind.
-				if(propsEquip.IsRideEquip != tempProp.IsRideEquip || (m_toggleTransferStone != null && bTransferStoneToggleOn != false))
+				if(propsEquip.IsRideEquip != boxEquip.IsRideEquip || (m_toggleTransferStone != null && bTransferStoneToggleOn != false))
 				{
 					RideEquipScript.m_IconBoxs[i].DisableIconBox();
 				}
@@ -1564,12 +1564,12 @@ public class EquipTransferUI : LightWaiting
 		{
 			for(int i = 0; i < EquipScript.m_IconBoxs.Length; ++i)
 			{
-				GamePropsEquip tempProp = EquipScript.m_IconBoxs[i].Props as GamePropsEquip;
-				if(tempProp == null)
+				GamePropsEquip boxEquip = EquipScript.m_IconBoxs[i].Props as GamePropsEquip;
+				if(boxEquip == null)
 				{
 					continue;
 				}
-				if(propsEquip.IsRideEquip != tempProp.IsRideEquip)
+				if(propsEquip.IsRideEquip != boxEquip.IsRideEquip)
 				{
 					EquipScript.m_IconBoxs[i].DisableIconBox();
 				}
