@@ -58,11 +58,11 @@ public class ShowDebugInfo : MonoBehaviour
 		float top = m_RowHeight;
 		for (int i = 0; i < data.Count; ++i)
 		{
-			string tmp = data[i];
+			string line = data[i];
 
 			Rect rc1 = new Rect(m_WindowMargin, left, m_WindowWidth, m_TextHeight);
 			SysUtl.RescaleScreenRect(ref rc1, 1136, 640);
-			GUI.Label(rc1, tmp, m_Style);
+			GUI.Label(rc1, line, m_Style);
 
 			left += top;
 		}
