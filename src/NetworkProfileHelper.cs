@@ -281,8 +281,8 @@ public class NetworkProfileHelper
 
         for (int i = 0; i < m_TopHeavyProtocalInfoList.Count; i++)
         {
-            ProtocalInfo tmpProtocalInfo = m_TopHeavyProtocalInfoList[i];
-            if (protocalInfo.m_CostTime > tmpProtocalInfo.m_CostTime)
+            ProtocalInfo listedInfo = m_TopHeavyProtocalInfoList[i];
+            if (protocalInfo.m_CostTime > listedInfo.m_CostTime)
             {
                 m_TopHeavyProtocalInfoList.Insert(i, protocalInfo);
                 if (m_TopHeavyProtocalInfoList.Count > m_TopCnt)
