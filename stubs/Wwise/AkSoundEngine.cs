@@ -13,7 +13,7 @@ public enum AkCallbackType
 }
 
 /// <summary>
-/// The code of a monitoring message (its level, ErrorLevel, is declared in the game's ApolloHelper.cs).
+/// The code of a monitoring message (its level, ErrorLevel, is declared in the game's AkAudioAndGlobalEnums.cs).
 /// </summary>
 public enum ErrorCode
 {
