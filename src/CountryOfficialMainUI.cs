@@ -186,7 +186,7 @@ public class CountryOfficialMainUI : MonoBehaviour
 
         CSResGetTaiChgFamilyOfficialInfo taiChgOfficialInfo = mFamilySys.stTaiChangFamilyOfficalInfo;
         //设置每个太常的内容
-        for (int i = 0; i < taiChgOfficialInfo.bCnt; i++)
+        for (int i = 0; i < taiCangCityList.Count; i++)
         {
             Transform taiChgInfo = m_TaiChangFengGuanPanelGo.transform.FindChild(i.ToString());
             if (taiChgInfo != null)
