@@ -642,7 +642,7 @@ public class CountryOfficialMainUI : MonoBehaviour
     //在线状态改变推送
     protected void _OnResOfficialOnlineInfo(CSMsgResult result, CSPKG msg)
     {
-        if (result != CSMsgResult.NoError || msg == null)
+        if (result != CSMsgResult.NoError || msg == null || m_CurOfficialRowList == null)
         {
             return;
         }
