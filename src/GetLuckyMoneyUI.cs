@@ -49,6 +49,11 @@ public class GetLuckyMoneyUI : MonoBehaviour
     private bool                m_slidering = false;        //滑动
 
     private List<GameObject>    m_listCur = null;           //红包缓存
+    /// <summary>
+    /// Tab of each list request not yet answered, oldest first. A reply names its page but not its
+    /// tab, so it is matched to its request by order.
+    /// </summary>
+    private Queue<EnmBonusStat> m_reqStatQueue = new Queue<EnmBonusStat>();
 
     private ILuckyMoneySys      m_luckyMoneySys;
     private IUISys              m_uiSys;
@@ -206,6 +211,7 @@ public class GetLuckyMoneyUI : MonoBehaviour
     //请求红包列表
     private void ReqBonusList(EnmBonusStat stat, int pageNo)
     {
+        m_reqStatQueue.Enqueue(stat);
         m_luckyMoneySys.ReqGetLuckyMoney(stat, pageNo);
     }
 
@@ -240,6 +246,11 @@ public class GetLuckyMoneyUI : MonoBehaviour
     //创建item
     private void ResGetBonusListHandle(CSRspGetBonusList bonusList)
     {
+        // A reply to a request of a tab left since belongs to that tab and is dropped.
+        if (m_reqStatQueue.Count > 0 && m_reqStatQueue.Dequeue() != m_statPage)
+        {
+            return;
+        }
         // An empty later page just means the list is exhausted; only an empty first page shows the
         // "no gifts" tip.
         if (bonusList.bBonusNum <= 0)
@@ -276,8 +287,7 @@ public class GetLuckyMoneyUI : MonoBehaviour
         }
         m_Tips.SetActive(false);
 
-        // Responses for any page other than the expected one are dropped, which also discards late
-        // replies after a tab switch.
+        // Responses for any page other than the expected one are dropped.
         if (bonusList.bPageNO == m_curPage)
         {
             m_curPage += 1;
