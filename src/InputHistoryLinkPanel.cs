@@ -90,19 +90,19 @@ public class InputHistoryLinkPanel : MonoBehaviour
 								privateChat.m_InputFieldChat.text = m_InputHistoryText[iNum].text;
 							}
 						}
-						else
+					}
+					else
+					{
+						// The horn panel is only tried when neither the chat panel nor the
+						// friend panel is open.
+						GameObject hornChatUIPanel = pUISys.GetUI(UIID.UIID_ChatHornUI);
+						if(null != hornChatUIPanel)
 						{
-							// The horn panel is only tried when the friend panel exists but has no
-							// FriendUI component.
-							GameObject hornChatUIPanel = pUISys.GetUI(UIID.UIID_ChatHornUI);
-							if(null != hornChatUIPanel)
+							HornChat hornChat = hornChatUIPanel.GetComponent<HornChat>();
+							if(null != hornChat)
 							{
-								HornChat hornChat = hornChatUIPanel.GetComponent<HornChat>();
-								if(null != hornChat)
-								{
-									hornChat.ClearInput();
-									hornChat.m_InputField.text = m_InputHistoryText[iNum].text;
-								}
+								hornChat.ClearInput();
+								hornChat.m_InputField.text = m_InputHistoryText[iNum].text;
 							}
 						}
 					}
