@@ -64,6 +64,11 @@ public class FamilyTaiChangeMemberItemOnInfoPanel : DynamicScrollItem
             m_TaiChangeOfficialPosText.text = CyteTia.Framework.GameKernel.Get<IFamilySys>(EServiceType.FamilySys).GetOfficialPosName(info.btTaiChangePos);
             m_TaiChangeOfficialPosText.color = kTextColor;
         }
+        if (m_FightPowerText != null)
+        {
+            m_FightPowerText.text = info.iPower.ToString();
+            m_FightPowerText.color = kTextColor;
+        }
 
 
         if (m_ContributeText != null)
