@@ -52,13 +52,19 @@ namespace Game.Tests
         /// <summary>
         /// The society screen opens on its country tab, which asks the server for the hero's country; the stand-in
         /// makes the asking role its king, and the court's king seat (beside the queen's, by the king's gender) shows
-        /// the hero's name.
+        /// the hero's name. An online-status push before any roster tab is open has no rows to mark.
         /// </summary>
         [Fact]
         public void SocietyCountryTabShowsTheKingTheServerSends()
         {
             CountryOfficialMainUI panel = OpenCountryTab();
             Assert.Equal(PowerButton.KING_POWER, panel.m_PowerBtn.m_powerText.text);
+            InGame.Deliver(EnmCmdID.CS_COUNTRY_RES_OFFICIAL_ONLINE_INFO, body =>
+            {
+                body.stCSResOfficialOnlineInfo.iOfficialNum = 1;
+                body.stCSResOfficialOnlineInfo.astOfficialRoleOnlineInfo[0].szRoleName = StringUtility.StringToUTF8Bytes(InGame.HeroName);
+                body.stCSResOfficialOnlineInfo.astOfficialRoleOnlineInfo[0].bOnline = 1;
+            });
             UI.DestroyUI(UIID.UIID_SocietyMainUI);
         }
 

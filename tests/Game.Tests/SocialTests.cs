@@ -446,7 +446,7 @@ namespace Game.Tests
 
         /// <summary>
         /// The lucky-money button shows once the server counts an envelope; its list shows the server's envelopes,
-        /// and opening one sends its id.
+        /// and opening one sends its id. A list still due for a tab left since is that tab's and stays off the new one.
         /// </summary>
         [Fact]
         public void LuckyMoneyListsTheServersEnvelopesAndOpensOne()
@@ -455,8 +455,15 @@ namespace Game.Tests
             Close(UIID.UIID_GetLuckyMoneyUI);
             InGame.Deliver(EnmCmdID.CS_NOTIFY_MY_BONUS_NUM, body => body.stCSNotifyMyBonusNum.iNum = 1);
             InGame.RunUntil(() => GameObject.Find("Button_LuckyMoney") != null);
+            // The stand-in answers each list request of the screen; the test's own list goes in once all are in.
+            int answers = 0;
+            int asked = InGame.Sent(EnmCmdID.CS_REQ_GET_BONUS_LIST).Count;
+            MsgProcessCallback counted = (result, msg) => answers++;
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_RSP_GET_BONUS_LIST, counted);
             ClickMenu("Button_LuckyMoney");
             GetLuckyMoneyUI list = Opened<GetLuckyMoneyUI>(UIID.UIID_GetLuckyMoneyUI);
+            InGame.RunUntil(() => answers >= 2 && answers == InGame.Sent(EnmCmdID.CS_REQ_GET_BONUS_LIST).Count - asked);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RSP_GET_BONUS_LIST, counted);
             InGame.Deliver(EnmCmdID.CS_RSP_GET_BONUS_LIST, body =>
             {
                 body.stCSRspGetBonusList.bBonusNum = 2;
@@ -474,6 +481,17 @@ namespace Game.Tests
             int opens = InGame.Sent(EnmCmdID.CS_REQ_OPEN_BONUS).Count;
             ExecuteClick(senders[0].transform.parent.Find("OpenBtn").gameObject);
             Assert.Equal(9901u, InGame.Next(EnmCmdID.CS_REQ_OPEN_BONUS, opens).stBody.stCSReqOpenBonus.ullBonusGID);
+
+            Assert.True(InGame.Click("WaitOpenButton"));
+            Assert.True(InGame.Click("MySelfButton"));
+            InGame.Deliver(EnmCmdID.CS_RSP_GET_BONUS_LIST, body =>
+            {
+                body.stCSRspGetBonusList.bBonusNum = 1;
+                body.stCSRspGetBonusList.astBonusInfo[0].bBonusStat = (byte)EnmBonusStat.ENM_BONUS_STAT_NOT_OPEN;
+                body.stCSRspGetBonusList.astBonusInfo[0].szSenderRoleName = Bytes("Sender 3");
+            });
+            Engine.Step();
+            Assert.Empty(list.m_layout.GetComponentsInChildren<Text>().Where(t => t.name == "TextName"));
             Close(UIID.UIID_GetLuckyMoneyUI, UIID.UIID_ShowLuckyMoneyUI);
         }
 
