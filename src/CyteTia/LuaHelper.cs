@@ -6,12 +6,17 @@ using CyteTia.Framework;
 using System.Collections.Generic;
 using CyteTia;
 using UnityEngine.EventSystems;
+using UnityEngine.Events;
+using System.Runtime.CompilerServices;
 
 namespace CyteTia
 {
     public class LuaHelper
     {
         static OnSpriteLoadedCallback m_Del_Lua_SpriteLoadedCallback;
+        // The listener AddUGUICtrlEvent added to a control, by event, table and function, so that
+        // RemoveUGUICtrlEvent takes that same one off; a control's entries go with the control.
+        static ConditionalWeakTable<GameObject, Dictionary<object, object>> m_UGUICtrlListeners = new ConditionalWeakTable<GameObject, Dictionary<object, object>>();
 
         #region unity工具
         public static bool isLuaInstalled()
@@ -515,6 +520,7 @@ namespace CyteTia
                     throw new Exception("func == null");
                 }
 
+                object listener = null;
                 switch (eEvent)
                 {
                     case enmLuaUGUICtrlEvent.OnClick:
@@ -525,10 +531,12 @@ namespace CyteTia
                                 throw new Exception("btn == null");
                             }
 
-                            btn.onClick.AddListener(() =>
+                            UnityAction onClick = () =>
                             {
                                 func.InvokeFuncEx<LuaTable, GameObject>(selfTable, btn.gameObject);
-                            });
+                            };
+                            btn.onClick.AddListener(onClick);
+                            listener = onClick;
 
                         }
                         break;
@@ -540,10 +548,12 @@ namespace CyteTia
                                 throw new Exception("toggle == null");
                             }
 
-                            toggle.onValueChanged.AddListener((isOn) =>
+                            UnityAction<bool> onValueChanged = (isOn) =>
                             {
                                 func.InvokeFuncEx<LuaTable, GameObject, bool>(selfTable, toggle.gameObject, isOn);
-                            });
+                            };
+                            toggle.onValueChanged.AddListener(onValueChanged);
+                            listener = onValueChanged;
                         }
                         break;
                     case enmLuaUGUICtrlEvent.OnClickComboBox:
@@ -554,10 +564,12 @@ namespace CyteTia
                                 throw new Exception("box == null");
                             }
 
-                            box.ComboBoxClickEvent += (index, content) =>
+                            Action<int, string> onClick = (index, content) =>
                             {
                                 func.InvokeFuncEx<LuaTable, GameObject, int, string>(selfTable, box.gameObject, index, content);
                             };
+                            box.ComboBoxClickEvent += onClick;
+                            listener = onClick;
                         }
                         break;
                     case enmLuaUGUICtrlEvent.OnClickComboBoxDownList:
@@ -568,10 +580,12 @@ namespace CyteTia
                                 throw new Exception("box == null");
                             }
 
-                            box.OnDownListShowHideEvent+= (bShow) =>
+                            Action<bool> onShowHide = (bShow) =>
                             {
                                 func.InvokeFuncEx<LuaTable, GameObject, bool>(selfTable, box.gameObject, bShow);
                             };
+                            box.OnDownListShowHideEvent+= onShowHide;
+                            listener = onShowHide;
                         }
                         break;
                     case enmLuaUGUICtrlEvent.OnValueChanged_InputField:
@@ -582,10 +596,12 @@ namespace CyteTia
                                 throw new Exception("inputfield == null");
                             }
 
-                            inputfield.onValueChange.AddListener((str) =>
+                            UnityAction<string> onValueChange = (str) =>
                             {
                                 func.InvokeFuncEx<LuaTable, GameObject, string>(selfTable, inputfield.gameObject, str);
-                            });
+                            };
+                            inputfield.onValueChange.AddListener(onValueChange);
+                            listener = onValueChange;
                         }
                         break;
                     case enmLuaUGUICtrlEvent.OnPointerClick_EventTrigger:
@@ -605,12 +621,14 @@ namespace CyteTia
                             });
 
                             trigger.delegates.Add(entry);
+                            listener = entry;
                         }
                         break;
                     default:
                         return false;
                 }
 
+                m_UGUICtrlListeners.GetOrCreateValue(ctrlObj)[Tuple.Create(eEvent, selfTable, func)] = listener;
                 return true;
             }
             catch (Exception e)
@@ -644,6 +662,11 @@ namespace CyteTia
                     throw new Exception("func == null");
                 }
 
+                Dictionary<object, object> listeners = m_UGUICtrlListeners.GetOrCreateValue(ctrlObj);
+                object key = Tuple.Create(eEvent, selfTable, func);
+                object listener;
+                listeners.TryGetValue(key, out listener);
+                listeners.Remove(key);
                 switch (eEvent)
                 {
                     case enmLuaUGUICtrlEvent.OnClick:
@@ -654,10 +677,7 @@ namespace CyteTia
                                 throw new Exception("btn == null");
                             }
 
-                            btn.onClick.RemoveListener(() =>
-                            {
-                                func.InvokeFuncEx<LuaTable, GameObject>(selfTable, btn.gameObject);
-                            });
+                            btn.onClick.RemoveListener(listener as UnityAction);
                         }
                         break;
                     case enmLuaUGUICtrlEvent.OnValueChanged_Toggle:
@@ -668,10 +688,7 @@ namespace CyteTia
                                 throw new Exception("toggle == null");
                             }
 
-                            toggle.onValueChanged.RemoveListener((isOn) =>
-                            {
-                                func.InvokeFuncEx<LuaTable, GameObject, bool>(selfTable, toggle.gameObject, isOn);
-                            });
+                            toggle.onValueChanged.RemoveListener(listener as UnityAction<bool>);
                         }
                         break;
                     case enmLuaUGUICtrlEvent.OnClickComboBox:
@@ -682,10 +699,7 @@ namespace CyteTia
                                 throw new Exception("box == null");
                             }
 
-                            box.ComboBoxClickEvent -= (index, content) =>
-                            {
-                                func.InvokeFuncEx<LuaTable, GameObject, int, string>(selfTable, box.gameObject, index, content);
-                            };
+                            box.ComboBoxClickEvent -= listener as Action<int, string>;
                         }
                         break;
                     case enmLuaUGUICtrlEvent.OnClickComboBoxDownList:
@@ -696,10 +710,7 @@ namespace CyteTia
                                 throw new Exception("box == null");
                             }
 
-                            box.OnDownListShowHideEvent -= (bShow) =>
-                            {
-                                func.InvokeFuncEx<LuaTable, GameObject, bool>(selfTable, box.gameObject, bShow);
-                            };
+                            box.OnDownListShowHideEvent -= listener as Action<bool>;
                         }
                         break;
                     case enmLuaUGUICtrlEvent.OnValueChanged_InputField:
@@ -710,29 +721,20 @@ namespace CyteTia
                                 throw new Exception("inputfield == null");
                             }
 
-                            inputfield.onValueChange.RemoveListener((str) =>
-                            {
-                                func.InvokeFuncEx<LuaTable, GameObject, string>(selfTable, inputfield.gameObject, str);
-                            });
+                            inputfield.onValueChange.RemoveListener(listener as UnityAction<string>);
                         }
                         break;
                     case enmLuaUGUICtrlEvent.OnPointerClick_EventTrigger:
                         {
                             EventTrigger trigger = ctrlObj.GetComponent<EventTrigger>();
-                            EventTrigger.Entry entry = new EventTrigger.Entry();
-                            entry.eventID = EventTriggerType.PointerClick;
+                            EventTrigger.Entry entry = listener as EventTrigger.Entry;
 
                             if (trigger == null)
                             {
                                 throw new Exception("trigger == null");
                             }
 
-                            entry.callback.RemoveListener((data) =>
-                            {
-                                func.InvokeFuncEx<LuaTable, GameObject>(selfTable, trigger.gameObject);
-                            });
-
-                            trigger.delegates.Add(entry);
+                            trigger.delegates.Remove(entry);
                         }
                         break;
                     default:
