@@ -152,13 +152,12 @@ namespace net
         }
 
         /// <summary>
-        /// This writes the four BitConverter bytes. The return value is TDR_NO_ERROR whatever
-        /// append_to_buff does.
+        /// This writes the four BitConverter bytes, or nothing and the short-buffer error when they
+        /// do not fit.
         /// </summary>
         public TdrError.ErrorType set_uint32(UInt32 value, bool swapWhenBigEndian = true)
         {
-            append_to_buff(BitConverter.GetBytes(value), 0, sizeof(UInt32), swapWhenBigEndian);
-            return TdrError.ErrorType.TDR_NO_ERROR;
+            return append_to_buff(BitConverter.GetBytes(value), 0, sizeof(UInt32), swapWhenBigEndian) ? TdrError.ErrorType.TDR_NO_ERROR : TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_WRITE;
         }
 
         /// <summary>
