@@ -117,12 +117,11 @@ namespace net
 
         #region 操作数据
         /// <summary>
-        /// The result of append_to_buff is not checked here, so this always reports success.
+        /// A value that does not fit in the free space is not written and gives the short-buffer error.
         /// </summary>
         public TdrError.ErrorType set_uint8(Byte value)
         {
-            append_to_buff(new byte[] { value }, 0, sizeof(Byte), true);
-            return TdrError.ErrorType.TDR_NO_ERROR;
+            return append_to_buff(new byte[] { value }, 0, sizeof(Byte), true) ? TdrError.ErrorType.TDR_NO_ERROR : TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_WRITE;
         }
 
         /// <summary>
@@ -139,8 +138,7 @@ namespace net
         /// </summary>
         public TdrError.ErrorType set_uint16(UInt16 value, bool swapWhenBigEndian = true)
         {
-            append_to_buff(BitConverter.GetBytes(value), 0, sizeof(UInt16), swapWhenBigEndian);
-            return TdrError.ErrorType.TDR_NO_ERROR;
+            return append_to_buff(BitConverter.GetBytes(value), 0, sizeof(UInt16), swapWhenBigEndian) ? TdrError.ErrorType.TDR_NO_ERROR : TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_WRITE;
         }
 
         /// <summary>
@@ -173,8 +171,7 @@ namespace net
         /// </summary>
         public TdrError.ErrorType set_uint64(UInt64 value, bool swapWhenBigEndian = true)
         {
-            append_to_buff(BitConverter.GetBytes(value), 0, sizeof(UInt64), swapWhenBigEndian);
-            return TdrError.ErrorType.TDR_NO_ERROR;
+            return append_to_buff(BitConverter.GetBytes(value), 0, sizeof(UInt64), swapWhenBigEndian) ? TdrError.ErrorType.TDR_NO_ERROR : TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_WRITE;
         }
 
         /// <summary>
