@@ -212,27 +212,20 @@ public class Ylm_LuaInt64
     }
 
     /// <summary>
-    /// These int overloads put the negative test on the argument, not on the stored value, so a
-    /// stored -5 compared with -5 gives false from ET and true from GT.
+    /// Both sides are signed, so these int overloads compare directly, negative values included.
     /// </summary>
     public bool ET(int num)
     {
-        if (num < 0)
-            return false;
         return m_i64 == num;
     }
 
     public bool GT(int num)
     {
-        if (num < 0)
-            return true;
         return m_i64 > num;
     }
 
     public bool LT(int num)
     {
-        if (num < 0)
-            return false;
         return m_i64 < num;
     }
 
