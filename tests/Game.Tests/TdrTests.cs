@@ -104,4 +104,12 @@ public class TdrTests
         }
         Assert.Equal(0, queue.Count);
     }
+
+    [Fact]
+    public void RingBufferWithTooLittleRoomRefusesA32BitValue()
+    {
+        TdrWriteBuf ring = new TdrWriteBuf(4);
+        Assert.Equal(TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_WRITE, ring.set_uint32(7));
+        Assert.Equal(0u, ring.getDataLen());
+    }
 }
