@@ -245,7 +245,9 @@ namespace CyteTia
 
         public void UnInit()
         {
-            this.RegisterMsgHandlers();
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_GET_GUAJI_MULTIEXP_TIME, new MsgProcessCallback(this.OnResGetGuajiMultiExpTime), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_NOTIFY_MULTIEXP_REMAIN_TIME, new MsgProcessCallback(this.OnNotifyMultiExpRemainTime), eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_RES_LEAVE_GUAJI_MAP, new MsgProcessCallback(this.OnResLeaveGuajiMap), eYlmConnectorType.GameSvr);
             NPCDialog.UnregisterTalkActionCallback(eTalkEventType.EnterGuajiMap);
             GameKernel.m_EventOnApplicationPause.UnregisterHandler(new OnAppPauseHandler(this.OnAppPause));
             Singleton<GameState>.Instance.EndGameStateChangeEvent.UnregisterHandler(new GameStateChangeCallback(this.OnSceneChange));
