@@ -80,9 +80,9 @@ namespace CyteTia
 
         void _UnRegisterMsgHandlers()
         {
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DYN_BLOCK_INFO, _OnResponseDynamicObstacleInfo, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ADD_DYN_BLOCK, _OnResponseAddDynamicObstacle, eYlmConnectorType.GameSvr);
-            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DEL_DYN_BLOCK, _OnResponseDeleteDynamicObstacle, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DYN_BLOCK_INFO, _OnResponseDynamicObstacleInfo, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_ADD_DYN_BLOCK, _OnResponseAddDynamicObstacle, eYlmConnectorType.GameSvr);
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)net.EnmCmdID.CS_NOTIFY_DEL_DYN_BLOCK, _OnResponseDeleteDynamicObstacle, eYlmConnectorType.GameSvr);
         }
 
         void _OnResponseDynamicObstacleInfo(CSMsgResult result, net.CSPKG msg)
