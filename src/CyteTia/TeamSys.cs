@@ -180,6 +180,10 @@ namespace CyteTia
             Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_TEAM_MEMBER_NAME_CHANGE_NOTIFY,
                                                               _OnNotifyTeamMemberNameChange,
                                                               eYlmConnectorType.GameSvr);
+
+            Singleton<NetworkSys>.Instance.RegisterMsgHandler((uint)EnmCmdID.CS_TEAM_GET_TEAM_INFO_RES,
+                                                              OnResGetTeamInfo,
+                                                              eYlmConnectorType.GameSvr);
         }
         void UnRegisterMsgHandlers()
         {
@@ -229,6 +233,10 @@ namespace CyteTia
 
             Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_TEAM_MEMBER_NAME_CHANGE_NOTIFY,
                                                               _OnNotifyTeamMemberNameChange,
+                                                              eYlmConnectorType.GameSvr);
+
+            Singleton<NetworkSys>.Instance.UnRegisterMsgHandler((uint)EnmCmdID.CS_TEAM_GET_TEAM_INFO_RES,
+                                                              OnResGetTeamInfo,
                                                               eYlmConnectorType.GameSvr);
         }
 
@@ -730,8 +738,7 @@ namespace CyteTia
         }      
 
         /// <summary>
-        /// This handler is not among the registered message handlers; the reconnect request relies
-        /// on its reply arriving here.
+        /// The reply to the team info request that a reconnect login sends.
         /// </summary>
         void OnResGetTeamInfo(CSMsgResult result, CSPKG msg)
         {
