@@ -156,6 +156,20 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The scene's dynamic obstacles, let go, take none of the server's obstacle notices.
+        /// </summary>
+        [Fact]
+        public void DynamicObstaclesLetGoTakeNoNotices()
+        {
+            GameKernel.Create(new ServiceTestInstaller().Add(EServiceType.NetworkSys, new NetworkSys()));
+            ((IInitializeable)GameKernel.Get(EServiceType.NetworkSys)).Initialize();
+            SceneDynamicObstacleManager obstacles = new SceneDynamicObstacleManager();
+            obstacles.Init();
+            obstacles.UnInit();
+            Assert.Null(Singleton<NetworkSys>.Instance.GetConnector(eYlmConnectorType.GameSvr).GetMsgHandler((uint)EnmCmdID.CS_NOTIFY_ADD_DYN_BLOCK));
+        }
+
+        /// <summary>
         /// The performance detector of a device whose config keeps actor attributes in the native library.
         /// </summary>
         private class NativeAttributeDetector : PerformanceDetector

@@ -393,6 +393,32 @@ namespace Game.Tests
             InGame.Next(EnmCmdID.CS_REQ_FOLLOW_TEAM_ARMY, follows);
         }
 
+        /// <summary>
+        /// After the game server's reconnect login the team is asked for again, and the server's answer puts the
+        /// members the disconnect cleared back on the task panel.
+        /// </summary>
+        [Fact]
+        public void ReconnectLoginRebuildsTheTeamFromTheServer()
+        {
+            InGame.Enter();
+            InGame.RunUntil(() => InGame.Click("TeamToggle") && GameObject.Find("TeamMemberPanel") != null);
+            IServerEventHandler teamSys = (IServerEventHandler)GameKernel.Get(EServiceType.TeamSys);
+            teamSys.OnSrvDisConnected(eYlmConnectorType.GameSvr);
+            int asks = InGame.Sent(EnmCmdID.CS_TEAM_GET_TEAM_INFO_REQ).Count;
+            teamSys.OnSrvReconnectLogin(eYlmConnectorType.GameSvr);
+            InGame.Next(EnmCmdID.CS_TEAM_GET_TEAM_INFO_REQ, asks);
+            InGame.Deliver(EnmCmdID.CS_TEAM_GET_TEAM_INFO_RES, body =>
+            {
+                CSTeamGetTeamInfoRes team = body.stCSTeamGetTeamInfoRes;
+                team.ullTeamID = 9611;
+                team.astMemberInfo[0].ullRoleID = ActorUtility.GetHeroRoleID();
+                team.astMemberInfo[0].bMemberFlag = 1;
+                team.astMemberInfo[1].ullRoleID = 9612;
+                team.astMemberInfo[1].szName = Bytes("Mate");
+            });
+            Assert.Equal("Mate", GameObject.Find("TeamMemberPanel/Member1/Name").GetComponent<Text>().text);
+        }
+
         /// <summary>Following a player or an NPC asks the server where the target stands.</summary>
         [Fact]
         public void FollowingATargetAsksForItsPosition()

@@ -335,6 +335,21 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The grinding map that the activity system lets go takes none of its replies; started again, it takes them.
+        /// </summary>
+        [Fact]
+        public void GrindingMapLetGoTakesNoReplies()
+        {
+            InGame.Enter();
+            GuajiMap map = GameKernel.Get<IActivitySystem>(EServiceType.ActivitySystem).GetGuajiMap();
+            IYlmConnector server = Singleton<NetworkSys>.Instance.GetConnector(eYlmConnectorType.GameSvr);
+            map.UnInit();
+            Assert.Null(server.GetMsgHandler((uint)EnmCmdID.CS_RES_LEAVE_GUAJI_MAP));
+            map.Init();
+            Assert.NotNull(server.GetMsgHandler((uint)EnmCmdID.CS_RES_LEAVE_GUAJI_MAP));
+        }
+
+        /// <summary>
         /// Joining the weekly travel task on the activity list asks for the week's task; its screen shows the task
         /// the server named and accepts it.
         /// </summary>
