@@ -51,7 +51,7 @@ namespace CyteTia
             if (chapterNO == 1 && stepNO == 0)
             {
                 int index = m_BingShuEffectConfList.FindIndex(x => (x.BingShuNo == bingshuNO && x.ChapterNo == chapterNO));
-                return (m_BingShuEffectConfList[index]);
+                return (index >= 0 ? m_BingShuEffectConfList[index] : null);
             }
             else
             {
@@ -74,7 +74,7 @@ namespace CyteTia
             if (chapterNO == 1 && stepNO == 0)
             {
                 int index = m_BingShuCostConfList.FindIndex(x => (x.BingShuNo == bingshuNO && x.ChapterNo == chapterNO));
-                return (m_BingShuCostConfList[index]);
+                return (index >= 0 ? m_BingShuCostConfList[index] : null);
             }
             else
             {
