@@ -36,11 +36,10 @@ namespace CyteTia
             // table's path from _dictTypePath and its key delegate from _dictDelegate.
             InitTypePath();
             InitDelegateDic();
-            PreLoadTables();
-            // PreLoadTables runs before this assignment, so m_dataCentre is still null during
-            // preloading. The count increments in LoadTableData are skipped for every preloaded
-            // table, and any finish callback that fires before this line also skips its decrement.
+            // Set before PreLoadTables, so each preloaded table is counted before its finish
+            // callback takes it off again.
             m_dataCentre = centre;
+            PreLoadTables();
         }
         private void InitTypePath()
         {
@@ -676,8 +675,7 @@ namespace CyteTia
             }
 
             // The increment happens even when the type has no registered path and nothing was
-            // loaded. It is skipped when no data centre is set, which is always the case while
-            // Init is preloading.
+            // loaded. It is skipped when no data centre is set.
             if(m_dataCentre != null)
             {
                 m_dataCentre.m_preLoadTableCount++;
