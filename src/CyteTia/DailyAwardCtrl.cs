@@ -58,6 +58,7 @@ namespace CyteTia
                 props.Count = dailyInfo.confInfo.RewardNum;
                 awardIcons[i].SetProps(props, 7);
 
+                getBtns[i].gameObject.SetActive(true);
                 if (dailyInfo.awardState == DailyAwardState.AWARD_CAN_GET)
                 {
                     UI_Utl.SetButtonGrey(getBtns[i].gameObject, false);
