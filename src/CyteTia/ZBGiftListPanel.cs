@@ -163,13 +163,13 @@ namespace CyteTia
             Singleton<ZBGiftManager>.Instance.OnShowZBGiftEvent.RegisterHandler(new ZBGiftManager.OnShowZBGift(this.OnShowZBGift));
             Singleton<ZBGiftManager>.Instance.OnGiftPanelShowFinishedEvent.RegisterHandler(new ZBGiftManager.OnGiftShowFinished(this.OnGiftShowFinished));
             Singleton<ZBGiftManager>.Instance.OnGiftPanelShowFinishedEvent.RegisterHandler(new ZBGiftManager.OnGiftShowFinished(this.OnGiftEffShowFinished));
-            Singleton<ZBGiftManager>.Instance.OnOpenZhuboPanel();
             if (this.m_ItemRect != null)
             {
                 this.m_OrigPos = this.m_ItemRect.localPosition;
                 this.m_StatPos = this.m_OrigPos;
                 this.m_StatPos.y += this.m_StarYOffset;
             }
+            Singleton<ZBGiftManager>.Instance.OnOpenZhuboPanel();
         }
     }
 }
