@@ -128,6 +128,20 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// Before its cost and effect tables have loaded, the war-book system finds no book to learn and no next step.
+        /// </summary>
+        [Fact]
+        public void WarBookHasNothingToLearnBeforeItsTablesLoad()
+        {
+            InGame.Enter();
+            WarBookSys warBook = new WarBookSys();
+            warBook.Initialize();
+            Assert.Empty(warBook.GetWarBookToLearnList());
+            Assert.Null(warBook.FindNextBingShuEffectConf(1, 1, 0));
+            warBook.UnInitialize();
+        }
+
+        /// <summary>
         /// A skill on the skill bar's first slot, cast, cools down; once its cooldown has run it is no longer cooling
         /// down and may be cast again.
         /// </summary>

@@ -10,12 +10,14 @@ namespace Game.Tests
     {
         /// <summary>
         /// Entering the world raises the role-login event, on which UISys opens the main screen; a 1034 from the
-        /// server renames the hero, and the head panel follows.
+        /// server renames the hero, and the head panel follows. By then the data centre's preloaded tables have all
+        /// loaded, none left pending.
         /// </summary>
         [Fact]
         public void RoleLoginOpensMainScreenAndHeadShowsTheServersName()
         {
             InGame.Enter();
+            Assert.Equal(0, GameKernel.Get<GameDataCentre>(EServiceType.DataCenter).m_preLoadTableCount);
             UISys ui = Singleton<UISys>.Instance;
             foreach (UIID id in new UIID[] { UIID.UIID_GameTextUI, UIID.UIID_ExpUI, UIID.UIID_ChatUI, UIID.UIID_ChatHornContentUI,
                 UIID.UIID_PaddleUI, UIID.UIID_StrongICON, UIID.UIID_HeadUI, UIID.UIID_TaskUI, UIID.UIID_FuncListUI, UIID.UIID_War_Gonglve,

@@ -573,7 +573,7 @@ namespace Game.Tests
         /// <summary>
         /// The server's notice of a returning player's events opens them from the menu bar's events at the first
         /// the server opened, the daily gifts: the finished gift's button claims it by its number, and a gift not
-        /// yet finished has none.
+        /// yet finished has none until the server tells it finished.
         /// </summary>
         [Fact]
         public void ReturningPlayerDailyGiftsClaimTheFinishedGift()
@@ -605,6 +605,20 @@ namespace Game.Tests
             CSReqGetBackflowActAward request = InGame.Next(EnmCmdID.CS_REQ_GET_BACKFLOW_ACT_AWARD, claimed).stBody.stCSReqGetBackflowActAward;
             Assert.Equal((byte)EnmBackflowActNo.ENM_BACKFLOW_ACT_DAILY_AWARD, request.bActNo);
             Assert.Equal(1, request.iActParam);
+            // The second day, reached later, can then be claimed.
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_BACKFLOW_ACT_INFO_UPDATE, body =>
+            {
+                CSNotifyBackflowActInfoUpdate update = body.stCSNotifyBackflowActInfoUpdate;
+                update.bActNo = update.stActAttr.bActNo = (byte)EnmBackflowActNo.ENM_BACKFLOW_ACT_DAILY_AWARD;
+                update.stActAttr.bActStatus = MACROS_COMM_MACRO.ENM_BACKFLOW_ACT_STATUS_OPEN;
+                update.stActInfo.stDailyAwardAct.bItemCnt = 2;
+                for (int i = 0; i < 2; i++)
+                {
+                    update.stActInfo.stDailyAwardAct.astDailyAwardItemList[i].iSeq = i + 1;
+                    update.stActInfo.stDailyAwardAct.astDailyAwardItemList[i].bIsFinished = 1;
+                }
+            });
+            InGame.RunUntil(() => GameObject.Find("Gift2/GetButton") != null, 5);
             Click("BackFlowNewUI(Clone)/CloseButton");
             InGame.RunUntil(() => UI.GetUI(UIID.UIID_BackFlowMainUI) == null, 5);
             Click("Button_HuoDong");
