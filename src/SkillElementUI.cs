@@ -253,8 +253,8 @@ public class SkillLearnOrUnlockHelper
                     {
                         // The text shows uiLevel + 1, so a stored level of 2 is shown as level 3.
                         strName = string.Format("<color=red>需{0}{1}級</color>", pBaseData.strSpellName, uiLevel + 1);
+                        break;
                     }
-                    break;
                 }
                 else
                 {
@@ -267,8 +267,8 @@ public class SkillLearnOrUnlockHelper
                     if (!pSys.RunneLearned(uiSpellNo, uiRunneNo) || uiLevel > uiplayerRunneLevel)
                     {
                         strName = string.Format("<color=red>需{0}{1}級</color>", pBaseData.strRunneName, uiLevel + 1);
+                        break;
                     }
-                    break;
                 }
             }
         }
