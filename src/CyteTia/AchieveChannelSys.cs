@@ -478,8 +478,8 @@ namespace CyteTia
                         }
                     }
 
-                    // bValidChannels is still false here, so this tip names the item whenever the
-                    // text manager is present.
+                    // The tip names the item when neither its rows nor its parent row hold a channel.
+                    bValidChannels = mergedChannels != null && Array.Exists(mergedChannels, x => x > 0);
                     if (!bValidChannels)
                     {
                         IGameTextManager szTips = GameKernel.Get<IGameTextManager>(EServiceType.GameTextManager);
