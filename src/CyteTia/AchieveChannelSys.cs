@@ -470,6 +470,7 @@ namespace CyteTia
                                                 // This writes into the row's own channels array, so
                                                 // the merge changes the loaded table in place.
                                                 mergedChannels[l] = clientAchieveParent.channels[k];
+                                                break;
                                             }
                                         }
                                     }
