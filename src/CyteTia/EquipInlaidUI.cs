@@ -725,7 +725,8 @@ namespace CyteTia
             {
 
                 int curIndex = CurSelectedGemIndex;
-                if (curIndex != -1)
+                // A grey placeholder is not a bag gem, so only an index inside the bag list inlays.
+                if (curIndex != -1 && curIndex < m_gemsList[CurSelectedHoleIndex].Count)
                 {
                     net.ItemPos equipPos = GetMainEquipPosAtBag();
                     GemPos gemPos = GetGemPosAtBag(m_gemsList[CurSelectedHoleIndex][curIndex]);
