@@ -318,7 +318,8 @@ namespace Game.Tests
 
         /// <summary>
         /// The mingjiang tab: with the first material picked, rolling asks the server for new attributes of the
-        /// equipment; its "get material" button lists where the material comes from.
+        /// equipment; its "get material" button lists where the material comes from, and so does a quality of it
+        /// that has no row of its own.
         /// </summary>
         [Fact]
         public void MingJiangRollsWithThePickedMaterialAndShowsItsSources()
@@ -335,6 +336,11 @@ namespace Game.Tests
             AchieveChannelUI sources = null;
             InGame.RunUntil(() => (sources = Singleton<UISys>.Instance.GetUI<AchieveChannelUI>(UIID.UIID_AchieveChannel)) != null);
             Assert.Equal("Mingjiang Material 1", sources.m_ItemName.text);
+            Assert.Equal(new[] { "Exchange", "Ranking list" }, sources.m_ChannelRoot.GetComponentsInChildren<UnityEngine.UI.Text>().Select(t => t.text));
+            Close(UIID.UIID_AchieveChannel);
+
+            Singleton<AchieveChannelSys>.Instance.ShowAchieveChannel(110812, 1);
+            InGame.RunUntil(() => (sources = Singleton<UISys>.Instance.GetUI<AchieveChannelUI>(UIID.UIID_AchieveChannel)) != null);
             Assert.Equal(new[] { "Exchange", "Ranking list" }, sources.m_ChannelRoot.GetComponentsInChildren<UnityEngine.UI.Text>().Select(t => t.text));
             Close(UIID.UIID_AchieveChannel);
         }
