@@ -417,6 +417,7 @@ namespace Game.Tests
                 team.astMemberInfo[1].szName = Bytes("Mate");
             });
             Assert.Equal("Mate", GameObject.Find("TeamMemberPanel/Member1/Name").GetComponent<Text>().text);
+            teamSys.OnSrvDisConnected(eYlmConnectorType.GameSvr);
         }
 
         /// <summary>Following a player or an NPC asks the server where the target stands.</summary>
