@@ -309,7 +309,7 @@ namespace CyteTia
         /// <summary>
         /// Builds the predicted result of a low compose from the main item's config id and the
         /// color and quality shown in the rate row. It returns null when fewer than five pieces are
-        /// given or the rate table is empty.
+        /// given or no rate row matches them.
         /// </summary>
         public GamePropsEquip GetLowPreviewEquip(GamePropsEquip[] arrEquip)
         {
@@ -345,13 +345,10 @@ namespace CyteTia
                 rate = this.m_lstEquipComposeRate[i];
                 if (((rate.EquipType == equipType) && (rate.Color == equip.Color)) && ((totalScore >= rate.NumLower) && (totalScore <= rate.NumUpper)))
                 {
-                    // When a row matches, the loop exits with rate pointing at it. If no row
-                    // matches, rate keeps whatever row was read last, so the result is null only
-                    // when the table is empty.
-                    break;
+                    return rate;
                 }
             }
-            return rate;
+            return null;
         }
 
         /// <summary>
