@@ -429,7 +429,7 @@ namespace CyteTia
                     clientAchieve = clientAchieves.Find(x => x.achieveId == id);
                     if (clientAchieve != null)
                     {
-                        mergedChannels = clientAchieve.channels;
+                        mergedChannels = (int[])clientAchieve.channels.Clone();
                     }
 
                     clientAchieveParent = clientAchieves.Find(x => x.achieveId == kGoodsBaseInfo.Channel);
@@ -446,7 +446,7 @@ namespace CyteTia
                         else
                         {
                             // Parent channels that are non-zero and not yet present are added to
-                            // the item's own list.
+                            // the copy of the item's list.
                             for (int k = 0; k < clientAchieveParent.channels.Length; ++k)
                             {
                                 if (clientAchieveParent.channels[k] != 0)
@@ -467,8 +467,8 @@ namespace CyteTia
                                         {
                                             if (mergedChannels[l] == 0)
                                             {
-                                                // This writes into the row's own channels array, so
-                                                // the merge changes the loaded table in place.
+                                                // This writes into a copy of the row's channels, so
+                                                // the loaded table stays as it was.
                                                 mergedChannels[l] = clientAchieveParent.channels[k];
                                                 break;
                                             }
