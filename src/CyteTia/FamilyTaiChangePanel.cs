@@ -312,14 +312,15 @@ namespace CyteTia {
             if (uiSys != null) {
                 string[] strParams = new string[]{m_TaiChangeOfficalMemberList[_index].m_strOwnerRoleName,
                         m_TaiChangeOfficalMemberList[_index].m_strPosName};
+                ulong ullOwnerRoleID = m_TaiChangeOfficalMemberList[_index].m_ullOwnerRoleID;
                 IGameTextManager textManager = CyteTia.Framework.GameKernel.Get<IGameTextManager>(EServiceType.GameTextManager);
                 // Asks for confirmation first, filling in the holder name and office name. The
                 // dismiss request goes through Lua only on OK.
                 uiSys.NotifyMessage(ENMMessageBoxType.OK_CANCEL, textManager.GetGameText(ENMGameTextID.ENM_GAMETEXTID_IDX_1110_1101_1564,
                 strParams), true, delegate (object para) {
-                    // The list is read again when OK is pressed, so the index must still point to
-                    // the same office then.
-                    LuaScriptMgr.Instance.InvokeFuncEx<LuaTable, Ylm_LuaUInt64>("CalrinorFamilySystem.reqDeposeTaiChgFamilyOfficial", false, null, new Ylm_LuaUInt64(m_TaiChangeOfficalMemberList[_index].m_ullOwnerRoleID));
+                    // The holder is taken when the dialog opens, so OK dismisses the one it names
+                    // even if the office list has changed since.
+                    LuaScriptMgr.Instance.InvokeFuncEx<LuaTable, Ylm_LuaUInt64>("CalrinorFamilySystem.reqDeposeTaiChgFamilyOfficial", false, null, new Ylm_LuaUInt64(ullOwnerRoleID));
                 }, null);
             }
         }

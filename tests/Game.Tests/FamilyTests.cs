@@ -640,5 +640,39 @@ namespace Game.Tests
             Assert.Equal(1, appoint.bPos);
             Assert.Equal(MemberID, appoint.ullRoleID);
         }
+
+        /// <summary>The master confirms a holder's dismissal after that holder left: the dismissal names that holder.</summary>
+        [Fact]
+        public void DismissConfirmedAfterTheHolderLeftNamesThatHolder()
+        {
+            Enter();
+            JoinFamily(ENMFamilyOfficialPosition.ENM_FAMILY_POS_MASTER);
+            InGame.Deliver(EnmCmdID.CS_COUNTRY_NOTIFY_UPDATE_CITY_DATA, body =>
+            {
+                CountryCityDataForClient cities = body.stNotifyUpdateCityData.stCountryCityData;
+                cities.bCountryID = ActorUtility.GetHeroCountryID();
+                cities.astOccupyCityData[0].iMapID = 1;
+                cities.astOccupyCityData[0].ullOccupyFamilyGID = FamilyGID;
+                cities.bOccupyCityNum = 1;
+            });
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_FAMILY_MEMBER_UPDATE, body =>
+            {
+                body.stCSNotifyFamilyMemberUpdate.bMemberOpType = (byte)ENMFamilyMemberUpdateOp.ENM_MEMBER_UPDATE_OP_UPDATE;
+                Member(body.stCSNotifyFamilyMemberUpdate.stMemberDetail, MemberID, MemberName, ENMFamilyOfficialPosition.ENM_FAMILY_POS_MEMBER).bTaiChgOfficialPos = 2;
+            });
+            LuaScriptMgr.Instance.DoString("CalrinorFamilySystem = CalrinorFamilySystem or {} " +
+                "function CalrinorFamilySystem.reqDeposeTaiChgFamilyOfficial(t, id) LuaTestDeposed = id:tostring() end function LuaTestGetDeposed() return LuaTestDeposed end");
+            OpenFamily("FamilyTaichangToggle");
+            Opened<FamilyTaiChangePanel>(UIID.UIID_FamilyMainUI);
+            Click("FengGuanButton");
+            Click("MemberList/1/ButtonChe");
+            InGame.Deliver(EnmCmdID.CS_NOTIFY_FAMILY_MEMBER_UPDATE, body =>
+            {
+                body.stCSNotifyFamilyMemberUpdate.bMemberOpType = (byte)ENMFamilyMemberUpdateOp.ENM_MEMBER_UPDATE_OP_LEAVE;
+                body.stCSNotifyFamilyMemberUpdate.stMemberDetail.ullRoleID = MemberID;
+            });
+            Confirm();
+            Assert.Equal(MemberID.ToString(), LuaScriptMgr.Instance.InvokeFunc<string>("LuaTestGetDeposed", false));
+        }
     }
 }
