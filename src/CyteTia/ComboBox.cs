@@ -388,10 +388,11 @@ namespace CyteTia
             _SetMaskSize();
 
             //初始化options的text
+            m_iCurSelectIndex = 0;
             if (ShowedText != null && ItemStringArray.Length > 0)
             {
-                // The display starts at item 0 and onShowItemEvent fires for it, while
-                // m_iCurSelectIndex is left as it was.
+                // The display starts at item 0, the selected index with it, and onShowItemEvent
+                // fires for it.
                 ShowedText.text = ItemStringArray[0];
                 if (onShowItemEvent != null)
                 {
