@@ -301,8 +301,8 @@ namespace CyteTia
         {
             m_CurentSelectType = (ENMTitleType)type;
             // Tab numbers are 1-based and match the enum values, so index type-1 addresses
-            // per-category arrays. Clearing the flag keeps the marker off after later refreshes
-            // and lets disable/destroy report this category as read.
+            // per-category arrays. Clearing the flag keeps the marker off until the new-title
+            // data is reloaded and lets disable/destroy report this category as read.
             m_RedPointsBoolArry[type - 1] = false;
             // Keeps the new-title lists and clears the selection, so the list is rebuilt for the
             // new tab without any row highlighted.
@@ -439,11 +439,11 @@ namespace CyteTia
                 }
             }
 
-            // The marker flags are seeded only on the first refresh after creation. Later
-            // refreshes keep them, so a category once opened stays unmarked even if more titles
-            // arrive.
+            // The marker flags are seeded afresh whenever the new-title data is reloaded, so
+            // each category with new titles in it is marked again. Other refreshes keep them,
+            // so a category opened since stays unmarked.
             bool bInitRedPoints = false;
-            if (m_RedPointsBoolArry == null)
+            if (m_RedPointsBoolArry == null || bRefreshNewTitleData == true)
             {
                 m_RedPointsBoolArry = new bool[m_TypeCount];
                 bInitRedPoints = true;
