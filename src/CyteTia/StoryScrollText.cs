@@ -148,8 +148,6 @@ namespace CyteTia
             float size_y = 0;
             RectTransform textTrans = null;
 
-            // size_x and size_y stay zero on this branch, so a Text caption starts already in
-            // place and only the vertical caption actually slides.
             if (m_SpriteIndex >= 0 && m_SpriteIndex < m_TextSrc.Length)
             {
                 var srcText = m_TextSrc[m_SpriteIndex];
@@ -167,6 +165,8 @@ namespace CyteTia
                         // The mask is resized to the caption so the slide distance equals one full
                         // caption width or height.
                         m_MaskRTTrans.sizeDelta = new Vector2(textTrans.rect.width, textTrans.rect.height);
+                        size_x = textTrans.rect.width;
+                        size_y = textTrans.rect.height;
                     }
 
                     newText.transform.localPosition = Vector3.zero;
