@@ -33,10 +33,8 @@ public class gravityMove : MonoBehaviour
         if(m_trans == null)
         {
             m_trans = this.transform;
-            // The base position is recorded only when no target was assigned; an assigned target
-            // uses zero.
-            m_basePos = m_trans.localPosition;
         }
+        m_basePos = m_trans.localPosition;
         old = Screen.orientation;
     }
 
