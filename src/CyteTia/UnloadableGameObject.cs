@@ -66,7 +66,7 @@ namespace CyteTia
 
         /// <summary>
         /// Reports release only if an instance was created, matching the single true report from
-        /// load; the instance itself is not destroyed here.
+        /// load, then destroys that instance.
         /// </summary>
         private void Destroy()
         {
@@ -74,6 +74,7 @@ namespace CyteTia
             {
                 m_ResourceRefCallback(m_GameObject, false, m_ResourcePath, m_RefParam);
             }
+            Object.Destroy(m_GameObject);
 
             m_InstantiateCallback = null;
             m_InitParam = null;
