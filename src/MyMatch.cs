@@ -185,6 +185,20 @@ public class MyMatch : MonoBehaviour
 
                 }
 
+                else
+
+                {
+
+                    UI_Utl.SetButtonGrey(dianzan[0].gameObject, false);
+
+                    UI_Utl.SetButtonGrey(dianzan[1].gameObject, false);
+
+                    dianzan[0].interactable = true;
+
+                    dianzan[1].interactable = true;
+
+                }
+
                 // The support rates arrive later through OnGetsurrportRate, registered in Start.
                 WarGambleMgr.Instance.RequestBettingInfo(betid);
 
