@@ -445,11 +445,13 @@ namespace CyteTia
         /// <param name="szName"></param>
         public void RegistOrUpdateCountDownTimer(EnmTimerID eID, TimerDelegate deletegateParam, object para, float fTime= 0.0F, bool bShow = false, string szName=null)
         {
-            // An existing timer keeps its callback. Only its remaining time changes, so with the
-            // default fTime of 0 it expires on the next Update.
+            // An existing timer keeps its callback. Only its remaining time changes; the default
+            // fTime of 0 takes the config row's seconds, as a registration does (with no row it
+            // expires on the next Update, as a new timer would).
             if (isHaveTimer(eID, szName))
             {
-                SetCurrLeftTime(eID,fTime, szName);
+                bralevan.CountDownTimeConfig config = GetCountDownTimeConfig((int)eID);
+                SetCurrLeftTime(eID, (fTime == 0.0f && config != null) ? config.iCountDownSeconds : fTime, szName);
             }
             else
             {
